@@ -1,0 +1,54 @@
+using System;
+using System.Xml;
+using Core.Converters;
+using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Core.Services.Soap.DeviceSetting;
+using Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation;
+using Core.Converters;
+
+
+namespace Fenvevo.Device.Controllers.DeviceController.Convertors
+{
+    class AvailableBoxTypeConvertor : IPropertyConvertor
+    {
+        
+        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        {
+                        
+        } 
+               
+        /// <summary>
+        /// Maps the device's box list to "Yes" or "No"; a null or non-array input gives null.
+        /// </summary>
+        public object Vo2Ui(object value)
+        {
+            var availableBoxTypes = value as Fenvevo.Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation.AVAILABLE_BOX_TYPE[];
+            if (availableBoxTypes != null)
+            {
+                // An empty array keeps the default and reads as "Yes".
+                object documentBoxType = "Yes";
+                foreach (var valueAvailableBoxTypes in availableBoxTypes)
+                {
+                    // NONE anywhere in the list forces "No", whatever else the list holds.
+                    if (valueAvailableBoxTypes.ToString().Equals("NONE")) documentBoxType = "No";
+                    // A USB box on its own counts as no document box; alongside other types it
+                    // does not.
+                    if (valueAvailableBoxTypes.ToString().Equals("USB_BOX") && availableBoxTypes.Length.Equals(1)) documentBoxType = "No"; 
+                }    
+                return (documentBoxType);
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Passes the value through untouched; no conversion is done in this direction.
+        /// </summary>
+        public object Ui2Vo(object value)
+        {
+            return value;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
+using System.Xml;
+
+namespace Fenvevo.Device.Controllers.DeviceController.Convertors
+{
+    /// <summary>
+    /// Converter Class for converting KMWS OnOffType to display On and Off
+    /// </summary>
+    internal sealed class OnOffTypePanelConvertor : IPropertyConvertor
+    {
+        public const string ON = "On";
+        public const string OFF = "Off";
+
+        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.KmwsDeviceController.KmwsProperty kmwsProperty)
+        {
+        }
+
+        public object Vo2Ui(object value)
+        {
+            object result = null;
+
+            if (value != null)
+            {
+                // A non-null value that is not this namespace's ON_OFF_TYPE throws
+                // InvalidCastException here.
+                ON_OFF_TYPE onOffValue = (ON_OFF_TYPE) value;
+
+                switch (onOffValue)
+                {
+                    // Any enum value other than ON or OFF leaves the result null.
+                    case ON_OFF_TYPE.OFF:
+                        result = OFF;
+                        break;
+
+                    case ON_OFF_TYPE.ON:
+                        result = ON;
+                        break;
+                }
+            }
+
+            return result;
+        }
+
+        public object Ui2Vo(object value)
+        {
+            object result = null;
+
+            if (value != null)
+            {
+                // Input must match "On" or "Off" exactly; anything else, including a non-string,
+                // yields null.
+                string onOffValue = value as string;
+
+                switch (onOffValue)
+                {
+                    case ON:
+                        result = ON_OFF_TYPE.ON;
+                        break;
+
+                    case OFF:
+                        result = ON_OFF_TYPE.OFF;
+                        break;
+                }
+            }
+
+            return result;
+        }
+    }
+}

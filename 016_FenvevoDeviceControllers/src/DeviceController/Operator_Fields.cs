@@ -1,0 +1,24 @@
+namespace Fenvevo.Device.Controllers.DeviceController
+{
+	/// <summary>
+	/// Result codes returned by the operators. Only OP_NO_ERROR is a compile-time constant; the
+	/// others are static readonly values.
+	/// </summary>
+	public struct Operator_Fields
+	{
+		public const int OP_NO_ERROR = 0;
+
+		public static readonly int OP_NOT_SUPPORTED = 33693700;
+		public static readonly int OP_INVALID_PARAMETER = 33701893;
+		public static readonly int OP_NOT_INITIALIZED = 33685510;
+		public static readonly int OP_AUTHENTICATION_ERROR = 33718279;
+		public static readonly int OP_TIMEOUT = 16912392;
+		public static readonly int OP_UNEXPECTED_RESPONSE = 33685513;
+		
+		public static readonly int OP_FILE_NOT_FOUND = 16908298;
+		public static readonly int OP_INSTANCE_NOT_FOUND = 16908299;
+
+		public static readonly int OP_READ_ONLY = 33685516;        // 読み込み専用
+		
+	}
+}

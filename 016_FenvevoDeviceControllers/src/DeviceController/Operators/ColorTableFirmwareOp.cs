@@ -1,0 +1,12 @@
+using log4net;
+namespace Fenvevo.Device.Controllers.DeviceController.Operators {
+	public class ColorTableFirmwareOp:FirmwareInfoOp 
+	{
+		/// <summary>
+		/// Binding 21 maps to firmware location 19 and property 5315.
+		/// </summary>
+		public ColorTableFirmwareOp():base(21) {
+			propID = 5315;
+		}	
+	}
+}

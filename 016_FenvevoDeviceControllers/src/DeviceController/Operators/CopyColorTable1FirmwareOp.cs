@@ -1,0 +1,11 @@
+using log4net;
+namespace Fenvevo.Device.Controllers.DeviceController.Operators {
+	public class CopyColorTable1FirmwareOp:FirmwareInfoOp {
+		/// <summary>
+		/// Binding 33 maps to firmware location 21 and property 5329.
+		/// </summary>
+		public CopyColorTable1FirmwareOp() : base(33){
+			propID = 5329;
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using Fenvevo.Core.Adaptors;
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+
+    /// <summary>
+    /// Operator for Duplexdp2FirmwareOp firmware inforamtion.
+    /// </summary>
+    public class Duplexdp2FirmwareOp : FirmwareInfoOp
+    {
+
+
+        /// <summary>
+        /// Constructor for dp2 firmware version.
+        /// </summary>
+        public Duplexdp2FirmwareOp()
+            : base(15)
+        {    
+            //Property Id is overridden for dp2 firmware.
+            propID = 5310;
+        }
+
+    }
+}

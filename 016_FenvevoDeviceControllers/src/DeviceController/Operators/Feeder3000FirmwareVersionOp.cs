@@ -1,0 +1,14 @@
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+	public class Feeder3000FirmwareVersionOp : FirmwareInfoOp
+	{
+		/// <summary>
+		/// Firmware type 13 is the 3000 feeder and is reported as property 5308.
+		/// </summary>
+		public Feeder3000FirmwareVersionOp()
+			: base(13)
+		{
+			this.propID = 5308;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    public class PanelDictFirmwareOp: FirmwareInfoOp
+    {
+        /// <summary>
+        /// Firmware info entry 19, exposed as property 5314.
+        /// </summary>
+        public PanelDictFirmwareOp()
+            : base(19)
+        {
+            propID = 5314;
+        }
+    }
+}

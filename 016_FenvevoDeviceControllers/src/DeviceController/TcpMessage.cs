@@ -1,0 +1,37 @@
+using System;
+using log4net;
+
+using System.Collections;
+
+namespace Fenvevo.Device.Controllers.DeviceController {
+	public  class TcpMessage:AdaptorMessage {
+
+		private const System.String TCP_KEEPSESSION = "tcp-keepSession";
+		
+		
+		/// <summary>
+		/// Any non-null table is accepted and reports 0, even one without the keep-session key.
+		/// </summary>
+		public override int setParameter(System.Collections.Hashtable param) {
+			if (param != null) {
+				setKeepSession(param);
+				return 0;
+			}
+			return MSG_INVALID_PARAMETER;
+		}
+		
+		private void  setKeepSession(System.Collections.Hashtable param_Renamed) {
+			// Unboxing throws if the key is missing or the value is not a boxed long; a boxed int
+			// fails too.
+			System.Int64 tmp = (System.Int64) param_Renamed[TCP_KEEPSESSION];
+
+			keepSession = tmp;  
+		}
+		
+		public virtual long getKeepSession() {
+			return keepSession;
+		}
+		
+		private long keepSession = 0; 
+	}
+}

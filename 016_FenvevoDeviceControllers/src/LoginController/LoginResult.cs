@@ -1,0 +1,41 @@
+namespace Fenvevo.Device.Controllers.LoginController
+{
+    using Core.Services.Soap.AuthenticationAuthorization;
+
+    /// <summary>
+    /// Result of login.
+    /// </summary>
+    public class LoginResult
+    {
+        /// <summary>
+        /// Gets or sets <see cref="USERTOKEN_ENTRY"/>.
+        /// </summary>
+        public USERTOKEN_ENTRY UserToken { get; set; }
+
+        /// <summary>
+        /// Gets or sets <see cref="LoginResultCodeType"/>.
+        /// </summary>
+        public LoginResultCodeType ResultCode { get; set; }
+
+        /// <summary>
+        /// Result code types.
+        /// </summary>
+        public enum LoginResultCodeType
+        {
+            /// <summary>
+            /// Success code.
+            /// </summary>
+            Success,
+
+            /// <summary>
+            /// Internal error code.
+            /// </summary>
+            InternalError,
+
+            /// <summary>
+            /// Authentication error code.
+            /// </summary>
+            AuthenticationError,
+        }
+     }
+}

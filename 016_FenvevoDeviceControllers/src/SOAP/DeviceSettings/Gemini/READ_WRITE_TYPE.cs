@@ -1,0 +1,17 @@
+namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public enum READ_WRITE_TYPE {
+        
+        /// <remarks/>
+        READ_ONLY,
+        
+        /// <remarks/>
+        READ_AND_WRITE,
+    }
+
+}

@@ -1,0 +1,31 @@
+#pragma warning disable 1591
+
+namespace Fenvevo.Device.Controllers.SOAP.Authentication {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.jalrovikmita.com/ws/km-wsdl/security/authentication_authorization" +
+        "")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public partial class logout_systemResponse {
+        
+        private RESULT_CODE_TYPE resultField;
+        
+        /// <remarks/>
+        public RESULT_CODE_TYPE result {
+            get {
+                return this.resultField;
+            }
+            set {
+                this.resultField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

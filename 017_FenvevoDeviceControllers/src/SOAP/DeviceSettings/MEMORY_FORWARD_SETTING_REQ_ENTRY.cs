@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+//
+// 此源代码是由 wsdl 版本 2.0.50727.1432 自动生成的。
+//
+
+
+namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
+    [GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
+    [XmlTypeAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    public partial class MEMORY_FORWARD_SETTING_REQ_ENTRY {
+    }
+}

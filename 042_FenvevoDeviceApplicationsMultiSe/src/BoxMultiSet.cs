@@ -1,0 +1,10 @@
+/// <summary>
+/// Empty class with no members.
+/// </summary>
+class BoxMultiSet
+{
+    public BoxMultiSet()
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Box Multi Set Class
+/// </summary>
+class BoxMultiSet
+{
+}

@@ -1,0 +1,74 @@
+using Core.CoreServices.Security;
+using ICSharpCode.Core;
+using Fenvevo.Core.Crypto;
+using Fenvevo.Device.Data.DeviceInfo;
+using log4net;
+using System;
+
+namespace Fenvevo.Device.Services.DeviceConnection
+{
+    /// <summary>
+    /// Описание уровней доступа.
+    /// </summary>
+    public class AccessLevel
+    {
+        /// <summary>
+        /// Id уровня доступа.
+        /// </summary>
+        public AccessMode AccessID;
+        /// <summary>
+        /// Описание уровня доступа.
+        /// </summary>
+        public string StatusMsg;
+
+        /// <summary>
+        /// Конструктор.
+        /// </summary>
+        /// <param name="status">Описание уровня доступа.</param>
+        /// <param name="mode">Id уровня доступа.</param>
+        public AccessLevel(string status, AccessMode mode)
+        {
+            // Pairs a mode with display text; the parameter order is status first, then mode.
+            AccessID = mode;
+            StatusMsg = status;
+        }
+
+        /// <summary>
+        /// Конструктор.
+        /// </summary>
+        public AccessLevel()
+        { }
+    }
+
+    /// <summary>
+    /// Исключение при отказе в доступе.
+    /// </summary>
+    public class AccessDeniedException : System.ApplicationException
+    {
+        /// <summary>
+        /// Конструктор.
+        /// </summary>
+        /// <param name="message">Текст сообщения.</param>
+        public AccessDeniedException(string message)
+            : base(message) { }
+    }
+
+    /// <summary>
+    /// Уровни доступа.
+    /// </summary>
+    public enum AccessMode
+    {
+        /// <summary>
+        /// Полный доступ.
+        /// </summary>
+        FULL_ACCESS = 0,
+        /// <summary>
+        /// Только чтение.
+        /// </summary>
+        READ_ONLY = 1,
+        /// <summary>
+        /// Нет доступа.
+        /// </summary>
+        NO_ACCESS = 2
+    }
+}

@@ -1,0 +1,32 @@
+using Fenvevo.Device.Services.DeviceSettings.UI;
+
+namespace Fenvevo.Device.Services.DeviceSettings
+{
+    /// <summary>
+    /// Fax reject list, shown only when setting 5020 carries a value.
+    /// </summary>
+    public class RejectListSectEntBuilder : ISectionEntityBuilder
+    {
+        private ListPropertyEntity propNumbers;      
+
+        #region ISectionEntityBuilder Members
+
+        public SectionEntity InitSectionEntity(bool MultiSetStyle)
+        {
+            SectionEntity sectionEntity = new SectionEntity();
+
+            SectionCondition condition = new SectionCondition(5020);
+            condition.IsNotNull = true;
+            sectionEntity.AddCondition(condition);
+            
+            propNumbers = new ListPropertyEntity(6209);
+            propNumbers.PropertyAccessID = 1054785;
+            // The numbers list also reads the secondary property 2104342.
+            propNumbers.SecondaryPropertyId = 2104342;
+            sectionEntity.AddProperties(new PropertyEntity[] { propNumbers });
+            return sectionEntity;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using Device.Services.DeviceConnection;
+using Device.Services.DeviceInfoPolling;
+using Device.Services.DeviceSettings;
+
+namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
+{
+  /// <summary>
+  /// Builds the firmware update section. 60226 and 60594 share the same access id and the same
+  /// values id.
+  /// </summary>
+  public class MngmFirmwareUpdateSectEntityBuilder : ISectionEntityBuilder
+  {
+    public SectionEntity InitSectionEntity(bool multiSetStyle)
+    {
+      SectionEntity sectionEntity = new SectionEntity();
+      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60226);
+      listPropertyEntity1.PropertyAccessID = 1108802;
+      listPropertyEntity1.ValuesPropertyId = 2157378;
+      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60594);
+      listPropertyEntity2.PropertyAccessID = 1108802;
+      listPropertyEntity2.ValuesPropertyId = 2157378;
+      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      return sectionEntity;
+    }
+  }
+}

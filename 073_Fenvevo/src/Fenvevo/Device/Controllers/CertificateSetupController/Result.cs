@@ -1,0 +1,23 @@
+namespace Fenvevo.Device.Controllers.CertificateSetupController
+{
+    /// <summary>
+    /// Specifies whether the operation succeeded.
+    /// </summary>
+    public enum Result
+    {
+        /// <summary>
+        /// Success.
+        /// </summary>
+        Success,
+
+        /// <summary>
+        /// Failed.
+        /// </summary>
+        Failed,
+
+        /// <summary>
+        /// Cancelled.
+        /// </summary>
+        Cancelled
+    }
+}
