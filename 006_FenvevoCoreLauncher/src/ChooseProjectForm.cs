@@ -135,7 +135,20 @@ namespace Fenvevo.Core.Launcher
 			set;
 		}
 		
-		int Launch(System.Collections.Generic.Dictionary<string, string[]> args, LauncherAppContext appContext);
+		string TranslatedName {
+			get;
+		}
+		
+		OperationType Type {
+			get;
+			set;
+		}
+		
+		bool Supported(string address);
+		
+		string ValidateParam(System.Collections.Generic.Dictionary<string, string[]> args);
+		
+		string Launch(System.Collections.Generic.Dictionary<string, string[]> args, LauncherAppContext appContext);
 	}
 	
 }

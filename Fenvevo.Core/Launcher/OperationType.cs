@@ -1,0 +1,9 @@
+namespace Fenvevo.Core.Launcher
+{
+	/// <summary>How a launcher runs: as a command without a window, or with its own window.</summary>
+	public enum OperationType
+	{
+		Command,
+		GUI
+	}
+}
