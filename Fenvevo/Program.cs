@@ -1,4 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using ICSharpCode.Core;
+using Fenvevo.Core.Common.Localization;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Launcher;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Services.Splash;
+using Fenvevo.Core.Workbench;
 
 namespace Fenvevo
 {
@@ -10,7 +20,84 @@ namespace Fenvevo
         [STAThread]
         static int Main(string[] args)
         {
-            return 0;
+            string exeDir = AppDomain.CurrentDomain.BaseDirectory;
+            string configDir = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+            if (string.IsNullOrEmpty(configDir))
+                configDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fenvevo");
+            Directory.CreateDirectory(configDir);
+            log4net.GlobalContext.Properties["LogDirectory"] = configDir;
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(Path.Combine(exeDir, "Fenvevo.log4net.config")));
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Dictionary<string, string[]> argDict = ParseArguments(args);
+            PropertyService.InitializeService(configDir, "Fenvevo");
+            ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
+            Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(configDir, "workspace.xml"));
+            AddInTree.Load(Path.Combine(exeDir, "AddIns"));
+
+            List<IActivator> activators = AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null, false);
+            int result = 0;
+            if (argDict.ContainsKey("o"))
+            {
+                Configuration.CommandLine = true;
+                StartActivators(activators, argDict);
+                result = new LaunchPad().BeginLaunch(argDict);
+            }
+            else
+            {
+                Splash.ShowForm(Configuration.ProductLabel);
+                StartActivators(activators, argDict);
+                WorkbenchForm workbench = new WorkbenchForm();
+                workbench.InitializeWorkbench();
+                List<IActivator> autoStart = AddInTree.BuildItems<IActivator>("/Fenvevo/Workbench/AutoStart", workbench, false);
+                workbench.Shown += delegate
+                {
+                    Splash.CloseForm();
+                    foreach (IActivator a in autoStart) a.Owner = workbench;
+                    StartActivators(autoStart, argDict);
+                };
+                Application.Run(workbench);
+                StopActivators(autoStart, argDict);
+            }
+            StopActivators(activators, argDict);
+            PropertyService.Save();
+            return result;
+        }
+
+        static void StartActivators(List<IActivator> activators, Dictionary<string, string[]> args)
+        {
+            foreach (IActivator a in activators) a.Initialize(args);
+            foreach (IActivator a in activators) a.Start(args);
+        }
+
+        static void StopActivators(List<IActivator> activators, Dictionary<string, string[]> args)
+        {
+            for (int i = activators.Count - 1; i >= 0; i--) activators[i].Stop(args);
+        }
+
+        /// <summary>"-o op -a addr1 addr2 -sp" becomes {o: [op], a: [addr1, addr2], sp: []}.</summary>
+        internal static Dictionary<string, string[]> ParseArguments(string[] args)
+        {
+            var result = new Dictionary<string, string[]>();
+            string key = null;
+            var values = new List<string>();
+            foreach (string arg in args)
+            {
+                if (arg.Length > 1 && (arg[0] == '-' || arg[0] == '/'))
+                {
+                    if (key != null) result[key] = values.ToArray();
+                    key = arg.Substring(1).ToLowerInvariant();
+                    values.Clear();
+                }
+                else if (key != null)
+                {
+                    values.Add(arg);
+                }
+            }
+            if (key != null) result[key] = values.ToArray();
+            return result;
         }
     }
 }

@@ -91,7 +91,9 @@ namespace Fenvevo.Core.Launcher
 			foreach (var arg in operations) {
 				// Operations with no registered launcher are skipped without notice.
 				if (launchers.ContainsKey(arg.ToLowerInvariant())) {
-					launchers[arg.ToLowerInvariant()].Launch(argdict, this);
+					ILauncher launcher = launchers[arg.ToLowerInvariant()];
+					string error = launcher.ValidateParam(argdict) ?? launcher.Launch(argdict, this);
+					if (error != null) Fenvevo.Core.CmdConsole.CmdConsole.WriteError(error);
 				}
 			}
 			// Each launcher is expected to raise FormCount for every form it opens; if none did,

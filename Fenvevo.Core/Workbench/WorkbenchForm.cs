@@ -291,6 +291,7 @@ namespace Fenvevo.Core.Workbench
 		{
 			Properties p = d.Codon.Properties;
 			if (p["type"] == "Separator") return new ToolStripSeparator { Tag = d };
+			if (p["type"] == "Menu" && d.SubItems.Count == 0) return null;
 			var item = new KMMenuItem { ID = d.Codon.Id, Text = ParseLabel(p["label"]), Tag = d };
 			if (p.Contains("icon")) item.Image = ResourceService.GetBitmap(p["icon"]);
 			if (p.Contains("shortcut")) item.ShortcutKeys = (Keys)new KeysConverter().ConvertFromInvariantString(p["shortcut"]);
