@@ -1,6 +1,5 @@
 using System;
 using Fenvevo.Core.Extension;
-using Fenvevo.Core.Resource;
 using System.Collections.Generic;
 
 namespace Fenvevo.Device.Applications.QuaroRen
