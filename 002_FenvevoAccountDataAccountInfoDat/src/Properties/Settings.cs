@@ -1,0 +1,20 @@
+namespace Fenvevo.Account.Data.AccountInfoData.Properties
+{
+	/// <summary>
+	/// The settings the TableAdapters read: the connection string of the open workspace's database.
+	/// </summary>
+	internal sealed class Settings
+	{
+		private static readonly Settings defaultInstance = new Settings();
+
+		public static Settings Default
+		{
+			get { return defaultInstance; }
+		}
+
+		public string D__Projects_Windows_TorvoDex_main_Build_template_fenvevo_gdbConnectionString
+		{
+			get { return global::Fenvevo.Core.Services.DbController.DbControllerFactory.GetDbController().GetConnectionString(); }
+		}
+	}
+}
