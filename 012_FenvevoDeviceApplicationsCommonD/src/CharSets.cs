@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+    /// <summary>
+    /// The character sets a device accepts in its text fields. A pattern may combine several sets
+    /// (flags); a value matches when each of its characters is in one of them. The device model
+    /// files name the sets by code (A1, U1, N1, ...).
+    /// </summary>
+    public static class CharSets
+    {
+        [Flags]
+        public enum CharPatterns : long
+        {
+            /// <summary>No restriction.</summary>
+            None = 0,
+            /// <summary>Printable ASCII.</summary>
+            A1 = 1L << 0,
+            /// <summary>Letters A-Z and a-z.</summary>
+            A25 = 1L << 1,
+            /// <summary>Any printable Unicode character.</summary>
+            U1 = 1L << 2,
+            /// <summary>Digits.</summary>
+            N1 = 1L << 3,
+            Alphanumeric = 1L << 4,
+            Hex = 1L << 5,
+            Symbol = 1L << 6,
+            Whitespace = 1L << 7,
+            Controls = 1L << 8,
+            LatinExtendedA0_256 = 1L << 9,
+            Cyrillic = 1L << 10,
+            Arabic = 1L << 11,
+            Kana = 1L << 12,
+            /// <summary>Printable ASCII but the double quotation mark.</summary>
+            NoDoubleQuotation = 1L << 13,
+            /// <summary>The NUL character.</summary>
+            P_NULL = 1L << 14,
+            /// <summary>Half-width katakana.</summary>
+            P_HANKANA = 1L << 15,
+            /// <summary>Control characters.</summary>
+            P_CTRL = Controls,
+            NONE = None,
+            Numeric = N1,
+            ASCII = A1,
+            PrintableAscii = A1,
+            UniCode = U1,
+        }
+
+        /// <summary>
+        /// Limits a value's length in bytes: (int)T_UTF8_20BYTE is 20 bytes of UTF-8.
+        /// </summary>
+        public enum CharSetType
+        {
+            T_UTF8_20BYTE = 20
+        }
+
+        private static readonly Dictionary<CharPatterns, string> ranges = new Dictionary<CharPatterns, string>
+        {
+            { CharPatterns.A1, @"\x20-\x7E" },
+            { CharPatterns.A25, @"A-Za-z" },
+            { CharPatterns.U1, @"^\p{C}" },
+            { CharPatterns.N1, @"0-9" },
+            { CharPatterns.Alphanumeric, @"0-9A-Za-z" },
+            { CharPatterns.Hex, @"0-9A-Fa-f" },
+            { CharPatterns.Symbol, @"!-/:-@\[-`{-~" },
+            { CharPatterns.Whitespace, @"\s" },
+            { CharPatterns.Controls, @"\x00-\x1F\x7F" },
+            { CharPatterns.LatinExtendedA0_256, @"\x20-\x7E\u00A0-\u017F" },
+            { CharPatterns.Cyrillic, @"\u0400-\u04FF" },
+            { CharPatterns.Arabic, @"\u0600-\u06FF" },
+            { CharPatterns.Kana, @"\u3040-\u30FF\uFF66-\uFF9F" },
+            { CharPatterns.NoDoubleQuotation, @"\x20\x21\x23-\x7E" },
+            { CharPatterns.P_NULL, @"\x00" },
+            { CharPatterns.P_HANKANA, @"\uFF61-\uFF9F" },
+        };
+
+        public static bool TryParse(string value, bool ignoreCase, out CharPatterns pattern)
+        {
+            pattern = CharPatterns.None;
+            if (String.IsNullOrEmpty(value))
+                return false;
+            try
+            {
+                pattern = (CharPatterns)Enum.Parse(typeof(CharPatterns), value, ignoreCase);
+                return true;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        public static string GetDescription(CharPatterns pattern)
+        {
+            return LocalizeManager.GetLocalized("CharSet_" + pattern.ToString().Replace(", ", "_"));
+        }
+
+        /// <summary>
+        /// Returns an empty string when every character of value is in the pattern's sets, else
+        /// the pattern's description.
+        /// </summary>
+        public static string IsMatchPattern(CharPatterns pattern, string value)
+        {
+            if (pattern == CharPatterns.None || String.IsNullOrEmpty(value))
+                return String.Empty;
+            string allowed = String.Empty;
+            foreach (KeyValuePair<CharPatterns, string> range in ranges)
+            {
+                if ((pattern & range.Key) == range.Key)
+                    allowed += "|[" + range.Value + "]";
+            }
+            if (Regex.IsMatch(value, "^(?:" + allowed.Substring(1) + ")*$"))
+                return String.Empty;
+            return GetDescription(pattern);
+        }
+
+        /// <summary>
+        /// The pattern named by a device model file; an unknown name restricts nothing.
+        /// </summary>
+        public static string IsMatchPattern(string pattern, string value)
+        {
+            CharPatterns parsed;
+            TryParse(pattern, true, out parsed);
+            return IsMatchPattern(parsed, value);
+        }
+    }
+}

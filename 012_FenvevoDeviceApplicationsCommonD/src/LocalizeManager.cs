@@ -1,0 +1,82 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+    /// <summary>
+    /// Looks up the texts of the device dialogs by key, from LocalizeManager.resx; a key that has
+    /// no text (such as an exception message) is shown as it is.
+    /// </summary>
+    public class LocalizeManager
+    {
+        private static readonly LocalizeManager instance = new LocalizeManager();
+        private static readonly ResourceManager resources = new ResourceManager(
+            "Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager", typeof(LocalizeManager).Assembly);
+
+        public static LocalizeManager Instance
+        {
+            get { return instance; }
+        }
+
+        public static string GetLocalized(string key)
+        {
+            if (String.IsNullOrEmpty(key))
+                return key;
+            string text = null;
+            try
+            {
+                text = resources.GetString(key, CultureInfo.CurrentUICulture);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return text ?? key;
+        }
+
+        public string getLocalized(string key)
+        {
+            return GetLocalized(key);
+        }
+
+        /// <summary>
+        /// Pairs each value with its text; a null value stays null.
+        /// </summary>
+        public IList<LocalizedString> getLocalizedObjectsList(IEnumerable values)
+        {
+            List<LocalizedString> list = new List<LocalizedString>();
+            if (values != null)
+            {
+                foreach (object value in values)
+                {
+                    list.Add(value == null ? null : new LocalizedString(value.ToString()));
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Fills the combo box with the localized values and selects the one whose original text
+        /// is selected; nothing is selected when no value matches.
+        /// </summary>
+        public void setComboBoxValues(ComboBox comboBox, IEnumerable values, object selected)
+        {
+            List<LocalizedString> list = (List<LocalizedString>)getLocalizedObjectsList(values);
+            comboBox.DataSource = list;
+            comboBox.SelectedIndex = -1;
+            if (selected == null)
+                return;
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (list[i] != null && list[i].Original == selected.ToString())
+                {
+                    comboBox.SelectedIndex = i;
+                    return;
+                }
+            }
+        }
+    }
+}
