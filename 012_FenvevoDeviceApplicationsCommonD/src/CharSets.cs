@@ -39,13 +39,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             P_NULL = 1L << 14,
             /// <summary>Half-width katakana.</summary>
             P_HANKANA = 1L << 15,
-            /// <summary>Control characters.</summary>
-            P_CTRL = Controls,
-            NONE = None,
-            Numeric = N1,
-            ASCII = A1,
-            PrintableAscii = A1,
-            UniCode = U1,
         }
 
         /// <summary>
@@ -92,9 +85,18 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             }
         }
 
+        /// <summary>
+        /// The texts of the pattern's sets, one after the other.
+        /// </summary>
         public static string GetDescription(CharPatterns pattern)
         {
-            return LocalizeManager.GetLocalized("CharSet_" + pattern.ToString().Replace(", ", "_"));
+            List<string> texts = new List<string>();
+            foreach (CharPatterns set in ranges.Keys)
+            {
+                if ((pattern & set) == set)
+                    texts.Add(LocalizeManager.GetLocalized("CharSet_" + set));
+            }
+            return String.Join(" ", texts.ToArray());
         }
 
         /// <summary>

@@ -82,13 +82,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             this.pnlDialInFaxNumber.Tag = (int)DevicePropertyId.DialInFaxNumber;
 
             // 数値同士の内容検査
-            TextBoxValueCharSetChecker akuNumChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Numeric);
+            TextBoxValueCharSetChecker akuNumChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             // Only digits are accepted in the dial number box. Padding to four digits happens on
             // load, not here.
             akuNumChecker.RegisterTextBox(this.textBox1);
             base.AddValueChecker(akuNumChecker);
 
-            TextBoxValueCharSetChecker numChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Numeric);
+            TextBoxValueCharSetChecker numChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             numChecker.RegisterTextBox(this.txtDialInFaxNumber);
             base.AddValueChecker(numChecker);
 

@@ -276,7 +276,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // The SMB login password is checked with a byte-length checker given the limits 768
             // and 128.
             BeyondXByteStringEditBoxChecker smbPasswordChecker =
-                    (new BeyondXByteStringEditBoxChecker(CharSets.CharPatterns.UniCode, 768, 128));
+                    (new BeyondXByteStringEditBoxChecker(CharSets.CharPatterns.U1, 768, 128));
             smbPasswordChecker.RegisterTextBox(this.txtSMBLoginPassword);
             AddBeyondXByteValueChecker(smbPasswordChecker);
 

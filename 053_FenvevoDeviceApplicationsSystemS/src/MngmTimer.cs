@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             AddBinding(0x141C, chkErrorJobSkip, trackSkipTimer, numSkipTimer);
 
             TextBoxValueCharSetChecker unlockCodeChecker =
-                new TextBoxValueCharSetChecker(CharPatterns.Numeric);
+                new TextBoxValueCharSetChecker(CharPatterns.N1);
             unlockCodeChecker.RegisterTextBox(tbUnlockCode);
             AddValueChecker(unlockCodeChecker);
         }

@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
 		protected override SectionEntity InitSectionEntity()
 		{
-			TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.PrintableAscii);
+			TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
 			mailChecker	= new MailTextBoxCheker();
 			emptyChecker = new EmptyStringEditBoxChecker(true);
 			

@@ -147,21 +147,21 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             checker =
                 new CsvFieldChecker(
                     true,
-                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.ASCII,
+                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.A1,
                     null,
                     32);
             this.fieldCheckers.Add(CsvUsersReader.UserName, checker);
             checker =
                 new CsvFieldChecker(
                     false,
-                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.NONE,
+                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.None,
                     null,
                     64);
             this.fieldCheckers.Add(CsvUsersReader.Password, checker);
             checker =
                 new CsvFieldChecker(
                     false,
-                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.NONE,
+                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.None,
                     new Fenvevo.Device.Applications.CommonDeviceProperties.MailTextBoxCheker(),
                     126);
             this.fieldCheckers.Add(CsvUsersReader.EmailAddress, checker);
@@ -183,7 +183,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             checker =
                 new CsvFieldChecker(
                     false,
-                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.NONE,
+                    Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.None,
                     null,
                     64);
             this.fieldCheckers.Add(CsvUsersReader.IdCardInformation, checker);

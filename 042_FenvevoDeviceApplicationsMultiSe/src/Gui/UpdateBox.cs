@@ -36,7 +36,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
         private int maximumNumberOfFaxBox;
 		private FakeDocBoxController fakeBoxController;
 		private List<TextBoxValueChecker> valCheckers = new List<TextBoxValueChecker>();
-		private TextBoxValueCharSetChecker U6checker = new TextBoxValueCharSetChecker(CharPatterns.PrintableAscii);
+		private TextBoxValueCharSetChecker U6checker = new TextBoxValueCharSetChecker(CharPatterns.A1);
 		private EmptyStringEditBoxChecker  emptyChecker = new EmptyStringEditBoxChecker(true);
 		private PasswordMatchValueChecker passCheck = null;
 		private TextBoxValueCharSetChecker A1checker = new TextBoxValueCharSetChecker(CharPatterns.PrintableAscii8Hankaku);

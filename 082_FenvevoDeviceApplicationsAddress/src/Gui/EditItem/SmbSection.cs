@@ -105,7 +105,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                             // set and a fixed 128-byte limit instead of the field description's
                             // charset. Only MaxLength comes from the model.
                             BeyondXByteStringEditBoxChecker valueChecker = new BeyondXByteStringEditBoxChecker(
-                                CharSets.CharPatterns.P_NULL | CharSets.CharPatterns.P_HANKANA | CharSets.CharPatterns.P_CTRL, (int)CharSets.CharSetType.T_UTF8_20BYTE, 128
+                                CharSets.CharPatterns.P_NULL | CharSets.CharPatterns.P_HANKANA | CharSets.CharPatterns.Controls, (int)CharSets.CharSetType.T_UTF8_20BYTE, 128
                                 );
                             valueChecker.RegisterTextBox(tbSmbPass);
                             AddBeyondXByteValueChecker(valueChecker);

@@ -123,7 +123,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui.CloudAccess.EditDial
 
 			foreach (TextBox textbox in sameTypeControls)
 			{
-				var charChecker = new TextBoxValueCharSetChecker(CharPatterns.ASCII | CharPatterns.JIS);
+				var charChecker = new TextBoxValueCharSetChecker(CharPatterns.A1 | CharPatterns.JIS);
 				charChecker.RegisterTextBox(textbox);
 				valCheckers.Add(charChecker);
 			}
