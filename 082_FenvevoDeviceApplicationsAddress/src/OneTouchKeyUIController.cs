@@ -255,9 +255,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                 view.ClearOneTouchKeys();
 
                 // prepare UI
-                view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressShowEmptyView);
+                view.Progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 
-                view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressLoadingCaption);
+                view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
                 //get the number of current contacts in the
                 //cache file
@@ -288,7 +288,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                 // Reset per load because HandleLoadOperationResult increments it for every key
                 // received.
                 loadedCount = 0;
-                view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressShowProgressBar);
+                view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 view.Progress.SetProgressMax(oneTouchKeysCount);
                 view.Progress.SetProgressPosition(loadedCount);
                 // read all one touch keys from device
@@ -313,7 +313,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                     log.Debug("OneTouchKeyUIController.LoadAllIndvOneTouchKeys exception was caught ", ex);
                 }
             }
-            view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressShowEmptyView);
+            view.Progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
             view.EnableToolBar(true);
         }
 

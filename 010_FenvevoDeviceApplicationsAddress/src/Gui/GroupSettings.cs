@@ -322,7 +322,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 
 			try
 			{
-				progress.SetLoadingStyle( ProgressLoadingStyle.loading );
+				progress.SetLoadingStyle( ProgressLoadingStyle.ProgressUndefined );
 
 				loaderSyncObject.Enter();
 
@@ -336,7 +336,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 
 					progress.SetProgressMax( cache.Count );
 					progress.SetProgressPosition( 0 );
-					progress.SetLoadingStyle( ProgressLoadingStyle.progress );
+					progress.SetLoadingStyle( ProgressLoadingStyle.ProgressDefined );
 
 					// Rows are visited by cache position 1..cache.Count, and the same position
 					// drives the progress bar, so a group with few members still walks the whole
@@ -420,7 +420,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 						MessageBox.Show( String.Format( LocalizeManager.GetLocalized( "AbLoadingError" ), ex.Message ), Text, MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
 
-				progress.SetLoadingStyle( ProgressLoadingStyle.none );
+				progress.SetLoadingStyle( ProgressLoadingStyle.NoProgress );
 				// Exit must stay in finally; a missed Exit would block the next Enter.
 				loaderSyncObject.Exit();
 			}

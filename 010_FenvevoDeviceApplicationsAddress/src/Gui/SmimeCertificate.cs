@@ -662,7 +662,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             {
                 Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
                 SetEnableDisable(false);
-                progress.SetLoadingStyle(ProgressLoadingStyle.Marquee);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 uiController.SyncObject.Enter();
                 dataLoaded = false;
                 log.Debug("SmimeCertificate->LoadData() Start reading certificates...");
@@ -690,7 +690,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
                 {
                     // Hiding the progress is attempted on its own, so a failure there does not
                     // skip re-enabling the controls.
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Hide);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 }
                 catch (Exception) { }
                 try
@@ -732,7 +732,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             }
             var task = 0;
             bindingSource.Clear();
-            progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+            progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
             progress.SetProgressMax(5);
             try
             {
@@ -783,7 +783,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
                 // set in one go.
                 dgvCert.DataSource = bindingSource;
                 dgvCert.ClearSelection();
-                progress.SetLoadingStyle(ProgressLoadingStyle.Hide);
+                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 PrepareUIControls();
             }
 

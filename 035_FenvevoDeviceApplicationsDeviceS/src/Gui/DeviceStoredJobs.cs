@@ -1106,7 +1106,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 					// The old rows are cleared before the controller is locked, so the grid is
 					// empty while it waits.
 					ClearData();
-					progress.SetLoadingStyle(ProgressLoadingStyle.PLS_UNKNOWN);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
 					uiController.SyncObject.Enter();
 
@@ -1116,7 +1116,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 					progress.SetProgressMax(count + 4);
 					progress.SetProgressPosition(1);
 
-					progress.SetLoadingStyle(ProgressLoadingStyle.PLS_NORMAL);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
 					for (int i = 0; i < count; ++i)
 					{
@@ -1153,7 +1153,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			{
 				// Runs after every outcome. Errors from Exit or from enabling the controls are
 				// ignored so that this cleanup never throws on the pool thread.
-				progress.SetLoadingStyle(ProgressLoadingStyle.PLS_NONE);
+				progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 				try
 				{
 					uiController.SyncObject.Exit();

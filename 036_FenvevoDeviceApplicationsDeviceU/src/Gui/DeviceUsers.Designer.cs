@@ -169,7 +169,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 			};
 			eventManager.AddHandler("USER_CONTROLLER_RESULT", h);
 			try {
-				this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.BusyTimerColor);
+				this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.ProgressUndefined);
 				this.uiController.SyncObject.Enter();
 				this.dataLoaded = false;
 				ClearData();
@@ -178,11 +178,11 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 				if(userModel.IsSimpleLoginsSupported())
 					count++;
 				if(count == -1)
-					this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.BusyTimerColor);
+					this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.ProgressUndefined);
 				else {
 					this.progress.SetProgressMax(count);
 					this.progress.SetProgressPosition(position);
-					this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.ProgressBarAuto);
+					this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.ProgressUndefined);
 				}
 				try {
 					this.uiController.Controller.GetUserList();
@@ -233,7 +233,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 				ShowMessage(string.Format(LocalizeManager.GetLocalized("user_load_error"), UIController.GetLocalizeMesasge(e)));
 			} finally {
 				System.Threading.Thread.Sleep(50);
-				this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.Empty);
+				this.progress.SetLoadingStyle(Fenvevo.Device.Applications.CommonDeviceProperties.ProgressLoadingStyle.NoProgress);
 				try {
 					this.uiController.SyncObject.Exit();
 					this.Invoke(this.loadedDelegate);

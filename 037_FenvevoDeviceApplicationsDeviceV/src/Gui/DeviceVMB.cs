@@ -803,7 +803,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 					SetEnableDisable(false);
 					ClearData();
 
-					progress.SetLoadingStyle(ProgressLoadingStyle.Marquee);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 					// The lock is held for the whole load, including every per-row read. The
 					// finally block below releases it; worker methods that wait in Enter run only
 					// after that.
@@ -815,7 +815,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 					// positions 1 to 4 and the rows then set 4 to 13.
 					progress.SetProgressMax(vmbCount + 4); // +4 steps on info bellow
 					progress.SetProgressPosition(1);
-					progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 					// mailbox info
 					SetControlText(labelUsedMailBoxesValue, vmbCount.ToString());
 					SetControlText(labelAvailableMailBoxesValue, uiController.Controller.GetUnusedVMBCount().ToString());
@@ -859,7 +859,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			{
 				// Releasing the lock and re-enabling the UI are wrapped together, so a failure
 				// here, for example on a closed form, is swallowed.
-				progress.SetLoadingStyle(ProgressLoadingStyle.None);
+				progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 				try
 				{
 					uiController.SyncObject.Exit();

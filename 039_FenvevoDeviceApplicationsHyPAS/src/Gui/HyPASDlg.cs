@@ -150,7 +150,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 				Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
 				SetEnableDisable(false);
 				ClearData();
-			    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressIndeterminateMarquee);
+			    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 // The lock is taken only after the grid is cleared and disabled, so the user sees
                 // the busy state while waiting for another device operation to finish.
                 uiController.SyncObject.Enter();
@@ -180,7 +180,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                 // still running, so resetting its style is allowed to fail.
                 try
                 {
-					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressMarquee);                    
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);                    
                 }
 				catch (Exception ex)
 				{

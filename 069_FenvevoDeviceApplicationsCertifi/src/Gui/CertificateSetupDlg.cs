@@ -90,7 +90,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				// so assemblies would be loaded in main UI thread without culture stuff.
 				Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
 				SetEnableDisable(false);
-				progress.SetLoadingStyle(ProgressLoadingStyle.MARQUEE);
+				progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 				uiController.SyncObject.Enter();
 				dataLoaded = false;
 				#region debug
@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				// restored.
 				try
 				{
-					progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 				} catch(Exception) { }
 				try
 				{
@@ -186,7 +186,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 			int numItems = 0;
 			bindingSource.Clear();
-			progress.SetLoadingStyle(ProgressLoadingStyle.TEXT);
+			progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 			progress.SetProgressMax(certificates.Count);
 			//
 			/// GUI - DGV
@@ -269,7 +269,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				dgvCert.Rows[0].Selected = true;
 			}
 
-			progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+			progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
 			UpdateSelectedRowsText();
 		}
@@ -426,7 +426,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 			uiController.SyncObject.TryStopOperation(false);
 			// Makes any pending grid update return without touching the grid.
 			this.dataLoadCanceled = true;
-			progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+			progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 			SetEnableDisable(true);
 		}
 

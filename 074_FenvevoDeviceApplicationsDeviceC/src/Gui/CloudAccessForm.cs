@@ -112,7 +112,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
                 // The toolbar stays disabled until PrepareUiControls re-enables it.
                 toolStripMenu.Enabled = false;
                 ClearDataGrid();
-                progress.SetLoadingStyle(ProgressLoadingStyle.Initial);
+                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 
                 loadedCount = _totalCount = 0;
                 uicontroller.LoadValues();
@@ -121,7 +121,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
                 // to its index in this list, and Edit and GetDeletedItems rely on that.
                 cloudAccessListObj = uicontroller._CloudAccessListObj.OrderBy(o=>o.CloudId).ToList();
                 _totalCount = cloudAccessListObj.Count;
-                progress.SetLoadingStyle(ProgressLoadingStyle.Loading);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 // The maximum equals the entry count, so the last SetProgressPosition in the fill
                 // loop reaches it exactly.
                 progress.SetProgressMax(_totalCount);
@@ -187,7 +187,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
                     // This 100 ms pause runs on every load, including failed ones, before the
                     // progress display is disabled.
                     Thread.Sleep(100);
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Disabled);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 }
                 catch (Exception e)
                 {

@@ -377,7 +377,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 			GroupTypes type = (GroupTypes)o;
 			try
 			{
-				progress.SetLoadingStyle(ProgressLoadingStyle.Marquee);
+				progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 				// Enter and the Exit in finally keep one load at a time, since each combo change
 				// queues a new load. Cancel and closing call TryStopOperation, which the loop sees
 				// through NeedTerminate.
@@ -386,7 +386,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 				ClearGrid();
 				progress.SetProgressMax(cache.Count);
 				progress.SetProgressPosition(0);
-				progress.SetLoadingStyle(ProgressLoadingStyle.WithPercent);
+				progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 				bool bExit = false;
 				
 				// The cache is read with indexes 1 to Count, which also serve as progress
@@ -485,7 +485,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 					}
 				}
 
-				progress.SetLoadingStyle(ProgressLoadingStyle.Empty);
+				progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 				loaderSyncObject.Exit();
 			}
 		}

@@ -339,13 +339,13 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     _loadingCanceled = false;
                     ClearGrid();
 
-                    progress.SetLoadingStyle(ProgressLoadingStyle.WaitState);
-                    progress.SetLoadingStyle(ProgressLoadingStyle.InProgress);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
                     _indvAddCount = loadedCount = 0;
                     mm = doApplicationEventsCounterMax;
 
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Progress);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                     _controller.LoadIndividualDataViaCallBack(OperationResultDelegate);
                     // Read after the callback load, so the count reflects what the controller just
                     // loaded.
@@ -401,7 +401,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                 // Runs even after a caught load error, so the toolbar and grid are always enabled
                 // again.
-                progress.SetLoadingStyle(ProgressLoadingStyle.WaitState);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 EnableToolBar(true);
 
             }

@@ -394,9 +394,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                     // The indeterminate style is shown only briefly before switching to the
                     // counting style.
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Indeterminate);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                     
-                    progress.SetLoadingStyle(ProgressLoadingStyle.GetCount);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
                     #region First get count of items
                     _usersCount = _groupsCount = loadedCount = _totalCount = 0;
@@ -412,7 +412,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                     loadedCount = 0;
 
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Progress);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                     progress.SetProgressMax(_totalCount);
                     progress.SetProgressPosition(loadedCount);
 
@@ -472,7 +472,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                 }
 
-                progress.SetLoadingStyle(ProgressLoadingStyle.Indeterminate);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 EnableToolBar(true);
             }
             catch (Exception exc)

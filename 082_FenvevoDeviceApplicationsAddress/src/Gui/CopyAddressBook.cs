@@ -344,8 +344,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     loaderSyncObject.Enter();
                     _loadingCanceled = false;
                     ClearGrid();
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Anime);
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Default);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                     _usersCount = _groupsCount = loadedCount = _totalCount = 0;
 
                     _usersCount = controller.GetPersonalRecordsCountFromDevice();
@@ -359,7 +359,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     // OperationResultDelegate advances the position by one.
                     _totalCount = _usersCount + _groupsCount;
                     loadedCount = 0;
-                    progress.SetLoadingStyle(ProgressLoadingStyle.TextOnly);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                     progress.SetProgressMax(_totalCount);
                     progress.SetProgressPosition(loadedCount);
 
@@ -397,7 +397,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 }
                 // The progress returns to the animated style once LoadDataViaCallBack returns or
                 // the load fails.
-                progress.SetLoadingStyle(ProgressLoadingStyle.Anime);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
             }
             catch (Exception loadError)
             {

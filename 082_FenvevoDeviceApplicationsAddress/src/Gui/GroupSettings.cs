@@ -433,7 +433,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             try
             {
-                progress.SetLoadingStyle(ProgressLoadingStyle.Indeterminate);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
                 loaderSyncObject.Enter();
 
@@ -448,7 +448,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     progress.SetProgressMax(cache.Count);
                     progress.SetProgressPosition(0);
 
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
                     // The cache is indexed from 1 to Count inclusive. For example, Count 3 reads
                     // cache[1], cache[2] and cache[3].
@@ -569,7 +569,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                 }
 
-                progress.SetLoadingStyle(ProgressLoadingStyle.None);
+                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 
                 // Exit is in finally, so the loader lock is released even when loading throws.
                 loaderSyncObject.Exit();

@@ -640,7 +640,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
 
                 SetEnableDisable(false);
-                this.progress.SetLoadingStyle(ProgressLoadingStyle.LOADING_CIRCLE);
+                this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 this.uiController.SyncObject.Enter();
                 dataLoaded = false;
                 if (log.IsDebugEnabled) log.Debug("SmimeCertificate->LoadData() Start reading certificates...");
@@ -670,7 +670,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 // run when the form is already gone.
                 try
                 {
-                    this.progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+                    this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 }
                 catch (Exception)
                 { }
@@ -709,7 +709,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // The list is cleared before fetching. If GetCertificates throws, the grid stays empty
             // and the columns are not prepared again.
             bindingSource.Clear();
-            this.progress.SetLoadingStyle(ProgressLoadingStyle.BANNER_ANIMATION_ONLY);
+            this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
             this.progress.SetProgressMax(5);
 
             try
@@ -762,7 +762,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 // EnableViewDelete address them by that index.
                 dgvCert.DataSource = bindingSource;
                 dgvCert.ClearSelection();
-                this.progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+                this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 PrepareUIControls();
             }
         }

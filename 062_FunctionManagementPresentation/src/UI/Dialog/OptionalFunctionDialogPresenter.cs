@@ -191,7 +191,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
 
             try
             {
-                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.LOADING);
+                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 _view.ClearItems();
                 SetToolButtonEnabled(false);
                 SetContextMenuItemsEnabled(false);
@@ -283,7 +283,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
 
                 UpdateStatusInfo();
                 UpdateToolStripButtons();
-                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.UNLOADING);
+                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
             }
             catch (Exception ex)
             {

@@ -75,7 +75,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                 // must follow LoadValues with it.
                 toolStripMenu.Enabled = false;
                 ClearDataGrid();
-                progress.SetLoadingStyle(ProgressLoadingStyle.Marquee);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 loadedCount = _totalCount = 0;
                 uicontroller.LoadMediaValues();
                 mediaProfileList = uicontroller.MediaGroupListObject;
@@ -83,7 +83,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                 // dropped.
                 _totalCount = mediaProfileList.Count();
                 loadedCount = 0;
-                progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 progress.SetProgressMax(_totalCount);
                 if (_totalCount > 0)
                 {
@@ -123,7 +123,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                     // Blocks the UI thread for 100 ms before hiding the progress bar. Any failure
                     // in this step is ignored.
                     Thread.Sleep(100);
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Off);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 }
                 catch (Exception)
                 {

@@ -94,13 +94,13 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                 loaderSyncObject.Enter();
                 _loadingCanceled = false;
                 ClearDataGrid();
-                this.progress.SetLoadingStyle(ProgressLoadingStyle.Bouncing);
+                this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
                 loadedCount = _totalCount = 0;
                 //get the number of media profile items in the list
                 _totalCount = mediaProfileList.Count();
                 loadedCount = 0;
-                this.progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+                this.progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 // The maximum is the full controller list, not the matching rows, because
                 // FillMediaProfileList reports progress for every item it inspects.
                 this.progress.SetProgressMax(_totalCount);
@@ -146,7 +146,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                     System.Threading.Thread.Sleep(100);
                     // This sits in finally so the indicator stops even when loading throws. Its
                     // exceptions are ignored.
-                    progress.SetLoadingStyle(ProgressLoadingStyle.None);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 }
                 catch (Exception)
                 {

@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                 ClearDataGrid();
 
                 // Reset progress and totals
-                progress.SetLoadingStyle(ProgressLoadingStyle.Continuous);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 // Counts are zeroed before the device call. If that call throws, PrepareUiControls
                 // still sees zero and disables Properties and Export.
                 loadedCount = _totalCount = 0;
@@ -103,7 +103,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                 // reported in the catch block below.
                 _totalCount = sizeProfileList.Count();
                 loadedCount = 0;
-                progress.SetLoadingStyle(ProgressLoadingStyle.Blocks);
+                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                 progress.SetProgressMax(_totalCount);
 
                 if (_totalCount > 0)
@@ -146,7 +146,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                     // The bar is hidden after a 100 ms pause on the UI thread. Any error while
                     // hiding it is swallowed so the finally block never throws.
                     System.Threading.Thread.Sleep(100);
-                    progress.SetLoadingStyle(ProgressLoadingStyle.Hidden);
+                    progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 }
                 catch (Exception)
                 {
