@@ -316,7 +316,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                 else
                 {
                     //формируем текст ошибки
-                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), error, ProgressSenderIconList.Error);
+                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), error, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }
@@ -328,7 +328,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                 // raised while reporting are swallowed.
                 try
                 {
-                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.Error);
+                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.Result = ex;
                     ps.ThreadFinished();                    

@@ -334,7 +334,7 @@ namespace Fenvevo.Device.Applications.AddressBook
           template = string.Format(LocalizeManager.GetLocalized(template), res.Index);
           string format = LocalizeManager.GetLocalized("AbDeleteErrorTemplate");
           progressDeleteItems.SendMessage(string.Format(format, template, res.Message),
-                                                      ProgressSenderIconList.Error);
+                                                      ProgressSenderIconList.error);
           errorsDeleteItems++;
           progressDeleteItems.IncrementProgress();
         }
@@ -355,7 +355,7 @@ namespace Fenvevo.Device.Applications.AddressBook
       {
         if (res.Result != OperationResult.Done)
         {
-          progressEditItems.SendMessage(res.Message, ProgressSenderIconList.Error);
+          progressEditItems.SendMessage(res.Message, ProgressSenderIconList.error);
           resultEditOneTouchKey = false;
         }
       }

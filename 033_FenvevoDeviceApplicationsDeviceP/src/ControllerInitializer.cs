@@ -129,7 +129,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(error, ProgressSenderIconList.Error);
+					ps.SendMessage(error, ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 				// catch keeps that from escaping the worker routine.
 				try
 				{
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), eBig.Message), ProgressSenderIconList.Error);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), eBig.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = eBig;
 					ps.ThreadFinished();
@@ -286,7 +286,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(error, ProgressSenderIconList.Error);
+					ps.SendMessage(error, ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -297,7 +297,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 				// swallows that.
 				try
 				{
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), eBig.Message), ProgressSenderIconList.Error);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), eBig.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = eBig;
 					ps.ThreadFinished();

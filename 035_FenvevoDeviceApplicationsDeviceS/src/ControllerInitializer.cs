@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
 					                   LocalizeManager.GetLocalized("connectingToDevice"),
 					                   LocalizeManager.GetLocalized("Failed"),
 					                   exceptionMessage,
-					                   ProgressSenderIconList.Failed);
+					                   ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					// The dialog is left open with the error shown instead of being closed, so OK
 					// is not returned for a failed connection.
@@ -119,7 +119,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
 				// The outer handler reports through the progress sender too, and swallows any
 				// error from that so nothing escapes the worker thread.
 				try {
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), (ex as Exception).Message), ProgressSenderIconList.Failed);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), (ex as Exception).Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = (ex as Exception);
 					ps.ThreadFinished();

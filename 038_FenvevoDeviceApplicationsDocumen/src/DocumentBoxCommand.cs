@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Applications.DocumentBox {
 			string errorString = (String)parameters[ERROR_DIALOG_STRING];
 
 			pgSender.SetHeaderText(LocalizeManager.GetLocalized("mes_error_has_occurred"));
-			pgSender.SendMessage(errorString, ProgressSenderIconList.ERROR);
+			pgSender.SendMessage(errorString, ProgressSenderIconList.error);
 			pgSender.ResetProgress();
 			pgSender.OpenDetails();
 			// Signals the end of the thread; SetHeaderText, SendMessage, ResetProgress and

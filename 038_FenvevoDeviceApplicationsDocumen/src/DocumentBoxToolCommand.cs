@@ -96,7 +96,7 @@ namespace Fenvevo.Device.Applications.DocumentBox
 
 			sender.SendMessage(
                 errorDialogString,
-                ProgressSenderIconList.Error);
+                ProgressSenderIconList.error);
 
 			sender.ResetProgress();
 			sender.OpenDetails();

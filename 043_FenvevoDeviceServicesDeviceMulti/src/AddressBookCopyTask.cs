@@ -132,12 +132,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 {
                                     dest.ReInitializeOneTouchKey();
                                 }
-                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAB", "Success", string.Empty, ProgressSenderIconList.Success, false);
+                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAB", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 string msg = ex is AddressBookControllerException ? ((AddressBookControllerException)ex).Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAB", "Failed", msg, ProgressSenderIconList.Warning, false);
+                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAB", "Failed", msg, ProgressSenderIconList.error, false);
                                 string log = "Unable to initialize destination address book controller, deviceID {0}, error{1}";
                                 log = string.Format(log, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(log, ex);
@@ -354,7 +354,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     catch (Exception ex)
                     {
                         string msg = ex is AddressBookControllerException ? ((AddressBookControllerException)ex).Message : "UnknownError";
-                        CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAB", "Failed", msg, ProgressSenderIconList.Warning, false);
+                        CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAB", "Failed", msg, ProgressSenderIconList.error, false);
                         string log = "Unable to create address book controller, deviceID {0}, error{1}";
                         log = string.Format(log, destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(log, ex);
@@ -409,11 +409,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (res.Result != OperationResult.Success)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Failed", res.Message, ProgressSenderIconList.Warning, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Failed", res.Message, ProgressSenderIconList.error, false);
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Success", string.Empty, ProgressSenderIconList.Success, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                 }
 
                 // Each reported result adds one progress step on top of the step taken in the add
@@ -439,12 +439,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (res.Result != OperationResult.Success)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearAb", "Failed", res.Message, ProgressSenderIconList.Warning, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearAb", "Failed", res.Message, ProgressSenderIconList.error, false);
                     break;
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearAb", "Success", string.Empty, ProgressSenderIconList.Success, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearAb", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     break;
                 }
 
@@ -529,11 +529,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (res.Result != OperationResult.Success)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Failed", res.Message, ProgressSenderIconList.Warning, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Failed", res.Message, ProgressSenderIconList.error, false);
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Success", string.Empty, ProgressSenderIconList.Success, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, result_type_text, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                 }
 
                 this.progSender.IncrementProgress();
@@ -568,12 +568,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (res.Result != OperationResult.Success)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearOTK", "Failed", res.Message, ProgressSenderIconList.Warning, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearOTK", "Failed", res.Message, ProgressSenderIconList.error, false);
                     break;
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearOTK", "Success", string.Empty, ProgressSenderIconList.Success, false);
+                    CoperUtilites.AddExtendedMessage(this.progSender, destinationDeviceId, "msClearOTK", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     break;
                 }
 

@@ -542,7 +542,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, deviceId,
                                                                 string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"),
                                                                                 LocalizeManager.GetLocalized("AddressBook"), LocalizeManager.GetLocalized("connectingToDevice")),
-                                                                                LocalizeManager.GetLocalized("Failed"), errorMsg, ProgressSenderIconList.cross, false);
+                                                                                LocalizeManager.GetLocalized("Failed"), errorMsg, ProgressSenderIconList.error, false);
 
                         if (updateParams.UpdateProgressSenderHeader)
                             updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("Error"));
@@ -557,7 +557,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 try
                 {
-                    updateParams.ProgresssSender.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.cross);
+                    updateParams.ProgresssSender.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
 
                     if (updateParams.UpdateProgressSenderHeader)
                         updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("Error"));
@@ -671,7 +671,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 specMessage = "msCanceledOnTheWay";
             }
 
-            ProgressSenderIconList icon = (success == true) ? ProgressSenderIconList.ok : ProgressSenderIconList.cross;
+            ProgressSenderIconList icon = (success == true) ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
             string functionalityType = LocalizeManager.GetLocalized(_copier.Name);
 
             if (isFile)

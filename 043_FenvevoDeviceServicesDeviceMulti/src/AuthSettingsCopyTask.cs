@@ -101,7 +101,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         {
                             
                             CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, "msConnectingDevice", "Success", string.Empty,
-                                    ProgressSenderIconList.CopySuccess, false);
+                                    ProgressSenderIconList.successfully, false);
                         }
 
                         // Marks the connection stage as reached; later stage failures are recorded
@@ -114,13 +114,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             {
                                 controller.Reinitialize();
                                 CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, "msInitializeDestinationAuthSett", "Success", string.Empty,
-                                        ProgressSenderIconList.CopySuccess, false);
+                                        ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 string description = ex is PACControllerException ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, "msInitializeDestinationAuthSett", "Failed", description,
-                                        ProgressSenderIconList.CopyError, false);
+                                        ProgressSenderIconList.error, false);
                                 string logText = "Unable to initialize destination Authentication Settings, deviceID {0}, error{1}";
                                 logText = string.Format(logText, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(logText);
@@ -158,13 +158,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                                 controller.SetSettingsValue(svalue);
                                 CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, copyMess, "Success", string.Empty,
-                                        ProgressSenderIconList.CopySuccess, false);
+                                        ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
 
                                 string description = ex is PACControllerException ? ex.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, copyMess, "Failed", description, ProgressSenderIconList.CopyError, false);
+                                CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, copyMess, "Failed", description, ProgressSenderIconList.error, false);
                                 string logText = "Unable to copy Authentication Settings, deviceID {0}, error{1}";
                                 logText = string.Format(logText, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(logText);
@@ -179,7 +179,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     {
                         string description = ex is PACControllerException ? ex.Message : "UnknownError";
                         CoperUtilites.AddExtendedMessage(progress, destinationDeviceId, "msConnectDestAuthSett", "Failed", description,
-                                ProgressSenderIconList.CopyError, false);
+                                ProgressSenderIconList.error, false);
                         string logText = "Unable to create Authentication Settings controller, deviceID {0}, error{1}";
                         logText = string.Format(logText, destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(logText);

@@ -73,7 +73,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 result = "msCanceled";
                 details = "msCanceledOnTheWay";
             }
-            ProgressSenderIconList icon = success ? ProgressSenderIconList.CopySuccess : ProgressSenderIconList.CopyError;
+            ProgressSenderIconList icon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
             string copyName = LocalizeManager.GetLocalized(_copier.Name);
             if (isFile)
                 CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, updateParams.OriginFilePath, copyName, result, details, icon, isFile);

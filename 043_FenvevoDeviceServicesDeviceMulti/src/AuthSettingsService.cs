@@ -287,7 +287,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 }
                 else
                 {
-                    progressAction.SendMessage(message, ProgressSenderIconList.CopyError);
+                    progressAction.SendMessage(message, ProgressSenderIconList.error);
                     if (updateParams.UpdateProgressSenderHeader)
                         progressAction.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     progressAction.Result = new SourceCommunicationException();

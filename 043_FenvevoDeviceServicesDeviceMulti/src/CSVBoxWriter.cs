@@ -218,7 +218,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			{
 				// Any failure is reported through the progress sender rather than thrown to the
 				// caller.
-				sender.SendMessage(e.Message, ProgressSenderIconList.Error);
+				sender.SendMessage(e.Message, ProgressSenderIconList.error);
 			}
 		}
 

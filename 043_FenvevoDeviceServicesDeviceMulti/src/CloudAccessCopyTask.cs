@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         {
                             CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, 
                                 "msConnectingDevice", "Success",
-                                String.Empty, ProgressSenderIconList.Success, false);
+                                String.Empty, ProgressSenderIconList.successfully, false);
                         }
                         success = true;
 
@@ -123,14 +123,14 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 dest.Clear();
                                 CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, 
                                     "msClearCloud", "Success",
-                                    String.Empty, ProgressSenderIconList.Success, false);
+                                    String.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 string errMessage = ex is DeviceControllerException ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, 
                                     "msClearCloud", "Failed",
-                                    errMessage, ProgressSenderIconList.Error, false);
+                                    errMessage, ProgressSenderIconList.error, false);
                                 CoperUtilites.WriteLog(String.Format("Unable to clear cloud access, deviceID {0}, error{1}",
                                     destinationDeviceId, ex.Message));
                                 failed = true;
@@ -152,13 +152,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                     dest.AddCloudAccessConnection(new List<CloudAccessObj>{listCloudAccessConnectionObj[i]});
                                     CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, msg,
                                         "Success", String.Empty,
-                                        ProgressSenderIconList.Success, false);
+                                        ProgressSenderIconList.successfully, false);
                                 }
                                 catch (Exception ex)
                                 {
                                     string errMessage = ex is DeviceControllerException ? ex.Message : "UnknownError";
                                     CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, msg, 
-                                        "Failed", errMessage, ProgressSenderIconList.Error, false);
+                                        "Failed", errMessage, ProgressSenderIconList.error, false);
                                     CoperUtilites.WriteLog(String.Format("Unable to add cloud access, deviceID {0}, cloud name {1}, error{2}",
                                         destinationDeviceId, listCloudAccessConnectionObj[i].CloudName, ex.Message));
                                     failed = true;
@@ -172,7 +172,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         string errMessage = ex is DeviceControllerException ? ex.Message : "UnknownError";
                         CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, 
                             "msConnectDestRemoteSett", "Failed", 
-                            errMessage, ProgressSenderIconList.Error, false);
+                            errMessage, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(String.Format("Unable to create cloud access controller, deviceID {0}, error{1}", 
                             destinationDeviceId, ex.Message));
                         // A connection or controller failure sets the result, but ThreadFinished

@@ -88,7 +88,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 extText = "msCanceledOnTheWay";
             }
 
-            ProgressSenderIconList icon = success ? ProgressSenderIconList.Success : ProgressSenderIconList.Error;
+            ProgressSenderIconList icon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
             string serviceName = LocalizeManager.GetLocalized(_copier.Name);
             if (isFile)
             {

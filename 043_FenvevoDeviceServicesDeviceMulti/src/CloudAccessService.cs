@@ -292,7 +292,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 try
                 {
                     sender.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message),
-                        ProgressSenderIconList.Error);
+                        ProgressSenderIconList.error);
                     if (updateParams.UpdateProgressSenderHeader)
                     {
                         sender.SetHeaderText(LocalizeManager.GetLocalized("Error"));

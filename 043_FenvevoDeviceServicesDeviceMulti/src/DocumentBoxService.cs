@@ -421,7 +421,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					Exception e = progressSender.Result as Exception;
 					if (e != null)
 						faultString = e.Message;
-					CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), faultString, ProgressSenderIconList.ERROR, false );
+					CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), faultString, ProgressSenderIconList.error, false );
 					progressSender.OpenDetails();
 					progressSender.Result = new SourceCommunicationException();
 					return;
@@ -565,7 +565,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 								// A failure on one box is reported as information only, and the
 								// remaining boxes are still read.
 								string opName = LocalizeManager.GetLocalized("msReadingProperties");
-								CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, opName + ":" + boxValue.BoxType + ":" + boxValue.BoxNumber.ToString() + ":" + boxValue.BoxName, LocalizeManager.GetLocalized("Failed"), exc.FaulString, ProgressSenderIconList.INFO, false );
+								CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, opName + ":" + boxValue.BoxType + ":" + boxValue.BoxNumber.ToString() + ":" + boxValue.BoxName, LocalizeManager.GetLocalized("Failed"), exc.FaulString, ProgressSenderIconList.noIcon, false );
 							}
 							counter++;
 							// The expression reduces to 110 / box count with integer division, so
@@ -727,7 +727,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			// starts, and the failure is reported per device.
 			if (!CoperUtilites.CheckLoginWithStandardDeviceColumns( progressSender, deviceId, GuiCheckLogin.LoginLevel.EXECUTIVE, this.Name )) {
 				progressSender.Result = new CopySettingsException();
-				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), "Failed", string.Empty, ProgressSenderIconList.ERROR, false );
+				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), "Failed", string.Empty, ProgressSenderIconList.error, false );
 				return;
 			}
 
@@ -760,7 +760,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						} catch (System.Exception) {
 							string lastError = LocalizeManager.GetLocalized("deviceStatusErrorConnectionFailed");
 							CoperUtilites.WriteLog( string.Format( LocalizeManager.GetLocalized( "cantConnect" ), CoperUtilites.GetDeviceInformation( deviceId ) ));
-							CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), lastError, ProgressSenderIconList.ERROR, false );
+							CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), lastError, ProgressSenderIconList.error, false );
 							progressSender.OpenDetails();
 							progressSender.Result = new CopySettingsException();
 							return;
@@ -773,7 +773,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					if (controller.IsAuthenticationMode () && currentUserLevelType != UserLevelType.USER_LEVEL_ADMIN)
 					{
 						controller.logout();
-						CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.ERROR, false );
+						CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.error, false );
 						progressSender.Result = new CopySettingsException();
 						return;
 					}
@@ -785,7 +785,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				}
 				
 				CoperUtilites.WriteLog( string.Format( LocalizeManager.GetLocalized( "cantConnect" ), CoperUtilites.GetDeviceInformation( deviceId ) ));
-				CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.ERROR, false );
+				CoperUtilites.AddExtendedMessage(progressSender, deviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.error, false );
 				progressSender.OpenDetails();
 				progressSender.Result = new CopySettingsException();
 				if (controller != null)
@@ -909,7 +909,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 								
 								if(!string.IsNullOrEmpty(errorMes)){			
 							    CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + removeinfo.BoxBaseInfo.BoxNumber + ":" + boxValue.BoxName,
-							                                     LocalizeManager.GetLocalized ("msNotSet"), errorMes, ProgressSenderIconList.ERROR, false );
+							                                     LocalizeManager.GetLocalized ("msNotSet"), errorMes, ProgressSenderIconList.error, false );
 								}
 								
 								}
@@ -978,7 +978,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					if (boxValue.BoxType == BoxKind.FAX_BOX && isFax == false)
 					{
 						opName = LocalizeManager.GetLocalized("add_box");
-						CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("noFaxBoard"), ProgressSenderIconList.ERROR, false );
+						CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("noFaxBoard"), ProgressSenderIconList.error, false );
 						errors = true;
 					}
 					else if ( boxValue.BoxType != BoxKind.FAX_POLLING_BOX || isFax )
@@ -1127,17 +1127,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 							errors = true;
 							if (boxValue.BoxType == BoxKind.FAX_POLLING_BOX)
 							{
-								CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+								CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 							}
 							else
 							{
 								if (boxValue.BoxNumber != 0)
 								{
-									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 								}
 								else
 								{
-									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 								}
 							}
 						}
@@ -1145,17 +1145,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						{
 							if (boxValue.BoxType == BoxKind.FAX_POLLING_BOX)
 							{
-								CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.INFO, false );
+								CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.noIcon, false );
 							}
 							else
 							{
 								if (boxValue.BoxNumber != 0)
 								{
-									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.INFO, false );
+									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.noIcon, false );
 								}
 								else
 								{
-									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.INFO, false );
+									CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.noIcon, false );
 								}
 							}
 						}
@@ -1222,17 +1222,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					}
 					if (boxValue.BoxType == BoxKind.FAX_POLLING_BOX)
 					{
-						CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+						CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 					}
 					else
 					{
 						if (boxValue.BoxNumber != 0)
 						{
-							CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+							CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + boxValue.BoxNumber.ToString() + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 						}
 						else
 						{
-							CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.ERROR, false );
+							CoperUtilites.AddExtendedMessage(progressSender, deviceId, opName + ":" + boxTypeName + ":" + ResourceService.GetString("check_automatic") + ":" + boxName, LocalizeManager.GetLocalized("Failed"), resultString, ProgressSenderIconList.error, false );
 						}
 					}
 				}
@@ -1249,11 +1249,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			CoperUtilites.WriteLog(String.Format("DocumentBoxSet", CoperUtilites.GetDeviceInformation(deviceId)));
 			if (!errors)
 			{
-				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.INFO, false );
+				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.noIcon, false );
 			}
 			else
 			{
-				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authSettDoneWithErrors"), ProgressSenderIconList.ERROR, false );
+				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authSettDoneWithErrors"), ProgressSenderIconList.error, false );
 				
 				progressSender.OpenDetails();
 				progressSender.Result = new CopySettingsException();
@@ -1396,7 +1396,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						
 				CoperUtilites.WriteLog( LocalizeManager.GetLocalized( "cantCreateFile" ) );
 				
-				CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "CreateFile" ), LocalizeManager.GetLocalized( "Failed" ), LocalizeManager.GetLocalized("authSettDoneWithErrors"), ProgressSenderIconList.ERROR, true );
+				CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "CreateFile" ), LocalizeManager.GetLocalized( "Failed" ), LocalizeManager.GetLocalized("authSettDoneWithErrors"), ProgressSenderIconList.error, true );
 				
 				progressSender.Result = new CopySettingsException();
 				
@@ -1490,7 +1490,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			// The checksum is added after saving, so any later change to the file must go through
 			// a save followed by AddChecksum again.
 			CoperUtilites.AddChecksum(targetFilePath);
-			CoperUtilites.AddExtendedMessage(progressSender, updateParams.OriginFilePath, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.INFO, true );
+			CoperUtilites.AddExtendedMessage(progressSender, updateParams.OriginFilePath, LocalizeManager.GetLocalized(this.Name), LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.noIcon, true );
 		}
 		
 		private void ReadFromXml(object threadData)
@@ -1752,7 +1752,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				if (!File.Exists(sourceFilePath))
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: DocumentBoxCopier: File " + sourceFilePath + " does not exist");
-					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "valideteSourceFile" ), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.ERROR, true );
+					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "valideteSourceFile" ), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.error, true );
 					if( updateParams.UpdateProgressSenderHeader ) progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					progressSender.OpenDetails();
 					progressSender.Result = new SourceCommunicationException();
@@ -1766,7 +1766,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				// outer catch reports it as a source failure.
 				if (!sourceFilePath.Substring(sourceFilePath.Length - 4, 4).ToUpper().Equals(".XML")) {
 					CoperUtilites.WriteErrorLog("MultiSet: DocumentBoxCopier: File " + sourceFilePath + " does not XML file");
-					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "valideteSourceFile" ), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("MsCsvFormatUndefined"), ProgressSenderIconList.ERROR, true );
+					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized( "valideteSourceFile" ), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("MsCsvFormatUndefined"), ProgressSenderIconList.error, true );
 					if( updateParams.UpdateProgressSenderHeader ) progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					progressSender.OpenDetails();
 					progressSender.Result = new SourceCommunicationException();

@@ -164,12 +164,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 {
                                     destionationController.ReInitializeOneTouchKey();
                                 }
-                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestIAB", "Success", String.Empty, ProgressSenderIconList.Ok, false);
+                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestIAB", "Success", String.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 string message = ex is IndvAddressBookControllerException ? ex.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestIAB", "Failed", message, ProgressSenderIconList.Error, false);
+                                CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestIAB", "Failed", message, ProgressSenderIconList.error, false);
                                 CoperUtilites.WriteLog(String.Format("Unable to initialize destination departmental address book controller, deviceID {0}, error{1}", destinationDeviceId, ex.Message), ex);
                                 hasError = true;
                             }
@@ -392,7 +392,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         // inner try blocks. Because success stays false before creation, a
                         // creation failure is reported as Failed.
                         string message = ex is IndvAddressBookControllerException ? ex.Message : "UnknownError";
-                        CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAB", "Failed", message, ProgressSenderIconList.Error, false);
+                        CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAB", "Failed", message, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(String.Format("Unable to create departmental address book controller, deviceID {0}, error{1}", destinationDeviceId, ex.Message), ex);
                     }
                 }
@@ -468,11 +468,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     hasError = true;
                     INDV_IDs.Remove(r.Index);
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.error, false);
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Success", String.Empty, ProgressSenderIconList.Ok, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Success", String.Empty, ProgressSenderIconList.successfully, false);
                 }
                 progSender.IncrementProgress();
             }
@@ -517,7 +517,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (r.Result != OperationResult.SettingCompleted)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.error, false);
                 }
                 progSender.IncrementProgress();
             }
@@ -549,7 +549,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (r.Result != OperationResult.SettingCompleted)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.error, false);
                 }
                 progSender.IncrementProgress();
             }
@@ -569,12 +569,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (r.Result != OperationResult.SettingCompleted)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearIAB", "Failed", r.Message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearIAB", "Failed", r.Message, ProgressSenderIconList.error, false);
                     break;
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearIAB", "Success", String.Empty, ProgressSenderIconList.Ok, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearIAB", "Success", String.Empty, ProgressSenderIconList.successfully, false);
                     break;
                 }
             }
@@ -592,12 +592,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (r.Result != OperationResult.SettingCompleted)
                 {
                     hasError = true;
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearOTK", "Failed", r.Message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearOTK", "Failed", r.Message, ProgressSenderIconList.error, false);
                     break;
                 }
                 else
                 {
-                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearOTK", "Success", String.Empty, ProgressSenderIconList.Ok, false);
+                    CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearOTK", "Success", String.Empty, ProgressSenderIconList.successfully, false);
                     break;
                 }
             }

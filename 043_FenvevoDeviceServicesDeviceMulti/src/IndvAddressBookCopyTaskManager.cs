@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 message = "msCanceledOnTheWay";
             }
 
-            ProgressSenderIconList resultType = success ? ProgressSenderIconList.Ok : ProgressSenderIconList.Error;
+            ProgressSenderIconList resultType = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 
             string serviceName = LocalizeManager.GetLocalized(_copier.Name);
             if (isFile)

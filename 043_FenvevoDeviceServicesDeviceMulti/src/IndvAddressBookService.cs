@@ -495,7 +495,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                         CommonDeviceProperties.LocalizeManager.GetLocalized("AddressBook"), CommonDeviceProperties.LocalizeManager.GetLocalized("connectingToDevice")),
                                     CommonDeviceProperties.LocalizeManager.GetLocalized("Failed"),
                                     error,
-                                    CommonDeviceProperties.ProgressSenderIconList.WARNING, false);
+                                    CommonDeviceProperties.ProgressSenderIconList.error, false);
           if (updateParams.UpdateProgressSenderHeader)
             updateParams.ProgresssSender.SetHeaderText(CommonDeviceProperties.LocalizeManager.GetLocalized("Error"));
           updateParams.ProgresssSender.Result = new SourceCommunicationException();
@@ -509,7 +509,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
           {
             updateParams.ProgresssSender.SendMessage(
               string.Format(CommonDeviceProperties.LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message),
-              CommonDeviceProperties.ProgressSenderIconList.WARNING);
+              CommonDeviceProperties.ProgressSenderIconList.error);
             if (updateParams.UpdateProgressSenderHeader)
               updateParams.ProgresssSender.SetHeaderText(CommonDeviceProperties.LocalizeManager.GetLocalized("Error"));
           }

@@ -782,7 +782,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 // Save errors are reported through the progress sender and not thrown, so the
                 // caller gets no exception when the file is not written.
-                sender.SendMessage(e.Message, ProgressSenderIconList.Error);
+                sender.SendMessage(e.Message, ProgressSenderIconList.error);
             }
         }
         public IEnumerable<string> SplitCSV(string str)

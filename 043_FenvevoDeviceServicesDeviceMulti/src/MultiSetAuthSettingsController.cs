@@ -169,7 +169,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 LocalizeManager.GetLocalized("readingAuthSett"),
                                 LocalizeManager.GetLocalized("Failed"),
                                 ex.Message,
-                                ProgressSenderIconList.CDPerror);
+                                ProgressSenderIconList.error);
                             errorsCount++;
                         }
                         sender.IncrementProgress(40);

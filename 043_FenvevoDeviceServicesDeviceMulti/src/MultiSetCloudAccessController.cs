@@ -394,7 +394,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     catch (Exception ex)
                     {
                         CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("readingPAC"),
-                            LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.Error, false);
+                            LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.error, false);
                     }
                 }
                 if (fileName != null)

@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 CoperUtilites.AddExtendedMessage(sender, this.sourceDeviceID,
                                 LocalizeManager.GetLocalized("readingPAC"),
                                 LocalizeManager.GetLocalized("Failed"),
-                                ex.Message, ProgressSenderIconList.Error, false);
+                                ex.Message, ProgressSenderIconList.error, false);
 
                                 errorCounter++;
                                 // The first failed group read stops the loop, and the groups

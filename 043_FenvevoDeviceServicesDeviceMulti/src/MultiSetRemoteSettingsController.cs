@@ -366,7 +366,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					}
 					catch (Exception ex)
 					{
-						CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("readingAuthSett"), LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.Error, false);
+						CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("readingAuthSett"), LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.error, false);
 						progressAdded ++;
 					}
 					sender.IncrementProgress(40);

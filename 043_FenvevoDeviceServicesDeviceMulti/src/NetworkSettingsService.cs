@@ -191,7 +191,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")),
                     LocalizeManager.GetLocalized("Failed"),
                     errorMessage,
-                    ProgressSenderIconList.CDPerror);
+                    ProgressSenderIconList.error);
 
                 sender.OpenDetails();
                 this.sourceDeviceId = null;

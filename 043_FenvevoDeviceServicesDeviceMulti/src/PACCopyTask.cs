@@ -129,7 +129,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     var destinationController = PACService.GetPACController(destinationDeviceId, null);
                     if (updateHeader)
                     {
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     }
                     // success now means connected. Later step failures set error instead, so a
                     // partial copy still counts as a failure in ThreadFinished.
@@ -152,12 +152,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             destinationController.SetIgnoreLock(true);
                             destinationController.Reinitialize();
                             destinationController.LockSecurity();
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationPAC", "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationPAC", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception ex)
                         {
                             string message = ex is Controllers.DevicePACController.Exceptions.PACControllerException ? ex.Message : "UnknownError";
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationPAC", "Failed", message, ProgressSenderIconList.Error, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationPAC", "Failed", message, ProgressSenderIconList.error, false);
                             CoperUtilites.WriteLog(string.Format("Unable to initialize destination PAC, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                             error = true;
                         }
@@ -171,13 +171,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         try
                         {
                             destinationController.Clear();
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msClearPAC", "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msClearPAC", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception ex)
                         {
                             string message = ex is Controllers.DevicePACController.Exceptions.PACControllerException ? ex.Message : "UnknownError";
 
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msClearPAC", "Failed", message, ProgressSenderIconList.Error, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msClearPAC", "Failed", message, ProgressSenderIconList.error, false);
                             CoperUtilites.WriteLog(string.Format("Unable to clear PAC, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                             error = true;
                         }
@@ -193,12 +193,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             bool onOff = source.GetGroupAuthorizationOnOff();
                             destinationController.SetGroupAuthorizationOnOff(onOff);
 
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception ex)
                         {
                             string message = ex is Controllers.DevicePACController.Exceptions.PACControllerException ? ex.Message : "UnknownError";
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.Error, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.error, false);
                             CoperUtilites.WriteLog(string.Format("Unable to copy PAC Group Authorization, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                             error = true;
                         }
@@ -248,12 +248,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 }
                                 
                             }
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception ex)
                         {
                             string message = ex is Controllers.DevicePACController.Exceptions.PACControllerException ? ex.Message : "UnknownError";
-                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.Error, false);
+                            CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.error, false);
                             CoperUtilites.WriteLog(string.Format("Unable to add PAC group, deviceID {0}, group index {1}, error{2}", destinationDeviceId, i, ex.Message));
                             error = true;
                         }
@@ -265,7 +265,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         //Sometimes devices will not send back last message if there no other messages left in the queue.
                         destinationController.Submit();
                         //Hack ends here
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, LocalizeManager.GetLocalized("msPACCopySubmit"), "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, LocalizeManager.GetLocalized("msPACCopySubmit"), "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     }
                     catch (Exception ex)
                     {
@@ -274,7 +274,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             string message = ex.Message;
                         }
 
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, LocalizeManager.GetLocalized("msPACCopySubmit"), "Failed", "UnknownError", ProgressSenderIconList.Error, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, LocalizeManager.GetLocalized("msPACCopySubmit"), "Failed", "UnknownError", ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(string.Format("Unable to submit PAC groups, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                         error = true;
                     }
@@ -299,7 +299,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 catch (Exception ex)
                 {
                     string message = ex is Controllers.DevicePACController.Exceptions.PACControllerException ? ex.Message : "UnknownError";
-                    CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectDestPAC", "Failed", message, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectDestPAC", "Failed", message, ProgressSenderIconList.error, false);
                     CoperUtilites.WriteLog(string.Format("Unable to create PAC controller, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                 }
 

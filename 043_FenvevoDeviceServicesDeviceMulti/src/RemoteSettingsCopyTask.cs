@@ -123,7 +123,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 var controller = RemoteSettingsService.GetControllerRemoteSettings(destinationDeviceId, null);
                 if (updateHeader)
                 {
-                    CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                    CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                 }
                 // From here on, step failures set error and leave success true. ThreadFinished
                 // combines the two.
@@ -140,12 +140,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         // Initializing first leaves the destination at its initial state, so any
                         // setting left unset further down keeps that state.
                         controller.Reinitialize();
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationRemoteServices", "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationRemoteServices", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     }
                     catch (Exception ex)
                     {
                         string message = ex is Controllers.RemoteSettingsController.Exceptions.RemoteSettingsControllerException ? ex.Message : "UnknownError";
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationRemoteServices", "Failed", message, ProgressSenderIconList.Error, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msInitializeDestinationRemoteServices", "Failed", message, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(string.Format("Unable to initialize destination Remote Services Settings, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                         error = true;
                         sender.Result = new CopySettingsException();
@@ -198,12 +198,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             controller.SetSettingsRemoteOperationValue(operationService);
                         }
                        
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.CheckMark, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                     }
                     catch (Exception ex)
                     {
                         string message = ex is Controllers.RemoteSettingsController.Exceptions.RemoteSettingsControllerException ? ex.Message : "UnknownError";
-                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.Error, false);
+                        CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, logMessage, "Failed", message, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(string.Format("Unable to copy Remote Services Settings, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                         error = true;
                         sender.Result = new CopySettingsException();
@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             catch (Exception ex)
             {
                 string message = ex is Controllers.RemoteSettingsController.Exceptions.RemoteSettingsControllerException ? ex.Message : "UnknownError";
-                CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectDestRemoteSett", "Failed", message, ProgressSenderIconList.Error, false);
+                CoperUtilites.AddExtendedMessage(sender, destinationDeviceId, "msConnectDestRemoteSett", "Failed", message, ProgressSenderIconList.error, false);
                 CoperUtilites.WriteLog(string.Format("Unable to create Remote Services Settings controller, deviceID {0}, error{1}", destinationDeviceId, ex.Message));
                 sender.Result = new CopySettingsException();
             }            

@@ -87,7 +87,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 extended = "msCanceledOnTheWay";
             }
 
-            ProgressSenderIconList icon = success ? ProgressSenderIconList.CheckMark : ProgressSenderIconList.Error;
+            ProgressSenderIconList icon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
             string logMessage = LocalizeManager.GetLocalized(_copier.Name);
             
 

@@ -285,7 +285,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			{
 				try
 				{
-					sender.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.Error);
+					sender.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
 					if (updateParams.UpdateProgressSenderHeader)
 					{
 						sender.SetHeaderText(LocalizeManager.GetLocalized("Error"));

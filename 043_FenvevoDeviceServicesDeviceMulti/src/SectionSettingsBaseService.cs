@@ -759,7 +759,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             errorMessageNode = LocalizeManager.GetLocalized("fileHasWrongFormate");
                         }
 
-                        CoperUtilites.AddExtendedMessage(ps, originSourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), errorMessageNode, ProgressSenderIconList.Error, true);
+                        CoperUtilites.AddExtendedMessage(ps, originSourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), errorMessageNode, ProgressSenderIconList.error, true);
                         ps.OpenDetails();
                     }
                 }
@@ -772,7 +772,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     }
 
                     CoperUtilites.AddExtendedMessage(ps, sourceDeviceId, string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"),
-                                                      LocalizeManager.GetLocalized(errorMessageNode), ProgressSenderIconList.Error, false);
+                                                      LocalizeManager.GetLocalized(errorMessageNode), ProgressSenderIconList.error, false);
                     ps.OpenDetails();
                 }
 

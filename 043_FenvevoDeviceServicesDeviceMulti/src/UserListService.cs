@@ -690,7 +690,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 							sourceDeviceUserController = null;
 							CoperUtilites.WriteLog("MultiSet: UserListCopier: " + String.Format(LocalizeManager.GetLocalized("cantConnect"), CoperUtilites.GetDeviceInformation(sourceDeviceID)));
 							// The detail entry names this service and the connection step.
-							CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.Failed, false);
+							CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("authenticationError"), ProgressSenderIconList.error, false);
 							progressSender.OpenDetails();
 							progressSender.Result = new SourceCommunicationException();
 							return;
@@ -717,7 +717,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						else if (progressSender.Result is string)
 						reason = (string)progressSender.Result;
 						CoperUtilites.WriteLog("MultiSet: UserListCopier: " + String.Format(LocalizeManager.GetLocalized("cantConnect"), CoperUtilites.GetDeviceInformation(sourceDeviceID)));
-						CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), reason, ProgressSenderIconList.Failed, false);
+						CoperUtilites.AddExtendedMessage(progressSender, sourceDeviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), reason, ProgressSenderIconList.error, false);
 						progressSender.OpenDetails();
 						progressSender.Result = new SourceCommunicationException();
 						return;
@@ -934,7 +934,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.Message);
 					CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.StackTrace);
 					// One failure entry is added per source device, with a generic reason.
-					CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("cantReadUserList"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Failed, false);
+					CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("cantReadUserList"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, false);
 					sender.Result = new SourceCommunicationException();
 					sender.OpenDetails();
 				}
@@ -1008,12 +1008,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         if (result.User != null)
                         {
                             CoperUtilites.AddExtendedMessage(sender, result.DeviceID, String.Format(LocalizeManager.GetLocalized("users_cannot_operate"), LocalizeManager.GetLocalized("users_oper_remove"), result.User.UserLogin),
-                                LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), ProgressSenderIconList.Failed, false);
+                                LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), ProgressSenderIconList.error, false);
                         }
                         else
                         {
                             CoperUtilites.AddExtendedMessage(sender, result.DeviceID, LocalizeManager.GetLocalized("users_cannot_remove"),
-                                LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), ProgressSenderIconList.Failed, false);
+                                LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), ProgressSenderIconList.error, false);
                         }
                         if (!result.Result)
                             isError = true;
@@ -1040,11 +1040,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         if (result.User != null)
                         {
                             CoperUtilites.AddExtendedMessage(sender, result.DeviceID, result.Result ? string.Format(LocalizeManager.GetLocalized("userSet"), result.User.UserLogin) : string.Format(LocalizeManager.GetLocalized("canNotSetUset"), result.User.UserLogin),
-                                result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), result.Result ? ProgressSenderIconList.Success : ProgressSenderIconList.Failed, false);
+                                result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error, false);
                         }
                         else
                         {
-                            CoperUtilites.AddExtendedMessage(sender, result.DeviceID, LocalizeManager.GetLocalized("Submitting users to device"), result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), result.Result ? ProgressSenderIconList.Success : ProgressSenderIconList.Failed, false);
+                            CoperUtilites.AddExtendedMessage(sender, result.DeviceID, LocalizeManager.GetLocalized("Submitting users to device"), result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams), result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error, false);
                         }
                         if (!result.Result)
                             isError = true;
@@ -1097,7 +1097,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         message,
                         CommonOperations.GetResultMessage(result.Result),
                         errorMessage,
-                        result.Result ? ProgressSenderIconList.Success : ProgressSenderIconList.Failed,
+                        result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error,
                         false
                         );
 
@@ -1119,7 +1119,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                 // The failure entry is the service name with a literal "Failed" status and no
                 // reason text.
-                CoperUtilites.AddExtendedMessage( sender, deviceID, LocalizeManager.GetLocalized( Name ), "Failed", string.Empty, ProgressSenderIconList.Failed, false );
+                CoperUtilites.AddExtendedMessage( sender, deviceID, LocalizeManager.GetLocalized( Name ), "Failed", string.Empty, ProgressSenderIconList.error, false );
                 return;
             }
 
@@ -1176,7 +1176,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     reason = LocalizeManager.GetLocalized("deviceStatusErrorConnectionFailed");
                 }
                 CoperUtilites.WriteLog(String.Format(LocalizeManager.GetLocalized("cantConnect"), CoperUtilites.GetDeviceInformation(deviceID)));
-                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), reason, ProgressSenderIconList.Failed, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), reason, ProgressSenderIconList.error, false);
                 sender.OpenDetails();
                 return;
             }
@@ -1188,7 +1188,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 // A success entry for the connection step is added only when header updates are
                 // on, mirroring the failure entry.
-                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.Success, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.successfully, false);
             }
             IEventManager eventManager = EventManagerFactory.GetEventManager();
             // The delete handler is attached only around ClearUsers. It reports failed removals
@@ -1238,7 +1238,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     {
                         userController.ClearSimpleLogins();
 
-                        CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"), LocalizeManager.GetLocalized("Success"), "", ProgressSenderIconList.Success, false);
+                        CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"), LocalizeManager.GetLocalized("Success"), "", ProgressSenderIconList.successfully, false);
                     }
                     catch (Exception ex)
                     {
@@ -1248,7 +1248,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                         // Controller errors show their own message. Any other error shows a
                         // generic unknown-error text.
-                        CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"), LocalizeManager.GetLocalized("Failed"), ex is UserControllerException ? ex.Message : LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Failed, false);
+                        CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"), LocalizeManager.GetLocalized("Failed"), ex is UserControllerException ? ex.Message : LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, false);
 
                         isError = true;
                     }
@@ -1272,7 +1272,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 CoperUtilites.WriteLog("MultiSet: UserListCopier: userController.GetAccountCodes()");
                 CoperUtilites.WriteLog("MultiSet: UserListCopier: " + ex.Message);
                 CoperUtilites.WriteLog("MultiSet: UserListCopier: " + ex.StackTrace);
-                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.Failed, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")), LocalizeManager.GetLocalized("Failed"), ex.Message, ProgressSenderIconList.error, false);
                 return;
             }
             // Users come from the clone, so account-code changes made below stay local to this
@@ -1431,7 +1431,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 CoperUtilites.WriteErrorLog("DeviceMultiSet: UserListCopier: " + ex.StackTrace);
                 // A failure outside a single batch stops the user loop and adds one unknown-error
                 // entry for this device.
-                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Failed, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, false);
 
                 isError = true;
             }
@@ -1479,11 +1479,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             if (!isError)
             {
                 // The final entry summarises this device using the same service label.
-                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.Success, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.successfully, false);
             }
             else
             {
-                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Failed"), String.Empty, ProgressSenderIconList.Failed, false);
+                CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("DeviceUserList"), LocalizeManager.GetLocalized("Failed"), String.Empty, ProgressSenderIconList.error, false);
                 sender.OpenDetails();
             }
 		}
@@ -1675,7 +1675,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.StackTrace);
 				// Failure messages are keyed by the origin path stored on the instance. The
 				// success message uses the path passed in with the thread data.
-				CoperUtilites.AddExtendedMessage(sender, this.originFilePath, LocalizeManager.GetLocalized("CreateFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Failed, true);
+				CoperUtilites.AddExtendedMessage(sender, this.originFilePath, LocalizeManager.GetLocalized("CreateFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
 				sender.OpenDetails();
 				return;
 			}
@@ -1684,12 +1684,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.Message);
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.StackTrace);
-				CoperUtilites.AddExtendedMessage(sender, this.originFilePath, LocalizeManager.GetLocalized("CreateFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Failed, true);
+				CoperUtilites.AddExtendedMessage(sender, this.originFilePath, LocalizeManager.GetLocalized("CreateFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
 				sender.OpenDetails();
 				return;
 			}
 			// Success is reported under the origin path given in the thread data.
-			CoperUtilites.AddExtendedMessage(sender, originFilePath, LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.Success, true);
+			CoperUtilites.AddExtendedMessage(sender, originFilePath, LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.successfully, true);
 		}
 		/// <summary>
 		/// Reads from xml.
@@ -1717,7 +1717,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 // A reader that cannot be created is reported as the wrong file format, with
                 // Result set to false.
                 CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does not XML file");
-                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
 				progressSender.OpenDetails();
 				progressSender.Result   = false;
 				return;
@@ -1733,7 +1733,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             if (reader == null)
 			{
                 CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does not XML file");
-                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
 				progressSender.OpenDetails();
 				progressSender.Result = false;
 			}
@@ -2019,7 +2019,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     // used.
                     fakeUserController = null;
                     CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does not XML file");
-                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
                     progressSender.OpenDetails();
                     // A false Result marks a read failure in the older path. CheckSourceFile turns
                     // the resulting null controller into a SourceCommunicationException.
@@ -2041,7 +2041,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     // Success is reported only when a known root element was found. A file without
                     // one leaves the controller null and is reported as the wrong format.
-                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Success"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Success, true);
+                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Success"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.successfully, true);
                     CoperUtilites.WriteLog("MultiSet: UserListCopier: Read from file Success");
                 }
                 else
@@ -2049,7 +2049,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     // Reaching the end of the file without a known root counts as the wrong
                     // format.
                     CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does not XML file");
-                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
                     progressSender.OpenDetails();
                     progressSender.Result = false;
                     CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: Read from file faild");
@@ -2179,7 +2179,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					// SourceCommunicationException either way.
 					if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
 					{
-						CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.Failed, true);
+						CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.error, true);
 						if(updateParams.UpdateProgressSenderHeader)
 						  progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 						progressSender.OpenDetails();
@@ -2228,7 +2228,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: Cant load file " + sourceFilePath);
                             if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
                             {
-                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("cantReadFile"), ProgressSenderIconList.Failed, true);
+                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("cantReadFile"), ProgressSenderIconList.error, true);
                                 progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                                 progressSender.OpenDetails();
                             }
@@ -2240,7 +2240,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: Cant load file " + sourceFilePath);
                             if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
                             {
-                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
                                 progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                                 progressSender.OpenDetails();
                             }
@@ -2260,7 +2260,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does have users");
                                 if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
                                 {
-                                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                                    CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
                                     progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                                     progressSender.OpenDetails();
                                 }
@@ -2273,7 +2273,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does have users");
                             if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
                             {
-                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
                                 progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                                 progressSender.OpenDetails();
                             }
@@ -2334,7 +2334,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                         LocalizeManager.GetLocalized("valideteSourceFile"),
                                         LocalizeManager.GetLocalized("Failed"),
                                         LocalizeManager.GetLocalized("informationNotImported"),
-                                        ProgressSenderIconList.Failed,
+                                        ProgressSenderIconList.error,
                                         true
                                         );
                                 }
@@ -2351,7 +2351,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                         LocalizeManager.GetLocalized("readUserList"),
                                         LocalizeManager.GetLocalized("Failed"),
                                         LocalizeManager.GetLocalized("idCardInformatinoNotImported"),
-                                        ProgressSenderIconList.Failed,
+                                        ProgressSenderIconList.error,
                                         true
                                         );
                                 }
@@ -2366,7 +2366,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                     LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                                     LocalizeManager.GetLocalized("Success"),
                                     String.Empty,
-                                    ProgressSenderIconList.Success,
+                                    ProgressSenderIconList.successfully,
                                     true
                                     );
                             }
@@ -2383,7 +2383,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 LocalizeManager.GetLocalized("valideteSourceFile"),
                                 LocalizeManager.GetLocalized("Failed"),
                                 LocalizeManager.GetLocalized("allInformationNotImported"),
-                                ProgressSenderIconList.Failed,
+                                ProgressSenderIconList.error,
                                 true
                                 );
                         }
@@ -2408,7 +2408,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does not XML file");
                             if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
                             {
-                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("MsCsvFormatUndefined"), ProgressSenderIconList.Failed, true);
+                                CoperUtilites.AddExtendedMessage(progressSender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("MsCsvFormatUndefined"), ProgressSenderIconList.error, true);
                                 progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                                 progressSender.OpenDetails();
                             }
@@ -2428,7 +2428,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				// header flag.
 				if (originFilePath == sourceFilePath && updateParams.UpdateProgressSenderHeader)
 				{
-					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Failed, true);
+					CoperUtilites.AddExtendedMessage(progressSender, originFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
 					progressSender.OpenDetails();
 				}
 				if(updateParams.UpdateProgressSenderHeader)

@@ -645,11 +645,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             isError = true;
             if (isFile)
             {
-                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Error);
+                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error);
             }
             else
             {
-                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Error, isFile);
+                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error, isFile);
             }
         }
 
@@ -662,11 +662,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             if (isFile)
             {
-                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Warning);
+                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error);
             }
             else
             {
-                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Warning, isFile);
+                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error, isFile);
             }
         }
 

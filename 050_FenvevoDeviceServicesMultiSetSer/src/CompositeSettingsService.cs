@@ -426,7 +426,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 					updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					//запишем лог
 					CoperUtilites.WriteLog("MultiSet: SettingsCopier: " + string.Format(LocalizeManager.GetLocalized("cantConnect"), CoperUtilites.GetDeviceInformation(deviceId)));
-					CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"),message, ProgressSenderIconList.Error, false);
+					CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"),message, ProgressSenderIconList.error, false);
 					updateParams.ProgresssSender.OpenDetails();
 					// The result is set before ThreadFinished so the caller reads it as a failure
 					// of the source device.
@@ -657,7 +657,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 				{
 					updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFileFinishError"));
 					CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, fileName, LocalizeManager.GetLocalized("valideteSourceFile"), 
-							LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.Error, true);
+							LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.error, true);
 					updateParams.ProgresssSender.OpenDetails();
 					updateParams.ProgresssSender.Result = new SourceCommunicationException();
 					updateParams.ProgresssSender.ThreadFinished(true);
@@ -839,14 +839,14 @@ namespace Fenvevo.Device.Services.MultiSetService
 										DeviceRestartService.RestartNetwork(deviceId);
 										CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, 
 										                                 deviceId, "restartDevice", "Success", string.Empty,
-										                                 ProgressSenderIconList.Info, false);
+										                                 ProgressSenderIconList.noIcon, false);
 									break;
 									case RebootOptionEnum.DEVICE_AUTO:
 										log.DebugFormat("CompositeSettingsService.CopyToSingleDeviceRoutine() RestartDevice {0}", deviceId??"null");
 										DeviceRestartService.RestartDevice(deviceId);
 										CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, 
 										                                 deviceId, "restartDevice", "Success", string.Empty,
-										                                 ProgressSenderIconList.Info, false);
+										                                 ProgressSenderIconList.noIcon, false);
 									break;
 									case RebootOptionEnum.NO:
 									default:
@@ -859,7 +859,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 								log.DebugFormat("CompositeSettingsService.CopyToSingleDeviceRoutine: Reboot: Exception.Message {0}", ex.Message);
 								log.DebugFormat("CompositeSettingsService.CopyToSingleDeviceRoutine: Reboot: Exception.StackTrace {0}", ex.StackTrace);
 								CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, deviceId, "restartDevice", "Failed", 
-								                                 LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.Error, false);
+								                                 LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.error, false);
 							}				
 						}						
 					}

@@ -244,7 +244,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     StringResource.co2_send_csv,
                     StringResource.co2_res_success,
                     "",
-                    ProgressSenderIconList.OK);
+                    ProgressSenderIconList.successfully);
             }
             else
             {
@@ -254,7 +254,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     StringResource.co2_send_csv,
                     StringResource.co2_res_failed,
                     result,
-                    ProgressSenderIconList.ERROR);
+                    ProgressSenderIconList.error);
             }
 
             // ThreadFinished is always the last call, after any outcome, so the loading window can
@@ -312,7 +312,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     StringResource.co2_data_reset,
                     StringResource.co2_res_success,
                     "",
-                    ProgressSenderIconList.OK);
+                    ProgressSenderIconList.successfully);
             }
             else
             {
@@ -322,7 +322,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     StringResource.co2_data_reset,
                     StringResource.co2_res_failed,
                     result,
-                    ProgressSenderIconList.ERROR);
+                    ProgressSenderIconList.error);
             }
 
             progressSender.OpenDetails();

@@ -423,7 +423,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                         }
                         CoperUtilites.AddExtendedMessage(progSender, deviceID, LocalizeManager.GetLocalized("cert_connecting_to_device"),
                             LocalizeManager.GetLocalized("cert_result_failed"), errMsg,
-                           ProgressSenderIconList.Error, false);
+                           ProgressSenderIconList.error, false);
                         progSender.OpenDetails();
                         progSender.ThreadFinished(false);
                     }
@@ -446,7 +446,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                 // not opened.
                 CoperUtilites.AddExtendedMessage(progSender, deviceID, LocalizeManager.GetLocalized("cert_connecting_to_device"),
                     LocalizeManager.GetLocalized("cert_result_failed"), ex.Message,
-                     ProgressSenderIconList.Error, false);
+                     ProgressSenderIconList.error, false);
                 progSender.OpenDetails();
                 progSender.ThreadFinished(false);
                 

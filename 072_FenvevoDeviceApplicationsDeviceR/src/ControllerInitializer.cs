@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 }
                 else
                 {
-                    ps.SendMessage((object)errorMessage, ProgressSenderIconList.Error);
+                    ps.SendMessage((object)errorMessage, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }
@@ -126,7 +126,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 // thread.
                 try
                 {
-                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.Error);
+                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.Result = exception;
                     ps.ThreadFinished();
@@ -193,7 +193,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 }
                 else
                 {
-                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errorMessage, ProgressSenderIconList.Error);
+                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errorMessage, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }
@@ -202,7 +202,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
             {
                 try
                 {
-                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.Error);
+                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.Result = exception;
                     ps.ThreadFinished();

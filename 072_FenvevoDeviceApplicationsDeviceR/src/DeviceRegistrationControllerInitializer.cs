@@ -160,7 +160,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(str, ProgressSenderIconList.Iconless);
+					ps.SendMessage(str, ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 				// from escaping the worker thread.
 				try
 				{
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.Iconless);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					// Storing the exception in Result lets a caller tell failure apart from a
 					// controller.
@@ -242,7 +242,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 					ps.CloseProgress();
 				else
 				{
-					AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), str, ProgressSenderIconList.Iconless);
+					AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), str, ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -252,7 +252,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 			{
 				try
 				{
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.Iconless);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = ex;
 					ps.ThreadFinished();

@@ -304,7 +304,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
                 this.addItem = false;
                 // The exception message is used as a localization key and shown in the progress
                 // window.
-                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.ICON_ERROR);
+                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.error);
             }
             finally
             {
@@ -342,7 +342,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
             {
                 log.Debug("UIController->EditItem  Exception catch", ex);
                 this.editItem = false;
-                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.ICON_ERROR);
+                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.error);
             }
             finally
             {
@@ -378,7 +378,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
             {
                 log.Debug("AddressBookForm->EditItem  Exception catch", ex);
                 this.deleteItem = false;
-                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.ICON_ERROR);
+                progSender.SendMessage(LocalizeManager.GetLocalized(ex.Message), ProgressSenderIconList.error);
             }
             finally
             {

@@ -394,7 +394,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                         string.Format(deleteErrorTemplate,
                             itemType,
                             resultItem.Message),
-                        ProgressSenderIconList.Error);
+                        ProgressSenderIconList.error);
                     errorsDeleteItems++;
                     this.progressDeleteItems.IncrementProgress();
                 }
@@ -414,7 +414,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                 if (resultItem.Result != OperationResult.Success)
                 {
                     this.progressEditItems.SendMessage(resultItem.Message,
-                    ProgressSenderIconList.Error);
+                    ProgressSenderIconList.error);
                     resultEditOneTouchKey = false;
                 }
             }

@@ -439,7 +439,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
                     log.Debug("CertificateSetupDlg->ImportThreadMethod() Exception catch (0): ", ex);
                     isError = true;
                 }
-                CoperUtilites.AddExtendedDeviceMessage(progSender, _deviceId, actionResult, result, importResult, isError ? ProgressSenderIconList.Error : ProgressSenderIconList.Info);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, _deviceId, actionResult, result, importResult, isError ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
                 // On error the progress window stays open to show the message; on success it
                 // closes and the list is reloaded.
                 if (isError)
@@ -455,7 +455,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             catch (Exception ex)
             {
                 log.Error("SmimeCertificate->ImportThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -587,7 +587,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
                     log.Debug("CertificateSetupDlg->ImportThreadMethod() Exception catch (0): ", ex);
                     isError = true;
                 }
-                CoperUtilites.AddExtendedDeviceMessage(progSender, _deviceId, actionResult, status, deleteResult, isError ? ProgressSenderIconList.Error : ProgressSenderIconList.Info);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, _deviceId, actionResult, status, deleteResult, isError ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
                 if (isError)
                 {
                     progSender.IsWaitAfterCancel(false);
@@ -601,7 +601,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             catch (Exception ex)
             {
                 log.Error("SmimeCertificate->ImportThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally

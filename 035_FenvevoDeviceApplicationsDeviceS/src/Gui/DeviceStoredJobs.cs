@@ -680,7 +680,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			{
 				// On failure the window stays open to show the message, and ThreadFinished ends
 				// the progress instead of CloseProgress.
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -717,7 +717,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -751,7 +751,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -836,7 +836,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -895,7 +895,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -947,7 +947,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -999,7 +999,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally

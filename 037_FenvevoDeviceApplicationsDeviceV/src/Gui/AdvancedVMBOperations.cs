@@ -174,7 +174,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			{
 				// On failure the progress window is not closed; it shows the exception message
 				// instead.
-				progSender.SendMessage(exc.Message, ProgressSenderIconList.IconExclamation);
+				progSender.SendMessage(exc.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -224,7 +224,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
             }
             catch (Exception exc)
             {
-                progSender.SendMessage(exc.Message, ProgressSenderIconList.IconExclamation);
+                progSender.SendMessage(exc.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally

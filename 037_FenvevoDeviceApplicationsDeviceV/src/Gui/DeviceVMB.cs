@@ -233,7 +233,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -295,7 +295,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -368,7 +368,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -460,7 +460,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -492,7 +492,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -575,13 +575,13 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 					// order ascending
 					vmbList.Sort(new myComparerClass());
 
-					progSender.SendMessage(string.Format(LocalizeManager.GetLocalized("vmb_start_export_mailbox_list"), fileName), ProgressSenderIconList.Information);
+					progSender.SendMessage(string.Format(LocalizeManager.GetLocalized("vmb_start_export_mailbox_list"), fileName), ProgressSenderIconList.noIcon);
 					if (exportType.Value == ExportTypes.CSV)
 						ExportToCSVFile(progSender, vmbList, fileName);
 					else
 						throw new Exception(ResourceService.GetString("vmb_export_unsupported_file_format"));
 
-					progSender.SendMessage(LocalizeManager.GetLocalized("vmb_mes_export_finished"), ProgressSenderIconList.Done);
+					progSender.SendMessage(LocalizeManager.GetLocalized("vmb_mes_export_finished"), ProgressSenderIconList.successfully);
 					progSender.SetHeaderText(LocalizeManager.GetLocalized("vmb_mes_export_finished"));
 
 				}
@@ -593,8 +593,8 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			catch (Exception ex)
 			{
 				DeviceVMB.log.Debug("DeviceVMB->ExportThreadMethod (3)exporting finished. NG.", ex);
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
-				progSender.SendMessage(LocalizeManager.GetLocalized("vmb_mes_export_failed"), ProgressSenderIconList.Error);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
+				progSender.SendMessage(LocalizeManager.GetLocalized("vmb_mes_export_failed"), ProgressSenderIconList.error);
 				progSender.SetHeaderText(LocalizeManager.GetLocalized("vmb_mes_export_failed"));
 				progSender.ThreadFinished();
 			}
@@ -677,7 +677,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 					// Each field is quoted and prefixed with an apostrophe. For example, name ABC
 					// with ID 7 is written as "'ABC","'7".
 					writer.WriteLine(string.Format("\"'{0}\",\"'{1}\"", value.Name, value.ID));
-					progSender.SendMessage(string.Format(LocalizeManager.GetLocalized("vmb_export_mailbox_of_count"), recordComented, list.Count), ProgressSenderIconList.Information);
+					progSender.SendMessage(string.Format(LocalizeManager.GetLocalized("vmb_export_mailbox_of_count"), recordComented, list.Count), ProgressSenderIconList.noIcon);
 					recordComented++;
 				}
 				writer.Close();

@@ -837,7 +837,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
             string str1 = (string)hash[DocumentBoxForm.ERROR_DIALOG_STRING];
 
             progress.SetHeaderText(LocalizeManager.GetLocalized("mes_error_has_occurred"));
-            progress.SendMessage(str1, ProgressSenderIconList.ERROR);
+            progress.SendMessage(str1, ProgressSenderIconList.error);
             progress.ResetProgress();
             progress.OpenDetails();
             progress.ThreadFinished();

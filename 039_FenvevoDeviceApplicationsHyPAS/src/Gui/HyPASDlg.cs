@@ -393,7 +393,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                 status = LocalizeManager.GetLocalized("hypas_result_failed");
                         reason = ex is HyPASControllerException ? LocalizeManager.GetLocalized(ex.Message) : LocalizeManager.GetLocalized("hypas_reason_unknown_error");        
                     }                    
-                    CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isError ? ProgressSenderIconList.ProgressSenderErrorImage : ProgressSenderIconList.ProgressSenderInfoImage);
+                    CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isError ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
                     // Only a fully successful run closes the progress window. Any failure ends
                     // with ThreadFinished instead.
                     if (isError)
@@ -404,7 +404,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
             catch(Exception ex)
             {
                 UIController.Log.Error("HyPASDlg->InstallThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ProgressSenderErrorImage);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             progSender.ThreadFinished();
         }
             finally
@@ -493,7 +493,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                     reason = ex is HyPASControllerException ? LocalizeManager.GetLocalized(ex.Message) : LocalizeManager.GetLocalized("hypas_reason_unknown_error");
                 }
                 index++;
-                CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isErrorOccurred ? ProgressSenderIconList.ProgressSenderErrorImage : ProgressSenderIconList.ProgressSenderInfoImage);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isErrorOccurred ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
                 progSender.IncrementProgress();
             }
             if (isErrorOccurred)
@@ -509,7 +509,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
             catch (Exception exception)
             {
                 UIController.Log.Error("HyPASDlg->UninstallThreadMethod() Exception catch (1): ", exception);
-                progSender.SendMessage(exception.Message, ProgressSenderIconList.ProgressSenderErrorImage);
+                progSender.SendMessage(exception.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -592,7 +592,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                     status = LocalizeManager.GetLocalized("hypas_result_failed");
                     reason = ex is HyPASControllerException ? LocalizeManager.GetLocalized(ex.Message) : LocalizeManager.GetLocalized("hypas_reason_unknown_error");
                 }                  
-                CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isError ? ProgressSenderIconList.ProgressSenderErrorImage : ProgressSenderIconList.ProgressSenderInfoImage);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isError ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
                 if (isError)
                 progSender.ThreadFinished();
                 else
@@ -601,7 +601,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
             catch(Exception ex)
             {
                 UIController.Log.Error("HyPASDlg->ActivateThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ProgressSenderErrorImage);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -705,7 +705,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 						reason = ex is HyPASControllerException ? LocalizeManager.GetLocalized(ex.Message) : LocalizeManager.GetLocalized("hypas_reason_unknown_error");
 					}
 					index++;
-					CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isErrorOccurred ? ProgressSenderIconList.ProgressSenderErrorImage : ProgressSenderIconList.ProgressSenderInfoImage);
+					CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, messageText, status, reason, isErrorOccurred ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
 					progSender.IncrementProgress();
 				}
 				if (isErrorOccurred)
@@ -719,7 +719,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 			catch (Exception exception)
 			{
 				UIController.Log.Error("HyPASDlg->UninstallThreadMethod() Exception catch (1): ", exception);
-				progSender.SendMessage(exception.Message, ProgressSenderIconList.ProgressSenderErrorImage);
+				progSender.SendMessage(exception.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally

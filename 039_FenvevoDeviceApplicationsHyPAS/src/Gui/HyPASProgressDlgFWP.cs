@@ -1028,8 +1028,8 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
           CoperUtilites.AddExtendedDeviceMessage(progSender, ip, strInfo, resultText, reason,
                                                  bErrorIncluded
-                                                   ? ProgressSenderIconList.StatusError
-                                                   : ProgressSenderIconList.StatusSuccess);
+                                                   ? ProgressSenderIconList.error
+                                                   : ProgressSenderIconList.successfully);
 
         }
 
@@ -1038,7 +1038,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
       catch (Exception ex)
       {
         UIController.Log.Error("HyPASDlg->InstallThreadMethod() Exception catch (1): ", ex);
-        progSender.SendMessage(ex.Message, ProgressSenderIconList.StatusError);
+        progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
         progSender.ThreadFinished();
       }
       finally

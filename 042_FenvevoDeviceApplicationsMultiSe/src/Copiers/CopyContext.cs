@@ -43,10 +43,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 			// Any error, file or device, marks the whole run as failed.
 			isError = true;
 			if (isFile)
-				CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Error);
+				CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error);
 			else
 				CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason,
-					ProgressSenderIconList.Error, isFile);
+					ProgressSenderIconList.error, isFile);
 		}
 
 		public void AddExtendedMessage(string device, string action, string message, bool isFile)
@@ -57,10 +57,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 		public void AddExtendedMessage(string device, string action, string message, string reason, bool isFile)
 		{
 			if (isFile)
-				CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.Information);
+				CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.noIcon);
 			else
 				CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason,
-					ProgressSenderIconList.Information, isFile);
+					ProgressSenderIconList.noIcon, isFile);
 		}
 
 		public void IncrementCount(bool wasSaved, bool error)

@@ -127,7 +127,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.WriteLog("MultiSet: NetworkSettingsCopier: " + string.Format(LocalizeManager.GetLocalized("cantConnect"),
                                 CoperUtilites.GetDeviceInformation(sourceDeviceId)));
                 CoperUtilites.AddExtendedMessage(sender, sourceDeviceId, LocalizeManager.GetLocalized("connectingToDevice"),
-                                LocalizeManager.GetLocalized("Failed"), message, ProgressSenderIconList.Error, false);
+                                LocalizeManager.GetLocalized("Failed"), message, ProgressSenderIconList.error, false);
 
                 sender.OpenDetails();
 

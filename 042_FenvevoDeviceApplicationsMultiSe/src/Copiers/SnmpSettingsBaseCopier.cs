@@ -478,7 +478,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
 
 
-                                           extendedMessage, ProgressSenderIconList.Error, true);
+                                           extendedMessage, ProgressSenderIconList.error, true);
                                            
 
                 }
@@ -490,7 +490,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(ps, sourceDeviceId,
                                                      LocalizeManager.GetLocalized("connectingToDevice"),
                                                      LocalizeManager.GetLocalized("Failed"),
-                                                     LocalizeManager.GetLocalized(extendedMessage), ProgressSenderIconList.Error, false);
+                                                     LocalizeManager.GetLocalized(extendedMessage), ProgressSenderIconList.error, false);
                 }
 
                 ps.OpenDetails();

@@ -639,7 +639,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                                 LocalizeManager.GetLocalized("Success"), 
                                                 string.Empty, 
-                                                ProgressSenderIconList.USER_IMG, false);                 
+                                                ProgressSenderIconList.successfully, false);                 
                         
                        
                     }
@@ -657,7 +657,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                               LocalizeManager.GetLocalized("Failed"), 
                                               LocalizeManager.GetLocalized("authenticationError"), 
-                                              ProgressSenderIconList.ERROR_IMG, false);
+                                              ProgressSenderIconList.error, false);
                         sender.OpenDetails();
                         sender.ThreadFinished(false);
                         return;
@@ -696,7 +696,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                           LocalizeManager.GetLocalized("Failed"), 
                                           message,
-                                          ProgressSenderIconList.ERROR_IMG, false);
+                                          ProgressSenderIconList.error, false);
                     sender.OpenDetails();
                     sender.ThreadFinished(false);
                     return;                    
@@ -857,7 +857,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceDeviceID, LocalizeManager.GetLocalized("cantReadUserList"),
                                               LocalizeManager.GetLocalized("Failed"), 
                                               LocalizeManager.GetLocalized("UnknownError"),
-                                              ProgressSenderIconList.ERROR_IMG, false);
+                                              ProgressSenderIconList.error, false);
                     sender.SetProgressType(ProgressBarStyle.Blocks);
                     sender.OpenDetails();
                     sender.ThreadFinished();
@@ -975,7 +975,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                       LocalizeManager.GetLocalized("Failed"),
                                       message,
-                                      ProgressSenderIconList.ERROR_IMG, false);
+                                      ProgressSenderIconList.error, false);
               
                 sender.OpenDetails();
                 sender.Result = false; 
@@ -999,7 +999,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                           LocalizeManager.GetLocalized("Success"), 
                                           string.Empty,
-                                          ProgressSenderIconList.USER_IMG, false);
+                                          ProgressSenderIconList.successfully, false);
 
                 IEventManager em = EventManagerFactory.GetEventManager();
 
@@ -1037,13 +1037,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                                               result.User.UserLogin), 
                                                               LocalizeManager.GetLocalized("Failed"),
                                                               CommonOperations.GetReasonMessage(result.Reason, result.FormatParams),
-                                                              ProgressSenderIconList.ERROR_IMG, false);
+                                                              ProgressSenderIconList.error, false);
                                 }
                                 else
                                 {
                                     CoperUtilites.AddExtendedMessage(sender, result.DeviceID, LocalizeManager.GetLocalized("users_cannot_remove"),
                                                               LocalizeManager.GetLocalized("Failed"), CommonOperations.GetReasonMessage(result.Reason, result.FormatParams),
-                                                              ProgressSenderIconList.ERROR_IMG, false);
+                                                              ProgressSenderIconList.error, false);
                                 }
                                 if (!result.Result)
                                     isError = true;
@@ -1096,7 +1096,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         userController.ClearSimpleLogins();
                         CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"),
                                                           LocalizeManager.GetLocalized("Success"), string.Empty,
-                                                          ProgressSenderIconList.USER_IMG, false);
+                                                          ProgressSenderIconList.successfully, false);
                     }
                     catch (Exception ex)
                     {
@@ -1107,7 +1107,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("users_sl_ms_clear_simple_logins"),
                                                       LocalizeManager.GetLocalized("Failed"),
                                                       ((ex is UserControllerException) ? ex.Message : LocalizeManager.GetLocalized("UnknownError")),
-                                                      ProgressSenderIconList.ERROR_IMG, false);
+                                                      ProgressSenderIconList.error, false);
                         isError = true;
                     }
                     finally
@@ -1132,7 +1132,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
                     CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("connectingToDevice"),
                                                           LocalizeManager.GetLocalized("Failed"),
-                                                          ex.Message, ProgressSenderIconList.ERROR_IMG, false);
+                                                          ex.Message, ProgressSenderIconList.error, false);
                     sender.Result = false;
                     return;
                 }
@@ -1165,14 +1165,14 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                                                           String.Format(LocalizeManager.GetLocalized("canNotSetUset"), result.User.UserLogin),
                                         result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"),
                                         CommonOperations.GetReasonMessage(result.Reason, result.FormatParams),
-                                        result.Result ? ProgressSenderIconList.USER_IMG : ProgressSenderIconList.ERROR_IMG, false);
+                                        result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error, false);
                             }
                             else
                             {
                                 CoperUtilites.AddExtendedMessage(sender, result.DeviceID, LocalizeManager.GetLocalized("Submitting users to device"),
                                         result.Result ? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"),
                                         CommonOperations.GetReasonMessage(result.Reason, result.FormatParams),
-                                        result.Result ? ProgressSenderIconList.USER_IMG : ProgressSenderIconList.ERROR_IMG, false);
+                                        result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error, false);
                             }
                             if (!result.Result)
                                 isError = true;
@@ -1337,7 +1337,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
                                           LocalizeManager.GetLocalized("Failed"), 
                                           LocalizeManager.GetLocalized("UnknownError"),
-                                          ProgressSenderIconList.ERROR_IMG, false);
+                                          ProgressSenderIconList.error, false);
                     isError = true;
                 }
                 finally
@@ -1390,7 +1390,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                             CoperUtilites.AddExtendedMessage(sender, deviceID, Message,
                                                 CommonOperations.GetResultMessage(result.Result),
                                                 Description, 
-                                                result.Result ? ProgressSenderIconList.USER_IMG : ProgressSenderIconList.ERROR_IMG, false);
+                                                result.Result ? ProgressSenderIconList.successfully : ProgressSenderIconList.error, false);
                             sender.IncrementProgress();
                         }
                     };
@@ -1423,13 +1423,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 {
                     CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
                         LocalizeManager.GetLocalized("Success"), string.Empty,
-                        ProgressSenderIconList.USER_IMG, false);
+                        ProgressSenderIconList.successfully, false);
                 }
                 else
                 {
                     CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
                           LocalizeManager.GetLocalized("Failed"), string.Empty,
-                          ProgressSenderIconList.ERROR_IMG, false);
+                          ProgressSenderIconList.error, false);
                     sender.OpenDetails();
                     sender.Result = false;
                 }                
@@ -1602,7 +1602,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender,targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
                                     LocalizeManager.GetLocalized("Failed"), 
                                     LocalizeManager.GetLocalized("UnknownError"),
-                                    ProgressSenderIconList.ERROR_IMG, true);
+                                    ProgressSenderIconList.error, true);
                 sender.OpenDetails();
                 sender.Result = false;
                 return;
@@ -1615,7 +1615,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender,targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
                                     LocalizeManager.GetLocalized("Failed"), 
                                     LocalizeManager.GetLocalized("UnknownError"),
-                                    ProgressSenderIconList.ERROR_IMG, true);
+                                    ProgressSenderIconList.error, true);
                 sender.OpenDetails();
                 sender.Result = false;
                 return;
@@ -1623,7 +1623,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             CoperUtilites.AddExtendedMessage(sender,targetFilePath, LocalizeManager.GetLocalized("dateWroteToFile"),
                                     LocalizeManager.GetLocalized("Success"), 
                                     string.Empty,
-                                    ProgressSenderIconList.USER_IMG, true);
+                                    ProgressSenderIconList.successfully, true);
 
         }
 
@@ -1649,7 +1649,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), 
                                       LocalizeManager.GetLocalized("Failed"),
                                       LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                      ProgressSenderIconList.ERROR_IMG, true);
+                                      ProgressSenderIconList.error, true);
                 sender.OpenDetails();
                 sender.Result = false;
                 return;
@@ -1664,7 +1664,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), 
                                       LocalizeManager.GetLocalized("Failed"),
                                       LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                      ProgressSenderIconList.ERROR_IMG, true);
+                                      ProgressSenderIconList.error, true);
                 sender.OpenDetails();
                 sender.Result = false;
                 
@@ -1940,7 +1940,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                                           LocalizeManager.GetLocalized("Failed"),
                                           LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                          ProgressSenderIconList.ERROR_IMG, true);
+                                          ProgressSenderIconList.error, true);
                     sender.OpenDetails();
                     sender.Result = false;
                     return;
@@ -1964,7 +1964,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                         LocalizeManager.GetLocalized("Success"),
                         string.Empty,
-                        ProgressSenderIconList.USER_IMG, true);
+                        ProgressSenderIconList.successfully, true);
                     CoperUtilites.WriteLog("MultiSet: UserListCopier: Read from file Success");
                 }
                 else
@@ -1973,7 +1973,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                                           LocalizeManager.GetLocalized("Failed"),
                                           LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                          ProgressSenderIconList.ERROR_IMG, true);
+                                          ProgressSenderIconList.error, true);
                     sender.OpenDetails();
                     sender.Result = false;
                     CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: Read from file faild");
@@ -2086,7 +2086,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender,sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                           LocalizeManager.GetLocalized("Failed"), 
                                           LocalizeManager.GetLocalized("wrongSourceFile"),
-                                          ProgressSenderIconList.ERROR_IMG, true);
+                                          ProgressSenderIconList.error, true);
                     sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                     sender.OpenDetails();
                     sender.Result = false;
@@ -2133,19 +2133,19 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                 CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                                                  LocalizeManager.GetLocalized("Failed"),
                                                                  LocalizeManager.GetLocalized("informationNotImported"),
-                                                                 ProgressSenderIconList.ERROR_IMG, true);
+                                                                 ProgressSenderIconList.error, true);
                             }
                             if (csvReader.IsIdCardInfoSupportMessage)
                             {
                                 CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("readUserList"),
                                                                  LocalizeManager.GetLocalized("Failed"),
                                                                  LocalizeManager.GetLocalized("idCardInformatinoNotImported"),
-                                                                 ProgressSenderIconList.ERROR_IMG, true);
+                                                                 ProgressSenderIconList.error, true);
                             }
                             CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                                                                 LocalizeManager.GetLocalized("Success"),
                                                                 string.Empty,
-                                                                ProgressSenderIconList.USER_IMG, true);
+                                                                ProgressSenderIconList.successfully, true);
 
                         }
                         else
@@ -2154,7 +2154,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                             CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                                                           LocalizeManager.GetLocalized("Failed"),
                                                                           LocalizeManager.GetLocalized("allInformationNotImported"),
-                                                                          ProgressSenderIconList.ERROR_IMG, true);
+                                                                          ProgressSenderIconList.error, true);
                         }
                         // A partly imported CSV still counts as loaded, so Result is true. The
                         // window stays open so the skipped data can be seen.
@@ -2175,7 +2175,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         CoperUtilites.AddExtendedMessage(sender,sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                               LocalizeManager.GetLocalized("Failed"), 
                                               LocalizeManager.GetLocalized("MsCsvFormatUndefined"),
-                                              ProgressSenderIconList.ERROR_IMG, true);
+                                              ProgressSenderIconList.error, true);
                         sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                         sender.OpenDetails();
                         sender.Result = false;
@@ -2200,7 +2200,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                               LocalizeManager.GetLocalized("Failed"), 
                                               LocalizeManager.GetLocalized("cantReadFile"),
-                                              ProgressSenderIconList.ERROR_IMG, true);
+                                              ProgressSenderIconList.error, true);
                     sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                     sender.OpenDetails();
                     sender.Result = false;
@@ -2213,7 +2213,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender,sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                               LocalizeManager.GetLocalized("Failed"),
                                               LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                              ProgressSenderIconList.ERROR_IMG, true);
+                                              ProgressSenderIconList.error, true);
                     sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                     sender.OpenDetails();
                     sender.Result = false;
@@ -2232,7 +2232,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                         CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " does have users");
                         CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                               LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                              ProgressSenderIconList.ERROR_IMG, true);
+                                              ProgressSenderIconList.error, true);
                         sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                         sender.OpenDetails();
                         sender.Result = false;
@@ -2252,7 +2252,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                           LocalizeManager.GetLocalized("Failed"), 
                                           LocalizeManager.GetLocalized("fileHasWrongFormate"),
-                                          ProgressSenderIconList.ERROR_IMG, true);
+                                          ProgressSenderIconList.error, true);
                     sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                     sender.OpenDetails();
                     sender.Result = false;
@@ -2286,7 +2286,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
                                       LocalizeManager.GetLocalized("Failed"),
                                       LocalizeManager.GetLocalized("fileHasWrongFormate"), 
-                                      ProgressSenderIconList.ERROR_IMG, true);
+                                      ProgressSenderIconList.error, true);
                 sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
                 sender.OpenDetails();
                 sender.Result = false;

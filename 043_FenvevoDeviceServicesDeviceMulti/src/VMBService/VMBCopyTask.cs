@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                         IVMBController result = VMBService.GetVMBController(destinationDeviceId, null);
                         if (updateProgressSender)
                         {
-                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         // Success here means the destination was reached. Any later step failure
                         // sets failed, and the overall result requires success and not failed.
@@ -139,12 +139,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                                 // The reinitialize step is skipped when the copy is canceled, but
                                 // its progress step is still counted below.
                                 result.Reinitialize();
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msInitializeDestinationVMB", "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msInitializeDestinationVMB", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception e)
                             {
                                 string message = e is VMBControllerException ? e.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msInitializeDestinationVMB", "Failed", message, ProgressSenderIconList.stError, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msInitializeDestinationVMB", "Failed", message, ProgressSenderIconList.error, false);
                                 string logMessage = "Unable to initialize destination VMB, deviceID {0}, error{1}";
                                 logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                                 CoperUtilites.WriteLog(logMessage);
@@ -161,12 +161,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                             try
                             {
                                 result.Clear();
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msClearVMB", "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msClearVMB", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception e)
                             {
                                 string message = e is VMBControllerException ? e.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msClearVMB", "Failed", message, ProgressSenderIconList.stError, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msClearVMB", "Failed", message, ProgressSenderIconList.error, false);
                                 string logMessage = "Unable to clear VMB, deviceID {0}, error{1}";
                                 logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                                 CoperUtilites.WriteLog(logMessage);
@@ -185,13 +185,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                             if (maxSize >= 0)
                             {
                                 result.SetMaximumVMBSize(this.source.GetTotalSize());
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"), "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"), "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                         }
                         catch (Exception e)
                         {
                             string message = e is VMBControllerException ? e.Message : "UnknownError";
-                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"), "Failed", message, ProgressSenderIconList.stError, false);
+                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"), "Failed", message, ProgressSenderIconList.error, false);
                             string logMessage = "Unable to copy masimum VMB size, deviceID {0}, error{1}";
                             logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                             CoperUtilites.WriteLog(logMessage);
@@ -220,12 +220,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                                 VMBValue value = this.source.GetVMBByIndex(i);
                                 message = String.Format(message, value.ID, value.Name);
                                 result.AddVMB(value);
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception e)
                             {
                                 string exceptionMessage = e is VMBControllerException ? e.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Failed", exceptionMessage, ProgressSenderIconList.stError, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Failed", exceptionMessage, ProgressSenderIconList.error, false);
                                 string logMessage = "Unable to add VMB mailbox, deviceID {0}, group index {1}, error{2}";
                                 logMessage = String.Format(logMessage, this.destinationDeviceId, i, e.Message);
                                 CoperUtilites.WriteLog(logMessage);
@@ -252,12 +252,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                                 if (AlternativeID > maxCount)
                                     throw new VMBControllerException(String.Format(LocalizeManager.GetLocalized("vmb_maximum_number_of_vmbs_has_been_rea"), maxCount));
                                 result.AddVMB(value);
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception e)
                             {
                                 string exceptionMessage = e is VMBControllerException ? e.Message : "UnknownError";
-                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Failed", exceptionMessage, ProgressSenderIconList.stError, false);
+                                CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Failed", exceptionMessage, ProgressSenderIconList.error, false);
                                 string logMessage = "Unable to add VMB mailbox with alternative ID, deviceID {0}, new alternative ID {1}, error{2}";
                                 logMessage = String.Format(logMessage, this.destinationDeviceId, value.ID, e.Message);
                                 CoperUtilites.WriteLog(logMessage);
@@ -272,12 +272,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                             // Submit runs even after earlier step failures or a cancellation, so
                             // the mailboxes that were added are sent to the device.
                             result.Submit();
-                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"), "Success", string.Empty, ProgressSenderIconList.stSuccess, false);
+                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"), "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception e)
                         {
                             string message = e is VMBControllerException ? e.Message : "UnknownError";
-                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"), "Failed", message, ProgressSenderIconList.stError, false);
+                            CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"), "Failed", message, ProgressSenderIconList.error, false);
                             string logMessage = "Unable to submit VMB mailboxes, deviceID {0}, error{1}";
                             logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                             CoperUtilites.WriteLog(logMessage);
@@ -289,7 +289,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                     catch (Exception e)
                     {
                         string message = e is VMBControllerException ? e.Message : "UnknownError";
-                        CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msConnectDestVMB", "Failed", message, ProgressSenderIconList.stError, false);
+                        CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, "msConnectDestVMB", "Failed", message, ProgressSenderIconList.error, false);
                         string logMessage = "Unable to create VMB controller, deviceID {0}, error{1}";
                         logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                         CoperUtilites.WriteLog(logMessage);

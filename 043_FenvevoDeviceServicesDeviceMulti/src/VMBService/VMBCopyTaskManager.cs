@@ -83,7 +83,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                 status = @"msCanceled";
                 statusComment = @"msCanceledOnTheWay";
             }
-            ProgressSenderIconList icon = success ? ProgressSenderIconList.stSuccess : ProgressSenderIconList.stError;
+            ProgressSenderIconList icon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
             string localizedName = LocalizeManager.GetLocalized(_service.Name);
 
             // File results are reported under the origin file path instead of the task's own

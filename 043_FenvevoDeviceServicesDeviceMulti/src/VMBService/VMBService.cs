@@ -389,7 +389,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                 // so that the final throw still happens.
                 try
                 {
-                    progress.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), e.Message), ProgressSenderIconList.stError);
+                    progress.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), e.Message), ProgressSenderIconList.error);
                     if (updateParams.UpdateProgressSenderHeader)
                     {
                         progress.SetHeaderText(LocalizeManager.GetLocalized("Error"));

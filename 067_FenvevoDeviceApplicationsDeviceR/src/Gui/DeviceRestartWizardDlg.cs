@@ -205,7 +205,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                                    LocalizeManager.GetLocalized("rst_result_failed"),
                                                                    LocalizeManager.GetLocalized(
                                                                        "rst_reason_cancelled_on_the_way"),
-                                                                   ProgressSenderIconList.ERROR);
+                                                                   ProgressSenderIconList.error);
                             progSender.Result = false;
                             anyProcessHasErr = true;
                             break;
@@ -263,7 +263,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                                            LocalizeManager.GetLocalized(
                                                                                "rst_result_success"),
                                                                            string.Empty,
-                                                                           ProgressSenderIconList.SUCCESS);
+                                                                           ProgressSenderIconList.successfully);
                                 }
                                 catch (DeviceControllerAuthenticationException)
                                 {
@@ -287,7 +287,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                                            action,
                                                                            result,
                                                                            reason,
-                                                                           ProgressSenderIconList.ERROR);
+                                                                           ProgressSenderIconList.error);
                                 }
 
                                 uiController.SyncObject.Exit();
@@ -329,7 +329,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                 // Also reached through the AggregateException that Task.WaitAll throws when a task
                 // lets an exception escape.
                 log.ErrorFormat("DeviceRestartWizardDlg->Restart() Exception caught {0}: ", e);
-                progSender.SendMessage(e.Message, ProgressSenderIconList.ERROR);
+                progSender.SendMessage(e.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
         }
@@ -356,7 +356,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                         device.DeviceID, action,
                         LocalizeManager.GetLocalized("rst_result_failed"),
                         LocalizeManager.GetLocalized("auth_fail"),
-                        ProgressSenderIconList.ERROR);
+                        ProgressSenderIconList.error);
                     return;
                 }
             }
@@ -378,7 +378,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                        UIController.DeviceID, action,
                                                        LocalizeManager.GetLocalized("rst_result_failed"),
                                                        LocalizeManager.GetLocalized(ex.Message),
-                                                       ProgressSenderIconList.ERROR);
+                                                       ProgressSenderIconList.error);
                 return;
             }
 
@@ -387,7 +387,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                    action,
                                                    LocalizeManager.GetLocalized("rst_result_success"),
                                                    string.Empty,
-                                                   ProgressSenderIconList.SUCCESS);
+                                                   ProgressSenderIconList.successfully);
         }
 
         private void RestartDeviceWizardDlgHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -839,7 +839,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.Result = null;
                 progSender.ThreadFinished();
             }
@@ -867,7 +867,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.Result = null;
                 progSender.ThreadFinished();
             }
@@ -946,11 +946,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
             try
             {
-                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("renewal_certificate"), resultText, reason, isFailed ? ProgressSenderIconList.ExclamationIcon : ProgressSenderIconList.Information);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("renewal_certificate"), resultText, reason, isFailed ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             }
 
             // The success header is always set. The failure header is set only if the user
@@ -1007,7 +1007,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
 
@@ -1081,7 +1081,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
             try
             {
-                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cert_confirm_info_action_deletion"), resultText, reason, isFailed ? ProgressSenderIconList.ExclamationIcon : ProgressSenderIconList.Information);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cert_confirm_info_action_deletion"), resultText, reason, isFailed ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
 
                 bool isRestarted = false;
 
@@ -1118,7 +1118,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             progSender.Result = result.Result;
@@ -1183,11 +1183,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
             try
             {
-                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cancel_certificate_enrollment"), resultText, reason, isFailed ? ProgressSenderIconList.ExclamationIcon : ProgressSenderIconList.Information);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cancel_certificate_enrollment"), resultText, reason, isFailed ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             }
 
             if (!isFailed)
@@ -1229,7 +1229,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
             }
 
-            CoperUtilites.AddExtendedDeviceMessage(sender, deviceId, LocalizeManager.GetLocalized("restartNetwork"), resultText, reason, result.Result == Result.SUCCEEDED ? ProgressSenderIconList.Information : ProgressSenderIconList.ExclamationIcon);
+            CoperUtilites.AddExtendedDeviceMessage(sender, deviceId, LocalizeManager.GetLocalized("restartNetwork"), resultText, reason, result.Result == Result.SUCCEEDED ? ProgressSenderIconList.noIcon : ProgressSenderIconList.error);
 
             return isFailed;
         }
@@ -1381,7 +1381,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ExclamationIcon);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.Result = null;
                 progSender.ThreadFinished();
             }

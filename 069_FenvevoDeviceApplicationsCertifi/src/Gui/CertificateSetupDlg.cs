@@ -787,7 +787,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 					reason = (ex is CertificateControllerException)? LocalizeManager.GetLocalized(ex.Message): LocalizeManager.GetLocalized("cert_reason_unknown_error");
 				}
 				// add result to telegram file
-				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason, isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason, isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
 				// The network is restarted only after a successful assignment. A failed restart
 				// turns the whole operation into an error.
@@ -806,7 +806,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->AssignTreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			} finally {
 				uiController.SyncObject.Exit();
@@ -873,7 +873,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 				// add result to telegram file
 				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason,
-					isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+					isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
 				if (!isError)
 				{
@@ -898,7 +898,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->ImportThreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -984,7 +984,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 					// add result to telegram file
 					CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason,
-						isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+						isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 					progSender.IncrementProgress();
 
 
@@ -1013,7 +1013,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->DeleteThreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			} finally {
 				uiController.SyncObject.Exit();
@@ -1151,7 +1151,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				LocalizeManager.GetLocalized("restartNetwork"),
 				resultString,
 				reason,
-				result.Result == Result.OK ? ProgressSenderIconList.Green : ProgressSenderIconList.Red);
+				result.Result == Result.OK ? ProgressSenderIconList.successfully : ProgressSenderIconList.error);
 
 			return isError;
 		}

@@ -415,7 +415,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							LocalizeManager.GetLocalized("cert_result_failed"), 
 							LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), 
-							ProgressSenderIconList.Error);
+							ProgressSenderIconList.error);
 
 						progSender.Result = false;
 						isPerErr = true;
@@ -483,7 +483,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							result, 
 							reason, 
-							isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 						
 						ctrl.SyncObject.Exit();
 
@@ -513,7 +513,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                 // parameters. The whole run is reported through one message.
                 UIController.Log.Error("CertificateWizardDlg->SetScepThreadMethod() Exception caught (1): ", err);
 
-				progSender.SendMessage(err.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(err.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
 			}
 		}
@@ -568,7 +568,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							LocalizeManager.GetLocalized("cert_result_failed"), 
 							LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), 
-							ProgressSenderIconList.Error);
+							ProgressSenderIconList.error);
 
 						progSender.Result = false;
 						isPerErr = true;
@@ -621,7 +621,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							result, 
 							reason, 
-							isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 						
 						ctrl.SyncObject.Exit();
 
@@ -645,7 +645,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 			{
                 UIController.Log.Error("CertificateWizardDlg->DeleteTreadMethod() Exception caught (1): ", err);
 
-				progSender.SendMessage(err.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(err.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
 			}
 		}
@@ -698,7 +698,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							LocalizeManager.GetLocalized("cert_result_failed"), 
 							LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), 
-							ProgressSenderIconList.Error);
+							ProgressSenderIconList.error);
 
 						progSender.Result = false;
 						isPerErr = true;
@@ -751,7 +751,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							result, 
 							reason, 
-							isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 						
 						ctrl.SyncObject.Exit();
 
@@ -775,7 +775,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 			{
                 UIController.Log.Error("CertificateWizardDlg->AssignTreadMethod() Exception caught (1): ", err);
 
-				progSender.SendMessage(err.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(err.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
 			}
         }
@@ -823,7 +823,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							LocalizeManager.GetLocalized("cert_result_failed"), 
 							LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), 
-							ProgressSenderIconList.Error);
+							ProgressSenderIconList.error);
 
 						progSender.Result = false;
 						isPerErr = true;
@@ -872,7 +872,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							result, 
 							reason, 
-							isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 						
 						ctrl.SyncObject.Exit();
 
@@ -896,7 +896,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 			{
                 UIController.Log.Error("CertificateWizardDlg->DeleteTreadMethod() Exception caught (1): ", err);
 
-				progSender.SendMessage(err.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(err.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
 			}
 		}
@@ -951,7 +951,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							LocalizeManager.GetLocalized("cert_result_failed"), 
 							LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), 
-							ProgressSenderIconList.Error);
+							ProgressSenderIconList.error);
 
 						progSender.Result = false;
 						isPerErr = true;
@@ -1015,7 +1015,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							detailText, 
 							result, 
 							reason, 
-							isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
 						isError |= isPerErr;
 
@@ -1094,7 +1094,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 							    assignDetailText, 
 							    assignResult, 
 							    assignReason, 
-							    isPerErr ? ProgressSenderIconList.Error : ProgressSenderIconList.Success);
+							    isPerErr ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
                         }
 
 						isError |= isPerErr;
@@ -1119,7 +1119,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 			{
                 UIController.Log.Error("CertificateWizardDlg->DeleteTreadMethod() Exception caught (1): ", err);
 
-				progSender.SendMessage(err.Message, ProgressSenderIconList.Error);
+				progSender.SendMessage(err.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
 			}
 		}

@@ -458,7 +458,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             catch (Exception ex)
             {
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.Error);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 // A null Result makes LoadControls return false without showing the not-supported
                 // message.
                 progSender.Result = null;
@@ -1525,11 +1525,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             // output result to buffer
             try
             {
-                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cert_confirm_info_action_set_scep"), c_szResult1, c_szResult2, errorOccurred ? ProgressSenderIconList.Error : ProgressSenderIconList.Information);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, this.uiController.DeviceID, LocalizeManager.GetLocalized("cert_confirm_info_action_set_scep"), c_szResult1, c_szResult2, errorOccurred ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);
             }
             catch (Exception addEx)
             {
-                progSender.SendMessage(addEx.Message, ProgressSenderIconList.Error);
+                progSender.SendMessage(addEx.Message, ProgressSenderIconList.error);
             }
 
             if (!errorOccurred)
@@ -1591,7 +1591,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                     // skipped, and devices already done keep their new settings.
                     if (progSender.IsCanceled)
                     {
-                        CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, states, LocalizeManager.GetLocalized("cert_result_failed"), LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), ProgressSenderIconList.Error);                       
+                        CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, states, LocalizeManager.GetLocalized("cert_result_failed"), LocalizeManager.GetLocalized("cert_reason_cancelled_on_the_way"), ProgressSenderIconList.error);                       
                         progSender.Result = false;
                         errorInDevice = true;
                         uiController.SyncObject.Exit();
@@ -1665,7 +1665,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                         }
 
                         // output result to buffer                        
-                        CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, states, c_szResult1, c_szResult2, errorInDevice ? ProgressSenderIconList.Error : ProgressSenderIconList.Information);                        
+                        CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, states, c_szResult1, c_szResult2, errorInDevice ? ProgressSenderIconList.error : ProgressSenderIconList.noIcon);                        
                         uiController.SyncObject.Exit();
                         errorOccurred |= errorInDevice;
                     }
@@ -1689,7 +1689,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             catch (System.Exception exc)
             {
                 UIController.Log.Error("CertificateWizardDlg->DeleteTreadMethod() Exception caught (1): ", exc);
-                progSender.SendMessage(exc.Message, ProgressSenderIconList.Error);
+                progSender.SendMessage(exc.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
         }

@@ -243,7 +243,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Gui
                 // Any non-null Result marks success: Edit treats a null Result as failure, and the
                 // catch block never sets one.
                 progSender.Result = "Zashibis!";
-                iconList = ProgressSenderIconList.accept;
+                iconList = ProgressSenderIconList.successfully;
                 _endStatus = LocalizeManager.GetLocalized("Success");
                 progSender.OpenDetails();
                 progSender.SendMessage(new string[]{uiController.ModelName, 

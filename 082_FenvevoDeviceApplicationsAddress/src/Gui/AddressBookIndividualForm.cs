@@ -598,7 +598,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
 
                     progSenderEditItem.SendMessage(opResultDescription.Message,
-                                    ProgressSenderIconList.Error);
+                                    ProgressSenderIconList.error);
                     // Any result other than Done leaves the progress window open so that the user
                     // can read the messages.
                     resultEditItem = false;
@@ -694,7 +694,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             catch (Exception exception)
             {
                 string errors = LocalizeManager.GetLocalized("AbErrorWithMessage");
-                progSender.SendMessage(string.Format(errors, exception.Message), ProgressSenderIconList.Error);
+                progSender.SendMessage(string.Format(errors, exception.Message), ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -737,7 +737,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         wasAuthException = true;
                     }
 
-                    progSenderDeleteItems.SendMessage(opResultDescription.Message, ProgressSenderIconList.Error);
+                    progSenderDeleteItems.SendMessage(opResultDescription.Message, ProgressSenderIconList.error);
                     errorsDeleteItems += 1;
                     progSenderDeleteItems.IncrementProgress();
                 }
@@ -1160,7 +1160,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             }
             catch (Exception exception)
             {
-                ps.SendMessage(exception.Message, ProgressSenderIconList.Error);
+                ps.SendMessage(exception.Message, ProgressSenderIconList.error);
                 ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                 ps.ThreadFinished();
             }
@@ -1870,7 +1870,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     {
                         errorsCount++;
                         string error = LocalizeManager.GetLocalized("AbCopyErrorTemplate");
-                        progSender.SendMessage(string.Format(error, progressHeader, exception.Message), ProgressSenderIconList.Error);
+                        progSender.SendMessage(string.Format(error, progressHeader, exception.Message), ProgressSenderIconList.error);
                     }
 
                     progSender.IncrementProgress();
@@ -2032,7 +2032,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                             errorsCountPaste++;
                             string error = LocalizeManager.GetLocalized("AbPasteErrorTemplate");
-                            progSender.SendMessage(string.Format(error, progressHeader, exception.Message), ProgressSenderIconList.Error);
+                            progSender.SendMessage(string.Format(error, progressHeader, exception.Message), ProgressSenderIconList.error);
                         }
                     }
 
@@ -2118,7 +2118,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     string error = LocalizeManager.GetLocalized("AbPasteErrorTemplate");
                     progSenderPaste.SendMessage(
                         string.Format(error, progressHeader1, opResultDescription.Message),
-                        ProgressSenderIconList.Error);
+                        ProgressSenderIconList.error);
                     progSenderPaste.IncrementProgress();
                 }
                 else

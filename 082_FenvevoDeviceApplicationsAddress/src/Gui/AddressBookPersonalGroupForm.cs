@@ -708,7 +708,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                     progSenderEditItem.SendMessage(
                         description.Message, 
-                        ProgressSenderIconList.Error);
+                        ProgressSenderIconList.error);
 
                     resultEditItem = false;
                 }
@@ -814,7 +814,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             catch (Exception e)
             {
                 string errorTemplate = LocalizeManager.GetLocalized("AbErrorWithMessage");
-                progSender.SendMessage(string.Format(errorTemplate, e.Message), ProgressSenderIconList.Error);
+                progSender.SendMessage(string.Format(errorTemplate, e.Message), ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -866,7 +866,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     string errorTemplate = LocalizeManager.GetLocalized("AbDeleteErrorTemplate");
                     progSenderDeleteItems.SendMessage(
                         string.Format(errorTemplate, name, description.Message), 
-                        ProgressSenderIconList.Error);
+                        ProgressSenderIconList.error);
 
                     errorsDeleteItems++;
                     progSenderDeleteItems.IncrementProgress();
@@ -1454,7 +1454,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             }
             catch (Exception exc)
             {
-                ps.SendMessage(exc.Message, ProgressSenderIconList.Error);
+                ps.SendMessage(exc.Message, ProgressSenderIconList.error);
                 ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                 ps.ThreadFinished();
             }
@@ -2463,7 +2463,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         string cmsError = LocalizeManager.GetLocalized("AbCopyErrorTemplate");
                         progSender.SendMessage(
                             string.Format(cmsError, messageTemplate, exc.Message), 
-                            ProgressSenderIconList.Error);
+                            ProgressSenderIconList.error);
                     }
 
                     progSender.IncrementProgress();
@@ -2594,7 +2594,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                                     itemGroup.IdFTP = itemGroup.IdMail = itemGroup.IdIFax = itemGroup.IdFAX = itemGroup.IdSMB = new int[0];
                                     if (groupWarning == false)
                                     {
-                                        progSender.SendMessage(LocalizeManager.GetLocalized("ABGroupMembersCopyWarning"), ProgressSenderIconList.Error);
+                                        progSender.SendMessage(LocalizeManager.GetLocalized("ABGroupMembersCopyWarning"), ProgressSenderIconList.error);
                                         groupWarning = true;
                                     }
                                 }
@@ -2709,7 +2709,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                             log.Debug("AddressBookPersonalGroupForm->Paste 1 Exception catch", exc);
                             errorsCountPaste++;
                             string errorTemplate = LocalizeManager.GetLocalized("AbPasteErrorTemplate");
-                            progSender.SendMessage(string.Format(errorTemplate, messageTemplate, exc.Message), ProgressSenderIconList.Error);
+                            progSender.SendMessage(string.Format(errorTemplate, messageTemplate, exc.Message), ProgressSenderIconList.error);
                         }
                     }
                     try
@@ -2789,7 +2789,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     string name = String.Format(stringNumberTemplate, description.Index);
                     errorsCountPaste++;
                     string errorTemplate = LocalizeManager.GetLocalized("AbPasteErrorTemplate");
-                    progSenderPaste.SendMessage(string.Format(errorTemplate, name, description.Message), ProgressSenderIconList.Error);
+                    progSenderPaste.SendMessage(string.Format(errorTemplate, name, description.Message), ProgressSenderIconList.error);
                     progSenderPaste.IncrementProgress();
                 }
                 else

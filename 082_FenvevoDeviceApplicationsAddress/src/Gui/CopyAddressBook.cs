@@ -694,7 +694,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         errorsCount++;
                         string messTemp = LocalizeManager.GetLocalized("AbCopyErrorTemplate");
                         progSender.SendMessage(string.Format(messTemp, shortInfo, exp.Message),
-                                                  ProgressSenderIconList.LIST_ICON_ERROR);
+                                                  ProgressSenderIconList.error);
                     }
                     progSender.IncrementProgress();
                 }

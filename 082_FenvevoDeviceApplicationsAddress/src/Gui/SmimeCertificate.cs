@@ -398,7 +398,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     hasError = true;
                 }
 
-                CoperUtilites.AddExtendedDeviceMessage(progSender, this._deviceId, actionText, statusResource, fullTextResource, (hasError) ? ProgressSenderIconList.ERROR : ProgressSenderIconList.SUCCESS);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, this._deviceId, actionText, statusResource, fullTextResource, (hasError) ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
                 // On error the progress window stays open so the message can be read; on success
                 // it closes itself.
@@ -415,7 +415,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             catch (Exception ex)
             {
                 log.Error("SmimeCertificate->ImportThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ERROR);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally
@@ -568,7 +568,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                 CoperUtilites.AddExtendedDeviceMessage(progSender, this._deviceId,
                     actionText, statusResource, fullText,
-                    (hasError) ? ProgressSenderIconList.ERROR : ProgressSenderIconList.SUCCESS);
+                    (hasError) ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
                 if (hasError)
                 {
@@ -583,7 +583,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             catch (Exception ex)
             {
                 log.Error("SmimeCertificate->ImportThreadMethod() Exception catch (1): ", ex);
-                progSender.SendMessage(ex.Message, ProgressSenderIconList.ERROR);
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
             }
             finally

@@ -280,7 +280,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                     else if ( progSender.Result is string )
                         strError = (string)progSender.Result;
 
-                    CoperUtilites.AddExtendedMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_connecting_to_device"), LocalizeManager.GetLocalized("hypas_result_failed"), strError, ProgressSenderIconList.Error, false);
+                    CoperUtilites.AddExtendedMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_connecting_to_device"), LocalizeManager.GetLocalized("hypas_result_failed"), strError, ProgressSenderIconList.error, false);
                     progSender.OpenDetails();
 
                     // CloseProgress is not called on failure paths, so the progress window stays
@@ -304,7 +304,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                                                         UIController.PollingInterval, UIController.PollingTimeout);
 
                     string correctModelName = DeviceInfoMemoryDB.GetCorrectModelName( deviceId );
-                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("hypas_result_success"), string.Empty, ProgressSenderIconList.Ok );
+                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("hypas_result_success"), string.Empty, ProgressSenderIconList.successfully );
                 }
                 catch ( Exception ex )
                 {
@@ -314,7 +314,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                     string msg = ( ex is HyPASControllerException )
                         ? LocalizeManager.GetLocalized(ex.Message)
                         : LocalizeManager.GetLocalized("hypas_reason_unknown_error");
-                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("hypas_result_failed"), msg, ProgressSenderIconList.Error );
+                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("hypas_result_failed"), msg, ProgressSenderIconList.error );
                     
                     progSender.Result = false;
                     progSender.OpenDetails();
@@ -339,7 +339,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                         wizardParams.ApplicationList.Add( new InnerApplication(application) );
                     }
 
-                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_reading_application_list"), LocalizeManager.GetLocalized("hypas_result_success"), string.Empty, ProgressSenderIconList.Ok );
+                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_reading_application_list"), LocalizeManager.GetLocalized("hypas_result_success"), string.Empty, ProgressSenderIconList.successfully );
                 }
                 catch ( Exception ex )
                 {
@@ -347,7 +347,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                     string msg = ( ex is HyPASControllerException )
                         ? LocalizeManager.GetLocalized(ex.Message)
                         : LocalizeManager.GetLocalized("hypas_reason_unknown_error");
-                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_reading_application_list"), LocalizeManager.GetLocalized("hypas_result_failed"), msg, ProgressSenderIconList.Error );
+                    CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_reading_application_list"), LocalizeManager.GetLocalized("hypas_result_failed"), msg, ProgressSenderIconList.error );
 
                     progSender.Result = false;
                     progSender.OpenDetails();
@@ -365,7 +365,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                 // Catches anything not handled by the inner blocks, including failures in the
                 // login-failure reporting itself.
                 UIController.Log.Error("SelectSourceDeviceStep->ReadApplicationListThreadMethod() (2) Exception catch : ", ex);                            
-                CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_connecting_to_device"), LocalizeManager.GetLocalized("hypas_result_failed"), LocalizeManager.GetLocalized("hypas_reason_unknown_error"), ProgressSenderIconList.Error );
+                CoperUtilites.AddExtendedDeviceMessage( progSender, deviceId, LocalizeManager.GetLocalized("hypas_connecting_to_device"), LocalizeManager.GetLocalized("hypas_result_failed"), LocalizeManager.GetLocalized("hypas_reason_unknown_error"), ProgressSenderIconList.error );
                 
                 progSender.Result = false;
                 progSender.ThreadFinished();

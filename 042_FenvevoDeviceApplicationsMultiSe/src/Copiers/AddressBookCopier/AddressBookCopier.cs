@@ -399,13 +399,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 				if (errMsg == null || errMsg == "Canceled") {
 					ps.CloseProgress();
 				} else {
-					CoperUtilites.AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errMsg, ProgressSenderIconList.Failed, false);
+					CoperUtilites.AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errMsg, ProgressSenderIconList.error, false);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
 			} catch (Exception e) {
 				try {
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), e.Message), ProgressSenderIconList.Failed);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), e.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = e;
 					ps.ThreadFinished();
@@ -503,7 +503,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 				mainMsg = "msCanceled";
 				detailMsg = "msCanceledOnTheWay";
 			}
-			ProgressSenderIconList icon = success ? ProgressSenderIconList.Success : ProgressSenderIconList.Failed;
+			ProgressSenderIconList icon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 			string action = isFile ? "CreateFile" : "msCopyAction";
 			
 			CoperUtilites.AddExtendedMessage(progSender, deviceId, action, mainMsg, detailMsg, icon, isFile);

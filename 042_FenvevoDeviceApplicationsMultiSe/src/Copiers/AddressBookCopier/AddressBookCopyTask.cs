@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                     CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
                      "connectingToDevice", "Success", String.Empty,
-                    ProgressSenderIconList.SUCCESS, false);
+                    ProgressSenderIconList.successfully, false);
 
                     success = true;
                     progSender.IncrementProgress();
@@ -130,7 +130,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                             }
                             CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
                                 "msInitializeDestinationAB", "Success", String.Empty,
-                                ProgressSenderIconList.SUCCESS, false);
+                                ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception exc)
                         {
@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                             CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
                                 "msInitializeDestinationAB", "Failed", respMsg,
-                                ProgressSenderIconList.FAIL, false);
+                                ProgressSenderIconList.error, false);
 
                             respMsg = "Unable to initialize destination address book controller, deviceID {0}, error{1}";
                             respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
@@ -338,7 +338,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                     CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
                         "msConnectDestAB", "Failed", respMsg,
-                        ProgressSenderIconList.FAIL, false);
+                        ProgressSenderIconList.error, false);
 
                     respMsg = "Unable to create address book controller, deviceID {0}, error{1}";
                     respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
@@ -398,13 +398,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        text, "Failed", results.Message,
-                       ProgressSenderIconList.FAIL, false);
+                       ProgressSenderIconList.error, false);
                 }
                 else
                 {
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        text, "Success", String.Empty,
-                       ProgressSenderIconList.SUCCESS, false);
+                       ProgressSenderIconList.successfully, false);
                 }
 
                 // One progress step per reported item, which matches the per-record steps counted
@@ -428,13 +428,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        "msClearAb", "Failed", results.Message,
-                       ProgressSenderIconList.FAIL, false);
+                       ProgressSenderIconList.error, false);
                 }
                 else
                 {
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        "msClearAb", "Success", String.Empty,
-                       ProgressSenderIconList.SUCCESS, false);
+                       ProgressSenderIconList.successfully, false);
                 }
                 break;
             }
@@ -548,13 +548,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     hasError = true;
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        text, "Failed", results.Message,
-                       ProgressSenderIconList.FAIL, false);
+                       ProgressSenderIconList.error, false);
                 }
                 else
                 {
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                        text, "Success", String.Empty,
-                       ProgressSenderIconList.SUCCESS, false);
+                       ProgressSenderIconList.successfully, false);
                 }
 
                 this.progSender.IncrementProgress();
@@ -596,13 +596,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     this.hasError = true;
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                       "msClearOTK", "Failed", results.Message,
-                      ProgressSenderIconList.FAIL, false);
+                      ProgressSenderIconList.error, false);
                 }
                 else
                 {
                     CoperUtilites.AddExtendedMessage(this.progSender, this.destinationDeviceId,
                       "msClearOTK", "Success", String.Empty,
-                     ProgressSenderIconList.SUCCESS, false);
+                     ProgressSenderIconList.successfully, false);
                 }
 
                 break;

@@ -262,7 +262,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(message, ProgressSenderIconList.PSLIT_Error);
+					ps.SendMessage(message, ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				{
 					// The outer handler swallows its own failures so that an error during error
 					// reporting cannot escape the worker thread.
-					ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.PSLIT_Error);
+					ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = ex;
 					ps.ThreadFinished();

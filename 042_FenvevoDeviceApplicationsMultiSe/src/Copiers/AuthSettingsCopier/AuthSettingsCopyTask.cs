@@ -68,7 +68,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 						return;
 					}
 					IAuthSettingsController aIAuth = AuthSettingsCopier.GetControllerAuth(destinationDeviceId, null);
-					CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.Success, false);
+					CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.successfully, false);
 					// success only means that a connection was made; errors in later steps are
 					// tracked separately in hasErrors.
 					success = true;
@@ -79,12 +79,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 						try
 						{
 							aIAuth.Reinitialize();
-							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAuthSett", "Success", string.Empty, ProgressSenderIconList.Success, false);
+							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAuthSett", "Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string message = ex is PACControllerException ? ex.Message : "UnknownError";
-							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAuthSett", "Failed", message, ProgressSenderIconList.PSLIT_Error, false);
+							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msInitializeDestinationAuthSett", "Failed", message, ProgressSenderIconList.error, false);
 							String log = "Unable to initialize destination Authentication Settings, deviceID {0}, error{1}";
 							log = String.Format(log, destinationDeviceId, ex.Message);
 							CoperUtilites.WriteLog(log);
@@ -121,12 +121,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 							if (!hasValue)
 								value.DomainNamesList = null;
 							aIAuth.SetSettingsValue(value);
-							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, msSnmpPropCopy, "Success", string.Empty, ProgressSenderIconList.Success, false);
+							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, msSnmpPropCopy, "Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string message = ex is PACControllerException ? ex.Message : "UnknownError";
-							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, msSnmpPropCopy, "Failed", message, ProgressSenderIconList.PSLIT_Error, false);
+							CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, msSnmpPropCopy, "Failed", message, ProgressSenderIconList.error, false);
 							String log = "Unable to copy Authentication Settings, deviceID {0}, error{1}";
 							log = String.Format(log, destinationDeviceId, ex.Message);
 							CoperUtilites.WriteLog(log);
@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				catch (Exception ex)
 				{
 					string message = ex is PACControllerException ? ex.Message : "UnknownError";
-					CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAuthSett", "Failed", message, ProgressSenderIconList.PSLIT_Error, false);
+					CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAuthSett", "Failed", message, ProgressSenderIconList.error, false);
 					String log = "Unable to create Authentication Settings controller, deviceID {0}, error{1}";
 					log = String.Format(log, destinationDeviceId, ex.Message);
 					CoperUtilites.WriteLog(log);

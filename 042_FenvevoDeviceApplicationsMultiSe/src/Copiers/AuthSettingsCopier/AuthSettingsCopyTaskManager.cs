@@ -82,7 +82,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				details = "msCanceledOnTheWay";
 			}
 
-			ProgressSenderIconList stateIcon = success ? ProgressSenderIconList.Success : ProgressSenderIconList.PSLIT_Error;
+			ProgressSenderIconList stateIcon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 			string action = isFile ? "CreateFile" : "msCopyAction";
 			
 			CoperUtilites.AddExtendedMessage(progSender, deviceId, action, mess, details, stateIcon, isFile);

@@ -72,7 +72,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                         }
                         dstController = PACCopier.GetPACController(destinationDeviceId, null);
                         CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                            "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                            "msConnectingDevice", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         // Only from here on can the task count as successful; an exception before
                         // this leaves deviceConnect false.
                         deviceConnect = true;
@@ -90,13 +90,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                                 dstController.Reinitialize();
                                 dstController.LockSecurity();
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                    "msInitializeDestinationPAC", "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                                    "msInitializeDestinationPAC", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                    "msInitializeDestinationPAC", "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                                    "msInitializeDestinationPAC", "Failed", msg, ProgressSenderIconList.error, false);
                                 // Each step logs and sets error but carries on, so later steps
                                 // still run after a failure.
                                 string s = "Unable to initialize destination PAC, deviceID {0}, error{1}";
@@ -114,13 +114,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                             {
                                 dstController.Clear();
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  "msClearPAC", "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                                  "msClearPAC", "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  "msClearPAC", "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                                  "msClearPAC", "Failed", msg, ProgressSenderIconList.error, false);
                                 string s = "Unable to clear PAC, deviceID {0}, error{1}";
                                 s = string.Format(s, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(s);
@@ -136,13 +136,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                                 bool srcOnOff = source.GetGroupAuthorizationOnOff();
                                 dstController.SetGroupAuthorizationOnOff(srcOnOff);
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  msgAction, "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                                  msgAction, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  msgAction, "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                                  msgAction, "Failed", msg, ProgressSenderIconList.error, false);
                                 string s = "Unable to copy PAC Group Authorization, deviceID {0}, error{1}";
                                 s = string.Format(s, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(s);
@@ -177,13 +177,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                                     dstController.AddNewGroup(group);
 
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  msgAction, "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                                  msgAction, "Success", string.Empty, ProgressSenderIconList.successfully, false);
                             }
                             catch (Exception ex)
                             {
                                 msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                                 CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                                  msgAction, "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                                  msgAction, "Failed", msg, ProgressSenderIconList.error, false);
                                 string s = "Unable to add PAC group, deviceID {0}, group index {1}, error{2}";
                                 s = string.Format(s, destinationDeviceId, i, ex.Message);
                                 CoperUtilites.WriteLog(s);
@@ -197,13 +197,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                         {
                             dstController.Submit();
                             CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                              LocalizeManager.GetLocalized("msPACCopySubmit"), "Success", string.Empty, ProgressSenderIconList.ActionSuccess, false);
+                              LocalizeManager.GetLocalized("msPACCopySubmit"), "Success", string.Empty, ProgressSenderIconList.successfully, false);
                         }
                         catch (Exception ex)
                         {
                             msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                             CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                              LocalizeManager.GetLocalized("msPACCopySubmit"), "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                              LocalizeManager.GetLocalized("msPACCopySubmit"), "Failed", msg, ProgressSenderIconList.error, false);
                             string s = "Unable to submit PAC groups, deviceID {0}, error{1}";
                             s = string.Format(s, destinationDeviceId, ex.Message);
                             CoperUtilites.WriteLog(s);
@@ -230,7 +230,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                         // reported failed because deviceConnect is still false.
                         msg = (ex is PACControllerException) ? ex.Message : "UnknownError";
                         CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId,
-                          "msConnectDestPAC", "Failed", msg, ProgressSenderIconList.ActionFailed, false);
+                          "msConnectDestPAC", "Failed", msg, ProgressSenderIconList.error, false);
                         string s = "Unable to create PAC controller, deviceID {0}, error{1}";
                         s = string.Format(s, destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(s);

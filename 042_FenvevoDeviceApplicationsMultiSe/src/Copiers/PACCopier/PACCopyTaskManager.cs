@@ -74,7 +74,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                 result = "msCanceled";
                 messageExtended = "msCanceledOnTheWay";
             }
-            ProgressSenderIconList result1 = success ? ProgressSenderIconList.ActionSuccess : ProgressSenderIconList.ActionFailed;
+            ProgressSenderIconList result1 = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 
             string msgKey = isFile ? "CreateFile" : "msCopyAction";
             CoperUtilites.AddExtendedMessage(progSender, deviceId, msgKey, result, messageExtended, result1, isFile);

@@ -277,7 +277,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 				else
 				{
 					CoperUtilites.AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice")
-						, LocalizeManager.GetLocalized("Failed"), res, ProgressSenderIconList.exclamationError, false);
+						, LocalizeManager.GetLocalized("Failed"), res, ProgressSenderIconList.error, false);
 					ps.SetHeaderText(
 						LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
@@ -291,7 +291,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 				{
 					ps.SendMessage(String.Format(
 						LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), 
-					ProgressSenderIconList.exclamationError);
+					ProgressSenderIconList.error);
 					ps.SetHeaderText(
 						LocalizeManager.GetLocalized("Error"));
 					ps.Result = ex;

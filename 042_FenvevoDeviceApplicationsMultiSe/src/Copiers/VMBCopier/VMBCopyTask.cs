@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 
 					IVMBController destController = VMBCopier.GetVMBController(destinationDeviceId, null);
 					CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msConnectingDevice",
-					"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+					"Success", string.Empty, ProgressSenderIconList.successfully, false);
 
 					// From here the connection succeeded; each later step reports its own failure
 					// and lets the rest continue.
@@ -84,13 +84,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 						{
 							destController.Reinitialize();
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msInitializeDestinationVMB",
-								"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+								"Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msInitializeDestinationVMB",
-							"Failed", result, ProgressSenderIconList.exclamationError, false);
+							"Failed", result, ProgressSenderIconList.error, false);
 							string debug = "Unable to initialize destination VMB, deviceID {0}, error{1}";
 							debug = String.Format(debug, destinationDeviceId, ex.Message);
 							CoperUtilites.WriteLog(debug);
@@ -102,13 +102,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 						{
 							destController.Clear();
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msClearVMB",
-								"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+								"Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msClearVMB",
-							"Failed", result, ProgressSenderIconList.exclamationError, false);
+							"Failed", result, ProgressSenderIconList.error, false);
 							string debug = "Unable to clear VMB, deviceID {0}, error{1}";
 							debug = String.Format(debug, destinationDeviceId, ex.Message);
 							CoperUtilites.WriteLog(debug);
@@ -124,14 +124,14 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 						{
 							destController.SetMaximumVMBSize(source.GetTotalSize());
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"),
-								"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+								"Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 					}
 					catch (Exception ex)
 					{
 						string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 						CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, LocalizeManager.GetLocalized("msVMBmaxSizeCopy"),
-						"Failed", result, ProgressSenderIconList.exclamationError, false);
+						"Failed", result, ProgressSenderIconList.error, false);
 						string debug = "Unable to copy masimum VMB size, deviceID {0}, error{1}";
 						debug = String.Format(debug, destinationDeviceId, ex.Message);
 						CoperUtilites.WriteLog(debug);
@@ -159,13 +159,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 
 							destController.AddVMB(vmb);
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, template,
-								"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+								"Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, template,
-							"Failed", result, ProgressSenderIconList.exclamationError, false);
+							"Failed", result, ProgressSenderIconList.error, false);
 							string debug = "Unable to add VMB mailbox, deviceID {0}, group index {1}, error{2}";
 							debug = String.Format(debug, destinationDeviceId, i, ex.Message);
 							CoperUtilites.WriteLog(debug);
@@ -196,13 +196,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 
 							destController.AddVMB(vmb);
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, template,
-								"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+								"Success", string.Empty, ProgressSenderIconList.successfully, false);
 						}
 						catch (Exception ex)
 						{
 							string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 							CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, template,
-							"Failed", result, ProgressSenderIconList.exclamationError, false);
+							"Failed", result, ProgressSenderIconList.error, false);
 							string debug = "Unable to add VMB mailbox with alternative ID, deviceID {0}, new alternative ID {1}, error{2}";
 							debug = String.Format(debug, destinationDeviceId, vmb.ID, ex.Message);
 							CoperUtilites.WriteLog(debug);
@@ -216,13 +216,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 					{
 						destController.Submit();
 						CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"), 
-							"Success", string.Empty, ProgressSenderIconList.okCheck, false);
+							"Success", string.Empty, ProgressSenderIconList.successfully, false);
 					}
 					catch (Exception ex)
 					{
 						string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 						CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, LocalizeManager.GetLocalized("msVMBCopySubmits"),
-						"Failed", result, ProgressSenderIconList.exclamationError, false);
+						"Failed", result, ProgressSenderIconList.error, false);
 						string debug = "Unable to submit VMB mailboxes, deviceID {0}, error{1}";
 						debug = String.Format(debug, destinationDeviceId, ex.Message);
 						CoperUtilites.WriteLog(debug);
@@ -236,7 +236,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 					// the task is then reported as failed only if no earlier step set success.
 					string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 					CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msConnectDestVMB",
-					"Failed", result, ProgressSenderIconList.exclamationError, false);
+					"Failed", result, ProgressSenderIconList.error, false);
 					string debug = "Unable to create VMB controller, deviceID {0}, error{1}";
 					debug = String.Format(debug, destinationDeviceId, ex.Message);
 					CoperUtilites.WriteLog(debug);

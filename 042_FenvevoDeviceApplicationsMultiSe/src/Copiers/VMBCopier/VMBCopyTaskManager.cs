@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 			}
 
 			ProgressSenderIconList iconIndex = success ?
-				ProgressSenderIconList.okCheck : ProgressSenderIconList.exclamationError;
+				ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 
 			string resultTitle = isFile ?
 				"CreateFile" : "msCopyAction";

@@ -512,7 +512,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
                     ? ex.Message.GetLocalized()
                     : ex.Message;
 
-                progressSender.SendMessage(message, ProgressSenderIconList.ERROR);
+                progressSender.SendMessage(message, ProgressSenderIconList.error);
                 progressSender.ThreadFinished();
             }
             finally
@@ -549,8 +549,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         resultObject.IsSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
         }
 
@@ -598,8 +598,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         isSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
 
             return isSuccess;
@@ -650,8 +650,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         isSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
 
             return isSuccess;

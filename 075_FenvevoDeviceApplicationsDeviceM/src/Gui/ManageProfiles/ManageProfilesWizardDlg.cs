@@ -328,7 +328,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                                 LocalizeManager.GetLocalized(@"manage_profile_type_media"),
                                                 LocalizeManager.GetLocalized(@"rst_result_success"),
                                                 String.Empty,
-                                                ProgressSenderIconList.iconList_success);
+                                                ProgressSenderIconList.successfully);
                                 }
                                 else
                                 {
@@ -338,7 +338,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                                 LocalizeManager.GetLocalized(@"manage_profile_type_media"),
                                                 LocalizeManager.GetLocalized(@"rst_result_failed"),
                                                 String.Empty,
-                                                ProgressSenderIconList.iconList_error);
+                                                ProgressSenderIconList.error);
                                 }
 
                             }
@@ -374,7 +374,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                                 LocalizeManager.GetLocalized(@"manage_profile_type_size"),
                                                 LocalizeManager.GetLocalized(@"rst_result_success"),
                                                 String.Empty,
-                                                ProgressSenderIconList.iconList_success);
+                                                ProgressSenderIconList.successfully);
                                 }
                                 else
                                 {
@@ -384,7 +384,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                                 LocalizeManager.GetLocalized(@"manage_profile_type_size"),
                                                 LocalizeManager.GetLocalized(@"rst_result_failed"),
                                                 String.Empty,
-                                                ProgressSenderIconList.iconList_error);
+                                                ProgressSenderIconList.error);
                                 }
 
                             }
@@ -416,7 +416,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                             LocalizeManager.GetLocalized(@"ICC_profile_data"),
                                             LocalizeManager.GetLocalized(@"rst_result_failed"),
                                             LocalizeManager.GetLocalized(@"Authentication_failed"),
-                                            ProgressSenderIconList.iconList_error);
+                                            ProgressSenderIconList.error);
                             }
                             else if(iccResult && wizardParams.import_Media_Size)
                             {
@@ -424,7 +424,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                             LocalizeManager.GetLocalized(@"ICC_profile_data"),
                                             LocalizeManager.GetLocalized(@"rst_result_success"),
                                             String.Empty,
-                                            ProgressSenderIconList.iconList_success);
+                                            ProgressSenderIconList.successfully);
                             }
                             else if (!IsSupportedImportExport || !isSupportedICC)
                             {
@@ -433,7 +433,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                             LocalizeManager.GetLocalized(@"ICC_profile_data"),
                                             LocalizeManager.GetLocalized(@"rst_result_failed"),
                                             LocalizeManager.GetLocalized(@"Not_supported"),
-                                            ProgressSenderIconList.iconList_error);
+                                            ProgressSenderIconList.error);
                             }
                             else
                             {
@@ -442,7 +442,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                                             LocalizeManager.GetLocalized(@"ICC_profile_data"),
                                             LocalizeManager.GetLocalized(@"rst_result_failed"),
                                             LocalizeManager.GetLocalized(@"Unable_to_import_ICC_profile_data"),
-                                            ProgressSenderIconList.iconList_error);
+                                            ProgressSenderIconList.error);
                             }
                         }
                         Thread.Sleep(100);
@@ -471,7 +471,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
             }
             catch (Exception e)
             {
-                progSender.SendMessage(e.Message, ProgressSenderIconList.iconList_error);
+                progSender.SendMessage(e.Message, ProgressSenderIconList.error);
                 progSender.ThreadFinished();
                 return;
             }

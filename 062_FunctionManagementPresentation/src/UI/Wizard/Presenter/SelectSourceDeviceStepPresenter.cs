@@ -126,7 +126,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 					else if (progressSender.Result is string)
 						result = (string)progressSender.Result;
 
-					CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), result, ProgressSenderIconList.Fail, false);
+					CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), result, ProgressSenderIconList.error, false);
 					progressSender.OpenDetails();
 					progressSender.ThreadFinished(false);
 					return;
@@ -138,7 +138,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 					var devInfo = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
 					var serviceParams = ServiceParams.GetNewParams(devInfo.ModelName, devInfo.GetAdaptorParams(), true);
 					controller = BaseOptionKitService.GetController(serviceParams);
-					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_SUCCESS"), string.Empty, ProgressSenderIconList.Sucess);
+					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_SUCCESS"), string.Empty, ProgressSenderIconList.successfully);
 				}
 				catch (Exception ce)
 				{
@@ -147,7 +147,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 					// OptionalKitException messages are resource keys and get localized here. Any
 					// other exception shows the generic reason.
 					ce_msg = (ce is OptionalKitException ? LocalizeManager.GetLocalized(ce.Message) : LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_REASON_UNKNOWN"));
-					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), ce_msg, ProgressSenderIconList.Fail);
+					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), ce_msg, ProgressSenderIconList.error);
 					progressSender.Result = false;
 					progressSender.OpenDetails();
 					progressSender.ThreadFinished(false);
@@ -172,14 +172,14 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 					var optionalKits = controller.GetOptionKits();
 					WizardPresenter.WizardModel.WizardParams.OptionalKits.Clear();
 					WizardPresenter.WizardModel.WizardParams.OptionalKits.AddRange(optionalKits);
-					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_READING_OPTIONAL_FUNCTION_LIST_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_SUCCESS"), string.Empty, ProgressSenderIconList.Sucess);
+					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_READING_OPTIONAL_FUNCTION_LIST_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_SUCCESS"), string.Empty, ProgressSenderIconList.successfully);
 				}
 				catch (Exception re)
 				{
 					UIController.Log.Error("SelectSourceDeviceStepPresenter::ReadOptionalKitsRoutine (1) Exception catch : ", re);
 					string re_msg;
 					re_msg = (re is OptionalKitException ? LocalizeManager.GetLocalized(re.Message) : LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_REASON_UNKNOWN"));
-					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_READING_OPTIONAL_FUNCTION_LIST_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), re_msg, ProgressSenderIconList.Fail);
+					CoperUtilites.AddExtendedDeviceMessage(progressSender, deviceId, LocalizeManager.GetLocalized("OPERATION_READING_OPTIONAL_FUNCTION_LIST_MESSAGE"), LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"), re_msg, ProgressSenderIconList.error);
 					progressSender.Result = false;
 					progressSender.OpenDetails();
 					progressSender.ThreadFinished(false);
@@ -213,7 +213,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 						LocalizeManager.GetLocalized("OPERATION_CONNECTING_TO_DEVICE_MESSAGE"),
 						LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_OPERATION_RESULT_FAILED"),
 						LocalizeManager.GetLocalized("OPTIONAL_FUNCTION_REASON_UNKNOWN"),
-						ProgressSenderIconList.Fail);
+						ProgressSenderIconList.error);
 				progressSender.Result = false;
 				progressSender.ThreadFinished();
 			}

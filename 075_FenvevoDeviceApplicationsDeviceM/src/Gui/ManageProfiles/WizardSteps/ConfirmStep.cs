@@ -424,10 +424,10 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                                     // a general ICC export failure.
                                     if (exception.InnerException is System.Net.WebException)
                                         CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("ICC_profile_data"),
-                                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Authentication_failed"), ProgressSenderIconList.Error, true);
+                                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Authentication_failed"), ProgressSenderIconList.error, true);
                                     else
                                         CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("ICC_profile_data"),
-                                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Unable_to_export_ICC_profile_data"), ProgressSenderIconList.Error, true);
+                                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Unable_to_export_ICC_profile_data"), ProgressSenderIconList.error, true);
                                 }
 
                                 if (progressSender.IsCanceled)
@@ -440,19 +440,19 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                                 isTempFileExported = true;
                                 CoperUtilites.WriteLog("ManageProfiles.ICCProfileData() - TempFileExported: " + isTempFileExported.ToString());
                                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("ICC_profile_data"),
-                                    LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.Success, true);
+                                    LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.successfully, true);
                             }
                             else if (!wizardParams._importExportSupportedDeviceID || !wizardParams._ICCSupportedDeviceID)
                             {
                                 CoperUtilites.WriteLog("Cannot export ICC profile data.");
                                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("ICC_profile_data"),
-                                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Not_supported"), ProgressSenderIconList.Error, true);
+                                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Not_supported"), ProgressSenderIconList.error, true);
                             }
                             else
                             {
                                 CoperUtilites.WriteLog("Cannot export ICC profile data.");
                                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("ICC_profile_data"),
-                                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Unable_to_export_ICC_profile_data"), ProgressSenderIconList.Error, true);
+                                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("Unable_to_export_ICC_profile_data"), ProgressSenderIconList.error, true);
                             }
                         }
                     }
@@ -475,7 +475,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                         CoperUtilites.WriteLog(LocalizeManager.GetLocalized("cantCreateFile"));
 
                         CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
-                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);          
+                            LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);          
                     }
             }
             progressSender.ThreadFinished();
@@ -498,7 +498,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                     CoperUtilites.WriteLog(LocalizeManager.GetLocalized("cantCreateFile"));
 
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
-                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);
+                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
                 
                 return;
             }
@@ -511,12 +511,12 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             {
                 if (Mediacsv)
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_media"),
-                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.Success, true);
+                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.successfully, true);
                 else
                 {
                     CoperUtilites.WriteLog("ManageProfiles.ConfirmStep: EXPORT: Cannot export Media group");
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_media"),
-                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_media_profiles"), ProgressSenderIconList.Error, true);
+                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_media_profiles"), ProgressSenderIconList.error, true);
                 }
             }
         }
@@ -538,7 +538,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                 CoperUtilites.WriteLog(LocalizeManager.GetLocalized("cantCreateFile"));
 
                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
-                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);
+                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
                 return;
             }
             if (progressSender.IsCanceled)
@@ -549,12 +549,12 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             {
                 if (Sizecsv)
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_size"),
-                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.Success, true);
+                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.successfully, true);
                 else
                 {
                     CoperUtilites.WriteLog("ManageProfiles.ConfirmStep: EXPORT: Cannot export Size list");
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_size"),
-                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_size_profiles"), ProgressSenderIconList.Error, true);
+                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_size_profiles"), ProgressSenderIconList.error, true);
                 }
             }
 
@@ -592,7 +592,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                 CoperUtilites.WriteLog(LocalizeManager.GetLocalized("cantCreateFile"));
 
                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
-                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);
+                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
                 return;
             }
             if (progressSender.IsCanceled)
@@ -608,7 +608,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             {
                 if (Mediaxml)
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_media"),
-                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.Success, true);
+                        LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.successfully, true);
             }
 
             if (wizardParams.Action == ActionType.MediaProfile || wizardParams.Action == ActionType.BothProfile)
@@ -617,7 +617,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                 {
                     CoperUtilites.WriteLog("ManageProfiles.ConfirmStep: EXPORT: Cannot export Media group");
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_media"),
-                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_media_profiles"), ProgressSenderIconList.Error, true);
+                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_media_profiles"), ProgressSenderIconList.error, true);
                 }
             }
         }
@@ -652,7 +652,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                 CoperUtilites.WriteLog(LocalizeManager.GetLocalized("cantCreateFile"));
 
                 CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
-                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);
+                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
                 return;
             }           
             if (progressSender.IsCanceled)
@@ -665,7 +665,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             {
                 if (Sizexml)
                 	CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_size"),
-                		LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.Success, true);
+                		LocalizeManager.GetLocalized("Success"), string.Empty, ProgressSenderIconList.successfully, true);
             }
 
             if (wizardParams.Action == ActionType.SizeProfile || wizardParams.Action == ActionType.BothProfile)
@@ -674,7 +674,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                 {
                     CoperUtilites.WriteLog("ManageProfiles.ConfirmStep: EXPORT: Cannot export Size list");
                     CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("manage_profile_type_size"),
-                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_size_profiles"), ProgressSenderIconList.Error, true);
+                        LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("unable_export_size_profiles"), ProgressSenderIconList.error, true);
                 }
             }
         }

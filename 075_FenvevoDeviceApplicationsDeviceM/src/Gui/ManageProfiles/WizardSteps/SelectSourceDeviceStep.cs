@@ -348,7 +348,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 			}
 			catch (Exception ex)
 			{
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.IconFailed);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 				// Makes NextButtonClick stay on this step.
 				wizardParams.ReadError = true;
@@ -385,7 +385,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 						if (((DialogResult)progSender.Result) != DialogResult.Cancel)
 						{
 							CoperUtilites.AddExtendedDeviceMessage(progSender, deviceID, action, LocalizeManager.GetLocalized("rst_result_failed"),
-							LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.IconFailed);
+							LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.error);
               wizardParams.ReadError = true;
               				progSender.ThreadFinished();
               				return;
@@ -398,7 +398,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 					catch (Exception)
 					{
 						CoperUtilites.AddExtendedDeviceMessage(progSender, deviceID, action, LocalizeManager.GetLocalized("rst_result_failed"),
-						LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.IconFailed);
+						LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.error);
 						wizardParams.ReadError = true;
 						progSender.ThreadFinished();
 						return;
@@ -434,7 +434,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 				catch (DeviceControllerAuthenticationException)
 				{
 					CoperUtilites.AddExtendedDeviceMessage(progSender, deviceID, action, LocalizeManager.GetLocalized("rst_result_failed"),
-					LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.IconFailed);
+					LocalizeManager.GetLocalized("auth_fail"), ProgressSenderIconList.error);
 					wizardParams.ReadError = true;
 				}
 			}
