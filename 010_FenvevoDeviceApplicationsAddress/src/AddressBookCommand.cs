@@ -114,7 +114,7 @@ namespace Fenvevo.Device.Applications.AddressBook
 
                 // Service-level login comes before anything else. A failed or cancelled login ends
                 // the command without a message.
-                if (!GuiCheckLogin.Login(deviceId, GuiCheckLogin.LoginLevel.Service)) return;
+                if (!GuiCheckLogin.Login(deviceId, GuiCheckLogin.LoginLevel.Admin)) return;
 
                 //опрашиваем соответствующий контроллер, которого нет, он создается.
                 string key = windowManager.GenerateKey(typeof(AddressBookForm), deviceId);
@@ -243,7 +243,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                     if (tryLogin)
                     {
                         //предварительно проверяем логин/пароль пользователя
-                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Service, LocalizeManager.GetLocalized("loginUserWindowCaption")))
+                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
                         {
                             //если на устройстве не совпадает логин с паролем...
                             if (ps.Result is Exception)

@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.AddressBook
 			
 			// A failed or cancelled admin login ends the launch quietly, and Launch still returns
 			// null as a success.
-			if(!GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.ADMIN)) return;
+			if(!GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.Admin)) return;
 			
 			// The key pairs the form type with the device ID, so each device has at most one
 			// address-book window, and a second launch for that device reuses the same window.

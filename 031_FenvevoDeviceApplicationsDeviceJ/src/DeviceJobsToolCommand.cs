@@ -36,12 +36,12 @@ namespace Fenvevo.Device.Applications.DeviceJobs
                                             connInfo.GetAdaptorParams())).GetProperty(1053740) as RequestResult;
             // Only the exact text "NotSupported" drops the login requirement; any other value asks
             // for a role login.
-            login_level = jobControlSupportResult.StringValue.Equals(NA) ? GuiCheckLogin.LoginLevel.noLogin : GuiCheckLogin.LoginLevel.LoginByRole;
+            login_level = jobControlSupportResult.StringValue.Equals(NA) ? GuiCheckLogin.LoginLevel.None : GuiCheckLogin.LoginLevel.User;
 
             // Checked after the job-control result, so a GDI3 device gets Noprivilege whatever the
             // property reported.
             if (DeviceController.GetDeviceGeneration(connInfo.ModelName) == "GDI3")
-                login_level = GuiCheckLogin.LoginLevel.Noprivilege;
+                login_level = GuiCheckLogin.LoginLevel.None;
             // A failed or cancelled login ends the command without opening the job window.
             if (!GuiCheckLogin.Login(deviceID, login_level))
                 return;

@@ -96,7 +96,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 				LoginParams lp = (prms.Length > 1) ? (prms[1] as LoginParams) : null;
 				// ошибка или диалог с описанием ошибки
 				string error = null;
-				if (GuiCheckLogin.Login(ps, device, GuiCheckLogin.LoginLevel.Pac))
+				if (GuiCheckLogin.Login(ps, device, GuiCheckLogin.LoginLevel.Admin))
 				{
 					try
 					{
@@ -258,7 +258,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
 				LoginParams lp = (prms.Length > 1) ? (prms[1] as LoginParams) : null;
 				// ошибка или диалог с описанием ошибки
 				string error = null;
-				if (GuiCheckLogin.Login(ps, device, GuiCheckLogin.LoginLevel.Pac))
+				if (GuiCheckLogin.Login(ps, device, GuiCheckLogin.LoginLevel.Admin))
 				{
 					try
 					{

@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers
 			appContext.CloseSplashScreen();
 			
 			// Check Login password
-			if(GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.USERS) == false)
+			if(GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.User) == false)
 				return;
 			
 			// The key combines the form type and the device. A repeat launch for the same device

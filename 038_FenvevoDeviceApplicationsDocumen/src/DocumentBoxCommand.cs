@@ -59,7 +59,7 @@ namespace Fenvevo.Device.Applications.DocumentBox {
             string FLAG_SUPPORT_USERLIST = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "SUPPORT_USER_LIST");
 
 			// Login
-            if (!GuiCheckLogin.Login(deviceId, GuiCheckLogin.LoginLevel.AdminLogin))
+            if (!GuiCheckLogin.Login(deviceId, GuiCheckLogin.LoginLevel.Admin))
                 return;
 
             var uiController = new UIController

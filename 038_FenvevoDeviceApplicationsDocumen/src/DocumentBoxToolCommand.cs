@@ -67,7 +67,7 @@ namespace Fenvevo.Device.Applications.DocumentBox
 
 			// Only an administrator login lets the document-box interface start; a failed or
 			// cancelled login returns quietly.
-			bool login = GuiCheckLogin.Login(actDevice, GuiCheckLogin.LoginLevel.ADMINISTRATOR);
+			bool login = GuiCheckLogin.Login(actDevice, GuiCheckLogin.LoginLevel.Admin);
 			
 			if (login == false)
 			{

@@ -110,7 +110,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     {
                         // On a failed login the manager is told here and the method returns early;
                         // the finally block still signals finishEvent.
-                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, LoginLevel.Read, "AddressBook"))
+                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, LoginLevel.User, "AddressBook"))
                         {
                             mgr.ThreadFinished(destinationDeviceId,false, progSender.IsCanceled, isDeviceFile);
                             return;

@@ -485,7 +485,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     if (retry)
                     {
-                        if (!GuiCheckLogin.Login(updateParams.ProgresssSender, deviceId, GuiCheckLogin.LoginLevel.Administrator, LocalizeManager.GetLocalized("loginUserWindowCaption")))
+                        if (!GuiCheckLogin.Login(updateParams.ProgresssSender, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
                         {
                             if (updateParams.ProgresssSender.Result is Exception)
                                 errorMsg = ((Exception)updateParams.ProgresssSender.Result).Message;

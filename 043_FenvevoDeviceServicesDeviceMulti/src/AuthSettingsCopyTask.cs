@@ -88,7 +88,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     try
                     {
                         
-                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progress, destinationDeviceId, LoginLevel.System, "DeviceAuthenticationSettings"))
+                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progress, destinationDeviceId, LoginLevel.Admin, "DeviceAuthenticationSettings"))
                         {
                             taskManager.ThreadFinished(destinationDeviceId, false, progress.IsCanceled, isDeviceFile);
                             progress.Result = new SourceCommunicationException();

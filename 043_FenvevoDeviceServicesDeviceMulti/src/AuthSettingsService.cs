@@ -172,7 +172,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         #region initialization
         public override LoginLevel GetLoginLevelForSourceDevice(string deviceId)
         {
-            return LoginLevel.System;
+            return LoginLevel.Admin;
         }
         protected override void ResetSourceController()
         {
@@ -259,7 +259,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 // text matches.
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 string message = null;
-                if (GuiCheckLogin.Login(progressAction, deviceId, LoginLevel.System))
+                if (GuiCheckLogin.Login(progressAction, deviceId, LoginLevel.Admin))
                 {
                     try
                     {

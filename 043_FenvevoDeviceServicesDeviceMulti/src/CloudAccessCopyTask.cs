@@ -90,7 +90,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     {
                         if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, 
                             destinationDeviceId,
-                            GuiCheckLogin.LoginLevel.USER, 
+                            GuiCheckLogin.LoginLevel.User, 
                             "DeviceCloudAccess"))
                         {
                             // The manager is told about the failure before the early return.

@@ -60,7 +60,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         #region Public methods
         public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId)
         {
-            return GuiCheckLogin.LoginLevel.USER;
+            return GuiCheckLogin.LoginLevel.User;
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                 string errorMessage = null;
 
-                if (GuiCheckLogin.Login(sender, deviceId, GuiCheckLogin.LoginLevel.USER))
+                if (GuiCheckLogin.Login(sender, deviceId, GuiCheckLogin.LoginLevel.User))
                 {
                     try
                     {

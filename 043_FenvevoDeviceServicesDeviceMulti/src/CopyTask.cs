@@ -83,17 +83,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         // Network settings need NETWORK_ADMIN. All other settings need NORMAL
                         // login.
                         LoginController.LoginLevel realLoginLevel = settingsName == "DeviceNetworkSettings" ? LoginController.LoginLevel.NETWORK_ADMIN : LoginController.LoginLevel.NORMAL;
-                        Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel checkLoginLevel = (settingsName == "DeviceNetworkSettings" ? Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.NETWORK_ADMIN
-                                                                                           : Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.NORMAL);
+                        Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel checkLoginLevel = (settingsName == "DeviceNetworkSettings" ? Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.Admin
+                                                                                           : Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.User);
 
-                        Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel checkLoginNetwordLevel = Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.NORMAL;
+                        Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel checkLoginNetwordLevel = Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.User;
                         ConnectionInfo deviceConnection = DeviceConnection.DeviceConnection.Instance.GetPrimaryConnection(device);
                         DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(deviceConnection.ModelName);
 
                         // Third-generation Alphard devices skip the network-level login check
                         // entirely.
                         if (generation == DeviceGeneration.MFP_ALPHARD_3GEN)
-                            checkLoginNetwordLevel = Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.NONE;
+                            checkLoginNetwordLevel = Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.None;
 
                         if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(copyContext.progressSender, device, checkLoginNetwordLevel, checkLoginLevel, serviceName))
                         {

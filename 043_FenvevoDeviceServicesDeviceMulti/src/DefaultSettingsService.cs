@@ -151,7 +151,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // feature check need NETWORK_ADMIN to act as a source.
             if (generation == DeviceGeneration.MFP_ALPHARD_2GEN
                 && connection.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.TypeUnknown))
-                return LoginLevel.NETWORK_ADMIN;
+                return LoginLevel.Admin;
             
             return base.GetLoginLevelForSourceDevice(deviceId);
         }

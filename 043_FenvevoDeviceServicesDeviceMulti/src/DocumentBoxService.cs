@@ -412,7 +412,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				
 				// The login needs executive level. On failure, any message already left in Result
 				// by the login dialog is shown in place of the generic authentication error.
-				if( !GuiCheckLogin.Login( progressSender, sourceDeviceID, GuiCheckLogin.LoginLevel.EXECUTIVE, LocalizeManager.GetLocalized( "loginDocumentBoxWindowCaption" ) ) ) {
+				if( !GuiCheckLogin.Login( progressSender, sourceDeviceID, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized( "loginDocumentBoxWindowCaption" ) ) ) {
 					if( updateParams.UpdateProgressSenderHeader ) progressSender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					isSourceCommunicationFaild = true;
 					sourceDeviceDocBoxController = null;
@@ -725,7 +725,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
 			// Executive login is checked against the stored device columns before any box work
 			// starts, and the failure is reported per device.
-			if (!CoperUtilites.CheckLoginWithStandardDeviceColumns( progressSender, deviceId, GuiCheckLogin.LoginLevel.EXECUTIVE, this.Name )) {
+			if (!CoperUtilites.CheckLoginWithStandardDeviceColumns( progressSender, deviceId, GuiCheckLogin.LoginLevel.Admin, this.Name )) {
 				progressSender.Result = new CopySettingsException();
 				CoperUtilites.AddExtendedMessage(progressSender, deviceId, LocalizeManager.GetLocalized(this.Name), "Failed", string.Empty, ProgressSenderIconList.error, false );
 				return;

@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     try
                     {
-                        allowToCopy = CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, GuiCheckLogin.LoginLevel.Administrator, "IndividualAddressBook");
+                        allowToCopy = CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, GuiCheckLogin.LoginLevel.Admin, "IndividualAddressBook");
 
                         // A failed login reports the task as unsuccessful and returns early. The
                         // finally block still sets finishEvent.

@@ -441,7 +441,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // When the login fails, the Result left by the login step is turned into a message; a
             // cancelled dialog becomes the marker "Canceled".
             if (!GuiCheckLogin.Login(updateParams.ProgresssSender, deviceId,
-                                     GuiCheckLogin.LoginLevel.USER_LOGIN_LEVEL,
+                                     GuiCheckLogin.LoginLevel.User,
                                      CommonDeviceProperties.LocalizeManager.GetLocalized("loginUserWindowCaption")))
             {
               if (updateParams.ProgresssSender.Result is Exception)

@@ -167,7 +167,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         /// </summary>
         private void Login(Fenvevo.Device.Applications.CommonDeviceProperties.IProgressSender sender)
         {
-            if (!Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.Login(sender, this.sourceDeviceId, Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.ADMINISTRATOR))
+            if (!Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.Login(sender, this.sourceDeviceId, Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.Admin))
             {
                 if (sender.IsCanceled)
                 {
@@ -268,7 +268,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             Fenvevo.Device.Services.DeviceSettings.DeviceGeneration sourceGeneration = PropertyControllerBase.GetDeviceGeneration(primaryConnection.ModelName);
 
             if ((sourceGeneration == Fenvevo.Device.Services.DeviceSettings.DeviceGeneration.UM3) && (primaryConnection.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(Core.Adaptors.Soap.SoapParams.FeatureList.OID_EWsd)))
-                return GuiCheckLogin.LoginLevel.ADMINISTRATOR;
+                return GuiCheckLogin.LoginLevel.Admin;
             else
                 return base.GetLoginLevelForSourceDevice(deviceId);
         }

@@ -119,7 +119,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     // reported as such.
                     if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(
                         sender, destinationDeviceId,
-                        GuiCheckLogin.LoginLevel.Administrator, "PAC"))
+                        GuiCheckLogin.LoginLevel.Admin, "PAC"))
                     {
                         taskManager.ThreadFinished(destinationDeviceId, false, sender.IsCanceled, isDeviceFile);
                         sender.Result = new CopySettingsException();

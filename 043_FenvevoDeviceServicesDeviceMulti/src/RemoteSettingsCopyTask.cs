@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                     // Without administrator access the copy stops before a controller is created.
                     // The cancel state at that moment is passed on.
-                    if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, destinationDeviceId, GuiCheckLogin.LoginLevel.Administrator, "RemoteServicesSettings"))
+                    if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, destinationDeviceId, GuiCheckLogin.LoginLevel.Admin, "RemoteServicesSettings"))
                     {
                         taskManager.ThreadFinished(destinationDeviceId, false, sender.IsCanceled, isDeviceFile);
                         sender.Result = new SourceCommunicationException();

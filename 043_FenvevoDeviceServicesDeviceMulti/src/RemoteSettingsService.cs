@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
 		public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId)
 		{
-			return GuiCheckLogin.LoginLevel.RsAdmin;
+			return GuiCheckLogin.LoginLevel.Admin;
 		}
 
 		/// <summary>
@@ -242,7 +242,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				// localized messages appear.
 				System.Threading.Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
 				string message = null;
-				if (GuiCheckLogin.Login(sender, deviceId, GuiCheckLogin.LoginLevel.RsAdmin))
+				if (GuiCheckLogin.Login(sender, deviceId, GuiCheckLogin.LoginLevel.Admin))
 				{
 					try
 					{

@@ -398,7 +398,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
             try
             {
                 progSender.SetHeaderText(LocalizeManager.GetLocalized("cert_connecting_to_device"));
-                if (!GuiCheckLogin.Login(progSender, deviceID, GuiCheckLogin.LoginLevel.DEVICE_ADMIN))
+                if (!GuiCheckLogin.Login(progSender, deviceID, GuiCheckLogin.LoginLevel.Admin))
                 {
                     // A cancelled login closes quietly with no error details shown.
                     if (progSender.Result is DialogResult && (DialogResult)progSender.Result == DialogResult.Cancel)

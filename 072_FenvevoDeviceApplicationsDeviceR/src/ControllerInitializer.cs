@@ -80,7 +80,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 string deviceId = prms[0] as string;
                 bool retry = (prms.Length > 1) ? (bool)prms[1] : false;
                 string errorMessage = null;
-                if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.EnterAccessCode))
+                if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.User))
                 {
                     try
                     {
@@ -154,7 +154,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                     {
                         // On a failed login, a user cancel becomes the marker "Canceled", which
                         // the check further down treats like success and closes quietly.
-                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.EnterPasswordCode, LocalizeManager.GetLocalized("loginUserWindowCaption")))
+                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
                         {
                             if (ps.Result is Exception)
                                 errorMessage = (ps.Result as Exception).Message;

@@ -148,7 +148,7 @@ using System;
                 // behind it.
                 appContext.CloseSplashScreen();
                 //check login if enable.
-                if (!GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.UserLogin))
+                if (!GuiCheckLogin.Login(id_device, GuiCheckLogin.LoginLevel.User))
                 {
                     // A failed or cancelled login ends the launch quietly, and Launch still
                     // reports success with null.

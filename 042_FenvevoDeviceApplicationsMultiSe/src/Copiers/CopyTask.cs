@@ -76,11 +76,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers {
                     // Network settings need network-administrator rights. Everything else needs
                     // administrator rights.
                     LoginController.LoginLevel level = settingsName == "DeviceNetworkSettings" ? LoginController.LoginLevel.NETWORK_ADMINISTRATOR : LoginController.LoginLevel.ADMINISTRATOR;
-                    GuiCheckLogin.LoginLevel levelType = settingsName == "DeviceNetworkSettings" ? GuiCheckLogin.LoginLevel.NETWORK_ADMINISTRATOR : GuiCheckLogin.LoginLevel.ADMINISTRATOR;
+                    GuiCheckLogin.LoginLevel levelType = settingsName == "DeviceNetworkSettings" ? GuiCheckLogin.LoginLevel.Admin : GuiCheckLogin.LoginLevel.Admin;
 
                     // If the login check fails, the task reports a failure and ends at once.
                     // Nothing is connected or counted.
-                    if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(copyContext.progressSender, device, GuiCheckLogin.LoginLevel.ADMINISTRATOR, levelType)) {
+                    if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(copyContext.progressSender, device, GuiCheckLogin.LoginLevel.Admin, levelType)) {
                         this.copyContext.AddExtendedError(device, "msCopyAction", "Failed", string.Empty, this.isDeviceFile);
                         this.copyContext.CopyFinished();
                         return;

@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         /// </summary>
         private void Login(IProgressSender sender, object[] param)
         {
-            GuiCheckLogin.LoginLevel level = GuiCheckLogin.LoginLevel.Administrator;
+            GuiCheckLogin.LoginLevel level = GuiCheckLogin.LoginLevel.Admin;
 
             if (!GuiCheckLogin.Login(sender, sourceDeviceId, level))
             {
@@ -156,7 +156,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             if (deviceGeneration == DeviceGeneration.JupiterPlus
                     && dci.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.GetAddressBookList))
             {
-                return GuiCheckLogin.LoginLevel.Administrator;
+                return GuiCheckLogin.LoginLevel.Admin;
             }
             return base.GetLoginLevelForSourceDevice(deviceId);
         }

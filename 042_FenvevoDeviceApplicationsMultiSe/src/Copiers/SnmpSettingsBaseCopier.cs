@@ -201,7 +201,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
         public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId)
         {
-        	return GuiCheckLogin.LoginLevel.Operator;
+        	return GuiCheckLogin.LoginLevel.User;
         }
 
     	/// <summary>

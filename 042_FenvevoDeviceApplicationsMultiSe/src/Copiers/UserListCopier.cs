@@ -544,7 +544,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         }
 
         public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId) {
-			return GuiCheckLogin.LoginLevel.ADMINISTRATOR;
+			return GuiCheckLogin.LoginLevel.Admin;
 		}
         #region Private Methods
         private void IsSupportedSource()
@@ -622,7 +622,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
                 // The controller is built only after administrator login succeeds, from the login
                 // saved on the primary connection.
-                if (GuiCheckLogin.Login(sender, sourceDeviceID, GuiCheckLogin.LoginLevel.ADMINISTRATOR))
+                if (GuiCheckLogin.Login(sender, sourceDeviceID, GuiCheckLogin.LoginLevel.Admin))
                 {
                     try
                     {
@@ -915,7 +915,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
             // A failed administrator login marks the whole copy as failed but does not stop the
             // other device threads.
-            if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, deviceID, GuiCheckLogin.LoginLevel.ADMINISTRATOR))
+            if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, deviceID, GuiCheckLogin.LoginLevel.Admin))
             {
                 sender.Result = false;
                 return;

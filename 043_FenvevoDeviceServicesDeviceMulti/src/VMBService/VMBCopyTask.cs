@@ -112,7 +112,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                     try
                     {
                         // login with device standard controller
-                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progressSender, destinationDeviceId, GuiCheckLogin.LoginLevel.LEVEL_ADMIN, "VMB"))
+                        if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progressSender, destinationDeviceId, GuiCheckLogin.LoginLevel.Admin, "VMB"))
                         {
                             // A failed admin login reports the task as finished and returns early.
                             // The finally block still sets the finish event, so the manager's wait

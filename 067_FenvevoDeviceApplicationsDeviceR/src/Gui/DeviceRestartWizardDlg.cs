@@ -349,7 +349,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                 if (!GuiCheckLogin.Login(
                     progSender,
                     device.DeviceID,
-                    GuiCheckLogin.LoginLevel.ADMIN,
+                    GuiCheckLogin.LoginLevel.Admin,
                     LocalizeManager.GetLocalized("loginUserWindowCaption")))
                 {
                     CoperUtilites.AddExtendedDeviceMessage(progSender,

@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Commands
 				var key = selectedKeys[0];
 				
 				// Admin login is required per device before any window opens.
-				if (!GuiCheckLogin.Login(key, GuiCheckLogin.LoginLevel.Admin1))
+				if (!GuiCheckLogin.Login(key, GuiCheckLogin.LoginLevel.Admin))
 				{
 					return;
 				}

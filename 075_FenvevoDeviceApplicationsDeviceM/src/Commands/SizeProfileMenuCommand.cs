@@ -38,7 +38,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Commands
                 string deviceID = selectedItems[0];
                 // A failed or cancelled login ends the command before any window is looked up or
                 // created.
-                if (!GuiCheckLogin.Login(deviceID, GuiCheckLogin.LoginLevel.Normal))
+                if (!GuiCheckLogin.Login(deviceID, GuiCheckLogin.LoginLevel.User))
                 {
                     return;
                 }

@@ -255,7 +255,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
                 wizardParams.SelectedApplication = null;
                 
                 // Login to Device with user-password
-                if ( GuiCheckLogin.Login( progSender, deviceId, GuiCheckLogin.LoginLevel.ScanOrCopyOrFax ) == false )
+                if ( GuiCheckLogin.Login( progSender, deviceId, GuiCheckLogin.LoginLevel.User ) == false )
                 {
                     // If the user cancelled the login prompt, the window closes with no error
                     // details.

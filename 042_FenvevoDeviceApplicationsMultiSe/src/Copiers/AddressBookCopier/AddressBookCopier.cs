@@ -356,7 +356,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 				{
 					if (retry)
 					{
-						if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.LEVEL_ADMIN, LocalizeManager.GetLocalized("loginUserWindowCaption")))
+						if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
 						{
 							if (ps.Result is Exception)
 								errMsg = (ps.Result as Exception).Message;

@@ -102,7 +102,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     // Without an enhanced-security login nothing is written, and the thread
                     // reports failure.
                     if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, this.destinationDeviceId,
-                                GuiCheckLogin.LoginLevel.EnhancedSecurity))
+                                GuiCheckLogin.LoginLevel.Admin))
                     {
                         caller.ThreadFinished(this.destinationDeviceId, false, progSender.IsCanceled, isDeviceFile);
                         return;

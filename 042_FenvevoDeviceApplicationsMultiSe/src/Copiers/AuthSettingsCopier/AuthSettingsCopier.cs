@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 
 		public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId)
 		{
-			return GuiCheckLogin.LoginLevel.AuthSettingsEdit;
+			return GuiCheckLogin.LoginLevel.Admin;
 		}
 
 
@@ -233,7 +233,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				// back to the connection's own login parameters.
 				LoginParams lparam = prms.Length > 1 ? prms[1] as LoginParams : null;
 				string message = null;
-				if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.AuthSettingsEdit))
+				if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin))
 				{
 					try
 					{

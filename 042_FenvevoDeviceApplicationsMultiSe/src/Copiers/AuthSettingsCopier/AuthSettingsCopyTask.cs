@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				{
 					// When the login fails, the task reports and returns here, so the final
 					// ThreadFinished at the end is skipped and the task is counted only once.
-					if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, GuiCheckLogin.LoginLevel.AuthSettingsEdit))
+					if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId, GuiCheckLogin.LoginLevel.Admin))
 					{
 						manager.ThreadFinished(destinationDeviceId, false, progSender.IsCanceled, isDeviceFile);
 						return;

@@ -64,7 +64,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                         // A failed login reports the task and returns at once, so none of the
                         // later steps or the final ThreadFinished run.
                         if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(progSender, destinationDeviceId,
-                            GuiCheckLogin.LoginLevel.AdminPassword))
+                            GuiCheckLogin.LoginLevel.Admin))
                         {
                             // Returning here keeps ThreadFinished to a single call for this task.
                             manager.ThreadFinished(destinationDeviceId, false, progSender.IsCanceled, isDeviceFile);

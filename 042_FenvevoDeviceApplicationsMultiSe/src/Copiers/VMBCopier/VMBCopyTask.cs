@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 				{
 
 					if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(ps, destinationDeviceId,
-						GuiCheckLogin.LoginLevel.SETTING_EDITOR))
+						GuiCheckLogin.LoginLevel.Admin))
 					{
 						std.ThreadFinished(destinationDeviceId, false, ps.IsCanceled, isDeviceFile);
 						return;
