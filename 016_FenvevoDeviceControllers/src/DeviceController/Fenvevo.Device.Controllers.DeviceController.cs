@@ -32,6 +32,8 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 
         public const sbyte MAX_INDEX_LENGTH = (sbyte)5;
 
+        public const string USEADAPTOR_Snmp = "Snmp";
+
         private const string CONTROLLER_PACKAGE_NAME = "Fenvevo.Device.Controllers.DeviceController";
         private const string MESSAGE = "Message";
         private const string DOT = ".";

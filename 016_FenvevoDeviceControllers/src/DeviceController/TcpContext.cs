@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// A failed connect is reported as a timeout and returns the previous context data
         /// unchanged.
         /// </summary>
-        public virtual ContextData sendMessage(Adaptor adaptor, Target target, AdaptorMessage message)
+        public override ContextData sendMessage(Adaptor adaptor, Target target, AdaptorMessage message)
 		{
             TcpTarget tcpTarget = (TcpTarget)target;
             TcpAdaptor tcpAdaptor = (TcpAdaptor)adaptor;

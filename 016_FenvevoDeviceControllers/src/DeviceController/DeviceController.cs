@@ -1,0 +1,168 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceSettingsController;
+
+namespace Fenvevo.Device.Controllers.DeviceController
+{
+    /// <summary>
+    /// The device controller the applications use: GetController(model, adaptorParams) gives one
+    /// controller for a device; a property that the model's web service map (property-map.xml)
+    /// lists goes over SOAP, every other property through its operator over SNMP.
+    /// </summary>
+    public class DeviceController : IMultiSetStatefulDeviceController
+    {
+        private const string DEVICES_FILE = "conf\\Devices.xml";
+        private static Dictionary<string, string> generations;
+
+        private readonly SnmpDeviceController snmpController;
+        private readonly KmwsDeviceController kmwsController;
+        private string deviceID;
+
+        private DeviceController(string modelName, AdaptorParams adaptorParams)
+        {
+            snmpController = SnmpDeviceController.GetController(modelName, adaptorParams);
+            if (adaptorParams != null && adaptorParams.AdaptorSoapParams != null)
+            {
+                kmwsController = KmwsDeviceController.GetController(modelName, adaptorParams);
+            }
+        }
+
+        public static IMultiSetStatefulDeviceController GetController(string modelName, AdaptorParams adaptorParams)
+        {
+            return new DeviceController(modelName, adaptorParams);
+        }
+
+        public static IMultiSetStatefulDeviceController GetController(string modelName)
+        {
+            return GetController(modelName, null);
+        }
+
+        /// <summary>
+        /// The generation of a model ("WC3", "GDI3", ...), from the generation attribute of its
+        /// model element in conf\Devices.xml; an unknown model gives an empty string.
+        /// </summary>
+        public static string GetDeviceGeneration(string modelName)
+        {
+            lock (typeof(DeviceController))
+            {
+                if (generations == null)
+                {
+                    generations = new Dictionary<string, string>();
+                    XmlDocument document = new XmlDocument();
+                    document.XmlResolver = null;
+                    document.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DEVICES_FILE.Replace('\\', Path.DirectorySeparatorChar)));
+                    foreach (XmlElement model in document.SelectNodes("/model-list/*[@name]"))
+                    {
+                        generations[model.GetAttribute("name")] = model.GetAttribute("generation");
+                    }
+                }
+            }
+            string generation;
+            return modelName != null && generations.TryGetValue(modelName, out generation) ? generation : string.Empty;
+        }
+
+        /// <summary>
+        /// The reason a result or an exception stands for; null when the result is no error.
+        /// </summary>
+        public static string GetErrorString(object result)
+        {
+            Exception ex = result as Exception;
+            if (ex != null)
+            {
+                return ex.Message;
+            }
+            RequestResult res = result as RequestResult;
+            if (res == null || !res.isError())
+            {
+                return null;
+            }
+            return res.ErrorString ?? res.getError().ToString();
+        }
+
+        private IDeviceController For(int propID)
+        {
+            if (kmwsController != null && kmwsController.IsPropertySupported(propID))
+            {
+                return kmwsController;
+            }
+            return snmpController;
+        }
+
+        public string DeviceID
+        {
+            get { return deviceID; }
+            set
+            {
+                deviceID = value;
+                snmpController.DeviceID = value;
+                if (kmwsController != null)
+                {
+                    kmwsController.DeviceID = value;
+                }
+            }
+        }
+
+        public object GetProperty(int propID)
+        {
+            return For(propID).GetProperty(propID);
+        }
+
+        public object GetProperty(int propID, Hashtable additionalParams)
+        {
+            return For(propID).GetProperty(propID, additionalParams);
+        }
+
+        public object SetProperty(int propID, object val)
+        {
+            return For(propID).SetProperty(propID, val);
+        }
+
+        public object SetProperty(int propID, object val, Hashtable additionalParams)
+        {
+            return For(propID).SetProperty(propID, val, additionalParams);
+        }
+
+        public List<object> SetProperties(Dictionary<int, object> props)
+        {
+            return SetProperties(props, null);
+        }
+
+        public List<object> SetProperties(Dictionary<int, object> props, Dictionary<int, Hashtable> additionalParams)
+        {
+            Dictionary<int, object> snmpProps = new Dictionary<int, object>();
+            Dictionary<int, object> kmwsProps = new Dictionary<int, object>();
+            foreach (KeyValuePair<int, object> prop in props)
+            {
+                (For(prop.Key) == snmpController ? snmpProps : kmwsProps).Add(prop.Key, prop.Value);
+            }
+            List<object> results = new List<object>();
+            if (kmwsProps.Count > 0)
+            {
+                results.AddRange(kmwsController.SetProperties(kmwsProps, additionalParams));
+            }
+            if (snmpProps.Count > 0)
+            {
+                results.AddRange(snmpController.SetProperties(snmpProps, additionalParams));
+            }
+            return results;
+        }
+
+        public void ClearCache()
+        {
+            snmpController.ClearCache();
+            if (kmwsController != null)
+            {
+                kmwsController.ClearCache();
+            }
+        }
+
+        public void WakeUp()
+        {
+            snmpController.WakeUp();
+        }
+    }
+}
