@@ -210,6 +210,7 @@ namespace SELLELOR.Data.CreateInformationFile
         public enum FileType
         {
             csv,
+            CSV = csv,
             xml
         }
 

@@ -69,6 +69,8 @@ namespace SELLELOR.Controller.SendFileController
             Error = 0x05,
             ServiceStopped = 0x06,
             MovetoRecyclebin = 0x07,
+            CuttingSuccess = PartialSuccess,
+            Stop = ServiceStopped,
         }
 
         private List<SendResultData> m_sendResultDataList;
@@ -485,14 +487,14 @@ namespace SELLELOR.Controller.SendFileController
                                     }
                                     break;
 
-                                case DistributionSettingsValue.ConditionType.FileExtension:
+                                case DistributionSettingsValue.ConditionType.Extension:
                                     string sInputConditionExt = "." + inputCondition.sValue;
                                     if (sExt.ToUpper() == sInputConditionExt.ToUpper())
                                     {
                                         isTarget = true;
                                     }
                                     break;
-                                case DistributionSettingsValue.ConditionType.MonitoringFolder:
+                                case DistributionSettingsValue.ConditionType.MonitoringFolderID:
                                     // int.Parse throws on a condition value that is not numeric,
                                     // and the outer catch then fails the whole job. An unknown
                                     // folder gives -1.
@@ -501,7 +503,7 @@ namespace SELLELOR.Controller.SendFileController
                                         isTarget = true;
                                     }
                                     break;
-                                case DistributionSettingsValue.ConditionType.UserInput:
+                                case DistributionSettingsValue.ConditionType.UserDefined:
                                     // Conditions that read meta data never match a file that has
                                     // no meta data.
                                     if(metaData != null)
@@ -525,7 +527,7 @@ namespace SELLELOR.Controller.SendFileController
                                         }
                                     }
                                     break;
-                                case DistributionSettingsValue.ConditionType.Device:
+                                case DistributionSettingsValue.ConditionType.SourceMFP:
                                     if(metaData != null)
                                     {
                                         if(metaData.InputValue.sDeviceName.ToUpper() == inputCondition.sValue.ToUpper())
@@ -534,7 +536,7 @@ namespace SELLELOR.Controller.SendFileController
                                         }
                                     }
                                     break;
-                                case DistributionSettingsValue.ConditionType.UserInputDate:
+                                case DistributionSettingsValue.ConditionType.Date:
                                     if(metaData != null)
                                     {
                                         if (!inputCondition.bOnlyTime)
@@ -1420,9 +1422,9 @@ namespace SELLELOR.Controller.SendFileController
                         distributionHistoryObj.AddDistributionHistory(distributionHistoryValue);
                         break;
                     }
-                    case DistributionHistoryDataValue.SendingResult.NotSetting:
+                    case DistributionHistoryDataValue.SendingResult.Delete:
                         {
-                            distributionHistoryValue.Result = DistributionHistoryDataValue.SendingResult.NotSetting;
+                            distributionHistoryValue.Result = DistributionHistoryDataValue.SendingResult.Delete;
                         distributionHistoryValue.MonitoringFolderID = GetMonitoringFolderID(sMonitoringFolderPath);
                         distributionHistoryValue.DistributionDate = DateTime.Now;
                         distributionHistoryValue.FileName = sSendFileName;
@@ -1432,9 +1434,9 @@ namespace SELLELOR.Controller.SendFileController
                             break;
                         }
 
-                    case DistributionHistoryDataValue.SendingResult.FaNotSettinglet:
+                    case DistributionHistoryDataValue.SendingResult.RecycleBin:
                         {
-                            distributionHistoryValue.Result = DistributionHistoryDataValue.SendingResult.FaNotSettinglet;
+                            distributionHistoryValue.Result = DistributionHistoryDataValue.SendingResult.RecycleBin;
                         distributionHistoryValue.MonitoringFolderID = GetMonitoringFolderID(sMonitoringFolderPath);
                         distributionHistoryValue.DistributionDate = DateTime.Now;
                         distributionHistoryValue.FileName = sSendFileName;
@@ -1626,7 +1628,7 @@ namespace SELLELOR.Controller.SendFileController
                     }
                 }
 
-                if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.Discriminate)
+                if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.IndividualSetting)
                 {
                     foreach (string sFilter in currentMointoing.FilterInfo.sFilterList)
                     {
@@ -1639,7 +1641,7 @@ namespace SELLELOR.Controller.SendFileController
                     }
 
                 }
-                else if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.Throughout)
+                else if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.Permit)
                 {
                     return true;
                 }
@@ -1818,12 +1820,12 @@ namespace SELLELOR.Controller.SendFileController
                 }
                 if (distributionSettings != null)
                 {
-                    SetDistributionHistory(DistributionHistoryDataValue.SendingResult.FaNotSettinglet, null, sMetaDir, Path.GetFileName(sFirstName), meta.InputValue.sUserName, meta.SourceMFP, distributionSettings.DistributionID, null, distributionSettings.AttachInfoFile, string.Empty);
+                    SetDistributionHistory(DistributionHistoryDataValue.SendingResult.RecycleBin, null, sMetaDir, Path.GetFileName(sFirstName), meta.InputValue.sUserName, meta.SourceMFP, distributionSettings.DistributionID, null, distributionSettings.AttachInfoFile, string.Empty);
 
                 }
                 else
                 {
-                    SetDistributionHistory(DistributionHistoryDataValue.SendingResult.FaNotSettinglet, null, sMetaDir, Path.GetFileName(sFirstName), meta.InputValue.sUserName, meta.SourceMFP, 0, null, true, string.Empty);
+                    SetDistributionHistory(DistributionHistoryDataValue.SendingResult.RecycleBin, null, sMetaDir, Path.GetFileName(sFirstName), meta.InputValue.sUserName, meta.SourceMFP, 0, null, true, string.Empty);
 
                 }
 
