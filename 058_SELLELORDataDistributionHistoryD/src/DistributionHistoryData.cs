@@ -65,7 +65,7 @@ namespace SELLELOR.Data.DistributionHistoryData
         // Attri
         //---------------------------------------------------------
 
-        private string sDistributionHistoryDataFile = AppDomain.CurrentDomain.BaseDirectory + @"Data\DistributionHistoryData.xml";
+        private string sDistributionHistoryDataFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Data\DistributionHistoryData.xml");
 
         //---------------------------------------------------------
         // Constructor, Destrutor

@@ -16,7 +16,7 @@ namespace SELLELOR.Data.EnvironmentData
 
         static private readonly object lockObject = new object();
 
-        private String sDistributionFile = AppDomain.CurrentDomain.BaseDirectory + "Data\\DistributionData.xml";
+        private String sDistributionFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\DistributionData.xml");
 
         private const string sDateTimeFormat = "yyyyMMddHHmmss";
 

@@ -14,7 +14,7 @@ namespace SELLELOR.Data.EnvironmentData
 
         static private readonly object lockObject = new object();
 
-        private String sErrorFolderFile = AppDomain.CurrentDomain.BaseDirectory + "Data\\ErrorFolderSettings.xml";
+        private String sErrorFolderFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\ErrorFolderSettings.xml");
 
         private const string XML_TAG_ERRORFOLDERSETTING = "errorfoldersetting";
         private const string XML_TAG_DATA = "data";

@@ -44,7 +44,7 @@ namespace SELLELOR.Data.EnvironmentData
         /// This is built from the application base directory, so the file sits beside the running
         /// service rather than in the working directory.
         /// </summary>
-        private string sMonitoringFolderFile = AppDomain.CurrentDomain.BaseDirectory + "Data\\MonitoringFolderSettings.xml";
+        private string sMonitoringFolderFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\MonitoringFolderSettings.xml");
 
         public MonitoringFolderSettings()
         {

@@ -19,7 +19,7 @@ namespace SELLELOR.Data.EnvironmentData
         private const string XML_TAG_KEEPDELETEDFILE = "keepdeletedfile";
         private const string XML_TAG_CAPACITY = "capacity";
 
-        private string sRecycleBinSettingsFile = AppDomain.CurrentDomain.BaseDirectory + "Data\\RecycleBinSettings.xml";
+        private string sRecycleBinSettingsFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\RecycleBinSettings.xml");
         #region CONSTRUCTOR
         public RecycleBinSettings()
         {

@@ -448,7 +448,7 @@ namespace SELLELOR.Services.Monitoring
         {
             // Log4NETConfigurator
             FileInfo fileinfo = new FileInfo(Assembly.GetExecutingAssembly().Location);
-            fileinfo = new FileInfo(fileinfo.DirectoryName + ".\\conf\\SELLELORService.log4net.config");
+            fileinfo = new FileInfo(fileinfo.DirectoryName + "\\conf\\SELLELORService.log4net.config");
             log4net.Config.XmlConfigurator.Configure(fileinfo);
         }
 
