@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         /// </summary>
         private void Login(IProgressSender sender, object[] param)
         {
-            GuiCheckLogin.LoginLevel level = GuiCheckLogin.LoginLevel.Administrator;
+            GuiCheckLogin.LoginLevel level = GuiCheckLogin.LoginLevel.Admin;
 
             if (!GuiCheckLogin.Login(sender, sourceDeviceId, level))
             {
@@ -127,7 +127,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.WriteLog("MultiSet: NetworkSettingsCopier: " + string.Format(LocalizeManager.GetLocalized("cantConnect"),
                                 CoperUtilites.GetDeviceInformation(sourceDeviceId)));
                 CoperUtilites.AddExtendedMessage(sender, sourceDeviceId, LocalizeManager.GetLocalized("connectingToDevice"),
-                                LocalizeManager.GetLocalized("Failed"), message, ProgressSenderIconList.Error, false);
+                                LocalizeManager.GetLocalized("Failed"), message, ProgressSenderIconList.error, false);
 
                 sender.OpenDetails();
 
@@ -156,7 +156,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             if (deviceGeneration == DeviceGeneration.JupiterPlus
                     && dci.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.GetAddressBookList))
             {
-                return GuiCheckLogin.LoginLevel.Administrator;
+                return GuiCheckLogin.LoginLevel.Admin;
             }
             return base.GetLoginLevelForSourceDevice(deviceId);
         }

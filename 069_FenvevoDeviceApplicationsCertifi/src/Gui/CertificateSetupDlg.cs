@@ -90,7 +90,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				// so assemblies would be loaded in main UI thread without culture stuff.
 				Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
 				SetEnableDisable(false);
-				progress.SetLoadingStyle(ProgressLoadingStyle.MARQUEE);
+				progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 				uiController.SyncObject.Enter();
 				dataLoaded = false;
 				#region debug
@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				// restored.
 				try
 				{
-					progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 				} catch(Exception) { }
 				try
 				{
@@ -186,7 +186,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 			int numItems = 0;
 			bindingSource.Clear();
-			progress.SetLoadingStyle(ProgressLoadingStyle.TEXT);
+			progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 			progress.SetProgressMax(certificates.Count);
 			//
 			/// GUI - DGV
@@ -269,7 +269,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				dgvCert.Rows[0].Selected = true;
 			}
 
-			progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+			progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
 			UpdateSelectedRowsText();
 		}
@@ -426,7 +426,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 			uiController.SyncObject.TryStopOperation(false);
 			// Makes any pending grid update return without touching the grid.
 			this.dataLoadCanceled = true;
-			progress.SetLoadingStyle(ProgressLoadingStyle.NORMAL);
+			progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 			SetEnableDisable(true);
 		}
 
@@ -787,7 +787,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 					reason = (ex is CertificateControllerException)? LocalizeManager.GetLocalized(ex.Message): LocalizeManager.GetLocalized("cert_reason_unknown_error");
 				}
 				// add result to telegram file
-				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason, isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason, isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
 				// The network is restarted only after a successful assignment. A failed restart
 				// turns the whole operation into an error.
@@ -806,7 +806,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->AssignTreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			} finally {
 				uiController.SyncObject.Exit();
@@ -873,7 +873,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 				// add result to telegram file
 				CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason,
-					isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+					isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 
 				if (!isError)
 				{
@@ -898,7 +898,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->ImportThreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -984,7 +984,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 					// add result to telegram file
 					CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason,
-						isError ? ProgressSenderIconList.Red : ProgressSenderIconList.Green);
+						isError ? ProgressSenderIconList.error : ProgressSenderIconList.successfully);
 					progSender.IncrementProgress();
 
 
@@ -1013,7 +1013,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				UIController.Log.Error("CertificateSetupDlg->DeleteThreadMethod() Exception catch (1): ", ex);
 				#endregion debug
 
-				progSender.SendMessage(ex.Message, ProgressSenderIconList.Red);
+				progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			} finally {
 				uiController.SyncObject.Exit();
@@ -1151,7 +1151,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				LocalizeManager.GetLocalized("restartNetwork"),
 				resultString,
 				reason,
-				result.Result == Result.OK ? ProgressSenderIconList.Green : ProgressSenderIconList.Red);
+				result.Result == Result.OK ? ProgressSenderIconList.successfully : ProgressSenderIconList.error);
 
 			return isError;
 		}
