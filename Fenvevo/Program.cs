@@ -9,6 +9,7 @@ using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.Splash;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workspace;
 
 namespace Fenvevo
 {
@@ -17,6 +18,8 @@ namespace Fenvevo
     /// </summary>
     static class Program
     {
+        static readonly log4net.ILog logger = log4net.LogManager.GetLogger("fenvevo.log");
+
         [STAThread]
         static int Main(string[] args)
         {
@@ -34,7 +37,8 @@ namespace Fenvevo
             Dictionary<string, string[]> argDict = ParseArguments(args);
             PropertyService.InitializeService(configDir, "Fenvevo");
             ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
-            Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(configDir, "workspace.xml"));
+            OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? argDict["w"][0]
+                : PropertyService.Get("Workspace.Directory", Path.Combine(configDir, "Workspace")));
             AddInTree.Load(Path.Combine(exeDir, "AddIns"));
 
             List<IActivator> activators = AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null, false);
@@ -64,6 +68,22 @@ namespace Fenvevo
             StopActivators(activators, argDict);
             PropertyService.Save();
             return result;
+        }
+
+        /// <summary>Opens the workspace folder: its properties, and its database when the database server answers.</summary>
+        static void OpenWorkspace(string directory)
+        {
+            Directory.CreateDirectory(directory);
+            Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(directory, "workspace.xml"));
+            try
+            {
+                WorkspaceManager.Instance.Open(directory);
+                PropertyService.Set("Workspace.Directory", directory);
+            }
+            catch (Exception ex)
+            {
+                logger.Error("The workspace database in " + directory + " could not be opened", ex);
+            }
         }
 
         static void StartActivators(List<IActivator> activators, Dictionary<string, string[]> args)

@@ -49,7 +49,7 @@ namespace Fenvevo.Core.Workbench
 	{
 		public bool IsValid(object caller, Condition condition)
 		{
-			return WorkbenchForm.Instance != null && Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty != null;
+			return WorkbenchForm.Instance != null && Fenvevo.Core.Workspace.WorkspaceManager.Instance.WorkspaceDirectory != null;
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fenvevo.Device.Libraries.Library.JobScheduler;
 using Fenvevo.Core.Workbench;
 using System.Windows.Forms;
 using ICSharpCode.Core;
@@ -32,7 +31,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                 QuickView quickView = WorkbenchForm.Instance.SelectedQuickView;
                 // Enabled unless a group quick view is selected. Without a workbench instance the
                 // result is false and Action is left unchanged.
-                if (quickView == null || quickView.ViewType != QuickViewType.Group) {
+                if (quickView == null || quickView.ViewType != QuickView.QuickViewType.Group) {
                     condition.Action = ConditionFailedAction.Exclude;
                     return true;
                 }

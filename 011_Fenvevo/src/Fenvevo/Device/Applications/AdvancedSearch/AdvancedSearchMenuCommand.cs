@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Fenvevo.Core;
-using Fenvevo.Core.Programs;
 using Fenvevo.Core.Workbench;
 using ViewFilter;
 

@@ -1,6 +1,5 @@
 using System;
 using Fenvevo.Core.Workbench;
-using Fenvevo.Device.Libraries.Library.JobScheduler;
 namespace Fenvevo.Device.Applications.AdvancedSearch
 {
 	public sealed class AdvancedSearchToolCommand : AbstractKMToolCommand
@@ -14,7 +13,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                 if (managerView.ViewId.Contains("DeviceInfo"))
                     manageType = ManageType.Device;
                 else if (managerView.ViewId.Contains("AccountInfo"))
-                    manageType = managerView.Data.Contains("ACCOUNT_ID") ? ManageType.Device_User : ManageType.User;
+                    manageType = managerView.Data.Contains("ACCOUNT_ID") ? ManageType.Account : ManageType.AccountingDevice;
                 else if (managerView.ViewId.Contains("HostInfo"))
                     manageType = ManageType.Host;
                 string str = managerView.SearchCriteria;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using Fenvevo.Device.Libraries.Library.Log;
 using ICSharpCode.Core;
 namespace Fenvevo.Device.Applications.AdvancedSearch
 {
