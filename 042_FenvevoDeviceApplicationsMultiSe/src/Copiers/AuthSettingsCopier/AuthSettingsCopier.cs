@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 
 		public override GuiCheckLogin.LoginLevel GetLoginLevelForSourceDevice(string deviceId)
 		{
-			return GuiCheckLogin.LoginLevel.AuthSettingsEdit;
+			return GuiCheckLogin.LoginLevel.Admin;
 		}
 
 
@@ -233,7 +233,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				// back to the connection's own login parameters.
 				LoginParams lparam = prms.Length > 1 ? prms[1] as LoginParams : null;
 				string message = null;
-				if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.AuthSettingsEdit))
+				if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin))
 				{
 					try
 					{
@@ -262,7 +262,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(message, ProgressSenderIconList.PSLIT_Error);
+					ps.SendMessage(message, ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 				{
 					// The outer handler swallows its own failures so that an error during error
 					// reporting cannot escape the worker thread.
-					ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.PSLIT_Error);
+					ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.Result = ex;
 					ps.ThreadFinished();
