@@ -7,5 +7,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     {
         Device,
         Network,
+        None
     }
 }

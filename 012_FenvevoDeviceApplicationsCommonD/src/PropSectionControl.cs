@@ -1,0 +1,510 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Fenvevo.Device.Services.DeviceSettings;
+using log4net;
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+    /// <summary>
+    /// Base of the property sections of the device dialogs. A section names its properties in
+    /// InitSectionEntity and marks the control (or panel) of each one with the property ID in its
+    /// Tag. The flow controller loads the properties on a worker thread; each one is shown in its
+    /// control as it arrives (RenderPropertyValue). Save writes the properties the user changed
+    /// back through the flow controller (GetPropertyValue). In multi-set style each property panel
+    /// gets a check box, and only the checked properties are written.
+    /// </summary>
+    public class PropSectionControl : UserControl, ISection, IPropertyLoadingListener
+    {
+        private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
+
+        private object owner;
+        private string sectionId = String.Empty;
+        private bool multiSetStyle;
+        private SectionEntity sectionEntity;
+        private bool isLoading;
+        private ISectionRefreshedListener refreshedListener;
+        private readonly List<TextBoxValueChecker> valueCheckers = new List<TextBoxValueChecker>();
+        private readonly Dictionary<int, PropertyPanelDescription> panelDescriptions = new Dictionary<int, PropertyPanelDescription>();
+        private readonly List<Control> watchedControls = new List<Control>();
+        private readonly Dictionary<Control, CheckBox> multiSetCheckBoxes = new Dictionary<Control, CheckBox>();
+
+        public virtual object Owner
+        {
+            get { return owner; }
+            set { owner = value; }
+        }
+
+        public virtual string SectionId
+        {
+            get { return sectionId; }
+            set { sectionId = value; }
+        }
+
+        public virtual Panel SectionPanel
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The panel holding the property controls.
+        /// </summary>
+        protected virtual Panel FlowPanel
+        {
+            get { return SectionPanel; }
+        }
+
+        public virtual bool MultiSetStyle
+        {
+            get { return multiSetStyle; }
+            set { multiSetStyle = value; }
+        }
+
+        #region Section entity
+
+        /// <summary>
+        /// Names the properties of the section.
+        /// </summary>
+        protected virtual SectionEntity InitSectionEntity()
+        {
+            return new SectionEntity();
+        }
+
+        public SectionEntity GetSectionEntity()
+        {
+            if (sectionEntity == null)
+                sectionEntity = InitSectionEntity();
+            return sectionEntity;
+        }
+
+        public PropertyEntity GetPropertyById(int propertyId)
+        {
+            return GetSectionEntity().GetProperty(propertyId);
+        }
+
+        /// <summary>
+        /// The flow controller of the owning dialog.
+        /// </summary>
+        protected virtual IPropertyController GetFlowController()
+        {
+            SectionsDialog dialog = Owner as SectionsDialog;
+            return dialog != null ? dialog.FlowController : null;
+        }
+
+        #endregion
+
+        #region Panels
+
+        /// <summary>
+        /// The control in the flow panel whose Tag is the property ID, searched depth first.
+        /// </summary>
+        protected Control FindPanel(int propertyId)
+        {
+            return FindPanel(FlowPanel, propertyId);
+        }
+
+        private static Control FindPanel(Control parent, int propertyId)
+        {
+            if (parent == null)
+                return null;
+            foreach (Control ctrl in parent.Controls)
+            {
+                if (IsTaggedWith(ctrl, propertyId))
+                    return ctrl;
+                Control found = FindPanel(ctrl, propertyId);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static bool IsTaggedWith(Control ctrl, int propertyId)
+        {
+            if (ctrl.Tag == null || ctrl.Tag is string)
+                return false;
+            try
+            {
+                return Convert.ToInt32(ctrl.Tag) == propertyId;
+            }
+            catch (InvalidCastException)
+            {
+                return false;
+            }
+        }
+
+        public PropertyPanelDescription GetPropertyPanelDescription(int propertyId)
+        {
+            PropertyPanelDescription description;
+            if (!panelDescriptions.TryGetValue(propertyId, out description))
+            {
+                Control panel = FindPanel(propertyId);
+                if (panel == null)
+                    return null;
+                description = new PropertyPanelDescription(panel);
+                panelDescriptions[propertyId] = description;
+            }
+            return description;
+        }
+
+        /// <summary>
+        /// Gives each property panel its multi-set check box.
+        /// </summary>
+        protected void SetStandartAdditinalMultiSetPanel()
+        {
+            foreach (PropertyEntity property in GetSectionEntity().Properties)
+            {
+                PropertyPanelDescription description = GetPropertyPanelDescription(property.PropertyID);
+                if (description != null && !description.EnableCheckBoxRegistered)
+                {
+                    Control panel = description.PropPanel;
+                    description.CreateEnableCheckBox();
+                    multiSetCheckBoxes[panel] = (CheckBox)panel.Controls[panel.Controls.Count - 1];
+                }
+            }
+        }
+
+        protected virtual void SetAdditinalMultiSetPanel()
+        {
+        }
+
+        /// <summary>
+        /// A property can be edited when the device supports it and lets it be written.
+        /// </summary>
+        public void SetPropertyEnabled(PropertyEntity property)
+        {
+            if (property == null)
+                return;
+            bool enabled = property.Available && property.Access != PropertyEntity.PropertyAccess.ReadOnly
+                && property.Access != PropertyEntity.PropertyAccess.NotSupported;
+            SetPropertyEnabled(property.PropertyID, enabled || MultiSetStyle);
+        }
+
+        public void SetPropertyEnabled(int propertyId, bool enabled)
+        {
+            PropertyPanelDescription description = GetPropertyPanelDescription(propertyId);
+            if (description != null)
+                description.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Whether the property is to be saved: its panel is enabled and, in multi-set style,
+        /// checked.
+        /// </summary>
+        public bool IsPropertyEnabled(PropertyEntity property)
+        {
+            return property != null && IsPropertyEnabled(FindPanel(property.PropertyID));
+        }
+
+        public bool IsPropertyEnabled(Control panel)
+        {
+            if (panel == null || !panel.Enabled)
+                return false;
+            CheckBox check;
+            return !multiSetCheckBoxes.TryGetValue(panel, out check) || check.Checked;
+        }
+
+        #endregion
+
+        #region Value checkers
+
+        public void AddValueChecker(TextBoxValueChecker checker)
+        {
+            if (checker != null && !valueCheckers.Contains(checker))
+                valueCheckers.Add(checker);
+        }
+
+        public void AddBeyondXByteValueChecker(BeyondXByteStringEditBoxChecker checker)
+        {
+            AddValueChecker(checker);
+        }
+
+        public void RemoveValueChecker(TextBoxValueChecker checker)
+        {
+            valueCheckers.Remove(checker);
+        }
+
+        #endregion
+
+        #region Rendering
+
+        protected virtual void RenderPropertyValue(PropertyEntity property)
+        {
+            DefaultRenderPropertyValue(property);
+        }
+
+        /// <summary>
+        /// Shows the value in the control tagged with the property: a list in a combo box, a flag
+        /// in a check box, a number in a NumericUpDown, anything else as text.
+        /// </summary>
+        protected void DefaultRenderPropertyValue(PropertyEntity property)
+        {
+            Control ctrl = FindPanel(property.PropertyID);
+            if (ctrl != null)
+            {
+                object value = property.Value;
+                ComboBox combo = ctrl as ComboBox;
+                CheckBox check = ctrl as CheckBox;
+                NumericUpDown numeric = ctrl as NumericUpDown;
+                ListPropertyEntity list = property as ListPropertyEntity;
+                if (combo != null && list != null && list.Values != null)
+                    LocalizeManager.Instance.setComboBoxValues(combo, list.Values, value);
+                else if (combo != null)
+                    combo.SelectedIndex = value == null ? -1 : combo.FindStringExact(value.ToString());
+                else if (check != null)
+                    check.Checked = value != null && Convert.ToBoolean(value);
+                else if (numeric != null && value != null)
+                    numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                else if (!(ctrl is Panel))
+                    ctrl.Text = Convert.ToString(value);
+                Watch(ctrl, property.PropertyID);
+            }
+            property.IsPropertyRendered = true;
+            property.IsChanged = false;
+            SetPropertyEnabled(property);
+        }
+
+        protected virtual object GetPropertyValue(PropertyEntity property)
+        {
+            return DefaultReturnPropertyValue(property);
+        }
+
+        protected object DefaultReturnPropertyValue(PropertyEntity property)
+        {
+            Control ctrl = FindPanel(property.PropertyID);
+            if (ctrl == null)
+                return property.Value;
+            ComboBox combo = ctrl as ComboBox;
+            if (combo != null)
+            {
+                LocalizedString item = combo.SelectedItem as LocalizedString;
+                return item != null ? item.Original : (combo.SelectedItem == null ? null : combo.SelectedItem.ToString());
+            }
+            if (ctrl is CheckBox)
+                return ((CheckBox)ctrl).Checked;
+            if (ctrl is NumericUpDown)
+                return (int)((NumericUpDown)ctrl).Value;
+            if (ctrl is Panel)
+                return property.Value;
+            return ctrl.Text;
+        }
+
+        /// <summary>
+        /// A change the user makes marks the property changed and tells the dialog.
+        /// </summary>
+        private void Watch(Control ctrl, int propertyId)
+        {
+            if (watchedControls.Contains(ctrl))
+                return;
+            watchedControls.Add(ctrl);
+            EventHandler changed = delegate
+            {
+                PropertyEntity property = GetPropertyById(propertyId);
+                if (isLoading || property == null || !property.IsPropertyRendered)
+                    return;
+                property.IsChanged = true;
+                SectionsDialog dialog = Owner as SectionsDialog;
+                if (dialog != null)
+                    dialog.NotifyAboutPropertyChanged(property);
+            };
+            if (ctrl is ComboBox)
+                ((ComboBox)ctrl).SelectedIndexChanged += changed;
+            else if (ctrl is CheckBox)
+                ((CheckBox)ctrl).CheckedChanged += changed;
+            else if (ctrl is NumericUpDown)
+                ((NumericUpDown)ctrl).ValueChanged += changed;
+            else
+                ctrl.TextChanged += changed;
+        }
+
+        #endregion
+
+        #region IPropertyLoadingListener
+
+        public virtual void StartLoading()
+        {
+            isLoading = true;
+        }
+
+        public virtual void StartLoading(PropertyEntity property)
+        {
+        }
+
+        public virtual void FinishLoading(PropertyEntity property)
+        {
+            RunOnGuiThread(delegate
+            {
+                isLoading = true;
+                try
+                {
+                    RenderPropertyValue(property);
+                }
+                catch (Exception ex)
+                {
+                    log.Error("PropSectionControl.FinishLoading: property " + property.PropertyID, ex);
+                }
+                finally
+                {
+                    isLoading = false;
+                }
+            });
+        }
+
+        public virtual void FinishLoading()
+        {
+            RunOnGuiThread(delegate
+            {
+                isLoading = false;
+                if (MultiSetStyle)
+                    SetAdditinalMultiSetPanel();
+                if (refreshedListener != null)
+                    refreshedListener.SectionHaveBeenRefreshed(this);
+            });
+        }
+
+        private void RunOnGuiThread(MethodInvoker method)
+        {
+            if (InvokeRequired && !IsDisposed)
+                Invoke(method);
+            else
+                method();
+        }
+
+        #endregion
+
+        #region ISection
+
+        public virtual void Init()
+        {
+            GetSectionEntity();
+        }
+
+        public virtual bool TrueRefreshPane(ISectionRefreshedListener listener)
+        {
+            IPropertyController controller = GetFlowController();
+            if (controller == null)
+                return false;
+            refreshedListener = listener;
+            controller.LoadDeviceData(GetSectionEntity(), this);
+            return true;
+        }
+
+        public bool RefreshPane()
+        {
+            return TrueRefreshPane(null);
+        }
+
+        public virtual void Collapse(bool isCollapsed)
+        {
+        }
+
+        /// <summary>
+        /// The properties to write: shown, changed by the user and enabled, with the values of
+        /// their controls.
+        /// </summary>
+        public virtual SectionEntity GetSaveSection()
+        {
+            SectionEntity save = new SectionEntity();
+            foreach (PropertyEntity property in GetSectionEntity().Properties)
+            {
+                if (property.IsPropertyRendered && (property.IsChanged || MultiSetStyle) && IsPropertyEnabled(property))
+                {
+                    property.Value = GetPropertyValue(property);
+                    save.AddProperty(property);
+                }
+            }
+            return save;
+        }
+
+        public virtual bool CheckChangedValues()
+        {
+            foreach (TextBoxValueChecker checker in valueCheckers)
+            {
+                if (!checker.CheckAllAndAlarm(false))
+                    return false;
+            }
+            return true;
+        }
+
+        public virtual bool GetRestartSupport(string modelname)
+        {
+            return false;
+        }
+
+        #endregion
+
+        #region IPropertiesSection
+
+        public virtual bool Save()
+        {
+            if (!CheckChangedValues())
+                return false;
+            IPropertyController controller = GetFlowController();
+            SectionEntity save = GetSaveSection();
+            if (controller == null || save.Properties.Count == 0)
+                return true;
+            bool saved = controller.SaveSection(save);
+            if (saved)
+            {
+                foreach (PropertyEntity property in save.Properties)
+                    property.IsChanged = false;
+            }
+            return saved;
+        }
+
+        public virtual string GetErrorMessage()
+        {
+            return LocalizeManager.GetLocalized("SomeFieldsIncorrect");
+        }
+
+        public virtual void Enable()
+        {
+            Enabled = true;
+        }
+
+        public virtual void Disable()
+        {
+            Enabled = false;
+            DisableControls();
+        }
+
+        protected virtual void DisableControls()
+        {
+        }
+
+        public virtual void ResetSection()
+        {
+            sectionEntity = null;
+            panelDescriptions.Clear();
+        }
+
+        /// <summary>
+        /// The shown values by property ID.
+        /// </summary>
+        public virtual IDictionary GetProperties()
+        {
+            Hashtable values = new Hashtable();
+            foreach (PropertyEntity property in GetSectionEntity().Properties)
+            {
+                if (property.IsPropertyRendered)
+                    values[property.PropertyID] = GetPropertyValue(property);
+            }
+            return values;
+        }
+
+        public virtual void SetProperties(IDictionary properties)
+        {
+            foreach (DictionaryEntry entry in properties)
+            {
+                PropertyEntity property = GetPropertyById(Convert.ToInt32(entry.Key));
+                if (property != null)
+                {
+                    property.Value = entry.Value;
+                    RenderPropertyValue(property);
+                }
+            }
+        }
+
+        #endregion
+    }
+}

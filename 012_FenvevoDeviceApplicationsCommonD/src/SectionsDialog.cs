@@ -1,0 +1,245 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Fenvevo.Core.Common.Gui;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Device.Services.DeviceSettings;
+using ICSharpCode.Core;
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+    /// <summary>
+    /// A device dialog made of the property sections registered at an add-in tree path. The
+    /// sections load and save through one flow controller: the one given, or, for one device,
+    /// the device's FlowController. OK and Apply save every section; OK then closes.
+    /// </summary>
+    public class SectionsDialog : Form, ISectionRefreshedListener
+    {
+        private readonly string sectionsPath;
+        private readonly List<string> deviceIds;
+        private IPropertyController flowController;
+        private IProgressSender progressSender;
+
+        protected PropertiesPanel pnlProperties;
+        protected bool isAnyProprtyChanged;
+        protected bool multiSetStyle;
+
+        private Button btnOk;
+        private Button btnApply;
+        private Button btnCancel;
+        private Button btnRefresh;
+
+        /// <summary>
+        /// For the devices selected in the active view.
+        /// </summary>
+        public SectionsDialog(string sectionsPath)
+            : this(sectionsPath, SelectedDeviceIds(), null, false)
+        {
+        }
+
+        public SectionsDialog(string sectionsPath, IEnumerable<string> ids, IPropertyController controller, bool multiSet)
+        {
+            this.sectionsPath = sectionsPath;
+            this.deviceIds = ids == null ? null : new List<string>(ids);
+            this.multiSetStyle = multiSet;
+            this.flowController = controller;
+            if (flowController == null && deviceIds != null && deviceIds.Count == 1)
+                flowController = new FlowController(deviceIds[0]);
+            InitializeComponent();
+        }
+
+        public SectionsDialog(string sectionsPath, IEnumerable<string> ids, IPropertyController controller, bool multiSet, bool progress)
+            : this(sectionsPath, ids, controller, multiSet)
+        {
+        }
+
+        public SectionsDialog(string sectionsPath, IEnumerable<string> ids, IPropertyController controller, bool multiSet, IProgressSender sender)
+            : this(sectionsPath, ids, controller, multiSet)
+        {
+            this.progressSender = sender;
+        }
+
+        private static IEnumerable<string> SelectedDeviceIds()
+        {
+            IManagerView view = WorkbenchForm.Instance == null ? null : WorkbenchForm.Instance.ActiveManagerView;
+            return view == null ? null : view.SelectedItemIds;
+        }
+
+        private void InitializeComponent()
+        {
+            pnlProperties = new PropertiesPanel();
+            pnlProperties.Dock = DockStyle.Fill;
+            FlowLayoutPanel buttons = new FlowLayoutPanel();
+            buttons.Dock = DockStyle.Bottom;
+            buttons.FlowDirection = FlowDirection.RightToLeft;
+            buttons.Height = 35;
+            btnCancel = new Button { Text = LocalizeManager.GetLocalized("cancel"), DialogResult = DialogResult.Cancel };
+            btnApply = new Button { Text = LocalizeManager.GetLocalized("apply"), Enabled = false };
+            btnOk = new Button { Text = LocalizeManager.GetLocalized("OK") };
+            btnRefresh = new Button { Text = LocalizeManager.GetLocalized("refresh") };
+            btnOk.Click += delegate { if (SaveSections()) { DialogResult = DialogResult.OK; Close(); } };
+            btnApply.Click += delegate { SaveSections(); };
+            btnRefresh.Click += delegate { RefreshSections(); };
+            buttons.Controls.AddRange(new Control[] { btnCancel, btnApply, btnOk, btnRefresh });
+            Controls.Add(pnlProperties);
+            Controls.Add(buttons);
+            CancelButton = btnCancel;
+            StartPosition = FormStartPosition.CenterParent;
+            Width = 640;
+            Height = 600;
+            WindowManager.WindowManager.SetFormIcon(this);
+            Load += SectionsDialog_Load;
+        }
+
+        private void SectionsDialog_Load(object sender, EventArgs e)
+        {
+            ArrayList sections = AddInTree.BuildItems(sectionsPath, this, false);
+            foreach (object item in sections)
+            {
+                ISection section = item as ISection;
+                if (section != null)
+                {
+                    section.MultiSetStyle = multiSetStyle;
+                    section.Init();
+                }
+            }
+            pnlProperties.AddPropertiesSections(this, sections);
+            UpdateWindowText();
+            RefreshSections();
+        }
+
+        #region Properties
+
+        public IPropertyController FlowController
+        {
+            get { return flowController; }
+        }
+
+        public List<string> DeviceIds
+        {
+            get { return deviceIds; }
+        }
+
+        /// <summary>
+        /// The first device, or null.
+        /// </summary>
+        public string DeviceId
+        {
+            get { return deviceIds != null && deviceIds.Count > 0 ? deviceIds[0] : null; }
+        }
+
+        public bool IsAnyProprtyChanged
+        {
+            get { return isAnyProprtyChanged; }
+            set
+            {
+                isAnyProprtyChanged = value;
+                btnApply.Enabled = value;
+            }
+        }
+
+        public bool EnableEnableApplyButton
+        {
+            set { btnApply.Enabled = value; }
+        }
+
+        public virtual bool IsRebootWarningNeeded
+        {
+            get { return false; }
+        }
+
+        #endregion
+
+        #region Overridables
+
+        protected virtual string GetWindowText()
+        {
+            return Text;
+        }
+
+        protected virtual string GetRebootWarningMessage()
+        {
+            return LocalizeManager.GetLocalized("mes_restart_to_apply");
+        }
+
+        public virtual DialogResult ShowRestartNWWarningMessage()
+        {
+            return DialogResult.No;
+        }
+
+        public virtual RebootEnum GetNecessaryRebootType()
+        {
+            return RebootEnum.None;
+        }
+
+        protected virtual bool IsRebooteAfterSet()
+        {
+            return false;
+        }
+
+        public virtual bool SupportNetworkRestart()
+        {
+            return false;
+        }
+
+        public virtual void NotifyAboutPropertyChanged(PropertyEntity property)
+        {
+            IsAnyProprtyChanged = true;
+        }
+
+        #endregion
+
+        public void UpdateWindowText()
+        {
+            Text = GetWindowText();
+        }
+
+        protected void HideRefreshButton()
+        {
+            btnRefresh.Visible = false;
+        }
+
+        protected void HideApplyButton()
+        {
+            btnApply.Visible = false;
+        }
+
+        protected void RefreshSections()
+        {
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                ISection deviceSection = section as ISection;
+                if (deviceSection != null)
+                    deviceSection.TrueRefreshPane(this);
+                else
+                    section.RefreshPane();
+            }
+        }
+
+        public void SectionHaveBeenRefreshed(ISection section)
+        {
+        }
+
+        /// <summary>
+        /// Saves every section; the first that fails shows its message and stops the save. After
+        /// a save that needs it, the user is told the device must restart.
+        /// </summary>
+        protected bool SaveSections()
+        {
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                if (!section.Save())
+                {
+                    TextBoxValueChecker.ShowErrorMessageBox(Text, section.GetErrorMessage());
+                    return false;
+                }
+            }
+            bool restart = IsRebootWarningNeeded && IsRebooteAfterSet();
+            if (restart)
+                MessageBox.Show(this, GetRebootWarningMessage(), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            IsAnyProprtyChanged = false;
+            return true;
+        }
+    }
+}
