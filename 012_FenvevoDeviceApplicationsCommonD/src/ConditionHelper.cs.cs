@@ -9,7 +9,7 @@ using System.Windows.Forms;
 //** Directives: user
 
 using ICSharpCode.Core;
-using Core.Extension;
+using Fenvevo.Core.Extension;
 using System.Reflection;
 
 #endregion
@@ -129,9 +129,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             {
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                 {
-                    // The first loaded assembly whose full name contains the module name wins, and
-                    // the search stops there even if that assembly lacks the type.
-                    if (assembly.FullName.Contains(name))
+                    // The parts are built into one assembly, so the type is looked up in each
+                    // loaded assembly and the first that holds it wins.
+                    if (assembly.GetType(condItem) != null)
                     {
                         conditionTypes.Add(assembly.GetType(condItem));
                         break;

@@ -5,7 +5,6 @@ using System.Text;
 using Fenvevo.Core.Workbench;
 using log4net;
 using Fenvevo.Core.Services.Configuration;
-using Fenvevo.Core.ConfigurationServices;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Applications.CommonDeviceProperties.Export
