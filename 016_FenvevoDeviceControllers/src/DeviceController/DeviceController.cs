@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Fenvevo.Core.Adaptors;
-using Fenvevo.Device.Controllers.DeviceSettingsController;
 
 namespace Fenvevo.Device.Controllers.DeviceController
 {
@@ -19,16 +18,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
         private static Dictionary<string, string> generations;
 
         private readonly SnmpDeviceController snmpController;
-        private readonly KmwsDeviceController kmwsController;
         private string deviceID;
 
         private DeviceController(string modelName, AdaptorParams adaptorParams)
         {
             snmpController = SnmpDeviceController.GetController(modelName, adaptorParams);
-            if (adaptorParams != null && adaptorParams.AdaptorSoapParams != null)
-            {
-                kmwsController = KmwsDeviceController.GetController(modelName, adaptorParams);
-            }
         }
 
         public static IMultiSetStatefulDeviceController GetController(string modelName, AdaptorParams adaptorParams)
@@ -85,10 +79,6 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         private IDeviceController For(int propID)
         {
-            if (kmwsController != null && kmwsController.IsPropertySupported(propID))
-            {
-                return kmwsController;
-            }
             return snmpController;
         }
 
@@ -99,10 +89,6 @@ namespace Fenvevo.Device.Controllers.DeviceController
             {
                 deviceID = value;
                 snmpController.DeviceID = value;
-                if (kmwsController != null)
-                {
-                    kmwsController.DeviceID = value;
-                }
             }
         }
 
@@ -133,31 +119,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public List<object> SetProperties(Dictionary<int, object> props, Dictionary<int, Hashtable> additionalParams)
         {
-            Dictionary<int, object> snmpProps = new Dictionary<int, object>();
-            Dictionary<int, object> kmwsProps = new Dictionary<int, object>();
-            foreach (KeyValuePair<int, object> prop in props)
-            {
-                (For(prop.Key) == snmpController ? snmpProps : kmwsProps).Add(prop.Key, prop.Value);
-            }
-            List<object> results = new List<object>();
-            if (kmwsProps.Count > 0)
-            {
-                results.AddRange(kmwsController.SetProperties(kmwsProps, additionalParams));
-            }
-            if (snmpProps.Count > 0)
-            {
-                results.AddRange(snmpController.SetProperties(snmpProps, additionalParams));
-            }
-            return results;
+            return snmpController.SetProperties(props, additionalParams);
         }
 
         public void ClearCache()
         {
             snmpController.ClearCache();
-            if (kmwsController != null)
-            {
-                kmwsController.ClearCache();
-            }
         }
 
         public void WakeUp()

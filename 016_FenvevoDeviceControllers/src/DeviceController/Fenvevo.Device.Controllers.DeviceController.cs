@@ -33,6 +33,8 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         public const sbyte MAX_INDEX_LENGTH = (sbyte)5;
 
         public const string USEADAPTOR_Snmp = "Snmp";
+        public const sbyte MSGTYPE_GET = GET;
+        public const sbyte MSGTYPE_SET = SET;
 
         private const string CONTROLLER_PACKAGE_NAME = "Fenvevo.Device.Controllers.DeviceController";
         private const string MESSAGE = "Message";

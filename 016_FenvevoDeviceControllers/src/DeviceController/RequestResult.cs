@@ -259,6 +259,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return error != 0;
         }
 
+        public virtual bool IsSuccess()
+        {
+            return !isError();
+        }
+
         /// <summary>
         /// Get error code reported by the request operation.
         /// </summary>

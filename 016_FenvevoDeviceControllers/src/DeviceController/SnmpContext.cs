@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
             SnmpMessage msg = (SnmpMessage)message;
             cxData = new ContextData();
             errObj = null;
-            string oid = msg.Oid;
+            string oid = msg.Oid.TrimStart('.');
             if (msg.getType() == AdaptorMessage.SET)
             {
                 SnmpValue value = msg.toSnmpValue();
@@ -40,9 +40,13 @@ namespace Fenvevo.Device.Controllers.DeviceController
             if (msg.IndexArray.Length > 0)
             {
                 SnmpData data = snmp.SendGet(snmpTarget, oid);
-                if (Check(data) && data.Count > 0)
+                if (Check(data) && data.Count > 0 && IsValue(data.ToValue(0)))
                 {
                     cxData.add(ToObject(data.ToValue(0)), LastPart(oid));
+                }
+                else if (errObj == null)
+                {
+                    errObj = new ErrorObject(OperatorImpl.SNMP_NO_SUCH_NAME);
                 }
                 return cxData;
             }
@@ -50,11 +54,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
             for (int row = 0; row < MAX_ROWS; row++)
             {
                 SnmpData data = snmp.SendGetNext(snmpTarget, next);
-                if (!Check(data) || data.Count == 0)
+                if (!Check(data) || data.Count == 0 || !IsValue(data.ToValue(0)))
                 {
                     break;
                 }
-                string got = data.GetOid(0);
+                string got = data.GetOid(0).TrimStart('.');
                 if (got == null || !got.StartsWith(oid + ".") || got == next)
                 {
                     break;
@@ -71,7 +75,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         private bool Check(SnmpData data)
         {
-            if (data == null || data.OpStatus == SnmpWrapper.OperationStatus.TIMEOUT)
+            if (data == null || data.OpStatus != SnmpWrapper.OperationStatus.Success)
             {
                 errObj = new ErrorObject(Operator_Fields.OP_TIMEOUT);
                 return false;
@@ -85,15 +89,21 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return true;
         }
 
+        private static bool IsValue(SnmpValue value)
+        {
+            return value != null && value.Type != SnmpWrapper.ASN_TYPE_NOSUCHOBJECT
+                && value.Type != SnmpWrapper.ASN_TYPE_NOSUCHINSTANCE && value.Type != SnmpWrapper.ASN_TYPE_ENDOFMIBVIEW;
+        }
+
         private static object ToObject(SnmpValue value)
         {
-            if (value == null)
+            if (value.Type == SnmpWrapper.ASN_TYPE_OCTET_STRING)
             {
-                return null;
+                return value.Octet ?? new byte[0];
             }
-            if (value.Octet != null)
+            if (value.Type == SnmpWrapper.ASN_TYPE_OID || value.Type == SnmpWrapper.ASN_TYPE_IPADDRESS)
             {
-                return value.Octet;
+                return value.ToString();
             }
             return (int)value.Num;
         }
