@@ -167,7 +167,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         /// </summary>
         private void Login(Fenvevo.Device.Applications.CommonDeviceProperties.IProgressSender sender)
         {
-            if (!Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.Login(sender, this.sourceDeviceId, Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.ADMINISTRATOR))
+            if (!Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.Login(sender, this.sourceDeviceId, Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.Admin))
             {
                 if (sender.IsCanceled)
                 {
@@ -191,7 +191,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     String.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"), LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("connectingToDevice")),
                     LocalizeManager.GetLocalized("Failed"),
                     errorMessage,
-                    ProgressSenderIconList.CDPerror);
+                    ProgressSenderIconList.error);
 
                 sender.OpenDetails();
                 this.sourceDeviceId = null;
@@ -268,7 +268,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             Fenvevo.Device.Services.DeviceSettings.DeviceGeneration sourceGeneration = PropertyControllerBase.GetDeviceGeneration(primaryConnection.ModelName);
 
             if ((sourceGeneration == Fenvevo.Device.Services.DeviceSettings.DeviceGeneration.UM3) && (primaryConnection.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(Core.Adaptors.Soap.SoapParams.FeatureList.OID_EWsd)))
-                return GuiCheckLogin.LoginLevel.ADMINISTRATOR;
+                return GuiCheckLogin.LoginLevel.Admin;
             else
                 return base.GetLoginLevelForSourceDevice(deviceId);
         }
