@@ -1,0 +1,51 @@
+using System.Collections;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Device.Controllers.DeviceController;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The device controller facade over SNMP, against the stand-in device.</summary>
+    [Collection("controllers")]
+    public class DeviceControllerTests
+    {
+        private static IMultiSetStatefulDeviceController Controller(string address, int timeout)
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(address);
+            adaptorParams.AdaptorSnmpParams.Timeout = timeout;
+            return DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+        }
+
+        private static string SnmpString(string oid)
+        {
+            SnmpData data = AdaptorFactory.Instance.GetSnmpAdaptor().SendGet(new SnmpTarget(new SnmpParams(ControllersStandIn.Address).ToHashtable()), oid);
+            return System.Text.Encoding.UTF8.GetString(data.ToValue(0).Octet);
+        }
+
+        [Fact]
+        public void ReadsModelDescriptionAndCounterAndSetsAssetNumber()
+        {
+            IDeviceController controller = Controller(ControllersStandIn.Address, 3000);
+
+            RequestResult model = (RequestResult)controller.GetProperty(5003);
+            Assert.False(model.isError());
+            Assert.Equal(SnmpString("1.3.6.1.4.1.1347.43.5.1.1.1.1"), model.StringValue);
+            Assert.Contains("Stand-in MFP 1000", ((RequestResult)controller.GetProperty(5042)).StringValue);
+            Assert.Equal(1234, ((RequestResult)controller.GetProperty(5037)).IntegerValue);
+
+            string asset = "A-" + System.DateTime.Now.Ticks % 100000;
+            Assert.False(((RequestResult)controller.SetProperty(5013, asset)).isError());
+            Assert.Equal(asset, ((RequestResult)controller.GetProperty(5013)).StringValue);
+        }
+
+        [Fact]
+        public void ReadOnlyUnknownAndUnansweredPropertiesGiveTheirErrors()
+        {
+            IDeviceController controller = Controller(ControllersStandIn.Address, 3000);
+            Assert.Equal(Operator_Fields.OP_READ_ONLY, ((RequestResult)controller.SetProperty(5002, "x")).getError());
+            Assert.Equal(8003, ((RequestResult)controller.GetProperty(424242)).getError());
+            Assert.Throws<DeviceControllerTimeoutException>(() => Controller("127.0.0.2", 300).GetProperty(5042));
+        }
+    }
+}
