@@ -144,7 +144,7 @@ namespace Fenvevo.Core.Adaptors.Soap
         }
 
         /// <summary>An element as the given type: a simple value from its text, an object member by
-        /// member (element or attribute of the member's local name), arrays from repeated elements.</summary>
+        /// member (element or attribute of the member's local name), arrays from their items.</summary>
         internal static object Read(XmlElement el, Type type)
         {
             Type nullable = Nullable.GetUnderlyingType(type);
@@ -192,8 +192,9 @@ namespace Fenvevo.Core.Adaptors.Soap
                 elementName = arrayName.ElementName;
             if (mt.IsArray && mt != typeof(byte[]))
             {
+                // [XmlElement] arrays repeat the element; others (XmlSerializer's default) wrap the items.
                 XmlNode holder = el;
-                if (arrayName != null || m.IsDefined(typeof(XmlArrayItemAttribute), true))
+                if (named == null)
                 {
                     holder = Child(el, elementName);
                     if (holder == null) return null;

@@ -1,0 +1,27 @@
+#!/usr/bin/env python3
+# Stand-in for the device's raw printing port (TCP 9100, PRESCRIBE "!R! ...;EXIT;" and PJL):
+# keeps every byte it receives, appended to $FENVEVO_DEVICE_DIR/tcp9100.log, and answers nothing.
+import os, socketserver
+
+STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
+
+
+class Sink(socketserver.BaseRequestHandler):
+    def handle(self):
+        self.request.settimeout(30)
+        with open(os.path.join(STATE_DIR, "tcp9100.log"), "ab") as log:
+            try:
+                while True:
+                    data = self.request.recv(65536)
+                    if not data:
+                        break
+                    log.write(data)
+                    log.flush()
+            except OSError:
+                pass
+
+
+if __name__ == "__main__":
+    os.makedirs(STATE_DIR, exist_ok=True)
+    socketserver.ThreadingTCPServer.allow_reuse_address = True
+    socketserver.ThreadingTCPServer(("127.0.0.1", 9100), Sink).serve_forever()
