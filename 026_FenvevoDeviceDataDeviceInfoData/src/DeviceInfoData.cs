@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Reflection;
-using Fenvevo.Core.Framework.Data;
+using PropertyCollection = Fenvevo.Core.Framework.Data.PropertyCollection;
 
 using log4net;
 namespace Fenvevo.Device.Data.DeviceInfoData

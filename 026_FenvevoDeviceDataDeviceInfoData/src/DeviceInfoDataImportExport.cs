@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using Core.CoreServices.FileHandlers;
 using Fenvevo.Core.Workspace;
 using log4net;
 using ICSharpCode.Core;
@@ -91,7 +90,7 @@ namespace Fenvevo.Device.Data.DeviceInfoData
             try
             {
 
-                 DeviceInfoDataSet FENVEVO50DataSet = new DeviceInfoDataSet();
+                 DeviceInfoDataSet1 FENVEVO50DataSet = new DeviceInfoDataSet1();
                  DateTime NowTime = DateTime.Now;
                  lock (DeviceInfoMemoryDB.datasetLock)
                  {
@@ -200,11 +199,11 @@ namespace Fenvevo.Device.Data.DeviceInfoData
             }
         }
 
-        private void InsertUpdateFenvevo50DataToDB(DeviceInfoDataSet fenvevo50DataSet)
+        private void InsertUpdateFenvevo50DataToDB(DeviceInfoDataSet1 fenvevo50DataSet)
         {
-            DeviceInfoDataSetTableAdapters.DEV_DEVICE_INFOTableAdapter deviceInfoAdapter = new Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSetTableAdapters.DEV_DEVICE_INFOTableAdapter();
+            DeviceInfoDataSet1TableAdapters.DEV_DEVICE_INFOTableAdapter deviceInfoAdapter = new Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSet1TableAdapters.DEV_DEVICE_INFOTableAdapter();
 
-            DeviceInfoDataSetTableAdapters.DEV_OPTION_UNITTableAdapter deviceOPTInfoAdapter = new Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSetTableAdapters.DEV_OPTION_UNITTableAdapter();
+            DeviceInfoDataSet1TableAdapters.DEV_OPTION_UNITTableAdapter deviceOPTInfoAdapter = new Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSet1TableAdapters.DEV_OPTION_UNITTableAdapter();
             IDbController dbCon = DbControllerFactory.GetDbController();
             
             // This stays null when Open or BeginTransaction throws, and the catch block checks it

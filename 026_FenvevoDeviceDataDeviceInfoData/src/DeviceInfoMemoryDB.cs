@@ -8,6 +8,7 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 
 using Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSet1TableAdapters;
+using PropertyCollection = Fenvevo.Core.Framework.Data.PropertyCollection;
 
 namespace Fenvevo.Device.Data.DeviceInfoData
 {

@@ -7,7 +7,7 @@ namespace Fenvevo.Account.Data.AccountInfoData.AccountInfoDataSetTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitConnection() {
             this._connection = new global::FirebirdSql.Data.FirebirdClient.FbConnection();
-            this._connection.ConnectionString = global::Fenvevo.Account.Data.AccountInfoData.Properties.Settings.Default.D__Projects_Windows_TorvoDex_main_Build_template_fenvevo_gdbConnectionString;
+            this._connection.ConnectionString = global::Fenvevo.Core.Services.DbController.DbControllerFactory.GetDbController().GetConnectionString();
         }
     }
 }

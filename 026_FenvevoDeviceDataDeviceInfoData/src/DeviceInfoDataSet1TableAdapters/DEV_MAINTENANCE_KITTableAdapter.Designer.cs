@@ -414,7 +414,7 @@ namespace Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDataSet1TableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "16.0.0.0")]
         private void InitConnection() {
             this._connection = new global::FirebirdSql.Data.FirebirdClient.FbConnection();
-            this._connection.ConnectionString = global::Fenvevo.Device.Data.DeviceInfoData.Properties.Settings.Default.ConnectionString5;
+            this._connection.ConnectionString = global::Fenvevo.Core.Services.DbController.DbControllerFactory.GetDbController().GetConnectionString();
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -241,7 +241,7 @@ VALUES     (@DEVICE_ID, @MAC_ADDRESS, @TCP_IP_PORT, @SNMP_TIMEOUT, @SNMP_RETRIES
             // The connection string is read from application settings once, when the connection is
             // first created. A later change to the setting does not affect an existing instance
             // unless Connection is assigned again.
-            this._connection.ConnectionString = global::Fenvevo.Device.Services.DeviceConnection.Properties.Settings.Default.KMNVDB_ConnectionString;
+            this._connection.ConnectionString = global::Fenvevo.Core.Services.DbController.DbControllerFactory.GetDbController().GetConnectionString();
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

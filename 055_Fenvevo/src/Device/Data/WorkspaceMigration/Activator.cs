@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 
 
-using Fenvevo.Core.Logger;
-using Fenvevo.Core.Resource;
 
 using Fenvevo.Core.Workspace;
-using Fenvevo.Core.Workspace.Excel;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Extension;
 

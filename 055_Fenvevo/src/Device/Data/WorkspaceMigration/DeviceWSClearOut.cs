@@ -1,10 +1,6 @@
 using System;
 
-using Fenvevo.Core.Logger;
-using Fenvevo.Core.Resource;
-using Fenvevo.Core.Utils;
 using Fenvevo.Core.Workspace;
-using Fenvevo.Core.EncryptDecrypt;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
 

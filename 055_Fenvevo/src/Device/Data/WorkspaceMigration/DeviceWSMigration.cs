@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 
 using Fenvevo.Core.Workspace;
-using Fenvevo.Core.Resource;
-using Fenvevo.Core.Logger;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
 

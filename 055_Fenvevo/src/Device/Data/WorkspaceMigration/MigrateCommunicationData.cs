@@ -1,6 +1,3 @@
-using Fenvevo.Core.Logger;
-using Fenvevo.Core.Resource;
-using Fenvevo.Core.Utils;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;

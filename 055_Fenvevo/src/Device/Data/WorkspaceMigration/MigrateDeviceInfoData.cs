@@ -1,10 +1,6 @@
-using Fenvevo.Core.Logger;
-using Fenvevo.Core.Resource;
-using Fenvevo.Core.Utils;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
-using Fenvevo.Core.Workspace.Excel;
 
 namespace Fenvevo.Device.Data.WorkspaceMigration
 {

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using Fenvevo.Core.Services.DbController;
+using Fenvevo.Core.Workspace;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+namespace Fenvevo.Tests.Database
+{
+	/// <summary>
+	/// The workspace database on the real Firebird server (started by the README command).
+	/// </summary>
+	public class WorkspaceDatabaseTests
+	{
+		[Fact]
+		public void NewWorkspaceCreatesItsDatabase()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			WorkspaceManager.Instance.Open(workspace);
+
+			Assert.True(File.Exists(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)));
+			using (DbConnection connection = DbControllerFactory.GetDbController().CreateConnection())
+			{
+				connection.Open();
+				DbCommand command = connection.CreateCommand();
+				command.CommandText = "SELECT COUNT(*) FROM DEV_DEVICE_INFO";
+				Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
+			}
+		}
+
+		[Fact]
+		public void SavedDeviceReadsBackAfterRestart()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+			{
+				run.Program.SaveDevice("dev-1", "Front office", "127.0.0.10", false);
+				run.Program.SaveDevice("dev-1", "Back office", "127.0.0.10", true);
+			}
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				Assert.Equal("Back office", run.Program.GetDisplayName("dev-1"));
+		}
+
+		[Fact]
+		public void ExportAndImportCarryTwoDevices()
+		{
+			string exportDir = WorkspaceProgram.NewWorkspaceFolder();
+			Dictionary<string, string> wsData;
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
+			{
+				run.Program.SaveDevice("dev-a", "First", "127.0.0.11", false);
+				run.Program.SaveDevice("dev-b", "Second", "127.0.0.12", false);
+				wsData = run.Program.Export(exportDir);
+			}
+			string target = WorkspaceProgram.NewWorkspaceFolder();
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(target))
+				run.Program.Import(wsData, exportDir);
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(target))
+			{
+				Assert.Equal(new List<string> { "dev-a", "dev-b" }, run.Program.GetAllDeviceIds());
+				Assert.Equal("Second", run.Program.GetDisplayName("dev-b"));
+			}
+		}
+
+		[Fact]
+		public void MigrationBringsAnOlderDatabaseUpToDate()
+		{
+			// A workspace of version 1.6: no serial sub-unit table and no AVAILABLE_BOX column yet.
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			WorkspaceManager.CreateDatabase(Path.Combine(workspace, WorkspaceManager.DatabaseFileName));
+			using (FbConnection connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))))
+			{
+				connection.Open();
+				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
+					new FbCommand(sql, connection).ExecuteNonQuery();
+			}
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				run.Program.Migrate("1.6");
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+			{
+				run.Program.SaveDevice("dev-m", "Migrated", "127.0.0.13", false);
+				Assert.Equal("Migrated", run.Program.GetDisplayName("dev-m"));
+			}
+		}
+
+		[Fact]
+		public void UpdatingAMissingDeviceGivesTheCodesError()
+		{
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
+			{
+				Exception e = Assert.ThrowsAny<Exception>(() => run.Program.SaveDevice("no-such-device", "x", "127.0.0.14", true));
+				Assert.Equal("Cannot find device from the database: DeviceID = no-such-device", e.Message);
+			}
+		}
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Data.DeviceInfoData;
+
+namespace Fenvevo.Tests.Database
+{
+	/// <summary>
+	/// One start of the desktop program on a workspace: a fresh AppDomain, so that the static caches
+	/// (DeviceInfoMemoryDB and the others) load from the database as after a restart.
+	/// </summary>
+	public class WorkspaceProgram : MarshalByRefObject
+	{
+
+		public static string NewWorkspaceFolder()
+		{
+			// The Firebird server runs as its own user and writes the database into this folder.
+			string dir = Path.Combine(Path.GetTempPath(), "fenvevo-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			Process.Start("chmod", "777 " + Path.GetDirectoryName(dir) + " " + dir).WaitForExit();
+			return dir;
+		}
+
+		public static Run Start(string workspace)
+		{
+			return new Run(workspace);
+		}
+
+		/// <summary>The program's AppDomain, unloaded when the run is disposed.</summary>
+		public sealed class Run : IDisposable
+		{
+			private readonly AppDomain domain;
+			public readonly WorkspaceProgram Program;
+
+			public Run(string workspace)
+			{
+				domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+					new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+				Program = (WorkspaceProgram)domain.CreateInstanceAndUnwrap(
+					typeof(WorkspaceProgram).Assembly.FullName, typeof(WorkspaceProgram).FullName);
+				Program.Open(workspace);
+			}
+
+			public void Dispose()
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		public void Open(string workspace)
+		{
+			WorkspaceManager.Instance.Open(workspace);
+		}
+
+		public void SaveDevice(string deviceId, string displayName, string ipAddress, bool updateOnly)
+		{
+			ObjectEntry device = new ObjectEntry(deviceId);
+			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("DISPLAY_NAME"), displayName);
+			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("IP_ADDRESS"), ipAddress);
+			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, updateOnly);
+		}
+
+		public string GetDisplayName(string deviceId)
+		{
+			ObjectEntry device = DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId);
+			return device == null ? null : (string)device.Properties[DeviceInfoDBConstant.GetPropertyName("DISPLAY_NAME")];
+		}
+
+		public List<string> GetAllDeviceIds()
+		{
+			List<string> ids = DeviceInfoMemoryDB.GetAllDeviceIds();
+			ids.Sort();
+			return ids;
+		}
+
+		public Dictionary<string, string> Export(string dir)
+		{
+			ICSharpCode.Core.Properties data = new DeviceInfoDataImportExport().GetExportData(dir);
+			return new Dictionary<string, string> { { "AddInData", data["AddInData"] }, { "AddInDataVersion", data["AddInDataVersion"] } };
+		}
+
+		public void Import(Dictionary<string, string> wsData, string dir)
+		{
+			ICSharpCode.Core.Properties data = new ICSharpCode.Core.Properties();
+			foreach (KeyValuePair<string, string> pair in wsData)
+				data.Set(pair.Key, pair.Value);
+			new DeviceInfoDataImportExport().ProcessImportData(data, dir);
+		}
+
+		public void Migrate(string oldVersion)
+		{
+			BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
+			new Fenvevo.Device.Data.WorkspaceMigration.DeviceWSMigration().MigrateWSData(oldVersion, worker, 0, 100);
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
