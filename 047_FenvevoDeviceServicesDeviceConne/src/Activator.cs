@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ICSharpCode.Core;
-using Fenvevo.Device.Data.DeviceInfo;
 using Fenvevo.Core.Extension;
 
 namespace Fenvevo.Device.Services.DeviceConnection

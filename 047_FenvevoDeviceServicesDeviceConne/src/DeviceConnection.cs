@@ -1,7 +1,4 @@
-using Core.CoreServices.Security;
 using ICSharpCode.Core;
-using Fenvevo.Core.Crypto;
-using Fenvevo.Device.Data.DeviceInfo;
 using log4net;
 using System;
 

@@ -643,7 +643,7 @@ namespace Fenvevo.Device.Services.DeviceConnection.ValueObjects
 
             // Takes the assembly path up to and including its last backslash, so the settings file
             // is looked up relative to the assembly, not the working directory.
-            string exeDir = Assembly.GetExecutingAssembly().Location.Substring(0, Assembly.GetExecutingAssembly().Location.LastIndexOf('\\') + 1);
+            string exeDir = Assembly.GetExecutingAssembly().Location.Substring(0, Assembly.GetExecutingAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
             XmlReader reader = XmlReader.Create(exeDir + @"conf\DefaultSettings.xml", xrs);
             if (reader != null)
             {
