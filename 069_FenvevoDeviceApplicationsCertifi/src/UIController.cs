@@ -398,7 +398,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
             try
             {
                 progSender.SetHeaderText(LocalizeManager.GetLocalized("cert_connecting_to_device"));
-                if (!GuiCheckLogin.Login(progSender, deviceID, GuiCheckLogin.LoginLevel.DEVICE_ADMIN))
+                if (!GuiCheckLogin.Login(progSender, deviceID, GuiCheckLogin.LoginLevel.Admin))
                 {
                     // A cancelled login closes quietly with no error details shown.
                     if (progSender.Result is DialogResult && (DialogResult)progSender.Result == DialogResult.Cancel)
@@ -423,7 +423,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                         }
                         CoperUtilites.AddExtendedMessage(progSender, deviceID, LocalizeManager.GetLocalized("cert_connecting_to_device"),
                             LocalizeManager.GetLocalized("cert_result_failed"), errMsg,
-                           ProgressSenderIconList.Error, false);
+                           ProgressSenderIconList.error, false);
                         progSender.OpenDetails();
                         progSender.ThreadFinished(false);
                     }
@@ -446,7 +446,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                 // not opened.
                 CoperUtilites.AddExtendedMessage(progSender, deviceID, LocalizeManager.GetLocalized("cert_connecting_to_device"),
                     LocalizeManager.GetLocalized("cert_result_failed"), ex.Message,
-                     ProgressSenderIconList.Error, false);
+                     ProgressSenderIconList.error, false);
                 progSender.OpenDetails();
                 progSender.ThreadFinished(false);
                 

@@ -80,7 +80,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 string deviceId = prms[0] as string;
                 bool retry = (prms.Length > 1) ? (bool)prms[1] : false;
                 string errorMessage = null;
-                if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.EnterAccessCode))
+                if (GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.User))
                 {
                     try
                     {
@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 }
                 else
                 {
-                    ps.SendMessage((object)errorMessage, ProgressSenderIconList.Error);
+                    ps.SendMessage((object)errorMessage, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }
@@ -126,7 +126,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 // thread.
                 try
                 {
-                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.Error);
+                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.Result = exception;
                     ps.ThreadFinished();
@@ -154,7 +154,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                     {
                         // On a failed login, a user cancel becomes the marker "Canceled", which
                         // the check further down treats like success and closes quietly.
-                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.EnterPasswordCode, LocalizeManager.GetLocalized("loginUserWindowCaption")))
+                        if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
                         {
                             if (ps.Result is Exception)
                                 errorMessage = (ps.Result as Exception).Message;
@@ -193,7 +193,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 }
                 else
                 {
-                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errorMessage, ProgressSenderIconList.Error);
+                    AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errorMessage, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }
@@ -202,7 +202,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
             {
                 try
                 {
-                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.Error);
+                    ps.SendMessage(string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), exception.Message), ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.Result = exception;
                     ps.ThreadFinished();

@@ -680,7 +680,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			{
 				// On failure the window stays open to show the message, and ThreadFinished ends
 				// the progress instead of CloseProgress.
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -717,7 +717,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -751,7 +751,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -836,7 +836,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -895,7 +895,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -947,7 +947,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -999,7 +999,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			}
             catch (Exception e)
 			{
-				progSender.SendMessage(e.Message, ProgressSenderIconList.SAF_ICONERROR);
+				progSender.SendMessage(e.Message, ProgressSenderIconList.error);
 				progSender.ThreadFinished();
 			}
 			finally
@@ -1106,7 +1106,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 					// The old rows are cleared before the controller is locked, so the grid is
 					// empty while it waits.
 					ClearData();
-					progress.SetLoadingStyle(ProgressLoadingStyle.PLS_UNKNOWN);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
 					uiController.SyncObject.Enter();
 
@@ -1116,7 +1116,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 					progress.SetProgressMax(count + 4);
 					progress.SetProgressPosition(1);
 
-					progress.SetLoadingStyle(ProgressLoadingStyle.PLS_NORMAL);
+					progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
 
 					for (int i = 0; i < count; ++i)
 					{
@@ -1153,7 +1153,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
 			{
 				// Runs after every outcome. Errors from Exit or from enabling the controls are
 				// ignored so that this cleanup never throws on the pool thread.
-				progress.SetLoadingStyle(ProgressLoadingStyle.PLS_NONE);
+				progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
 				try
 				{
 					uiController.SyncObject.Exit();

@@ -191,7 +191,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
 
             try
             {
-                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.LOADING);
+                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
                 _view.ClearItems();
                 SetToolButtonEnabled(false);
                 SetContextMenuItemsEnabled(false);
@@ -283,7 +283,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
 
                 UpdateStatusInfo();
                 UpdateToolStripButtons();
-                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.UNLOADING);
+                _view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
             }
             catch (Exception ex)
             {
@@ -512,7 +512,7 @@ namespace FunctionManagement.Presentation.UI.Dialog
                     ? ex.Message.GetLocalized()
                     : ex.Message;
 
-                progressSender.SendMessage(message, ProgressSenderIconList.ERROR);
+                progressSender.SendMessage(message, ProgressSenderIconList.error);
                 progressSender.ThreadFinished();
             }
             finally
@@ -549,8 +549,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         resultObject.IsSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
         }
 
@@ -598,8 +598,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         isSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
 
             return isSuccess;
@@ -650,8 +650,8 @@ namespace FunctionManagement.Presentation.UI.Dialog
                                                         result,
                                                         reason,
                                                         isSuccess
-                                                            ? ProgressSenderIconList.MESSAGE
-                                                            : ProgressSenderIconList.ERROR);
+                                                            ? ProgressSenderIconList.noIcon
+                                                            : ProgressSenderIconList.error);
             }
 
             return isSuccess;
