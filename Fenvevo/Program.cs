@@ -40,6 +40,7 @@ namespace Fenvevo
             OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? argDict["w"][0]
                 : PropertyService.Get("Workspace.Directory", Path.Combine(configDir, "Workspace")));
             AddInTree.Load(Path.Combine(exeDir, "AddIns"));
+            Fenvevo.Device.Applications.CommonDeviceProperties.UnhandledExceptionHandler.Init();
 
             List<IActivator> activators = AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null, false);
             int result = 0;
