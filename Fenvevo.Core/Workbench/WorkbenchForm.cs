@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using log4net;
 using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench.Gui;
 
 namespace Fenvevo.Core.Workbench
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
 using Xunit;
 
 namespace Fenvevo.Tests.Desktop
