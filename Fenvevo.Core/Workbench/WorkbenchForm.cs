@@ -47,7 +47,8 @@ namespace Fenvevo.Core.Workbench
 			Text = ApplicationName;
 			Width = 1000;
 			Height = 700;
-			var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 240 };
+			var split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
+			Load += (s, e) => split.SplitterDistance = 240;
 			tree.Dock = DockStyle.Fill;
 			tree.HideSelection = false;
 			tree.AfterSelect += (s, e) => OnTreeSelect(e.Node);

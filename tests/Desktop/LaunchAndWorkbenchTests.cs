@@ -81,6 +81,10 @@ namespace Fenvevo.Tests.Desktop
       <Condition name='NeverValid' action='Disable'><MenuItem id='Off' label='Off' class='Fenvevo.Tests.Desktop.CountCommand' /></Condition>
     </MenuItem>
   </Path>
+  <Path name='/Fenvevo/Workbench/Toolbar'>
+    <ToolbarItem id='Shown' tooltip='Shown' class='Fenvevo.Tests.Desktop.CountCommand' />
+    <Condition name='NeverValid' action='Exclude'><ToolbarItem id='Hidden' tooltip='Hidden' class='Fenvevo.Tests.Desktop.CountCommand' /></Condition>
+  </Path>
 </AddIn>"));
 			using (var wb = new WorkbenchForm()) {
 				wb.InitializeWorkbench();
@@ -93,6 +97,9 @@ namespace Fenvevo.Tests.Desktop
 				Assert.False(items.Single(i => i.ID == "Off").Enabled);
 				items.Single(i => i.ID == "Count").PerformClick();
 				Assert.Equal("Count", CountCommand.RanFrom);
+				var tools = wb.Controls.OfType<ToolStrip>().Single(t => !(t is MenuStrip) && !(t is StatusStrip)).Items.OfType<ToolbarButton>().ToList();
+				Assert.True(tools.Single(b => b.ID == "Shown").Visible);
+				Assert.False(tools.Single(b => b.ID == "Hidden").Visible);
 			}
 		}
 
