@@ -86,9 +86,12 @@ namespace Fenvevo.Core.Adaptors
     /// </summary>
     public class AdaptorContext
     {
+        // The operators' result codes (Operator_Fields); an SNMP error status e gives 0x2030000 + e.
         public const int OP_NO_ERROR = 0;
-        public const int OP_TIMEOUT = 2;
-        public const int OP_INVALID_PARAMETER = 3;
+        public const int OP_TIMEOUT = 16912392;
+        public const int OP_INVALID_PARAMETER = 33701893;
+        public const int SNMP_ERROR_BASE = 0x2030000;
+        public const int SNMP_BAD_VALUE = 0x2034003;
 
         protected ContextData cxData = null;
         protected ErrorObject errObj = new ErrorObject(OP_NO_ERROR);
@@ -153,8 +156,31 @@ namespace Fenvevo.Core.Adaptors
             else
             {
                 data = snmp.SendGet(snmpTarget, oid);
+                // An OID without its instance names a table column: its rows are read instead.
+                if (data.OpStatus == SnmpWrapper.OperationStatus.Success && (data.ErrorStatus == SnmpWrapper.ERR_NOSUCHNAME
+                    || (data.ErrorStatus == SnmpData.NoError && data.Count == 1 && data.ToValue(0).IsEndOfView)))
+                    data = Walk(snmp, snmpTarget, oid);
             }
             return Keep(data, oid);
+        }
+
+        private static SnmpData Walk(ISnmpAdaptor snmp, SnmpTarget target, string column)
+        {
+            string prefix = column.Trim('.') + ".";
+            SnmpData rows = new SnmpData(SnmpWrapper.OperationStatus.Success);
+            for (string at = column; ;)
+            {
+                SnmpData next = snmp.SendGetNext(target, at);
+                if (next.OpStatus != SnmpWrapper.OperationStatus.Success)
+                    return next;
+                if (next.ErrorStatus != SnmpData.NoError || next.Count == 0 || !next.GetOid(0).StartsWith(prefix) || next.ToValue(0).IsEndOfView)
+                    break;
+                at = next.GetOid(0);
+                rows.Add(at, next.ToValue(0));
+            }
+            if (rows.Count == 0)
+                rows.ErrorStatus = SnmpWrapper.ERR_NOSUCHNAME;
+            return rows;
         }
 
         private ContextData Keep(SnmpData data, string oid)
@@ -166,9 +192,7 @@ namespace Fenvevo.Core.Adaptors
             }
             if (data.ErrorStatus != SnmpData.NoError)
             {
-                // SNMP error statuses are passed on as the error code (2 noSuchName, ...), offset so
-                // that they do not read as the timeout code.
-                errObj = new ErrorObject(100 + data.ErrorStatus);
+                errObj = new ErrorObject(data.ErrorStatus == 3 ? SNMP_BAD_VALUE : SNMP_ERROR_BASE + data.ErrorStatus);
                 return cxData;
             }
             ContextData cx = new ContextData();
@@ -177,11 +201,11 @@ namespace Fenvevo.Core.Adaptors
                 SnmpValue v = data.ToValue(i);
                 if (v.IsEndOfView)
                 {
-                    errObj = new ErrorObject(100 + SnmpWrapper.ERR_NOSUCHNAME);
+                    errObj = new ErrorObject(SNMP_ERROR_BASE + SnmpWrapper.ERR_NOSUCHNAME);
                     return cxData;
                 }
-                string got = data.GetOid(i);
-                object sub = got.Length > oid.Length && got.StartsWith(oid + ".") ? (object)got.Substring(oid.Length + 1) : i;
+                string got = data.GetOid(i), asked = oid.Trim('.');
+                object sub = got.StartsWith(asked + ".") ? (object)got.Substring(asked.Length + 1) : i;
                 int n;
                 if (sub is string && int.TryParse((string)sub, out n))
                     sub = n;

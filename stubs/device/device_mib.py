@@ -14,14 +14,16 @@ def key(oid):
 
 
 def load():
+    # device.mib, then what was set since (the state file)
     values = {}
-    path = STATE if os.path.exists(STATE) else os.path.join(HERE, "device.mib")
-    with open(path) as f:
-        for line in f:
-            line = line.rstrip("\n")
-            if line and not line.startswith("#"):
-                oid, typ, value = (line.split(" ", 2) + [""])[:3]
-                values[key(oid)] = (typ, value)
+    for path in (os.path.join(HERE, "device.mib"), STATE):
+        if os.path.exists(path):
+            with open(path) as f:
+                for line in f:
+                    line = line.rstrip("\n")
+                    if line and not line.startswith("#"):
+                        oid, typ, value = (line.split(" ", 2) + [""])[:3]
+                        values[key(oid)] = (typ, value)
     return values
 
 

@@ -39,30 +39,32 @@ namespace Fenvevo.Tests.Adaptors
     {
         private const string NS = "http://www.example.com/ws/km-wsdl/setting/device_setting";
 
-        private static SoapClientService Service(string path)
+        private static SoapClientService Service(string path, bool ssl = false)
         {
-            SoapParams p = new SoapParams("127.0.0.1");
+            SoapParams p = new SoapParams("127.0.0.1", true, ssl, ssl ? SoapParams.HTTPS_PORT : SoapParams.HTTP_PORT, 30000, null, null, null, null);
             SoapClientService s = new SoapClientService("http://127.0.0.1:9090/ws/km-wsdl/" + path);
             s.Url = s.Url.Replace("http://127.0.0.1:9090", p.Uri);
             s.Timeout = p.SoapTimeout;
             return s;
         }
 
-        private static string Login()
+        private static string Login(bool ssl)
         {
             SoapRequest login = new SoapRequest("ns1", "login_system", NS + "/auth", null);
             login.addParam("ns1", NS + "/auth", "userid", "admin");
             login.addParam("ns1", NS + "/auth", "password", "admin");
-            login_systemResponse r = (login_systemResponse)Service("security/authentication_authorization").Invoke(login, typeof(login_systemResponse));
+            login_systemResponse r = (login_systemResponse)Service("security/authentication_authorization", ssl).Invoke(login, typeof(login_systemResponse));
             Assert.Equal(RESULT_CODE_TYPE.SUCCESS, r.result);
             return r.usertoken.token;
         }
 
-        [Fact]
-        public void SoapCallsReturnTheRespondersAnswer()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SoapCallsReturnTheRespondersAnswer(bool ssl)
         {
-            string token = Login();
-            SoapClientService settings = Service("setting/device_setting");
+            string token = Login(ssl);
+            SoapClientService settings = Service("setting/device_setting", ssl);
             SoapRequest set = new SoapRequest("ns1", "set_network_setting", NS, token);
             set.addParam("ns1", NS, "setting", new NETWORK_SETTING_ENTRY { host_name = "mfp-" + token.Substring(0, 6), port = new[] { 9100, 515 } });
             settings.Invoke(set, typeof(get_network_settingResponse));
