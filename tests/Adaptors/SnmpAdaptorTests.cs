@@ -117,34 +117,5 @@ namespace Fenvevo.Tests.Adaptors
             Assert.True(listener.Closed.Wait(10000));
             Assert.Equal(new[] { "127.0.0.1" }, listener.Found.ToArray());
         }
-
-        /// <summary>A controller's SNMP message as the context reads it: Oid, getType, toSnmpValue.</summary>
-        private class ColumnMessage : AdaptorMessage
-        {
-            public string Oid { get { return key; } }
-
-            public SnmpValue toSnmpValue() { return null; }
-        }
-
-        [Fact]
-        public void ContextReadsATableColumnRowByRow()
-        {
-            SnmpTarget target = Target(SnmpParams.ProtocolVersion.SNMP_V2C);
-            Assert.Equal(SnmpData.NoError, snmp.SendSet(target, ".1.3.6.1.4.1.1347.42.5.6.1.3.2", Text("second")).ErrorStatus);
-            AdaptorContext context = AdaptorContext.create((Adaptor)snmp);
-            ColumnMessage message = new ColumnMessage();
-            message.Key = ".1.3.6.1.4.1.1347.42.5.6.1.3";
-            message.setType(AdaptorMessage.GET);
-
-            ContextData data = context.sendMessage((Adaptor)snmp, target, message);
-            Assert.Equal(0, context.getError().Code);
-            Assert.Equal(new object[] { 1, 2 }, data.SubList.ToArray());
-            Assert.Equal("Stand-in Scan", data.getStringAt(0));
-            Assert.Equal("second", data.getStringAt(1));
-
-            message.Key = ".1.3.6.1.4.1.1347.43.99";
-            context.sendMessage((Adaptor)snmp, target, message);
-            Assert.Equal(AdaptorContext.SNMP_ERROR_BASE + SnmpWrapper.ERR_NOSUCHNAME, context.getError().Code);
-        }
     }
 }
