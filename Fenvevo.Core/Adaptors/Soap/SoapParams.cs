@@ -99,6 +99,24 @@ namespace Fenvevo.Core.Adaptors.Soap
         {
             return !string.IsNullOrEmpty(GetRequestVersion(feature));
         }
+
+        /// <summary>True when the device's system version (VersionSystem) is at least the given
+        /// dotted version, compared number by number ("2.10" is above "2.9").</summary>
+        public bool CheckSystemVersion(string minimum)
+        {
+            if (string.IsNullOrEmpty(minimum) || string.IsNullOrEmpty(VersionSystem))
+                return false;
+            string[] have = VersionSystem.Split('.'), want = minimum.Split('.');
+            for (int i = 0; i < Math.Max(have.Length, want.Length); i++)
+            {
+                long h, w;
+                long.TryParse(i < have.Length ? have[i] : "0", out h);
+                long.TryParse(i < want.Length ? want[i] : "0", out w);
+                if (h != w)
+                    return h > w;
+            }
+            return true;
+        }
     }
 
     /// <summary>A SOAP fault from the device: its text and the device's error code (-1 if none).</summary>
