@@ -11,6 +11,7 @@ using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workspace;
 using FirebirdSql.Data.FirebirdClient;
 using log4net;
+using PropertyCollection = Fenvevo.Core.Framework.Data.PropertyCollection;
 
 namespace Fenvevo.Account.Data.AccountInfoData
 {

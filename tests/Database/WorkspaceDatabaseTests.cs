@@ -44,6 +44,16 @@ namespace Fenvevo.Tests.Database
 		}
 
 		[Fact]
+		public void AccountCountersReadBackAfterRestart()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				run.Program.SaveAccount("dev-acc", "0001", "Sales", 42);
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				Assert.Equal("Sales 42", run.Program.GetAccount("dev-acc", "0001"));
+		}
+
+		[Fact]
 		public void ExportAndImportCarryTwoDevices()
 		{
 			string exportDir = WorkspaceProgram.NewWorkspaceFolder();

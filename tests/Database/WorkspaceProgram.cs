@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
 
@@ -88,6 +89,23 @@ namespace Fenvevo.Tests.Database
 			foreach (KeyValuePair<string, string> pair in wsData)
 				data.Set(pair.Key, pair.Value);
 			new DeviceInfoDataImportExport().ProcessImportData(data, dir);
+		}
+
+		public void SaveAccount(string deviceId, string accountId, string accountName, int printTotal)
+		{
+			ObjectE device = new ObjectE(new object[] { deviceId }) { TableName = "ACC_DEVICE" };
+			device.Properties.Add("MANAGE", 1);
+			ObjectE counters = new ObjectE(new object[] { deviceId, accountId }) { TableName = "ACC_COUNTERS" };
+			counters.Properties.Add("ACCOUNT_NAME", accountName);
+			counters.Properties.Add("PRINT_TOTAL", printTotal);
+			device.InnerObjects.Add(counters);
+			AccountInfoMemoryDB.InsertUpdateAccountingEntry(deviceId, device, false);
+		}
+
+		public string GetAccount(string deviceId, string accountId)
+		{
+			Fenvevo.Account.Data.AccountInfoData.Account account = AccountInfoMemoryDB.GetAccountObject(deviceId, accountId);
+			return account.AccountName + " " + account.PrintTotal;
 		}
 
 		public void Migrate(string oldVersion)

@@ -32,12 +32,17 @@ def schema():
            '-- typed DataSet table of the parts, the columns as the TableAdapters and the migrations use them.',
            '-- Written by tools/gen_datasets.py from tools/tables.py.']
     for t in TABLES:
+        if TABLES[t].get('view'):
+            continue
         lines = ['    "%s" %s%s' % (c['name'], sqltype(c), ' NOT NULL' if c['nn'] else '') for c in cols(t)]
         if TABLES[t]['pk'] and not TABLES[t].get('nodbpk'):
             lines.append('    CONSTRAINT PK_%s PRIMARY KEY (%s)' % (t, ', '.join(TABLES[t]['pk'])))
         out.append('CREATE TABLE %s (\n%s\n);' % (t, ',\n'.join(lines)))
     for sql in [x for t in TABLES for x in TABLES[t].get('extra_sql', [])]:
         out.append(sql + ';')
+    for t in TABLES:
+        if TABLES[t].get('view'):
+            out.append('CREATE VIEW %s (%s) AS\n%s;' % (t, ', '.join('"%s"' % c['name'] for c in cols(t)), TABLES[t]['view']))
     return '\n'.join(out) + '\n'
 
 def param(var, name, c, version=None, nullmap=False, flag=False):
@@ -149,12 +154,13 @@ def adapter(ds, ns, t):
         for (pn, c, ver, nm, fl) in wparams:
             o.append(param('param', pn, c, ver, nm, fl))
             o.append('            this._adapter.DeleteCommand.Parameters.Add(param);\n')
-    o.append('            this._adapter.InsertCommand = new %sFbCommand();\n' % FB)
-    o.append('            this._adapter.InsertCommand.Connection = this.Connection;\n')
-    o.append('            this._adapter.InsertCommand.CommandText = "INSERT INTO %s (%s) VALUES (%s)";\n' % (t, ', '.join(q(n) for n in names), ', '.join('@' + n for n in names)))
-    for c in cs:
-        o.append(param('param', c['name'], c))
-        o.append('            this._adapter.InsertCommand.Parameters.Add(param);\n')
+    if not spec.get('view'):
+        o.append('            this._adapter.InsertCommand = new %sFbCommand();\n' % FB)
+        o.append('            this._adapter.InsertCommand.Connection = this.Connection;\n')
+        o.append('            this._adapter.InsertCommand.CommandText = "INSERT INTO %s (%s) VALUES (%s)";\n' % (t, ', '.join(q(n) for n in names), ', '.join('@' + n for n in names)))
+        for c in cs:
+            o.append(param('param', c['name'], c))
+            o.append('            this._adapter.InsertCommand.Parameters.Add(param);\n')
     if spec['pk']:
         o.append('            this._adapter.UpdateCommand = new %sFbCommand();\n' % FB)
         o.append('            this._adapter.UpdateCommand.Connection = this.Connection;\n')
@@ -235,7 +241,7 @@ def adapter(ds, ns, t):
     o.append('    }\n}\n')
     return ''.join(o)
 
-def dataset(ds, ns, tables):
+def dataset(ds, ns, tables, relations=()):
     o = ['namespace %s {\n' % ns]
     o.append('    /// <summary>\n    /// Typed DataSet of %s (written by Fenvevo.Core/Workspace/tools/gen_datasets.py).\n    /// </summary>\n' % ', '.join(tables))
     o.append('    [global::System.Serializable()]\n    [global::System.ComponentModel.DesignerCategoryAttribute("code")]\n')
@@ -245,6 +251,8 @@ def dataset(ds, ns, tables):
     o.append('\n        public %s() {\n            this.DataSetName = "%s";\n' % (ds, ds))
     for t in tables:
         o.append('            this.table%s = new %sDataTable();\n            base.Tables.Add(this.table%s);\n' % (t, t, t))
+    for (name, parent, child, col) in relations:
+        o.append('            this.Relations.Add(new global::System.Data.DataRelation("%s", new global::System.Data.DataColumn[] {\n                        this.table%s.%sColumn}, new global::System.Data.DataColumn[] {\n                        this.table%s.%sColumn}, false));\n' % (name, parent, col, child, col))
     o.append('        }\n\n')
     for t in tables:
         o.append('        public %sDataTable %s {\n            get {\n                return this.table%s;\n            }\n        }\n\n' % (t, t, t))
@@ -316,7 +324,7 @@ if __name__ == '__main__':
     open('Fenvevo.Core/Workspace/fenvevo.sql', 'w').write(schema())
     for key, d in DATASETS.items():
         ds = d.get('name', key)
-        open(os.path.join(d['dir'], ds + '.Designer.cs'), 'w').write(dataset(ds, d['ns'], d['tables']))
+        open(os.path.join(d['dir'], ds + '.Designer.cs'), 'w').write(dataset(ds, d['ns'], d['tables'], d.get('relations', ())))
         for t in d['tables']:
             if TABLES[t].get('adapter', True):
                 os.makedirs(os.path.join(d['dir'], ds + 'TableAdapters'), exist_ok=True)
