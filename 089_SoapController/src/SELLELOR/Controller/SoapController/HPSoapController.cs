@@ -60,11 +60,11 @@ namespace SELLELOR.Controller.SoapController
             }
 
             AuthenticationStatus authStatus = AuthenticationStatus.OFF;
-            if(deviceValue.CommunicationData.authtype == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.LOCAL)
+            if(deviceValue.CommunicationData.authtype == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.Local)
             {
                 authStatus = AuthenticationStatus.LOCAL;
             }
-            else if (deviceValue.CommunicationData.authtype == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.NETWORK)
+            else if (deviceValue.CommunicationData.authtype == SELLELOR.Data.DeviceInfoData.ValueObject.DeviceSettingsValue.AUTHENTICATION_TYPE.Network)
             {
                 authStatus = AuthenticationStatus.NETWORK;
             }

@@ -7,6 +7,7 @@ using System.Security.Cryptography.X509Certificates;
 using log4net;
 
 using SELLELOR.Controller.SoapController.Exceptions;
+using SELLELOR.Controller.SoapController.WSDLDataType;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 
