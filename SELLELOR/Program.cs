@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using SELLELOR.Applications.MainDialog.GUI;
 
 namespace SELLELOR
 {
@@ -10,6 +12,12 @@ namespace SELLELOR
         [STAThread]
         static void Main(string[] args)
         {
+            log4net.Config.XmlConfigurator.Configure();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            MainList.InitializeForm();
+            NoticeServer.Start(MainList.Instance);
+            Application.Run(MainList.Instance);
         }
     }
 }

@@ -236,7 +236,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 				communicationdata.strUserName = textBox_UserName.Text;
 				communicationdata.strPassword = textBox_Password.Text;
 				if (radioButton_UserLocalAuthentication.Checked) communicationdata.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local;
-				else if (radioButton_UserSettingOnTheDevice.Checked) communicationdata.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.NetworkStandard;
+				else if (radioButton_UserSettingOnTheDevice.Checked) communicationdata.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
 
 
 				//通信設定データを登録

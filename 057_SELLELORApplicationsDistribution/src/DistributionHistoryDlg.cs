@@ -66,13 +66,13 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                                 sResult = resmgr.GetString("IDS_REASON_SUCCESS");
                                 break;
 
-                            case DistributionHistoryDataValue.SendingResult.Failed:
+                            case DistributionHistoryDataValue.SendingResult.Fail:
                                 sResult = resmgr.GetString("IDS_REASON_FAILED");
                                 break;
 
                             // Both kinds of deletion share one result text.
-                            case DistributionHistoryDataValue.SendingResult.ReferenceDeleted:
-                            case DistributionHistoryDataValue.SendingResult.SourceFileDeleted:
+                            case DistributionHistoryDataValue.SendingResult.Delete:
+                            case DistributionHistoryDataValue.SendingResult.RecycleBin:
                                 sResult = resmgr.GetString("IDS_REASON_DELETED");
                                 break;
                         }
@@ -98,11 +98,11 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                         // This value fills the Destination column: deleted results show the
                         // deleted-folder text, failed ones show nothing, and successful ones show
                         // the real destination.
-                        if (item.Result == DistributionHistoryDataValue.SendingResult.ReferenceDeleted || item.Result == DistributionHistoryDataValue.SendingResult.SourceFileDeleted)
+                        if (item.Result == DistributionHistoryDataValue.SendingResult.Delete || item.Result == DistributionHistoryDataValue.SendingResult.RecycleBin)
                         {
                             sreason = resmgr.GetString("IDS_DELETED_FOLDER");
                         }
-                        else if (item.Result == DistributionHistoryDataValue.SendingResult.Failed)
+                        else if (item.Result == DistributionHistoryDataValue.SendingResult.Fail)
                         {
                             sreason = string.Empty;
                         }

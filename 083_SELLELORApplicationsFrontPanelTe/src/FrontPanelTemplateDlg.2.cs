@@ -7,7 +7,6 @@ using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SELLELOR.Data.DeviceInfoData;
-using SELLELOR.Data.SoapController;
 using SELLELOR.Data.FolderOperator;
 using log4net;
 
@@ -25,7 +24,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /*-----Member Variables-------------------------------*/
         #region MemberVariables
         //Attribute flags: multiple selection enabled, no selection radio button hidden
-        private const int nMULTIPLE = 1;
         /// <summary>
         /// Attribute bits are combined with OR. 0x10 is set when checkBox_noselect is unchecked, so
         /// the mapping is inverted. The loader reverses it the same way.

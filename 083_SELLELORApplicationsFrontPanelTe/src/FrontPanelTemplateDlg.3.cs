@@ -13,8 +13,6 @@ using log4net;
 
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.ValueObject;
-using FolderSelect;
-using SELVIRA.CommonModule.GroupSetting;
 
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 {

@@ -602,7 +602,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             // path, because every failure closes the form.
             this.TopMost    = true;
 
-            if(this.checkHyPasSupport(this.m_deviceSettingsValue) == DeviceSettingsValue.SUPPORT_TYPE.HyPASNotInstall)
+            if(this.checkHyPasSupport(this.m_deviceSettingsValue) == DeviceSettingsValue.SUPPORT_TYPE.HPNotInstall)
             {
             	logger.Error("FrontPanelTemplateDlg : FrontPanelTemplateDlg_Load() : NotInstalled");
             	progress.form_Close();
@@ -642,13 +642,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// </summary>
         private DeviceSettingsValue.SUPPORT_TYPE checkHyPasSupport(DeviceSettingsValue settingsValue ){
             // Reset first so an early failure never leaves a type from an earlier probe.
-            this.m_deviceSettingsValue.SupportType = DeviceSettingsValue.SUPPORT_TYPE.NotInitialized;
+            this.m_deviceSettingsValue.SupportType = DeviceSettingsValue.SUPPORT_TYPE.None;
 
             try{
                 ISoapContoller soapController = new SESoapController(settingsValue, nPortNum);
                 
                 soapController.GetServiceInformation();
-                this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.SeetExtention;
+                this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.SE;
                 logger.Debug("FrontPanelTemplateDlg: checkHyPasSupport SUPPORT_TYPE = SeetExtention");
             }catch(System.Exception)
             {
@@ -656,11 +656,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     ISoapContoller soapController = new HPSoapController(settingsValue, nPortNum);
                     
                     soapController.GetServiceInformation();
-                    this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.HyPAS;
+                    this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.HP;
                     logger.Debug("FrontPanelTemplateDlg: checkHyPasSupport SUPPORT_TYPE = HyPAS");
                 }catch(System.Exception)
                 {
-        			this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.HyPASNotInstall;
+        			this.m_deviceSettingsValue.SupportType  = DeviceSettingsValue.SUPPORT_TYPE.HPNotInstall;
         			logger.Debug("FrontPanelTemplateDlg: checkHyPasSupport SUPPORT_TYPE = HyPASNotInstall");
                     return this.m_deviceSettingsValue.SupportType;
                 }

@@ -11,10 +11,8 @@ using System.Xml.Serialization;
 using SELLELOR.Applications.FrontPanelTemplate;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.ValueObject;
-using SELLELOR.Data.DeviceInfoData.ApplicationSettingDataFileOperation;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using log4net;
-using WorkflowItemList;
 using SELLELOR.Data.DeviceInfoData;
 
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
@@ -22,7 +20,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
     public partial class FrontPanelTemplateDlg : Form
     {
         #region | Private fields |
-        private System.Windows.Forms.DataGridView dataGridView_WorkflowSettings;
         #endregion
 
         #region | Private Methods |

@@ -10,14 +10,9 @@ using System.Windows.Forms;
 
 using log4net;
 
-using SELLELOR.Controller.FolderOperator;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
-using SELLELOR.Data.MessageID;
-using SELLELOR.UI.Controls;
-using SELLELOR.Controller.SharedObject;
-using SELLELOR.Common.Util;
 using System.Security.Cryptography;
 
 
@@ -287,6 +282,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 			public bool bFree;
 			public bool bPassword;
 			public bool bOther;
+			public string Name;
+			public int IndexItemCategory;
+			public string InstructionMessage;
+			public int Property;
 		};
 		private ItemName m_strItems;
 

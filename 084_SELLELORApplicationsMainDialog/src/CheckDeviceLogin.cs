@@ -181,7 +181,7 @@ namespace SELLELOR.Applications.MainDialog
         {
             // byte setting
             SnmpValue setting = new SnmpValue();
-            setting.Type = SnmpType.SNMP_TYPE_OCTETSTR;
+            setting.Type = (int)SnmpWrapper.SnmpType.SNMP_TYPE_OCTETSTR;
             setting.SetValue(message);
             // snmp set
             SnmpData response = snmpAdaptor.SendSet(target, oid, setting);

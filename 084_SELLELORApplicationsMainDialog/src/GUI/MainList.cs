@@ -22,8 +22,6 @@ using SELLELOR.Applications.MainDialog.Application.model;
 using SELLELOR.Applications.DistributionHistory.GUI;
 using SELLELOR.Applications.MonitoringFolder.GUI;
 using SELLELOR.Applications.DistributionSettings.GUI;
-using SELLELOR.Application.DistributionSettings.Domain;
-using SELLELOR.Applications.Common.GUI;
 using SELLELOR.Applications.CommunicationSettings.GUI;
 using SELLELOR.Applications.FrontPanelTemplate.GUI;
 using SELLELOR.Applications.OptionSettings.GUI;
@@ -833,15 +831,15 @@ namespace SELLELOR.Applications.MainDialog.GUI
             bool bIsUseLocalSettings = infoData.UseLocalSettings;
             if (bIsUseLocalSettings == false)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             else if (bIsUseLocalSettings == TRUE_CONTROL)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eLocalDevice;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local;
             }
             else
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             pCommunicationSettings.strUserName = infoData.UserAccountUsername;
             pCommunicationSettings.strPassword = infoData.UserAccountPassword;
@@ -860,17 +858,17 @@ namespace SELLELOR.Applications.MainDialog.GUI
             switch (infoData.SupportType)
 			{
                 case NONE:
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eNone;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.None;
                     break;
                 case HP:
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eCylarelManagedDevice;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.HP;
                     break;
                 case SE:
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.seCylarelExpressDevice;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.SE;
                     break;
 					
                 case HPNOTINSTALL:
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eCylarelManagedDeviceNotInstalled;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.HPNotInstall;
                     break;
             }
 
@@ -1059,7 +1057,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
 					// wizard.
 					if(mode == DiscoveryMode.Auto)
 					{
-						snmpParams.Add("snmp-version", (int)SnmpProtocolVersion.SnmpV1);
+						snmpParams.Add("snmp-version", (int)SnmpProtocolVersion.SnmpV1V2);
 					}
 					else
 					{
@@ -1197,11 +1195,11 @@ namespace SELLELOR.Applications.MainDialog.GUI
                     // against Devices.xml.
                     if (this.listSupportedModels.Contains(sBaseModel))
 					{
-                        pData.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eCylarelManagedDevice.ToString();
+                        pData.SupportType = DeviceSettingsValue.SUPPORT_TYPE.HP.ToString();
                     }
                     else
 					{
-                        pData.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eNone.ToString();
+                        pData.SupportType = DeviceSettingsValue.SUPPORT_TYPE.None.ToString();
                     }
 
                     // The in-memory entry, the saved list and the grid row are all created in the
@@ -1246,15 +1244,15 @@ namespace SELLELOR.Applications.MainDialog.GUI
             bool bIsUseLocalSettings = infoData.UseLocalSettings;
             if (bIsUseLocalSettings == false)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             else if (bIsUseLocalSettings == TRUE_CONTROL)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eLocalDevice;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local;
             }
             else
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             pCommunicationSettings.strUserName = infoData.UserAccountUsername;
             pCommunicationSettings.strPassword = infoData.UserAccountPassword;
@@ -1288,15 +1286,15 @@ namespace SELLELOR.Applications.MainDialog.GUI
             bool bIsUseLocalSettings = devData.UseLocalSettings;
             if (bIsUseLocalSettings == false)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             else if (bIsUseLocalSettings == TRUE_CONTROL)
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eLocalDevice;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local;
             }
             else
             {
-                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.eExternal;
+                pCommunicationSettings.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Network;
             }
             pCommunicationSettings.strUserName = devData.UserAccountUsername;
             pCommunicationSettings.strPassword = devData.UserAccountPassword;
@@ -1313,17 +1311,17 @@ namespace SELLELOR.Applications.MainDialog.GUI
             switch (devData.SupportType)
             {
                 case "None":
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eNone;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.None;
                     break;
 				case "HP":
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eCylarelManagedDevice;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.HP;
                     break;
                 case "SE":
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.seCylarelExpressDevice;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.SE;
                     break;
 
                 case "HPNotInstall":
-                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.eCylarelManagedDeviceNotInstalled;
+                    ds.SupportType = DeviceSettingsValue.SUPPORT_TYPE.HPNotInstall;
                     break;
             }
 
@@ -1397,7 +1395,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
                     DeviceSettingsValue.AUTHENTICATION_TYPE authtype = ds.CommunicationData.authtype;
                     // Only eLocalDevice maps back to UseLocalSettings = true; every other auth
                     // type reads as false.
-                    if (authtype == DeviceSettingsValue.AUTHENTICATION_TYPE.eLocalDevice)
+                    if (authtype == DeviceSettingsValue.AUTHENTICATION_TYPE.Local)
                     {
                         pData.UseLocalSettings = true;
                     }
@@ -1559,7 +1557,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
                 CheckDeviceAuthentication CheckAuthen = new CheckDeviceAuthentication();
                 CheckDeviceAuthentication.EStatus Estatus = CheckAuthen.IsAuthenticated(pData);
                 
-                if (Estatus != CheckDeviceAuthentication.EStatus.eSuccess)
+                if (Estatus != CheckDeviceAuthentication.EStatus.SUCCESS)
                 {
                     error = true;
                 }

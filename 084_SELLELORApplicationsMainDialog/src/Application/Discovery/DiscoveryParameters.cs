@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
-using Configuration;
-using SELLELOR.Core.Components.BaseClasses;
 
 namespace SELLELOR.Applications.MainDialog.Application.Discovery
 {

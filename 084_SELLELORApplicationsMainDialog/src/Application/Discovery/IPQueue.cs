@@ -1,5 +1,4 @@
 using System;
-using SELLELOR.Core.Components.BaseClasses;
 
 namespace SELLELOR.Applications.MainDialog.Application.Discovery
 {

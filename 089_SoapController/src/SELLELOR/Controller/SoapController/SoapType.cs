@@ -35,7 +35,7 @@ namespace SELLELOR.Controller.SoapController
         /// <summary>
         /// NotSet is the zero value; a default UserInformation carries no access level.
         /// </summary>
-        NotSet = 0, DefaultAdmin, Admin, User
+        NotSet = 0, DefaultAdmin, Admin, User, Limited_User = User
     }
 
     public struct UserInformation

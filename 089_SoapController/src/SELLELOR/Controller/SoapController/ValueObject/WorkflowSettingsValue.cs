@@ -7,6 +7,13 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 	{
 		#region Type Definitions
 
+		/// <summary>The publicity combo's positions as the dialog's older revision names them.</summary>
+		public enum ACCESS_PERMISSION
+		{
+			FREE = 0,
+			PUBLIC = 1,
+		}
+
 		/// <summary>アクセス許可設定</summary>
 		public enum AccessPermission
 		{
@@ -19,6 +26,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			Free = 1,
 			/// <summary>パスワードあり</summary>
 			Password = 2,
+			// the spellings of the dialog's older revision
+			Allow = Free, Privateallow = Password,
 		}
 
 		/// <summary>色違い原稿</summary>
@@ -124,6 +133,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			PDF = 2,
 			JPEG = 3,
 			HIGHCOMPRESSEDPDF = 4,
+			// the spellings of the dialog's older revision
+			NONDATA = NotSet, MULTITIFF = TIFF, PDF_Multipage = HIGHCOMPRESSEDPDF,
 		}
 
 		/// <summary>読み取りモード</summary>
@@ -142,7 +153,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			AutoBlackAndWhite = 5,
 			/// <summary>グレースケール 自動判別</summary>
 			AutoGrayScale = 6,
-			
+			// the spellings of the dialog's older revision
+			BWBinary = BlackAndWhite, BLACKANDWHITE1 = BlackAndWhite, Grayscale = GrayScale, GRAYSCALE = GrayScale, COLOR = FullColor, AUTO = Auto, Color = Auto, FullColor_Photo = AutoBlackAndWhite, Decide_by_software_Apps = AutoGrayScale,
 		}
 
 		/// <summary>カテゴリ</summary>
@@ -153,6 +165,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			EnterComment = 2,
 			EnterNumber = 3,
 			SettingDataAndTime = 4,
+			// the spellings of the dialog's older revision
+			NONDATA = NotSet, ITEM = ItemSelection, ALPHABET = EnterComment, NUMBER = EnterNumber, DATE = SettingDataAndTime, ITEM_CATEGORY_PATIENTNAME = ItemSelection, ITMEM_CATEGORY_PATIENTID1 = EnterComment, ITEM_CATEGORY_ACCESSIONNO = EnterNumber, ITEM_CATEGORY_TEXT = SettingDataAndTime,
 		}
 
 		/// <summary>jpeg画質</summary>
@@ -164,6 +178,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			POSITIVE_3 = 3,
 			POSITIVE_4 = 4,
 			POSITIVE_5 = 5,
+			// the spellings of the dialog's older revision
+			NONDATA = NotSet, LOW = POSITIVE_1, MIDDLE_LOW = POSITIVE_2, MIDDLE = POSITIVE_3, MIDDLE_HIGH = POSITIVE_4, HIGH = POSITIVE_5,
 		}
 
 		/// <summary>ON/OFF</summary>
@@ -172,6 +188,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			NotSet = 0,
 			On = 1,
 			Off = 2,
+			// the spellings of the dialog's older revision
+			NONDATA = NotSet, ON = On, OFF = Off,
 		}
 
 		/// <summary>原稿種類</summary>
@@ -182,6 +200,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			TEXT_AND_PHOTO = 2,
 			PHOTO = 3,
 			FOR_OCR = 4,
+			// the spellings of the dialog's older revision
+			AUTO = NotSet, TEXTPHOTO = TEXT_AND_PHOTO, PICTURE = PHOTO, LINRART = FOR_OCR, PAPER_FINE = TEXT_AND_PHOTO, PAPER_SUPER_FINE = FOR_OCR,
 		}
 
 		/// <summary>原稿方向</summary>
@@ -260,6 +280,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			None = 1,
 			/// <summary>公開</summary>
 			Published = 2,
+			// the spellings of the dialog's older revision
+			No = None, Yes = Published, ADMIN = None, PUBLIC = Published, GROUP = Published,
 		}
 
 		/// <summary>解像度</summary>
@@ -272,6 +294,8 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			Resolution300X300 = 4,
 			Resolution400X400 = 5,
 			Resolution600X600 = 6,
+			// the spellings of the dialog's older revision
+			DPI200 = Resolution200X200, DPI300 = Resolution300X300, DPI400 = Resolution400X400, DPI600 = Resolution600X600, EDPI_100 = Resolution200X100, EDPI_200 = Resolution200X200, EDPI_300 = Resolution300X300, EDPI_400 = Resolution400X400, EDPI_600 = Resolution600X600,
 		}
 
 		/// <summary>送信サイズ</summary>
