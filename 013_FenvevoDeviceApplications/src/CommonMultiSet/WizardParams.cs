@@ -126,6 +126,37 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 			get { return selectedCopiers; }
 			set { selectedCopiers = value; }
 		}
+
+		/// <summary>
+		/// The export choices are kept by the copier, which copies with them.
+		/// </summary>
+		private MultiSetCopierBase CopierBase
+		{
+			get { return copier as MultiSetCopierBase; }
+		}
+
+		public bool ExportDocumentData
+		{
+			get { return CopierBase != null && CopierBase.ExportDocumentData; }
+			set { if (CopierBase != null) CopierBase.ExportDocumentData = value; }
+		}
+
+		public bool ExportSystemData
+		{
+			get { return CopierBase != null && CopierBase.ExportSystemData; }
+			set { if (CopierBase != null) CopierBase.ExportSystemData = value; }
+		}
+
+		public string ZipPassword
+		{
+			get { return CopierBase != null ? CopierBase.DocDataZipPassword : null; }
+			set { if (CopierBase != null) CopierBase.DocDataZipPassword = value; }
+		}
+
+		public bool IsSourceSystemSupported
+		{
+			get { return CopierBase != null && CopierBase.IsSourceSystemSupported; }
+		}
 		
 		/// <summary>
 		/// These hold step types rather than instances.

@@ -585,12 +585,12 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         }
 
         /// <summary>
-        /// Each copier must derive from MultiSetUIService, or the cast yields null and the access
+        /// Each copier must derive from MultiSetCopier, or the cast yields null and the access
         /// throws.
         /// </summary>
         private IMultiSetService GetService(IMultiSetCopier copier)
         {            
-            return (copier as MultiSetUIService).MultiSetService;
+            return (copier as MultiSetCopier).MultiSetService;
         }
 
         private List<IMultiSetService> GetServiceList(List<IMultiSetCopier> copiersList)
@@ -626,7 +626,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 try
                 {
                     Type tItem = item.GetType();
-                    T retItem = Activator.CreateInstance(tItem) as T;
+                    T retItem = System.Activator.CreateInstance(tItem) as T;
                     if (retItem != null)
                         returnList.Add(retItem);
                 }

@@ -43,7 +43,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
             {
                 _parameters.ExportDocumentData = false;
                 _parameters.ExportSystemData = false;
-                return (_parameters.SourceType == SourceType.FromDevice)
+                return (_parameters.SourceType == SourceType.Device)
                     ? typeof(SelectSourceDeviceStep)
                     : typeof(SourceDeviceStep);
             }
@@ -79,7 +79,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
         {
             // Passing null makes the copier forget the device; with a null id both source support
             // flags end up false.
-            if (_parameters.SourceType == SourceType.FromDevice)
+            if (_parameters.SourceType == SourceType.Device)
                 _parameters.Copier.SetSourceDevice(null);
         }
 
