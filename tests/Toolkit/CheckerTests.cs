@@ -11,26 +11,37 @@ namespace Fenvevo.Tests.Toolkit
         {
             using (Form form = new Form())
             {
-                TextBox port = new TextBox { Width = 100 };
-                form.Controls.Add(port);
+                TextBox country = new TextBox { Width = 100 };
+                form.Controls.Add(country);
                 form.Show();
-                IntegerBoundTextBoxChecker checker = new IntegerBoundTextBoxChecker(1m, 65535m);
-                checker.RegisterTextBox(port);
+                CountryCodeTwoCharChecker checker = new CountryCodeTwoCharChecker(country);
 
-                port.Text = "70000";
+                Assert.False(checker.CheckIntermediateValue("1"));
+                country.Text = "J";
                 Assert.False(checker.CheckAllAndAlarm(false));
-                Assert.Equal("Enter a number from 1 to 65535.", checker.ValueDescription);
-                Assert.Equal(100 - TextBoxValueChecker.ControlResizeSize, port.Width);
+                Assert.Equal("Please enter at least 2 characters.", checker.ValueDescription);
+                Assert.Equal(100 - TextBoxValueChecker.ControlResizeSize, country.Width);
 
-                port.Text = "8080";
+                country.Text = "JP";
                 Assert.True(checker.CheckAllAndAlarm(false));
-                Assert.Equal(100, port.Width);
+                Assert.Equal(100, country.Width);
 
                 // A hidden control is never marked, whatever its value.
-                port.Text = "0";
-                port.Visible = false;
+                country.Text = "";
+                country.Visible = false;
                 Assert.True(checker.CheckAllAndAlarm(false));
             }
+        }
+
+        [Fact]
+        public void IntegerBoundCheckerTakesDigitsWithinItsBounds()
+        {
+            IntegerBoundTextBoxChecker checker = new IntegerBoundTextBoxChecker(1m, 65535m);
+            Assert.False(checker.CheckIntermediateValue("8a"));
+            Assert.False(checker.CheckValue("70000"));
+            Assert.False(checker.CheckValue("0"));
+            Assert.True(checker.CheckValue("65535"));
+            Assert.Equal("Enter a number from 1 to 65535.", checker.ValueDescription);
         }
 
         [Fact]
