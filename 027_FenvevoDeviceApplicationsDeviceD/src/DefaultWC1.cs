@@ -23,8 +23,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
 			cpnlSection.PanelExpanding += new EventHandler(this.cpnlSection_OnPanelExpanding);
 
-            TextBoxValueCharSetChecker numChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.AlphaNumeric);
-            TextBoxValueCharSetChecker faxIdChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.NumOnly);
+            TextBoxValueCharSetChecker numChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Alphanumeric);
+            TextBoxValueCharSetChecker faxIdChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
 
             numChecker.RegisterTextBox(tbxLocalFaxNumber);
             faxIdChecker.RegisterTextBox(tbxLocalFaxId);

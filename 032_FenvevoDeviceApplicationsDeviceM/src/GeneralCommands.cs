@@ -69,7 +69,7 @@ namespace Fenvevo.Device.Applications.DeviceMap
 			// Only digits and backspace pass, so signs, spaces and percent marks are rejected
 			// rather than parsed.
 			vChecker = new TextBoxValueCharSetChecker(
-					CharSets.CharPatterns.Digital
+					CharSets.CharPatterns.N1
 				  | CharSets.CharPatterns.Backspace);
 
 			// Empty or rejected input restores the box to the map's current zoom instead of

@@ -68,7 +68,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
             this.InitializeComponent();
             this.cpnlSection.PanelExpanding += new EventHandler(this.cpnlSection_OnPanelExpanding);
-            new TextBoxValueCharSetChecker(CharSets.CharPatterns.DIG_ONLY);
+            new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             //Кастомизация
             if (Core.Services.Configuration.Configuration.Oem)
             {

@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
             // Communities get their own checker because they allow the wider printable set.
             TextBoxValueCharSetChecker device_v1v2_snmp_charSetChecker = new TextBoxValueCharSetChecker(
-                CharPatterns.PRINTABLE_PATTERN); 
+                CharPatterns.A1); 
             device_v1v2_snmp_charSetChecker.RegisterTextBox(tbxReadCommunity);
             device_v1v2_snmp_charSetChecker.RegisterTextBox(textBoxWriteCommunity);
             AddValueChecker(device_v1v2_snmp_charSetChecker);

@@ -256,7 +256,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             pnlMinute.Tag = 60646;
 
             TextBoxValueCharSetChecker smbHostNameChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.UniCodeQuotable);
-            TextBoxValueCharSetChecker smbPathChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.UniCodeOnly);
+            TextBoxValueCharSetChecker smbPathChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U1);
             MailTextBoxCheker mailAddressChecker = new MailTextBoxCheker();
 
             smbHostNameChecker.RegisterTextBox(this.txtSMBHostName);

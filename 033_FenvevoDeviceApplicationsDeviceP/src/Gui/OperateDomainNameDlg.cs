@@ -70,7 +70,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
             checkerEmpty.RegisterTextBox(tbAuthServer2);
 
             // All three boxes accept only printable ASCII characters.
-            checkerA1 = new Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCharSetChecker(CharPatterns.PRINTABLE_ASCII);
+            checkerA1 = new Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCharSetChecker(CharPatterns.A1);
             checkerA1.RegisterTextBox(tbDomainName);
             checkerA1.RegisterTextBox(tbAuthServer1);
             checkerA1.RegisterTextBox(tbAuthServer2);

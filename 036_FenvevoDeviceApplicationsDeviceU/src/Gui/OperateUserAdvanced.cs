@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
             this.Text = parentCaption + " - " + ICSharpCode.Core.ResourceService.GetString("users_sl_advanced_caption");
             // The ID card text box accepts any character pattern and is checked with the rest when
             // OK is pressed.
-            a1checker = new TextBoxValueCharSetChecker(CommonDeviceProperties.CharSets.CharPatterns.Any);
+            a1checker = new TextBoxValueCharSetChecker(CommonDeviceProperties.CharSets.CharPatterns.None);
             a1checker.RegisterTextBox(txbIDCardInformation);
             checkers.Add(a1checker);
 

@@ -223,7 +223,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
             valCheckers.Add(GetValueChecker(model.UserPassword, textBoxConfirmPassword));
             
             TextBoxValueCharSetChecker numbersChecker
-                = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Numbers);
+                = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             numbersChecker.RegisterTextBox(textBoxAccountID);
             valCheckers.Add(numbersChecker);
             valCheckers.Add(GetValueChecker(model.UserAccountCode, textBoxAccountName));

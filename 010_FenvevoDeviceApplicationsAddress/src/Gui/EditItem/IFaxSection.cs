@@ -88,7 +88,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui.EditItem
             TrimEditBoxValues = true;
             // This checker is registered whether or not the model gave a description. The address
             // box therefore always has at least one checker.
-            TextBoxValueCharSetChecker faxAddressChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.NotSet);
+            TextBoxValueCharSetChecker faxAddressChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.None);
             faxAddressChecker.RegisterTextBox(tbxFaxNumber);
             AddValueChecker(faxAddressChecker);
 

@@ -106,7 +106,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
 				textBoxGroupName.Text = pGroupValue.Name;
 				checkerName = new TextBoxValueCharSetChecker(CharPatterns.UserPasswordLimited|CharPatterns.Cyrillic);
 				checkerName.RegisterTextBox(textBoxGroupName);
-				checkerID = new TextBoxValueCharSetChecker(CharPatterns.Digits);
+				checkerID = new TextBoxValueCharSetChecker(CharPatterns.N1);
 				checkerID.RegisterTextBox(textBoxGroupID);
 				checkerEmpty = new EmptyStringEditBoxChecker(true);
 				checkerEmpty.RegisterTextBox(textBoxGroupID);

@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
         {
             InitializeComponent();
 
-            numberChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.NUMBER);
+            numberChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             // The list is copied into the combo here, so rows built before a later
             // InitCriteriaData keep the old properties.
             foreach (CCriteriaViewData criteria in _s_criteria_datas)
