@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Controllers.RestartDeviceController
             // SOAP is used only when the device reports the RESTART feature; otherwise SNMP is
             // used.
             if (adaptorParams.AdaptorSoapParams.CheckSystemVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.RESTART))
-                return KmwsRestartDeviceController.GetController(modelName, adaptorParams);
+                return TorlelinRestartDeviceController.GetController(modelName, adaptorParams);
             else
                 return new SnmpRestartDeviceController(modelName, adaptorParams);
         }

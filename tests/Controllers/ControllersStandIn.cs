@@ -10,6 +10,27 @@ namespace Fenvevo.Tests.Controllers
     {
         public const string Address = "127.0.0.1";
         public const string Model = "Stand-in MFP 1000";
+        public static readonly string StateDir = Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device";
+
+        /// <summary>Waits until the TCP 9100 sink has received the text (it keeps all it gets).</summary>
+        public static bool SinkReceived(string text)
+        {
+            string log = Path.Combine(StateDir, "tcp9100.log");
+            for (int i = 0; i < 50; i++)
+            {
+                if (File.Exists(log) && File.ReadAllText(log).Contains(text))
+                    return true;
+                System.Threading.Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        /// <summary>An integer of the stand-in's SNMP tree, read through the adaptor.</summary>
+        public static long SnmpInteger(string oid)
+        {
+            Fenvevo.Core.Adaptors.Snmp.SnmpTarget target = new Fenvevo.Core.Adaptors.Snmp.SnmpTarget(new Fenvevo.Core.Adaptors.Snmp.SnmpParams(Address).ToHashtable());
+            return Fenvevo.Core.Adaptors.AdaptorFactory.Instance.GetSnmpAdaptor().SendGet(target, oid).ToValue(0).Num;
+        }
 
         public ControllersStandIn()
         {

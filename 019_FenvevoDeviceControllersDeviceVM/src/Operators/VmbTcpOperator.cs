@@ -1,5 +1,5 @@
 using System;
-using Log_Fenvevo = Fenvevo.Logger.Log;
+using Log_Fenvevo = Fenvevo.Device.Controllers.DeviceVMBController.Log;
 using System.Net.Sockets;
 using Fenvevo.Logger;
 using Fenvevo.Device.Controllers.DeviceVMBController.ValueObjects;

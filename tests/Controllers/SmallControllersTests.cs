@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Core.Adaptors.Tcp;
+using Fenvevo.Device.Controllers.DeviceStoredJobsController;
+using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
+using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Controllers.RestartDeviceController;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The restart, stored jobs and virtual mailbox controllers against the stand-in device.</summary>
+    [Collection("controllers")]
+    public class SmallControllersTests
+    {
+        private const string GENERAL_RESET = "1.3.6.1.2.1.43.5.1.1.3.1";
+        private const string KM_RESET = "1.3.6.1.4.1.1347.40.1.1.1.6.1";
+
+        [Fact]
+        public void RestartDeviceAndNetworkSetTheResetObjects()
+        {
+            IRestartDeviceController controller = RestartDeviceController.GetRestartDeviceController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+            Assert.IsType<SnmpRestartDeviceController>(controller);
+            controller.RestartDevice();
+            Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
+            controller.RestartNetwork();
+            Assert.Equal(2, ControllersStandIn.SnmpInteger(KM_RESET));
+        }
+
+        [Fact]
+        public void StoredJobsAreListedAndTheirCommandsReachPort9100()
+        {
+            IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "admin", "admin" });
+            controller.Reinitialize();
+            Assert.Equal(1, controller.GetStoredJobsCount());
+            StoredJobsValue job = controller.GetStoredJobsByIndex(0);
+            Assert.Equal("J0001", job.ID);
+            Assert.Equal("report.pdf", job.JobName);
+            Assert.Equal(3, job.NumberOfPages);
+
+            controller.PrintTemporaryJobList();
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBL 1;EXIT;"));
+            controller.DeleteStoredJobs(new List<StoredJobsValue> { job });
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBD 1,\"J0001\";EXIT;"));
+        }
+
+        [Fact]
+        public void VirtualMailboxesAndSizesAreRead()
+        {
+            IVMBController controller = VMBController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, new[] { "admin", "admin" });
+            controller.Reinitialize();
+            Assert.Equal(1, controller.GetVMBCount());
+            Assert.Equal("Box1", controller.GetVMBByIndex(0).Name);
+            Assert.Equal(1000, controller.GetTotalSize());
+            Assert.Equal(19, controller.GetUnusedVMBCount());
+        }
+    }
+}
