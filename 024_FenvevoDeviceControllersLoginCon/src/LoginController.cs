@@ -337,7 +337,7 @@ namespace Fenvevo.Device.Controllers.LoginController
             {
                 adaptorParams.AdaptorSnmpParams.Timeout = snmpTimeout;
                 adaptorParams.AdaptorSoapParams.SoapTimeout = soapTimeout;
-                adaptorParams.AdaptorFtpParams.Timeout = ftpTimeout;
+                adaptorParams.AdaptorFtpParams.Timeout = (int)ftpTimeout;
                 adaptorParams.AdaptorTcpParams.Timeout = httpTimeout;
             }
         }
@@ -2023,7 +2023,7 @@ namespace Fenvevo.Device.Controllers.LoginController
         {
             AuthenticationAuthorizationService.USERTOKEN_ENTRY userToken = new AuthenticationAuthorizationService.USERTOKEN_ENTRY();
             userToken.token = tokenRecord.Access;
-            userToken.encode = tokenRecord.EncodingType;
+            userToken.encode = (AuthenticationAuthorizationService.ENCODE_TYPE)tokenRecord.EncodingType;
             this.Logout(userToken, false);
         }
 
@@ -2054,6 +2054,47 @@ namespace Fenvevo.Device.Controllers.LoginController
                     LoginErrors.Add("authenticationError");
                     break;
 		    }
+        }
+        /// <summary>
+        /// Logs in to the device's web services with the device user (SOAP parameters) and hands
+        /// the token to the caller, who logs it out with Logout(token). A rejected user or password
+        /// gives AuthenticationError, any other failure InternalError; LoginErrors tells which.
+        /// </summary>
+        public LoginResult Login(bool ignoreLocalAuthOff = false)
+        {
+            LoginErrors = new List<string>();
+            AuthenticationAuthorizationService.AuthenticationAuthorizationService service = new AuthenticationAuthorizationService.AuthenticationAuthorizationService();
+            service.Url = service.Url.Replace("http://127.0.0.1:9090", adaptorParams.AdaptorSoapParams.Uri);
+            service.Timeout = adaptorParams.AdaptorSoapParams.SoapTimeout;
+            AuthenticationAuthorizationService.login_systemRequest loginRequest = new AuthenticationAuthorizationService.login_systemRequest();
+            loginRequest.authentication_method = AuthenticationAuthorizationService.AUTHENTICATION_TYPE.LOCAL_AUTHENTICATION;
+            loginRequest.authentication_methodSpecified = true;
+            loginRequest.userid = adaptorParams.AdaptorSoapParams.User;
+            loginRequest.password = new PasswordEncrypt().getPasswordString(adaptorParams.AdaptorSoapParams.User, adaptorParams.AdaptorSoapParams.Password);
+            AuthenticationAuthorizationService.login_systemResponse loginResponse = service.login_system(loginRequest);
+            FillLoginErrors(loginResponse.result);
+            LoginResult result = new LoginResult();
+            if (loginResponse.result == RESULT_CODE_TYPE.SUCCESS && IsUserTokenValid(loginResponse.usertoken))
+            {
+                result.ResultCode = LoginResult.LoginResultCodeType.Success;
+                result.UserToken = new Fenvevo.Core.Services.Soap.AuthenticationAuthorization.USERTOKEN_ENTRY { token = loginResponse.usertoken.token };
+            }
+            else
+            {
+                result.ResultCode = loginResponse.result == RESULT_CODE_TYPE.SUCCESS ? LoginResult.LoginResultCodeType.InternalError : LoginResult.LoginResultCodeType.AuthenticationError;
+            }
+            return result;
+        }
+
+        /// <summary>Logs out a token that Login(bool) handed out.</summary>
+        public void Logout(Fenvevo.Core.Services.Soap.AuthenticationAuthorization.USERTOKEN_ENTRY userToken)
+        {
+            if (userToken != null)
+            {
+                AuthenticationAuthorizationService.USERTOKEN_ENTRY token = new AuthenticationAuthorizationService.USERTOKEN_ENTRY();
+                token.token = userToken.token;
+                Logout(token, false);
+            }
         }
     }
 }

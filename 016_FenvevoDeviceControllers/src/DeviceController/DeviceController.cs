@@ -14,8 +14,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
     /// </summary>
     public class DeviceController : IMultiSetStatefulDeviceController
     {
-        private const string DEVICES_FILE = "conf\\Devices.xml";
-        private static Dictionary<string, string> generations;
+        private const string DEVICES_FILE = "Conf\\Devices.xml";
+        private static Dictionary<string, XmlElement> models;
 
         private readonly SnmpDeviceController snmpController;
         private string deviceID;
@@ -37,26 +37,40 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         /// <summary>
         /// The generation of a model ("WC3", "GDI3", ...), from the generation attribute of its
-        /// model element in conf\Devices.xml; an unknown model gives an empty string.
+        /// model element in Conf\Devices.xml; an unknown model gives an empty string.
         /// </summary>
         public static string GetDeviceGeneration(string modelName)
         {
+            return GetModelAttribute(modelName, "generation");
+        }
+
+        /// <summary>
+        /// Whether the model's users can log in against the device's own user list (the
+        /// local-authentication attribute of its model element in Conf\Devices.xml).
+        /// </summary>
+        public static bool CheckIfSupportsLocalAuthentification(string modelName)
+        {
+            return GetModelAttribute(modelName, "local-authentication") == "true";
+        }
+
+        private static string GetModelAttribute(string modelName, string attribute)
+        {
             lock (typeof(DeviceController))
             {
-                if (generations == null)
+                if (models == null)
                 {
-                    generations = new Dictionary<string, string>();
+                    models = new Dictionary<string, XmlElement>();
                     XmlDocument document = new XmlDocument();
                     document.XmlResolver = null;
                     document.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DEVICES_FILE.Replace('\\', Path.DirectorySeparatorChar)));
                     foreach (XmlElement model in document.SelectNodes("/model-list/*[@name]"))
                     {
-                        generations[model.GetAttribute("name")] = model.GetAttribute("generation");
+                        models[model.GetAttribute("name")] = model;
                     }
                 }
             }
-            string generation;
-            return modelName != null && generations.TryGetValue(modelName, out generation) ? generation : string.Empty;
+            XmlElement element;
+            return modelName != null && models.TryGetValue(modelName, out element) ? element.GetAttribute(attribute) : string.Empty;
         }
 
         /// <summary>

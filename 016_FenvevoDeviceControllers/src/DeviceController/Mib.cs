@@ -6,12 +6,12 @@ using System.Xml;
 namespace Fenvevo.Device.Controllers.DeviceController
 {
     /// <summary>
-    /// The MIB names the operators use and their OIDs, read once from conf\SnmpOid.xml beside
+    /// The MIB names the operators use and their OIDs, read once from Conf\SnmpOid.xml beside
     /// the program (root snmp-oid; every element, at any depth, is a name with an oid attribute).
     /// </summary>
     public sealed class Mib
     {
-        private const string FILE_NAME = "conf\\SnmpOid.xml";
+        private const string FILE_NAME = "Conf\\SnmpOid.xml";
         private static readonly object locker = new object();
         private static Mib instance;
         private readonly Dictionary<string, string> oids = new Dictionary<string, string>();

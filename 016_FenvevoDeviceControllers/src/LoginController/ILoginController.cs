@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
+using LoginLevel = Fenvevo.Device.Controllers.LoginController.LoginController.LoginLevel;
+using LoginStyle = Fenvevo.Device.Controllers.LoginController.LoginController.LoginStyle;
 
 namespace Fenvevo.Device.Controllers.LoginController
 {

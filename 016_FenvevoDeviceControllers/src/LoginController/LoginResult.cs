@@ -36,6 +36,10 @@ namespace Fenvevo.Device.Controllers.LoginController
             /// Authentication error code.
             /// </summary>
             AuthenticationError,
+
+            Failure = InternalError,
+
+            AuthenticationFailure = AuthenticationError,
         }
      }
 }

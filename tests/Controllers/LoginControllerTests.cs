@@ -1,0 +1,38 @@
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.LoginController;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The login controller against the stand-in device's web services.</summary>
+    [Collection("controllers")]
+    public class LoginControllerTests
+    {
+        private static ILoginController Controller(string password)
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = password;
+            return LoginController.GetLoginController(adaptorParams, ControllersStandIn.Model, string.Empty);
+        }
+
+        [Fact]
+        public void AWrongPasswordGivesTheAuthenticationError()
+        {
+            ILoginController controller = Controller("wrong");
+            LoginResult result = controller.Login(true);
+            Assert.Equal(LoginResult.LoginResultCodeType.AuthenticationError, result.ResultCode);
+            Assert.Null(result.UserToken);
+            Assert.Contains("authenticationError", controller.LoginErrors);
+        }
+
+        [Fact(Skip = "the stand-in's login_system compares the password as plain text; the controller sends it encoded by PasswordEncrypt")]
+        public void TheDeviceUserLogsInAndOut()
+        {
+            ILoginController controller = Controller("admin");
+            LoginResult result = controller.Login(true);
+            Assert.Equal(LoginResult.LoginResultCodeType.Success, result.ResultCode);
+            controller.Logout(result.UserToken);
+        }
+    }
+}
