@@ -81,9 +81,19 @@ namespace Fenvevo.Core.Workbench
 				toolbarItems.Add(item);
 				toolbar.Items.Add(item);
 			}
+			// An id "Group|View" lists the view under the group's node.
 			foreach (IManagerView view in managerViews) {
-				tree.Nodes.Add(new TreeNode(view.ViewName ?? view.ViewId) { Name = view.ViewId, Tag = view });
+				string id = view.ViewId ?? "";
+				int bar = id.IndexOf('|');
+				TreeNodeCollection parent = tree.Nodes;
+				if (bar > 0) {
+					string group = id.Substring(0, bar);
+					TreeNode groupNode = tree.Nodes[group] ?? tree.Nodes.Add(group, group);
+					parent = groupNode.Nodes;
+				}
+				parent.Add(new TreeNode(view.ViewName ?? id) { Name = id, Tag = view });
 			}
+			tree.ExpandAll();
 			tree.Nodes.Add(new TreeNode(ResourceService.GetString("workbench_quick_views")) { Name = QuickViewsNode });
 			Properties ws = Configuration.WorkspaceProperty.Properties;
 			LoadQuickViewFolders(ws);
@@ -158,12 +168,15 @@ namespace Fenvevo.Core.Workbench
 
 		public IManagerView GetManagerView(string viewId)
 		{
-			return managerViews.FirstOrDefault(v => v.ViewId == viewId);
+			// Quick views may name a view without its group ("DeviceInfo_MV_General" for "Device|DeviceInfo_MV_General").
+			return managerViews.FirstOrDefault(v => v.ViewId == viewId)
+				?? managerViews.FirstOrDefault(v => v.ViewId != null && v.ViewId.EndsWith("|" + viewId));
 		}
 
 		public void SelectManagerView(string viewId)
 		{
-			TreeNode[] found = tree.Nodes.Find(viewId, false);
+			IManagerView view = GetManagerView(viewId);
+			TreeNode[] found = view == null ? new TreeNode[0] : tree.Nodes.Find(view.ViewId, true);
 			if (found.Length > 0) tree.SelectedNode = found[0];
 		}
 

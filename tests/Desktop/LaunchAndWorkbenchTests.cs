@@ -44,6 +44,19 @@ namespace Fenvevo.Tests.Desktop
 		}
 	}
 
+	public class TestManagerView : DefaultManagerView
+	{
+		public Properties Selected;
+		public override Control ContentView { get; set; } = new Label { Text = "test view" };
+		public override void Select(Properties quickViewProperties) { Selected = quickViewProperties; }
+		public override Properties AddQuickView(int quickViewType)
+		{
+			var p = new Properties();
+			p["Devices"] = "D1;";
+			return p;
+		}
+	}
+
 	public class NeverValid : IConditionEvaluator
 	{
 		public bool IsValid(object caller, Condition condition) { return false; }
@@ -74,7 +87,9 @@ namespace Fenvevo.Tests.Desktop
 		public void WorkbenchMenuFollowsConditionsAndRunsItsCommand()
 		{
 			AddInTree.LoadFile(AddInTreeTests.WriteAddIn("902_Menu.addin", @"<AddIn name='Menu'>
-  <Runtime><Import assembly='Fenvevo.Tests'><ConditionEvaluator name='NeverValid' class='Fenvevo.Tests.Desktop.NeverValid' /></Import></Runtime>
+  <Runtime><Import assembly='Fenvevo.Tests'><ConditionEvaluator name='NeverValid' class='Fenvevo.Tests.Desktop.NeverValid' /></Import>
+    <Import assembly='Fenvevo.Core'><Doozer name='ManagerView' class='Fenvevo.Core.Workbench.ManagerViewDoozer' /></Import></Runtime>
+  <Path name='/Fenvevo/Workbench/ManagerViews'><ManagerView id='Test|TestInfo_MV_General' label='All' data='A;B' class='Fenvevo.Tests.Desktop.TestManagerView' /></Path>
   <Path name='/Fenvevo/Workbench/MainMenu'>
     <MenuItem id='TestMenu' type='Menu' label='Test'>
       <MenuItem id='Count' label='Count' class='Fenvevo.Tests.Desktop.CountCommand' />
@@ -97,6 +112,16 @@ namespace Fenvevo.Tests.Desktop
 				Assert.False(items.Single(i => i.ID == "Off").Enabled);
 				items.Single(i => i.ID == "Count").PerformClick();
 				Assert.Equal("Count", CountCommand.RanFrom);
+				// The first manager view is shown; a quick view made from it is kept in the workspace and selected.
+				var view = (TestManagerView)wb.ActiveManagerView;
+				Assert.Equal("A;B", view.Data);
+				Assert.Same(view, wb.GetManagerView("TestInfo_MV_General"));
+				wb.AddQuickView(QuickView.QUICKVIEW_TYPE_DEVICE);
+				QuickView qv = wb.SelectedQuickView;
+				Assert.Equal("D1;", view.Selected["Devices"]);
+				Assert.Same(qv, wb.FindQvById(qv.ViewID));
+				Assert.Same(view, qv.ManagerView);
+				Assert.Same(qv.Properties, Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty.Properties.Get(qv.ViewID));
 				var tools = wb.Controls.OfType<ToolStrip>().Single(t => !(t is MenuStrip) && !(t is StatusStrip)).Items.OfType<ToolbarButton>().ToList();
 				Assert.True(tools.Single(b => b.ID == "Shown").Visible);
 				Assert.False(tools.Single(b => b.ID == "Hidden").Visible);
