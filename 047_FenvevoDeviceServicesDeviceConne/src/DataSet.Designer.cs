@@ -271,6 +271,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string DEVICE_ID {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.DEVICE_IDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.DEVICE_IDColumn]));
                     }
@@ -285,6 +288,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string MAC_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.MAC_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.MAC_ADDRESSColumn]));
                     }
@@ -299,6 +305,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string HOST_NAME {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.HOST_NAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.HOST_NAMEColumn]));
                     }
@@ -313,6 +322,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string SYSLOCATION {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.SYSLOCATIONColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.SYSLOCATIONColumn]));
                     }
@@ -327,6 +339,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string NIC_FIRMWARE {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.NIC_FIRMWAREColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.NIC_FIRMWAREColumn]));
                     }
@@ -341,6 +356,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string IP_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.IP_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.IP_ADDRESSColumn]));
                     }
@@ -369,6 +387,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string MODEL_NAME {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.MODEL_NAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.MODEL_NAMEColumn]));
                     }
@@ -383,6 +404,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string DOMAIN_NAME {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION.DOMAIN_NAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION.DOMAIN_NAMEColumn]));
                     }
@@ -729,6 +753,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string DEVICE_ID {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.DEVICE_IDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.DEVICE_IDColumn]));
                     }
@@ -743,6 +770,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string MAC_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.MAC_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.MAC_ADDRESSColumn]));
                     }
@@ -813,6 +843,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string READ_COMMUNITY {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.READ_COMMUNITYColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.READ_COMMUNITYColumn]));
                     }
@@ -827,6 +860,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string WRITE_COMMUNITY {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.WRITE_COMMUNITYColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.WRITE_COMMUNITYColumn]));
                     }
@@ -841,6 +877,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string V3_USERNAME {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.V3_USERNAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.V3_USERNAMEColumn]));
                     }
@@ -855,6 +894,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string V3_PASSWORD {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.V3_PASSWORDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.V3_PASSWORDColumn]));
                     }
@@ -925,6 +967,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string IP_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.IP_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.IP_ADDRESSColumn]));
                     }
@@ -939,6 +984,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string COMMAND_CENTER_PASSWORD {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_PARAMS.COMMAND_CENTER_PASSWORDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_PARAMS.COMMAND_CENTER_PASSWORDColumn]));
                     }
@@ -1173,6 +1221,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string DEVICE_ID {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.DEVICE_IDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.DEVICE_IDColumn]));
                     }
@@ -1187,6 +1238,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string USER_LIST_USERNAME {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.USER_LIST_USERNAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.USER_LIST_USERNAMEColumn]));
                     }
@@ -1201,6 +1255,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string USER_LIST_PASSWORD {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.USER_LIST_PASSWORDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.USER_LIST_PASSWORDColumn]));
                     }
@@ -1215,6 +1272,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string ACCOUNTING_ADMINISTRATOR_CODE {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.ACCOUNTING_ADMINISTRATOR_CODEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.ACCOUNTING_ADMINISTRATOR_CODEColumn]));
                     }
@@ -1257,6 +1317,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string USERNAME_FOR_ACCOUNTING {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.USERNAME_FOR_ACCOUNTINGColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.USERNAME_FOR_ACCOUNTINGColumn]));
                     }
@@ -1271,6 +1334,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string PASSWORD_FOR_ACCOUNTING {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_LOGIN.PASSWORD_FOR_ACCOUNTINGColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_LOGIN.PASSWORD_FOR_ACCOUNTINGColumn]));
                     }
@@ -1513,6 +1579,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string DEVICE_ID {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_KMWSDL.DEVICE_IDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_KMWSDL.DEVICE_IDColumn]));
                     }
@@ -1527,6 +1596,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string MAC_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_KMWSDL.MAC_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_KMWSDL.MAC_ADDRESSColumn]));
                     }
@@ -1541,6 +1613,9 @@ namespace Fenvevo.Device.Services.DeviceConnection {
 
             public string IP_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_CONNECTION_KMWSDL.IP_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_CONNECTION_KMWSDL.IP_ADDRESSColumn]));
                     }

@@ -66,6 +66,11 @@ namespace Fenvevo.Device.Services.DeviceConnection
         /// <summary>
         /// Нет доступа.
         /// </summary>
-        NO_ACCESS = 2
+        NO_ACCESS = 2,
+        FullAccess = 0,
+        ReadWrite = 0,
+        ReadOnly = 1,
+        ReadOnlyAccess = 1,
+        Read = 1
     }
 }

@@ -17,6 +17,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
     {
         private static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
         private static readonly DeviceConnection instance = new DeviceConnection();
+        private readonly Dictionary<string, AccessHandle> exclusiveHolders = new Dictionary<string, AccessHandle>();
 
         private DeviceConnection()
         {
@@ -72,6 +73,43 @@ namespace Fenvevo.Device.Services.DeviceConnection
         public static bool SetData(ConnectionInfo connectionInfo, bool interfacePropsOnly)
         {
             return ConnectionDB.SetData(connectionInfo, interfacePropsOnly);
+        }
+
+        /// <summary>
+        /// Access to the device through its primary connection. Full access is exclusive: a second
+        /// request for it before ReleaseExclusiveAccess is denied. A device without a connection
+        /// is denied too.
+        /// </summary>
+        public AccessHandle RequestAccess(string deviceId, AccessMode mode)
+        {
+            if (mode == AccessMode.NO_ACCESS)
+                throw new AccessDeniedException("No access was requested for device " + deviceId + ".");
+            ConnectionInfo connInfo = GetPrimaryConnection(deviceId);
+            if (connInfo == null)
+                throw new AccessDeniedException("Device " + deviceId + " has no connection.");
+            AccessHandle handle = new AccessHandle(deviceId, connInfo, mode);
+            if (mode == AccessMode.FULL_ACCESS)
+            {
+                lock (exclusiveHolders)
+                {
+                    if (exclusiveHolders.ContainsKey(deviceId))
+                        throw new AccessDeniedException("Device " + deviceId + " is in use.");
+                    exclusiveHolders.Add(deviceId, handle);
+                }
+            }
+            return handle;
+        }
+
+        public void ReleaseExclusiveAccess(AccessHandle handle)
+        {
+            if (handle == null)
+                return;
+            lock (exclusiveHolders)
+            {
+                AccessHandle holder;
+                if (exclusiveHolders.TryGetValue(handle.DeviceId, out holder) && holder == handle)
+                    exclusiveHolders.Remove(handle.DeviceId);
+            }
         }
 
         /// <summary>The IPv4 address of a host name; an address, or a name that does not resolve, comes back as given.</summary>

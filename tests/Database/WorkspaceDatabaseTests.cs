@@ -38,9 +38,16 @@ namespace Fenvevo.Tests.Database
 			{
 				run.Program.SaveDevice("dev-1", "Front office", "127.0.0.10", false);
 				run.Program.SaveDevice("dev-1", "Back office", "127.0.0.10", true);
+				Assert.True(run.Program.SaveConnection("dev-1", "127.0.0.10", "Admin", "s3cret"));
 			}
 			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+			{
 				Assert.Equal("Back office", run.Program.GetDisplayName("dev-1"));
+				Assert.Equal("dev-1|127.0.0.10|Admin|s3cret", run.Program.GetConnection("dev-1"));
+			}
+			// The password is stored protected, not as given.
+			Assert.Equal(0, Count(workspace, "SELECT COUNT(*) FROM DEV_CONNECTION_LOGIN WHERE USER_LIST_PASSWORD = 's3cret'"));
+			Assert.Equal(1, Count(workspace, "SELECT COUNT(*) FROM DEV_CONNECTION_LOGIN"));
 		}
 
 		[Fact]
@@ -80,9 +87,8 @@ namespace Fenvevo.Tests.Database
 			// A workspace of version 1.6: no serial sub-unit table and no AVAILABLE_BOX column yet.
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			WorkspaceManager.CreateDatabase(Path.Combine(workspace, WorkspaceManager.DatabaseFileName));
-			using (FbConnection connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))))
+			using (FbConnection connection = Open(workspace))
 			{
-				connection.Open();
 				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
 					new FbCommand(sql, connection).ExecuteNonQuery();
 			}
@@ -93,6 +99,36 @@ namespace Fenvevo.Tests.Database
 				run.Program.SaveDevice("dev-m", "Migrated", "127.0.0.13", false);
 				Assert.Equal("Migrated", run.Program.GetDisplayName("dev-m"));
 			}
+		}
+
+		[Fact]
+		public void AStoredPasswordThatCannotBeReadLoadsAsEmpty()
+		{
+			// As a password written by another protection key or by the original program.
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				run.Program.SaveConnection("dev-p", "127.0.0.15", "Admin", "s3cret");
+			using (FbConnection connection = Open(workspace))
+			{
+				FbCommand command = new FbCommand("UPDATE DEV_CONNECTION_LOGIN SET USER_LIST_PASSWORD = @P", connection);
+				command.Parameters.Add("@P", Convert.ToBase64String(new byte[64]));
+				command.ExecuteNonQuery();
+			}
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+				Assert.Equal("dev-p|127.0.0.15|Admin|", run.Program.GetConnection("dev-p"));
+		}
+
+		private static FbConnection Open(string workspace)
+		{
+			FbConnection connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)));
+			connection.Open();
+			return connection;
+		}
+
+		private static int Count(string workspace, string sql)
+		{
+			using (FbConnection connection = Open(workspace))
+				return Convert.ToInt32(new FbCommand(sql, connection).ExecuteScalar());
 		}
 
 		[Fact]

@@ -6,6 +6,8 @@ using System.IO;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Tests.Database
 {
@@ -62,6 +64,26 @@ namespace Fenvevo.Tests.Database
 			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("DISPLAY_NAME"), displayName);
 			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("IP_ADDRESS"), ipAddress);
 			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, updateOnly);
+		}
+
+		public bool SaveConnection(string deviceId, string ipAddress, string login, string password)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
+			connection.DeviceId = deviceId;
+			connection.MacAddress = "00C0EE000001";
+			connection.IpAddress = ipAddress;
+			connection.ModelName = "Stand-in model";
+			connection.Login.UserAccessLogin = login;
+			connection.Login.UserAccessPassword = password;
+			return DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		/// <summary>The primary connection as "device id by its address|address|login|password".</summary>
+		public string GetConnection(string deviceId)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			return DeviceConnection.Instance.GetDeviceIDByIP(connection.IpAddress) + "|" + connection.IpAddress
+				+ "|" + connection.Login.UserAccessLogin + "|" + connection.Login.UserAccessPassword;
 		}
 
 		public string GetDisplayName(string deviceId)

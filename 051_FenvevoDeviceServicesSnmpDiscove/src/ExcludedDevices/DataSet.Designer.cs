@@ -203,6 +203,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string DEVICE_ID {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.DEVICE_IDColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.DEVICE_IDColumn]));
                     }
@@ -217,6 +220,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string IP_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.IP_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.IP_ADDRESSColumn]));
                     }
@@ -231,6 +237,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string HOST_NAME {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.HOST_NAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.HOST_NAMEColumn]));
                     }
@@ -245,6 +254,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string MODEL_NAME {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.MODEL_NAMEColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.MODEL_NAMEColumn]));
                     }
@@ -259,6 +271,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string MAC_ADDRESS {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.MAC_ADDRESSColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.MAC_ADDRESSColumn]));
                     }
@@ -273,6 +288,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string SERIAL_NUMBER {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.SERIAL_NUMBERColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.SERIAL_NUMBERColumn]));
                     }
@@ -287,6 +305,9 @@ namespace Fenvevo.Device.Services.ExcludedDevicesService {
 
             public string DESCRIPTION {
                 get {
+                    if (this.IsNull(this.tableDEV_EXCLUDED_DEVICES.DESCRIPTIONColumn)) {
+                        return string.Empty;
+                    }
                     try {
                         return ((string)(this[this.tableDEV_EXCLUDED_DEVICES.DESCRIPTIONColumn]));
                     }

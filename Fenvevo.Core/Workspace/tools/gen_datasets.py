@@ -308,7 +308,10 @@ def dataset(ds, ns, tables, relations=()):
         o.append('            internal %sRow(global::System.Data.DataRowBuilder rb) :\n                    base(rb) {\n                this.table%s = ((%sDataTable)(this.Table));\n            }\n\n' % (t, t, t))
         for c in cs:
             n = c['name']
-            o.append('            public %s %s {\n                get {\n                    try {\n                        return ((%s)(this[this.table%s.%sColumn]));\n                    }\n' % (CS[c['k']], n, CS[c['k']], t, n))
+            o.append('            public %s %s {\n                get {\n' % (CS[c['k']], n))
+            if c['k'] == 'V' and TABLES[t].get('null_string_empty'):
+                o.append('                    if (this.IsNull(this.table%s.%sColumn)) {\n                        return string.Empty;\n                    }\n' % (t, n))
+            o.append('                    try {\n                        return ((%s)(this[this.table%s.%sColumn]));\n                    }\n' % (CS[c['k']], t, n))
             o.append('                    catch (global::System.InvalidCastException e) {\n                        throw new global::System.Data.StrongTypingException("The value for column \\\'%s\\\' in table \\\'%s\\\' is DBNull.", e);\n                    }\n                }\n' % (n, t))
             o.append('                set {\n                    this[this.table%s.%sColumn] = value;\n                }\n            }\n\n' % (t, n))
         for c in cs:

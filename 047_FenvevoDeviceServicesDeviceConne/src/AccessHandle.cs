@@ -1,0 +1,67 @@
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+
+namespace Fenvevo.Device.Services.DeviceConnection
+{
+    /// <summary>
+    /// Access to one device granted by DeviceConnection.RequestAccess: its primary connection, the
+    /// adaptor parameters made from it and a device controller on them.
+    /// </summary>
+    public class AccessHandle
+    {
+        private readonly string deviceId;
+        private readonly ConnectionInfo connInfo;
+        private readonly AdaptorParams adaptorParams;
+        private readonly AccessLevel accessLevel;
+        private IMultiSetStatefulDeviceController controller;
+
+        internal AccessHandle(string deviceId, ConnectionInfo connInfo, AccessMode mode)
+        {
+            this.deviceId = deviceId;
+            this.connInfo = connInfo;
+            this.adaptorParams = connInfo.GetAdaptorParams();
+            this.accessLevel = new AccessLevel(string.Empty, mode);
+        }
+
+        public string DeviceId
+        {
+            get { return deviceId; }
+        }
+
+        public ConnectionInfo ConnInfo
+        {
+            get { return connInfo; }
+        }
+
+        public AdaptorParams Params
+        {
+            get { return adaptorParams; }
+        }
+
+        public SnmpParams SnmpParameters
+        {
+            get { return connInfo.getSnmpParams(); }
+        }
+
+        public AccessLevel AccessLevel
+        {
+            get { return accessLevel; }
+        }
+
+        /// <summary>The device's controller for its model, made on first use.</summary>
+        public IMultiSetStatefulDeviceController Controller
+        {
+            get
+            {
+                if (controller == null)
+                {
+                    controller = DeviceController.GetController(connInfo.ModelName, adaptorParams);
+                    controller.DeviceID = deviceId;
+                }
+                return controller;
+            }
+        }
+    }
+}
