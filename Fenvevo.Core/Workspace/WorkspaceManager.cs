@@ -32,13 +32,31 @@ namespace Fenvevo.Core.Workspace
 		/// <summary>The folder of the open workspace.</summary>
 		public string WorkspaceDirectory { get { return workspaceDirectory; } }
 
-		/// <summary>The database file of the open workspace.</summary>
+		/// <summary>
+		/// The folder opened when the program opens none: Workspace in the program's settings folder
+		/// ($FENVEVO_CONFIG_DIR, else the Fenvevo folder of the user's application data).
+		/// </summary>
+		public static string DefaultDirectory
+		{
+			get
+			{
+				string configDir = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+				if (string.IsNullOrEmpty(configDir))
+					configDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Fenvevo");
+				return Path.Combine(configDir, "Workspace");
+			}
+		}
+
+		/// <summary>The database file of the open workspace; the default workspace is opened when none is.</summary>
 		public string DatabasePath
 		{
 			get
 			{
-				if (workspaceDirectory == null)
-					throw new InvalidOperationException("No workspace is open.");
+				lock (this)
+				{
+					if (workspaceDirectory == null)
+						Open(DefaultDirectory);
+				}
 				return Path.Combine(workspaceDirectory, DatabaseFileName);
 			}
 		}
@@ -49,8 +67,9 @@ namespace Fenvevo.Core.Workspace
 			string fullPath = Path.GetFullPath(directory);
 			Directory.CreateDirectory(fullPath);
 			workspaceDirectory = fullPath;
-			if (!File.Exists(DatabasePath))
-				CreateDatabase(DatabasePath);
+			string databasePath = Path.Combine(fullPath, DatabaseFileName);
+			if (!File.Exists(databasePath))
+				CreateDatabase(databasePath);
 		}
 
 		/// <summary>Makes the database file and its tables from the shipped schema.</summary>
