@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
     {
         private readonly string deviceId;
         private readonly ConnectionInfo connInfo;
-        private readonly AdaptorParams adaptorParams;
+        private AdaptorParams adaptorParams;
         private readonly AccessLevel accessLevel;
         private IMultiSetStatefulDeviceController controller;
 
@@ -21,7 +21,6 @@ namespace Fenvevo.Device.Services.DeviceConnection
         {
             this.deviceId = deviceId;
             this.connInfo = connInfo;
-            this.adaptorParams = connInfo.GetAdaptorParams();
             this.accessLevel = new AccessLevel(string.Empty, mode);
         }
 
@@ -35,9 +34,15 @@ namespace Fenvevo.Device.Services.DeviceConnection
             get { return connInfo; }
         }
 
+        /// <summary>The adaptor parameters of the connection, made on first use.</summary>
         public AdaptorParams Params
         {
-            get { return adaptorParams; }
+            get
+            {
+                if (adaptorParams == null)
+                    adaptorParams = connInfo.GetAdaptorParams();
+                return adaptorParams;
+            }
         }
 
         public SnmpParams SnmpParameters
@@ -57,7 +62,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
             {
                 if (controller == null)
                 {
-                    controller = DeviceController.GetController(connInfo.ModelName, adaptorParams);
+                    controller = DeviceController.GetController(connInfo.ModelName, Params);
                     controller.DeviceID = deviceId;
                 }
                 return controller;

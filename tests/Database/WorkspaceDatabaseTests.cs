@@ -118,6 +118,16 @@ namespace Fenvevo.Tests.Database
 				Assert.Equal("dev-p|127.0.0.15|Admin|", run.Program.GetConnection("dev-p"));
 		}
 
+		[Fact]
+		public void FullAccessToADeviceIsExclusiveUntilReleased()
+		{
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
+			{
+				run.Program.SaveConnection("dev-x", "127.0.0.16", "Admin", "s3cret");
+				Assert.Equal("denied granted denied 127.0.0.16", run.Program.RequestAccessInTurn("dev-x"));
+			}
+		}
+
 		private static FbConnection Open(string workspace)
 		{
 			FbConnection connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)));

@@ -86,6 +86,28 @@ namespace Fenvevo.Tests.Database
 				+ "|" + connection.Login.UserAccessLogin + "|" + connection.Login.UserAccessPassword;
 		}
 
+		/// <summary>Full access while held, after its release, and to a device without a connection.</summary>
+		public string RequestAccessInTurn(string deviceId)
+		{
+			AccessHandle first = DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+			string outcome = TryFullAccess(deviceId);
+			DeviceConnection.Instance.ReleaseExclusiveAccess(first);
+			return outcome + TryFullAccess(deviceId) + TryFullAccess("no-such-device") + first.SnmpParameters.Address;
+		}
+
+		private static string TryFullAccess(string deviceId)
+		{
+			try
+			{
+				DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+				return "granted ";
+			}
+			catch (AccessDeniedException)
+			{
+				return "denied ";
+			}
+		}
+
 		public string GetDisplayName(string deviceId)
 		{
 			ObjectEntry device = DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId);
