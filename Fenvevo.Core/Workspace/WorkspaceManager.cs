@@ -16,17 +16,16 @@ namespace Fenvevo.Core.Workspace
 	{
 		public const string DatabaseFileName = "fenvevo.gdb";
 		private static readonly WorkspaceManager instance = new WorkspaceManager();
-		private string applicationName = "Fenvevo";
 		private string workspaceDirectory;
 
 		private WorkspaceManager() { }
 
 		public static WorkspaceManager Instance { get { return instance; } }
 
+		/// <summary>The product name, for the titles of message boxes.</summary>
 		public string ApplicationName
 		{
-			get { return applicationName; }
-			set { applicationName = value; }
+			get { return Fenvevo.Core.Services.Configuration.Configuration.ProductLabel; }
 		}
 
 		/// <summary>The folder of the open workspace.</summary>
