@@ -12,7 +12,7 @@ namespace SELLELOR
         [STAThread]
         static void Main(string[] args)
         {
-            log4net.Config.XmlConfigurator.Configure();
+            log4net.Config.XmlConfigurator.Configure(new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf", "SELLELOR.log4net.config")));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MainList.InitializeForm();
