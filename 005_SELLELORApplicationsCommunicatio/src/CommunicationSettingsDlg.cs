@@ -279,7 +279,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 			error = false;
 			// An empty name skips the format check and is saved as empty.
 			if (!matcher.Success && (this.textBox_UserName.Text != "")) {
-				errorProvider1.BlinkRate = 0;
+				errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 				errorProvider1.SetError(this.textBox_UserName, resmgr.GetString("IDS_Input_value"));
 				// Returning here leaves the dialog open with the error icon beside the name box.
 				return;

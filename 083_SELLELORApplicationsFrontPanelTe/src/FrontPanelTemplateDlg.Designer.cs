@@ -255,7 +255,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.textBox_LoginUserName.TextChanged += new EventHandler(this.textBox_LoginUserName_TextChanged);
             this.textBox_LoginPassword.TextChanged += new EventHandler(this.textBox_LoginPassword_TextChanged);
 
-            Group(page, this.groupBox1, "Scan settings", 298, 220);
+            Group(page, this.groupBox1, "Scan settings", 298, 244);
             Row(this.groupBox1, this.label1, "Resolution", this.comboBox_Resolution, 20);
             this.comboBox_Resolution.Items.AddRange(new object[] { "200x200 dpi", "300x300 dpi", "400x400 dpi", "600x600 dpi", "200x100 dpi" });
             Row(this.groupBox1, this.label2, "File name", this.textBox_FileName, 48);
@@ -284,6 +284,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.comboBox_FileType_BW.Items.AddRange(new object[] { "TIFF", "PDF", "High compression PDF", "JPEG" });
             Place(this.groupBox1, this.comboBox_OriQuality_BW, null, 300, 184, 130);
             this.comboBox_OriQuality_BW.Items.AddRange(new object[] { "Text", "Text and photo", "Photo", "For OCR" });
+            Row(this.groupBox1, this.label5, "Color file type", this.comboBox_filetype_Color, 212);
+            this.comboBox_filetype_Color.Width = 130;
+            this.comboBox_filetype_Color.Items.AddRange(new object[] { "TIFF", "PDF", "High compression PDF", "JPEG" });
+            this.comboBox_filetype_Color.SelectedIndexChanged += new EventHandler(this.comboBox_filetype_Color_SelectedIndexChanged);
+            Place(this.groupBox1, this.comboBox_quality_Color, null, 300, 212, 130);
+            this.comboBox_quality_Color.Items.AddRange(new object[] { resmgr.GetString("IDS_QUALITY1"), resmgr.GetString("IDS_QUALITY2"), resmgr.GetString("IDS_QUALITY3"), resmgr.GetString("IDS_QUALITY4"), resmgr.GetString("IDS_QUALITY5") });
 
             page = this.tabPage_datalist;
             Bind(this.dataGridView_WorkflowDataList, this.dataTable2BindingSource, "DataTable2", new Point(8, 8), new Size(440, 150));
@@ -359,6 +365,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.contextMenuStrip3.Opened += new EventHandler(this.contextMenuStrip3_Opened);
 
             this.errorProvider1.ContainerControl = this;
+            // no blinking: the error icon stays still (Mono rejects the BlinkRate of 0 the other parts set)
+            this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             this.workflowSettingsDataSet.DataSetName = "WorkflowSettingsDataSet";
             this.CancelButton = this.button_Close;
             this.ClientSize = new Size(920, 616);

@@ -226,6 +226,8 @@ class Device:
 
 
 class Handler(BaseHTTPRequestHandler):
+    # HTTP/1.1: persistent connections and "100 Continue", as the WCF client expects
+    protocol_version = "HTTP/1.1"
     device = None
 
     def do_POST(self):
