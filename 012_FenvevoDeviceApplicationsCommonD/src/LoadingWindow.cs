@@ -848,7 +848,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 		{			
 			// Closing by the user before the routine finishes counts as a cancel and raises
 			// LOADING_WINDOW_CANCELED, just as the Stop button does.
-			if (e.CloseReason == CloseReason.UserClosing && !isFinished)
+			if (e.CloseReason == CloseReason.UserClosing && !isFinished && !isClosed)
 			{
 				isCanceled = true;
 				EventManagerFactory.GetEventManager();

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.Toolkit
 {
+    [Collection("Toolkit windows")]
     public class CheckerTests
     {
         [Fact]
