@@ -7,7 +7,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
     using System.Windows.Forms;
     using log4net;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
-    using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+    using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
     using Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
     using Fenvevo.Device.Services.DeviceSettings;
 

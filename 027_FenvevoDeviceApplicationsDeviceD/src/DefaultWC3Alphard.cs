@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using log4net;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using System.Collections;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenvevo.Device.Services.AddressBook;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;

@@ -5,7 +5,7 @@ using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Controllers.DevicePACController.Exceptions;
 using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 

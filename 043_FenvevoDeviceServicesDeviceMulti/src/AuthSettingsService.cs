@@ -4,7 +4,7 @@ using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.MultiSetService;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using System.Windows.Forms;
 using Fenvevo.Core.Adaptors;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceConnection;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;

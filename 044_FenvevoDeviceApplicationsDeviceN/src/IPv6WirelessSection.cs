@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Services.DeviceSettings;
 

@@ -8,7 +8,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceConnection;
 using log4net;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.DeviceInfo;
 using Fenvevo.Device.Data.DeviceInfoData;
 

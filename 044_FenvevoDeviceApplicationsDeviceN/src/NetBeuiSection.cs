@@ -2,7 +2,7 @@
 
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 
 #endregion

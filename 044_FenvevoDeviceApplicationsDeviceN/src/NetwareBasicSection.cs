@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.Filters;
 using Fenvevo.Device.Services.DeviceSettings;
 

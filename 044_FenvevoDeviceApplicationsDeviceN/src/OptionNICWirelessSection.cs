@@ -13,7 +13,7 @@ using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
 using Fenvevo.Core.Services;
 using Fenvevo.Core.Common.Global;
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

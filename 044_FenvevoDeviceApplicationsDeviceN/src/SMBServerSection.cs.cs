@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using log4net;
 
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Controllers.RestartDeviceController;
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Applications.SnmpTrap

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
 

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.Helpers;
 using Fenvevo.Device.Applications.CommonDeviceProperties.PropertyEntities;
 using Fenvevo.Device.Data.DeviceInfoData;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using Fenvevo.Core.Common.Gui; // uses CollapsiblePanel control
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
 using System.Text.RegularExpressions;

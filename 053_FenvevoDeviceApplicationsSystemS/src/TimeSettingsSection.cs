@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Fenvevo.Core.Common;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.Helpers;
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.DeviceController.Operators;

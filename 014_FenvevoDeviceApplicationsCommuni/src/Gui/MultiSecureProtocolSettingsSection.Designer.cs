@@ -1,5 +1,5 @@
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
 
 namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
     public partial class MultiSecureProtocolSettingsSection {

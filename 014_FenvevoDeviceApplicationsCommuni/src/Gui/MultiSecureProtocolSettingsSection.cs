@@ -4,7 +4,7 @@ using System.Collections;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {

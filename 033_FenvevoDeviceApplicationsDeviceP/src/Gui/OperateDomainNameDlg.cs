@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DevicePAC.Resources;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 
 namespace Fenvevo.Device.Applications.DevicePAC.Gui
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using Netviewer.Device;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.ConstantsProviders;
 using Fenvevo.Device.Applications.DeviceVMB.Resources;
 

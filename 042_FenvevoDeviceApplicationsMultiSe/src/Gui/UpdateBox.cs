@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DocumentBoxController;

@@ -12,7 +12,7 @@ using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
 using Fenvevo.Device.Applications.CertificateSetup.Helpers;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;

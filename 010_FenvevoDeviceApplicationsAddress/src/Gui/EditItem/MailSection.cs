@@ -8,7 +8,7 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui.EditItem
 {

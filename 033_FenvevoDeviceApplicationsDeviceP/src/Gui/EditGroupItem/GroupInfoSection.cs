@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
 using Fenvevo.Device.Services.DeviceSettings;
 

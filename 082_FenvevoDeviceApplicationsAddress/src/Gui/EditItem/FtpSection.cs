@@ -1,7 +1,7 @@
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.AddressBookIndividual.Control.AddressBookIndividual.ModelHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Services.DeviceSettings;
 using System;

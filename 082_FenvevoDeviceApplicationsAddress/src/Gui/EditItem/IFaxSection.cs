@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
  
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 
