@@ -244,7 +244,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
                 // Checkers are matched to fields by display caption; each read of this property
                 // builds new checker instances.
                 _customizedCheckerList.Add(new MappedFieldChecker("E-mail address", new MailTextBoxCheker()));
-                _customizedCheckerList.Add(new MappedFieldChecker("Subname", new SubnameCheker()));
+                _customizedCheckerList.Add(new MappedFieldChecker("Subname", new SubnameChecker()));
                 _customizedCheckerList.Add(new MappedFieldChecker("Login user name", new TextBoxValueCharSetChecker("N1")));
                 _customizedCheckerList.Add(new MappedFieldChecker("User name", new TextBoxValueCharSetChecker("N1")));
                 _customizedCheckerList.Add(new MappedFieldChecker("SendKeisyou", new KeisyouChecker()));

@@ -30,7 +30,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             TextBoxValueCharSetChecker localFaxNameChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.DefaultWC2LocalFaxName);
             TextBoxValueCharSetChecker localFaxNumberChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.DefaultWC2LocalFaxNumber);
             TextBoxValueCharSetChecker localFaxIdChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
-            FuriganaChecker localFaxSubnameChecker = new FuriganaChecker();
+            SubnameChecker localFaxSubnameChecker = new SubnameChecker();
 
             localFaxNameChecker.RegisterTextBox(tbxLocalFaxName);
 

@@ -141,7 +141,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             {
                 pnlLocalFaxSubname.Tag = (Int32)DeviceProperties.LocalFaxSubname;
 
-                SubnameCheker subAddressChecker = new SubnameCheker();
+                SubnameChecker subAddressChecker = new SubnameChecker();
 
                 subAddressChecker.RegisterTextBox(txtLocalFaxSubnamePort1);
                 subAddressChecker.RegisterTextBox(txtLocalFaxSubnamePort2);

@@ -296,7 +296,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 // Subname is mandatory only when the locale supports it.
                 checker = new CsvFieldChecker(
                     true,
-                    new SubnameCheker(),
+                    new SubnameChecker(),
                     32);
 
             }
@@ -304,7 +304,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 checker = new CsvFieldChecker(
                     false,
-                    new SubnameCheker(),
+                    new SubnameChecker(),
                     32);
 
             }

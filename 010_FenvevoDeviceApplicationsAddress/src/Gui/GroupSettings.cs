@@ -28,7 +28,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 		private UILoaderSyncObject loaderSyncObject;
 		private AddressRecordTOCCache cache;
 		private string[] types;
-		private SubnameCheker subnameCheker;
+		private SubnameChecker subnameCheker;
 		private DataGridFilterHandler filter;
 		private bool isAddNewGroup;
 		private bool isMultiset;
@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			{
 				emptyChecker.RegisterTextBox( textBoxSubname );
 
-				subnameCheker = new SubnameCheker();
+				subnameCheker = new SubnameChecker();
 				subnameCheker.RegisterTextBox( textBoxSubname );
 			}
 			else

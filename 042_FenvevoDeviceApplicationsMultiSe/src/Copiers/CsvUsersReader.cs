@@ -135,13 +135,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 checker =
                     new CsvFieldChecker(
                         true,
-                        new Fenvevo.Device.Applications.CommonDeviceProperties.SubnameCheker(),
+                        new Fenvevo.Device.Applications.CommonDeviceProperties.SubnameChecker(),
                         32);
             else
                 checker =
                     new CsvFieldChecker(
                         false,
-                        new Fenvevo.Device.Applications.CommonDeviceProperties.SubnameCheker(),
+                        new Fenvevo.Device.Applications.CommonDeviceProperties.SubnameChecker(),
                         32);
             this.fieldCheckers.Add(CsvUsersReader.Subname, checker);
             checker =

@@ -227,7 +227,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
             numbersChecker.RegisterTextBox(textBoxAccountID);
             valCheckers.Add(numbersChecker);
             valCheckers.Add(GetValueChecker(model.UserAccountCode, textBoxAccountName));
-            SubnameCheker subn = new SubnameCheker();
+            SubnameChecker subn = new SubnameChecker();
             subn.RegisterTextBox(textBoxSubname);
             valCheckers.Add(subn);
 
