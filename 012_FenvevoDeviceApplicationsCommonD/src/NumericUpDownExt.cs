@@ -26,7 +26,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (String.IsNullOrEmpty(format) || DecimalPlaces > 0)
                 base.UpdateEditText();
             else
+            {
+                // Marks the text as the control's own, so it is not taken for the user's edit.
+                ChangingText = true;
                 Text = String.Format(CultureInfo.CurrentCulture, format, (long)Value);
+            }
         }
     }
 }
