@@ -25,6 +25,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private SectionEntity sectionEntity;
         private bool isLoading;
         private ISectionRefreshedListener refreshedListener;
+        private string errorMessage;
         private readonly List<TextBoxValueChecker> valueCheckers = new List<TextBoxValueChecker>();
         private readonly Dictionary<int, PropertyPanelDescription> panelDescriptions = new Dictionary<int, PropertyPanelDescription>();
         private readonly List<Control> watchedControls = new List<Control>();
@@ -435,26 +436,37 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         #region IPropertiesSection
 
+        /// <summary>
+        /// A refused value or a failed write leaves the key of its message for GetErrorMessage.
+        /// </summary>
         public virtual bool Save()
         {
+            errorMessage = null;
             if (!CheckChangedValues())
+            {
+                errorMessage = "SomeFieldsIncorrect";
                 return false;
+            }
             IPropertyController controller = GetFlowController();
             SectionEntity save = GetSaveSection();
             if (controller == null || save.Properties.Count == 0)
                 return true;
-            bool saved = controller.SaveSection(save);
-            if (saved)
+            if (!controller.SaveSection(save))
             {
-                foreach (PropertyEntity property in save.Properties)
-                    property.IsChanged = false;
+                errorMessage = "msg_save_error";
+                return false;
             }
-            return saved;
+            foreach (PropertyEntity property in save.Properties)
+                property.IsChanged = false;
+            return true;
         }
 
+        /// <summary>
+        /// The key of the message of the last failed save, or null.
+        /// </summary>
         public virtual string GetErrorMessage()
         {
-            return LocalizeManager.GetLocalized("SomeFieldsIncorrect");
+            return errorMessage;
         }
 
         public virtual void Enable()

@@ -231,7 +231,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             {
                 if (!section.Save())
                 {
-                    TextBoxValueChecker.ShowErrorMessageBox(Text, section.GetErrorMessage());
+                    TextBoxValueChecker.ShowErrorMessageBox(Text, section.GetErrorMessage() ?? "SomeFieldsIncorrect");
                     return false;
                 }
             }
