@@ -11,6 +11,7 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 	using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 	using Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl;
 	using Fenvevo.Device.Controllers.CloudAccessController.ModelHandling;
+	using ModelHandler = Fenvevo.Device.Controllers.CloudAccessController.ModelHandling.ModelHandler;
 	using Fenvevo.Device.Controllers.DeviceController;
 	using Fenvevo.Device.Controllers.LoginController;
 	using log4net;

@@ -5,7 +5,10 @@ using Fenvevo.Core.Adaptors.Tcp;
 using Fenvevo.Device.Controllers.DeviceStoredJobsController;
 using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Controllers.CloudAccessController;
+using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.RestartDeviceController;
+using Fenvevo.Device.Controllers.ShutdownDeviceController;
 using Xunit;
 
 namespace Fenvevo.Tests.Controllers
@@ -26,6 +29,29 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
             controller.RestartNetwork();
             Assert.Equal(2, ControllersStandIn.SnmpInteger(KM_RESET));
+        }
+
+        [Fact]
+        public void ShutdownOverSnmpSetsTheResetObject()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            SnmpTarget target = new SnmpTarget(adaptorParams.AdaptorSnmpParams.ToHashtable());
+            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, GENERAL_RESET, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 3L));
+            ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams).ShutdownDevice();
+            Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
+        }
+
+        [Fact]
+        public void SoapShutdownAndCloudAccessGiveTheLoginErrorForAWrongPassword()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "wrong";
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
+            IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
+            Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => shutdown.ShutdownDevice())).Message);
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, adaptorParams);
+            Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections())).Message);
         }
 
         [Fact]

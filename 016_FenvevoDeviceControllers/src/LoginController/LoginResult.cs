@@ -40,6 +40,12 @@ namespace Fenvevo.Device.Controllers.LoginController
             Failure = InternalError,
 
             AuthenticationFailure = AuthenticationError,
+
+            ATTESTATION_EXECUTED = Success,
+
+            ATTESTATION_SKIPPED = InternalError,
+
+            ERROR = AuthenticationError,
         }
      }
 }
