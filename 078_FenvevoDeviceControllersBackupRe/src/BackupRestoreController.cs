@@ -23,6 +23,7 @@ using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DeviceController.DeviceClass;
 using Fenvevo.Device.Controllers.BackupRestoreController.Exceptions;
 using Fenvevo.Device.Controllers.BackupRestoreController.ModelHandling;
+using ModelHandler = Fenvevo.Device.Controllers.BackupRestoreController.ModelHandling.ModelHandler;
 
 #endregion
 

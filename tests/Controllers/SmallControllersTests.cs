@@ -5,6 +5,7 @@ using Fenvevo.Core.Adaptors.Tcp;
 using Fenvevo.Device.Controllers.DeviceStoredJobsController;
 using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Controllers.BackupRestoreController;
 using Fenvevo.Device.Controllers.CloudAccessController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.RestartDeviceController;
@@ -52,6 +53,18 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => shutdown.ShutdownDevice())).Message);
             CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, adaptorParams);
             Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections())).Message);
+        }
+
+        [Fact]
+        public void BackupIsSupportedForTheModelAndAWrongPasswordEndsIt()
+        {
+            Assert.True(BackupRestoreController.CheckSupportedModelBackupRestore(ControllersStandIn.Model));
+            Assert.True(BackupRestoreController.CheckSupportedModelSmb(ControllersStandIn.Model));
+            Assert.False(BackupRestoreController.CheckSupportedModelBackupRestore("no such model"));
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "wrong";
+            Assert.Equal("EXCEPTION ERROR", new BackupRestoreController(ControllersStandIn.Model, adaptorParams).ExecuteBackupData());
         }
 
         [Fact]

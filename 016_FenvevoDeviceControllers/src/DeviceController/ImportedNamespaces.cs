@@ -23,3 +23,5 @@ namespace Fenvevo.Core.Exceptions { }
 namespace Fenvevo.Core.CoreServices { }
 namespace Fenvevo.Core.Utils { }
 namespace Fenvevo.Core.Utilities { }
+namespace Fenvevo.Device.Controllers.DeviceController.DeviceClass { }
+namespace Fenvevo.Device.Controllers.DataController { }

@@ -46,6 +46,10 @@ namespace Fenvevo.Device.Controllers.LoginController
             ATTESTATION_SKIPPED = InternalError,
 
             ERROR = AuthenticationError,
+
+            ResultOk = Success,
+
+            SoapResultUnexpectedResponse = InternalError,
         }
      }
 }
