@@ -6,6 +6,8 @@ using System.IO;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Tests.Database
 {
@@ -62,6 +64,48 @@ namespace Fenvevo.Tests.Database
 			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("DISPLAY_NAME"), displayName);
 			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("IP_ADDRESS"), ipAddress);
 			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, updateOnly);
+		}
+
+		public bool SaveConnection(string deviceId, string ipAddress, string login, string password)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
+			connection.DeviceId = deviceId;
+			connection.MacAddress = "00C0EE000001";
+			connection.IpAddress = ipAddress;
+			connection.ModelName = "Stand-in model";
+			connection.Login.UserAccessLogin = login;
+			connection.Login.UserAccessPassword = password;
+			return DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		/// <summary>The primary connection as "device id by its address|address|login|password".</summary>
+		public string GetConnection(string deviceId)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			return DeviceConnection.Instance.GetDeviceIDByIP(connection.IpAddress) + "|" + connection.IpAddress
+				+ "|" + connection.Login.UserAccessLogin + "|" + connection.Login.UserAccessPassword;
+		}
+
+		/// <summary>Full access while held, after its release, and to a device without a connection.</summary>
+		public string RequestAccessInTurn(string deviceId)
+		{
+			AccessHandle first = DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+			string outcome = TryFullAccess(deviceId);
+			DeviceConnection.Instance.ReleaseExclusiveAccess(first);
+			return outcome + TryFullAccess(deviceId) + TryFullAccess("no-such-device") + first.SnmpParameters.Address;
+		}
+
+		private static string TryFullAccess(string deviceId)
+		{
+			try
+			{
+				DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+				return "granted ";
+			}
+			catch (AccessDeniedException)
+			{
+				return "denied ";
+			}
 		}
 
 		public string GetDisplayName(string deviceId)
