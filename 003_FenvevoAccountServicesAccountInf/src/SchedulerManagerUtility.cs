@@ -11,7 +11,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
         public static List<string> GetJobNames(string groupName)
         {
             var jobNames = new List<string>();
-            var jobs = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetJobNames(groupName);
+            var jobs = System.Linq.Enumerable.Select(SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals(groupName)).Result, k => k.Name);
             // A null result from the scheduler gives an empty list, so callers never receive null.
             if (jobs != null)
             {
