@@ -19,7 +19,7 @@ namespace Fenvevo.Account.Applications.CounterReport
     /// </summary>
     public class ReportSendMailJob : IJob
     {
-		public void Execute(JobExecutionContext context)
+		public async System.Threading.Tasks.Task Execute(IJobExecutionContext context)
 		{
             // Declared outside the try so the finally block can delete the temporary file on every
             // exit path.
@@ -39,14 +39,14 @@ namespace Fenvevo.Account.Applications.CounterReport
 
                 IScheduler scheduler =
 				    SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-                IList jobs = scheduler.GetCurrentlyExecutingJobs();
+                var jobs = await scheduler.GetCurrentlyExecutingJobs();
 
                 // Skip this run when another executing job whose name contains the report ID is
                 // already working on it.
-                foreach (JobExecutionContext job in jobs)
+                foreach (IJobExecutionContext job in jobs)
                 {
-                    if (job.JobDetail.Name.Contains(reportID)
-                        && job.JobDetail.Name != context.JobDetail.Name)
+                    if (job.JobDetail.Key.Name.Contains(reportID)
+                        && job.JobDetail.Key.Name != context.JobDetail.Key.Name)
                     {
                         return ;
                     }

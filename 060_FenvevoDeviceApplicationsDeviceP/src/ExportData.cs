@@ -123,12 +123,12 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                 IScheduler sched = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
                 // All report jobs live in the "default" group. This loop deletes each of them, so
                 // no report keeps running after Stop.
-                foreach (string jobName in sched.GetJobNames("default"))
+                foreach (string jobName in sched.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals("default")).Result.Select(k => k.Name))
                 {
                     if (jobName.Contains("CounterReportSchedule"))
                     {
                         logger.DebugFormat("ExportData.Stop: Start to stop schedule-{0}", jobName);
-                        sched.DeleteJob(jobName, "default");
+                        sched.DeleteJob(new JobKey(jobName, "default")).Wait();
                         logger.DebugFormat("ExportData.Stop: End to stop schedule-{0}", jobName);
                     }
                 }
@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
             try
             {
                 IScheduler sched = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-                foreach (string jobName in sched.GetJobNames("default"))
+                foreach (string jobName in sched.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals("default")).Result.Select(k => k.Name))
                 {
                     // The ID is matched as a substring of the job name, and the loop stops after
                     // the first match. If one ID is contained in another, the wrong job could
@@ -155,7 +155,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                     if (jobName.Contains("CounterReportSchedule") && jobName.Contains(reportID))
                     {
                         logger.DebugFormat("ExportData.Stop: Start to stop schedule for reportID-{0}", reportID);
-                        sched.DeleteJob(jobName, "default");
+                        sched.DeleteJob(new JobKey(jobName, "default")).Wait();
                         logger.DebugFormat("ExportData.Stop: End to stop schedule for reportID-{0}", reportID);
                         break;
                     }

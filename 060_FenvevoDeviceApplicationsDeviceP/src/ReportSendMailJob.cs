@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
 {
     public class ReportSendMailJob : IJob
     {
-        public void Execute(JobExecutionContext context)
+        public async System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             string fileName = null;
             try
@@ -23,9 +23,9 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                 string id = (string)context.MergedJobDataMap["report-id"];
                 // A run is skipped if another job for the same report is already running, so a
                 // cron run and an immediate run do not both export and send at once.
-                foreach (JobExecutionContext exCtx in SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetCurrentlyExecutingJobs())
+                foreach (IJobExecutionContext exCtx in await SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetCurrentlyExecutingJobs())
                 {
-                    if (exCtx.JobDetail.Name.Contains(id) && exCtx.JobDetail.Name != context.JobDetail.Name)
+                    if (exCtx.JobDetail.Key.Name.Contains(id) && exCtx.JobDetail.Key.Name != context.JobDetail.Key.Name)
                         return;
                 }
                 ExportData.logger.DebugFormat("ReportSendMailJob.Execute: Start scheduling job for reportID-{0}", id);

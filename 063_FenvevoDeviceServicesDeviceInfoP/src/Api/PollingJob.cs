@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 	/// </summary>
 	public class PollingJob : IJob
 	{
-		public void Execute (JobExecutionContext context)
+		public async System.Threading.Tasks.Task Execute (IJobExecutionContext context)
 		{
 			if (context==null)
 				return;

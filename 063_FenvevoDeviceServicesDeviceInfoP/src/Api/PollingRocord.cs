@@ -1,11 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using Core.CoreServices;
-using Device.Controllers.DevicePolling;
-using Fenvevo.Device.Services.DeviceInfoPolling.Crawlers.FB;
-using Device.Data.DeviceInfoData.BL;
-using Device.Services.DeviceConnection.BO;
 
 namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 {
@@ -304,6 +299,10 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 
     public class PollingRecord : PollingDataValue
     {
+        public const string PID_INIT = "PID_INIT";
+        public const string PID_STATUS = "PID_STATUS";
+        public const string PID_REFRESH = "PID_REFRESH";
+
         public Hashtable Properties
         {
             get { return ppvTable; }

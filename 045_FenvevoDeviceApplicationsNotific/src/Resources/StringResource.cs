@@ -1,0 +1,21 @@
+namespace Fenvevo.Device.Applications.Notification.Resources {
+    /// <summary>
+    ///   The notification strings, registered with ResourceService by the Activator.
+    /// </summary>
+    internal class StringResource {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal StringResource() {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Fenvevo.Device.Applications.Notification.Resources.StringResource", typeof(StringResource).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
