@@ -1,6 +1,4 @@
 using Fenvevo.Core.Workspace;
-using Fenvevo.Core.Services.WorkspaceService;
-using Fenvevo.Core.Services.ErrorReporting;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Applications.Notification

@@ -1,15 +1,5 @@
 using System.Windows.Forms;
-using IdeCore.Netviewer;
-using Fenvevo.Device.Applications.DiagnosticsTool.Exceptions;
-using Fenvevo.Device.Applications.DiagnosticsTool;
-using Fenvevo.Device.Applications.DiagnosticsTool.Configuration;
-using Fenvevo.Device.Applications.DiagnosticsTool.DeviceStatus;
 using Fenvevo.Core.Workbench;
-using Fenvevo.Core.Gui.Netviewer;
-using Fenvevo.Core.Gui.Netviewer.Widgets.CheckedComboBox2;
-using Fenvevo.Device.DeviceProperties.Properties;
-using Fenvevo.Netviewer.Core.Exceptions;
-using Fenvevo.Netviewer.Core.Configuration;
 
 namespace Fenvevo.Device.Applications.Notification 
 {

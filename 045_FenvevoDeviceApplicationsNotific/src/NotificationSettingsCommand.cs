@@ -1,11 +1,5 @@
 using ICSharpCode.Core;
-using IdeCore.Netviewer;
 using Fenvevo.Core.Workbench;
-using Fenvevo.Netviewer.Core.Exceptions;
-using Fenvevo.Applications.MonitoredDevices;
-using Fenvevo.Device.Applications.DiagnosticsTool.Exceptions;
-using Fenvevo.Device.Applications.DiagnosticsTool.Configuration;
-using Fenvevo.Device.Applications.DiagnosticsTool.DeviceStatus;
 
 namespace Fenvevo.Device.Applications.Notification 
 {

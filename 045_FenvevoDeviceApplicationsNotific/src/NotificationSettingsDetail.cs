@@ -1,12 +1,5 @@
 using System.Net.NetworkInformation;
 using log4net;
-using Fenvevo.Core.Client.Utilities;
-using Fenvevo.Netviewer.Core.Configuration;
-using Fenvevo.Netviewer.Core.DeviceData;
-using Fenvevo.Netviewer.Core.Exceptions;
-using Fenvevo.Netviewer.Core.MonitoredDevices;
-using Fenvevo.Netviewer.Core.Timer;
-using Fenvevo.Netviewer.Core.Utilities;
 
 namespace Fenvevo.Device.Applications.Notification
 {
