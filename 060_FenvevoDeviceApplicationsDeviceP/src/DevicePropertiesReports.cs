@@ -7,6 +7,7 @@ using Fenvevo.Core.Services;
 using Fenvevo.Device.Applications.DevicePropertiesReport.Data;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Core.Services.Messaging;
+using WindowManager = Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 
 namespace Fenvevo.Device.Applications.DevicePropertiesReport
 {

@@ -37,7 +37,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport.Data
 			public ReportSettingsValue(string reportId) : this(reportId, GetDefaultReportName(reportId),
 		                                                   DateTime.Now, CounterReportMode.Daily,
 		                                                   DateTime.Now, DayOfWeek.Sunday,
-		                                                   1, null, FileFormat.CSV, String.Format(LocalizeManager.GetLocalized("default_property_report_email_subject"), Configuration.Oem ? EMAIL_SUBJECT_OEM:EMAIL_SUBJECT), 1)
+		                                                   1, null, FileFormat.CSV, String.Format(LocalizeManager.GetLocalized("default_property_report_email_subject"), Fenvevo.Core.Services.Configuration.Configuration.Oem ? EMAIL_SUBJECT_OEM:EMAIL_SUBJECT), 1)
 		{
 		}
 
