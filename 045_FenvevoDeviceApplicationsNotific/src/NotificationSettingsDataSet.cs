@@ -145,26 +145,26 @@ namespace Fenvevo.Device.Applications.Notification
 		
 			//init update command
 			DbCommand updateCommand = DbControllerFactory.GetDbController().CreateCommand();
-			// Same parameter objects as the insert, but re-ordered so DEVICE_ID comes last to
-			// match the WHERE clause.
+			// Copies of the insert's parameters (a provider parameter belongs to one command),
+			// re-ordered so DEVICE_ID comes last to match the WHERE clause.
 			updateCommand.CommandText = "UPDATE DEV_NOTIFICATION_SETTINGS SET TYPE = ?, EMAIL_1 = ?, EMAIL_2 = ?, EMAIL_3 = ?, MONITORED_STATUS = ?, SUPPRESSING_TIME_TICKS = ?,  ENABLED_SUPPRESSING_TIME = ?, TONNER_LEVEL = ? WHERE DEVICE_ID = ?";
 			
-			updateCommand.Parameters.Add(typeParam);
-			updateCommand.Parameters.Add(emailParam1);
-			updateCommand.Parameters.Add(emailParam2);
-			updateCommand.Parameters.Add(emailParam3);
-			updateCommand.Parameters.Add(monitoredStatusParam);
-			updateCommand.Parameters.Add(suppressingTimeParam);
-			updateCommand.Parameters.Add(enabledSuppressingTimeParam);
-			updateCommand.Parameters.Add(tonnerLevelParam);
-			updateCommand.Parameters.Add(idParam);
+			updateCommand.Parameters.Add(((ICloneable)typeParam).Clone());
+			updateCommand.Parameters.Add(((ICloneable)emailParam1).Clone());
+			updateCommand.Parameters.Add(((ICloneable)emailParam2).Clone());
+			updateCommand.Parameters.Add(((ICloneable)emailParam3).Clone());
+			updateCommand.Parameters.Add(((ICloneable)monitoredStatusParam).Clone());
+			updateCommand.Parameters.Add(((ICloneable)suppressingTimeParam).Clone());
+			updateCommand.Parameters.Add(((ICloneable)enabledSuppressingTimeParam).Clone());
+			updateCommand.Parameters.Add(((ICloneable)tonnerLevelParam).Clone());
+			updateCommand.Parameters.Add(((ICloneable)idParam).Clone());
 			
 			dAdapter.UpdateCommand = updateCommand;
 
 			DbCommand deleteCommand = DbControllerFactory.GetDbController().CreateCommand();
 			deleteCommand.CommandText = "DELETE FROM DEV_NOTIFICATION_SETTINGS WHERE DEVICE_ID = ?";
 
-			deleteCommand.Parameters.Add(idParam);
+			deleteCommand.Parameters.Add(((ICloneable)idParam).Clone());
 			
 			dAdapter.DeleteCommand = deleteCommand;
 			

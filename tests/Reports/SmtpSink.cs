@@ -47,6 +47,7 @@ namespace Fenvevo.Tests.Reports
 								writer.WriteLine("354 go on");
 								var data = new StringBuilder();
 								while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
+								if (line == null) break;
 								lock (Messages) Messages.Add(data.ToString());
 								writer.WriteLine("250 kept");
 							} else if (cmd == "QUIT") {

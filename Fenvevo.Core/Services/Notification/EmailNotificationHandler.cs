@@ -46,7 +46,7 @@ namespace Fenvevo.Core.Services.Messaging
 					}
 					if (message.To.Count == 0) return false;
 					message.Subject = detail.EmailSubject;
-					message.Body = detail.EmailContent;
+					message.Body = detail.EmailContent ?? string.Empty;
 					message.SubjectEncoding = Encoding.UTF8;
 					message.BodyEncoding = Encoding.UTF8;
 					if (!string.IsNullOrEmpty(attachmentFile)) message.Attachments.Add(new Attachment(attachmentFile));
