@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Applications.SnmpTrap
 {
 	public partial class TrapOptionNode : UserControl, IOptionNode
 	{
-		readonly TextBoxValueCharSetChecker checker = new TextBoxValueCharSetChecker(CharPatterns.IP_INPUT);
+		readonly TextBoxValueCharSetChecker checker = new TextBoxValueCharSetChecker(CharPatterns.A1);
 		public TrapOptionNode()
 		{
 			// This call is required by the Windows.Forms Designer.
