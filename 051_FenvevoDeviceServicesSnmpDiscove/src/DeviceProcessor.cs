@@ -311,8 +311,8 @@ logger.Debug("DeviceProcessor:collector_CandidateFound(): locking (candidates)..
                 
 logger.Debug("Candidate found: " + e.Target.GetAddress().Address);
 
-                            SnmpDiscoveryData doc = new SnmpDiscoveryData();
-                            doc.SetTarget(e.Target);
+                            SnmpDiscoveryData doc = new DeviceIdentifier().IdentifyDevice(e);
+                            if (doc == null) return;
 
                             // With isIpv6Local, IPv4 targets are submitted at once. Every other
                             // address family is queued in ipv6data until DoProcessing finishes.

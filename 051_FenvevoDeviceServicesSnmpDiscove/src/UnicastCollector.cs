@@ -5,14 +5,10 @@ using System.Collections;
 using System.Net.Sockets;
 using System.Net;
 using System.Threading;
-using Fenvevo.Core.IpAdapter;
 using System.Net.NetworkInformation;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Snmp;
 using System.IO;
-using Fenvevo.Device.Devices;
-using Fenvevo.Device.Utils;
-using Fenvevo.Device.Devices.Api;
 using Fenvevo.Device.Controllers;
 
 namespace Fenvevo.Device.Services.SnmpDiscovery
@@ -291,7 +287,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
                 killCollector = true;
         }
 
-        private IPAddress GetBroadcastAddress(IPAddress address, IPAddress subnetMask)
+        private static IPAddress GetBroadcastAddress(IPAddress address, IPAddress subnetMask)
         {
             byte[] ipAdressBytes = null;
             byte[] subnetMaskBytes = null;
@@ -310,7 +306,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
             return new IPAddress(broadcastAddress);
         }
 
-        private List<IPAddress> ObtainBroadCastAddresses()
+        internal static List<IPAddress> ObtainBroadCastAddresses()
         {
             List<IPAddress> broadcastAddresses = new List<IPAddress>();
             IEnumerable<NetworkInterface> nics = NetworkInterface.GetAllNetworkInterfaces().Where<NetworkInterface>(nic => nic.OperationalStatus == OperationalStatus.Up);
