@@ -13,7 +13,6 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui {
 
     using Fenvevo.Core.Common.Util;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
-    using Fenvevo.Device.Applications.AddDeviceWizard.Configuration;
     using Fenvevo.Device.Applications.AddDeviceWizard.Resources;
 
     /// <summary>

@@ -6,6 +6,7 @@ using Fenvevo.Core.Services.Configuration;
 
 namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 {
+    using Configuration = Fenvevo.Core.Services.Configuration.Configuration;
     /// <summary>
     /// Communication Settings control
     /// </summary>
@@ -37,7 +38,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 
             // Each checker only validates the text boxes registered with it: the user-list fields
             // use U6 and all other credential fields use A1.
-            U6Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U6);
+            U6Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U1);
             U6Checker.RegisterTextBox(textBoxListUsername);
             U6Checker.RegisterTextBox(textBoxListPassword);
 

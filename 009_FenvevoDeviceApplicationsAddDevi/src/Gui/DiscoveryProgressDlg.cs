@@ -12,8 +12,6 @@ using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.SnmpDiscovery;
 using Fenvevo.Core.Adaptors.Dns;
 using Fenvevo.Core.Adaptors.Snmp;
-using Fenvevo.Core.Authorization;
-using Fenvevo.Core.Gui;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
@@ -22,6 +20,7 @@ using Fenvevo.Core.Services.Configuration;
 
 namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 {
+    using Configuration = Fenvevo.Core.Services.Configuration.Configuration;
     public partial class DiscoveryProgressDlg : Form
     {
         /// <summary>

@@ -512,7 +512,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
                 else log.Debug("SchedulerViewer.BindDataToControls: scheduler is gotten");
                 // If the scheduler is null, this call throws. The outer catch logs it and an empty
                 // grid is bound.
-                string[] names = scheduler.GetJobNames("default");
+                string[] names = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.GroupEquals("default")).GetAwaiter().GetResult(), k => k.Name));
                 if (names == null) log.Debug("SchedulerViewer.BindDataToControls: names is null");
                 else log.Debug("SchedulerViewer.BindDataToControls: names is gotten");
 
@@ -525,7 +525,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
                         log.Debug("SchedulerViewer.BindDataToControls: name: " + name);
                         // Jobs from other features share the group and are skipped by name.
                         if (!name.Contains("DeviceAutoDiscovery")) continue;
-                        Quartz.JobDetail job = scheduler.GetJobDetail(name, "default");
+                        Quartz.IJobDetail job = scheduler.GetJobDetail(new Quartz.JobKey(name, "default")).GetAwaiter().GetResult();
                         if (job == null) log.Debug("SchedulerViewer.BindDataToControls: job is null");
                         else log.Debug("SchedulerViewer.BindDataToControls: job is gotten");
 
