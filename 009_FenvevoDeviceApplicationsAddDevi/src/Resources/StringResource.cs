@@ -162,5 +162,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Resources {
         internal static string SELECT_MODE_CAPTION { get { return ResourceManager.GetString("SELECT_MODE_CAPTION", resourceCulture); } }
         /// <summary>Choose where to look for devices.</summary>
         internal static string SELECT_MODE_DESCRIPTION { get { return ResourceManager.GetString("SELECT_MODE_DESCRIPTION", resourceCulture); } }
+        /// <summary>Add device</summary>
+        internal static string tool_add_device { get { return ResourceManager.GetString("tool_add_device", resourceCulture); } }
     }
 }
