@@ -1201,7 +1201,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo
             {
                 // Drops are accepted only onto device-type quick views, and only when the active
                 // view reports a selection.
-                if (qvDrop == null || qvDrop.ViewType != Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE) return;
+                if (qvDrop == null || (int)qvDrop.ViewType != Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE) return;
 
                 Properties newQV = ActiveManagerView.AddQuickView(Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE);
                 List<string> arrDevices = new List<string>();

@@ -70,7 +70,7 @@ namespace Fenvevo.Device.Applications.DeviceMap
 			// rather than parsed.
 			vChecker = new TextBoxValueCharSetChecker(
 					CharSets.CharPatterns.N1
-				  | CharSets.CharPatterns.Backspace);
+				  | CharSets.CharPatterns.Controls);
 
 			// Empty or rejected input restores the box to the map's current zoom instead of
 			// changing it.
