@@ -5,113 +5,103 @@ using System.Text;
 using System.Threading;
 using ICSharpCode.Core;
 using log4net;
+using Fenvevo.Core.Services.Messaging;
 
 namespace Fenvevo.Device.Applications.SnmpTrap
 {
 	/// <summary>
-	/// The SNMP trap receiver: while started, it listens on UDP port 162 for SNMPv1 and v2c traps
-	/// and logs each one whose community is the one set on the options page (SnmpTrap.Community).
+	/// The SNMP trap receiver: listens on UDP (port "SnmpTrap.Port", 162 by default) and fires
+	/// TRAP_EVENT for each trap whose community is "SnmpTrap.Community", with the sender's
+	/// "address", the "community", the "version" and the whole message as "data".
 	/// </summary>
-	public class SnmpTrap
+	public sealed class SnmpTrap
 	{
-		public const int TRAP_PORT = 162;
-		const byte SEQUENCE = 0x30, INTEGER = 0x02, OCTET_STRING = 0x04, TRAP_V1 = 0xA4, TRAP_V2 = 0xA7;
+		public const string TRAP_EVENT = "SNMP_TRAP_RECEIVED";
 		static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
 		static readonly SnmpTrap instance = new SnmpTrap();
-
 		UdpClient client;
 		string community;
 
-		public static SnmpTrap Instance {
-			get { return instance; }
-		}
+		SnmpTrap() { }
 
-		public bool Listening {
-			get { lock (this) return client != null; }
-		}
+		public static SnmpTrap Instance { get { return instance; } }
 
-		/// <summary>Starts listening; false when the port cannot be had.</summary>
+		public bool Listening { get { return client != null; } }
+
+		/// <summary>Starts receiving; false when the port cannot be bound.</summary>
 		public bool StartServer()
 		{
-			lock (this) {
-				if (client != null) return true;
-				community = PropertyService.Get<string>("SnmpTrap.Community", "public");
-				try {
-					client = new UdpClient(new IPEndPoint(IPAddress.Any, TRAP_PORT));
-				} catch (SocketException ex) {
-					logger.Error("SnmpTrap: cannot listen on port " + TRAP_PORT, ex);
-					return false;
-				}
-				new Thread(Receive) { IsBackground = true, Name = "SnmpTrap" }.Start(client);
-				logger.Info("SnmpTrap: listening on port " + TRAP_PORT);
-				return true;
+			if (client != null) return true;
+			community = PropertyService.Get<string>("SnmpTrap.Community", "public");
+			try {
+				client = new UdpClient(new IPEndPoint(IPAddress.Any, PropertyService.Get("SnmpTrap.Port", 162)));
+			} catch (SocketException ex) {
+				logger.Error("SnmpTrap.StartServer", ex);
+				return false;
 			}
+			var thread = new Thread(Receive) { IsBackground = true, Name = "SnmpTrap" };
+			thread.Start(client);
+			return true;
 		}
 
 		public void StopServer()
 		{
-			lock (this) {
-				if (client == null) return;
-				client.Close();
-				client = null;
-			}
-			logger.Info("SnmpTrap: stopped");
+			UdpClient c = client;
+			client = null;
+			if (c != null) c.Close();
 		}
 
 		void Receive(object state)
 		{
-			UdpClient udp = (UdpClient)state;
+			UdpClient c = (UdpClient)state;
 			while (true) {
-				IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+				IPEndPoint from = null;
 				byte[] data;
 				try {
-					data = udp.Receive(ref from);
+					data = c.Receive(ref from);
 				} catch (Exception) {
-					return;
+					return; // closed by StopServer
 				}
+				int version;
 				string trapCommunity;
-				byte pdu;
-				if (!ParseTrap(data, out trapCommunity, out pdu)) {
-					logger.Debug("SnmpTrap: not a trap from " + from);
-				} else if (trapCommunity != community) {
-					logger.Debug("SnmpTrap: trap from " + from + " with another community dropped");
-				} else {
-					logger.Info("SnmpTrap: " + (pdu == TRAP_V1 ? "v1" : "v2c") + " trap from " + from.Address);
-				}
+				if (!ReadHeader(data, out version, out trapCommunity) || trapCommunity != community) continue;
+				var e = new GlobalEventArgs(TRAP_EVENT);
+				e["address"] = from.Address.ToString();
+				e["community"] = trapCommunity;
+				e["version"] = version;
+				e["data"] = data;
+				EventManagerFactory.GetEventManager().FireAsynchronizedEvent(TRAP_EVENT, this, e);
 			}
 		}
 
-		/// <summary>Reads the community and the PDU type of an SNMP message: SEQUENCE { version, community, PDU }.</summary>
-		static bool ParseTrap(byte[] d, out string trapCommunity, out byte pdu)
+		/// <summary>Reads the version and community at the head of an SNMP message (SEQUENCE { INTEGER, OCTET STRING, ... }).</summary>
+		internal static bool ReadHeader(byte[] data, out int version, out string trapCommunity)
 		{
+			version = -1;
 			trapCommunity = null;
-			pdu = 0;
-			int pos = 0, len;
-			if (!Header(d, ref pos, SEQUENCE, out len)) return false;
-			if (!Header(d, ref pos, INTEGER, out len)) return false;
-			pos += len;
-			if (!Header(d, ref pos, OCTET_STRING, out len) || pos + len > d.Length) return false;
-			trapCommunity = Encoding.UTF8.GetString(d, pos, len);
-			pos += len;
-			if (pos >= d.Length) return false;
-			pdu = d[pos];
-			return pdu == TRAP_V1 || pdu == TRAP_V2;
+			int pos = 0;
+			int len;
+			if (!ReadTag(data, ref pos, 0x30, out len)) return false;
+			if (!ReadTag(data, ref pos, 0x02, out len) || len > 4) return false;
+			version = 0;
+			for (int i = 0; i < len; i++) version = (version << 8) | data[pos++];
+			if (!ReadTag(data, ref pos, 0x04, out len) || pos + len > data.Length) return false;
+			trapCommunity = Encoding.ASCII.GetString(data, pos, len);
+			return true;
 		}
 
-		static bool Header(byte[] d, ref int pos, byte tag, out int len)
+		static bool ReadTag(byte[] data, ref int pos, byte tag, out int len)
 		{
 			len = 0;
-			if (pos + 2 > d.Length || d[pos] != tag) return false;
-			pos++;
-			int b = d[pos++];
-			if ((b & 0x80) == 0) {
-				len = b;
+			if (pos + 2 > data.Length || data[pos++] != tag) return false;
+			int first = data[pos++];
+			if (first < 0x80) {
+				len = first;
 				return true;
 			}
-			for (int n = b & 0x7F; n > 0; n--) {
-				if (pos >= d.Length) return false;
-				len = (len << 8) | d[pos++];
-			}
+			int n = first & 0x7F;
+			if (n > 3 || pos + n > data.Length) return false;
+			for (int i = 0; i < n; i++) len = (len << 8) | data[pos++];
 			return true;
 		}
 	}

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using log4net;
 using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench.Gui;
 
 namespace Fenvevo.Core.Workbench
 {
@@ -46,7 +47,8 @@ namespace Fenvevo.Core.Workbench
 			Text = ApplicationName;
 			Width = 1000;
 			Height = 700;
-			var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 240 };
+			var split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
+			Load += (s, e) => split.SplitterDistance = 240;
 			tree.Dock = DockStyle.Fill;
 			tree.HideSelection = false;
 			tree.AfterSelect += (s, e) => OnTreeSelect(e.Node);
@@ -79,9 +81,19 @@ namespace Fenvevo.Core.Workbench
 				toolbarItems.Add(item);
 				toolbar.Items.Add(item);
 			}
+			// An id "Group|View" lists the view under the group's node.
 			foreach (IManagerView view in managerViews) {
-				tree.Nodes.Add(new TreeNode(view.ViewName ?? view.ViewId) { Name = view.ViewId, Tag = view });
+				string id = view.ViewId ?? "";
+				int bar = id.IndexOf('|');
+				TreeNodeCollection parent = tree.Nodes;
+				if (bar > 0) {
+					string group = id.Substring(0, bar);
+					TreeNode groupNode = tree.Nodes[group] ?? tree.Nodes.Add(group, group);
+					parent = groupNode.Nodes;
+				}
+				parent.Add(new TreeNode(view.ViewName ?? id) { Name = id, Tag = view });
 			}
+			tree.ExpandAll();
 			tree.Nodes.Add(new TreeNode(ResourceService.GetString("workbench_quick_views")) { Name = QuickViewsNode });
 			Properties ws = Configuration.WorkspaceProperty.Properties;
 			LoadQuickViewFolders(ws);
@@ -156,12 +168,15 @@ namespace Fenvevo.Core.Workbench
 
 		public IManagerView GetManagerView(string viewId)
 		{
-			return managerViews.FirstOrDefault(v => v.ViewId == viewId);
+			// Quick views may name a view without its group ("DeviceInfo_MV_General" for "Device|DeviceInfo_MV_General").
+			return managerViews.FirstOrDefault(v => v.ViewId == viewId)
+				?? managerViews.FirstOrDefault(v => v.ViewId != null && v.ViewId.EndsWith("|" + viewId));
 		}
 
 		public void SelectManagerView(string viewId)
 		{
-			TreeNode[] found = tree.Nodes.Find(viewId, false);
+			IManagerView view = GetManagerView(viewId);
+			TreeNode[] found = view == null ? new TreeNode[0] : tree.Nodes.Find(view.ViewId, true);
 			if (found.Length > 0) tree.SelectedNode = found[0];
 		}
 
