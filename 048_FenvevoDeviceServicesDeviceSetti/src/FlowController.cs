@@ -7,7 +7,6 @@ using Fenvevo.Device.Controllers.RestartDeviceController;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
-using Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling;
 using Fenvevo.Core.Security.Protection;
 namespace Fenvevo.Device.Services.DeviceSettings {
 	//only used in device settings

@@ -227,6 +227,9 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			set { invisible = value; }
 		}
 		
+		public enum ForceRebootType { None, Network }
+		public ForceRebootType ForceReboot { get; set; }
+
 		public bool IsNeedRestertToSet
 		{
 			get{ return needRestartToSet; }

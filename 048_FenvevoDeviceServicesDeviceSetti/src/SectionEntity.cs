@@ -27,6 +27,10 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 			this.properties.Add(property);
 		}
 
+		public void AddProperties(params PropertyEntity[] propertiesArray) {
+			AddProperties((IEnumerable<PropertyEntity>)propertiesArray);
+		}
+
 		public void AddProperties(IEnumerable<PropertyEntity> propertiesArray) {
 			foreach(PropertyEntity prop in propertiesArray) {
 				this.properties.Add(prop);
