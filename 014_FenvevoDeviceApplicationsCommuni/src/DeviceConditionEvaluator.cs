@@ -34,9 +34,9 @@ namespace Fenvevo.Device.Applications.CommunicationSettings
                 {
                     if (asm == null || asm.FullName == null)
                         continue;
-                    // The trailing comma matches the simple name exactly, so an assembly named for
-                    // example "Device.DeviceInfoX" is not taken.
-                    if (asm.FullName.StartsWith("Device.DeviceInfo,"))
+                    // The parts are built into one assembly, so the assembly that holds the
+                    // DeviceInfo evaluator is taken.
+                    if (asm.GetType("Fenvevo.Device.Applications.DeviceInfo.DeviceConditionEvaluator") != null)
                     {
                         targetAsm = asm;
                         break;
@@ -44,7 +44,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings
                 }
                 if (targetAsm == null)
                     throw new System.Exception("Can't find DeviceInfo assembly");
-                IConditionEvaluator DeviceInfoVerifier = Activator.CreateInstance(
+                IConditionEvaluator DeviceInfoVerifier = System.Activator.CreateInstance(
                     targetAsm.GetType("Fenvevo.Device.Applications.DeviceInfo.DeviceConditionEvaluator")) as IConditionEvaluator;
                 // A null here, when the type does not implement IConditionEvaluator, falls through
                 // to the local checks without logging.

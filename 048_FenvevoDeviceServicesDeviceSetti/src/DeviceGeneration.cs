@@ -22,7 +22,27 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		RALVIRIX				= 1<<6,
 		GDI2				= 1<<7,
 		GDI3				= 1<<8,
+		// generations of the later device families that the device reports by these names
+		Ga = 1<<9,
+		Gc = 1<<10,
+		DeviceGenerationA = 1<<11,
+		DeviceGenerationD = 1<<12,
+		DeviceGenerationGD = 1<<13,
+		DeviceGenerationGE = 1<<14,
+		DeviceGenerationMM = 1<<15,
+		TypeEmbedded = 1<<16,
+		TypeColorEmbedded = 1<<17,
+		TypeMfp = 1<<18,
+		SpecK7 = 1<<19,
+		ColorB = 1<<20,
+		GenericV1V2 = 1<<21,
+		Gen1 = 1<<22,
+		Gen2 = 1<<23,
+		DeviceGeneration_VSSHR3 = 1<<24,
+		DeviceGeneration_VSSHR4 = 1<<25,
+		DeviceGeneration_VSRN = 1<<26,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
+							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN
 		}
 	
 }

@@ -8,6 +8,7 @@ using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
 using Fenvevo.Core.Security.Protection;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 namespace Fenvevo.Device.Services.DeviceSettings {
 	//only used in device settings
 	public class FlowController : PropertyControllerBase{

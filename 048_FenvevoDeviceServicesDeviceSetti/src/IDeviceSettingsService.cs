@@ -12,7 +12,9 @@ namespace Fenvevo.Device.Services.DeviceSettings
 		NoConnection = 0,
 		NotAvailable, //device doesn't support this controller;
 		ReadOnlyAccess,
-		FullAccess
+		FullAccess,
+		LogonUnsuccessPost,
+		LogonUnsuccessBasic
 	}
 
 	/// <summary>

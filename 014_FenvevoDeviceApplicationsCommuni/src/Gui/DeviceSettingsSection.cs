@@ -37,13 +37,13 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 			this.currentSettings = null;
 			this.nmrSnmpRetries.LostFocus += new System.EventHandler(this.NumericUpDownLostFocus);
 			this.nmrSnmpTimeout.LostFocus += new System.EventHandler(this.NumericUpDownLostFocus);
-			if (!Configuration.Oem)
+			if (!Fenvevo.Core.Services.Configuration.Configuration.Oem)
 				lblCommandCenterAdministratorPassword.Text = LocalizeManager.GetLocalized("command_center_administrator_password");
 			else
 				lblCommandCenterAdministratorPassword.Text = LocalizeManager.GetLocalized("embedded_web_server_password");
 
 			// register all device related string text box's checker
-			this.A1Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.PatternA1);
+			this.A1Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
 			this.A1Checker.RegisterTextBox(this.tbxCommandCenterPassword);
 			this.A1Checker.RegisterTextBox(this.tbxV3Password);
 			this.A1Checker.RegisterTextBox(this.tbxV3Username);
@@ -110,6 +110,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 
 			return true;
 		}
+
+		public bool RefreshPane() { return true; }
 
 		public string GetErrorMessage() {
 			// rightnow, don't use this procedure
@@ -222,7 +224,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 			this.cmbMethod.SelectedIndex = (int)(currentSettings.Settings.V3AuthenticationMethod - 2);
 			// Encryption values are even and map to consecutive indexes: value 2 gives index 0,
 			// value 4 gives index 1. BindDataFromControls applies the inverse, (index + 1) * 2.
-			this.cmbType.SelectedIndex = (int)(currentSettings.Settings.V3EncryptionType / 2 - 1);
+			this.cmbType.SelectedIndex = (int)currentSettings.Settings.V3EncryptionType / 2 - 1;
 
 			EnableControls();
 		}

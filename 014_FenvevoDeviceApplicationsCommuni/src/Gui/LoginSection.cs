@@ -66,13 +66,13 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 			//
 
 			try {
-				// Device management counts as installed when an assembly whose full name starts
-				// with "Device.DeviceInfo," is already loaded in this AppDomain; any failure
+				// Device management counts as installed when a loaded assembly holds the
+				// DeviceInfo class (the parts are built into one assembly); any failure
 				// during the scan counts as not installed.
 				var assemblies =AppDomain.CurrentDomain.GetAssemblies();
 				Assembly dmAssemby = null;
 				foreach (Assembly asb in assemblies) {
-					if (asb == null || string.IsNullOrEmpty(asb.FullName) || !asb.FullName.StartsWith("Device.DeviceInfo,")) {
+					if (asb == null || string.IsNullOrEmpty(asb.FullName) || asb.GetType("Fenvevo.Device.Applications.DeviceInfo.DeviceInfo") == null) {
 						continue;
 					}
 
@@ -89,11 +89,11 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 			// The login and password allow whitespace, while the accounting administrator code
 			// uses a narrower character set.
 			U6Checker = new TextBoxValueCharSetChecker(
-				CharSets.CharPatterns.AlphaNumericSymbolExceptSmallKana | CharSets.CharPatterns.Whitespace
+				CharSets.CharPatterns.Alphanumeric | CharSets.CharPatterns.Symbol | CharSets.CharPatterns.Whitespace
 			);
 			U6Checker.RegisterTextBox(tbxUserAccessLogin);
 			U6Checker.RegisterTextBox(tbxUserAccessPassword);
-			A2Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.AlphaNumericSymbolExcept5DotNetKeyAndSpaceAndSmallKana);
+			A2Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Alphanumeric | CharSets.CharPatterns.Symbol);
 			A2Checker.RegisterTextBox(tbxAccountingAdministratorCode);
 		}
 
@@ -149,6 +149,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 			this.BindDataFromControls();
 			return true;
 		}
+
+		public bool RefreshPane() { return true; }
 
 		public string GetErrorMessage()
 		{

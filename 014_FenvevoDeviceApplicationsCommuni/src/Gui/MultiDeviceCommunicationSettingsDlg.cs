@@ -13,6 +13,7 @@ using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 using Fenvevo.Device.Services.DeviceSettings;
 
 

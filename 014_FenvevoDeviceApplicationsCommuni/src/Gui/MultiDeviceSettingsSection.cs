@@ -46,14 +46,14 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 
             // The same field is labelled differently in OEM builds. Only the label changes; the
             // stored value is the same CommandCenterPassword.
-            if (!Configuration.Oem)
+            if (!Fenvevo.Core.Services.Configuration.Configuration.Oem)
                 lblCommandCenterAdministratorPassword.Text = LocalizeManager.GetLocalized("command_center_administrator_password");
             else
                 lblCommandCenterAdministratorPassword.Text = LocalizeManager.GetLocalized("embedded_web_server_password");
 
             // Every credential text box is registered here so that ValidateControl can check all
             // of them at once through CheckAllAndAlarm.
-            A1Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.ContainsA1);
+            A1Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             A1Checker.RegisterTextBox(this.tbxCommandCenterPassword);
             A1Checker.RegisterTextBox(this.tbxPassword);
             A1Checker.RegisterTextBox(this.tbxUsername);

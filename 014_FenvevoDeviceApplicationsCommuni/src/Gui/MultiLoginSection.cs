@@ -61,7 +61,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             InitializeComponent();
             // Both text boxes are restricted to one character set. Save refuses to store values
             // until every registered box passes.
-            U6Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.D);
+            U6Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U1);
             U6Checker.RegisterTextBox(this.tbxUserListPassword);
             U6Checker.RegisterTextBox(this.tbxUserListUsername);
         }

@@ -1,5 +1,4 @@
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
 
 namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
     public partial class MultiSecureProtocolSettingsSection {

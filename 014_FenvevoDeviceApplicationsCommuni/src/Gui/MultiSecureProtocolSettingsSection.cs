@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using Fenvevo.Device.Applications.CommonDeviceProperties.PropSectionControl;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
@@ -189,7 +188,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
                 // The message box is shown later through BeginInvoke, after the focus change has
                 // finished; the flag is set first so the owner dialog knows one is pending.
                 frmProp.IsMessageBoxShowed = true;
-                MethodInvokerMaxMin m = new MethodInvokerMaxMin(PropSectionControl.ShowMessageNudInvalidValue);
+                PropSectionControl.MethodInvokerMaxMin m = new PropSectionControl.MethodInvokerMaxMin(PropSectionControl.ShowMessageNudInvalidValue);
                 this.BeginInvoke(m, new object[] { ctl.Minimum, ctl.Maximum, ((Form)Owner).Text, frmProp });
             }
         }
