@@ -75,7 +75,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         private ConnectToDeviceDelegate connectToDeviceDelegate;
         private AccessHandle accessHandle;
         private AccessMode accessMode;
-        private QuaroRen objQuaroRen;
+        private QuaroRen.QuaroRen objQuaroRen;
         private Device3DData device3DData;
         private BasicSettingSection pBasicSettingSection;
         private DeviceAlertSection pDeviceAlertSection;
@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             WindowManager.WindowManager.SetFormIcon(this);
             htSections = new Hashtable();
             connectToDeviceDelegate = new ConnectToDeviceDelegate(ConnectToDevice);
-            objQuaroRen = new QuaroRen();
+            objQuaroRen = new QuaroRen.QuaroRen();
             device3DData = new Device3DData();
             HelpRequested += new HelpEventHandler(SingleDevicePropDlg_HelpRequested);
             Cursor.Current = Cursors.Default;
@@ -167,7 +167,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             get { return bConnecting; }
         }
 
-        internal QuaroRen ObjectQuaroRen
+        internal QuaroRen.QuaroRen ObjectQuaroRen
         {
             get { return objQuaroRen; }
         }
