@@ -19,6 +19,24 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     {
         private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
 
+        public delegate void MethodInvokerMaxMin(decimal min, decimal max, string caption, Control closingDialog);
+
+        /// <summary>
+        /// Tells the user that a number box takes values from min to max. The dialog that set
+        /// IsMessageBoxShowed to refuse closing meanwhile may close again once the message is read.
+        /// </summary>
+        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, Control closingDialog)
+        {
+            string text = String.Format(LocalizeManager.GetLocalized("nudInvalidValue_params"), min, max);
+            if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            else
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            IClosingDialog dialog = closingDialog as IClosingDialog;
+            if (dialog != null)
+                dialog.IsMessageBoxShowed = false;
+        }
+
         private object owner;
         private string sectionId = String.Empty;
         private bool multiSetStyle;
