@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Core.Common.Gui;
+using Fenvevo.Core.Common.Util;
 using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench;
 using Quartz;
@@ -104,6 +105,25 @@ namespace Fenvevo.Tests.Desktop
 				Assert.Equal(DialogResult.OK, dialog.DialogResult);
 			}
 			Assert.Equal(1, TestOptionNode.Saves);
+		}
+	
+		[Fact]
+		public void NetUtilTellsAddressesNamesAndMailsApart()
+		{
+			Assert.True(NetUtil.ValidateIpAddress("192.168.0.10"));
+			Assert.True(NetUtil.ValidateIpAddress("fe80::1"));
+			Assert.False(NetUtil.ValidateIpAddress("10.1"));
+			Assert.False(NetUtil.ValidateIpAddress("256.1.1.1"));
+			Assert.True(NetUtil.ValidateHostName("printer-01.example.com"));
+			Assert.False(NetUtil.ValidateHostName("-bad.example"));
+			Assert.False(NetUtil.ValidateHostName("two words"));
+			Assert.True(NetUtil.ValidateEmail("admin@example.com"));
+			Assert.False(NetUtil.ValidateEmail("admin@example"));
+			var found = new System.Collections.Generic.List<string>();
+			foreach (string p in NetUtil.ipPatterns)
+				foreach (System.Text.RegularExpressions.Match m in new System.Text.RegularExpressions.Regex(p).Matches("a 10.0.0.1, b 2001:db8::5 c 999.1.1.1"))
+					found.Add(m.Value);
+			Assert.Equal(new[] { "10.0.0.1", "2001:db8::5" }, found);
 		}
 	}
 }
