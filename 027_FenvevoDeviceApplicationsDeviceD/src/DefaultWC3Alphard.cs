@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using log4net;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using System.Collections;
 
@@ -141,7 +141,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             {
                 pnlLocalFaxSubname.Tag = (Int32)DeviceProperties.LocalFaxSubname;
 
-                SubnameCheker subAddressChecker = new SubnameCheker();
+                SubnameChecker subAddressChecker = new SubnameChecker();
 
                 subAddressChecker.RegisterTextBox(txtLocalFaxSubnamePort1);
                 subAddressChecker.RegisterTextBox(txtLocalFaxSubnamePort2);
