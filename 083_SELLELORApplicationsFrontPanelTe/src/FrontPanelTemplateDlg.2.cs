@@ -46,7 +46,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // 289, and the selection handler restores the width to 304.
                 if (this.textBox_IndexItemName.Text == "")
                 {
-                    errorProvider1.BlinkRate = 0;
+                    errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     textBox_IndexItemName.Width = 289;
                     errorProvider1.SetError(textBox_IndexItemName, resmgr.GetString("exc_required_item"));
                     isreturn = true;
@@ -60,7 +60,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // The instruction message is required for every category.
                 if (this.comboBox_InstructionMessage.Text == "")
                 {
-                    errorProvider1.BlinkRate = 0;
+                    errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     comboBox_InstructionMessage.Width = 289;
                     errorProvider1.SetError(comboBox_InstructionMessage, resmgr.GetString("exc_required_item"));
                     isreturn = true;
@@ -74,7 +74,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     Regex regex = new Regex(@"[^ 　]");
                     if (!regex.IsMatch(comboBox_InstructionMessage.Text))
                     {
-                        errorProvider1.BlinkRate = 0;
+                        errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                         comboBox_InstructionMessage.Width = 289;
                         errorProvider1.SetError(comboBox_InstructionMessage, resmgr.GetString("IDS_Input_value"));
                         isreturn = true;
@@ -88,7 +88,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 {
                     if (dataGridView_ItemList.Rows.Count <= 0)
                     {
-                        errorProvider1.BlinkRate = 0;
+                        errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                         dataGridView_ItemList.Width = 289;
                         errorProvider1.SetError(dataGridView_ItemList, resmgr.GetString("exc_required_item"));
                         isreturn = true;

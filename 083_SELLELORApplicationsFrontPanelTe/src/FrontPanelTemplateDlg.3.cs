@@ -398,7 +398,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 				if( textBox_WorkflowName.Text.Equals("")){
 					// A blink rate of 0 keeps the error icon from blinking.
-					errorProvider1.BlinkRate = 0;
+					errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 					
 					textBox_WorkflowName.Width = 289;
 					errorProvider1.SetError(textBox_WorkflowName, resmgr.GetString("exc_required_item"));
@@ -412,7 +412,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 
 				if( textBox_IPaddress.Text.Equals("")){
-					errorProvider1.BlinkRate = 0;
+					errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 					
 					textBox_IPaddress.Width = 289;
 					errorProvider1.SetError(textBox_IPaddress, resmgr.GetString("exc_required_item"));
@@ -426,7 +426,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 
 				if( textBox_ShareFolder.Text.Equals("")){
-					errorProvider1.BlinkRate = 0;
+					errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 					
 					textBox_ShareFolder.Width = 187;
 					errorProvider1.SetError(textBox_ShareFolder, resmgr.GetString("exc_required_item"));
@@ -442,7 +442,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// Owner name is required only when the device uses authentication.
 				if( textBox_OwnerName.Text.Equals("") && m_bAuthenticationMode == true )
 				{
-					errorProvider1.BlinkRate = 0;
+					errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 					
 					textBox_OwnerName.Width = 289;
 					errorProvider1.SetError(textBox_OwnerName, resmgr.GetString("exc_required_item"));
@@ -460,7 +460,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				//--------------------------------------------
 				if( textBox_FileName.Text.Equals("") )
 				{
-					errorProvider1.BlinkRate = 0;
+					errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 					
 					textBox_FileName.Width = 289;
 					errorProvider1.SetError( textBox_FileName, resmgr.GetString( "exc_required_item" ) );

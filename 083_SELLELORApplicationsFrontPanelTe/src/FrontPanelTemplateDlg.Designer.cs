@@ -312,6 +312,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.comboBox_IndexItemCategory.Items.AddRange(new object[] { "Select an item", "Enter a comment", "Enter a number", "Set the date" });
             this.comboBox_IndexItemCategory.SelectedValueChanged += new EventHandler(this.comboBox_IndexItemCategory_SelectedValueChanged);
             Row(page, this.label_InstructionMessage, "Instruction message", this.comboBox_InstructionMessage, 224);
+            // one message a category, in the category combo's order
+            this.comboBox_InstructionMessage.Items.AddRange(new object[] { "Select from the list", "Enter a comment", "Enter a number", "Enter the date" });
             this.comboBox_InstructionMessage.TextChanged += new EventHandler(this.comboBox_InstructionMessage_TextChanged);
             this.comboBox_InstructionMessage.KeyDown += new KeyEventHandler(this.comboBox_InstructionMessage_KeyDown);
 
@@ -365,8 +367,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.contextMenuStrip3.Opened += new EventHandler(this.contextMenuStrip3_Opened);
 
             this.errorProvider1.ContainerControl = this;
-            // no blinking: the error icon stays still (Mono rejects the BlinkRate of 0 the other parts set)
-            this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             this.workflowSettingsDataSet.DataSetName = "WorkflowSettingsDataSet";
             this.CancelButton = this.button_Close;
             this.ClientSize = new Size(920, 616);

@@ -158,8 +158,8 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 //未入力チェック
                 if (this.textBox_ErrorFolder.Text.Length == 0)
                 {
-                    // BlinkRate 0 shows the error icon without blinking.
-                    this.errorProvider1.BlinkRate = 0;
+                    // The error icon is shown without blinking.
+                    this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     // The box is narrowed to 224 while an error is shown and restored to 239 when
                     // cleared. button_OK_Click uses the same two widths, so keep them in step.
                     this.textBox_ErrorFolder.Width = 224;
@@ -181,7 +181,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 if (reg.IsMatch(((TextBox)sender).Text))
                 {
                     this.textBox_ErrorFolder.Width = 224;
-                    this.errorProvider1.BlinkRate = 0;
+                    this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     this.errorProvider1.SetError(((TextBox)sender), resmgr.GetString("exc_enter_except_code"));
                     e.Cancel = false;
                     return;
@@ -334,7 +334,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 if (sendController.IsMapFolder(this.textBox_BinFolder.Text)
                     || this.textBox_BinFolder.Text.StartsWith(@"\\"))
                 {
-                    this.errorProvider1.BlinkRate = 0;
+                    this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     this.textBox_BinFolder.Width = 224;
                     this.errorProvider1.SetError(this.textBox_BinFolder, resmgr.GetString("exc_enter_network_address"));
                     checkError = true;
@@ -348,7 +348,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 if (sendController.IsMapFolder(this.textBox_ErrorFolder.Text)
                    || this.textBox_ErrorFolder.Text.StartsWith(@"\\"))
                 {
-                    this.errorProvider1.BlinkRate = 0;
+                    this.errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                     this.textBox_ErrorFolder.Width = 224;
                     this.errorProvider1.SetError(this.textBox_ErrorFolder, resmgr.GetString("exc_enter_network_address"));
                     checkError = true;

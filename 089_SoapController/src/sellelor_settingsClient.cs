@@ -517,10 +517,6 @@ public partial class sellelor_settingsClient : ClientBase<sellelor_settings>
     public sellelor_settingsClient(Binding binding, EndpointAddress remoteAddress)
         : base(binding, remoteAddress)
     {
-        // Callers make a client per task and never close it; Mono holds on to each one's
-        // connection, so the default two connections per host soon run out.
-        System.Net.ServicePoint point = System.Net.ServicePointManager.FindServicePoint(remoteAddress.Uri);
-        point.ConnectionLimit = System.Math.Max(point.ConnectionLimit, 64);
     }
 
     public get_service_informationResponse get_service_information(get_service_informationRequest request)

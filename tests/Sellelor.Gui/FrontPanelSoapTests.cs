@@ -42,7 +42,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
                 Assert.True(soap.InitProc());
                 int a = soap.SetWorkflowData(Workflow("Invoices", ""));
                 int b = soap.SetWorkflowData(Workflow("Letters", "1234"));
-                Assert.Equal(new[] { "Invoices", "Letters" }, soap.GetWorkflowList().ConvertAll(w => w.WorkflowName));
+                Assert.Equal(new[] { a + " Invoices", b + " Letters" }, soap.GetWorkflowList().ConvertAll(w => w.WorkflowNumber + " " + w.WorkflowName));
 
                 WorkflowSettingsValue detail = soap.GetWorkflowDetailData(b, "1234");
                 Assert.Equal("scans", detail.ShareFolder);

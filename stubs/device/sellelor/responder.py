@@ -84,10 +84,16 @@ class Device:
             return True
         return decode_password(stored) == decode_password(encoded or "")
 
-    def common(self, w):
+    COMMON = ("id", "workflow_name", "owner_name", "owner_type", "published_setting")
+
+    def common(self, w, wid=None):
+        """A workflow's common entry, its fields in the order of the type (the client's
+        serializer skips a field out of order)."""
         c = dict(first(w, "common", {}))
+        if wid is not None:
+            c["id"] = [str(wid)]
         c.setdefault("owner_type", ["LOCAL"])
-        return c
+        return {k: c[k] for k in self.COMMON if k in c}
 
     # --- operations: each returns (result, fields) ---
     def get_service_information(self, req, token):
@@ -156,12 +162,10 @@ class Device:
 
     def add_sending_workflow_information(self, req, token):
         w = dict(first(req, "sending_workflow_information", {}))
-        c = dict(first(w, "common", {}))
-        if not first(c, "workflow_name"):
+        if not first(first(w, "common", {}), "workflow_name"):
             return "INVALID_PARAMETER", {}
         wid = next(self.ids)
-        c["id"] = [str(wid)]
-        w["common"] = [c]
+        w["common"] = [self.common(w, wid)]
         self.workflows.append(w)
         return "OK", {"id": wid}
 
@@ -174,9 +178,7 @@ class Device:
                 failed = True
                 continue
             new = dict(first(entry, "information", {}))
-            c = dict(first(new, "common", {}))
-            c["id"] = first(w, "common")["id"]
-            new["common"] = [c]
+            new["common"] = [self.common(new, first(first(w, "common"), "id"))]
             if "password" not in new:        # not specified: the old one stays
                 new["password"] = w.get("password", [""])
             dest = first(new, "destination_settings")
@@ -226,7 +228,7 @@ class Device:
 
 
 class Handler(BaseHTTPRequestHandler):
-    # HTTP/1.1: persistent connections and "100 Continue", as the WCF client expects
+    # HTTP/1.1 for the "100 Continue" the WCF client waits for; one request a connection
     protocol_version = "HTTP/1.1"
     device = None
 
@@ -269,6 +271,8 @@ class Handler(BaseHTTPRequestHandler):
         self.send_response(200)
         self.send_header("Content-Type", "application/soap+xml; charset=utf-8")
         self.send_header("Content-Length", str(len(data)))
+        self.send_header("Connection", "close")
+        self.close_connection = True
         self.end_headers()
         self.wfile.write(data)
 

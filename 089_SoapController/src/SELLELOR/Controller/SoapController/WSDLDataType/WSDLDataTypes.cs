@@ -4,6 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -511,9 +512,15 @@ namespace SELLELOR.Controller.SoapController.WSDLDataType
             }
         }
 
-        /// <summary>Opens the call's operation context on channel, with the header if a token is attached.</summary>
-        internal static OperationContextScope Scope(IClientChannel channel)
+        /// <summary>
+        /// Opens the call's operation context on channel, with the header if a token is attached.
+        /// The call runs without the caller's synchronization context: Mono's HTTP transport
+        /// would post its completion to the window thread that is waiting for it.
+        /// </summary>
+        internal static IDisposable Scope(IClientChannel channel)
         {
+            SynchronizationContext caller = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             OperationContextScope scope = new OperationContextScope(channel);
             string token;
             lock (tokens)
@@ -523,7 +530,25 @@ namespace SELLELOR.Controller.SoapController.WSDLDataType
             }
             if (token != null)
                 OperationContext.Current.OutgoingMessageHeaders.Add(new Header(token));
-            return scope;
+            return new CallScope(scope, caller);
+        }
+
+        private sealed class CallScope : IDisposable
+        {
+            private readonly OperationContextScope scope;
+            private readonly SynchronizationContext caller;
+
+            public CallScope(OperationContextScope scope, SynchronizationContext caller)
+            {
+                this.scope = scope;
+                this.caller = caller;
+            }
+
+            public void Dispose()
+            {
+                scope.Dispose();
+                SynchronizationContext.SetSynchronizationContext(caller);
+            }
         }
 
         private class Header : MessageHeader
