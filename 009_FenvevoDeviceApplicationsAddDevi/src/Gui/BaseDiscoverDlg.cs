@@ -76,8 +76,9 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
             step.NextQuery += (s, e) => GoTo(step.NextStepType);
             buttonNext.Enabled = true;
             buttonBack.Enabled = true;
-            panelStep.Controls.Add(step);
+            // The page reads the parameters when it loads, which adding it to the dialog does.
             parameters = step.ShowStep(parameters) ?? parameters;
+            panelStep.Controls.Add(step);
             buttonBack.Enabled = step.PreviousStepType != null;
             buttonBack.Visible = buttonNext.Visible = step.NavigationButtonsVisible;
             buttonNext.Text = step.IsFinishDialog ? "Finish" : "Next >";
