@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
     /// <summary>
     /// The add-device wizard: its dialog collects a discovery's parameters; a confirmed discovery
     /// runs at once (DiscoveryProgressDlg) or is scheduled (AddDeviceJob). The scheduled discoveries
-    /// are kept in ScheduledDiscoveries.xml beside the settings and scheduled again at start.
+    /// are written to ScheduledDiscoveries.xml beside the settings.
     /// </summary>
     public static class AddDeviceWizard
     {
@@ -85,24 +85,6 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
             catch (Exception ex)
             {
                 log.Error("AddDeviceWizard: cannot save the scheduled discoveries", ex);
-            }
-        }
-
-        /// <summary>Schedules again the discoveries ScheduledDiscoveries.xml keeps.</summary>
-        public static void LoadScheduledDiscoveries()
-        {
-            if (!File.Exists(SchedulePath)) return;
-            try
-            {
-                List<DiscoveryParameters> list;
-                using (StreamReader reader = new StreamReader(SchedulePath))
-                    list = (List<DiscoveryParameters>)new XmlSerializer(typeof(List<DiscoveryParameters>)).Deserialize(reader);
-                foreach (DiscoveryParameters p in list)
-                    Schedule(p);
-            }
-            catch (Exception ex)
-            {
-                log.Error("AddDeviceWizard: cannot load the scheduled discoveries", ex);
             }
         }
 
