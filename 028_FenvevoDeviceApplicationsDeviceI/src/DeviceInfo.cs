@@ -1,4 +1,3 @@
-using Fenvevo.Core.Common.Configuration;
 
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Common.Localization;
@@ -9,7 +8,6 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Applications.DeviceInfo.Gui;
-using Fenvevo.Device.CommonDeviceProperties;
 
 using System;
 using System.Data;

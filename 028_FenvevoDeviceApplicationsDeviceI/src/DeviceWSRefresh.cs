@@ -6,7 +6,6 @@ using System.Data;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Core.Services.GUI;
 using log4net;
 
 namespace Fenvevo.Device.Applications.DeviceInfo {

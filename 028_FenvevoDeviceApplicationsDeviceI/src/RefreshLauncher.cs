@@ -14,7 +14,6 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DeviceInfo.Gui;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.DeviceInfo.Resources;
 
 namespace Fenvevo.Device.Applications.DeviceInfo

@@ -4,7 +4,6 @@ using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling;
-using Fenvevo.Core.Services.ProfileConfigure;
 using Fenvevo.Device.Services.DeviceConnection;
 
 namespace Fenvevo.Device.Applications.DeviceInfo
