@@ -8,6 +8,7 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Applications.DeviceInfo.Gui;
+using Fenvevo.Device.Applications.CommunicationSettings;
 
 using System;
 using System.Data;
