@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
 using Xunit;
 
 namespace Fenvevo.Tests.Desktop
@@ -43,6 +44,19 @@ namespace Fenvevo.Tests.Desktop
 		}
 	}
 
+	public class TestManagerView : DefaultManagerView
+	{
+		public Properties Selected;
+		public override Control ContentView { get; set; } = new Label { Text = "test view" };
+		public override void Select(Properties quickViewProperties) { Selected = quickViewProperties; }
+		public override Properties AddQuickView(int quickViewType)
+		{
+			var p = new Properties();
+			p["Devices"] = "D1;";
+			return p;
+		}
+	}
+
 	public class NeverValid : IConditionEvaluator
 	{
 		public bool IsValid(object caller, Condition condition) { return false; }
@@ -73,12 +87,18 @@ namespace Fenvevo.Tests.Desktop
 		public void WorkbenchMenuFollowsConditionsAndRunsItsCommand()
 		{
 			AddInTree.LoadFile(AddInTreeTests.WriteAddIn("902_Menu.addin", @"<AddIn name='Menu'>
-  <Runtime><Import assembly='Fenvevo.Tests'><ConditionEvaluator name='NeverValid' class='Fenvevo.Tests.Desktop.NeverValid' /></Import></Runtime>
+  <Runtime><Import assembly='Fenvevo.Tests'><ConditionEvaluator name='NeverValid' class='Fenvevo.Tests.Desktop.NeverValid' /></Import>
+    <Import assembly='Fenvevo.Core'><Doozer name='ManagerView' class='Fenvevo.Core.Workbench.ManagerViewDoozer' /></Import></Runtime>
+  <Path name='/Fenvevo/Workbench/ManagerViews'><ManagerView id='Test|TestInfo_MV_General' label='All' data='A;B' class='Fenvevo.Tests.Desktop.TestManagerView' /></Path>
   <Path name='/Fenvevo/Workbench/MainMenu'>
     <MenuItem id='TestMenu' type='Menu' label='Test'>
       <MenuItem id='Count' label='Count' class='Fenvevo.Tests.Desktop.CountCommand' />
       <Condition name='NeverValid' action='Disable'><MenuItem id='Off' label='Off' class='Fenvevo.Tests.Desktop.CountCommand' /></Condition>
     </MenuItem>
+  </Path>
+  <Path name='/Fenvevo/Workbench/Toolbar'>
+    <ToolbarItem id='Shown' tooltip='Shown' class='Fenvevo.Tests.Desktop.CountCommand' />
+    <Condition name='NeverValid' action='Exclude'><ToolbarItem id='Hidden' tooltip='Hidden' class='Fenvevo.Tests.Desktop.CountCommand' /></Condition>
   </Path>
 </AddIn>"));
 			using (var wb = new WorkbenchForm()) {
@@ -92,6 +112,19 @@ namespace Fenvevo.Tests.Desktop
 				Assert.False(items.Single(i => i.ID == "Off").Enabled);
 				items.Single(i => i.ID == "Count").PerformClick();
 				Assert.Equal("Count", CountCommand.RanFrom);
+				// The first manager view is shown; a quick view made from it is kept in the workspace and selected.
+				var view = (TestManagerView)wb.ActiveManagerView;
+				Assert.Equal("A;B", view.Data);
+				Assert.Same(view, wb.GetManagerView("TestInfo_MV_General"));
+				wb.AddQuickView(QuickView.QUICKVIEW_TYPE_DEVICE);
+				QuickView qv = wb.SelectedQuickView;
+				Assert.Equal("D1;", view.Selected["Devices"]);
+				Assert.Same(qv, wb.FindQvById(qv.ViewID));
+				Assert.Same(view, qv.ManagerView);
+				Assert.Same(qv.Properties, Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty.Properties.Get(qv.ViewID));
+				var tools = wb.Controls.OfType<ToolStrip>().Single(t => !(t is MenuStrip) && !(t is StatusStrip)).Items.OfType<ToolbarButton>().ToList();
+				Assert.True(tools.Single(b => b.ID == "Shown").Visible);
+				Assert.False(tools.Single(b => b.ID == "Hidden").Visible);
 			}
 		}
 
