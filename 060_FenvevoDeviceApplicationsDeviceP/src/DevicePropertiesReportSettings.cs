@@ -233,7 +233,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
         {
             tbReportName.Text = ReportSettings.ReportName;
             cbInterval.SelectedIndex = (int)ReportSettings.ReportMode;
-            tPTime.Text = ReportSettings.Time.ToString();
+            tPTime.Value = ReportSettings.Time;
             cbDay.SelectedIndex = (int)ReportSettings.WeekDay;
             // RealMonthDay 1 to 32 maps back to indexes 0 to 31, where 32 selects the "last day"
             // entry.
