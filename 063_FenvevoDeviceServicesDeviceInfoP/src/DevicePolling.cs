@@ -214,7 +214,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
       if (accessLevel == null) return; //nothing to do without the required accessLevel.
 
       switch (accessLevel.AccessID) {
-        case AccessMode.NoAccess: //No access.
+        case AccessMode.NO_ACCESS: //No access.
           mgr.Stop(deviceID, null);
           if (accessLevel.StatusMsg != null && accessLevel.StatusMsg.Length > 0) {
             mgr.SetDeviceStatus(deviceID, accessLevel.StatusMsg);
@@ -222,7 +222,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
           break;
         // Limited access stops polling only when a status message comes with it; otherwise polling
         // continues untouched.
-        case  AccessMode.LimitedAccess: //Limited access.
+        case  AccessMode.READ_ONLY: //Limited access.
           if (accessLevel.StatusMsg != null && accessLevel.StatusMsg.Length > 0) {
             mgr.Stop(deviceID, null);
             mgr.SetDeviceStatus(deviceID, accessLevel.StatusMsg);
