@@ -9,6 +9,7 @@ using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 using log4net;
 
 namespace Fenvevo.Device.Services.DeviceInfoPolling {
