@@ -1,7 +1,5 @@
 // Namespaces that files of this part import but take nothing from (other versions of the
 // product). Declared empty so that the using directives resolve.
-namespace Fenvevo.Application.DeviceProperties.Api { }
-namespace Fenvevo.Application.DeviceProperties.Gui { }
 namespace Fenvevo.Client.Api { }
 namespace Fenvevo.Device.DeviceInfo { }
 namespace Fenvevo.Device.DeviceProperties { }

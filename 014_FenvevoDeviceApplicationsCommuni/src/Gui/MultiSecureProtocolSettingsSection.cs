@@ -189,7 +189,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
                 // The message box is shown later through BeginInvoke, after the focus change has
                 // finished; the flag is set first so the owner dialog knows one is pending.
                 frmProp.IsMessageBoxShowed = true;
-                MethodInvokerMaxMin m = new MethodInvokerMaxMin(PropSectionControl.ShowMessageNudInvalidValue);
+                MethodInvokerMaxMin m = new MethodInvokerMaxMin(ShowMessageNudInvalidValue);
                 this.BeginInvoke(m, new object[] { ctl.Minimum, ctl.Maximum, ((Form)Owner).Text, frmProp });
             }
         }

@@ -9,7 +9,6 @@ using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.SDK.DataStruct;
 using Fenvevo.Device.Services.DeviceInfo;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
-using Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Services.DeviceConnection;
 

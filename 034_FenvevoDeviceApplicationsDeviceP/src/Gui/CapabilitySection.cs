@@ -12,7 +12,6 @@ using ICSharpCode.Core;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
-using Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling;
 using Fenvevo.Device.Services.DeviceConnection;
 
 namespace Fenvevo.Device.Applications.DeviceProperties.Gui

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ICSharpCode.Core;
-using Fenvevo.Application.DeviceProperties.Api;
-using Fenvevo.Application.DeviceProperties.Gui;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Applications.DeviceProperties.API.Api;

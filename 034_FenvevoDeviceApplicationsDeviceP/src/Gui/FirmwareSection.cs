@@ -8,7 +8,6 @@ using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.SDK.DataStruct;
 using Fenvevo.Device.Services.DeviceInfo;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
-using Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling;
 using Fenvevo.Device.Services.DeviceConnection;
 
 namespace Fenvevo.Device.Applications.DeviceProperties.Gui

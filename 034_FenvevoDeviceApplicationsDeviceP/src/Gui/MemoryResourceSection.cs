@@ -15,7 +15,6 @@ using Fenvevo.Core.Services.Messaging;
 
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
-using Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.QuaroRen;
