@@ -6,6 +6,7 @@ using System.Data;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.DeviceProperties.Gui;
 using Fenvevo.Device.Applications.DeviceInfo;
+using Fenvevo.Device.Applications.CommunicationSettings;
 #endregion
 
 namespace Fenvevo.Device.Applications.DeviceProperties

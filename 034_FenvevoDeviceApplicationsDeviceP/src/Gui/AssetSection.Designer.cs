@@ -84,7 +84,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             lstUpdatePropId.Add((int)DEVICE_POLLING_REFRESH.SERIAL_NUMBER);
             lstUpdatePropId.Add((int)DEVICE_POLLING_REFRESH.ASSET_NUMBER);
 
-            if (this.frmDeviceProp.AccessMode == AccessMode.ISOLATE)
+            if (this.frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
             {
                 Hashtable hsTable = this.frmDeviceProp.GenerateDataHashtable(lstUpdatePropId);
                 this.UpdateUI(hsTable);

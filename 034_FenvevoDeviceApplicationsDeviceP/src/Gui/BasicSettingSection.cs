@@ -522,7 +522,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
             lblBlackContainer.Text = lblCyanContainer.Text = lblMegentaContainer.Text = lblYellowContainer.Text = "";
             locationChecker =
-             new TextBoxValueCharSetChecker(CharSets.CharPatterns.TextBoxUsSimpleChecking);
+             new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
 
             // Only this box is registered, so ValidateSection checks the location and nothing
             // else.
@@ -637,7 +637,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             #region Display proper messages if current acccess mode is OffLine
             // Offline, values come only from GenerateDataHashtable with no device query, and the
             // location stays read-only.
-            if (frmDeviceProp.AccessMode == AccessMode.OffLine) {
+            if (frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE) {
                 UpdateUI(frmDeviceProp.GenerateDataHashtable(pollingPropList));
 
                 if (frmDeviceProp.Connected) txtPanelMessage.Text = string.Empty;
@@ -1700,8 +1700,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
         private void RenderDeviceImage() {
 
             #region If 3DData is not loaded
-            short vendorId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nVenderId : (short)-1;
-            short printerId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nPrinterId : (short)-1;
+            int vendorId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nVenderId : (short)-1;
+            int printerId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nPrinterId : (short)-1;
             // Fallback path. Without usable 3D data (null, or a negative vendor or printer id,
             // with -1 standing in for null), the image is generated from basic data instead of
             // rendered.

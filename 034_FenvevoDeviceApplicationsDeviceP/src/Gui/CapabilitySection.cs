@@ -167,7 +167,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
             // In Authority mode the stored data is shown synchronously and false is returned.
             // Otherwise true is returned while the poll runs on a pool thread.
-            if (frmDeviceProp.AccessMode == AccessMode.Authority)
+            if (frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
             {
                 // 권한 사용자 모드면 폴링하지 않고 바로 갱신
                 Hashtable ht = frmDeviceProp.GenerateDataHashtable(lstPollingPropId);

@@ -114,7 +114,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             // Over MQTT the values come from cached data on the UI thread, with no polling. It
             // returns false because no background refresh was started and panelRefreshStart is not
             // called.
-            if (this.frmDeviceProp.AccessMode == AccessMode.MQTT)
+            if (this.frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
             {
                 Hashtable data = this.frmDeviceProp.GenerateDataHashtable(lstPollingPropId);
                 UpdateUI(data);

@@ -173,7 +173,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
             // Manager access stops here, before either background fetch starts, so the section
             // keeps its "loading" title.
-            if (frmDeviceProp.AccessMode == AccessMode.Manager)
+            if (frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
 				return false;
 
             try

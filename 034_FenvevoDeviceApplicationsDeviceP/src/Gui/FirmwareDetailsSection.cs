@@ -159,7 +159,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             // In object access mode the data is already at hand, so the UI is filled
             // synchronously. No refresh was started, so none has to be finished; false tells the
             // caller that nothing is pending.
-            if (frmDeviceProp.AccessMode == AccessMode.Object)
+            if (frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
             {
                 Hashtable htData = frmDeviceProp.GenerateDataHashtable(lstPollingPropId);
                 UpdateUI(htData);

@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
             // In ISOLATE mode no polling happens. Stored data is shown at once, and
             // panelRefreshStart is never called, so nothing has to be finished.
-            if (this.frmDeviceProp.AccessMode == AccessMode.ISOLATE)
+            if (this.frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
             {
                 Hashtable hsTable = this.frmDeviceProp.GenerateDataHashtable(lstUpdatePropId);
                 this.UpdateUI(hsTable);

@@ -110,9 +110,9 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			// The title shows the loading text while the background fetch runs; UpdateUI or
 			// UpdateSectionName puts the plain title back.
 			this.cpnlSection.Text = this.cpnlSection.Text		= string.Format(ResourceService.GetString("loading_wait"), sDefTitle);
-			// In AccessMode.Other no fetch is made: the list and view are emptied and false tells
+			// In AccessMode.CONNECT_FAILURE no fetch is made: the list and view are emptied and false tells
 			// the caller nothing is pending.
-			if(frmDeviceProp.AccessMode == AccessMode.Other)
+			if(frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE)
 			{
 				this.cpnlSection.Text = sDefTitle;
 				//-- Ç±Ç±Ç≈ÇÕÅAó·äOÇîùÇØÇÈÇΩÇﬂë‘Ç¡Ç⁄å˚ÇµÇƒíºê⁄Ç´ÉäÉXÉgÇÃÉNÉäÉAÅïÉgÉåÉC ï\é¶ÇçXêV 

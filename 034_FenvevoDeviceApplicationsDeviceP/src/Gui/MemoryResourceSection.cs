@@ -143,7 +143,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			// In PictBridge mode only total memory is shown, taken from data the dialog already
 			// holds. No background read starts, every other value label is cleared, and false is
 			// returned.
-			if( this.frmDeviceProp.AccessMode == AccessMode.PictBridge )
+			if( this.frmDeviceProp.AccessMode == AccessMode.CONNECT_FAILURE )
 			{
 				Hashtable htData = this.frmDeviceProp.GenerateDataHashtable(lstDCPropId);
 				this.UpdateUI(htData);

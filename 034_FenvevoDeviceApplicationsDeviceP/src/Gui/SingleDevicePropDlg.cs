@@ -15,6 +15,7 @@ using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 using Fenvevo.Device.Applications.QuaroRen;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonDeviceProperties.AlertManager;
@@ -89,7 +90,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             Cursor.Current = Cursors.WaitCursor;
             commonResources = CommonStringResourceManager.StringResourceManager;
             InitializeComponent();
-            WindowManager.WindowManager.SetFormIcon(this);
+            CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
             htSections = new Hashtable();
             connectToDeviceDelegate = new ConnectToDeviceDelegate(ConnectToDevice);
             objQuaroRen = new QuaroRen.QuaroRen();
@@ -246,7 +247,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             }
 
             if (toCenterWith != null)
-                WindowManager.WindowManager.Instance().CenterFormTo(this, toCenterWith);
+                CommonDeviceProperties.WindowManager.WindowManager.Instance().CenterFormTo(this, toCenterWith);
         }
 
         private void SingleDevicePropForm_Shown(object sender, EventArgs e)
@@ -799,7 +800,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         /// </summary>
         internal static DataRow GetDeviceCompleteDataRow(string sDeviceID)
         {
-            DataSet dataSet = DeviceInfoMemoryDB.CacheDataSet;
+            System.Data.DataSet dataSet = DeviceInfoMemoryDB.CacheDataSet;
             DataTable deviceTable = dataSet.Tables["DEV_DEVICE_INFO"];
             for (int i = 0; i < deviceTable.Rows.Count; i++)
             {
