@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 		//接続形態の５（ネットワーク管理者にｺﾝﾌｲｸﾞ取得指定あり時認証ＯＮ）に対応するためconstructorを追加      
 		public FlowController(string deviceId, string userName, string userPassword, bool useLocalAuth)
-			: this(deviceId, userName, userPassword, LoginController.LoginLevel.Ignore, useLocalAuth) {
+			: this(deviceId, userName, userPassword, LoginController.LoginLevel.NotSecure, useLocalAuth) {
 		}
 
 		/// <summary>
@@ -68,12 +68,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 				bool result;
 				ILoginController loginController = LoginController.GetLoginController(handle.Params, modelName, deviceId);
 				if (userName == null) {
-                    result = loginController.Login(LoginController.LoginLevel.Ignore, wsdlLoginLevel);
+                    result = loginController.Login(LoginController.LoginLevel.NotSecure, wsdlLoginLevel);
 				} else {
-                    result = loginController.Login(LoginController.LoginLevel.Ignore, wsdlLoginLevel, userName, userPassword, useLocalAuth);
+                    result = loginController.Login(LoginController.LoginLevel.NotSecure, wsdlLoginLevel, userName, userPassword, useLocalAuth);
 				}
 				if (!result) {
-					this.connectionStatus = (loginController.DeviceLoginStyle == LoginController.LoginStyle.POST)
+					this.connectionStatus = (loginController.DeviceLoginStyle == LoginController.LoginStyle.SF)
 						? FlowControllerConnectionStatus.LogonUnsuccessPost
 						: FlowControllerConnectionStatus.LogonUnsuccessBasic;
 				}
@@ -290,7 +290,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		/// <returns></returns>
 		public override object SaveSingleProperty(PropertyEntity property) {
 			// The value is masked by LogProtector because this setting may be a password.
-			logger.InfoFormat("Try to set data for property {0} ({1}). Value: {2}", DeviceProperty.GetPropertyName(property.PropertyID), property.PropertyID, LogProtector.Protect(GetStringValue(property.Value)));
+			logger.InfoFormat("Try to set data for property {0} ({1}). Value: {2}", PropertyEntity.GetPropertyName(property.PropertyID), property.PropertyID, LogProtector.Protect(GetStringValue(property.Value)));
 			object retVal = null;
 			// Mutates the caller's entity, so after the save a check box's Value holds "On"/"Off"
 			// instead of bool.
@@ -362,7 +362,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 				
 			// Remove WSDL specific value
 			foreach (PropertyEntity entity in properties) {
-				logger.InfoFormat("Try to set data for property {0} ({1}). Value: {2}", DeviceProperty.GetPropertyName(entity.PropertyID), entity.PropertyID, LogProtector.Protect(GetStringValue(entity.Value)));
+				logger.InfoFormat("Try to set data for property {0} ({1}). Value: {2}", PropertyEntity.GetPropertyName(entity.PropertyID), entity.PropertyID, LogProtector.Protect(GetStringValue(entity.Value)));
 				if (entity.Value is bool) {
 					// WSDL uses bool-values to send to the devices.
 					bool _value = (bool)entity.Value;
@@ -467,7 +467,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 					property.Value = result.getValue();
 					property.DependantValue = result.Tag;
 				} else {
-					logger.ErrorFormat("DeviceSettings.LoadSinglePropertyBaseOnly.Cannot get value for {0}. {1}.", DeviceProperty.GetPropertyName(property.PropertyID) , result.ErrorString);
+					logger.ErrorFormat("DeviceSettings.LoadSinglePropertyBaseOnly.Cannot get value for {0}. {1}.", PropertyEntity.GetPropertyName(property.PropertyID) , result.ErrorString);
 				} 
 
 				ReadAccess(controller, property);
