@@ -1,10 +1,15 @@
 #!/usr/bin/env python3
 # Stand-in for the device web services (SOAP over HTTP 9090 and HTTPS 9091, /ws/km-wsdl/...).
 # Elements are matched by local name. login_system checks userid/password (DEVICE_USER,
-# DEVICE_PASSWORD; admin/admin) and hands out a token; logout_system drops it. A call that brings
+# DEVICE_PASSWORD; admin/admin; the password plain or as the PasswordEncrypt stand-in encodes it
+# under the user name) and hands out a token; logout_system drops it. A call that brings
 # a token it never handed out gets a fault. set_X keeps what it was given; get_X answers with the
-# elements set_X kept; every other call answers result SUCCESS.
-import json, os, ssl, sys, threading, uuid
+# elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
+# entries whose first element (the id) matches, delete_all_X empties the list, get_X_count counts
+# it; create_X_enumeration hands out an enumeration and get_X_list answers all entries at once
+# with the service's last-page result. Every other call answers the service's success result
+# (SUCCESS; RESULT_OK for panel_setting).
+import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
@@ -13,6 +18,8 @@ STATE = os.path.join(STATE_DIR, "soap.json")
 USER = os.environ.get("DEVICE_USER", "admin")
 PASSWORD = os.environ.get("DEVICE_PASSWORD", "admin")
 ENV = "http://schemas.xmlsoap.org/soap/envelope/"
+# the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
+RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
@@ -24,6 +31,27 @@ def local(tag):
 
 def child(el, name):
     return next((c for c in el if local(c.tag) == name), None) if el is not None else None
+
+
+def password_ok(user, text):
+    """text is the password, plain or encoded by stubs/PasswordEncrypt under the user name."""
+    if text == PASSWORD:
+        return True
+    try:
+        data = bytearray(base64.b64decode(text or "", validate=True))
+    except ValueError:
+        return False
+    for block in range(0, len(data), 32):
+        stream = hashlib.sha256(user.encode() + (block // 32).to_bytes(4, "big")).digest()
+        for i in range(min(32, len(data) - block)):
+            data[block + i] ^= stream[i]
+    return data == PASSWORD.encode()
+
+
+def ident(entry):
+    """The text of a kept entry's first element (its id)."""
+    first = next(iter(ET.fromstring(entry)), None)
+    return first.text if first is not None else None
 
 
 def envelope(body):
@@ -41,13 +69,14 @@ def handle(path, data):
     op, ns = local(op_el.tag), op_el.tag[1:].split("}")[0] if op_el.tag.startswith("{") else ""
     token = child(child(child(root, "Header"), "usertoken"), "token")
     params = {local(c.tag): c for c in op_el}
-    result = "SUCCESS"
+    result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
+    store = kept.setdefault(path, {})
     with lock:
         if op == "login_system":
             uid = params.get("userid")
             pw = params.get("password")
-            if uid is None or uid.text != USER or (pw.text if pw is not None else "") != PASSWORD:
+            if uid is None or uid.text != USER or not password_ok(USER, pw.text if pw is not None else ""):
                 result = "INVALID_PASSWORD_OR_USERID_ERROR"
             else:
                 t = uuid.uuid4().hex
@@ -57,12 +86,30 @@ def handle(path, data):
             return 500, fault("invalid token")
         elif op == "logout_system":
             tokens.discard(token.text if token is not None else None)
-        elif op.startswith("set_"):
-            kept.setdefault(path, {})[op[4:]] = [ET.tostring(c, encoding="unicode") for c in op_el]
+        elif op.startswith("create_") and op.endswith("_enumeration"):
+            inner = "<enumeration>1</enumeration>"
+        elif op.startswith("get_") and op.endswith("_list"):
+            inner, result = "".join(store.get(op[4:-5], [])), last
+        elif op.startswith("get_") and op.endswith("_count"):
+            inner = "<count>%d</count>" % len(store.get(op[4:-6], []))
+        elif op.startswith("get_"):
+            inner = "".join(store.get(op[4:], []))
+        else:
+            entries = [ET.tostring(c, encoding="unicode") for c in op_el]
+            if op.startswith("set_"):
+                store[op[4:]] = entries
+            elif op.startswith("add_"):
+                store.setdefault(op[4:], []).extend(entries)
+            elif op.startswith("delete_all_"):
+                store[op[11:]] = []
+            elif op.startswith(("update_", "delete_")):
+                name = op.split("_", 1)[1]
+                ids = [ident(e) for e in entries] if op.startswith("update_") else [c.text for c in op_el]
+                store[name] = [e for e in store.get(name, []) if ident(e) not in ids]
+                if op.startswith("update_"):
+                    store[name].extend(entries)
             os.makedirs(STATE_DIR, exist_ok=True)
             json.dump(kept, open(STATE, "w"))
-        elif op.startswith("get_"):
-            inner = "".join(kept.get(path, {}).get(op[4:], []))
     return 200, envelope('<ns:%sResponse xmlns:ns="%s">%s<result>%s</result></ns:%sResponse>' % (op, ns, inner, result, op))
 
 

@@ -26,7 +26,7 @@ namespace Fenvevo.Tests.Controllers
             Assert.Contains("authenticationError", controller.LoginErrors);
         }
 
-        [Fact(Skip = "the stand-in's login_system compares the password as plain text; the controller sends it encoded by PasswordEncrypt")]
+        [Fact]
         public void TheDeviceUserLogsInAndOut()
         {
             ILoginController controller = Controller("admin");

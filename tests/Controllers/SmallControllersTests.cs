@@ -55,6 +55,46 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections())).Message);
         }
 
+        private static AdaptorParams DeviceUser()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "admin";
+            return adaptorParams;
+        }
+
+        [Fact]
+        public void SoapShutdownIsAnswered()
+        {
+            AdaptorParams adaptorParams = DeviceUser();
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
+            IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
+            shutdown.ShutdownDevice();
+        }
+
+        [Fact]
+        public void CloudAccessConnectionsAreAddedListedAndRemoved()
+        {
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, DeviceUser());
+            int id = (int)(System.DateTime.Now.Ticks % 100000) + 1;
+            CloudAccessObj connection = new CloudAccessObj { CloudId = id, CloudName = "agent", CloudSubName = "", CloudHostName = "agent.example", CloudPortNumber = 443 };
+            cloud.AddCloudAccessConnection(new List<CloudAccessObj> { connection });
+            CloudAccessObj listed = cloud.GetCloudAccessConnections().Find(c => c.CloudId == id);
+            Assert.NotNull(listed);
+            Assert.Equal("agent.example", listed.CloudHostName);
+            Assert.Equal(443, listed.CloudPortNumber);
+            cloud.RemoveCloudAccessConnection(new List<CloudAccessObj> { connection });
+            Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
+        }
+
+        [Fact]
+        public void BackupIsExecutedAndTheRestoreTargetsAreListed()
+        {
+            BackupRestoreController controller = new BackupRestoreController(ControllersStandIn.Model, DeviceUser());
+            Assert.Equal("RESULT_OK", controller.ExecuteBackupData());
+            Assert.Empty(controller.GetBackupList());
+        }
+
         [Fact]
         public void BackupIsSupportedForTheModelAndAWrongPasswordEndsIt()
         {
