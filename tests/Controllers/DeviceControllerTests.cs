@@ -40,6 +40,15 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
+        public void ASupportedParameterOfTheModelIsReadWithoutAdaptorParams()
+        {
+            // as the device connection's SOAP settings read the web services' versions
+            RequestResult version = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, null).GetProperty(2108152);
+            Assert.Equal(new ArrayList { "1.0" }, version.VectorValue);
+            Assert.True(((RequestResult)DeviceController.GetController(ControllersStandIn.Model, null).GetProperty(2108153)).isError());
+        }
+
+        [Fact]
         public void ReadOnlyUnknownAndUnansweredPropertiesGiveTheirErrors()
         {
             IDeviceController controller = Controller(ControllersStandIn.Address, 3000);
