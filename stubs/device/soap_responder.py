@@ -7,7 +7,7 @@
 # elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
 # entries whose first element (the id) matches, delete_all_X empties the list, get_X_count counts
 # it; create_X_enumeration hands out an enumeration and get_X_list answers all entries at once
-# with the service's last-page result. Every other call answers the service's success result
+# with the list's or the service's last-page result. Every other call answers the service's success result
 # (SUCCESS; RESULT_OK for panel_setting).
 import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
@@ -20,6 +20,8 @@ PASSWORD = os.environ.get("DEVICE_PASSWORD", "admin")
 ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 # the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
+# lists whose last page has a result of its own
+LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST"}
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
@@ -89,7 +91,7 @@ def handle(path, data):
         elif op.startswith("create_") and op.endswith("_enumeration"):
             inner = "<enumeration>1</enumeration>"
         elif op.startswith("get_") and op.endswith("_list"):
-            inner, result = "".join(store.get(op[4:-5], [])), last
+            inner, result = "".join(store.get(op[4:-5], [])), LAST_PAGE.get(op[4:-5], last)
         elif op.startswith("get_") and op.endswith("_count"):
             inner = "<count>%d</count>" % len(store.get(op[4:-6], []))
         elif op.startswith("get_"):

@@ -7,6 +7,7 @@ using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceVMBController;
 using Fenvevo.Device.Controllers.BackupRestoreController;
 using Fenvevo.Device.Controllers.CloudAccessController;
+using Fenvevo.Device.Controllers.CO2LogsController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.RestartDeviceController;
 using Fenvevo.Device.Controllers.ShutdownDeviceController;
@@ -85,6 +86,15 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(443, listed.CloudPortNumber);
             cloud.RemoveCloudAccessConnection(new List<CloudAccessObj> { connection });
             Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
+        }
+
+        [Fact]
+        public void CO2LogsAreSentResetAndRead()
+        {
+            ICO2LogsController logs = new CO2LogsController(ControllersStandIn.Model, DeviceUser());
+            Assert.Equal("Succeeded", logs.SendCO2EmissionLogs());
+            Assert.Equal("Succeeded", logs.ResetCO2EmissionLogs());
+            Assert.Null(logs.GetCO2EmissionsLogData("CO2", "Month"));
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 using System;
 using log4net;
 using System.Net;
-using PasswordEncrypt;
+using KMWSDL.PasswordEncrypt;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Soap;

@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
+using DeviceControl = Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl;
 
 namespace Fenvevo.Device.Controllers.DeviceController
 {

@@ -5,7 +5,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
 {
     /// <summary>
     /// Client of the device's device_control web service (/ws/km-wsdl/information/device_control):
-    /// shutdown, Wi-Fi Direct reset and the cloud access accounts. The login token goes in the
+    /// shutdown, Wi-Fi Direct reset, the cloud access accounts and the power (CO2) logs. The login token goes in the
     /// SOAP header.
     /// </summary>
     public interface IDeviceControlService
@@ -102,6 +102,40 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
             return Call<cloud_access_account_informationResponse>(request);
         }
 
+        public send_power_logResponse send_power_log(send_power_logRequest send_power_logRequest)
+        {
+            return Call<send_power_logResponse>(Request("send_power_log"));
+        }
+
+        public clear_power_logResponse clear_power_log(clear_power_logRequest clear_power_logRequest)
+        {
+            return Call<clear_power_logResponse>(Request("clear_power_log"));
+        }
+
+        public create_power_log_information_enumerationResponse create_power_log_information_enumeration(create_power_log_information_enumerationRequest create_power_log_information_enumerationRequest)
+        {
+            SoapRequest request = Request("create_power_log_information_enumeration");
+            request.addParam(prefix, @namespace, "number", create_power_log_information_enumerationRequest.number);
+            request.addParam(prefix, @namespace, "sort_key", create_power_log_information_enumerationRequest.sort_key);
+            request.addParam(prefix, @namespace, "filter_key", create_power_log_information_enumerationRequest.filter_key);
+            return Call<create_power_log_information_enumerationResponse>(request);
+        }
+
+        public get_power_log_information_listResponse get_power_log_information_list(get_power_log_information_listRequest get_power_log_information_listRequest)
+        {
+            SoapRequest request = Request("get_power_log_information_list");
+            request.addParam(prefix, @namespace, "enumeration", get_power_log_information_listRequest.enumeration);
+            request.addParam(prefix, @namespace, "type", get_power_log_information_listRequest.type);
+            return Call<get_power_log_information_listResponse>(request);
+        }
+
+        public destroy_power_log_information_enumerationResponse destroy_power_log_information_enumeration(destroy_power_log_information_enumerationRequest destroy_power_log_information_enumerationRequest)
+        {
+            SoapRequest request = Request("destroy_power_log_information_enumeration");
+            request.addParam(prefix, @namespace, "enumeration", destroy_power_log_information_enumerationRequest.enumeration);
+            return Call<destroy_power_log_information_enumerationResponse>(request);
+        }
+
         public cloud_access_account_informationResponse delete_all_cloud_access_account_information(delete_all_cloud_access_account_informationRequest delete_all_cloud_access_account_informationRequest)
         {
             return Call<cloud_access_account_informationResponse>(Request("delete_all_cloud_access_account_information"));
@@ -115,7 +149,12 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         E_INVALID_ARGUMENT,
         E_NO_MORE_OBJECT,
         E_UNAVAILABLE,
-        E_INTERNAL_ERROR
+        E_INTERNAL_ERROR,
+        SUCCESS_OPERATION_IS_NOT_COMPLETED_YET,
+        SUCCESS_END_OF_LIST,
+        NOT_SUPPORTED,
+        INTERNAL_ERROR,
+        TIMEOUT
     }
 
     /// <summary>A connection of the device to a cloud agent.</summary>
@@ -172,4 +211,71 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         [System.Xml.Serialization.XmlElement("error_information")]
         public CLOUD_ACCESS_ACCOUNT_ERROR_ENTRY[] error_information { get; set; }
     }
+
+    public class send_power_logRequest { }
+    public class send_power_logResponse { public RESULT_CODE_TYPE result { get; set; } }
+    public class clear_power_logRequest { }
+    public class clear_power_logResponse { public RESULT_CODE_TYPE result { get; set; } }
+
+    public enum POWER_CONSUMPTION_LOG_TYPE { MONTH, YEAR }
+    public enum POWER_LOG_FILTER_ITEM_TYPE { NONE }
+    public enum POWER_LOG_SORT_ITEM_TYPE { DATE }
+    public enum POWER_LOG_SORT_DIRECTION_TYPE { ASCENT_ORDER }
+    public enum POWER_LOG_TYPE { CO2, COST }
+
+    public class POWER_LOG_DATE_ENTRY
+    {
+        public int year { get; set; }
+        public int month { get; set; }
+        public int day { get; set; }
+    }
+
+    /// <summary>Which power logs an enumeration holds: of a kind, between two dates.</summary>
+    public class POWER_LOG_LIST_FILTER_KEY_ENTRY
+    {
+        public POWER_CONSUMPTION_LOG_TYPE type { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool typeSpecified { get; set; }
+        public POWER_LOG_FILTER_ITEM_TYPE filter_items { get; set; }
+        public POWER_LOG_DATE_ENTRY start_date { get; set; }
+        public POWER_LOG_DATE_ENTRY end_date { get; set; }
+    }
+
+    public class POWER_LOG_LIST_SORT_KEY_ENTRY
+    {
+        public POWER_LOG_SORT_ITEM_TYPE item { get; set; }
+        public POWER_LOG_SORT_DIRECTION_TYPE direction { get; set; }
+    }
+
+    /// <summary>The power (CO2 or cost) the device logged for a day or a month.</summary>
+    public class POWER_LOG_ENTRY
+    {
+        public POWER_LOG_DATE_ENTRY date { get; set; }
+        public int power { get; set; }
+    }
+
+    public class create_power_log_information_enumerationRequest
+    {
+        public int number { get; set; }
+        public POWER_LOG_LIST_SORT_KEY_ENTRY sort_key { get; set; }
+        public POWER_LOG_LIST_FILTER_KEY_ENTRY filter_key { get; set; }
+    }
+    public class create_power_log_information_enumerationResponse
+    {
+        public RESULT_CODE_TYPE result { get; set; }
+        public int enumeration { get; set; }
+    }
+    public class get_power_log_information_listRequest
+    {
+        public int enumeration { get; set; }
+        public POWER_LOG_TYPE type { get; set; }
+    }
+    public class get_power_log_information_listResponse
+    {
+        public RESULT_CODE_TYPE result { get; set; }
+        [System.Xml.Serialization.XmlElement("power_log_information")]
+        public POWER_LOG_ENTRY[] power_log_information { get; set; }
+    }
+    public class destroy_power_log_information_enumerationRequest { public int enumeration { get; set; } }
+    public class destroy_power_log_information_enumerationResponse { public RESULT_CODE_TYPE result { get; set; } }
 }
