@@ -1245,7 +1245,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
                 Log.InfoFormat("BackupRestoreController.CancelBackupData(): CancelBackupData result = {0}", response.result);
 
-				if (response.result == RESULT_CODE_TYPE.RESULT_NORMAL)
+				if (response.result == RESULT_CODE_TYPE.RESULT_OK)
 				{
 					result = response.result.ToString();
 					Log.Info("BackupRestoreController.CancelBackupData() result OK: " + result);
@@ -1289,14 +1289,14 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 				LoginResult result = _loginController.Login(true);
 				switch (result.ResultCode)
 				{
-					case LoginResult.LoginResultCodeType.Normal:
+					case LoginResult.LoginResultCodeType.Success:
 						_userToken = result.UserToken;
 						break;
 
-					case LoginResult.LoginResultCodeType.Error:
+					case LoginResult.LoginResultCodeType.InternalError:
 						throw new DeviceControllerAuthenticationException("UNEXPECTED_RESPONSE");
 
-					case LoginResult.LoginResultCodeType.AuthFail:
+					case LoginResult.LoginResultCodeType.AuthenticationError:
 						throw new DeviceControllerAuthenticationException("auth_fail");
 
 					default:
