@@ -36,7 +36,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Commands
                 string deviceId = selectedItems[0];
                 // The key combines the window type with the device id, so each device gets at most
                 // one stored-jobs window.
-                string windowKey = wm.GenerateKey(typeof(DeviceStoredJobs), deviceId);
+                string windowKey = wm.GenerateKey(typeof(Gui.DeviceStoredJobs), deviceId);
                 Form dialogWindow = wm.GetDialogWindow(windowKey);
                 if (dialogWindow != null)
                 {
@@ -50,7 +50,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Commands
                 {
                     // The limit is counted for this window type only, and once it is reached the
                     // command opens nothing.
-                    if (!wm.IsMaximumWindowsOpened(typeof(DeviceStoredJobs)))
+                    if (!wm.IsMaximumWindowsOpened(typeof(Gui.DeviceStoredJobs)))
                     {
                         IStoredJobsController controller = ControllerInitializer.CreateControllerByDeviceId(deviceId);
 

@@ -631,11 +631,11 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
                 // comparing with the same strings AddStoredJobsToGrid writes. Any text other than
                 // the permanent string falls back to TEMPORARY_JOB_LIST.
                 if (row.Status == LocalizeManager.GetLocalized("stored_jobs_temporary"))
-                    value = StoredJobsValue.StatusType.TEMPORARY_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Temporary;
                 else if (row.Status == LocalizeManager.GetLocalized("stored_jobs_permanent"))
-                    value = StoredJobsValue.StatusType.PERMANENT_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Permanent;
                 else
-                    value = StoredJobsValue.StatusType.TEMPORARY_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Temporary;
 
                 // Size is passed as 0 because the grid only holds the formatted size string, such
                 // as the output of ConvertSizeToKbMbGb, not the raw number.
@@ -794,11 +794,11 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
                 StoredJobsValue.StatusType value;
 
                 if (row.Status == LocalizeManager.GetLocalized("stored_jobs_temporary"))
-                    value = StoredJobsValue.StatusType.TEMPORARY_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Temporary;
                 else if (row.Status == LocalizeManager.GetLocalized("stored_jobs_permanent"))
-                    value = StoredJobsValue.StatusType.PERMANENT_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Permanent;
                 else
-                    value = StoredJobsValue.StatusType.TEMPORARY_JOB_LIST;
+                    value = StoredJobsValue.StatusType.Temporary;
 
                 StoredJobsValue obj = new StoredJobsValue(row.JobName, row.Owner,
                     row.NumberOfPages, 0, row.Timestamp, value, row.ID);
@@ -1192,9 +1192,9 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs.Gui
                 string status;
                 // Writes the localized text that PrintJobs and DeleteJobs compare against. Any
                 // other status value is shown as temporary.
-                if (value.Status == StoredJobsValue.StatusType.TEMPORARY_JOB_LIST)
+                if (value.Status == StoredJobsValue.StatusType.Temporary)
                     status = LocalizeManager.GetLocalized("stored_jobs_temporary");
-                else if (value.Status == StoredJobsValue.StatusType.PERMANENT_JOB_LIST)
+                else if (value.Status == StoredJobsValue.StatusType.Permanent)
                     status = LocalizeManager.GetLocalized("stored_jobs_permanent");
                 else
                     status = LocalizeManager.GetLocalized("stored_jobs_temporary");
