@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Globalization;
-using Netviewer.Device;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.ConstantsProviders;

@@ -19,7 +19,6 @@ using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Applications.DeviceVMB.Resources;
 
 using Fenvevo.Core.Workbench;
-using Fenvevo.Core.Services.DocumentManager;
 
 using ICSharpCode.Core;
 using Fenvevo.Core.Services.Configuration;
@@ -639,7 +638,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 				// end with a trailing comma.
 				writer.WriteLine(uiController.ModelName + ",");
 				string ver = "Version ";
-				if (Configuration.Oem)
+				if (Fenvevo.Core.Services.Configuration.Configuration.Oem)
 				{
 					ver = "NETWORK PRINT MONITOR " + ver;
 				}
