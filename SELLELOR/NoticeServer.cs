@@ -29,7 +29,8 @@ namespace SELLELOR
             {
                 // the object lives as long as the program, not for the default five idle minutes
                 LifetimeServices.LeaseTime = TimeSpan.Zero;
-                ChannelServices.RegisterChannel(new IpcServerChannel(PortName), false);
+                // server and client: the window program itself can reach the notice too
+                ChannelServices.RegisterChannel(new IpcChannel(PortName), false);
                 ClassFileInfo notice = new ClassFileInfo();
                 notice.OnTrance += delegate(ClassFileInfo.ClassFileInfoEventArg e)
                 {
