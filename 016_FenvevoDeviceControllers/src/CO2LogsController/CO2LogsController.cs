@@ -1,7 +1,6 @@
 using System;
 using log4net;
 using System.Net;
-using KMWSDL.PasswordEncrypt;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Soap;
