@@ -46,6 +46,7 @@ namespace Fenvevo.Tests.Controllers
             RequestResult version = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, null).GetProperty(2108152);
             Assert.Equal(new ArrayList { "1.0" }, version.VectorValue);
             Assert.True(((RequestResult)DeviceController.GetController(ControllersStandIn.Model, null).GetProperty(2108153)).isError());
+            Assert.Null(((RequestResult)DeviceController.GetController("no such model", null).GetProperty(2108152)).VectorValue);
         }
 
         [Fact]
