@@ -19,12 +19,31 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     {
         private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
 
+        public delegate void MethodInvokerMaxMin(decimal min, decimal max, string caption, Control closingDialog);
+
+        /// <summary>
+        /// Tells the user that a number box takes values from min to max. The dialog that set
+        /// IsMessageBoxShowed to refuse closing meanwhile may close again once the message is read.
+        /// </summary>
+        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, Control closingDialog)
+        {
+            string text = String.Format(LocalizeManager.GetLocalized("nudInvalidValue_params"), min, max);
+            if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            else
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            IClosingDialog dialog = closingDialog as IClosingDialog;
+            if (dialog != null)
+                dialog.IsMessageBoxShowed = false;
+        }
+
         private object owner;
         private string sectionId = String.Empty;
         private bool multiSetStyle;
         private SectionEntity sectionEntity;
         private bool isLoading;
         private ISectionRefreshedListener refreshedListener;
+        private string errorMessage;
         private readonly List<TextBoxValueChecker> valueCheckers = new List<TextBoxValueChecker>();
         private readonly Dictionary<int, PropertyPanelDescription> panelDescriptions = new Dictionary<int, PropertyPanelDescription>();
         private readonly List<Control> watchedControls = new List<Control>();
@@ -435,26 +454,37 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         #region IPropertiesSection
 
+        /// <summary>
+        /// A refused value or a failed write leaves the key of its message for GetErrorMessage.
+        /// </summary>
         public virtual bool Save()
         {
+            errorMessage = null;
             if (!CheckChangedValues())
+            {
+                errorMessage = "SomeFieldsIncorrect";
                 return false;
+            }
             IPropertyController controller = GetFlowController();
             SectionEntity save = GetSaveSection();
             if (controller == null || save.Properties.Count == 0)
                 return true;
-            bool saved = controller.SaveSection(save);
-            if (saved)
+            if (!controller.SaveSection(save))
             {
-                foreach (PropertyEntity property in save.Properties)
-                    property.IsChanged = false;
+                errorMessage = "msg_save_error";
+                return false;
             }
-            return saved;
+            foreach (PropertyEntity property in save.Properties)
+                property.IsChanged = false;
+            return true;
         }
 
+        /// <summary>
+        /// The key of the message of the last failed save, or null.
+        /// </summary>
         public virtual string GetErrorMessage()
         {
-            return LocalizeManager.GetLocalized("SomeFieldsIncorrect");
+            return errorMessage;
         }
 
         public virtual void Enable()

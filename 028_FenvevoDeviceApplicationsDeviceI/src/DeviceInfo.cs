@@ -1,4 +1,3 @@
-using Fenvevo.Core.Common.Configuration;
 
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Common.Localization;
@@ -9,7 +8,7 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Applications.DeviceInfo.Gui;
-using Fenvevo.Device.CommonDeviceProperties;
+using Fenvevo.Device.Applications.CommunicationSettings;
 
 using System;
 using System.Data;
@@ -1201,7 +1200,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo
             {
                 // Drops are accepted only onto device-type quick views, and only when the active
                 // view reports a selection.
-                if (qvDrop == null || qvDrop.ViewType != Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE) return;
+                if (qvDrop == null || (int)qvDrop.ViewType != Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE) return;
 
                 Properties newQV = ActiveManagerView.AddQuickView(Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE);
                 List<string> arrDevices = new List<string>();

@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Tests.Database
 {
@@ -63,6 +66,48 @@ namespace Fenvevo.Tests.Database
 			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, updateOnly);
 		}
 
+		public bool SaveConnection(string deviceId, string ipAddress, string login, string password)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
+			connection.DeviceId = deviceId;
+			connection.MacAddress = "00C0EE000001";
+			connection.IpAddress = ipAddress;
+			connection.ModelName = "Stand-in model";
+			connection.Login.UserAccessLogin = login;
+			connection.Login.UserAccessPassword = password;
+			return DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		/// <summary>The primary connection as "device id by its address|address|login|password".</summary>
+		public string GetConnection(string deviceId)
+		{
+			ConnectionInfo connection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			return DeviceConnection.Instance.GetDeviceIDByIP(connection.IpAddress) + "|" + connection.IpAddress
+				+ "|" + connection.Login.UserAccessLogin + "|" + connection.Login.UserAccessPassword;
+		}
+
+		/// <summary>Full access while held, after its release, and to a device without a connection.</summary>
+		public string RequestAccessInTurn(string deviceId)
+		{
+			AccessHandle first = DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+			string outcome = TryFullAccess(deviceId);
+			DeviceConnection.Instance.ReleaseExclusiveAccess(first);
+			return outcome + TryFullAccess(deviceId) + TryFullAccess("no-such-device") + first.SnmpParameters.Address;
+		}
+
+		private static string TryFullAccess(string deviceId)
+		{
+			try
+			{
+				DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
+				return "granted ";
+			}
+			catch (AccessDeniedException)
+			{
+				return "denied ";
+			}
+		}
+
 		public string GetDisplayName(string deviceId)
 		{
 			ObjectEntry device = DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId);
@@ -88,6 +133,23 @@ namespace Fenvevo.Tests.Database
 			foreach (KeyValuePair<string, string> pair in wsData)
 				data.Set(pair.Key, pair.Value);
 			new DeviceInfoDataImportExport().ProcessImportData(data, dir);
+		}
+
+		public void SaveAccount(string deviceId, string accountId, string accountName, int printTotal)
+		{
+			ObjectE device = new ObjectE(new object[] { deviceId }) { TableName = "ACC_DEVICE" };
+			device.Properties.Add("MANAGE", 1);
+			ObjectE counters = new ObjectE(new object[] { deviceId, accountId }) { TableName = "ACC_COUNTERS" };
+			counters.Properties.Add("ACCOUNT_NAME", accountName);
+			counters.Properties.Add("PRINT_TOTAL", printTotal);
+			device.InnerObjects.Add(counters);
+			AccountInfoMemoryDB.InsertUpdateAccountingEntry(deviceId, device, false);
+		}
+
+		public string GetAccount(string deviceId, string accountId)
+		{
+			Fenvevo.Account.Data.AccountInfoData.Account account = AccountInfoMemoryDB.GetAccountObject(deviceId, accountId);
+			return account.AccountName + " " + account.PrintTotal;
 		}
 
 		public void Migrate(string oldVersion)

@@ -36,6 +36,20 @@ namespace Fenvevo.Device.Controllers.LoginController
             /// Authentication error code.
             /// </summary>
             AuthenticationError,
+
+            Failure = InternalError,
+
+            AuthenticationFailure = AuthenticationError,
+
+            ATTESTATION_EXECUTED = Success,
+
+            ATTESTATION_SKIPPED = InternalError,
+
+            ERROR = AuthenticationError,
+
+            ResultOk = Success,
+
+            SoapResultUnexpectedResponse = InternalError,
         }
      }
 }

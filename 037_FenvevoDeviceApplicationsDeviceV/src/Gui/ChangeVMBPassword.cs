@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Globalization;
-using Netviewer.Device;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.ConstantsProviders;
 using Fenvevo.Device.Applications.DeviceVMB.Resources;
 

@@ -223,11 +223,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
             valCheckers.Add(GetValueChecker(model.UserPassword, textBoxConfirmPassword));
             
             TextBoxValueCharSetChecker numbersChecker
-                = new TextBoxValueCharSetChecker(CharSets.CharPatterns.Numbers);
+                = new TextBoxValueCharSetChecker(CharSets.CharPatterns.N1);
             numbersChecker.RegisterTextBox(textBoxAccountID);
             valCheckers.Add(numbersChecker);
             valCheckers.Add(GetValueChecker(model.UserAccountCode, textBoxAccountName));
-            SubnameCheker subn = new SubnameCheker();
+            SubnameChecker subn = new SubnameChecker();
             subn.RegisterTextBox(textBoxSubname);
             valCheckers.Add(subn);
 

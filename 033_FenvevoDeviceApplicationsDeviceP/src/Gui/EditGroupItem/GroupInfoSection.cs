@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
 using Fenvevo.Device.Services.DeviceSettings;
 
@@ -106,7 +106,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
 				textBoxGroupName.Text = pGroupValue.Name;
 				checkerName = new TextBoxValueCharSetChecker(CharPatterns.UserPasswordLimited|CharPatterns.Cyrillic);
 				checkerName.RegisterTextBox(textBoxGroupName);
-				checkerID = new TextBoxValueCharSetChecker(CharPatterns.Digits);
+				checkerID = new TextBoxValueCharSetChecker(CharPatterns.N1);
 				checkerID.RegisterTextBox(textBoxGroupID);
 				checkerEmpty = new EmptyStringEditBoxChecker(true);
 				checkerEmpty.RegisterTextBox(textBoxGroupID);

@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Core.Adaptors.Tcp;
+using Fenvevo.Device.Controllers.DeviceStoredJobsController;
+using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
+using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Controllers.BackupRestoreController;
+using Fenvevo.Device.Controllers.CloudAccessController;
+using Fenvevo.Device.Controllers.CO2LogsController;
+using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Device.Controllers.RestartDeviceController;
+using Fenvevo.Device.Controllers.ShutdownDeviceController;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The restart, stored jobs and virtual mailbox controllers against the stand-in device.</summary>
+    [Collection("controllers")]
+    public class SmallControllersTests
+    {
+        private const string GENERAL_RESET = "1.3.6.1.2.1.43.5.1.1.3.1";
+        private const string KM_RESET = "1.3.6.1.4.1.1347.40.1.1.1.6.1";
+
+        [Fact]
+        public void RestartDeviceAndNetworkSetTheResetObjects()
+        {
+            IRestartDeviceController controller = RestartDeviceController.GetRestartDeviceController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+            Assert.IsType<SnmpRestartDeviceController>(controller);
+            controller.RestartDevice();
+            Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
+            controller.RestartNetwork();
+            Assert.Equal(2, ControllersStandIn.SnmpInteger(KM_RESET));
+        }
+
+        [Fact]
+        public void ShutdownOverSnmpSetsTheResetObject()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            SnmpTarget target = new SnmpTarget(adaptorParams.AdaptorSnmpParams.ToHashtable());
+            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, GENERAL_RESET, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 3L));
+            ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams).ShutdownDevice();
+            Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
+        }
+
+        [Fact]
+        public void SoapShutdownAndCloudAccessGiveTheLoginErrorForAWrongPassword()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "wrong";
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
+            IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
+            Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => shutdown.ShutdownDevice())).Message);
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, adaptorParams);
+            Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections())).Message);
+        }
+
+        private static AdaptorParams DeviceUser()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "admin";
+            return adaptorParams;
+        }
+
+        [Fact]
+        public void SoapShutdownIsAnswered()
+        {
+            AdaptorParams adaptorParams = DeviceUser();
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
+            IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
+            shutdown.ShutdownDevice();
+        }
+
+        [Fact]
+        public void CloudAccessConnectionsAreAddedListedAndRemoved()
+        {
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, DeviceUser());
+            int id = (int)(System.DateTime.Now.Ticks % 100000) + 1;
+            CloudAccessObj connection = new CloudAccessObj { CloudId = id, CloudName = "agent", CloudSubName = "", CloudHostName = "agent.example", CloudPortNumber = 443 };
+            cloud.AddCloudAccessConnection(new List<CloudAccessObj> { connection });
+            CloudAccessObj listed = cloud.GetCloudAccessConnections().Find(c => c.CloudId == id);
+            Assert.NotNull(listed);
+            Assert.Equal("agent.example", listed.CloudHostName);
+            Assert.Equal(443, listed.CloudPortNumber);
+            cloud.RemoveCloudAccessConnection(new List<CloudAccessObj> { connection });
+            Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
+        }
+
+        [Fact]
+        public void CO2LogsAreSentResetAndRead()
+        {
+            ICO2LogsController logs = new CO2LogsController(ControllersStandIn.Model, DeviceUser());
+            Assert.Equal("Succeeded", logs.SendCO2EmissionLogs());
+            Assert.Equal("Succeeded", logs.ResetCO2EmissionLogs());
+            Assert.Null(logs.GetCO2EmissionsLogData("CO2", "Month"));
+        }
+
+        [Fact]
+        public void BackupIsExecutedAndTheRestoreTargetsAreListed()
+        {
+            BackupRestoreController controller = new BackupRestoreController(ControllersStandIn.Model, DeviceUser());
+            Assert.Equal("RESULT_OK", controller.ExecuteBackupData());
+            Assert.Empty(controller.GetBackupList());
+        }
+
+        [Fact]
+        public void BackupIsSupportedForTheModelAndAWrongPasswordEndsIt()
+        {
+            Assert.True(BackupRestoreController.CheckSupportedModelBackupRestore(ControllersStandIn.Model));
+            Assert.True(BackupRestoreController.CheckSupportedModelSmb(ControllersStandIn.Model));
+            Assert.False(BackupRestoreController.CheckSupportedModelBackupRestore("no such model"));
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "wrong";
+            Assert.Equal("EXCEPTION ERROR", new BackupRestoreController(ControllersStandIn.Model, adaptorParams).ExecuteBackupData());
+        }
+
+        [Fact]
+        public void StoredJobsAreListedAndTheirCommandsReachPort9100()
+        {
+            IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "admin", "admin" });
+            controller.Reinitialize();
+            Assert.Equal(1, controller.GetStoredJobsCount());
+            StoredJobsValue job = controller.GetStoredJobsByIndex(0);
+            Assert.Equal("J0001", job.ID);
+            Assert.Equal("report.pdf", job.JobName);
+            Assert.Equal(3, job.NumberOfPages);
+
+            controller.PrintTemporaryJobList();
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBL 1;EXIT;"));
+            controller.DeleteStoredJobs(new List<StoredJobsValue> { job });
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBD 1,\"J0001\";EXIT;"));
+        }
+
+        [Fact]
+        public void VirtualMailboxesAndSizesAreRead()
+        {
+            IVMBController controller = VMBController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, new[] { "admin", "admin" });
+            controller.Reinitialize();
+            Assert.Equal(1, controller.GetVMBCount());
+            Assert.Equal("Box1", controller.GetVMBByIndex(0).Name);
+            Assert.Equal(1000, controller.GetTotalSize());
+            Assert.Equal(19, controller.GetUnusedVMBCount());
+        }
+    }
+}
