@@ -10,6 +10,7 @@ using SELLELOR.Applications.CommunicationSettings.GUI;
 using SELLELOR.Applications.DistributionHistory.GUI;
 using SELLELOR.Applications.DistributionSettings.GUI;
 using SELLELOR.Applications.MonitoringFolder.GUI;
+using SELLELOR.Applications.OptionSettings.GUI;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using SELLELOR.Data.DistributionHistoryData;
@@ -130,6 +131,23 @@ namespace Fenvevo.Tests.Sellelor.Gui
                 Assert.Equal(2, rows.DataTable1.Count);
                 Assert.Equal("b.pdf", ((DistributionHistoryDataSet.DataTable1Row)rows.DataTable1.Rows[1]).FileName);
             }
+        }
+
+        [Fact]
+        public void PreferencesSaveTheErrorFolder()
+        {
+            // the Run key the dialog updates is always there on Windows; Mono's registry starts empty
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
+            // the box takes a Windows path (it drops '/'); MONO_IOMAP maps it to /tmp/...
+            string name = "sellelor-error-" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory("/tmp/" + name);
+            string error = @"\tmp\" + name;
+            using (OptionSettingsDlg dialog = new OptionSettingsDlg())
+            {
+                Field<TextBox>(dialog, "textBox_ErrorFolder").Text = error;
+                Call(dialog, "button_OK_Click");
+            }
+            Assert.Equal(error, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
         }
 
         [Fact]
