@@ -39,7 +39,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
         // The Mail List control value checker.
         private readonly MultiMailTextBoxCheker mailChecker = new MultiMailTextBoxCheker(',');
         // The checker for the report name and the e-mail subject.
-        private readonly TextBoxValueCharSetChecker U2Checker = new TextBoxValueCharSetChecker( CharSets.CharPatterns.DefaultExceptPathBadChars);
+        private readonly TextBoxValueCharSetChecker U2Checker = new TextBoxValueCharSetChecker( CharSets.CharPatterns.U1);
 
         public DevicePropertiesReportSettings(ReportSettingsValue reportSettings, bool isNew)
         {
