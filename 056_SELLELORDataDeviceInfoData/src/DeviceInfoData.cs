@@ -44,7 +44,7 @@ namespace SELLELOR.Data.DeviceInfoData
 
 
         #endregion
-        private string sFileName = AppDomain.CurrentDomain.BaseDirectory + @"Data\DeviceInfoData.xml";
+        private string sFileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Data\DeviceInfoData.xml");
 
         internal static log4net.ILog logger =
                        log4net.LogManager.GetLogger("SELLELOR.log");
