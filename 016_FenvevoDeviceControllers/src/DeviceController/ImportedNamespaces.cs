@@ -16,7 +16,6 @@ namespace Fenvevo.Device.Util { }
 namespace Fenvevo.Device.Common { }
 namespace Com.Jalrovik.NetAdmin.NACommon.Log { }
 namespace Fenvevo.Device.Settings.Aspects.Operator { }
-namespace Fenvevo.Device.Configuration.Mapping { }
 namespace Fenvevo.Device.Controllers.DeviceController.Adpator { }
 namespace Fenvevo.Device.Controllers.DeviceController.Commands { }
 namespace Fenvevo.Core.Exceptions { }

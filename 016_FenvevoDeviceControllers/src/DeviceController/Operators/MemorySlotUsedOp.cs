@@ -2,7 +2,6 @@ using System;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
-    using Device.Configuration.Mapping;
 
     /// <summary>
     /// Operator that gets the memory slot used by the peripheral.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
     using Device.Settings.Aspects;
-    using Device.Configuration.Mapping;
 
     /// <summary>
     /// Operator that gets the high compression PDF scan support.

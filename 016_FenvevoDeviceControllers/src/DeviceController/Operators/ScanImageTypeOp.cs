@@ -3,7 +3,6 @@ using Fenvevo.Core.Adaptors;
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
     using Device.Settings.Aspects;
-    using Device.Configuration.Mapping;
 
     /// <summary>
     /// Operator that gets the scan image types.

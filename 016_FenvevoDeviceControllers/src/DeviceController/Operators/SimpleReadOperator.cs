@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Settings.Aspects.Operator;
-using Fenvevo.Device.Configuration.Mapping;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
