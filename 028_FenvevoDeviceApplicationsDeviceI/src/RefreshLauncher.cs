@@ -18,7 +18,6 @@ using Fenvevo.Device.Applications.DeviceInfo.Resources;
 
 namespace Fenvevo.Device.Applications.DeviceInfo
 {
-    using Configuration = Fenvevo.Core.Services.Configuration.Configuration;
     public class RefreshLauncher : ILauncher
     {
         #region Fields

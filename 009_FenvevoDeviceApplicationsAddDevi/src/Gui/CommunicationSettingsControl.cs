@@ -6,7 +6,6 @@ using Fenvevo.Core.Services.Configuration;
 
 namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 {
-    using Configuration = Fenvevo.Core.Services.Configuration.Configuration;
     /// <summary>
     /// Communication Settings control
     /// </summary>

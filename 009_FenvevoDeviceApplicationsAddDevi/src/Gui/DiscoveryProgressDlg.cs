@@ -20,7 +20,6 @@ using Fenvevo.Core.Services.Configuration;
 
 namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 {
-    using Configuration = Fenvevo.Core.Services.Configuration.Configuration;
     public partial class DiscoveryProgressDlg : Form
     {
         /// <summary>
