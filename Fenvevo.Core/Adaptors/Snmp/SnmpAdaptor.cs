@@ -135,6 +135,8 @@ namespace Fenvevo.Core.Adaptors.Snmp
                 // The device's clock moved on (or was never known): resend once with its time.
                 if (engine != null && data.ErrorText == usmStats[2])
                     data = Exchange(udp, ep, p, pduType, vbs, Usm.GetEngine(ep.ToString()), false);
+                // Callers of a synchronous request read the answering target, as the listener's do.
+                data.Target = target;
                 return data;
             }
         }
