@@ -1,0 +1,131 @@
+using System;
+using System.Reflection;
+
+namespace Fenvevo.Device.Controllers.DeviceController
+{
+    /// <summary>
+    /// The device property ids that the applications pass to IDeviceController.GetProperty and
+    /// SetProperty, and their names. A property's name is the name of its first constant here
+    /// (the DEV_* names are the property names of DeviceInfoDBConstant, which the device records
+    /// are keyed by); a later constant of the same value is another spelling of that property.
+    /// Ids that an operator reads are the operator's own (ModelNameOp 5003, BasedModelNameOp
+    /// 0x138C, HostNameOp 5021, ...); the others are numbered here from 7000 on.
+    /// </summary>
+    public class DeviceProperty
+    {
+        // general
+        public const int DEV_BRANDNAME = 5001;
+        public const int DEV_SYSLOCATION = 5002;
+        public const int DEV_MODELNAME = 5003;
+        public const int DEV_BASEDMODELNAME = 0x138C;
+        public const int DEV_SERIALNUMBER = 5012;
+        public const int DEV_MACADDRESS = 5016;
+        public const int DEV_HOSTNAME = 5021;
+        public const int DEV_DESCRIPTION = 5042;
+        public const int DEV_IP_ADDRESS = 5070;
+        public const int KM_MASK_ADDRESS = 5071;
+        public const int KM_DEFAULT_GATEWAY_ADDRESS = 5072;
+        public const int DEV_STATUS = 7000;
+        public const int DEV_NICVERSION = 7001;
+        public const int DEV_SYSTEMFIRMWARE = 7002;
+        public const int VALID_NIC_MODE = 7003;
+        public const int KM_DEVICE_GENERATION = 7004;
+        public const int DEV_INPUTMODELNAME = 5400;
+        public const int DEV_PANELMESSAGE = 5750;
+        public const int DEV_ALERTTABLEOLD = 5800;
+        public const int DEV_ALERTTABLENEW = 5803;
+        public const int DEV_TONERCURRENTLEVEL = 5550;
+        public const int DEV_TONERCONTAINERNAME = 7005;
+        public const int DEV_PAPERSIZENAME = 7006;
+        public const int Duplexer = 7007;
+        public const int AvailableAppInstalled = 7008;
+
+        // memory
+        public const int DEV_RAMDISKMODE = 5086;
+        public const int DEV_TOTALMEMORY = 7010;
+        public const int DEV_OPTIONROM = 7011;
+        public const int DEV_RAMDISKSIZE = 7012;
+        public const int DEV_MEMORYCARDCAPACITY = 7013;
+        public const int DEV_AVAILABLEMEMORYCARD = 7014;
+        public const int DEV_HARDDISKCAPACITY = 7015;
+        public const int DEV_AVAILABLEHARDDISK = 7016;
+        public const int DEV_SDCARDCAPACITY = 7017;
+        public const int DEV_SDCARDFREESPACE = 7018;
+
+        // counters
+        public const int DEV_PAGECOUNT = 7020;
+        public const int DEV_MONOCHROMEPAGECOUNT = 5037;
+        public const int DEV_PRINTEDPAGECOPIERCOUNT = 7021;
+        public const int DEV_PRINTEDPAGEPRINTERCOUNT = 7022;
+        public const int DEV_SCANNEDPAGEFAXCOUNT = 7023;
+        public const int DEV_PRINTEDPAGECOUNTFULLCOLORHIGH = 7024;
+        public const int DEV_PRINTEDPAGECOUNTFULLCOLORMIDDLE = 7025;
+        public const int DEV_PRINTEDPAGECOUNTFULLCOLORLOW = 7026;
+        public const int DEV_DUPLEXCOUNTTOTAL = 7027;
+        public const int DEV_DUPLEXCOUNT1SIDED = 7028;
+        public const int DEV_DUPLEXCOUNT2SIDED = 7029;
+        public const int DEV_COMBINECOUNTTOTAL = 7030;
+        public const int DEV_COMBINECOUNTNONE = 7031;
+        public const int DEV_COMBINECOUNT2IN1 = 7032;
+        public const int DEV_COMBINECOUNT4IN1 = 7033;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGEBLACKANDWHITECOUNT = 7034;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGESINGLECOLORCOUNT = 7035;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGEFULLCOLORCOUNT = 7036;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGECOLORCOVERAGEHIGHCOUNT = 7037;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGECOLORCOVERAGEMIDIUMCOUNT = 7038;
+        public const int DEV_FUNCTIONBASEPRINTEDPAGECOLORCOVERAGELOWCOUNT = 7039;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGECOUNT = 7040;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGEBLACKANDWHITECOUNT = 7041;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGESINGLECOLORCOUNT = 7042;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGEFULLCOLORCOUNT = 7043;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGEHIGHCOUNT = 7044;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGEMIDIUMCOUNT = 7045;
+        public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGELOWCOUNT = 7046;
+
+        // the device web service's settings
+        public const int KMWS_SSL_ENABLED = 7060;
+        public const int KMWS_THINPRINT = 7061;
+        public const int KMWS_THINPRINT_PORT_NUMBER = 7062;
+        public const int KMWS_THINPRINT_OVER_SSL = 7063;
+        public const int KMWS_IPSEC_AUTH_TYPE = 7064;
+        public const int KMWS_IPSEC_PRESHARED_KEY = 7065;
+
+        // other spellings of the properties above
+        public const int BRAND_NAME = DEV_BRANDNAME;
+        public const int SYS_LOCATION = DEV_SYSLOCATION;
+        public const int MODEL_NAME = DEV_MODELNAME;
+        public const int NIC_MODE = DEV_BASEDMODELNAME;
+        public const int SERIAL_NO = DEV_SERIALNUMBER;
+        public const int MAC_ADDRESS = DEV_MACADDRESS;
+        public const int HOST_NAME = DEV_HOSTNAME;
+        public const int DEVICE_IP_ADDRESS = DEV_IP_ADDRESS;
+        public const int DEVICE_STATUS = DEV_STATUS;
+        public const int NIC_FIRMWARE = DEV_NICVERSION;
+        public const int NicFirmwareVersion = DEV_NICVERSION;
+
+        /// <summary>The name of a property id; an id with no constant here gives the id itself.</summary>
+        public static string GetPropertyName(int propId)
+        {
+            foreach (FieldInfo field in typeof(DeviceProperty).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.IsLiteral && (int)field.GetRawConstantValue() == propId)
+                {
+                    return field.Name;
+                }
+            }
+            return propId.ToString();
+        }
+
+        /// <summary>The id of a property name (any of its spellings).</summary>
+        /// <exception cref="ArgumentException">No constant has that name.</exception>
+        public static int GetPropertyId(string propName)
+        {
+            FieldInfo field = propName == null ? null : typeof(DeviceProperty).GetField(propName, BindingFlags.Public | BindingFlags.Static);
+            if (field == null || !field.IsLiteral)
+            {
+                throw new ArgumentException("Unknown device property: " + propName, "propName");
+            }
+            return (int)field.GetRawConstantValue();
+        }
+    }
+}
