@@ -8,13 +8,14 @@ namespace Fenvevo.Device.Controllers.DeviceController
     /// SetProperty, and their names. A property's name is the name of its first constant here
     /// (the DEV_* names are the property names of DeviceInfoDBConstant, which the device records
     /// are keyed by); a later constant of the same value is another spelling of that property.
-    /// Ids that an operator reads are the operator's own (ModelNameOp 5003, BasedModelNameOp
-    /// 0x138C, HostNameOp 5021, ...); the others are numbered here from 7000 on.
+    /// Ids that an operator or caller names are theirs (ModelNameOp 5003, BasedModelNameOp
+    /// 0x138C, HostNameOp 5021, NIC version 5019, the USB controller's brand 5041 and serial 5012,
+    /// the device list's status 5001, ...); the others are numbered here from 7000 on.
     /// </summary>
     public class DeviceProperty
     {
         // general
-        public const int DEV_BRANDNAME = 5001;
+        public const int DEV_BRANDNAME = 5041;
         public const int DEV_SYSLOCATION = 5002;
         public const int DEV_MODELNAME = 5003;
         public const int DEV_BASEDMODELNAME = 0x138C;
@@ -25,8 +26,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_IP_ADDRESS = 5070;
         public const int KM_MASK_ADDRESS = 5071;
         public const int KM_DEFAULT_GATEWAY_ADDRESS = 5072;
-        public const int DEV_STATUS = 7000;
-        public const int DEV_NICVERSION = 7001;
+        public const int DEV_STATUS = 5001;
+        public const int DEV_NICVERSION = 5019;
         public const int DEV_SYSTEMFIRMWARE = 7002;
         public const int VALID_NIC_MODE = 7003;
         public const int KM_DEVICE_GENERATION = 7004;
@@ -127,5 +128,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
             return (int)field.GetRawConstantValue();
         }
+    }
+
+    /// <summary>The property ids under the names the operators use.</summary>
+    public enum PropertyID
+    {
+        BRANDNAME = DeviceProperty.DEV_BRANDNAME,
+        MODELNAME = DeviceProperty.DEV_MODELNAME
     }
 }

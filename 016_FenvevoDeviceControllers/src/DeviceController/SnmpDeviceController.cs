@@ -124,6 +124,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 // supported" text.
                 if (lastError == Operator_Fields.OP_NOT_SUPPORTED)
                     return createErrorResult(lastError, string.Empty);
+                // A model the tables do not know reads through the GENERIC table; a property
+                // that table lacks means this is no controller of the device's model.
+                else if (lastError == Operator_Fields.OP_INVALID_PARAMETER && moname != "GENERIC"
+                    && modelHandler.getModel(moname).Name == "GENERIC")
+                    return new ErrorResult(Error.INVALID_MODELSPECIFIC_CONTROLLER);
                 else
                     return createErrorResult(lastError, string.Format("Cannot create operator {0}.", opName));
             }

@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// <summary>
     /// operator class for the operator 0x138C (BasedModelName)
     /// </summary>
-    public class BasedModelNameOp : DeviceController.OperatorImpl
+    public class BasedModelNameOp : OperatorImpl
     {
         private const int INDEX_BASEDMODELNAME = 0;
         private const int INDEX_RICOHBASEDMODELNAME = 1;

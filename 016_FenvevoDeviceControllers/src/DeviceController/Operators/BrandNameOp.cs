@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using Fenvevo.Core.Adaptors;
-using Fenvevo.Core.Contexts;
-using Fenvevo.Core.Operators;
-using Fenvevo.Core.Models;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
@@ -174,7 +171,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	    {
 		    AdaptorMessage am = AdaptorMessage.create(adaptor);
 		    am.Key =  keyArray[index];
-		    am.setType((int) AdaptorMessage.SNMP_GET);
+		    am.setType((int) AdaptorMessage.MSGTYPE_GET);
 		    // The index is added only after a timeout has set containsIndex.
 		    if(containsIndex) {
 			    am.addIndex(hrDeviceIndex);

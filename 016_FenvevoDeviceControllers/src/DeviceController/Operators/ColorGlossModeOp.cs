@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// <summary>
     /// Represents Color Gloss Mode operator. For Snmp use only.
     /// </summary>
-    public class ColorGlossModeOp : DeviceController.OperatorImpl
+    public class ColorGlossModeOp : OperatorImpl
     {
         /// <summary>
         /// Gloss switch enum
@@ -82,7 +82,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private string GetGlossMode()
         {
             int value = cxData.getIntegerAt(0);
-            return DeviceController.OperatorImpl.GetEnumString(typeof(ColorGlossModeSwitch), value);
+            return OperatorImpl.GetEnumString(typeof(ColorGlossModeSwitch), value);
         }
 
 		public override RequestResult SetProperty(object idparam, object value)
@@ -126,7 +126,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         private static int SetGlossMode(object value)
         {
-            return DeviceController.OperatorImpl.ParseEnumValue(typeof(ColorGlossModeSwitch), value);
+            return OperatorImpl.ParseEnumValue(typeof(ColorGlossModeSwitch), value);
         }
     }
 }

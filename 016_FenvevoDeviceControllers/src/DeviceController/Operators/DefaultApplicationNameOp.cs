@@ -6,7 +6,6 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     using log4net;
 
     using Device.Settings.Aspects;
-    using Device.Configuration.Mapping;
 
 	/// <summary>
 	/// Operator for the default application name.
@@ -81,7 +80,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 }
                 else
                 {
-                    logger.Debug("DefaultApplicationNameOp.GetProperty() Error while getting installedApplicationState " + appStateResult.ErrorString);
+                    ar.Debug("DefaultApplicationNameOp.GetProperty() Error while getting installedApplicationState " + appStateResult.ErrorString);
                 }
 
                 if (applicationArray != null)

@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// <summary>
     /// Represents the fax system firmware version operator
     /// </summary>
-    public class FaxSystemFirmwareOp : DeviceController.OperatorImpl
+    public class FaxSystemFirmwareOp : OperatorImpl
     {
         /// <summary>
         /// Gets supported adaptor types. Returns Snmp.

@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// <summary>
     /// Configure IPP for the device.
     /// </summary>
-    public class NetworkIPPOp : DeviceController.OperatorImpl
+    public class NetworkIPPOp : OperatorImpl
     {
         private const string OFF_IPP = "Off";
         private const string ON_IPP = "On";

@@ -127,7 +127,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				adMsg.addIndex(hrDeviceIndex);
 				adMsg.setParameter((Hashtable) idparam);
 				cxData = this.context.sendMessage(adaptor, target, adMsg);
-				Fenvevo.Core.Adaptors.ErrorObject error = this.context.getError();
+				ErrorObject error = this.context.getError();
 				RequestResult ret = null;
 
 				// If cxData is null, null is returned. A code that is not in the values table
