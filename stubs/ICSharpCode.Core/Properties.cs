@@ -1,5 +1,7 @@
-// Stand-in for ICSharpCode.Core.Properties: a string-keyed property bag, nestable, kept as XML.
+// Stand-in for ICSharpCode.Core.Properties: a string-keyed property bag, nestable, with string lists
+// (<Array name><Element item/></Array>), kept as XML.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
@@ -20,6 +22,9 @@ namespace ICSharpCode.Core
 		public int Count { get { lock (values) return values.Count; } }
 
 		public IEnumerable<string> Keys { get { lock (values) return new List<string>(values.Keys); } }
+
+		/// <summary>The names of the values, in a copy that may be walked while the values change.</summary>
+		public string[] Elements { get { lock (values) return new List<string>(values.Keys).ToArray(); } }
 
 		public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
 
@@ -50,7 +55,7 @@ namespace ICSharpCode.Core
 		public void Set<T>(string key, T value)
 		{
 			object o = value;
-			if (o != null && !(o is Properties) && !(o is string)) {
+			if (o != null && !(o is Properties) && !(o is string) && !(o is ArrayList)) {
 				o = TypeDescriptor.GetConverter(o.GetType()).ConvertToInvariantString(o);
 			}
 			lock (values) {
@@ -78,6 +83,15 @@ namespace ICSharpCode.Core
 						writer.WriteStartElement("Properties");
 						writer.WriteAttributeString("name", pair.Key);
 						child.WriteProperties(writer);
+						writer.WriteEndElement();
+					} else if (pair.Value is ArrayList) {
+						writer.WriteStartElement("Array");
+						writer.WriteAttributeString("name", pair.Key);
+						foreach (object item in (ArrayList)pair.Value) {
+							writer.WriteStartElement("Element");
+							writer.WriteAttributeString("item", item == null ? "" : item.ToString());
+							writer.WriteEndElement();
+						}
 						writer.WriteEndElement();
 					} else {
 						writer.WriteStartElement("Property");
@@ -115,6 +129,14 @@ namespace ICSharpCode.Core
 				if (e == null) continue;
 				if (e.Name == "Properties") p.values[e.GetAttribute("name")] = ReadProperties(e);
 				else if (e.Name == "Property") p.values[e.GetAttribute("name")] = e.GetAttribute("value");
+				else if (e.Name == "Array") {
+					var list = new ArrayList();
+					foreach (XmlNode c in e.ChildNodes) {
+						XmlElement item = c as XmlElement;
+						if (item != null && item.Name == "Element") list.Add(item.GetAttribute("item"));
+					}
+					p.values[e.GetAttribute("name")] = list;
+				}
 			}
 			return p;
 		}
