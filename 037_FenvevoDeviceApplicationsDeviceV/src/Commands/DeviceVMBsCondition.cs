@@ -46,7 +46,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Commands
 
 				// DeviceGeneration is a flag set, so the multifunction bit is tested with a mask
 				// rather than equality.
-				if (firstDeviceId != null && firstDeviceId != string.Empty && ((deviceGeneration & Fenvevo.Device.Services.DeviceSettings.DeviceGeneration.MFP) != 0))
+				if (firstDeviceId != null && firstDeviceId != string.Empty && ((deviceGeneration & Fenvevo.Device.Services.DeviceSettings.DeviceGeneration.TypeMfp) != 0))
 				{
 					string vmbSupported = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(firstDeviceId, "SUPPORT_VMB");
 					// Support is a substring match, so any property value containing "Yes" counts.

@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			// no part in the match.
 			checkerPasswordMatchValue = new PasswordMatchValueChecker(textBoxNewPassword);
 			checkerPasswordMatchValue.RegisterTextBox(textBoxConfirmNewPassword);
-			checkerA2 = new TextBoxValueCharSetChecker(CharPatterns.MenuStringA2);
+			checkerA2 = new TextBoxValueCharSetChecker(CharPatterns.N1);
 			checkerA2.RegisterTextBox(textBoxNewPassword);
 			checkerA2.RegisterTextBox(textBoxConfirmNewPassword);
 			checkerA2.RegisterTextBox(textBoxOldPassword);
