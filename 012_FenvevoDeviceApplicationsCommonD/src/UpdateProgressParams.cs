@@ -12,6 +12,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private ManualResetEvent finishEvent;
         private bool updateProgressSenderHeader;
         private string originFilePath;
+        private object result;
 
         public UpdateProgressParams()
         {
@@ -52,6 +53,16 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         {
             get { return originFilePath; }
             set { originFilePath = value; }
+        }
+
+        /// <summary>
+        /// What the worker hands back besides the progress window's result (the services that took
+        /// a source file).
+        /// </summary>
+        public object Result
+        {
+            get { return result; }
+            set { result = value; }
         }
     }
 }

@@ -689,7 +689,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 		/// <summary>
 		/// AdditionalSettingsService support: sets and gets flag DeletePreviousSettings setting for items
 		/// </summary>
-		public bool DeletePreviousSettings
+		public override bool DeletePreviousSettings
 		{
 			get
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Controllers.RestartDeviceController;
 
@@ -64,6 +65,19 @@ namespace Fenvevo.Device.Services.MultiSetService
         /// Composite service this service belongs to, if any.
         /// </summary>
         CompositeSettingsService Parent { get; set; }
+
+        /// <summary>
+        /// The wizard's export choices (document data, system data, the zip password), set before
+        /// the source is read and before copying.
+        /// </summary>
+        string _docDataZipPassword { get; set; }
+        bool _exportDocumentData { get; set; }
+        bool _exportSystemData { get; set; }
+
+        void GetImportExportSupportedDeviceIDs();
+        bool CheckDestinationImportSupport(IEnumerable<string> destinationIDs);
+        bool CheckSourceExportSupport(string sourceId);
+        bool CheckSourceSystemSupport(string sourceId);
     }
 
     public enum RebootOptionEnum
