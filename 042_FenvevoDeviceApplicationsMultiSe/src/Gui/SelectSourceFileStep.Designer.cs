@@ -1,4 +1,4 @@
-namespace Fenvevo.Device.Applications.MultiSet.Gui
+namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
 {
 	partial class SelectSourceFileStep
 	{

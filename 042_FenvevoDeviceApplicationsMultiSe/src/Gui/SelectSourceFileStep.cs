@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Text;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 
-namespace Fenvevo.Device.Applications.MultiSet.Gui
+namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
 {
     public partial class SelectSourceFileStep : UserControl, IBaseStep
     {

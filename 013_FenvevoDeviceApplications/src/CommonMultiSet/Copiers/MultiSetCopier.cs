@@ -89,7 +89,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         }
         public override RebootOptionEnum IsRestartNeedForAcceptSettings()
         {
-            return MultiSetService.IsRestartNeedForAcceptSettings();
+            return (RebootOptionEnum)MultiSetService.IsRestartNeedForAcceptSettings();
         }
         public override bool IsSupportedAsSourceDevice(string deviceId)
         {

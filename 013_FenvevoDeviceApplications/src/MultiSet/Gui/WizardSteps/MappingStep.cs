@@ -11,6 +11,7 @@ using Fenvevo.Device.Applications.CommonMultiSet;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.CommonMultiSet.Gui;
 using Fenvevo.Device.Services.MultiSetService;
+using SourceCommunicationException = Fenvevo.Device.Applications.CommonMultiSet.SourceCommunicationException;
 
 namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
 {
