@@ -52,6 +52,9 @@ namespace Fenvevo
             }
             else
             {
+                // Mono posts every WinForms SynchronizationContext call through one control, made by
+                // the first thread that needs it: make it on this (the UI) thread, not the splash's.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Splash.ShowForm(Configuration.ProductLabel);
                 StartActivators(activators, argDict);
                 WorkbenchForm workbench = new WorkbenchForm();

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using log4net;
@@ -35,7 +36,19 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
             if (workbench != null && workbench.IsHandleCreated)
                 workbench.BeginInvoke(start);
             else
-                start();
+            {
+                // No workbench: the dialog runs on a thread of its own with a message loop (its
+                // workers and timer post to it) and ends the loop when it closes.
+                Thread thread = new Thread(delegate()
+                {
+                    DiscoveryProgressDlg dlg = new DiscoveryProgressDlg();
+                    dlg.Parameters = (DiscoveryParameters)parameters.Clone();
+                    Application.Run(dlg);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+            }
             return Task.CompletedTask;
         }
     }

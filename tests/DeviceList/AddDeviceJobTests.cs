@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.DeviceList
 {
-	[Collection("device")]
+	[Collection("controllers")]
 	public class AddDeviceJobTests
 	{
 		/// <summary>A scheduled discovery (AddDeviceJob) of the range 127.0.0.1 reports the stand-in as a new device.</summary>
@@ -27,7 +27,7 @@ namespace Fenvevo.Tests.DeviceList
 				SchedulerManagerFactory.GetSchedulerManager().ScheduleImmediateJob("DeviceAutoDiscovery : test", typeof(AddDeviceJob),
 					new Hashtable { { "discovery-parameters", parameters } });
 				Assert.True(fired.WaitOne(60000));
-				Assert.Equal("Stand-in MFP 1000", found["model-name"]);
+				Assert.Equal(SnmpDiscoveryTests.ReportedModel(), found["model-name"]);
 				Assert.Equal("127.0.0.1", ((Hashtable)found["target-info"])["address"]);
 			} finally {
 				EventManagerFactory.GetEventManager().RemoveHandler("NEW_DEVICE_DEVENT", handler);
