@@ -98,7 +98,7 @@ namespace Fenvevo
             for (int i = activators.Count - 1; i >= 0; i--) activators[i].Stop(args);
         }
 
-        /// <summary>"-o op -a addr1 addr2 -sp" becomes {o: [op], a: [addr1, addr2], sp: []}.</summary>
+        /// <summary>"-o op -a addr1 addr2 -sp" becomes {o: [op], a: [addr1, addr2], sp: []}; "/o" is "-o", but a path "/a/b" is a value.</summary>
         internal static Dictionary<string, string[]> ParseArguments(string[] args)
         {
             var result = new Dictionary<string, string[]>();
@@ -106,7 +106,7 @@ namespace Fenvevo
             var values = new List<string>();
             foreach (string arg in args)
             {
-                if (arg.Length > 1 && (arg[0] == '-' || arg[0] == '/'))
+                if (arg.Length > 1 && (arg[0] == '-' || (arg[0] == '/' && arg.IndexOf('/', 1) < 0)))
                 {
                     if (key != null) result[key] = values.ToArray();
                     key = arg.Substring(1).ToLowerInvariant();
