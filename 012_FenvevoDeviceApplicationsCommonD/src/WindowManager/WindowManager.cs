@@ -227,6 +227,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager
         /// </summary>
         public void CenterFormTo(Form form, Form containerForm)
         {
+            // A launcher run with -o has no workbench to centre on: its window opens centred on the screen.
+            if (containerForm == null) { form.StartPosition = FormStartPosition.CenterScreen; return; }
             
             Point pt;
             pt = new Point();
