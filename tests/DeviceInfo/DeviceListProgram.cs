@@ -2,6 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ICSharpCode.Core;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;
@@ -47,8 +54,10 @@ namespace Fenvevo.Tests.DeviceInfo
 			}
 		}
 
+		/// <summary>The workspace, with the settings file in its folder.</summary>
 		public void Open(string workspace)
 		{
+			PropertyService.InitializeService(workspace, "Fenvevo");
 			WorkspaceManager.Instance.Open(workspace);
 		}
 
@@ -72,6 +81,95 @@ namespace Fenvevo.Tests.DeviceInfo
 		{
 			object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, column);
 			return value == null ? null : value.ToString();
+		}
+
+		WorkbenchForm workbench;
+
+		/// <summary>
+		/// The workbench on the workspace as Main starts it: the workbench's add-in and the ones named,
+		/// their activators initialized and started, the window shown.
+		/// </summary>
+		public void StartWorkbench(string workspace, string[] addins)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
+			Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			var activators = new List<IActivator>();
+			foreach (string addin in new[] { "000_Workbench.addin" }.Concat(addins)) {
+				AddIn a = AddInTree.LoadFile(Path.Combine(dir, "AddIns", addin));
+				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
+				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons.Cast<Codon>().Where(c => c.AddIn == a))
+					activators.Add((IActivator)codon.BuildItem(null, new System.Collections.ArrayList()));
+			}
+			var args = new Dictionary<string, string[]>();
+			foreach (IActivator a in activators) a.Initialize(args);
+			foreach (IActivator a in activators) a.Start(args);
+			workbench = new WorkbenchForm();
+			workbench.InitializeWorkbench();
+			workbench.Show();
+			Application.DoEvents();
+		}
+
+		/// <summary>Shows the manager view and selects all its items.</summary>
+		public int SelectAll(string viewId)
+		{
+			workbench.SelectManagerView(viewId);
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
+			Application.DoEvents();
+			return workbench.ActiveManagerView.SelectedItemCount;
+		}
+
+		/// <summary>
+		/// Clicks the menu entry (menu id, entry id) if it is enabled, answering the windows it opens: a
+		/// file dialog with the path, another dialog by setting its named box (a number or a text) to the
+		/// value and pressing its OK, message boxes by closing them. The captions of the message boxes, or
+		/// null when the entry was not enabled.
+		/// </summary>
+		public List<string> ClickMenu(string menu, string id, string path, string box, string value)
+		{
+			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
+			top.ShowDropDown();
+			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+			top.HideDropDown();
+			if (!item.Enabled) return null;
+			var messages = new List<string>();
+			var answer = new Timer { Interval = 300 };
+			answer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
+					Control[] named = box == null ? new Control[0] : form.Controls.Find(box, true);
+					if (form.GetType().Name == "DialogForm") {
+						form.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+						((Button)form.AcceptButton).PerformClick();
+					} else if (named.Length > 0) {
+						if (named[0] is NumericUpDown) ((NumericUpDown)named[0]).Value = decimal.Parse(value);
+						else named[0].Text = value;
+						((Button)form.AcceptButton).PerformClick();
+					} else if (form.GetType().Name == "MessageBoxForm") {
+						messages.Add(form.Text);
+						form.Close();
+					}
+				}
+			};
+			answer.Start();
+			item.PerformClick();
+			answer.Stop();
+			return messages;
+		}
+
+		public List<string> MapDeviceIds()
+		{
+			return Fenvevo.Device.Applications.DeviceMap.Gui.DeviceMap.Instance.AllDeviceIds;
+		}
+
+		public int PollingInterval(string pollingId)
+		{
+			return Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling.Manager.GetPollingRecord(pollingId).CycleDuration;
+		}
+
+		public void CloseWorkbench()
+		{
+			workbench.Dispose();
 		}
 
 		public override object InitializeLifetimeService()

@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.IO;
+using Fenvevo.Tests.Database;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceInfo
+{
+	/// <summary>The device list's export (029), map (032) and polling options (030), from the workbench's menus.</summary>
+	public class DeviceViewsTests
+	{
+		static string WorkspaceWithADevice()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("dev-1", "127.0.0.21",
+				new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } })));
+			return workspace;
+		}
+
+		[Fact]
+		public void ExportDevicesWritesTheDevicesToTheFileChosen()
+		{
+			string workspace = WorkspaceWithADevice();
+			string file = Path.Combine(workspace, "devices.xml");
+			List<string> messages = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "029_DeviceInfoExport.addin" });
+				List<string> shown = p.ClickMenu("File", "DeviceInfoExport_Devices", file, null, null);
+				p.CloseWorkbench();
+				return shown;
+			});
+			Assert.NotNull(messages);
+			Assert.Contains("Front office", File.ReadAllText(file));
+		}
+
+		[Fact]
+		public void TheMapShowsTheDevicesOnItsBackgroundAndKeepsItsZoomInTheWorkspace()
+		{
+			string workspace = WorkspaceWithADevice();
+			string picture = Path.Combine(workspace, "floor.bmp");
+			using (var floor = new System.Drawing.Bitmap(400, 300)) floor.Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
+			List<string> onMap = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "032_DeviceMap.addin" });
+				p.SelectAll("Device|DeviceMap_MV_Map");
+				// Zooming waits for a background.
+				Assert.Null(p.ClickMenu("View", "DeviceMap_ZoomIn", null, null, null));
+				Assert.NotNull(p.ClickMenu("View", "DeviceMap_ImportBackground", null, "tbxBG", picture));
+				Assert.NotNull(p.ClickMenu("View", "DeviceMap_ZoomIn", null, null, null));
+				List<string> ids = p.MapDeviceIds();
+				p.CloseWorkbench();
+				return ids;
+			});
+			Assert.Equal(new List<string> { "dev-1" }, onMap);
+			var saved = new Fenvevo.Core.Services.Configuration.WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			Assert.Equal(125, saved.Properties.Get<ICSharpCode.Core.Properties>("DeviceMap", null).Get("MapZoom", 0));
+		}
+
+		[Fact]
+		public void ThePollingIntervalSetInTheOptionsIsKept()
+		{
+			string workspace = WorkspaceWithADevice();
+			DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "063_DeviceInfoPolling.addin", "030_DeviceInfoPollingSettings.addin" });
+				p.ClickMenu("Tools", "Options", null, "nStatusInterval", "10");
+				p.CloseWorkbench();
+				return 0;
+			});
+			Assert.Equal(10, DeviceListProgram.OnWorkspace(workspace, p => p.PollingInterval("PID_STATUS")));
+		}
+	}
+}
