@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
         /// <summary>
         /// Access to the device through its primary connection. Full access is exclusive: a second
         /// request for it before ReleaseExclusiveAccess is denied. A device without a connection
-        /// is denied too.
+        /// is an invalid device (the polling of a discovered device inserts it then).
         /// </summary>
         public AccessHandle RequestAccess(string deviceId, AccessMode mode)
         {
@@ -86,7 +86,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
                 throw new AccessDeniedException("No access was requested for device " + deviceId + ".");
             ConnectionInfo connInfo = GetPrimaryConnection(deviceId);
             if (connInfo == null)
-                throw new AccessDeniedException("Device " + deviceId + " has no connection.");
+                throw new Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions.InvalidDeviceException("Device " + deviceId + " has no connection.", null);
             AccessHandle handle = new AccessHandle(deviceId, connInfo, mode);
             if (mode == AccessMode.FULL_ACCESS)
             {

@@ -124,7 +124,7 @@ namespace Fenvevo.Tests.Database
 			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
 			{
 				run.Program.SaveConnection("dev-x", "127.0.0.16", "Admin", "s3cret");
-				Assert.Equal("denied granted denied 127.0.0.16", run.Program.RequestAccessInTurn("dev-x"));
+				Assert.Equal("denied granted invalid 127.0.0.16", run.Program.RequestAccessInTurn("dev-x"));
 			}
 		}
 

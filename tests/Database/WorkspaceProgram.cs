@@ -106,6 +106,10 @@ namespace Fenvevo.Tests.Database
 			{
 				return "denied ";
 			}
+			catch (Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions.InvalidDeviceException)
+			{
+				return "invalid ";
+			}
 		}
 
 		public string GetDisplayName(string deviceId)

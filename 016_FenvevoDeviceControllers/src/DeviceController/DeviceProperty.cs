@@ -22,7 +22,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_MACADDRESS = 5016;
         public const int DEV_HOSTNAME = 5021;
         public const int DEV_DESCRIPTION = 5042;
-        public const int DEV_IP_ADDRESS = 5070;
+        public const int DEV_IPADDRESS = 5070;
         public const int KM_MASK_ADDRESS = 5071;
         public const int KM_DEFAULT_GATEWAY_ADDRESS = 5072;
         public const int DEV_STATUS = 7000;
@@ -98,7 +98,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int SERIAL_NO = DEV_SERIALNUMBER;
         public const int MAC_ADDRESS = DEV_MACADDRESS;
         public const int HOST_NAME = DEV_HOSTNAME;
-        public const int DEVICE_IP_ADDRESS = DEV_IP_ADDRESS;
+        public const int DEV_IP_ADDRESS = DEV_IPADDRESS;
+        public const int DEVICE_IP_ADDRESS = DEV_IPADDRESS;
         public const int DEVICE_STATUS = DEV_STATUS;
         public const int NIC_FIRMWARE = DEV_NICVERSION;
         public const int NicFirmwareVersion = DEV_NICVERSION;
