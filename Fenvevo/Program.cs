@@ -37,7 +37,7 @@ namespace Fenvevo
             Dictionary<string, string[]> argDict = ParseArguments(args);
             PropertyService.InitializeService(configDir, "Fenvevo");
             ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
-            OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? argDict["w"][0]
+            bool workspaceOpen = OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? argDict["w"][0]
                 : PropertyService.Get("Workspace.Directory", Path.Combine(configDir, "Workspace")));
             AddInTree.Load(Path.Combine(exeDir, "AddIns"));
             Fenvevo.Device.Applications.CommonDeviceProperties.UnhandledExceptionHandler.Init();
@@ -54,6 +54,8 @@ namespace Fenvevo
             {
                 Splash.ShowForm(Configuration.ProductLabel);
                 StartActivators(activators, argDict);
+                List<IWSLoadUnload> workspaceHooks = workspaceOpen ? AddInTree.BuildItems<IWSLoadUnload>("/Fenvevo/Workspace/LoadUnload", null, false) : new List<IWSLoadUnload>();
+                foreach (IWSLoadUnload hook in workspaceHooks) hook.OnLoaded();
                 WorkbenchForm workbench = new WorkbenchForm();
                 workbench.InitializeWorkbench();
                 List<IActivator> autoStart = AddInTree.BuildItems<IActivator>("/Fenvevo/Workbench/AutoStart", workbench, false);
@@ -65,6 +67,7 @@ namespace Fenvevo
                 };
                 Application.Run(workbench);
                 StopActivators(autoStart, argDict);
+                foreach (IWSLoadUnload hook in workspaceHooks) hook.OnUnload();
             }
             StopActivators(activators, argDict);
             PropertyService.Save();
@@ -72,7 +75,7 @@ namespace Fenvevo
         }
 
         /// <summary>Opens the workspace folder: its properties, and its database when the database server answers.</summary>
-        static void OpenWorkspace(string directory)
+        static bool OpenWorkspace(string directory)
         {
             Directory.CreateDirectory(directory);
             Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(directory, "workspace.xml"));
@@ -80,10 +83,12 @@ namespace Fenvevo
             {
                 WorkspaceManager.Instance.Open(directory);
                 PropertyService.Set("Workspace.Directory", directory);
+                return true;
             }
             catch (Exception ex)
             {
                 logger.Error("The workspace database in " + directory + " could not be opened", ex);
+                return false;
             }
         }
 
