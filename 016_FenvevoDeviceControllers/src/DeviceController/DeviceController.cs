@@ -106,6 +106,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
         }
 
+        public bool MultiSetMode { get; set; }
+
         public object GetProperty(int propID)
         {
             return For(propID).GetProperty(propID);

@@ -25,5 +25,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
     public interface IMultiSetStatefulDeviceController : IDeviceController
     {
         string DeviceID { get; set; }
+        /// <summary>Whether the settings are written as a multi-set (one setting to many devices).</summary>
+        bool MultiSetMode { get; set; }
     }
 }
