@@ -197,6 +197,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // number, name and owner are shown; the other columns carry the rest of the row
                 for (int i = 3; i < this.dataGridView_WorkflowSettings.Columns.Count; i++)
                     this.dataGridView_WorkflowSettings.Columns[i].Visible = false;
+                // Mono's fill mode keeps the widths it gave all the columns: the three shown get theirs
+                this.dataGridView_WorkflowSettings.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                int[] widths = { 40, 150, 106 };
+                for (int i = 0; i < 3 && i < this.dataGridView_WorkflowSettings.Columns.Count; i++)
+                    this.dataGridView_WorkflowSettings.Columns[i].Width = widths[i];
             };
             this.dataGridView_WorkflowSettings.SelectionChanged += new EventHandler(this.dataGridView_WorkflowSettings_SelectionChanged);
             this.dataGridView_WorkflowSettings.CellClick += new DataGridViewCellEventHandler(this.dataGridView_WorkflowSettings_CellClick);
@@ -375,7 +380,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Front Panel Templates";
             this.Load += new EventHandler(this.FrontPanelTemplateDlg_Load);
             this.KeyDown += new KeyEventHandler(this.FrontPanelTemplateDlg_KeyDown);

@@ -186,7 +186,7 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Distribution Settings";
         }
     }
