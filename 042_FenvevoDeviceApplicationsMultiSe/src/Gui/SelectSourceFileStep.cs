@@ -17,8 +17,8 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
             // the chosen item can be used directly as an Encoding.
             cmbEncoding.ValueMember = "CodePage";
             cmbEncoding.DisplayMember = "EncodingName";
-            // GetEncoding throws when a code page is not available on the running system, so every
-            // entry listed here must exist there or the step cannot be constructed.
+            // GetEncoding throws when a code page is not available on the running system; the two
+            // that Mono lacks (50227, 20932) are added only where they exist.
             cmbEncoding.Items.Add(Encoding.GetEncoding("UTF-8"));
             cmbEncoding.Items.Add(Encoding.GetEncoding(1200));
             cmbEncoding.Items.Add(Encoding.GetEncoding(1201));
@@ -31,14 +31,25 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
             cmbEncoding.Items.Add(Encoding.GetEncoding(28595));
             cmbEncoding.Items.Add(Encoding.GetEncoding(20866));
             cmbEncoding.Items.Add(Encoding.GetEncoding(21866));
-            cmbEncoding.Items.Add(Encoding.GetEncoding(50227));
+            AddEncoding(50227);
             cmbEncoding.Items.Add(Encoding.GetEncoding(950));
-            cmbEncoding.Items.Add(Encoding.GetEncoding(20932));
+            AddEncoding(20932);
             cmbEncoding.Items.Add(Encoding.GetEncoding(50220));
             cmbEncoding.Items.Add(Encoding.GetEncoding(932));
 
             
         }               
+
+        private void AddEncoding(int codePage)
+        {
+            try
+            {
+                cmbEncoding.Items.Add(Encoding.GetEncoding(codePage));
+            }
+            catch (NotSupportedException)
+            {
+            }
+        }
 
         #region IBaseStep Members
 
