@@ -127,5 +127,15 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
             return (int)field.GetRawConstantValue();
         }
+
+        // what the web-service settings' validators read (BaseDevicePropertyGetter)
+        public const int DEFAULT_TRAY_INTEGER_IDS = 7200;
+        public const int TRAY_STRING_LIST = 7201;
+        public const int TRAY_CAPACITY_INTEGER_ID_LIST = 7202;
+        public const int IS_FAX_INSTALLED = 7203;
+        public const int FINISHER_INSTALLED = 7204;
+        public const int FAX_VERSION = 7205;
+        public const int HARD_DISK_PRESENT = 7206;
+        public const int LIMIT_JOB_LOG_ENTRIES = 7207;
     }
 }

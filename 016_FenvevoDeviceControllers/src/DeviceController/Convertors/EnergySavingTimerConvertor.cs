@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using Fenvevo.Device.Controllers.MMIDeviceController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;

@@ -5,7 +5,7 @@ using log4net;
 using System.Reflection;
 using System.Xml;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

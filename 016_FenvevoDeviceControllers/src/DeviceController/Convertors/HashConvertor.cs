@@ -34,7 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         public object Vo2Ui(object value)
         {
-            DeviceController.Types.Hash hash = new DeviceController.Types.Hash();
+            Types.Hash hash = new Types.Hash();
             if (value == null)
                 return null;
 
@@ -108,12 +108,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 			if ((deviceValue == null) || (setValue == null))
 				return false;
 
-			if (!(deviceValue is DeviceController.Types.Hash) ||
-				!(setValue is DeviceController.Types.Hash))
+			if (!(deviceValue is Types.Hash) ||
+				!(setValue is Types.Hash))
 				return false;
 
-			DeviceController.Types.Hash deviceHash = deviceValue as DeviceController.Types.Hash;
-			DeviceController.Types.Hash setHash = setValue as DeviceController.Types.Hash;
+			Types.Hash deviceHash = deviceValue as Types.Hash;
+			Types.Hash setHash = setValue as Types.Hash;
 
 			// Example: device Sha1 null with set "Off" gives true. Device "On" with set "Off"
 			// gives false. Device null with set null gives true through plain equality.

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using log4net;
 using Fenvevo.Device.Controllers.SOAP.PanelSettings;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -72,7 +72,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
         #region IPropertyConvertor Members
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
         }
 

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Net;
 using System.Reflection;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -18,7 +18,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         #region IPropertyConvertor Members
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
         }
 

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

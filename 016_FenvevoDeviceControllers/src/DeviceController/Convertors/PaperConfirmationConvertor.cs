@@ -8,7 +8,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     /// </summary>
     internal class PaperConfirmationConvertor : IPropertyConvertor
     {
-        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
         }
@@ -68,6 +68,6 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             return result.ToArray();
         }
 
-        private DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty;
+        private DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty;
     }
 }

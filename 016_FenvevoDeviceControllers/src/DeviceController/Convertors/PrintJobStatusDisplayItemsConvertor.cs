@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -1,20 +1,14 @@
 using System;
-using Fenvevo.Device.DAO.EntitiesMapping;
 
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using System.Xml.Serialization;
 
 using log4net;
 
-using Fenvevo.Device.Controllers.SOAP.DeviceProvider;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
-using Fenvevo.Device.Controllers.SOAP.DeviceGeneralInfo;
 
 using System.Web.Services.Protocols;
 using Fenvevo.Device.Controllers.SOAP;
-using Fenvevo.Device.Controllers.SOAP.DeviceMono;
-using Fenvevo.Device.Controllers.DeviceController.Types.Filters;
-using Fenvevo.EntityManager.DAO.Interfaces;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -15,11 +15,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// <summary>
         /// Kept from Initialize; neither conversion method reads it.
         /// </summary>
-        private TorlelinProperty torlelinProperty;
+        private KmwsProperty torlelinProperty;
 
         #region IPropertyConvertor Members
 
-        public void Initialize(System.Xml.XmlNodeList convertorData, DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(System.Xml.XmlNodeList convertorData, DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
         }

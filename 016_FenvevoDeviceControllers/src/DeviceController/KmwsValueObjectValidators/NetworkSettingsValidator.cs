@@ -3,7 +3,6 @@ namespace Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators
     using System;
     using System.Collections.Generic;
 
-    using Fenvevo.Core.Software;
     using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsValueObjectValidators;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
-using Fenvevo.SMS.Logger;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators

@@ -6,7 +6,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
     public enum EncodingType
     {
         Plain,
-        Base
+        Base,
+        Base64 = Base
     }
 
     /// <summary>A login token of a device's web service and its encoding.</summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 
-namespace Fenvevo.Device.Controllers.DeviceController.TorlelinValueObjectValidators
+namespace Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators
 {
     /// <summary>
     /// Removes fax-only job settings from a set_job_setting request when the device reports no fax
@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.TorlelinValueObjectValidat
     /// </summary>
     internal class JobSettingValidator : BaseValidator
     {
-        private SoapDeviceController.TorlelinValueObjectValidators.BaseDevicePropertyGetter _devicePropertyGetter;
+        private SoapDeviceController.KmwsValueObjectValidators.BaseDevicePropertyGetter _devicePropertyGetter;
 
         /// <summary>
         /// Must be called before Validate, otherwise the property getter is null.
@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.TorlelinValueObjectValidat
             {
                 throw new ArgumentNullException("controller");
             }
-            _devicePropertyGetter = new SoapDeviceController.TorlelinValueObjectValidators.BaseDevicePropertyGetter(controller);
+            _devicePropertyGetter = new SoapDeviceController.KmwsValueObjectValidators.BaseDevicePropertyGetter(controller);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Controllers.DeviceController.Exceptions;
 using System;
 using System.Globalization;
 

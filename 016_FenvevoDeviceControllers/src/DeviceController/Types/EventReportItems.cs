@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Controllers.DeviceController.Utils;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Types
 {

@@ -1,5 +1,4 @@
 using System;
-using Fenvevo.Core.PersistenceService;
 using System.Reflection;
 using Fenvevo.Device.Controllers.DeviceController.Operators;
 using Fenvevo.Core.Adaptors.Tcp;

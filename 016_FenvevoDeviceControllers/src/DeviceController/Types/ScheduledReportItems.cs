@@ -1,6 +1,5 @@
 using System;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Controllers.DeviceController.Utils;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Types
 {

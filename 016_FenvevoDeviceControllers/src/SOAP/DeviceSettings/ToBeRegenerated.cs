@@ -85,6 +85,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         CERTIFICATE_EXIST_ERROR,
         
         INVALID_CERTIFICATE_ERROR,
+        
+        DEVICE_ERROR,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]

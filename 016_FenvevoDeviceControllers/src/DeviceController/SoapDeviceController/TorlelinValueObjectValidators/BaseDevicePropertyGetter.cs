@@ -1,9 +1,9 @@
 using System.Linq;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Fenvevo.Device.Controllers.DeviceController;
 using System;
 
-namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.TorlelinValueObjectValidators
+namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsValueObjectValidators
 {
     internal class BaseDevicePropertyGetter
     {
@@ -29,12 +29,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         {
             uint capacity = 0;
             // get this device applicable tray integer ids
-            RequestResult deviceTrayIds = _deviceController.GetProperty((int)TorlelinProperty.DEFAULT_TRAY_INTEGER_IDS) as RequestResult;
+            RequestResult deviceTrayIds = _deviceController.GetProperty((int)DeviceProperty.DEFAULT_TRAY_INTEGER_IDS) as RequestResult;
             if (deviceTrayIds != null && !deviceTrayIds.isError())
             {
                 // get UI displayed tray strings list that used in properties
                 // and the string value for default tray id 
-                RequestResult trayStringForDislplay = _deviceController.GetProperty((int)TorlelinProperty.TRAY_STRING_LIST) as RequestResult;
+                RequestResult trayStringForDislplay = _deviceController.GetProperty((int)DeviceProperty.TRAY_STRING_LIST) as RequestResult;
                 if (trayStringForDislplay != null && !trayStringForDislplay.isError() &&
                     trayStringForDislplay.VectorValue != null)
                 {
@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
                     }
 
                     // use tray's index get tray's capacity integer id
-                    RequestResult rrtTrayCapacityVector = _deviceController.GetProperty((int)TorlelinProperty.TRAY_CAPACITY_INTEGER_ID_LIST) as RequestResult;
+                    RequestResult rrtTrayCapacityVector = _deviceController.GetProperty((int)DeviceProperty.TRAY_CAPACITY_INTEGER_ID_LIST) as RequestResult;
                     // The found flag is required because after a miss the index equals the list
                     // count and would point at the wrong entry.
                     if (rrtTrayCapacityVector != null && !rrtTrayCapacityVector.isError() &&
@@ -72,7 +72,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         public bool IsFaxBoardInstalled()
         {
             bool faxInstalled = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)TorlelinProperty.IS_FAX_INSTALLED) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.IS_FAX_INSTALLED) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 // Only the exact string "Yes" counts as installed; "yes" or "YES" read as not
@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         public bool IsFinisherAttached()
         {
             bool finisherAttached = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)TorlelinProperty.FINISHER_INSTALLED) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.FINISHER_INSTALLED) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 finisherAttached = String.CompareOrdinal(rrobj.getValue().ToString(), "Yes") == 0;
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         {
             // Stays null when the property is unavailable or returns an error.
             string swVersion = null;
-            RequestResult rrobj = _deviceController.GetProperty((int)TorlelinProperty.FAX_VERSION) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.FAX_VERSION) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 swVersion = rrobj.StringValue;
@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         public bool HasHddOrSsd()
         {
             bool hdInstalled = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)TorlelinProperty.HARD_DISK_PRESENT) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.HARD_DISK_PRESENT) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 hdInstalled = String.CompareOrdinal(rrobj.getValue().ToString(), "Yes") == 0;
@@ -118,7 +118,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.Torle
         public UInt32 GetMaximumNumberJobLog()
         {
             UInt32 maxJobEntries = 0;
-            RequestResult rrobj = _deviceController.GetProperty((int)TorlelinProperty.LIMIT_JOB_LOG_ENTRIES) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.LIMIT_JOB_LOG_ENTRIES) as RequestResult;
             if (rrobj != null && !rrobj.isError() &&
                     rrobj.VectorValue != null)
             {
