@@ -36,7 +36,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
         /// </summary>
         private bool Isview = false;
 
-        private Export()
+        public Export()
         {
             commonResources = Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager;
             tonerLevelsFileColumns = new List<string>();
@@ -217,6 +217,78 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
             {
                 if (fileDialog != null) fileDialog.Dispose();
             }
+        }
+
+        /// <summary>The kinds of file ExportView writes.</summary>
+        public enum FileType
+        {
+            CSV,
+            XML
+        }
+
+        /// <summary>
+        /// Writes the rows of the view, in the columns given, to the file as CSV or as an XML
+        /// spreadsheet (a counter report's attachment, 060), the headers being the columns'
+        /// localized names. The saved path is shown only when bShowMessage is set. True when the
+        /// file was written.
+        /// </summary>
+        public bool ExportView(DataView dataView, string sFullPath, FileType fileType, bool bShowMessage, string[] columns)
+        {
+            try
+            {
+                string[] headers = new string[columns.Length];
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    string sHeader = columns[i].ToLower().Replace(' ', '_');
+                    string localizedHeader = commonResources.GetString(sHeader);
+                    headers[i] = string.IsNullOrEmpty(localizedHeader) ? sHeader : localizedHeader;
+                }
+                StringBuilder st = new StringBuilder();
+                if (fileType == FileType.CSV)
+                {
+                    string strDelimiter = Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
+                    st.Append(string.Join(strDelimiter, headers)).Append(Environment.NewLine);
+                    foreach (DataRowView row in dataView)
+                    {
+                        for (int i = 0; i < columns.Length; i++)
+                            st.Append(i > 0 ? strDelimiter : "").Append('"').Append(row[columns[i]].ToString().Replace("\"", "\"\"")).Append('"');
+                        st.Append(Environment.NewLine);
+                    }
+                    File.WriteAllText(sFullPath, st.ToString(), Encoding.UTF8);
+                }
+                else
+                {
+                    st.Append(ExcelHeader());
+                    st.Append(ExcelWorkSheetOptions());
+                    st.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(dataView.Table.TableName) + "\"><Table>");
+                    AppendXmlRow(st, headers);
+                    foreach (DataRowView row in dataView)
+                    {
+                        string[] values = new string[columns.Length];
+                        for (int i = 0; i < columns.Length; i++)
+                            values[i] = row[columns[i]].ToString();
+                        AppendXmlRow(st, values);
+                    }
+                    st.Append("</Table></Worksheet></Workbook>\n");
+                    File.WriteAllText(sFullPath, st.ToString(), Encoding.Unicode);
+                }
+                if (bShowMessage)
+                    OpenFolder(sFullPath);
+                return true;
+            }
+            catch (Exception exn)
+            {
+                logger.Debug("ExportView() Exception was caught: ", exn);
+                return false;
+            }
+        }
+
+        static void AppendXmlRow(StringBuilder st, string[] values)
+        {
+            st.Append("<Row ss:AutoFitHeight=\"1\" >\n");
+            foreach (string value in values)
+                st.Append("<Cell><Data ss:Type=\"String\">").Append(System.Security.SecurityElement.Escape(value)).Append("</Data></Cell>\n");
+            st.Append("</Row>\n");
         }
 
         #region Export Helper Methods

@@ -13,7 +13,7 @@ namespace Fenvevo.Tests.Reports
 	/// pointing at the test's SMTP sink, and the activators of the named .addin files initialized
 	/// and started as Main does.
 	/// </summary>
-	public class ReportsProgram : MarshalByRefObject, IDisposable
+	public partial class ReportsProgram : MarshalByRefObject, IDisposable
 	{
 		AppDomain domain;
 		public ReportsProgram Inside;
@@ -67,7 +67,7 @@ namespace Fenvevo.Tests.Reports
 			view.Set("Id", viewId);
 			view.Set("Name", name);
 			view.Set("Type", Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE);
-			view.Set("ManagerView", "Devices");
+			view.Set("ManagerView", "DeviceInfo_MV_General");
 			view.Set("Devices", deviceIds);
 			view.Set("Columns", columns);
 			view.Set("SortColumn", "DISPLAY_NAME");
@@ -82,15 +82,6 @@ namespace Fenvevo.Tests.Reports
 			report.EmailAddresses = emailAddresses;
 			Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportMemoryDB.SaveReportSettings(report);
 			Fenvevo.Device.Applications.DevicePropertiesReport.ExportData.SendDataByReport(viewId);
-		}
-
-		/// <summary>Stores the notification settings of a device as the settings dialog does on OK.</summary>
-		public void SetNotification(string deviceId, int notificationType, string email, int monitoredErrors)
-		{
-			var detail = new Fenvevo.Device.Applications.Notification.NotificationSettingsDetail {
-				DeviceId = deviceId, NotificationType = notificationType, Email1 = email, MonitoredErrors = monitoredErrors
-			};
-			Fenvevo.Device.Applications.Notification.NotificationController.Instance().SetNotificationSettings(new[] { detail }, false);
 		}
 
 		public override object InitializeLifetimeService()
