@@ -10,7 +10,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     /// <summary>
     /// Base of the property sections of the device dialogs. A section names its properties in
     /// InitSectionEntity and marks the control (or panel) of each one with the property ID in its
-    /// Tag. The flow controller loads the properties on a worker thread; each one is shown in its
+    /// Tag. The flow controller first checks which of them the device supports (an unsupported
+    /// one stays disabled), then loads the properties on a worker thread; each one is shown in its
     /// control as it arrives (RenderPropertyValue). Save writes the properties the user changed
     /// back through the flow controller (GetPropertyValue). In multi-set style each property panel
     /// gets a check box, and only the checked properties are written.
@@ -404,6 +405,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (controller == null)
                 return false;
             refreshedListener = listener;
+            controller.CheckSection(GetSectionEntity());
             controller.LoadDeviceData(GetSectionEntity(), this);
             return true;
         }

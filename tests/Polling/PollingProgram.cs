@@ -70,6 +70,34 @@ namespace Fenvevo.Tests.Polling
 			return connection == null ? null : connection.IpAddress;
 		}
 
+		public void SaveConnection(string deviceId, string address, string model)
+		{
+			var connection = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDefautConnection();
+			connection.DeviceId = deviceId;
+			connection.MacAddress = "00C0EE000002";
+			connection.IpAddress = address;
+			connection.ModelName = model;
+			connection.Settings.WriteCommunity = "private";
+			Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		/// <summary>
+		/// The asset number section of a dialog for the device: the value it shows after loading,
+		/// then whether it saves the value typed in.
+		/// </summary>
+		public string ShowAndSaveAsset(string deviceId, string typed)
+		{
+			using (var dialog = new Fenvevo.Device.Applications.CommonDeviceProperties.SectionsDialog("/Fenvevo/Tests/Sections", new[] { deviceId }, null, false))
+			using (var section = new AssetSection { Owner = dialog }) {
+				section.Init();
+				section.TrueRefreshPane(section);
+				if (!section.Refreshed.WaitOne(30000)) return "not loaded";
+				string shown = section.Asset.Text;
+				section.Asset.Text = typed;
+				return shown + "|" + section.Save();
+			}
+		}
+
 		public override object InitializeLifetimeService()
 		{
 			return null;

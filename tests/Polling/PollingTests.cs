@@ -8,6 +8,8 @@ namespace Fenvevo.Tests.Polling
 	[Collection("controllers")]
 	public class PollingTests
 	{
+		private const string AssetOid = "1.3.6.1.4.1.1347.99.1.1";
+
 		private static string SnmpString(string oid)
 		{
 			var target = new Fenvevo.Core.Adaptors.Snmp.SnmpTarget(new Fenvevo.Core.Adaptors.Snmp.SnmpParams(ControllersStandIn.Address).ToHashtable());
@@ -32,6 +34,19 @@ namespace Fenvevo.Tests.Polling
 				Assert.Equal("loopback", device["SYS_LOCATION"]);
 				Assert.Equal(ControllersStandIn.Address, run.Inside.ConnectionAddress("dev-poll"));
 			}
+		}
+	
+		/// <summary>A section of a device dialog shows a property through its flow controller, and writes the value typed in.</summary>
+		[Fact]
+		public void SectionReadsAndWritesItsPropertyThroughTheFlowController()
+		{
+			string before = SnmpString(AssetOid);
+			string typed = "A-" + System.DateTime.Now.Ticks % 100000;
+			using (var run = PollingProgram.Start()) {
+				run.Inside.SaveConnection("dev-asset", ControllersStandIn.Address, ControllersStandIn.Model);
+				Assert.Equal(before + "|True", run.Inside.ShowAndSaveAsset("dev-asset", typed));
+			}
+			Assert.Equal(typed, SnmpString(AssetOid));
 		}
 	}
 }
