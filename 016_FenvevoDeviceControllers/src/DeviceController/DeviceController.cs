@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceSettingsController;
 
 namespace Fenvevo.Device.Controllers.DeviceController
 {
@@ -18,11 +19,18 @@ namespace Fenvevo.Device.Controllers.DeviceController
         private static Dictionary<string, XmlElement> models;
 
         private readonly SnmpDeviceController snmpController;
+        private readonly KmwsDeviceController kmwsController;
         private string deviceID;
 
         private DeviceController(string modelName, AdaptorParams adaptorParams)
         {
             snmpController = SnmpDeviceController.GetController(modelName, adaptorParams);
+            kmwsController = KmwsDeviceController.GetController(modelName, adaptorParams);
+            if (kmwsController != null)
+            {
+                // its validators read the device's capabilities through the whole controller
+                kmwsController.DeviceControllerProperty = this;
+            }
         }
 
         public static IMultiSetStatefulDeviceController GetController(string modelName, AdaptorParams adaptorParams)
@@ -93,6 +101,10 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         private IDeviceController For(int propID)
         {
+            if (kmwsController != null && kmwsController.IsPropertySupported(propID))
+            {
+                return kmwsController;
+            }
             return snmpController;
         }
 
@@ -103,6 +115,10 @@ namespace Fenvevo.Device.Controllers.DeviceController
             {
                 deviceID = value;
                 snmpController.DeviceID = value;
+                if (kmwsController != null)
+                {
+                    kmwsController.DeviceID = value;
+                }
             }
         }
 
@@ -131,14 +147,33 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return SetProperties(props, null);
         }
 
+        /// <summary>
+        /// The web-service properties are set section by section by the SOAP controller, the
+        /// others by the SNMP controller; the results of both, SOAP's first.
+        /// </summary>
         public List<object> SetProperties(Dictionary<int, object> props, Dictionary<int, Hashtable> additionalParams)
         {
-            return snmpController.SetProperties(props, additionalParams);
+            Dictionary<int, object> soapProps = new Dictionary<int, object>();
+            Dictionary<int, object> snmpProps = new Dictionary<int, object>();
+            foreach (KeyValuePair<int, object> prop in props)
+            {
+                (For(prop.Key) == kmwsController ? soapProps : snmpProps)[prop.Key] = prop.Value;
+            }
+            List<object> results = soapProps.Count == 0 ? new List<object>() : kmwsController.SetProperties(soapProps, additionalParams);
+            if (snmpProps.Count != 0)
+            {
+                results.AddRange(snmpController.SetProperties(snmpProps, additionalParams));
+            }
+            return results;
         }
 
         public void ClearCache()
         {
             snmpController.ClearCache();
+            if (kmwsController != null)
+            {
+                kmwsController.ClearCache();
+            }
         }
 
         public void WakeUp()

@@ -6,6 +6,7 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
     [System.SerializableAttribute()]
     public class FUNCTION_KEY_SETTING_ENTRY {
         public ON_OFF_TYPE fax { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool faxSpecified { get; set; }
     }
 
