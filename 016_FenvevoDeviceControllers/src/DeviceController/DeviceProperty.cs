@@ -8,13 +8,14 @@ namespace Fenvevo.Device.Controllers.DeviceController
     /// SetProperty, and their names. A property's name is the name of its first constant here
     /// (the DEV_* names are the property names of DeviceInfoDBConstant, which the device records
     /// are keyed by); a later constant of the same value is another spelling of that property.
-    /// Ids that an operator reads are the operator's own (ModelNameOp 5003, BasedModelNameOp
-    /// 0x138C, HostNameOp 5021, ...); the others are numbered here from 7000 on.
+    /// Ids that an operator or caller names are theirs (ModelNameOp 5003, BasedModelNameOp
+    /// 0x138C, HostNameOp 5021, NIC version 5019, the USB controller's brand 5041 and serial 5012,
+    /// the device list's status 5001, ...); the others are numbered here from 7000 on.
     /// </summary>
     public class DeviceProperty
     {
         // general
-        public const int DEV_BRANDNAME = 5001;
+        public const int DEV_BRANDNAME = 5041;
         public const int DEV_SYSLOCATION = 5002;
         public const int DEV_MODELNAME = 5003;
         public const int DEV_BASEDMODELNAME = 0x138C;
@@ -22,11 +23,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_MACADDRESS = 5016;
         public const int DEV_HOSTNAME = 5021;
         public const int DEV_DESCRIPTION = 5042;
-        public const int DEV_IP_ADDRESS = 5070;
+        public const int DEV_IPADDRESS = 5070;
         public const int KM_MASK_ADDRESS = 5071;
         public const int KM_DEFAULT_GATEWAY_ADDRESS = 5072;
-        public const int DEV_STATUS = 7000;
-        public const int DEV_NICVERSION = 7001;
+        public const int DEV_STATUS = 5001;
+        public const int DEV_NICVERSION = 5019;
         public const int DEV_SYSTEMFIRMWARE = 7002;
         public const int VALID_NIC_MODE = 7003;
         public const int KM_DEVICE_GENERATION = 7004;
@@ -98,7 +99,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int SERIAL_NO = DEV_SERIALNUMBER;
         public const int MAC_ADDRESS = DEV_MACADDRESS;
         public const int HOST_NAME = DEV_HOSTNAME;
-        public const int DEVICE_IP_ADDRESS = DEV_IP_ADDRESS;
+        public const int DEV_IP_ADDRESS = DEV_IPADDRESS;
+        public const int DEVICE_IP_ADDRESS = DEV_IPADDRESS;
         public const int DEVICE_STATUS = DEV_STATUS;
         public const int NIC_FIRMWARE = DEV_NICVERSION;
         public const int NicFirmwareVersion = DEV_NICVERSION;
@@ -137,5 +139,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int FAX_VERSION = 7205;
         public const int HARD_DISK_PRESENT = 7206;
         public const int LIMIT_JOB_LOG_ENTRIES = 7207;
+    }
+
+    /// <summary>The property ids under the names the operators use.</summary>
+    public enum PropertyID
+    {
+        BRANDNAME = DeviceProperty.DEV_BRANDNAME,
+        MODELNAME = DeviceProperty.DEV_MODELNAME
     }
 }
