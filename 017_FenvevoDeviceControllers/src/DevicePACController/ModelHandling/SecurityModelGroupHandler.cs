@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Device.Controllers.DevicePACController.CommandHandling;
 using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;
 
 namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
