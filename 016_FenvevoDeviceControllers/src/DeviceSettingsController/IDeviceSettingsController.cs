@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using PasswordEncrypt;
-using Fenvevo.Adaptors;
 using Fenvevo.Device.Controllers.DeviceController;
 using log4net;
 
@@ -14,14 +12,14 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
     /// </summary>
     public interface IDeviceSettingsController
     {
-        TorlelinResponse GetProperty(int propID);
-        TorlelinResponse SetProperty(int propID, Object value);
-        TorlelinResponse GetProperty(int propID, Hashtable additionalParams);
+        KmwsResponse GetProperty(int propID);
+        KmwsResponse SetProperty(int propID, Object value);
+        KmwsResponse GetProperty(int propID, Hashtable additionalParams);
         void ClearCache();
         /// <summary>
         /// Returns one response per entry in props, so each setting's outcome can be checked
         /// separately.
         /// </summary>
-        List<TorlelinResponse> SetProperties(Dictionary<int, Object> props);
+        List<KmwsResponse> SetProperties(Dictionary<int, Object> props);
     }
 }
