@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using System.Runtime.Remoting.Lifetime;
 using System.Windows.Forms;
 using RemoteTranceObject;
 
@@ -27,11 +26,9 @@ namespace SELLELOR
         {
             try
             {
-                // the object lives as long as the program, not for the default five idle minutes
-                LifetimeServices.LeaseTime = TimeSpan.Zero;
                 // server and client: the window program itself can reach the notice too
                 ChannelServices.RegisterChannel(new IpcChannel(PortName), false);
-                ClassFileInfo notice = new ClassFileInfo();
+                ClassFileInfo notice = new Notice();
                 notice.OnTrance += delegate(ClassFileInfo.ClassFileInfoEventArg e)
                 {
                     owner.BeginInvoke(new MethodInvoker(delegate { Show(owner, e.SourceFilePath, e.DestFilePath, e.FileList); }));
@@ -42,6 +39,16 @@ namespace SELLELOR
             catch (Exception ex)
             {
                 logger.Error("NoticeServer Start(): " + ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>The notice object, with no lease: it lives as long as the program (Mono takes a
+        /// zero LifetimeServices.LeaseTime for a lease that ends at once, not for none).</summary>
+        private class Notice : ClassFileInfo
+        {
+            public override object InitializeLifetimeService()
+            {
                 return null;
             }
         }

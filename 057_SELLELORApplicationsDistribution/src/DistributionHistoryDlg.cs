@@ -24,7 +24,7 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
          /// Built from the application base directory rather than the current directory, so the
          /// backup source stays the same whatever folder the process is running in.
          /// </summary>
-         string sFileName = AppDomain.CurrentDomain.BaseDirectory + "Data\\DistributionHistoryData.xml";
+         string sFileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\DistributionHistoryData.xml");
 
         // Logger
         internal static ILog logger = LogManager.GetLogger("SELLELOR.log");

@@ -27,6 +27,8 @@ namespace Fenvevo.Tests.Sellelor.Gui
             w.SharePassword = password;
             w.PublicityData = WorkflowSettingsValue.Publicity.Published;
             w.WorkFlowList = new List<WorkflowSettingsValue.WorkflowData>();
+            foreach (string item in new[] { "Dept", "Note" })
+                w.WorkFlowList.Add(new WorkflowSettingsValue.WorkflowData { sItemName = item, indexCategory = WorkflowSettingsValue.IndexCategory.EnterComment, itemDataList = new List<string>() });
             w.ShareFolder = "scans";
             w.LoginUserName = "scan";
             w.LoginPassword = "pw";
@@ -34,7 +36,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
         }
 
         [Fact]
-        public void WorkflowsAreAddedListedUpdatedAndDeletedOnTheDevice()
+        public void WorkflowsAreAddedListedUpdatedReorderedAndDeletedOnTheDevice()
         {
             using (StandInDevice device = new StandInDevice())
             {
@@ -48,10 +50,13 @@ namespace Fenvevo.Tests.Sellelor.Gui
                 Assert.Equal("scans", detail.ShareFolder);
                 Assert.ThrowsAny<System.Exception>(() => soap.DeleteWorkflowData(b, "wrong"));
 
+                // renamed, its index items in the other order
                 WorkflowSettingsValue renamed = Workflow("Post", "1234");
                 renamed.WorkflowNumber = b;
+                renamed.WorkFlowList.Reverse();
                 soap.UpdateWorkflowData(renamed, "1234");
                 Assert.Equal("Post", soap.SearchWorkflowById(b).WorkflowName);
+                Assert.Equal(new[] { "Note", "Dept" }, soap.GetWorkflowDetailData(b, "1234").WorkFlowList.ConvertAll(i => i.sItemName));
 
                 soap.DeleteWorkflowData(a, "");
                 Assert.Equal(1, soap.GetWorkflowCount());

@@ -49,6 +49,40 @@ namespace Fenvevo.Tests.Sellelor.Gui
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        /// <summary>Clicks a button of the next modal window (a question, a file dialog) once it shows, after fill.</summary>
+        private static void Answer(string button, Action<Form> fill = null)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    Button b = Find<Button>(f, c => c.Text == button);
+                    if (b == null || !f.Modal)
+                        continue;
+                    timer.Dispose();
+                    if (fill != null)
+                        fill(f);
+                    b.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T;
+                if (found == null || !match(found))
+                    found = Find(c, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         [Fact]
         public void TheDeviceFoundAtAnAddressGivesModelMacAndSerialOverSnmp()
         {
@@ -119,35 +153,93 @@ namespace Fenvevo.Tests.Sellelor.Gui
         }
 
         [Fact]
-        public void TheJobLogListsTheServicesHistory()
+        public void TheJobLogListsTheServicesHistoryBacksItUpAndDeletesIt()
         {
             DistributionHistoryData history = new DistributionHistoryData();
             Assert.True(history.AddDistributionHistory(new DistributionHistoryDataValue { FileName = "a.pdf", DistributionDate = DateTime.Now, Result = DistributionHistoryDataValue.SendingResult.Success }));
             Assert.True(history.AddDistributionHistory(new DistributionHistoryDataValue { FileName = "b.pdf", DistributionDate = DateTime.Now, Result = DistributionHistoryDataValue.SendingResult.Fail }));
+            string backup = Path.Combine(Path.GetTempPath(), "sellelor-history-" + Guid.NewGuid().ToString("N") + ".xml");
             using (DistributionHistoryDlg dialog = new DistributionHistoryDlg())
             {
                 Call(dialog, "DistributionHistoryDlg_Load");
                 DistributionHistoryDataSet rows = Field<DistributionHistoryDataSet>(dialog, "distributionHistoryDataSet");
                 Assert.Equal(2, rows.DataTable1.Count);
                 Assert.Equal("b.pdf", ((DistributionHistoryDataSet.DataTable1Row)rows.DataTable1.Rows[1]).FileName);
+
+                Answer("Save", f => Find<ComboBox>(f, c => c.Text == "").Text = backup);
+                Call(dialog, "toolStripButton_BackUp_Click");
+                Assert.Contains("<filename>b.pdf</filename>", File.ReadAllText(backup));
+                File.Delete(backup);
+
+                // Delete asks first, then removes every entry
+                Answer("OK");
+                Call(dialog, "toolStripButton_Delete_Click");
+                Assert.Equal(0, rows.DataTable1.Count);
             }
+            Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
         }
 
         [Fact]
-        public void PreferencesSaveTheErrorFolder()
+        public void PreferencesClearTheHistoryEmptyTheRecycleBinAndSaveTheErrorFolder()
         {
             // the Run key the dialog updates is always there on Windows; Mono's registry starts empty
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
-            // the box takes a Windows path (it drops '/'); MONO_IOMAP maps it to /tmp/...
-            string name = "sellelor-error-" + Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory("/tmp/" + name);
+            // the boxes take Windows paths (they drop '/'); MONO_IOMAP maps them to /tmp/...
+            string name = "sellelor-" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory("/tmp/" + name + "/recycle");
+            File.WriteAllText("/tmp/" + name + "/recycle/old.pdf", "%PDF");
             string error = @"\tmp\" + name;
+            Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = error + @"\recycle", CapacitySize = 100, KeepDeletedFile = true }));
+            Assert.True(new DistributionHistoryData().AddDistributionHistory(new DistributionHistoryDataValue { FileName = "a.pdf", DistributionDate = DateTime.Now }));
             using (OptionSettingsDlg dialog = new OptionSettingsDlg())
             {
+                Answer("Yes");
+                Call(dialog, "button_ClearHistory_Click");
+                Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
+                Answer("OK");
+                Call(dialog, "button_removeFile_Click");
+                Assert.Empty(Directory.GetFiles("/tmp/" + name + "/recycle"));
+
                 Field<TextBox>(dialog, "textBox_ErrorFolder").Text = error;
                 Call(dialog, "button_OK_Click");
             }
             Assert.Equal(error, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
+            Directory.Delete("/tmp/" + name, true);
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionOverItsPicture()
+        {
+            // from the program's Main, in a domain of its own (where SELLELOR.exe is the entry
+            // assembly, whose copyright About shows); About opens once the main window is idle
+            AppDomain program = AppDomain.CreateDomain("SELLELOR", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                program.DoCallBack(OpenAboutWhenIdle);
+                program.ExecuteAssembly(typeof(SELLELOR.NoticeServer).Assembly.Location);
+                Assert.Equal("Version 0.0.0.0 over a picture", program.GetData("about"));
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
+        }
+
+        private static void OpenAboutWhenIdle()
+        {
+            EventHandler idle = null;
+            idle = delegate
+            {
+                Application.Idle -= idle;
+                using (Form about = new SELLELOR.Applications.MainDialog.AboutSELLELOR())
+                    AppDomain.CurrentDomain.SetData("about", Field<Label>(about, "label_Version").Text + (about.BackgroundImage != null ? " over a picture" : ""));
+                foreach (System.Runtime.Remoting.Channels.IChannel channel in System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels)
+                    System.Runtime.Remoting.Channels.ChannelServices.UnregisterChannel(channel);
+                // without monitoring and error folders closing asks first
+                Answer("Yes");
+                SELLELOR.Applications.MainDialog.GUI.MainList.Instance.Close();
+            };
+            Application.Idle += idle;
         }
 
         [Fact]
