@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ICSharpCode.Core;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+
+namespace Fenvevo.Tests.DeviceInfo
+{
+	/// <summary>
+	/// A workspace with devices in it, made and read in an AppDomain of its own (the device caches are
+	/// static), and the desktop program run on it as a user runs it.
+	/// </summary>
+	public class DeviceListProgram : MarshalByRefObject
+	{
+		public const string Model = "Stand-in MFP 1000";
+
+		/// <summary>Opens the workspace in a new AppDomain, runs the action there on it, and unloads it.</summary>
+		public static T OnWorkspace<T>(string workspace, Func<DeviceListProgram, T> action)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				return action(program);
+			} finally {
+				AppDomain.Unload(domain);
+			}
+		}
+
+		/// <summary>Runs Fenvevo.exe with the arguments on the workspace's folder; its exit code.</summary>
+		public static int Run(string arguments)
+		{
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fenvevo.exe");
+			var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false };
+			psi.EnvironmentVariables["FENVEVO_CONFIG_DIR"] = Path.Combine(Path.GetTempPath(), "fenvevo-tests-deviceinfo");
+			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+			using (Process p = Process.Start(psi)) {
+				if (!p.WaitForExit(120000)) {
+					p.Kill();
+					return -1;
+				}
+				return p.ExitCode;
+			}
+		}
+
+		/// <summary>The workspace, with the settings file in its folder.</summary>
+		public void Open(string workspace)
+		{
+			PropertyService.InitializeService(workspace, "Fenvevo");
+			WorkspaceManager.Instance.Open(workspace);
+		}
+
+		/// <summary>A device of the list with its values (by column name) and its connection at the address.</summary>
+		public bool AddDevice(string deviceId, string ipAddress, Dictionary<string, string> values)
+		{
+			ObjectEntry device = new ObjectEntry(deviceId);
+			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("IP_ADDRESS"), ipAddress);
+			foreach (KeyValuePair<string, string> v in values)
+				device.Properties.Add(DeviceInfoDBConstant.GetPropertyName(v.Key), v.Value);
+			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, false);
+			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
+			connection.DeviceId = deviceId;
+			connection.MacAddress = "00C0EE000001";
+			connection.IpAddress = ipAddress;
+			connection.ModelName = Model;
+			return DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		public string Get(string deviceId, string column)
+		{
+			object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, column);
+			return value == null ? null : value.ToString();
+		}
+
+		WorkbenchForm workbench;
+
+		/// <summary>
+		/// The workbench on the workspace as Main starts it: the workbench's add-in and the ones named,
+		/// their activators initialized and started, the window shown.
+		/// </summary>
+		public void StartWorkbench(string workspace, string[] addins)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
+			Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			var activators = new List<IActivator>();
+			foreach (string addin in new[] { "000_Workbench.addin" }.Concat(addins)) {
+				AddIn a = AddInTree.LoadFile(Path.Combine(dir, "AddIns", addin));
+				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
+				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons.Cast<Codon>().Where(c => c.AddIn == a))
+					activators.Add((IActivator)codon.BuildItem(null, new System.Collections.ArrayList()));
+			}
+			var args = new Dictionary<string, string[]>();
+			foreach (IActivator a in activators) a.Initialize(args);
+			foreach (IActivator a in activators) a.Start(args);
+			workbench = new WorkbenchForm();
+			workbench.InitializeWorkbench();
+			workbench.Show();
+			Application.DoEvents();
+		}
+
+		/// <summary>Shows the manager view and selects all its items.</summary>
+		public int SelectAll(string viewId)
+		{
+			workbench.SelectManagerView(viewId);
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
+			Application.DoEvents();
+			return workbench.ActiveManagerView.SelectedItemCount;
+		}
+
+		/// <summary>
+		/// Clicks the menu entry (menu id, entry id) if it is enabled, answering the windows it opens: a
+		/// file dialog with the path, another dialog by setting its named box (a number or a text) to the
+		/// value and pressing its OK, message boxes by closing them. The captions of the message boxes, or
+		/// null when the entry was not enabled.
+		/// </summary>
+		public List<string> ClickMenu(string menu, string id, string path, string box, string value)
+		{
+			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
+			top.ShowDropDown();
+			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+			top.HideDropDown();
+			if (!item.Enabled) return null;
+			var messages = new List<string>();
+			var answer = new Timer { Interval = 300 };
+			answer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
+					Control[] named = box == null ? new Control[0] : form.Controls.Find(box, true);
+					if (form.GetType().Name == "DialogForm") {
+						form.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+						((Button)form.AcceptButton).PerformClick();
+					} else if (named.Length > 0) {
+						if (named[0] is NumericUpDown) ((NumericUpDown)named[0]).Value = decimal.Parse(value);
+						else named[0].Text = value;
+						((Button)form.AcceptButton).PerformClick();
+					} else if (form.GetType().Name == "MessageBoxForm") {
+						messages.Add(form.Text);
+						form.Close();
+					}
+				}
+			};
+			answer.Start();
+			item.PerformClick();
+			answer.Stop();
+			return messages;
+		}
+
+		public List<string> MapDeviceIds()
+		{
+			return Fenvevo.Device.Applications.DeviceMap.Gui.DeviceMap.Instance.AllDeviceIds;
+		}
+
+		public int PollingInterval(string pollingId)
+		{
+			return Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling.Manager.GetPollingRecord(pollingId).CycleDuration;
+		}
+
+		public void CloseWorkbench()
+		{
+			workbench.Dispose();
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
