@@ -27,9 +27,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
         INTERNAL_SERVER_ERROR = 8001,
     }
 
-    /// <summary>Property ids that a validator reports as skipped.</summary>
+    /// <summary>Property ids that the validators report as skipped or read the supported values of.</summary>
     public enum PropID
     {
         ePropKM_PANEL_CONFIGURATION_FUNC_KEY = 7320,
+        ePropKM_PORT_RANGE_FRINT,
+        ePropKM_IPSEC_V6_SUPPORTED_ENC_ALG,
     }
 }

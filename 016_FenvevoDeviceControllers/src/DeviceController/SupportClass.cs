@@ -36,5 +36,20 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 return tokens.Dequeue();
             }
         }
+
+        /// <summary>A collection as text for the logs: its items in order, "[a, b]"; null gives "null".</summary>
+        public static string CollectionToString(System.Collections.IEnumerable collection)
+        {
+            if (collection == null)
+            {
+                return "null";
+            }
+            List<string> items = new List<string>();
+            foreach (object item in collection)
+            {
+                items.Add(item == null ? "null" : item.ToString());
+            }
+            return "[" + string.Join(", ", items.ToArray()) + "]";
+        }
     }
 }
