@@ -33,5 +33,49 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             get { return SelectedIndex; }
             set { SelectedIndex = value < Items.Count ? value : -1; }
         }
+
+        /// <summary>
+        /// In a multi-set dialog the box starts with nothing selected.
+        /// </summary>
+        public bool IsMultiSetStyle { get; set; }
+
+        /// <summary>
+        /// The selected item; set, it selects the item equal to the value.
+        /// </summary>
+        public object SelectedLSItem
+        {
+            get { return SelectedItem; }
+            set { SelectedIndexExt = value == null ? -1 : IndexOfLS(value); }
+        }
+
+        /// <summary>
+        /// The device's name (Original) of the selected localized item; set, it selects the item of
+        /// that name.
+        /// </summary>
+        public string SelectedLSString
+        {
+            get { return SelectedItem == null ? null : OriginalOf(SelectedItem); }
+            set { SelectedIndexExt = value == null ? -1 : IndexOfLS(value); }
+        }
+
+        public bool ContainsLSItem(object item)
+        {
+            return IndexOfLS(item) >= 0;
+        }
+
+        private static string OriginalOf(object item)
+        {
+            LocalizedString ls = item as LocalizedString;
+            return ls != null ? ls.Original : item.ToString();
+        }
+
+        private int IndexOfLS(object value)
+        {
+            string name = value as string ?? OriginalOf(value);
+            for (int i = 0; i < Items.Count; i++)
+                if (Equals(Items[i], value) || OriginalOf(Items[i]) == name)
+                    return i;
+            return -1;
+        }
     }
 }

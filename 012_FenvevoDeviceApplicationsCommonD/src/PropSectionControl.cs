@@ -45,6 +45,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private bool isLoading;
         private ISectionRefreshedListener refreshedListener;
         private string errorMessage;
+        private bool refreshed;
         private readonly List<TextBoxValueChecker> valueCheckers = new List<TextBoxValueChecker>();
         private readonly Dictionary<int, PropertyPanelDescription> panelDescriptions = new Dictionary<int, PropertyPanelDescription>();
         private readonly List<Control> watchedControls = new List<Control>();
@@ -80,6 +81,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             get { return multiSetStyle; }
             set { multiSetStyle = value; }
         }
+
+        /// <summary>
+        /// In multi-set style a property left empty is not written to the devices.
+        /// </summary>
+        protected bool SkipEmptyValueInMultiSet { get; set; } = true;
 
         #region Section entity
 
@@ -404,6 +410,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             IPropertyController controller = GetFlowController();
             if (controller == null)
                 return false;
+            refreshed = true;
             refreshedListener = listener;
             controller.CheckSection(GetSectionEntity());
             controller.LoadDeviceData(GetSectionEntity(), this);
@@ -413,6 +420,15 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public bool RefreshPane()
         {
             return TrueRefreshPane(null);
+        }
+
+        /// <summary>
+        /// A section's collapsible panel: the first expand loads the section if nothing has yet.
+        /// </summary>
+        protected void cpnlSection_OnPanelExpanding(object sender, EventArgs e)
+        {
+            if (!refreshed)
+                TrueRefreshPane(refreshedListener);
         }
 
         public virtual void Collapse(bool isCollapsed)
@@ -431,6 +447,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 if (property.IsPropertyRendered && (property.IsChanged || MultiSetStyle) && IsPropertyEnabled(property))
                 {
                     property.Value = GetPropertyValue(property);
+                    if (MultiSetStyle && SkipEmptyValueInMultiSet && (property.Value == null || property.Value as string == String.Empty))
+                        continue;
                     save.AddProperty(property);
                 }
             }

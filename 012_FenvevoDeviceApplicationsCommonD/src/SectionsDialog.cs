@@ -116,6 +116,14 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             get { return flowController; }
         }
 
+        /// <summary>
+        /// False when the dialog has no flow controller to load and save its sections with.
+        /// </summary>
+        public bool IsOk
+        {
+            get { return flowController != null; }
+        }
+
         public List<string> DeviceIds
         {
             get { return deviceIds; }

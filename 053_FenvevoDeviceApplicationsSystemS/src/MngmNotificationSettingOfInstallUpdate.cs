@@ -58,7 +58,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // per instance, only here.
             cpnlSection.PanelExpanding += new EventHandler(cpnlSection_OnPanelExpanding);
             //define default value set
-            BeyondXByteStringEditBoxChecker txtDestinationValueChecker = new BeyondXByteStringEditBoxChecker(CharSets.CharPatterns.ALLOWED_CHARS_ACCESS_CODE, 128, 128);
+            BeyondXByteStringEditBoxChecker txtDestinationValueChecker = new BeyondXByteStringEditBoxChecker(CharSets.CharPatterns.A1, 128, 128);
             // The checker is bound to txtDestination before the base class receives it. Only the
             // destination box gets a checker in this class; the subject box has none.
             txtDestinationValueChecker.RegisterTextBox(txtDestination);

@@ -46,9 +46,9 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			this.components = null;
 			_sectionEntityBuilder = new ReportEntityBuilder();
 			// The recipient boxes are checked against character pattern A1 and the subject boxes
-			// against U3. Each pattern has its own checker instance.
+			// against U1. Each pattern has its own checker instance.
 			_a1Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
-			_u3Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U3);
+			_u3Checker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.U1);
 			// The recipient limit is 128 and is checked through RawUTF8MaxLengthCheker. If that
 			// counts UTF-8 bytes, 100 ASCII characters count as 100.
 			_emailAddressLengthChecker = new RawUTF8MaxLengthCheker(128);

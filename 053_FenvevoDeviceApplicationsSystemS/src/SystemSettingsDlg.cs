@@ -182,7 +182,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         private void SystemSettingsDlg_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.SystemSettings_Dialog);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.SystemSettingsDlg);
         }
 		
 		#endregion
