@@ -23,9 +23,10 @@ namespace Fenvevo.Core.Adaptors.Snmp
             authPriv = 2, AuthPriv = 2, AUTH_PRIV = 2, SEC_AUTHPRIV = 2,
         }
 
-        public enum AuthProtocol { MD5 = 0, AUTH_MD5 = 0, SHA = 1, SHA_1 = 1, AUTH_SHA = 1 }
+        // the values 014's communication settings map its combo boxes to (MD5 2, SHA 3; DES 2, AES 4)
+        public enum AuthProtocol { MD5 = 2, AUTH_MD5 = 2, SHA = 3, SHA_1 = 3, AUTH_SHA = 3 }
 
-        public enum PrivProtocol { DES = 0, PRIV_DES = 0, AES = 1, AES128 = 1, AES_128 = 1, PRIV_AES = 1 }
+        public enum PrivProtocol { DES = 2, PRIV_DES = 2, AES = 4, AES128 = 4, AES_128 = 4, PRIV_AES = 4 }
 
         public const int DEFAULT_PORT = 161;
 

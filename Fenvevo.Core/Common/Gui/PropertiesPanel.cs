@@ -26,7 +26,7 @@ namespace Fenvevo.Core.Common.Gui
 				if (section == null) continue;
 				section.Owner = owner;
 				sections.Add(section);
-				loaded.Add(Copy(section.GetProperties()));
+				loaded.Add(Loaded(section));
 				Control panel = section.SectionPanel ?? section as Control;
 				if (panel == null) continue;
 				panel.Dock = DockStyle.Top;
@@ -52,6 +52,16 @@ namespace Fenvevo.Core.Common.Gui
 				}
 			}
 			return false;
+		}
+
+		/// <summary>The section's properties as added; none for a section that does not support GetProperties (030's polling section).</summary>
+		static IDictionary Loaded(IPropertiesSection section)
+		{
+			try {
+				return Copy(section.GetProperties());
+			} catch (System.NotImplementedException) {
+				return null;
+			}
 		}
 
 		static IDictionary Copy(IDictionary d)
