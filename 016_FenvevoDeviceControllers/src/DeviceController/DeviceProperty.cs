@@ -23,7 +23,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_MACADDRESS = 5016;
         public const int DEV_HOSTNAME = 5021;
         public const int DEV_DESCRIPTION = 5042;
-        public const int DEV_IP_ADDRESS = 5070;
+        public const int DEV_IPADDRESS = 5070;
         public const int KM_MASK_ADDRESS = 5071;
         public const int KM_DEFAULT_GATEWAY_ADDRESS = 5072;
         public const int DEV_STATUS = 5001;
@@ -99,7 +99,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int SERIAL_NO = DEV_SERIALNUMBER;
         public const int MAC_ADDRESS = DEV_MACADDRESS;
         public const int HOST_NAME = DEV_HOSTNAME;
-        public const int DEVICE_IP_ADDRESS = DEV_IP_ADDRESS;
+        public const int DEV_IP_ADDRESS = DEV_IPADDRESS;
+        public const int DEVICE_IP_ADDRESS = DEV_IPADDRESS;
         public const int DEVICE_STATUS = DEV_STATUS;
         public const int NIC_FIRMWARE = DEV_NICVERSION;
         public const int NicFirmwareVersion = DEV_NICVERSION;
@@ -128,6 +129,16 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
             return (int)field.GetRawConstantValue();
         }
+
+        // what the web-service settings' validators read (BaseDevicePropertyGetter)
+        public const int DEFAULT_TRAY_INTEGER_IDS = 7200;
+        public const int TRAY_STRING_LIST = 7201;
+        public const int TRAY_CAPACITY_INTEGER_ID_LIST = 7202;
+        public const int IS_FAX_INSTALLED = 7203;
+        public const int FINISHER_INSTALLED = 7204;
+        public const int FAX_VERSION = 7205;
+        public const int HARD_DISK_PRESENT = 7206;
+        public const int LIMIT_JOB_LOG_ENTRIES = 7207;
     }
 
     /// <summary>The property ids under the names the operators use.</summary>
