@@ -110,10 +110,10 @@ namespace Fenvevo.Tests.DeviceInfo
 			Application.DoEvents();
 		}
 
-		/// <summary>Shows the manager view and selects all its items.</summary>
+		/// <summary>Shows the manager view (null: the one shown) and selects all its items.</summary>
 		public int SelectAll(string viewId)
 		{
-			workbench.SelectManagerView(viewId);
+			if (viewId != null) workbench.SelectManagerView(viewId);
 			Application.DoEvents();
 			workbench.ActiveManagerView.SelectAll();
 			Application.DoEvents();
@@ -155,6 +155,26 @@ namespace Fenvevo.Tests.DeviceInfo
 			item.PerformClick();
 			answer.Stop();
 			return messages;
+		}
+
+		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
+		public bool ClickToolbar(string id)
+		{
+			ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
+			for (int i = 0; i < 30 && !button.Enabled; i++) {
+				System.Threading.Thread.Sleep(100);
+				Application.DoEvents();
+			}
+			if (!button.Enabled) return false;
+			button.PerformClick();
+			Application.DoEvents();
+			return true;
+		}
+
+		/// <summary>The devices listed by the selected quick view.</summary>
+		public string QuickViewDevices()
+		{
+			return workbench.SelectedQuickView.Properties["Devices"];
 		}
 
 		public List<string> MapDeviceIds()

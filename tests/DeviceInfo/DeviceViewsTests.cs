@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.DeviceInfo
 {
-	/// <summary>The device list's export (029), map (032) and polling options (030), from the workbench's menus.</summary>
+	/// <summary>The device list's custom views (028), export (029), map (032) and polling options (030), from the workbench's menus.</summary>
 	public class DeviceViewsTests
 	{
 		static string WorkspaceWithADevice()
@@ -14,6 +14,27 @@ namespace Fenvevo.Tests.DeviceInfo
 			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("dev-1", "127.0.0.21",
 				new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } })));
 			return workspace;
+		}
+
+		[Fact]
+		public void ACustomViewKeepsTheDevicesSelectedUntilTheyAreRemovedFromIt()
+		{
+			string workspace = WorkspaceWithADevice();
+			string[] devices = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				Assert.Equal(1, p.SelectAll("Device|DeviceInfo_MV_General"));
+				// Removing needs a custom view.
+				p.ClickMenu("Device", "DeviceInfo_RemoveFromView", null, null, null);
+				Assert.Equal(1, p.SelectAll(null));
+				Assert.True(p.ClickToolbar("DeviceInfo_AddManualView"));
+				string listed = p.QuickViewDevices();
+				Assert.Equal(1, p.SelectAll(null));
+				Assert.NotNull(p.ClickMenu("Device", "DeviceInfo_RemoveFromView", null, null, null));
+				string[] result = { listed, p.QuickViewDevices() };
+				p.CloseWorkbench();
+				return result;
+			});
+			Assert.Equal(new[] { "dev-1", "none" }, devices);
 		}
 
 		[Fact]

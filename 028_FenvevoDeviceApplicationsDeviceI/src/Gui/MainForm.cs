@@ -135,6 +135,8 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
                 column.DataPropertyName = id;
                 column.HeaderText = ResourceService.GetString(id);
                 column.SortMode = DataGridViewColumnSortMode.Programmatic;
+                // The device id is among the view's columns (the selection and the quick views read it) but is not shown.
+                column.Visible = id != Fenvevo.Device.Controllers.DeviceController.GenericDevice.PROP_DEVICE_ID;
                 int width;
                 column.Width = widths != null && i < widths.Length && int.TryParse(widths[i], out width) && width > 0 ? width : 140;
                 grid.Columns.Add(column);
