@@ -177,6 +177,12 @@ namespace Fenvevo.Tests.DeviceInfo
 			return workbench.SelectedQuickView.Properties["Devices"];
 		}
 
+		/// <summary>What the workbench's evaluators tell of the device: whether it is the maker's, whether it is connected.</summary>
+		public bool[] JalrovikAndConnected(string deviceId)
+		{
+			return new[] { new JalrovikPrinterConditionEvaluator().IsJalrovik(deviceId), new ConnectedDeviceConditionEvaluator().IsConnected(deviceId) };
+		}
+
 		public List<string> MapDeviceIds()
 		{
 			return Fenvevo.Device.Applications.DeviceMap.Gui.DeviceMap.Instance.AllDeviceIds;

@@ -38,6 +38,21 @@ namespace Fenvevo.Tests.DeviceInfo
 		}
 
 		[Fact]
+		public void TheWorkbenchTellsTheMakersConnectedDevicesByTheDeviceList()
+		{
+			string workspace = WorkspaceWithADevice();
+			bool[][] told = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "BRAND_NAME", "Jalrovik" }, { "DEVICE_STATUS", "Ready" } });
+				p.AddDevice("dev-3", "127.0.0.23", new Dictionary<string, string> { { "BRAND_NAME", "JALROVIK Caldaza" }, { "DEVICE_STATUS", "Not Connected" } });
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				bool[][] result = { p.JalrovikAndConnected("dev-1"), p.JalrovikAndConnected("dev-2"), p.JalrovikAndConnected("dev-3"), p.JalrovikAndConnected("no-such-device") };
+				p.CloseWorkbench();
+				return result;
+			});
+			Assert.Equal(new[] { new[] { false, true }, new[] { true, true }, new[] { true, false }, new[] { false, false } }, told);
+		}
+
+		[Fact]
 		public void ExportDevicesWritesTheDevicesToTheFileChosen()
 		{
 			string workspace = WorkspaceWithADevice();
