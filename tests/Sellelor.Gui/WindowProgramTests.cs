@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Channels;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Adaptors;
-using Fenvevo.Core.Adaptors.Snmp;
 using SELLELOR.Applications.CommunicationSettings.GUI;
 using SELLELOR.Applications.DistributionHistory.GUI;
 using SELLELOR.Applications.DistributionSettings.GUI;
+using SELLELOR.Applications.MainDialog.GUI;
 using SELLELOR.Applications.MonitoringFolder.GUI;
 using SELLELOR.Applications.OptionSettings.GUI;
 using SELLELOR.Data.DeviceInfoData;
@@ -29,11 +30,6 @@ namespace Fenvevo.Tests.Sellelor.Gui
 
         public WindowProgramTests()
         {
-            // the device list's path joins BaseDirectory and "Data\..." without a separator: under
-            // the test host (no trailing one) that is a folder beside the test assembly's
-            string deviceData = AppDomain.CurrentDomain.BaseDirectory + "Data";
-            Directory.CreateDirectory(deviceData);
-            File.Delete(Path.Combine(deviceData, "DeviceInfoData.xml"));
             Directory.CreateDirectory(DataDir);
             foreach (string file in Directory.GetFiles(DataDir))
                 File.Delete(file);
@@ -53,8 +49,18 @@ namespace Fenvevo.Tests.Sellelor.Gui
         private static void Answer(string button, Action<Form> fill = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            int ticks = 0;
             timer.Tick += delegate
             {
+                if (++ticks > 400)
+                {
+                    // not there after 20 s: the modal windows close, so the test fails rather than hangs
+                    timer.Dispose();
+                    foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (f.Modal)
+                            f.Close();
+                    return;
+                }
                 foreach (Form f in Application.OpenForms)
                 {
                     Button b = Find<Button>(f, c => c.Text == button);
@@ -84,17 +90,24 @@ namespace Fenvevo.Tests.Sellelor.Gui
         }
 
         [Fact]
-        public void TheDeviceFoundAtAnAddressGivesModelMacAndSerialOverSnmp()
+        public void ADeviceAddedByAddressStandsInMainListWithModelSerialAndMac()
         {
             new Fenvevo.Tests.Adaptors.DeviceStandIn();
-            SnmpAdaptor snmp = (SnmpAdaptor)AdaptorFactory.Instance.GetAdaptor("Snmp");
-            // the window program's own SNMP reader (internal to it), as MainList uses it on a found device
-            Type type = typeof(SELLELOR.NoticeServer).Assembly.GetType("SELLELOR.Applications.MainDialog.Controller.DeviceController");
-            object device = Activator.CreateInstance(type, snmp, new SnmpParams("127.0.0.1"));
-            Func<string, string> get = name => (string)type.GetMethod(name).Invoke(device, null);
-            Assert.Equal("Stand-in MFP", get("SnmpGetBaseModelname"));
-            Assert.Matches("^[0-9A-F]{12}$", get("SnmpGetIfPhysAddr"));
-            Assert.NotEqual("", get("SnmpGetSerialNumber"));
+            Assert.Matches("^.+ STANDIN0000001 [0-9A-F]{12} HP$", RunProgram("AddDeviceByAddress"));
+            Assert.Equal("127.0.0.1", new DeviceInfoData().GetDeviceInfoList()[0].IPAddress);
+        }
+
+        /// <summary>Add Device, the address 127.0.0.1 added on the wizard's first page, then Search.</summary>
+        private static string AddDeviceByAddress()
+        {
+            Answer("Add", wizard =>
+            {
+                Find<TextBox>(wizard, c => c.Name == "textBoxIP").Text = "127.0.0.1";
+                Answer("Next >", page => Answer("Search"));
+            });
+            Call(MainList.Instance, "button_Add_Device_Click");
+            DataGridViewRow row = Field<DataGridView>(MainList.Instance, "deviceList").Rows[0];
+            return string.Join(" ", new[] { 0, 3, 4, 5 }.Select(i => row.Cells[i].Value.ToString()));
         }
 
         [Fact]
@@ -210,14 +223,29 @@ namespace Fenvevo.Tests.Sellelor.Gui
         [Fact]
         public void AboutShowsTheVersionOverItsPicture()
         {
-            // from the program's Main, in a domain of its own (where SELLELOR.exe is the entry
-            // assembly, whose copyright About shows); About opens once the main window is idle
+            Assert.Equal("Version 0.0.0.0 over a picture", RunProgram("About"));
+        }
+
+        private static string About()
+        {
+            using (Form about = new SELLELOR.Applications.MainDialog.AboutSELLELOR())
+                return Field<Label>(about, "label_Version").Text + (about.BackgroundImage != null ? " over a picture" : "");
+        }
+
+        /// <summary>
+        /// Runs the window program's Main in a domain of its own (SELLELOR.exe its entry assembly, as
+        /// About needs); once the main window is idle, job (a method here) runs on its thread and
+        /// tells what it saw, then the program closes.
+        /// </summary>
+        private static string RunProgram(string job)
+        {
             AppDomain program = AppDomain.CreateDomain("SELLELOR", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                program.DoCallBack(OpenAboutWhenIdle);
+                program.SetData("job", job);
+                program.DoCallBack(RunJobWhenIdle);
                 program.ExecuteAssembly(typeof(SELLELOR.NoticeServer).Assembly.Location);
-                Assert.Equal("Version 0.0.0.0 over a picture", program.GetData("about"));
+                return (string)program.GetData("seen");
             }
             finally
             {
@@ -225,19 +253,26 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
         }
 
-        private static void OpenAboutWhenIdle()
+        private static void RunJobWhenIdle()
         {
             EventHandler idle = null;
             idle = delegate
             {
                 Application.Idle -= idle;
-                using (Form about = new SELLELOR.Applications.MainDialog.AboutSELLELOR())
-                    AppDomain.CurrentDomain.SetData("about", Field<Label>(about, "label_Version").Text + (about.BackgroundImage != null ? " over a picture" : ""));
-                foreach (System.Runtime.Remoting.Channels.IChannel channel in System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels)
-                    System.Runtime.Remoting.Channels.ChannelServices.UnregisterChannel(channel);
+                try
+                {
+                    MethodInfo job = typeof(WindowProgramTests).GetMethod((string)AppDomain.CurrentDomain.GetData("job"), BindingFlags.NonPublic | BindingFlags.Static);
+                    AppDomain.CurrentDomain.SetData("seen", job.Invoke(null, null));
+                }
+                catch (Exception ex)
+                {
+                    AppDomain.CurrentDomain.SetData("seen", ex.ToString());
+                }
+                foreach (IChannel channel in ChannelServices.RegisteredChannels)
+                    ChannelServices.UnregisterChannel(channel);
                 // without monitoring and error folders closing asks first
                 Answer("Yes");
-                SELLELOR.Applications.MainDialog.GUI.MainList.Instance.Close();
+                MainList.Instance.Close();
             };
             Application.Idle += idle;
         }
