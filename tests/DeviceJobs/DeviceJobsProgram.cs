@@ -6,6 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Services.DeviceConnection;
 
 namespace Fenvevo.Tests.DeviceJobs
 {
@@ -41,14 +43,32 @@ namespace Fenvevo.Tests.DeviceJobs
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
 				timer.Tick += delegate {
+					// the add-device wizard that the workbench opens at every start: cancelled, as a user does
+					Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "BaseDiscoverDlg");
+					if (wizard != null) {
+						wizard.Close();
+						return;
+					}
 					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
 					DataGridView grid = form == null ? null : Controls(form).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
 					if (!clicked && WorkbenchForm.Instance != null && WorkbenchForm.Instance.Visible) {
 						DataGridView devices = Controls(WorkbenchForm.Instance).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
 						if (devices != null) {
 							clicked = true;
-							devices.Rows[0].Selected = true;
-							KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == menuId);
+							WorkbenchForm.Instance.ActiveManagerView.SelectAll();
+							if (menuId == "VMB") {
+								// no command opens 037's window: its UIController on 019's controller, as 042's copier does
+								string id = DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
+								var connection = DeviceConnection.Instance.GetPrimaryConnection(id);
+								var vmb = VMBController.GetController(connection.getSnmpParams(), connection.getTcpParams(), connection.ModelName, new[] { "admin", "admin" });
+								new Fenvevo.Device.Applications.DeviceVMB.UIController(vmb, id).Start("VMB" + id);
+								return;
+							}
+							// the menu opened (its items follow their conditions), the command clicked
+							ToolStripMenuItem top = WorkbenchForm.Instance.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+								.First(t => Items(t.DropDownItems).OfType<KMMenuItem>().Any(i => i.ID == menuId));
+							top.ShowDropDown();
+							KMMenuItem item = Items(top.DropDownItems).OfType<KMMenuItem>().First(i => i.ID == menuId);
 							WorkbenchForm.Instance.BeginInvoke((Action)item.PerformClick);
 						}
 					}
@@ -58,9 +78,9 @@ namespace Fenvevo.Tests.DeviceJobs
 					if (grid != null)
 						foreach (DataGridViewRow row in grid.Rows)
 							rows.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))));
-					if (form != null) form.Close();
-					if (WorkbenchForm.Instance != null) WorkbenchForm.Instance.Close();
-					else if (form == null) Application.ExitThread();
+					foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+						open.Close();
+					if (form == null && WorkbenchForm.Instance == null) Application.ExitThread();
 				};
 				timer.Start();
 				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");

@@ -14,7 +14,7 @@ namespace Fenvevo.Tests.DeviceJobs
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> {
-				{ "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model }, { "SUPPORT_STORED_JOB", "Yes" }, { "SUPPORT_VMB", "Yes" } })));
+				{ "DISPLAY_NAME", "Stand-in" }, { "DEVICE_STATUS", "Ready" }, { "MODEL_NAME", DeviceListProgram.Model }, { "SUPPORT_STORED_JOB", "Yes" }, { "SUPPORT_VMB", "Yes" } })));
 			var all = new List<string>(args) { "-w", workspace };
 			return all.ToArray();
 		}
@@ -25,6 +25,14 @@ namespace Fenvevo.Tests.DeviceJobs
 		{
 			var rows = DeviceJobsProgram.Run(Args("-o", "StoredJobs", "-a", "127.0.0.1"), null, "DeviceStoredJobs");
 			Assert.Contains(rows, r => r.StartsWith("report.pdf|admin|3|") && r.EndsWith("|J0001"));
+		}
+
+		/// <summary>037's mailbox window (which no command opens) on the stand-in lists its mailbox.</summary>
+		[Fact]
+		public void VirtualMailboxWindowListsTheStandInsMailbox()
+		{
+			var rows = DeviceJobsProgram.Run(Args(), "VMB", "DeviceVMB");
+			Assert.Contains(rows, r => r.Contains("Box1"));
 		}
 	}
 }
