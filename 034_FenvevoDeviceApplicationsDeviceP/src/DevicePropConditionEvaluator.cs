@@ -33,7 +33,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties
 
             // SelectedItemIds is indexed at [0] below, so an empty selection must be rejected here
             // even after the single-select check.
-            DeviceConditionEvaluator deviceCondition = new DeviceConditionEvaluator();
+            CommunicationSettings.DeviceConditionEvaluator deviceCondition = new CommunicationSettings.DeviceConditionEvaluator();
             if (!deviceCondition.IsValid(caller, condition) ||
                 !(Core.Workbench.WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds.Count > 0))
             {

@@ -67,6 +67,10 @@ namespace Fenvevo.Device.Services.DeviceConnection
         /// Нет доступа.
         /// </summary>
         NO_ACCESS = 2,
+        /// <summary>
+        /// The device could not be reached (034's properties window: read only until it connects).
+        /// </summary>
+        CONNECT_FAILURE = 3,
         FullAccess = 0,
         ReadWrite = 0,
         ReadOnly = 1,

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.SDK.DataStruct;
 using Fenvevo.Device.Services.DeviceInfo;
+using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Services.DeviceConnection;

@@ -1106,10 +1106,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
             Hashtable lstPollingPropList = new Hashtable();
             PollingRecord record = new PollingRecord(@"BasicSettingSectionRefresh");
-            record.AddProperty((int)DeviceProperty.DEV_PANELMESSAGE);
+            record.AddProperty((int)DeviceProperty.DEV_PANELMESSAGE, null);
 
-            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLENEW);
-            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLEOLD);
+            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLENEW, null);
+            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLEOLD, null);
 
             try {
                 Hashtable lstHashtable = null;
@@ -1454,7 +1454,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             // The polling record is named after the section id.
             PollingRecord record = new PollingRecord(sId);
             for (int i = 0; i < lstPollingPropId.Count; i++) {
-                record.AddProperty(lstPollingPropId[i]);
+                record.AddProperty(lstPollingPropId[i], null);
             }
             lock (frmDeviceProp.refreshSyncObject) {
                 DevicePolling.Manager.Refresh(frmDeviceProp.DeviceId, record);

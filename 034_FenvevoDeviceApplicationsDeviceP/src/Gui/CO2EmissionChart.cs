@@ -323,7 +323,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
                 // This callback runs on a pool thread, so the result reaches the UI thread through
                 // the dialog's Invoke. The array supplies the sender and the event args.
-                frmDeviceProp.Invoke(new GlobalEventHandler(CO2EmissionChart_UpdateByPolling), [this, e]);
+                frmDeviceProp.Invoke(new GlobalEventHandler(CO2EmissionChart_UpdateByPolling), new object[] { this, e });
             }
             catch (Exception e)
             {
@@ -630,10 +630,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				// Index 0 must be the CO2 string and index 1 the power string, matching the
 				// selection below and the text comparisons in populateChartData and getYAxisLabel.
 				cboMode.Items.AddRange(
-					[
+					new object[] {
 						ResourceService.GetString("co2_co2_emission_estimate"),
 						ResourceService.GetString("co2_power_consumption_estimate")
-					]
+					}
 				);
 
 				if (displayInfo != null && !displayInfo.isError() && displayInfo.getValue() != null)
@@ -1243,7 +1243,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				.Where(e => e?.date != null)
 				.Select(e => e.date.year)
 				.Distinct()
-				.OrderByDescending(y => y)
+				.OrderByDescending(yr => yr)
 				.DefaultIfEmpty(curDate.Year)
 				.ToList();
 
@@ -1473,22 +1473,22 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		/// </summary>
 		private static string GetMonthResourceKey(int month)
         {
-            return month switch
+            switch (month)
             {
-                1 => "co2_jan",
-                2 => "co2_feb",
-                3 => "co2_mar",
-                4 => "co2_apr",
-                5 => "co2_may",
-                6 => "co2_jun",
-                7 => "co2_jul",
-                8 => "co2_aug",
-                9 => "co2_sep",
-                10 => "co2_oct",
-                11 => "co2_nov",
-                12 => "co2_dec",
-                _ => null
-            };
+                case 1: return "co2_jan";
+                case 2: return "co2_feb";
+                case 3: return "co2_mar";
+                case 4: return "co2_apr";
+                case 5: return "co2_may";
+                case 6: return "co2_jun";
+                case 7: return "co2_jul";
+                case 8: return "co2_aug";
+                case 9: return "co2_sep";
+                case 10: return "co2_oct";
+                case 11: return "co2_nov";
+                case 12: return "co2_dec";
+                default: return null;
+            }
         }
 
         /// <summary>
@@ -1614,7 +1614,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				interval = 1;
 			}
 
-			List<string> allTicks = new();
+			List<string> allTicks = new List<string>();
 
 			// Respect the axis label format (e.g., “N0” prints 3000, not 3000.0)
 			string numFmt = axisY.LabelStyle?.Format;

@@ -11,6 +11,7 @@ using ICSharpCode.Core;
 
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Services.Messaging;
+using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
 using Fenvevo.Device.Services.DeviceConnection;
 

@@ -7,6 +7,7 @@ using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.SDK.DataStruct;
 using Fenvevo.Device.Services.DeviceInfo;
+using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
 using Fenvevo.Device.Services.DeviceConnection;
 

@@ -14,6 +14,7 @@ using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Services.Messaging;
 
 using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Device.Services.DeviceInfoPolling;
 using Fenvevo.Device.Services.DeviceInfoPolling.Api;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceConnection;

@@ -63,6 +63,20 @@ namespace Fenvevo.Core.Common.Gui
 			if (!collapsed) expandedHeight = Height;
 		}
 
+		/// <summary>Shows the panel's contents again after a refresh: every control in it.</summary>
+		public void ShowContents()
+		{
+			foreach (Control c in Controls) c.Visible = true;
+		}
+
+		/// <summary>
+		/// Ends a refresh's "updating" display. The panel shows no updating text of its own (the
+		/// sections put theirs in the title and put the title back), so there is nothing to hide.
+		/// </summary>
+		public void HideUpdatingTexts()
+		{
+		}
+
 		protected override void OnEnter(EventArgs e) { focused = true; Invalidate(); base.OnEnter(e); }
 
 		protected override void OnLeave(EventArgs e) { focused = false; Invalidate(); base.OnLeave(e); }
