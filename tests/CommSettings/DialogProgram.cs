@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Services.DeviceConnection;
+
+namespace Fenvevo.Tests.CommSettings
+{
+	/// <summary>
+	/// The desktop program's Main run with a launcher's arguments in an AppDomain of its own (an STA
+	/// thread, as the program runs). Once the launcher's window shows and its control "waitFor" has a
+	/// text, the texts of the controls named are read, the edits typed in, and its OK button pressed;
+	/// the window closes itself (or is closed when the time is up). Message boxes are closed, their
+	/// texts kept under "message".
+	/// </summary>
+	public class DialogProgram : MarshalByRefObject
+	{
+		public static Dictionary<string, string> Run(string[] args, string formType, string waitFor, string[] read,
+			Dictionary<string, string> edits, string okButton)
+		{
+			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, okButton, 90000));
+		}
+
+		/// <summary>The SNMP read community of the device's primary connection, as the workspace keeps it.</summary>
+		public static string ReadCommunity(string workspace, string deviceId)
+		{
+			return InDomain(p => p.StoredReadCommunity(workspace, deviceId));
+		}
+
+		private static T InDomain<T>(Func<DialogProgram, T> action)
+		{
+			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvevo-tests-dialogs"));
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				return action((DialogProgram)domain.CreateInstanceAndUnwrap(typeof(DialogProgram).Assembly.FullName, typeof(DialogProgram).FullName));
+			} finally {
+				AppDomain.Unload(domain);
+				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
+			}
+		}
+
+		public string StoredReadCommunity(string workspace, string deviceId)
+		{
+			WorkspaceManager.Instance.Open(workspace);
+			return DeviceConnection.Instance.GetPrimaryConnection(deviceId).Settings.ReadCommunity;
+		}
+
+		public Dictionary<string, string> RunDialog(string[] args, string formType, string waitFor, string[] read,
+			Dictionary<string, string> edits, string okButton, int timeoutMs)
+		{
+			var values = new Dictionary<string, string>();
+			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+			bool pressed = false;
+			var main = new Thread(() => {
+				var timer = new System.Windows.Forms.Timer { Interval = 500 };
+				timer.Tick += delegate {
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) {
+						values["message"] = string.Join(" ", Controls(box).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
+						box.Close();
+					}
+					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
+					if (form == null) {
+						if (DateTime.Now > end || pressed) { timer.Stop(); Application.ExitThread(); }
+						return;
+					}
+					if (DateTime.Now > end) { timer.Stop(); form.Close(); return; }
+					if (pressed || Find(form, waitFor).Text.Length == 0) return;
+					foreach (string name in read) values[name] = Find(form, name).Text;
+					foreach (KeyValuePair<string, string> edit in edits) Find(form, edit.Key).Text = edit.Value;
+					pressed = true;
+					((Button)Find(form, okButton)).PerformClick();
+				};
+				timer.Start();
+				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");
+				program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+			});
+			main.SetApartmentState(ApartmentState.STA);
+			main.Start();
+			main.Join();
+			return values;
+		}
+
+		private static Control Find(Control form, string name)
+		{
+			return form.Controls.Find(name, true).First();
+		}
+
+		private static IEnumerable<Control> Controls(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				yield return c;
+				foreach (Control inner in Controls(c))
+					yield return inner;
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
