@@ -41,6 +41,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             P_HANKANA = 1L << 15,
             /// <summary>The characters of JIS X 0208 (full-width symbols, letters, kana, kanji).</summary>
             JIS = 1L << 16,
+            /// <summary>Names of people (036's simple-login names): any printable character.</summary>
+            Names = U1,
+            /// <summary>Network user names and passwords (036): printable ASCII.</summary>
+            NetworkUserNames = A1,
         }
 
         /// <summary>

@@ -190,6 +190,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             AuthSettingsAdvancedDlg,
             DeviceGroups,
             DeviceUsers,
+            /// <summary>036's names of the DeviceUsers page.</summary>
+            UserManagement = DeviceUsers,
+            UserAdvanceSettings = DeviceUsers,
             OperateSimpleLogin,
             DocumentBoxForm,
             MultiSet

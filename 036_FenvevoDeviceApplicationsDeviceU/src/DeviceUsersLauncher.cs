@@ -14,7 +14,6 @@ using Fenvevo.Device.Applications.DeviceInfo;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.UserController;
 using Fenvevo.Device.Controllers.UserController.ValueObjects;
-using Fenvevo.Device.Libs.ServiceObserver;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceSettings;

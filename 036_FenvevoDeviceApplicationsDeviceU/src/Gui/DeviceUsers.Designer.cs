@@ -10,6 +10,7 @@ using Fenvevo.Device.Applications.DeviceUsers.Properties;
 using Fenvevo.Device.Applications.DeviceUsers.Properties.DataSources;
 using Fenvevo.Device.Controllers.UserController.ModelHandling;
 using Fenvevo.Device.Controllers.UserController.ValueObjects;
+using Fenvevo.Device.Applications.MultiSet.Gui;
 using WindowManager = Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 
 namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
@@ -667,7 +668,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 			simpleLogin.LoginUserName = users.Users[0].UserLogin;
 
 
-			using(OperateSimpleLogin2 dlg = new OperateSimpleLogin2(uiController, simpleLogin, freeIndexes, true)) {
+			using(OperateSimpleLogin dlg = new OperateSimpleLogin(uiController, simpleLogin, freeIndexes, true)) {
 				if(dlg.ShowDialog() == DialogResult.OK) {
 					SimpleLoginValue editedSimpleLogin = dlg.SimpleLogin;
 					this.uiController.DoOperationSimpleLogin(UIController.UserOperations.Add, new List<SimpleLoginValue>(new SimpleLoginValue[] { editedSimpleLogin }));

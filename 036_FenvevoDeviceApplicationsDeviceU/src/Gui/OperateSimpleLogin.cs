@@ -389,7 +389,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 
         private void btnSelectFromList_Click(object sender, EventArgs e)
         {
-            OperateSimpleLogin2 operateSimpleLogin = new OperateSimpleLogin2(this.uiController);
+            OperateSimpleLogin operateSimpleLogin = new OperateSimpleLogin(this.uiController);
             operateSimpleLogin.ShowDialog();
         }
 

@@ -1,0 +1,40 @@
+using System;
+
+namespace Fenvevo.Device.Controllers.UserController.Exceptions
+{
+	/// <summary>
+	/// A user operation the device refused or could not be asked; the message is shown to the user.
+	/// </summary>
+	public class UserControllerException : Exception
+	{
+		public UserControllerException(string message) : base(message)
+		{
+		}
+
+		public UserControllerException(string message, Exception inner) : base(message, inner)
+		{
+		}
+	}
+
+	/// <summary>
+	/// An SNMP request of a user operator that failed; source names the operator.
+	/// </summary>
+	public class UserOperatorException : UserControllerException
+	{
+		private string source;
+
+		public UserOperatorException(string message) : base(message)
+		{
+		}
+
+		public UserOperatorException(string message, string source) : base(message)
+		{
+			this.source = source;
+		}
+
+		public string OperatorName
+		{
+			get { return source; }
+		}
+	}
+}
