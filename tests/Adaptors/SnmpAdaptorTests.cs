@@ -9,10 +9,16 @@ using Xunit;
 namespace Fenvevo.Tests.Adaptors
 {
     [Collection("device")]
-    public class SnmpAdaptorTests
+    public class SnmpAdaptorTests : IDisposable
     {
         private const string MODEL = ".1.3.6.1.4.1.1347.43.5.1.1.1.1";
         private readonly ISnmpAdaptor snmp = AdaptorFactory.Instance.GetSnmpAdaptor();
+
+        // the stand-in's model, which the other tests read: put back after a test's set
+        public void Dispose()
+        {
+            snmp.SendSet(Target(SnmpParams.ProtocolVersion.SNMP_V2C), MODEL, Text("Stand-in MFP 1000"));
+        }
 
         private static SnmpTarget Target(SnmpParams.ProtocolVersion version, Action<SnmpParams> more = null)
         {
