@@ -37,8 +37,10 @@ namespace Fenvevo
             Dictionary<string, string[]> argDict = ParseArguments(args);
             PropertyService.InitializeService(configDir, "Fenvevo");
             ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
-            bool workspaceOpen = OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? argDict["w"][0]
+            bool workspaceOpen = OpenWorkspace(argDict.ContainsKey("w") && argDict["w"].Length > 0 ? Path.GetFullPath(argDict["w"][0])
                 : PropertyService.Get("Workspace.Directory", Path.Combine(configDir, "Workspace")));
+            // The parts read their model tables (def\, Conf\) by paths relative to the program's folder.
+            Directory.SetCurrentDirectory(exeDir);
             AddInTree.Load(Path.Combine(exeDir, "AddIns"));
             Fenvevo.Device.Applications.CommonDeviceProperties.UnhandledExceptionHandler.Init();
 
