@@ -54,6 +54,9 @@ namespace Fenvevo
             }
             else
             {
+                // Mono posts every WinForms SynchronizationContext call through one control, made by
+                // the first thread that needs it: make it on this (the UI) thread, not the splash's.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Splash.ShowForm(Configuration.ProductLabel);
                 StartActivators(activators, argDict);
                 List<IWSLoadUnload> workspaceHooks = workspaceOpen ? AddInTree.BuildItems<IWSLoadUnload>("/Fenvevo/Workspace/LoadUnload", null, false) : new List<IWSLoadUnload>();
