@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Fenvevo.Tests.Database;
-using Fenvevo.Tests.DeviceInfo;
+using System.Linq;
+using Fenvevo.Device.Controllers.CloudAccessController;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceJobs
@@ -12,11 +12,7 @@ namespace Fenvevo.Tests.DeviceJobs
 	{
 		private static string[] Args(params string[] args)
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> {
-				{ "DISPLAY_NAME", "Stand-in" }, { "DEVICE_STATUS", "Ready" }, { "MODEL_NAME", DeviceListProgram.Model }, { "SUPPORT_STORED_JOB", "Yes" }, { "SUPPORT_VMB", "Yes" } })));
-			var all = new List<string>(args) { "-w", workspace };
-			return all.ToArray();
+			return args.Concat(new[] { "-w", DeviceJobsProgram.Workspace() }).ToArray();
 		}
 
 		/// <summary>`Fenvevo.exe -o StoredJobs -a 127.0.0.1` lists the stand-in's stored job.</summary>
@@ -25,6 +21,24 @@ namespace Fenvevo.Tests.DeviceJobs
 		{
 			var rows = DeviceJobsProgram.Run(Args("-o", "StoredJobs", "-a", "127.0.0.1"), null, "DeviceStoredJobs");
 			Assert.Contains(rows, r => r.StartsWith("report.pdf|admin|3|") && r.EndsWith("|J0001"));
+		}
+
+		/// <summary>074's cloud access window on the stand-in lists its connections.</summary>
+		[Fact]
+		public void CloudAccessWindowListsTheStandInsConnections()
+		{
+			var adaptorParams = new Fenvevo.Core.Adaptors.AdaptorParams("127.0.0.1");
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "admin";
+			var cloud = new CloudAccessController(DeviceJobsProgram.Model, adaptorParams);
+			var connection = new List<CloudAccessObj> { new CloudAccessObj {
+				CloudId = (int)(DateTime.Now.Ticks % 100000) + 1, CloudName = "jobs", CloudSubName = "", CloudHostName = "jobs.example", CloudPortNumber = 8443 } };
+			cloud.AddCloudAccessConnection(connection);
+			try {
+				var rows = DeviceJobsProgram.Run(Args(), "CloudAccess", "CloudAccessForm");
+				Assert.Contains(connection[0].CloudId + "|jobs|", rows);
+			} finally {
+				cloud.RemoveCloudAccessConnection(connection);
+			}
 		}
 
 		/// <summary>037's mailbox window (which no command opens) on the stand-in lists its mailbox.</summary>
