@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.DeviceInfo
 {
-	/// <summary>The device list's export (029), map (032) and polling options (030), from the workbench's menus.</summary>
+	/// <summary>The device list's custom views (028), export (029), map (032) and polling options (030), from the workbench's menus.</summary>
 	public class DeviceViewsTests
 	{
 		static string WorkspaceWithADevice()
@@ -14,6 +14,42 @@ namespace Fenvevo.Tests.DeviceInfo
 			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("dev-1", "127.0.0.21",
 				new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } })));
 			return workspace;
+		}
+
+		[Fact]
+		public void ACustomViewKeepsTheDevicesSelectedUntilTheyAreRemovedFromIt()
+		{
+			string workspace = WorkspaceWithADevice();
+			string[] devices = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				Assert.Equal(1, p.SelectAll("Device|DeviceInfo_MV_General"));
+				// Removing needs a custom view.
+				p.ClickMenu("Device", "DeviceInfo_RemoveFromView", null, null, null);
+				Assert.Equal(1, p.SelectAll(null));
+				Assert.True(p.ClickToolbar("DeviceInfo_AddManualView"));
+				string listed = p.QuickViewDevices();
+				Assert.Equal(1, p.SelectAll(null));
+				Assert.NotNull(p.ClickMenu("Device", "DeviceInfo_RemoveFromView", null, null, null));
+				string[] result = { listed, p.QuickViewDevices() };
+				p.CloseWorkbench();
+				return result;
+			});
+			Assert.Equal(new[] { "dev-1", "none" }, devices);
+		}
+
+		[Fact]
+		public void TheWorkbenchTellsTheMakersConnectedDevicesByTheDeviceList()
+		{
+			string workspace = WorkspaceWithADevice();
+			bool[][] told = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "BRAND_NAME", "Jalrovik" }, { "DEVICE_STATUS", "Ready" } });
+				p.AddDevice("dev-3", "127.0.0.23", new Dictionary<string, string> { { "BRAND_NAME", "JALROVIK Caldaza" }, { "DEVICE_STATUS", "Not Connected" } });
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				bool[][] result = { p.JalrovikAndConnected("dev-1"), p.JalrovikAndConnected("dev-2"), p.JalrovikAndConnected("dev-3"), p.JalrovikAndConnected("no-such-device") };
+				p.CloseWorkbench();
+				return result;
+			});
+			Assert.Equal(new[] { new[] { false, true }, new[] { true, true }, new[] { true, false }, new[] { false, false } }, told);
 		}
 
 		[Fact]
