@@ -11,17 +11,17 @@ namespace Fenvevo.Tests.CommSettings
 {
 	/// <summary>
 	/// The desktop program's Main run with a launcher's arguments in an AppDomain of its own (an STA
-	/// thread, as the program runs). Once the launcher's window shows and its control "waitFor" has a
-	/// text, the texts of the controls named are read, the edits typed in, and its OK button pressed;
+	/// thread, as the program runs). Once the launcher's window shows, its control "waitFor" has a
+	/// text and its OK button is enabled (the window has loaded), the texts of the controls named are read, the edits typed in, and the button named pressed;
 	/// the window closes itself (or is closed when the time is up). Message boxes are closed, their
 	/// texts kept under "message".
 	/// </summary>
 	public class DialogProgram : MarshalByRefObject
 	{
 		public static Dictionary<string, string> Run(string[] args, string formType, string waitFor, string[] read,
-			Dictionary<string, string> edits, string okButton)
+			Dictionary<string, string> edits, string button)
 		{
-			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, okButton, 90000));
+			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, button, 60000));
 		}
 
 		/// <summary>The SNMP read community of the device's primary connection, as the workspace keeps it.</summary>
@@ -51,7 +51,7 @@ namespace Fenvevo.Tests.CommSettings
 		}
 
 		public Dictionary<string, string> RunDialog(string[] args, string formType, string waitFor, string[] read,
-			Dictionary<string, string> edits, string okButton, int timeoutMs)
+			Dictionary<string, string> edits, string button, int timeoutMs)
 		{
 			var values = new Dictionary<string, string>();
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
@@ -68,12 +68,13 @@ namespace Fenvevo.Tests.CommSettings
 						if (DateTime.Now > end || pressed) { timer.Stop(); Application.ExitThread(); }
 						return;
 					}
-					if (DateTime.Now > end) { timer.Stop(); form.Close(); return; }
-					if (pressed || Find(form, waitFor).Text.Length == 0) return;
+					if (DateTime.Now > end) { timer.Stop(); values["timeout"] = form.Text; form.Dispose(); Application.ExitThread(); return; }
+					Control ok = form.AcceptButton as Control;
+					if (pressed || Find(form, waitFor).Text.Length == 0 || (ok != null && !ok.Enabled)) return;
 					foreach (string name in read) values[name] = Find(form, name).Text;
 					foreach (KeyValuePair<string, string> edit in edits) Find(form, edit.Key).Text = edit.Value;
 					pressed = true;
-					((Button)Find(form, okButton)).PerformClick();
+					((Button)Find(form, button)).PerformClick();
 				};
 				timer.Start();
 				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Fenvevo.Tests.CommSettings;
+using Fenvevo.Tests.Database;
+using Fenvevo.Tests.DeviceInfo;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceProperties
+{
+	/// <summary>034's properties window, from the program's start against the stand-in device.</summary>
+	[Collection("controllers")]
+	public class DevicePropertiesTests
+	{
+		/// <summary>`Fenvevo.exe -o Properties -a 127.0.0.1 -w ws` shows the device's name, model and address and the location and host name the stand-in reports.</summary>
+		[Fact]
+		public void ThePropertiesWindowShowsTheStandInsValues()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1",
+				new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } })));
+
+			var shown = DialogProgram.Run(new[] { "-o", "Properties", "-a", "127.0.0.1", "-w", workspace },
+				"SingleDevicePropDlg", "tbxSysLocation", new[] { "tbxName", "lblModelName", "tbxSysLocation", "lblIPAddress1", "lblHostName1" },
+				new Dictionary<string, string>(), "btnCancel");
+
+			Assert.Equal("Stand-in", shown["tbxName"]);
+			Assert.Equal(DeviceListProgram.Model, shown["lblModelName"]);
+			Assert.Equal("loopback", shown["tbxSysLocation"]);
+			Assert.Equal("127.0.0.1", shown["lblIPAddress1"]);
+			Assert.Equal("standin-device", shown["lblHostName1"]);
+		}
+	}
+}
