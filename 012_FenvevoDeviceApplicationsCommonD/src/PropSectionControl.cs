@@ -265,7 +265,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         protected void DefaultRenderPropertyValue(PropertyEntity property)
         {
-            Control ctrl = FindPanel(property.PropertyID);
+            Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl != null)
             {
                 object value = property.Value;
@@ -297,7 +297,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         protected object DefaultReturnPropertyValue(PropertyEntity property)
         {
-            Control ctrl = FindPanel(property.PropertyID);
+            Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl == null)
                 return property.Value;
             ComboBox combo = ctrl as ComboBox;
@@ -313,6 +313,22 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (ctrl is Panel)
                 return property.Value;
             return ctrl.Text;
+        }
+
+        /// <summary>
+        /// A property's panel shows the value in the first box inside it (combo, check, number or
+        /// text box; not its multi-set check box).
+        /// </summary>
+        private Control ValueControl(Control ctrl)
+        {
+            if (!(ctrl is Panel))
+                return ctrl;
+            foreach (Control c in ctrl.Controls)
+            {
+                if ((c is ComboBox || c is CheckBox || c is NumericUpDown || c is TextBoxBase) && !(c is CheckBox && multiSetCheckBoxes.ContainsValue((CheckBox)c)))
+                    return c;
+            }
+            return ctrl;
         }
 
         /// <summary>

@@ -100,6 +100,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 ISection section = item as ISection;
                 if (section != null)
                 {
+                    section.Owner = this;
                     section.MultiSetStyle = multiSetStyle;
                     section.Init();
                 }

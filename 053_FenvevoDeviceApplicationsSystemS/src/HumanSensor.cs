@@ -174,9 +174,9 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 		{
 			ModelHandler modelhandler = ModelHandler.getModelHandler();
 
-			// Only the first selected device is consulted, so in a multi-set that device's mode
-			// decides for all.
-			var workman = WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds[0];
+			// Only the first device is consulted, so in a multi-set that device's mode decides for
+			// all. The dialog's devices (a launcher's dialog has no workbench).
+			var workman = ((SectionsDialog)Owner).DeviceId;
 			// The as cast yields null if the stored value is not a string, and that null is passed
 			// on as the model name.
 			string model_name = DeviceInfoMemoryDB.GetPropertyByColumnName(workman, "BASE_MODEL_NAME") as string;
