@@ -58,6 +58,15 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             set { SelectedIndexExt = value == null ? -1 : IndexOfLS(value); }
         }
 
+        /// <summary>
+        /// After its items are set anew, a multi-set box again starts with nothing selected.
+        /// </summary>
+        public void ReinitMultiSetStyle()
+        {
+            if (IsMultiSetStyle)
+                SelectedIndex = -1;
+        }
+
         public bool ContainsLSItem(object item)
         {
             return IndexOfLS(item) >= 0;

@@ -192,7 +192,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             DeviceUsers,
             OperateSimpleLogin,
             DocumentBoxForm,
-            MultiSet
+            MultiSet,
+            OffsetDlg,
+            DefaultCopy_EncryptionKeyEdit,
+            kw_Dialog_NumberEdit
         };
 
         public static void ShowHelp(Control parrent, string topic)

@@ -26,7 +26,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// Tells the user that a number box takes values from min to max. The dialog that set
         /// IsMessageBoxShowed to refuse closing meanwhile may close again once the message is read.
         /// </summary>
-        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, Control closingDialog)
+        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, object closingDialog)
         {
             string text = String.Format(LocalizeManager.GetLocalized("nudInvalidValue_params"), min, max);
             if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
@@ -56,6 +56,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             get { return owner; }
             set { owner = value; }
         }
+
+        /// <summary>
+        /// What the section holds, in words.
+        /// </summary>
+        public string Description { get; set; }
 
         public virtual string SectionId
         {

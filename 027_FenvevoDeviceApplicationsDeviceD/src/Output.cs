@@ -503,7 +503,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         {
                             base.RenderPropertyValue(property);
                             ListPropertyEntity cl = (ListPropertyEntity)property;
-                            pnlOffset.Enabled = (cl.Access == PropertyEntity.PropertyAccess.Set);
+                            pnlOffset.Enabled = (cl.Access == PropertyEntity.PropertyAccess.ReadWrite);
                             break;
                         }
                 case 5034:
