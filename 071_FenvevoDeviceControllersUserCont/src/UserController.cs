@@ -273,7 +273,8 @@ namespace Fenvevo.Device.Controllers.UserController
 			service = new SoapClientService(USER_LIST_URL.Replace("http://127.0.0.1:9090", adaptorParams.AdaptorSoapParams.Uri));
 			service.Timeout = adaptorParams.AdaptorSoapParams.SoapTimeout;
 			object resp = service.Invoke(request, responseType);
-			KMWSDL.RESULT_CODE_TYPE result = (KMWSDL.RESULT_CODE_TYPE)responseType.GetField("result").GetValue(resp);
+			System.Reflection.FieldInfo field = responseType.GetField("result");
+			KMWSDL.RESULT_CODE_TYPE result = (KMWSDL.RESULT_CODE_TYPE)(field != null ? field.GetValue(resp) : responseType.GetProperty("result").GetValue(resp, null));
 			if (result != KMWSDL.RESULT_CODE_TYPE.SUCCESS && result != KMWSDL.RESULT_CODE_TYPE.E_NO_MORE_OBJECT)
 				throw new UserControllerException(ResourceService.GetString("exc_unexpected") + " (" + request.Operation + ": " + result + ")");
 			return resp;

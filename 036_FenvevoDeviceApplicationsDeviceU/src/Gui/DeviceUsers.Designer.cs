@@ -1372,7 +1372,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 			// 
 			// imageList
 			// 
-			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+			this.imageList.Images.Add(new System.Drawing.Bitmap(16, 16)); // the loading image; its serialized ImageStream cannot be written for Mono
 			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList.Images.SetKeyName(0, "Loading.bmp");
 			// 

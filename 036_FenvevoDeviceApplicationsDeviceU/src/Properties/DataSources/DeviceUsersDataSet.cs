@@ -12,6 +12,11 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Properties.DataSources
             Tables.Add(new UsersDataTable());
         }
 
+        public UsersDataTable Users
+        {
+            get { return (UsersDataTable)Tables["Users"]; }
+        }
+
         public partial class UsersDataTable : DataTable
         {
             public UsersDataTable()

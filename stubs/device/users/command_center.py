@@ -1,0 +1,27 @@
+#!/usr/bin/env python3
+# Stand-in for the device's Command Center web login (HTTP on 127.0.0.1:80, /start/login.cgi), which
+# the LoginController (024) posts to before a device window opens: a login whose password
+# (arg02_Password) is the Command Center password (COMMAND_CENTER_PASSWORD, empty by default) gets
+# the ETag of the start page, any other the ETag of the access-denied page.
+import os, sys, urllib.parse
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+
+PASSWORD = os.environ.get("COMMAND_CENTER_PASSWORD", "")
+
+
+class Handler(BaseHTTPRequestHandler):
+    def do_POST(self):
+        body = self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("utf-8", "replace")
+        form = urllib.parse.parse_qs(body, keep_blank_values=True)
+        ok = self.path.startswith("/start/login.cgi") and form.get("arg02_Password", [""])[0] == PASSWORD
+        self.send_response(200)
+        self.send_header("ETag", '"//eng//index.htm"' if ok else '"//start//StartAccessDenied.htm"')
+        self.send_header("Content-Length", "0")
+        self.end_headers()
+
+    def log_message(self, *args):
+        pass
+
+
+if __name__ == "__main__":
+    ThreadingHTTPServer(("127.0.0.1", int(sys.argv[1]) if len(sys.argv) > 1 else 80), Handler).serve_forever()

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.UserController;
+using Fenvevo.Device.Controllers.UserController.ValueObjects;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Tests.Database;
+using Fenvevo.Tests.DeviceInfo;
+using Fenvevo.Tests.DeviceJobs;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceUsers
+{
+	/// <summary>The device users window (036 on 071's UserController), from the program's start against the stand-in device.</summary>
+	[Collection("controllers")]
+	public class DeviceUsersTests : MarshalByRefObject
+	{
+		/// <summary>In the workspace's domain: the device's login is the stand-in's user, through its web services.</summary>
+		public void SetLogin(string deviceId, string login, string password)
+		{
+			var connection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			connection.Login.UserAccessLogin = login;
+			connection.Login.UserAccessPassword = password;
+			connection.Wsdl.UseWSDL = true;
+			DeviceConnection.Instance.UpdateConnection(connection);
+		}
+
+		/// <summary>A user added through the controller reaches the stand-in, and `-o Users -a 127.0.0.1` lists it.</summary>
+		[Fact]
+		public void UsersLauncherListsTheUserAddedOnTheStandIn()
+		{
+			// the device's Command Center login, which the window's login check posts to
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "stubs/device/users/start")))
+				dir = System.IO.Path.GetDirectoryName(dir);
+			using (var start = System.Diagnostics.Process.Start("bash", "\"" + System.IO.Path.Combine(dir, "stubs/device/users/start") + "\""))
+				start.WaitForExit(60000);
+			string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			IUserController controller = UserController.GetController(new UserValue("admin", "admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
+			controller.AddUser(new UserValue("Test User", login, "secret", "t@example.com", 0, "", ""));
+			Assert.Throws<Fenvevo.Device.Controllers.UserController.Exceptions.UserControllerException>(
+				() => controller.AddUser(new UserValue("Again", login, "", "", 0, "", "")));
+
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } }));
+				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
+			} finally {
+				AppDomain.Unload(domain);
+			}
+			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, null, "DeviceUsers");
+			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));
+		}
+	}
+}
