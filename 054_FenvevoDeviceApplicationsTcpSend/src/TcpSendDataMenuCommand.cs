@@ -5,11 +5,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.TcpSendData.Gui;
 using Fenvevo.Device.Applications.TcpSendData.Resources;
-using Fenvevo.Device.DeviceInfo;
 
 using ICSharpCode.Core;
 using Fenvevo.Core.CoreServices;
-using Fenvevo.Core.Gui.Dialogs;
 using Fenvevo.Core.Utils;
 using Fenvevo.Core.Workbench;
 
