@@ -5,6 +5,7 @@ using System.Threading;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
 using Fenvevo.Tests.Polling;
 using Xunit;
 
@@ -39,6 +40,8 @@ namespace Fenvevo.Tests.DeviceList
 					new Hashtable { { "discovery-parameters", parameters } });
 				if (!fired.WaitOne(60000)) return null;
 				for (int i = 0; i < 60 && program.ConnectionAddress(deviceId) == null; i++) Thread.Sleep(500);
+				// The job's dialog closes once its discovery ends; the AppDomain is unloaded after that.
+				for (int i = 0; i < 120 && DiscoveryProgressDlg.VisibleInstances.Count > 0; i++) Thread.Sleep(500);
 				return program.Device(deviceId);
 			}
 
