@@ -92,6 +92,7 @@ namespace Fenvevo.Tests.DeviceJobs
 			var rows = new List<string>();
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
 			bool opened = window == null, done = false;
+			int lastCount = -1, steady = 0;
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
 				timer.Tick += delegate {
@@ -115,7 +116,11 @@ namespace Fenvevo.Tests.DeviceJobs
 					}
 					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
 					DataGridView grid = form == null ? null : Controls(form).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
-					if (grid == null && DateTime.Now < end)
+					// read once its rows have stayed the same for a second (the window has done loading)
+					int count = grid == null ? -1 : grid.Rows.Count;
+					steady = count == lastCount ? steady + 1 : 0;
+					lastCount = count;
+					if ((grid == null || steady < 2) && DateTime.Now < end)
 						return;
 					done = true;
 					if (grid != null)
@@ -128,8 +133,11 @@ namespace Fenvevo.Tests.DeviceJobs
 				timer.Dispose();
 			});
 			main.SetApartmentState(ApartmentState.STA);
+			main.IsBackground = true;
 			main.Start();
-			main.Join();
+			// a program that does not end fails the test instead of holding up the run
+			if (!main.Join(timeoutMs + 60000))
+				throw new TimeoutException("The program did not end.");
 			return rows;
 		}
 
