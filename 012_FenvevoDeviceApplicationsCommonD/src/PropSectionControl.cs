@@ -26,7 +26,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// Tells the user that a number box takes values from min to max. The dialog that set
         /// IsMessageBoxShowed to refuse closing meanwhile may close again once the message is read.
         /// </summary>
-        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, Control closingDialog)
+        public static void ShowMessageNudInvalidValue(decimal min, decimal max, string caption, object closingDialog)
         {
             string text = String.Format(LocalizeManager.GetLocalized("nudInvalidValue_params"), min, max);
             if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
@@ -56,6 +56,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             get { return owner; }
             set { owner = value; }
         }
+
+        /// <summary>
+        /// What the section holds, in words.
+        /// </summary>
+        public string Description { get; set; }
 
         public virtual string SectionId
         {
@@ -265,7 +270,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         protected void DefaultRenderPropertyValue(PropertyEntity property)
         {
-            Control ctrl = FindPanel(property.PropertyID);
+            Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl != null)
             {
                 object value = property.Value;
@@ -297,7 +302,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         protected object DefaultReturnPropertyValue(PropertyEntity property)
         {
-            Control ctrl = FindPanel(property.PropertyID);
+            Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl == null)
                 return property.Value;
             ComboBox combo = ctrl as ComboBox;
@@ -313,6 +318,22 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (ctrl is Panel)
                 return property.Value;
             return ctrl.Text;
+        }
+
+        /// <summary>
+        /// A property's panel shows the value in the first box inside it (combo, check, number or
+        /// text box; not its multi-set check box).
+        /// </summary>
+        private Control ValueControl(Control ctrl)
+        {
+            if (!(ctrl is Panel))
+                return ctrl;
+            foreach (Control c in ctrl.Controls)
+            {
+                if ((c is ComboBox || c is CheckBox || c is NumericUpDown || c is TextBoxBase) && !(c is CheckBox && multiSetCheckBoxes.ContainsValue((CheckBox)c)))
+                    return c;
+            }
+            return ctrl;
         }
 
         /// <summary>
