@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Fenvevo.Device.Services.DeviceSettings;
 using log4net;
@@ -266,7 +267,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         /// <summary>
         /// Shows the value in the control tagged with the property: a list in a combo box, a flag
-        /// in a check box, a number in a NumericUpDown, anything else as text.
+        /// in a check box, a number in a NumericUpDown, a choice in the panel's radio button whose
+        /// Tag is the value ("On", "Off", ...), anything else as text.
         /// </summary>
         protected void DefaultRenderPropertyValue(PropertyEntity property)
         {
@@ -286,7 +288,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     check.Checked = value != null && Convert.ToBoolean(value);
                 else if (numeric != null && value != null)
                     numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
-                else if (!(ctrl is Panel))
+                else if (ctrl is Panel)
+                {
+                    foreach (RadioButton radio in ctrl.Controls.OfType<RadioButton>())
+                        radio.Checked = value != null && String.Equals(radio.Tag as string, value is bool ? ((bool)value ? "On" : "Off") : value.ToString(), StringComparison.OrdinalIgnoreCase);
+                }
+                else
                     ctrl.Text = Convert.ToString(value);
                 Watch(ctrl, property.PropertyID);
             }
@@ -316,7 +323,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (ctrl is NumericUpDown)
                 return (int)((NumericUpDown)ctrl).Value;
             if (ctrl is Panel)
-                return property.Value;
+            {
+                RadioButton radio = ctrl.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked && r.Tag is string);
+                return radio != null ? radio.Tag : property.Value;
+            }
             return ctrl.Text;
         }
 
@@ -360,6 +370,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 ((CheckBox)ctrl).CheckedChanged += changed;
             else if (ctrl is NumericUpDown)
                 ((NumericUpDown)ctrl).ValueChanged += changed;
+            else if (ctrl is Panel)
+            {
+                foreach (RadioButton radio in ctrl.Controls.OfType<RadioButton>())
+                    radio.CheckedChanged += changed;
+            }
             else
                 ctrl.TextChanged += changed;
         }
