@@ -13,12 +13,14 @@ namespace Fenvevo.Tests.SmallParts
 	/// The desktop program's Main in an AppDomain of its own on an STA thread: once the device list
 	/// shows, the first device is selected and a menu entry clicked; the window it opens gets its
 	/// named box set to a value and its accept button pressed once; the text of the message box that
-	/// follows comes back (null if none came in time), and the program is closed.
+	/// follows (its caption) comes back (null if none came in time), and the program is closed.
 	/// </summary>
 	public class SmallPartsProgram : MarshalByRefObject
 	{
 		public static string Run(string[] args, string menuId, string box, string value)
 		{
+			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvevo-tests-smallparts"));
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
@@ -27,6 +29,7 @@ namespace Fenvevo.Tests.SmallParts
 				return program.ClickAndAnswer(args, menuId, box, value, 60000);
 			} finally {
 				AppDomain.Unload(domain);
+				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
 			}
 		}
 
@@ -34,7 +37,7 @@ namespace Fenvevo.Tests.SmallParts
 		{
 			string message = null;
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-			bool clicked = false, answered = false;
+			bool clicked = false, answered = false, done = false;
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
 				timer.Tick += delegate {
@@ -62,17 +65,19 @@ namespace Fenvevo.Tests.SmallParts
 							dialog.BeginInvoke((Action)((Button)dialog.AcceptButton).PerformClick);
 						}
 					}
-					if (messageBox == null && DateTime.Now < end)
+					if (!done && messageBox != null)
+						message = messageBox.Text;
+					done |= messageBox != null || DateTime.Now > end;
+					if (!done)
 						return;
-					timer.Stop();
-					if (messageBox != null) {
-						message = Controls(messageBox).OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t.Length > 0);
-						messageBox.Close();
+					// one window a tick, the innermost first, so that each modal loop ends before its owner's
+					if (forms.Count > 0)
+						forms.Last().Close();
+					else {
+						timer.Stop();
+						if (wb != null) wb.Close();
+						else Application.ExitThread();
 					}
-					foreach (Form f in forms.Where(f => f != messageBox))
-						f.Close();
-					if (wb != null) wb.Close();
-					else Application.ExitThread();
 				};
 				timer.Start();
 				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");

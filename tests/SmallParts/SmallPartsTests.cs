@@ -27,7 +27,7 @@ namespace Fenvevo.Tests.SmallParts
 			string pdf = Path.Combine(Path.GetTempPath(), "broadcast-" + Guid.NewGuid().ToString("N") + ".pdf");
 			File.WriteAllText(pdf, "%PDF-1.4 stand-in page " + Guid.NewGuid());
 			string message = SmallPartsProgram.Run(Workspace(), "TcpSendData", "tbFile", pdf);
-			Assert.Equal("Broadcast completed", message);
+			Assert.Equal("Info", message); // broadcastOk's box; a failed device gives "Warning"
 			string received = File.ReadAllText(Path.Combine(DeviceStandIn.StateDir, "tcp9100.log"));
 			Assert.Contains("@PJL ENTER LANGUAGE=PDF" + Environment.NewLine + File.ReadAllText(pdf) + "\u001B%-12345X", received);
 		}
