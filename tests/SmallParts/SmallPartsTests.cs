@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.SmallParts
 {
-	/// <summary>The small parts' jobs (054), run from the program's start against the stand-in device.</summary>
+	/// <summary>The small parts' jobs (054, 068), run from the program's start against the stand-in device.</summary>
 	[Collection("controllers")]
 	public class SmallPartsTests
 	{
@@ -30,6 +30,15 @@ namespace Fenvevo.Tests.SmallParts
 			Assert.Equal("Info", message); // broadcastOk's box; a failed device gives "Warning"
 			string received = File.ReadAllText(Path.Combine(DeviceStandIn.StateDir, "tcp9100.log"));
 			Assert.Contains("@PJL ENTER LANGUAGE=PDF" + Environment.NewLine + File.ReadAllText(pdf) + "\u001B%-12345X", received);
+		}
+
+		/// <summary>A status the KD service pushes (068's KDServiceClient) goes into the device list: online is Ready.</summary>
+		[Fact]
+		public void KDServiceNotificationSetsTheDevicesStatus()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("SN0001", "127.0.0.1", new Dictionary<string, string> { { "DEVICE_STATUS", "Not Connected" } })));
+			Assert.Equal("Ready", KDServiceProgram.NotifyAndReadStatus(workspace, "SN0001", "TRUE"));
 		}
 	}
 }

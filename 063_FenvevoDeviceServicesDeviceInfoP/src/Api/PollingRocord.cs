@@ -58,6 +58,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
             set { if (value) enable = "true"; else enable = "false"; }
         }
 
+        /// <summary>Whether the KD service pushes this device's status (068); no column of DEV_POLLING_ENTRY keeps it.</summary>
+        public bool KDSEnable { get; set; }
+
         public DateTime StartTime
         {
             get { return startTime; }
