@@ -365,6 +365,8 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 				} catch {
 					continue;
 				}
+				if(rowView == null) // Mono: a row of the grid while its table is cleared
+					continue;
 				DeviceUsersDataSet.UsersRow usersRow = (DeviceUsersDataSet.UsersRow)rowView.Row;
 				if(usersRow != null) {
 					UserValue user = new UserValue(

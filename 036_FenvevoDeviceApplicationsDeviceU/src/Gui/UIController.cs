@@ -99,7 +99,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 		{
 			UserValue user = new UserValue();
 			user.UserAuthType = "Local";
-			using (OperateUserAdvanced dlg = new OperateUserAdvanced(UsersForm.Text, UserOperations.Add, GetUserModel(), user, this))
+			using (OperateUser dlg = new OperateUser(UsersForm.Text, UserOperations.Add, GetUserModel(), user, this))
 			{
 				if (dlg.ShowDialog(UsersForm) != DialogResult.OK)
 					return;
@@ -109,7 +109,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 
 		public void EditUser(UserValue user)
 		{
-			using (OperateUserAdvanced dlg = new OperateUserAdvanced(UsersForm.Text, UserOperations.Edit, GetUserModel(), user, this))
+			using (OperateUser dlg = new OperateUser(UsersForm.Text, UserOperations.Edit, GetUserModel(), user, this))
 			{
 				if (dlg.ShowDialog(UsersForm) != DialogResult.OK)
 					return;
