@@ -52,11 +52,10 @@ namespace Fenvevo.Tests.DeviceJobs
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				return work((DeviceJobsProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceJobsProgram).Assembly.FullName, typeof(DeviceJobsProgram).FullName));
-			} finally {
-				AppDomain.Unload(domain);
-			}
+			T result = work((DeviceJobsProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceJobsProgram).Assembly.FullName, typeof(DeviceJobsProgram).FullName));
+			// only a program that ended is unloaded: Mono's unload waits for ever on a window thread that did not
+			AppDomain.Unload(domain);
+			return result;
 		}
 
 		public static List<string> Run(string[] args, string window, string formType)
