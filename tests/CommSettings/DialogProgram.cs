@@ -39,7 +39,7 @@ namespace Fenvevo.Tests.CommSettings
 			try {
 				return action((DialogProgram)domain.CreateInstanceAndUnwrap(typeof(DialogProgram).Assembly.FullName, typeof(DialogProgram).FullName));
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
 			}
 		}

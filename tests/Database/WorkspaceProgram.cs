@@ -49,7 +49,7 @@ namespace Fenvevo.Tests.Database
 
 			public void Dispose()
 			{
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace Fenvevo.Tests.DeviceInfo
 				program.Open(workspace);
 				return action(program);
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 

@@ -54,7 +54,7 @@ namespace Fenvevo.Tests.DeviceJobs
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			T result = work((DeviceJobsProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceJobsProgram).Assembly.FullName, typeof(DeviceJobsProgram).FullName));
 			// only a program that ended is unloaded: Mono's unload waits for ever on a window thread that did not
-			AppDomain.Unload(domain);
+			Fenvevo.Tests.Domains.Unload(domain);
 			return result;
 		}
 

@@ -49,7 +49,7 @@ namespace Fenvevo.Tests.DeviceUsers
 				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } }));
 				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, null, "DeviceUsers");
 			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));

@@ -113,7 +113,7 @@ namespace Fenvevo.Tests.Polling
 		{
 			if (domain == null) return;
 			Inside.Stop();
-			AppDomain.Unload(domain);
+			Fenvevo.Tests.Domains.Unload(domain);
 		}
 	}
 }

@@ -101,7 +101,7 @@ namespace Fenvevo.Tests.Reports
 		{
 			if (domain == null) return;
 			Inside.Stop();
-			AppDomain.Unload(domain);
+			Fenvevo.Tests.Domains.Unload(domain);
 		}
 	}
 }

@@ -249,7 +249,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
             finally
             {
-                AppDomain.Unload(program);
+                Fenvevo.Tests.Domains.Unload(program);
             }
         }
 

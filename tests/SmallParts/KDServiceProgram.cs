@@ -16,7 +16,7 @@ namespace Fenvevo.Tests.SmallParts
 				var program = (KDServiceProgram)domain.CreateInstanceAndUnwrap(typeof(KDServiceProgram).Assembly.FullName, typeof(KDServiceProgram).FullName);
 				return program.Notify(workspace, serialNumber, isOnline);
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace Fenvevo.Tests.SmallParts
 					typeof(SmallPartsProgram).Assembly.FullName, typeof(SmallPartsProgram).FullName);
 				return program.ClickAndAnswer(args, menuId, box, value, 60000);
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
 			}
 		}

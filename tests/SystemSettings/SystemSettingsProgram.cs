@@ -33,7 +33,7 @@ namespace Fenvevo.Tests.SystemSettings
 					typeof(SystemSettingsProgram).Assembly.FullName, typeof(SystemSettingsProgram).FullName);
 				return program.Shown(args, 60000);
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 
@@ -49,7 +49,7 @@ namespace Fenvevo.Tests.SystemSettings
 					typeof(SystemSettingsProgram).Assembly.FullName, typeof(SystemSettingsProgram).FullName);
 				return program.AddStandIn(workspace) ? workspace : null;
 			} finally {
-				AppDomain.Unload(domain);
+				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 
