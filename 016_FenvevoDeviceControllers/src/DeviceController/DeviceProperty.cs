@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace Fenvevo.Device.Controllers.DeviceController
@@ -108,14 +109,24 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// <summary>The name of a property id; an id with no constant here gives the id itself.</summary>
         public static string GetPropertyName(int propId)
         {
+            string name;
+            return Names.TryGetValue(propId, out name) ? name : propId.ToString();
+        }
+
+        // id -> name of its first constant, read once (the pollers ask for names of every property they read)
+        private static readonly Dictionary<int, string> Names = ReadNames();
+
+        private static Dictionary<int, string> ReadNames()
+        {
+            Dictionary<int, string> names = new Dictionary<int, string>();
             foreach (FieldInfo field in typeof(DeviceProperty).GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                if (field.IsLiteral && (int)field.GetRawConstantValue() == propId)
+                if (field.IsLiteral && !names.ContainsKey((int)field.GetRawConstantValue()))
                 {
-                    return field.Name;
+                    names.Add((int)field.GetRawConstantValue(), field.Name);
                 }
             }
-            return propId.ToString();
+            return names;
         }
 
         /// <summary>The id of a property name (any of its spellings).</summary>
