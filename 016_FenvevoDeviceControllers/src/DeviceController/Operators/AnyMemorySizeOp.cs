@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Fenvevo.Device.Controllers.DeviceController.Core.UserInterface;
 using Fenvevo.Core.Adaptors;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators

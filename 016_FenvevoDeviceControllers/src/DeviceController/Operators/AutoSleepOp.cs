@@ -1,6 +1,6 @@
 using System;
 using Fenvevo.Device.Operators;
-using AdaptorMessage = Fenvevo.Core.Adaptors.AdaptorMessage;
+using AdaptorMessage = Fenvevo.Device.Controllers.DeviceController.AdaptorMessage;
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
 	
@@ -213,12 +213,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message.Key = keyArray[index];
             if (value_Renamed == null) //then read the current value
             {
-                message.setType(Fenvevo.Core.Adaptors.AdaptorMessage.GET);
+                message.setType(AdaptorMessage.GET);
                 message.setParameter(idparam);
             }
             else //then set the current value
             {
-                message.setType(Fenvevo.Core.Adaptors.AdaptorMessage.SET);
+                message.setType(AdaptorMessage.SET);
                 // Writes go to device row 1; reads carry no index and take whatever the adaptor
                 // returns.
                 message.addIndex(hrDeviceIndex);
@@ -229,7 +229,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // this overwrites the earlier reply for the same key.
             this.cxDataArray[index] = this.context.sendMessage(this.adaptor, dt, message);
 
-            Fenvevo.Core.Common.ErrorObject err = context.getError();
+            ErrorObject err = context.getError();
             if (err.Error)
             {
                 return new ErrorResult(err);

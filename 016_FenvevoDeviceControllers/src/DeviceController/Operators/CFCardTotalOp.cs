@@ -1,4 +1,4 @@
-using RequestResult = Fenvevo.Device.Operators.RequestResult;
+using RequestResult = Fenvevo.Device.Controllers.DeviceController.RequestResult;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {

@@ -57,7 +57,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             return result;
         }
 
-        public override Core.Utils.RequestResult SetProperty(object idparam, Object value)
+        public override RequestResult SetProperty(object idparam, Object value)
         {
             int minValue = -1;
             int maxValue = -1;

@@ -46,7 +46,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <param name="idparam">: object</param>
         /// <returns>: RequestResult
         /// </returns>
-        public override Core.Operators.RequestResult GetProperty(object idparam)
+        public override RequestResult GetProperty(object idparam)
         {
             // The labels must stay in the same order as the indexes below, which match the
             // DefaultAgents values 1 to 5.
@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             index.Add(5);
 
             // The labels become the result value, and Index carries the matching numbers.
-            Fenvevo.Core.Operators.RequestResult result = new Fenvevo.Core.Operators.RequestResult(encoders);
+            RequestResult result = new RequestResult(encoders);
             result.Index = index;
 
             return result;

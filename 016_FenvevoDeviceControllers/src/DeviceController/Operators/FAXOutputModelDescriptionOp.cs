@@ -28,7 +28,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             return base.init(modelName, propID);
         }
 
-		protected override Core.Utils.RequestResult toRequestResult(bool isSetOperation)
+		protected override RequestResult toRequestResult(bool isSetOperation)
 		{
             // Loads the supported-model list. If it is empty, every model is accepted.
             InitPropertyParams();

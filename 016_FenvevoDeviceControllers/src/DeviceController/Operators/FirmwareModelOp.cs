@@ -30,7 +30,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             return 0;
         }
 
-        public override Core.Utils.RequestResult GetProperty(object idparam)
+        public override RequestResult GetProperty(object idparam)
         {
             // idparam must be a Hashtable holding "firmware_code"; a null idparam throws.
             var param = (string)((Hashtable)idparam)[PARAM_FIRMWARE_CODE];

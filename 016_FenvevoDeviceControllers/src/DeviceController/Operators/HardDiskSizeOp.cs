@@ -1,8 +1,7 @@
-using AdaptorMessage	= Fenvevo.Core.Adaptors.AdaptorMessage;
-using ConstXMLHandler	= Fenvevo.Core.Common.ConstXMLHandler;
-using ErrorObject		= Fenvevo.Core.Common.ErrorObject;
-using ModelHandler		= Fenvevo.Core.Common.ModelHandler;
-using RequestResult		= Fenvevo.Device.Operators.RequestResult;
+using AdaptorMessage	= Fenvevo.Device.Controllers.DeviceController.AdaptorMessage;
+using ErrorObject		= Fenvevo.Device.Controllers.DeviceController.ErrorObject;
+using ModelHandler		= Fenvevo.Device.Controllers.DeviceController.ModelHandler;
+using RequestResult		= Fenvevo.Device.Controllers.DeviceController.RequestResult;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
@@ -93,7 +92,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keys[index];
-            message.setType(Fenvevo.Core.Adaptors.AdaptorMessage.GET);
+            message.setType(AdaptorMessage.GET);
             message.setParameter(idparam);
             if (indexes != null && indexes.Length > 0)
             {

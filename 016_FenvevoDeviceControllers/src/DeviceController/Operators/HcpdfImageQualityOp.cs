@@ -47,10 +47,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (reqResult.isError())
                     return reqResult;
                 else if ((reqResult.StringValue == null) || (!reqResult.StringValue.Equals("Yes")))
-                    return new Fenvevo.Device.Adaptors.ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
+                    return new ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
             }
             else
-                return new Fenvevo.Device.Adaptors.ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
+                return new ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
 
             // The value is written only once support has been confirmed.
             return base.SetProperty(idparam, value);

@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			};
         }
 
-        public override Core.Utils.RequestResult GetProperty(object idparam)
+        public override RequestResult GetProperty(object idparam)
         {
             if (this.IsValid() == false)
             {

@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// Uses the same fax firmware check as GetProperty, so writes are also refused on devices
         /// without fax firmware.
         /// </summary>
-        public override Fenvevo.Core.Common.RequestResult SetProperty(object idparam, object value)
+        public override RequestResult SetProperty(object idparam, object value)
         {
             FaxFirmwareOp firmwareOp;
             firmwareOp = new FaxFirmwareOp();

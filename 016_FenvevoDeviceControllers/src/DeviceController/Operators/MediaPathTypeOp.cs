@@ -15,7 +15,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// In each [key, value] pair whose key does not contain "Custom", the value is set to null
         /// before it is passed to the base class.
         /// </summary>
-        public override Fenvevo.Core.Operators.RequestResult SetProperty(object idparam, object value)
+        public override RequestResult SetProperty(object idparam, object value)
         {
             IList values = value as IList;
             if (values != null)

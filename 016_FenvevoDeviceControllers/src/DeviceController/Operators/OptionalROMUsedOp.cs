@@ -1,5 +1,4 @@
 using System;
-using Fenvevo.Device.Controllers.DeviceController.Core.UserInterface;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {

@@ -3,9 +3,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
     using System;
     using System.Collections;
 
-    using AdaptorMessage = Core.Adaptors.AdaptorMessage;
-    using ErrorObject = Core.Common.ErrorObject;
-    using ModelHandler = Core.Common.ModelHandler;
+    using AdaptorMessage = Fenvevo.Device.Controllers.DeviceController.AdaptorMessage;
+    using ErrorObject = Fenvevo.Device.Controllers.DeviceController.ErrorObject;
+    using ModelHandler = Fenvevo.Device.Controllers.DeviceController.ModelHandler;
 
     /// <summary>
     /// Gets the panel message on the control panel.
@@ -203,7 +203,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
             ar.Debug("PanelMessageOp:sendMessage(): STARTED");
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keyArray[index];
-            message.setType(Fenvevo.Core.Adaptors.AdaptorMessage.GET);
+            message.setType(AdaptorMessage.GET);
             // With an "index" parameter, row 1 is always added. Without one, indexes are added
             // only once a localization value is known.
             if (containsIndex) {

@@ -16,7 +16,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             keys = new string[] { "kmscnOrigianalQuality", "kmGrowthModelDeviceConfigCommonOrigianalQuality" };
         }
 
-        public override Fenvevo.Device.Operators.RequestResult SetProperty(System.Object idparam, System.Object value)
+        public override RequestResult SetProperty(System.Object idparam, System.Object value)
         {
             // logicType picks the key: 1 selects the first key with device index 3, and 2 selects
             // the second key with index 1. Any other value goes out of range of keys.
@@ -25,7 +25,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             return base.SetProperty(idparam, value);
         }
 
-        public override Fenvevo.Device.Operators.RequestResult GetProperty(System.Object idparam)
+        public override RequestResult GetProperty(System.Object idparam)
         {
             // The key and index are set again on every call, because logicType may change between
             // calls on the same instance.

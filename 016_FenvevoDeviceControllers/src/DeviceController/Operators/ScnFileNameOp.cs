@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Fenvevo.Device.Controllers.DeviceController.Core.UserInterface;
 using Fenvevo.Core.Adaptors;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators

@@ -1,5 +1,5 @@
 using System;
-using RequestResult = Fenvevo.Device.Operators.RequestResult;
+using RequestResult = Fenvevo.Device.Controllers.DeviceController.RequestResult;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
