@@ -37,6 +37,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return cxData;
         }
 
+        /// <summary>The values of the last message sent (null before the first).</summary>
+        public ContextData CXData
+        {
+            get { return cxData; }
+        }
+
         public virtual ErrorObject getError()
         {
             return errObj ?? new ErrorObject(Operator_Fields.OP_NO_ERROR);
@@ -129,6 +135,31 @@ namespace Fenvevo.Device.Controllers.DeviceController
             object v = values[i];
             byte[] bytes = v as byte[];
             return bytes != null ? Encoding.UTF8.GetString(bytes) : Convert.ToString(v);
+        }
+
+        /// <summary>1 when the device returned numbers, 2 when it returned strings or octets.</summary>
+        public int Type
+        {
+            get { return values.Count > 0 && (values[0] is byte[] || values[0] is string) ? 2 : 1; }
+        }
+
+        /// <summary>The whole reply as one string.</summary>
+        public string getString()
+        {
+            StringBuilder text = new StringBuilder();
+            for (int i = 0; i < values.Count; i++)
+            {
+                text.Append(getStringAt(i));
+            }
+            return text.ToString();
+        }
+
+        /// <summary>The bytes of the value an enumerator from elements() stands on.</summary>
+        public sbyte[] getBytes(IEnumerator element)
+        {
+            object v = element.Current;
+            byte[] bytes = v as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(v));
+            return (sbyte[])(Array)bytes;
         }
 
         public sbyte[] getBytesAt(int i)

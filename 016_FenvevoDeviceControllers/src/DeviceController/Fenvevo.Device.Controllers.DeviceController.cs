@@ -35,6 +35,15 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         public const string USEADAPTOR_Snmp = "Snmp";
         public const sbyte MSGTYPE_GET = GET;
         public const sbyte MSGTYPE_SET = SET;
+        // The other spellings of GET and SET that operators use.
+        public const sbyte TYPE_GET = GET;
+        public const sbyte TYPE_SET = SET;
+        public const sbyte SNMP_TYPE_GET = GET;
+        public const sbyte SNMP_TYPE_SET = SET;
+        public const sbyte MESSAGE_REQUEST_SINGLE_KEY = GET;
+        public const sbyte MESSAGE_SET_SINGLE_KEY = SET;
+
+        public enum ActionType { ACT_GET = GET, ACT_SET = SET }
 
         private const string CONTROLLER_PACKAGE_NAME = "Fenvevo.Device.Controllers.DeviceController";
         private const string MESSAGE = "Message";

@@ -83,7 +83,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			if (error.Error) {
 				// A no-such-name reply means the device has no processor, so "No" is returned
 				// instead of an error.
-				if (error.Code == this.SNMP_NO_SUCH_NAME) {
+				if (error.Code == OperatorImpl.SNMP_NO_SUCH_NAME) {
 					return new RequestResult(NO_DP);
 				}
 				return new ErrorResult(error);

@@ -1,4 +1,5 @@
 using System;
+using Fenvevo.Core.Adaptors;
 using System.Collections;
 using System.Net;
 using System.Linq;

@@ -1,4 +1,5 @@
 using System.Collections;
+using Fenvevo.Core.Adaptors;
 using System;
 using Fenvevo.Device.Controllers.DeviceController.Adpator;
 

@@ -1,4 +1,5 @@
 using System;
+using Fenvevo.Core.Adaptors;
 using System.Collections.Generic;
 using System.Collections;
 using log4net;
