@@ -1,0 +1,25 @@
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceController;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The memory and option operators of 016, through the facade, against the stand-in device.</summary>
+    [Collection("controllers")]
+    public class OperatorsTests
+    {
+        [Fact]
+        public void ReadsTheHardDiskAndOptionsOfTheStandIn()
+        {
+            IDeviceController controller = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+
+            // the stand-in has one memory device: a hard disk (location 5, type 4) of 80000, 30000 used
+            Assert.Equal("Yes", ((RequestResult)controller.GetProperty(5011)).StringValue);
+            Assert.Equal(80000, ((RequestResult)controller.GetProperty(5082)).IntegerValue);
+            Assert.Equal(30000, ((RequestResult)controller.GetProperty(5083)).IntegerValue);
+            // no compact flash card, no optional ROM
+            Assert.Equal("No", ((RequestResult)controller.GetProperty(5010)).StringValue);
+            Assert.Equal("No", ((RequestResult)controller.GetProperty(5084)).StringValue);
+        }
+    }
+}
