@@ -172,8 +172,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
     /// <summary>
     /// An operator or adaptor error. The code holds the severity (bits 24-31; 1 = fatal), the
-    /// location (bits 16-23) and the type (bits 12-15: 1 timeout, 2 not supported, 4 invalid
-    /// parameter, 8 authentication); 0 is no error.
+    /// location (bits 16-23), the type (bits 12-15: 1 timeout, 2 not supported, 4 invalid
+    /// parameter, 8 authentication) and the value (bits 0-11); 0 is no error.
     /// </summary>
     public class ErrorObject
     {
@@ -207,6 +207,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public int getType()
         {
             return (code >> 12) & 0xF;
+        }
+
+        /// <summary>The device's own error value (bits 0-11; for SNMP the error status, 2 noSuchName).</summary>
+        public int Value
+        {
+            get { return code & 0xFFF; }
         }
 
         public override string ToString()

@@ -72,6 +72,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
         protected bool isWritable = false;
         //fialds
         protected ILog ar =LogManager.GetLogger("fenvevo.log");
+
+        /// <summary>The operators' log (the same as ar), for static and outside use.</summary>
+        public static readonly ILog Log = LogManager.GetLogger("fenvevo.log");
         /// <summary>
         /// Operate ID reported by GetPropertyID; each concrete operator assigns it in its
         /// constructor, and init does not overwrite it.

@@ -21,4 +21,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
 		public static readonly int OP_READ_ONLY = 33685516;        // 読み込み専用
 		
 	}
+
+	/// <summary>The hrDevice indexes of a device's units, as the template operators take them.</summary>
+	public struct Controller_Fields
+	{
+		/// <summary>the fax unit</summary>
+		public const int TYPE_A_FX = 4;
+	}
 }

@@ -37,6 +37,36 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
         }
 
+        /// <summary>Writes an exception's stack trace to the stream.</summary>
+        public static void WriteStackTrace(Exception throwable, System.IO.TextWriter stream)
+        {
+            stream.Write(throwable.StackTrace);
+            stream.Flush();
+        }
+
+        /// <summary>The bytes of a signed byte array, unchanged.</summary>
+        public static byte[] ToByteArray(sbyte[] sbyteArray)
+        {
+            if (sbyteArray == null)
+            {
+                return null;
+            }
+            byte[] bytes = new byte[sbyteArray.Length];
+            Buffer.BlockCopy(sbyteArray, 0, bytes, 0, sbyteArray.Length);
+            return bytes;
+        }
+
+        /// <summary>Each byte as one character (0-255).</summary>
+        public static char[] ToCharArray(byte[] byteArray)
+        {
+            char[] chars = new char[byteArray.Length];
+            for (int i = 0; i < byteArray.Length; i++)
+            {
+                chars[i] = (char)byteArray[i];
+            }
+            return chars;
+        }
+
         /// <summary>A collection as text for the logs: its items in order, "[a, b]"; null gives "null".</summary>
         public static string CollectionToString(System.Collections.IEnumerable collection)
         {

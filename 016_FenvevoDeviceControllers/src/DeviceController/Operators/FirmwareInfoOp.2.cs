@@ -68,7 +68,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             else 
             {
-                return new ErrorResult(Operators.Operator_Fields.OP_NOT_SUPPORTED);
+                return new ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
             }
         }
     }

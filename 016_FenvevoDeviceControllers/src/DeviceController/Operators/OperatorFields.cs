@@ -51,3 +51,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         AUTO_CLEAR_PANEL = 5089,
     }
 }
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    /// <summary>Property ids and MIB names of operators that name theirs.</summary>
+    public static class OperatorConstants
+    {
+        /// <summary>the fax firmware version (5020, as FaxSystemFirmwareOp reads it)</summary>
+        public const int KM_FAX_FIRMWARE_VERSION = 5020;
+        public const string KM_FAX_FIRMWARE_VERSION_KEY = "kmFaxApliFirmwareVersion";
+    }
+}
