@@ -4,6 +4,193 @@
 namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
+    public enum _4_IN_1_LAYOUT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum A6_HAGAKI_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ADJUST_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ALTERNATIVE_EMULATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class APPLETALK_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ASSETTE_NUMBER_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class AUTHENTICATION_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AUTHENTICATION_SETTING_ENTRY_TYPE {
+        ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public enum AUTO_DRUM_REFRESH_ACTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AUTO_ORIENTATION_ACTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AUTO_PAPER_SELECT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AVAILABLE_BOX_TYPE {
+        NONE,
+        USER_BOX,
+        FAX_BOX,
+        F_CODE_BOX,
+        FAX_POLLING_BOX,
+        USB_BOX,
+    }
+
+    [System.SerializableAttribute()]
+    public enum AVAILABLE_NETWORK_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACK_BORDER_ERASE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACKGROUND_ADJUST_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BLACK_LINE_REDUCTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BOUNDARY_LINE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class CALIBRATION_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CANCEL_ACTION_SETTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CARRIAGE_RETURN_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CASSETTE_TYPE {
+        CASSETTE_1,
+        CASSETTE_2,
+        CASSETTE_3,
+        CASSETTE_4,
+        CASSETTE_5,
+        CASSETTE_6,
+        CASSETTE_7,
+    }
+
+    [System.SerializableAttribute()]
+    public enum COLOR_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum COLOR_POSITION_OFFSET_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CONTRAST_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class COPY_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum COPY_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum COPY_SETTING_ENTRY_TYPE {
+        ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public enum DEEP_SLEEP_STATE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DESTINATION_INDICATION_RULE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DISPLAY_LANGUAGE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DSM_CLIENT_CERTIFICATE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DUPLEX_BINDING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class EMAIL_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class EMULATION_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum EMULATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ENERGY_CONSERVATION_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ENLARGE_REDUCE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class ESCL_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ESCLS_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ETHER_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
     public class EVENT_ERROR_TRAP_ITEM_ENTRY {
         public ON_OFF_TYPE add_paper { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -32,10 +219,142 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public class FAX_REMOTE_DIAGNOSTICS_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FAX_SENDING_REPORT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FAX_SERVER_ADDRESS_BOOK_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FAX_SETTING_ENTRY_TYPE {
+        ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public class FIERY_OPTION_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FILE_FORMAT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class FILE_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FILE_SEPARATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class FILE_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FINISH_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FINISHER_COVER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class FIRMWARE_UPDATE_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FIRST_PRINT_POSITION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FONT_WIDTH_TYPE {
+    }
+
+    [System.SerializableAttribute()]
     public class FTP_ENTRY {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ssl_modeSpecified { get; set; }
         public ON_OFF_TYPE ssl_mode { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum FULL_KEY_BOARD_SETTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_authentication_settingRequest {
+        public AUTHENTICATION_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_authentication_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public AUTHENTICATION_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_copy_settingRequest {
+        public COPY_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_copy_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public COPY_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_setting_capabilityRequest {
+        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_setting_capabilityResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public JOB_SETTING_CAPABILITY_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_settingRequest {
+        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public JOB_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_system_settingRequest {
+        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_system_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public SYSTEM_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum HIGH_COMPRESSION_PDF_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum HIGHLANDS_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class HYPAS_APPLICATION_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum I_FAX_SEND_RESOLUTION_TYPE {
     }
 
     [System.SerializableAttribute()]
@@ -57,10 +376,49 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
-    public class IPP_AUTHENTICATION_ENTRY {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool authentication_modeSpecified { get; set; }
-        public string default_user_name { get; set; }
+    public enum INPUT_INCH_CENTIMETER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPPS_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_AUTHENTICATION_TYPE {
+        PRE_SHARED_KEY,
+        CERTIFICATE,
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_DIFFIE_HELLMAN_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_ENCRYPTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_HASH_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_PHASE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPSEC_IKE_PROTOCOL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_RULE_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -148,6 +506,31 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public enum JOB_ADD_INFORMATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_ADD_INFORMATION_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_DISPLAY_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_LOG_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum JOB_SETTING_ENTRY_TYPE {
+        ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public enum LCD_BACKLIGHT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
     public enum LDAP_AUTHENTICATION_MODE_TYPE {
         NORMAL,
         SASL,
@@ -172,6 +555,14 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public enum LEGAL_OFICIO2_216_X_340_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum LINE_FEED_ACTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
     public class LOGICAL_PRINTER_ENTRY {
         public ON_OFF_TYPE bi_directional_printing_mode { get; set; }
         public string end_of_job_string { get; set; }
@@ -184,22 +575,79 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public enum MAIN_COVER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class MAINTENANCE_MAIL_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEDIA_DUPLEX_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEDIA_SIZE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEDIA_TYPE {
+        ALL,
+        NONE,
+        PLAIN,
+        TRANSPARENCY,
+        PREPRINTED,
+        LABELS,
+        BOND,
+        RECYCLE,
+        VELLUM,
+        ROUGH,
+        LETTERHEAD,
+        COLOR,
+        PREPUNCHED,
+        ENVELOPE,
+        CARDSTOCK,
+        COATED,
+        _2ND_SIDE,
+        THICK,
+        HIGH_QUALITY,
+        CUSTOM1,
+        CUSTOM2,
+        CUSTOM3,
+        CUSTOM4,
+        CUSTOM5,
+        CUSTOM6,
+        CUSTOM7,
+        CUSTOM8,
+        INDEX_TAB_DIVIDERS,
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEDIA_WEIGHT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEMORY_DEVICE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MEMORY_DEVICE_UNIT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class MOBILE_APPLICATION_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
     public class MULTI_LDAP_SERVER_SETTING_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class NETWORK_SETTING_ENTRY {
-        public IEEE_802_1X_ENTRY ieee_802_1x { get; set; }
-        public SNMP_V3_ENTRY snmp_v3 { get; set; }
-        public SMTP_ENTRY smtp { get; set; }
-        public SNMP_V1_V2_ENTRY snmp_v1_v2c { get; set; }
-        public IPP_AUTHENTICATION_ENTRY ipp_authentication { get; set; }
-        public THINPRINT_ENTRY thinprint { get; set; }
-        public IPV4_FILTER_ENTRY[] ipv4_filter { get; set; }
-        public IPV6_FILTER_ENTRY[] ipv6_filter { get; set; }
-        public IPV4_ENTRY ipv4 { get; set; }
-        public FTP_ENTRY ftp { get; set; }
-        public IPV6_ENTRY ipv6 { get; set; }
+    public class NETBEUI_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETWARE_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -208,9 +656,180 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public enum NONE_AUTO_MANUAL_TYPE {
+        NONE,
+        AUTO,
+        MANUAL,
+    }
+
+    [System.SerializableAttribute()]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OPEN_CLOSE_STATUS_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum OPTION_DEVICE_TYPE {
+        DOCUMENT_PROCESSOR,
+        DOCUMENT_FINISHER,
+        BOOKLET,
+        SMT,
+        FEEDER_1500_X_2,
+        FEEDER_3000,
+        FEEDER_500_X_2,
+        FEEDER_500,
+        FEEDER_2000,
+    }
+
+    [System.SerializableAttribute()]
+    public class OPTION_KIT_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum OPTION_NETWORK_INTERFACE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIENTATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_IMAGE_COPY_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_IMAGE_TYPE {
+        TEXT_AND_PHOTO,
+        TEXT,
+        PHOTO,
+        FOR_OCR,
+        PRINT_PHOTO,
+        MAP,
+        PRINT_DOCUMENT,
+        CUSTOM,
+        LIGHT_TEXT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_ORIENTATION_TYPE {
+        TOP_EDGE_TOP,
+        TOP_EDGE_LEFT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_SIZE_TYPE {
+        AUTO,
+        A3,
+        A4,
+        A4_R,
+        A5,
+        A5_R,
+        A6,
+        B4,
+        B5,
+        B5_R,
+        B6,
+        B6_R,
+        LEDGER,
+        LETTER,
+        LETTER_R,
+        LEGAL,
+        STATEMENT,
+        STATEMENT_R,
+        _11_X_15,
+        _8_5_X_13_5,
+        OFICIO_II,
+        FOLIO,
+        _8K,
+        _16K,
+        _16K_R,
+        HAGAKI,
+        OUFUKU_HAGAKI,
+        CUSTOM,
+        ENVELOPE_MONARCH,
+        ENVELOPE_10,
+        ENVELOPE_9,
+        ENVELOPE_6,
+        ENVELOPE_DL,
+        ENVELOPE_C5,
+        EXECUTIVE,
+        B5_ISO,
+        YOUKEI_2,
+        YOUKEI_4,
+        _216_X_340,
+        CUSTOM_1,
+        CUSTOM_2,
+        CUSTOM_3,
+        CUSTOM_4,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OUTPUT_BIN_TYPE {
+        TOP_TRAY,
+        LEFT_TRAY,
+        UPPER_LEFT,
+        JOB_SEPARATOR,
+        JOB_SEPARATOR_RIGHT,
+        FINISHER_TRAY,
+        FINISHER_TRAY_A,
+        FINISHER_TRAY_B,
+        FINISHER_TRAY_C,
+        MAILBOX_TRAY_1,
+        MAILBOX_TRAY_2,
+        MAILBOX_TRAY_3,
+        MAILBOX_TRAY_4,
+        MAILBOX_TRAY_5,
+        MAILBOX_TRAY_6,
+        MAILBOX_TRAY_7,
+        INNER_FINISHER,
+        LOWER_LEFT_TRAY,
+        FINISHER_TRAY_UPPER_LEFT,
+        FINISHER_TRAY_LEFT,
+        REAR_TRAY,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OUTPUT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum OVERWRITE_FREQUENCY_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAGE_INSERT_FEEDER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PANEL_LOCK_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAPER_REMAIN_EXIST_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAPER_SELECT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAPER_SIZE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PEN_COLOR_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum POLICY_MANAGER_FUNCTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -231,6 +850,124 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public bool email_size_limitSpecified { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool pops_protocol_modeSpecified { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class PRINT_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRINTER_RESOLUTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRINTER_SETTING_ENTRY_TYPE {
+        ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public class PRINTING_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRIORITY_NETWORK_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PROXY_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PUNCH_FUNCTIONALITY_STATUS_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum READ_WRITE_TYPE {
+        READ_ONLY,
+        READ_AND_WRITE,
+    }
+
+    [System.SerializableAttribute()]
+    public enum RECEIVING_REPORT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class REPORT_MAIL_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SCAN_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SECURE_PROTOCOLS_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SEND_JOB_ENCRYPTION_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SEND_JOB_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_authentication_settingRequest {
+        public AUTHENTICATION_SETTING_ENTRY_TYPE type { get; set; }
+        public AUTHENTICATION_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_authentication_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_copy_settingRequest {
+        public COPY_SETTING_ENTRY_TYPE type { get; set; }
+        public COPY_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_copy_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_fax_settingRequest {
+        public FAX_SETTING_ENTRY_TYPE type { get; set; }
+        public FAX_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_fax_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_job_settingRequest {
+        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+        public JOB_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_job_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_system_settingRequest {
+        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
+        public SYSTEM_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_system_settingResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class SMB_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -292,12 +1029,22 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
-    public class THINPRINT_ENTRY {
+    public class SNTP_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class set_network_settingRequest {
-        public NETWORK_SETTING_ENTRY information { get; set; }
-        public NETWORK_SETTING_ENTRY_TYPE type { get; set; }
+    public class TCPIP_GENERAL_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class VARIABLE_TYPE_STRING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_PRINT_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_SCAN_ENTRY {
     }
 }

@@ -9,7 +9,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings
 
     // The XmlIncludeAttribute attributes are not required by this code fragment. They are present for use in other code that uses this class as a root element.
     /// <remarks/>
-    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Name = "JOB_SETTING_CAPABILITY_ENTRY")]
+    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting", TypeName = "JOB_SETTING_CAPABILITY_ENTRY")]
     [Serializable()]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings
 
     // The XmlIncludeAttribute attributes are not required by this code fragment. They are present for use in other code that uses this class as a root element.
     /// <remarks/>
-    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Name = "JOB_NAME_SETTING_CAPABILITY_ENTRY")]
+    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting", TypeName = "JOB_NAME_SETTING_CAPABILITY_ENTRY")]
     [Serializable()]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
