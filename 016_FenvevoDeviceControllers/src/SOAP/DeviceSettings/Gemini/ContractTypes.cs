@@ -4,12 +4,185 @@
 namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
 
     [System.SerializableAttribute()]
+    public class AFTER_TREATMENT_NOTIFICATION_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class APPLETALK_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ASSETTE_NUMBER_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class AUTO_COLOR_SELECT_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class BLACK_LINE_REDUCTION_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class CALIBRATION_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class COLOR_POSITION_OFFSET_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class CONFIDENTIAL_DOCUMENT_GUARD_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class CONFIDENTIAL_DOCUMENT_GUARD_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class COPIES_LIMIT_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
     public class COPY_SETTING_ENTRY {
     }
 
     [System.SerializableAttribute()]
     public enum COPY_SETTING_ENTRY_TYPE {
         ALL,
+    }
+
+    [System.SerializableAttribute()]
+    public class DATE_TIME_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class EMAIL_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class EMAIL_DOMAIN_RESTRICTION_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class EXCLUSIVE_BLACK_AND_WHITE_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class EXCLUSIVE_BLACK_AND_WHITE_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FAX_REMOTE_DIAGNOSTICS_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FILE_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FTP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_copy_setting_capabilityResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_copy_settingRequest {
+        public COPY_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_copy_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_settingRequest {
+        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_network_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_printer_setting_capabilityResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_printer_settingRequest {
+        public PRINTER_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_printer_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_service_informationResponse {
+        public string version { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_system_setting_capabilityResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_system_settingRequest {
+        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_system_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class IC_CARD_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IC_CARD_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IEEE_802_1X_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class INTERFACE_BLOCK_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPPS_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_RULE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV6_FILTER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_LOG_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_SEPARATE_MODE_SETTING_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -22,6 +195,54 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
     }
 
     [System.SerializableAttribute()]
+    public class LDAP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LOGICAL_PRINTER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LPD_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class MEDIA_SIZE_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETBEUI_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETWARE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class OCCURRENCE_NUMERICAL_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class OCCURRENCE_STRING_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ORIGINAL_ORIENTATION_CONFIRMATION_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ORIGINAL_ORIENTATION_CONFIRMATION_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_USER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
     public class PRINTER_SETTING_ENTRY {
     }
 
@@ -31,7 +252,99 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
     }
 
     [System.SerializableAttribute()]
-    public class SYSTEM_SETTING_ENTRY {
+    public class RAW_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class REPORT_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SECURE_PROTOCOLS_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SECURITY_KIT_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SEND_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_copy_settingRequest {
+        public COPY_SETTING_ENTRY_TYPE type { get; set; }
+        public COPY_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_copy_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_job_settingRequest {
+        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+        public JOB_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_job_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_network_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_printer_settingRequest {
+        public PRINTER_SETTING_ENTRY_TYPE type { get; set; }
+        public PRINTER_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_printer_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_system_settingRequest {
+        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
+        public SYSTEM_SETTING_ENTRY information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_system_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMB_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMTP_AUTHENTICATE_AS_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMTP_AUTHENTICATION_PROTOCOL_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMTP_MESSAGE_SETTING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNMP_V1_V2_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNMP_V3_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNTP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SSFC_JOB_LOG_SETTING_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -81,91 +394,22 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
     }
 
     [System.SerializableAttribute()]
-    public class get_copy_settingRequest {
-        public COPY_SETTING_ENTRY_TYPE type { get; set; }
+    public class THIN_PRINT_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class get_copy_settingResponse {
+    public class TIEMR_SETTING_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class get_job_settingRequest {
-        public JOB_SETTING_ENTRY_TYPE type { get; set; }
+    public class VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class get_job_settingResponse {
+    public class WSD_PRINT_CAPABILITY_ENTRY {
     }
 
     [System.SerializableAttribute()]
-    public class get_network_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class get_printer_settingRequest {
-        public PRINTER_SETTING_ENTRY_TYPE type { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class get_printer_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class get_service_informationResponse {
-        public string version { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class get_system_settingRequest {
-        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class get_system_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class set_copy_settingRequest {
-        public COPY_SETTING_ENTRY_TYPE type { get; set; }
-        public COPY_SETTING_ENTRY information { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class set_copy_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class set_job_settingRequest {
-        public JOB_SETTING_ENTRY_TYPE type { get; set; }
-        public JOB_SETTING_ENTRY information { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class set_job_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class set_network_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class set_printer_settingRequest {
-        public PRINTER_SETTING_ENTRY_TYPE type { get; set; }
-        public PRINTER_SETTING_ENTRY information { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class set_printer_settingResponse {
-    }
-
-    [System.SerializableAttribute()]
-    public class set_system_settingRequest {
-        public SYSTEM_SETTING_ENTRY_TYPE type { get; set; }
-        public SYSTEM_SETTING_ENTRY information { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class set_system_settingResponse {
+    public class WSD_SCAN_CAPABILITY_ENTRY {
     }
 }
