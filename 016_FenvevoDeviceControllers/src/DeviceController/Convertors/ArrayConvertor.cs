@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Xml;
 using System.Collections;
 using System.Reflection;
@@ -18,9 +18,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         
         private List<String> properties = new List<String>();
         private IPropertyConvertor convertor;
-        private TorlelinProperty torlelinProperty;
+        private KmwsProperty torlelinProperty;
 
-        public void Initialize(System.Xml.XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(System.Xml.XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             // Entries are read in order. Entries with a convertor attribute don't take a position
             // in the array.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
 using log4net;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 #endregion
 
@@ -43,7 +43,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private const string SPECIFIED = "Specified";
 
         private IPropertyConvertor convertor;
-        private TorlelinProperty torlelinProperty;
+        private KmwsProperty torlelinProperty;
 
         #region IPropertyConvertor Members
         /// <summary>
@@ -51,7 +51,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// a later such node replaces an earlier one. Any other node adds a property name. A node
         /// that fails is logged and skipped, so the rest still load.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             for (int i = 0; i < convertorData.Count; i++)
             {

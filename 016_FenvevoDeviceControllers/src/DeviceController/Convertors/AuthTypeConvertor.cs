@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 
@@ -16,13 +16,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 	internal class AuthTypeConvertor : IPropertyConvertor
 	{
 		private const string SPECIFIED = "Specified";
-		private TorlelinProperty torlelinProperty;
+		private KmwsProperty torlelinProperty;
 		private readonly Dictionary<string, string> properties = new Dictionary<string, string>();
 		private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
 
 		#region IPropertyConvertor implementation
 
-		public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+		public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
 		{
 			this.torlelinProperty = torlelinProperty;
 			for (int i  = 0; i < convertorData.Count; i++)

@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using Core.Converters;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Core.Services.Soap.DeviceSetting;
 using Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation;
 using Core.Converters;
@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     class AvailableBoxTypeConvertor : IPropertyConvertor
     {
         
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
                         
         } 

@@ -1,6 +1,6 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System;
 using System.Collections;
@@ -21,9 +21,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private static readonly ILog Logger = LogManager.GetLogger("fenvevo.log");
         readonly Dictionary<string, string> _vo2UI = new Dictionary<string, string>();
         readonly Dictionary<string, string> _ui2Vo = new Dictionary<string, string>();
-        private TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             this._torlelinProperty = torlelinProperty;
         }

@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Reflection;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

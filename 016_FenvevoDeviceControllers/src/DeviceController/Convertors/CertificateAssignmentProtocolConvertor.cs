@@ -1,6 +1,6 @@
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System;
 using System.Xml;
@@ -14,8 +14,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     class CertificateAssignmentProtocolConvertor : IPropertyConvertor
     {
         private static readonly ILog Logger = LogManager.GetLogger("fenvevo.log");
-        private TorlelinProperty _torlelinProperty;
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        private KmwsProperty _torlelinProperty;
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             this._torlelinProperty = torlelinProperty;
         }

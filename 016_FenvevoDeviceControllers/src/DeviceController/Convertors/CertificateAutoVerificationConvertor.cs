@@ -1,5 +1,5 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System;
 using System.Xml;
@@ -24,7 +24,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private const string voLevel4 = "LEVEL_4";
         private const string voLevel0 = "LEVEL_0";
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
 
         }

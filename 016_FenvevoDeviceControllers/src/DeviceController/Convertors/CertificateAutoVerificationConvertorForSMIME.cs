@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using log4net;
 using System;
 using System.Xml;
@@ -34,7 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// <param name="convertorData">Data from configuration file</param>
         /// <param name="torlelinProperty">Property</param>
         public void Initialize(XmlNodeList convertorData,
-            DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+            DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
         }
 

@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 using log4net;
@@ -61,7 +61,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         /// <param name="convertorData">Definition input data.</param>
         /// <param name="torlelinProperty">Torlelin property.</param>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             return;
         }

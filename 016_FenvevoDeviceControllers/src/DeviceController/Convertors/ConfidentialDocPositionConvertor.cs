@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 using log4net;
 
@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         /// <param name="convertorData">Definition input data.</param>
         /// <param name="torlelinProperty">Torlelin property.</param>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             return;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
-using Fenvevo.Device.Controllers.MMIDeviceController;
 using Fenvevo.Device.Controllers.DeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using log4net;
 using System;
 using System.Collections;
@@ -15,10 +15,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         private static readonly ILog Logger = LogManager.GetLogger(@"fenvevo.log");
 
-        private DeviceSettingsController.TorlelinDeviceController.TorlelinProperty _torlelinProperty;
+        private DeviceSettingsController.KmwsDeviceController.KmwsProperty _torlelinProperty;
 
         public void Initialize(XmlNodeList convertorData,
-            DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+            DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             _torlelinProperty = torlelinProperty;
         }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Collections;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
+using DeviceSettings = Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -26,9 +26,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private int custom3 = 2;
         private int custom4 = 3;
 
-        private TorlelinDeviceController.TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
         #endregion fields and properties
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             _torlelinProperty = torlelinProperty;
         }

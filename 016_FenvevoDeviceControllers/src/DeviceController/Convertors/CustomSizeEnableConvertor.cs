@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Xml;
 using System.Collections;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using DeviceSettings = Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using log4net;
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -21,9 +21,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private int custom3 = 2;
         private int custom4 = 3;
 
-        private TorlelinDeviceController.TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
         #endregion fields and properties
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             _torlelinProperty = torlelinProperty;
         }

@@ -18,11 +18,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
         private const string SPECIFIED = "Specified";
 
-        DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty;
+        DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty;
 
         #region IPropertyConvertor Members
 
-        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
         }

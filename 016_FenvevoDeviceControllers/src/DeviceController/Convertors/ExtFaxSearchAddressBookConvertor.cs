@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using TorlelinDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -20,7 +20,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
         private const string SPECIFIED = "Specified";
 
-        private TorlelinDeviceController.TorlelinProperty torlelinProperty;
+        private KmwsDeviceController.KmwsProperty torlelinProperty;
 
         private Dictionary<string, string> properties;
 
@@ -29,7 +29,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// node that is missing the attribute, or that fails in any other way, is logged and
         /// skipped, so initialization never throws.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             properties = new Dictionary<string, string>();
 

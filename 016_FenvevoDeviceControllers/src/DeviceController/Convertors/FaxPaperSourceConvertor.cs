@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.FaxSettings;
-using TorlelinDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -34,7 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// Initializes the object.
         /// </summary>
         /// <param name="convertorData">Convertor information from the adapter definition file</param>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
         }
 

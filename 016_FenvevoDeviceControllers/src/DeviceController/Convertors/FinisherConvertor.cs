@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using Fenvevo.Core.Converters;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using log4net;
 
@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 		readonly Dictionary<string, string> _ui2Vo = new Dictionary<string, String>();
 		readonly Dictionary<string, string> _vo2UI = new Dictionary<string, String>();
 
-		TorlelinProperty _torlelinProperty;
+		KmwsProperty _torlelinProperty;
 
 		#region Logger
 
@@ -32,7 +32,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 		/// which is logged, and the loop goes on to the next node. Later duplicates overwrite
 		/// earlier ones in both directions.
 		/// </summary>
-		public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+		public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
 		{
 			for (int i = 0; i < convertorData.Count; i++)
 			{

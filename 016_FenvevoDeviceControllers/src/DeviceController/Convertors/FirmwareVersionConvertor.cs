@@ -18,7 +18,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         /// <param name="convertorData">Definition input data.</param>
         /// <param name="torlelinProperty">Torlelin property.</param>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             return;
         }

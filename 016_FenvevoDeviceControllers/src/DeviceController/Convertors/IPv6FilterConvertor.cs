@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Vo = Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Collections;
 using Type = System.Type;
 using Fenvevo.Core.Transports.Http;
@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         #region IPropertyConvertor メンバ
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
            
         }

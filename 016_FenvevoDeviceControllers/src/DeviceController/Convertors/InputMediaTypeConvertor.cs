@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Xml;
 using System.Collections;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Diagnostics;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
+using DeviceSettings = Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using log4net;
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -14,10 +14,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     class InputMediaTypeConvertor : IPropertyConvertor
     {
         private static readonly ILog Logger = LogManager.GetLogger("fenvevo.log");
-        private TorlelinDeviceController.TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
         private Dictionary<int, RequestResult> _relatedProperties;
 
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             _torlelinProperty = torlelinProperty;
         }

@@ -5,8 +5,8 @@ using System;
 using System.Diagnostics;
 using System.Xml;
 using System.Linq;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

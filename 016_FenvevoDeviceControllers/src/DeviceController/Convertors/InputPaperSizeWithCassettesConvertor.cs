@@ -1,10 +1,10 @@
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Controllers.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using System.Xml;
 using log4net;
 using Fenvevo.Device.Controllers.DeviceController.Core;
@@ -23,12 +23,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private static readonly ILog Logger = LogManager.GetLogger("fenvevo.log");
         private readonly Dictionary<string, string> _vo2UI = new Dictionary<string, string>();
         private readonly Dictionary<string, string> _ui2Vo = new Dictionary<string, string>();
-        private TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
         /// <summary>
         /// convertorData is not read. The property is kept because both conversion directions
         /// branch on its ID.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             _torlelinProperty = torlelinProperty;
         }

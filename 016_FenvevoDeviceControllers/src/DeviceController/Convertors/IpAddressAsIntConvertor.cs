@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Xml;
 using System.Net;
 
@@ -12,9 +12,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     /// </summary>
     class IpAddressAsIntConvertor : IPropertyConvertor
     {
-        private TorlelinProperty torlelinProperty;
+        private KmwsProperty torlelinProperty;
 
-        public void Initialize(System.Xml.XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(System.Xml.XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
         }

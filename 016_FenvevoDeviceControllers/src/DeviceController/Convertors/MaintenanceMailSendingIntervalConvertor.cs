@@ -1,7 +1,7 @@
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using TorlelinDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -9,7 +9,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         #region IPropertyConvertor Members
 
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
         }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System.Reflection;
 
@@ -11,13 +11,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         static readonly ILog Logger = LogManager.GetLogger("fenvevo.log");
 
-        private TorlelinProperty _torlelinProperty;
+        private KmwsProperty _torlelinProperty;
 
         /// <summary>
         /// Each node needs both "vo" and "ui" attributes. A node missing one is logged and skipped,
         /// and the rest still load. With duplicate keys, the later node wins in that direction.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             for (int i = 0; i < convertorData.Count; i++)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -10,14 +10,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         private Dictionary<string, string> ui2vo = new Dictionary<string, string>();
         private Dictionary<string, string> vo2ui = new Dictionary<string, string>();
-        private TorlelinProperty torlelinProperty;
+        private KmwsProperty torlelinProperty;
 
         /// <summary>
         /// Each node needs both "vo" and "ui" attributes. A node without them throws inside the
         /// loop and is logged at debug level. Later nodes still load, and duplicate keys are
         /// overwritten by the later node.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             for (int i = 0; i < convertorData.Count; i++)
             {

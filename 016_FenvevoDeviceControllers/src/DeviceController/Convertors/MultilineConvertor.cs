@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -1,5 +1,5 @@
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {
@@ -11,7 +11,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     {
         #region IPropertyConvertor メンバ
 
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             
         }

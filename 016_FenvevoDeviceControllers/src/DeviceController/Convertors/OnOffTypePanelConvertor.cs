@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
+using Fenvevo.Device.Controllers.SOAP.PanelSettings;
 using System.Xml;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

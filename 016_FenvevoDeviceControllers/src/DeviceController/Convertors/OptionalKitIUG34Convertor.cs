@@ -1,6 +1,6 @@
 using System.Xml;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -2,8 +2,8 @@ using log4net;
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

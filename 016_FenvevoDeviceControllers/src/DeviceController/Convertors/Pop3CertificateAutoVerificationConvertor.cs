@@ -1,6 +1,6 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System;
 using System.Collections.Generic;

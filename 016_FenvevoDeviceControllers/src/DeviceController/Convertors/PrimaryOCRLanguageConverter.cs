@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -5,6 +5,7 @@ using System.Xml;
 
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.SOAP;
+using DeviceSettingsSystem = Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
@@ -23,7 +24,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
         /// convertorData and torlelinProperty are not read; the mapping comes only from the table
         /// below.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty) {
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty) {
             // Each row is enum name then label; both must stay unique, or a later row silently
             // overwrites an earlier key in one table.
             string[][] valueArray = new string[][] {

@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using TorlelinDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// When several nodes are given, the last one with a readable attribute sets the service
         /// type.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             for (var i = 0; i < convertorData.Count; ++i)
             {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using TorlelinDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
         #endregion
 
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty)
         {
         }
 

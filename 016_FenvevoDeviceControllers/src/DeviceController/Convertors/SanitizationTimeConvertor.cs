@@ -1,5 +1,5 @@
 using Fenvevo.Core;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using log4net;
 using System;
 using System.Xml;

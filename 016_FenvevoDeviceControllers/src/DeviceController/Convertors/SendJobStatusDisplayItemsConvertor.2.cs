@@ -5,6 +5,7 @@ using System.Xml;
 
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.SOAP;
+using DeviceSettingsSystem = Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
@@ -22,7 +23,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
         /// <summary>
         /// The arguments are ignored; Initialize must run before Vo2Ui or Ui2Vo.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty) {
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty) {
             // Enum names and labels must each be unique, since later rows overwrite earlier keys.
             string[][] valueArray = new string[][] {
                 new string[] { DeviceSettingsSystem.SEND_JOB_STATUS_DISPLAY_ITEM_TYPE.DESTINATION.ToString(),          DESTINATION,          },

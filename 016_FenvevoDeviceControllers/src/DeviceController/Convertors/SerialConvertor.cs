@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Xml;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -11,7 +11,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
     /// </summary>
     internal class SerialConvertor : IPropertyConvertor
     {
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
         }
         /// <summary>

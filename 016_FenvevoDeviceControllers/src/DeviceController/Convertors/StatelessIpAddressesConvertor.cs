@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Xml;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

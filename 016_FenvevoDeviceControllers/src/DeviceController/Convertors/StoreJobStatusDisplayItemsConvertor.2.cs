@@ -5,6 +5,7 @@ using System.Xml;
 
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.SOAP;
+using DeviceSettingsSystem = Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
@@ -21,7 +22,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors {
         /// <summary>
         /// The arguments are not used; the table below is the whole mapping.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinDeviceController.TorlelinProperty torlelinProperty) {
+        public void Initialize(XmlNodeList convertorData, KmwsDeviceController.KmwsProperty torlelinProperty) {
             // Keys in both directions must be unique, else a later row replaces an earlier one.
             string[][] valueArray = new string[][] {
                 new string[] { DeviceSettingsSystem.STORE_JOB_STATUS_DISPLAY_ITEM_TYPE.JOB_NAME.ToString(),           JOB_NAME,           },

@@ -1,4 +1,4 @@
-using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

@@ -10,11 +10,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         private const string SPECIFIED = "ValueSpecified";
         private const string PROPERTY = "Value";
 
-        DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty;
+        DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty;
 
         #region IPropertyConvertor Members
 
-        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.TorlelinDeviceController.TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, DeviceSettingsController.KmwsDeviceController.KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 using log4net;
@@ -17,14 +17,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 	{
 		private readonly ILog logger = LogManager.GetLogger("fenvevo.log");
 		
-		private TorlelinProperty torlelinProperty;
+		private KmwsProperty torlelinProperty;
 		private readonly Dictionary<string, string> ui2vo = new Dictionary<string, string>();
 		private readonly Dictionary<string, string> vo2ui = new Dictionary<string, string>();
 
 
 		#region IPropertyConvertor implementation
 
-		public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+		public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
 		{
 			for (int i  = 0; i < convertorData.Count; i++)
 			{

@@ -226,6 +226,23 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
+    public enum SEND_JOB_STATUS_DISPLAY_ITEM_TYPE {
+        DESTINATION,
+        USER_NAME,
+        JOB_NAME,
+        ORIGINAL_PAGES,
+        ORIGINAL_INFORMATION,
+    }
+
+    [System.SerializableAttribute()]
+    public enum STORE_JOB_STATUS_DISPLAY_ITEM_TYPE {
+        JOB_NAME,
+        USER_NAME,
+        ORIGINAL_PAGES,
+        ORIGINAL_INFORMATION,
+    }
+
+    [System.SerializableAttribute()]
     public class PRINT_SETTING_CAPABILITY_ENTRY {
     }
 

@@ -3,7 +3,7 @@ using System.Xml;
 using System.Reflection;
 using log4net;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
 {
@@ -19,13 +19,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
 
         private const string SPECIFIED = "Specified";
         
-        private TorlelinProperty torlelinProperty = null;
+        private KmwsProperty torlelinProperty = null;
 
         /// <summary>
         /// Only the property descriptor is kept, because Ui2Vo needs its type name to build the
         /// value object; convertorData is not read.
         /// </summary>
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
             this.torlelinProperty = torlelinProperty;
            

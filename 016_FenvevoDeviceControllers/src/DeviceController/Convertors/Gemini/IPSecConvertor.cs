@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
     using System;
     using System.Xml;
     using log4net;
-    using Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
+    using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
     using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
 
     /// <summary>

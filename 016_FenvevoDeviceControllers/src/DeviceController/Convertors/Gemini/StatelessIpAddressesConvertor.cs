@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
-using Fenvevo.Device.Controllers.DeviceSettingsController.TorlelinDeviceController;
+using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
 {
@@ -11,7 +11,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
     /// </summary>
     class StatelessIpAddressesConvertor : IPropertyConvertor
     {
-        public void Initialize(XmlNodeList convertorData, TorlelinProperty torlelinProperty)
+        public void Initialize(XmlNodeList convertorData, KmwsProperty torlelinProperty)
         {
         }
 
