@@ -91,6 +91,18 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     public interface IDeviceSettingService {
     }
 
+    // The job status lists hold the item names as the status display convertors read and write
+    // them (string arrays), one element a column.
+    [System.SerializableAttribute()]
+    public class JOB_DISPLAY_SETTING_ENTRY {
+        [System.Xml.Serialization.XmlElementAttribute("print_job_status_display_item")]
+        public string[] print_job_status_display_item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("send_job_status_display_item")]
+        public string[] send_job_status_display_item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("store_job_status_display_item")]
+        public string[] store_job_status_display_item { get; set; }
+    }
+
     [System.SerializableAttribute()]
     public class JOB_LOG_SETTING_ENTRY {
         public int maximum_number_of_job_log { get; set; }
@@ -284,6 +296,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     [System.SerializableAttribute()]
     public class SYSTEM_SETTING_ENTRY {
         public JOB_LOG_SETTING_ENTRY job_log_setting { get; set; }
+        public JOB_DISPLAY_SETTING_ENTRY job_display_setting { get; set; }
         public ADJUSTMENT_SETTING_ENTRY adjustment_setting { get; set; }
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
     }
