@@ -15,7 +15,7 @@ namespace Fenvevo.Core.Adaptors.Soap
     /// response element into the proxy's response type. Elements and attributes are matched by
     /// local name only, since the devices' namespaces differ from the proxies'.
     /// </summary>
-    public class SoapClientService
+    public class SoapClientService : IDisposable
     {
         private HttpWebRequest current;
 
@@ -29,6 +29,11 @@ namespace Fenvevo.Core.Adaptors.Soap
 
         /// <summary>Milliseconds.</summary>
         public int Timeout { get; set; }
+
+        /// <summary>A proxy holds no connection between calls, so there is nothing to release.</summary>
+        public void Dispose()
+        {
+        }
 
         /// <summary>Aborts the request under way, if any.</summary>
         public void CancelAsync(object userState)

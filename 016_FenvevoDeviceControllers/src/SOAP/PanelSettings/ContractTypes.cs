@@ -17,6 +17,9 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
 
     [System.SerializableAttribute()]
     public class ONE_TOUCH_KEY_ENTRY {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string address { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -78,5 +81,431 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
 
     [System.SerializableAttribute()]
     public class update_one_touch_keyResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ADDRESS_SELECT_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ADJUST_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACK_BORDER_ERASE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BINDING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class BORDER_ERASE_INDIVIDUAL_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BORDER_ERASE_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum COLOR_MODE_TYPE {
+        BLACK_AND_WHITE,
+        GRAYSCALE,
+        FULL_COLOR,
+        ONE_WAY_COLOR,
+        TWO_WAY_COLOR,
+        AUTO_COLOR,
+        AUTO_COLOR_GRAYSCALE,
+        AUTO_COLOR_BLACK_AND_WHITE,
+        MIXED,
+    }
+
+    [System.SerializableAttribute()]
+    public enum CONTINUOUS_SCAN_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DIGITAL_NOTE_CHANGE_PRIORITY_TYPE {
+        TOP,
+        LOW,
+    }
+
+    [System.SerializableAttribute()]
+    public class DIGITAL_NOTE_INFORMATION_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DUPLEX_MODE_TYPE {
+        SIMPLEX,
+        DUPLEX,
+        BOOK,
+    }
+
+    [System.SerializableAttribute()]
+    public enum FILE_SEPARATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class OCR_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PANEL_QUICK_SETUP_KEY_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAPER_DIRECTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum SHARPNESS_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class WORKFLOW_IDENTIFICATION_INFORMATION_ENTRY {
+        public int id { get; set; }
+        public string password { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class WORKFLOW_UPDATE_INFORMATION_ENTRY {
+        public WORKFLOW_IDENTIFICATION_INFORMATION_ENTRY identification { get; set; }
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum ZOOM_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class add_digital_noteResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class add_panel_programRequest {
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class add_panel_programResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class add_workflow_informationRequest {
+        public object workflow_information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class add_workflow_informationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class change_priority_digital_noteRequest {
+        public int id { get; set; }
+        public DIGITAL_NOTE_CHANGE_PRIORITY_TYPE mode { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class change_priority_digital_noteResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class create_digital_note_enumerationRequest {
+        public int number { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class create_digital_note_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class create_panel_program_enumerationRequest {
+        public int number { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class create_panel_program_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class create_workflow_information_enumerationRequest {
+        public int number { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class create_workflow_information_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class delete_all_workflow_informationRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class delete_all_workflow_informationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class delete_digital_noteResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class delete_panel_programResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class delete_workflow_informationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_digital_note_enumerationRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_digital_note_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_panel_program_enumerationRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_panel_program_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_workflow_information_enumerationRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class destroy_workflow_information_enumerationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_detail_workflow_informationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_digital_note_countRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_digital_note_countResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_digital_note_listRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_digital_note_listResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_default_configurationRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_job_default_configurationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_one_touch_key_countRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_configurationRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_function_key_assign_itemRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_function_key_assign_itemResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_function_key_assign_item_capabilityRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_function_key_assign_item_capabilityResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_home_menu_itemRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_home_menu_itemResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_home_menu_item_capabilityRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_home_menu_item_capabilityResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_program_countRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_program_countResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_program_listRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_program_listResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_quick_setup_registrationRequest {
+        public PANEL_QUICK_SETUP_KEY_TYPE type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_quick_setup_registrationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_shortcut_settingRequest {
+        public object type { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_panel_shortcut_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_service_informationRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_workflow_information_countRequest {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_workflow_information_countResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class get_workflow_information_listRequest {
+        public string enumeration { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class get_workflow_information_listResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class search_digital_note_by_idRequest {
+        public int id { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class search_digital_note_by_idResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class search_one_touch_key_by_idRequest {
+        public int id { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class search_panel_program_by_idRequest {
+        public int id { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class search_panel_program_by_idResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class search_workflow_information_by_idRequest {
+        public int workflow_id { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class search_workflow_information_by_idResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class search_workflow_information_by_nameRequest {
+        public string workflow_name { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class search_workflow_information_by_nameResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_function_key_assign_itemRequest {
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_function_key_assign_itemResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_home_menu_itemRequest {
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_home_menu_itemResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_quick_setup_registrationRequest {
+        public PANEL_QUICK_SETUP_KEY_TYPE type { get; set; }
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_quick_setup_registrationResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_shortcut_settingRequest {
+        public object type { get; set; }
+        public string machine_code { get; set; }
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class set_panel_shortcut_settingResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class update_digital_noteResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class update_panel_programRequest {
+        public object information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class update_panel_programResponse {
+    }
+
+    [System.SerializableAttribute()]
+    public class update_workflow_informationResponse {
     }
 }
