@@ -6,6 +6,7 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using Fenvevo.Core.Adaptors.Soap;
+using Fenvevo.Device.Controllers.SOAP.Authentication;
 
 namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorization {
     #region get_authentication_status_request
