@@ -213,6 +213,8 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
 
         // Load once and keep inside
         private static XmlDocument xmlDocPropertyMap = LoadPropertyMapXML();
+        /// <summary>Conf\property-map.xml as loaded (null when it could not be read).</summary>
+        public static XmlDocument PropertyMapXML { get { return xmlDocPropertyMap; } }
 
 
         readonly Dictionary<int, KmwsProperty> properties = new Dictionary<int, KmwsProperty>();

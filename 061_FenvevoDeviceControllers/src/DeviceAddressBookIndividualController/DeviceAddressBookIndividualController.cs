@@ -6,7 +6,6 @@ using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Core.Common.Logging;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Model;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Operators;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;

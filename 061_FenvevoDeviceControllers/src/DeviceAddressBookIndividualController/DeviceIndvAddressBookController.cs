@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.XPath;
-using Fenvevo.Core.WSContracts.Base;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
-using Fenvevo.Device.DevicePAC;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.UserController;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;

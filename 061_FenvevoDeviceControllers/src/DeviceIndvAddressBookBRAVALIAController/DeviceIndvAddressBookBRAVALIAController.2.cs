@@ -1,4 +1,4 @@
-namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookBRAVALIAController
+namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 {
     using System;
     using System.Collections.Generic;
@@ -12,15 +12,16 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookBRAVALIAController
     using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
     using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
     using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
-    using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue;
+    using static Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue;
     using Fenvevo.Device.Controllers.DevicePACController;
     using Fenvevo.Device.Services.DeviceConnection;
     using ICSharpCode.Core;
     using log4net;
+    using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.RESULT_CODE_TYPE;
 
-    public partial class DeviceIndvAddressBookBRAVALIAController : IDeviceIndvAddressBookController
+    public partial class DeviceIndvAddressBookKMWSDLController : IDeviceIndvAddressBookController
     {
-        static DeviceIndvAddressBookBRAVALIAController()
+        static DeviceIndvAddressBookKMWSDLController()
         {
             AddDicSize(SENDING_SIZE_TYPE.FAX300X450, IFaxPaperSize.A3_11x17);
             AddDicSize(SENDING_SIZE_TYPE.INVOICE, IFaxPaperSize.A4_LTR);
@@ -258,7 +259,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookBRAVALIAController
         public bool IsSupportOneTouchKey
         {
             // Support needs both this controller's flag and the model's flag.
-            get { return _isSupportOneTouchKey && this._model.BravaliaModel.IsSupportOneTouchKey; }
+            get { return _isSupportOneTouchKey && this._model.KmwsdlModel.IsSupportOneTouchKey; }
         }
 
         /// <summary>

@@ -1,10 +1,9 @@
-namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookBRAVALIAController
+namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 {
     using Core.Services.Soap.AuthenticationAuthorization;
     using Core.Services.Soap.DeviceSettingManagement.AddressBook;
     using Device.Controllers.DeviceAddressBookIndividualController;
     using Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
-    using DevicePAC.AddrBook;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -15,10 +14,9 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookBRAVALIAController
     using Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
     using Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
     using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
-    using Fenvevo.Core.Services.BravaliaCoreService;
     using Fenvevo.Core.Services;
 
-    public partial class DeviceIndvAddressBookBRAVALIAController : IDeviceIndvAddressBookController
+    public partial class DeviceIndvAddressBookKMWSDLController : IDeviceIndvAddressBookController
     {
         #region AddressBookDeviceFunctions
         #region core functions

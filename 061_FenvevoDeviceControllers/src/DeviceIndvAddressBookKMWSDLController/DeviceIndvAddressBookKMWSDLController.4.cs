@@ -10,6 +10,7 @@ using Fenvevo.Device;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
+using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook.RESULT_CODE_TYPE;
 
 namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 {
@@ -587,7 +588,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             }
             #endregion
 
-            LogExtension.InfoObject(Log, "DeviceAddressBookKMWSDLController.GetIndividualAddressValueByINDIVIDUAL_ADDRESS_ACCOUNT_ENTRY(): (2) pav:", pav);
+            LogExtensions.InfoObject(Log, "DeviceAddressBookKMWSDLController.GetIndividualAddressValueByINDIVIDUAL_ADDRESS_ACCOUNT_ENTRY(): (2) pav:", pav);
 
             return (pav);
         }
@@ -601,7 +602,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             Log.Debug("DeviceIndvAddressBookKMWSDLController.GetINDIVIDUAL_ADDRESS_ACCOUNT_ENTRYByIndividualAddressValue(): Started");
             Log.InfoFormat("DeviceIndvAddressBookKMWSDLController.GetINDIVIDUAL_ADDRESS_ACCOUNT_ENTRYByIndividualAddressValue(): isTOC = {0}", isTOC);
 
-            LogExtension.InfoObject(Log, "DeviceIndvAddressBookKMWSDLController.GetINDIVIDUAL_ADDRESS_ACCOUNT_ENTRYByIndividualAddressValue(): (1) pav: ", iav);
+            LogExtensions.InfoObject(Log, "DeviceIndvAddressBookKMWSDLController.GetINDIVIDUAL_ADDRESS_ACCOUNT_ENTRYByIndividualAddressValue(): (1) pav: ", iav);
 
             INDIVIDUAL_ADDRESS_ACCOUNT_ENTRY iae = new INDIVIDUAL_ADDRESS_ACCOUNT_ENTRY();
             iae.name_information = new NAME_INFORMATION_ENTRY();

@@ -7,12 +7,12 @@ using System.Security.Cryptography;
 using log4net;
 using log4net.Util;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.UserBox;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceManage;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
+using IndvExceptions = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
+using ValueObjects = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 
 namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 {

@@ -1,5 +1,4 @@
 using ICSharpCode.Core;
-using Fenvevo.Core.Common.DataTypes.Extensions;
 using Fenvevo.Core.Common.Logging;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
@@ -206,8 +205,8 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                         // none and corresponder are swapped into 2 and 1 to match the
                         // application's numbering. Every other honorific passes through as its raw
                         // enum number, so a new enum member changes the stored number.
-                        case HONORIFICS_TYPE.honorific_none: pav.SendKeisyou = 2; break;
-                        case HONORIFICS_TYPE.honorific_corresponder: pav.SendKeisyou = 1; break;
+                        case HONORIFIC_TYPE.honorific_none: pav.SendKeisyou = 2; break;
+                        case HONORIFIC_TYPE.honorific_corresponder: pav.SendKeisyou = 1; break;
                         default: pav.SendKeisyou = (int)pae.fax_information.honorific; break;
                     }
                     pav.FaxSubaddress = ConvertToNotNullString(pae.fax_information.fcode_sub_address);
@@ -217,7 +216,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                     pav.FaxEncryptKeyNumber = pae.fax_information.code_key_id;
                     // Encryption has no flag of its own: any key number above zero counts as on,
                     // and zero or less counts as off.
-                    pav.FaxEncryption = pav.FaxEncryptKeyNumber > 0 ? IndvPersonalAddressValue.FaxOnOff.IndvFaxOn : IndvPersonalAddressValue.FaxOnOff.IndvFaxOff;
+                    pav.FaxEncryption = pav.FaxEncryptKeyNumber > 0 ? IndvPersonalAddressValue.FaxOnOff.On : IndvPersonalAddressValue.FaxOnOff.Off;
                     pav.FaxEncryptBoxEnabled = ConvertON_OFF_TYPEToFaxOnOff(pae.fax_information.code_box_setting);
                     // Box numbers are zero-padded to at least four digits: 7 becomes "0007" and
                     // 123 becomes "0123". 12345 stays as it is. A negative number gets zeros
@@ -394,8 +393,8 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                     pav.SendPostName = ConvertToNotNullString(pae.fax_information.department);
                     switch (pae.fax_information.honorific)
                     {
-                        case HONORIFICS_TYPE.honorific_none: pav.SendKeisyou = 2; break;
-                        case HONORIFICS_TYPE.honorific_corresponder: pav.SendKeisyou = 1; break;
+                        case HONORIFIC_TYPE.honorific_none: pav.SendKeisyou = 2; break;
+                        case HONORIFIC_TYPE.honorific_corresponder: pav.SendKeisyou = 1; break;
                         default: pav.SendKeisyou = (int)pae.fax_information.honorific; break;
                     }
                     pav.FaxSubaddress = ConvertToNotNullString(pae.fax_information.fcode_sub_address);
@@ -403,7 +402,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                     pav.FaxCommSpeed = ConvertIntToFaxStartSpeed(pae.fax_information.connection_begining_speed);
                     pav.FaxECM = ConvertON_OFF_TYPEToFaxOnOff(pae.fax_information.ecm);
                     pav.FaxEncryptKeyNumber = pae.fax_information.code_key_id;
-                    pav.FaxEncryption = pav.FaxEncryptKeyNumber > 0 ? IndvPersonalAddressValue.FaxOnOff.IndvFaxOn : IndvPersonalAddressValue.FaxOnOff.IndvFaxOff;
+                    pav.FaxEncryption = pav.FaxEncryptKeyNumber > 0 ? IndvPersonalAddressValue.FaxOnOff.On : IndvPersonalAddressValue.FaxOnOff.Off;
                     pav.FaxEncryptBoxEnabled = ConvertON_OFF_TYPEToFaxOnOff(pae.fax_information.code_box_setting);
                     string indxID = pae.fax_information.code_box_number.ToString();
                     while (indxID.Length < 4) indxID = "0" + indxID;

@@ -13,7 +13,6 @@ using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Controllers.UserController;
-using Fenvevo.Device.DevicePAC;
 
 namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 {
@@ -196,7 +195,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
         {
             Log.Debug("DeviceAddressBookKMWSDLController.GetGroupAddressValueByGROUP_ADDRESS_ENTRY(): Started");
             Log.InfoFormat("DeviceAddressBookKMWSDLController.GetGroupAddressValueByGROUP_ADDRESS_ENTRY(): isTOC = {0}", isTOC);
-            this.InfoObject("DeviceAddressBookKMWSDLController.GetGroupAddressValueByGROUP_ADDRESS_ENTRY(): (1) gae:", gae);
+            InfoObject("DeviceAddressBookKMWSDLController.GetGroupAddressValueByGROUP_ADDRESS_ENTRY(): (1) gae:", gae);
             IndvGroupAddressValue gav = new IndvGroupAddressValue();
 
             // The id is copied from the device as is, with no reverse of ConvertID.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
-using Fenvevo.Core.Services.Soap.DeviceFunctionsSettingManagement.PersonalSettings;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using log4net;

@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Netviewer.Factories;
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Core.Controllers;
-using Fenvevo.Core.Factories;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.UserList;
-using Fenvevo.Device.Controllers.ControllerFactory;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.EntryFactory;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Factories;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
-using Fenvevo.Device.Controllers.DeviceController.WSDLDevices;
 using Fenvevo.Device.Controllers.LoginController;
-using Fenvevo.Device.Controllers.SettingsController;
 using Fenvevo.Device.Controllers.UserController.Exceptions;
 using log4net;
 using ICSharpCode.Core;
@@ -469,7 +463,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                     case LoginResult.LoginResultCodeType.Success:
                         _UserService.UserToken = loginResult.UserToken;
                         break;
-                    case LoginResult.LoginResultCodeType.UserPasswordIncorrect:
+                    case LoginResult.LoginResultCodeType.AuthenticationError:
                         throw new UserAuthenticationException(ICSharpCode.Core.ResourceService.GetString("ab_auth_fail"));
                     default:
                         Log.ErrorFormat("DeviceIndvAddressBookKMWSDLController.LoginUser(): loginResponse.result = {0}",

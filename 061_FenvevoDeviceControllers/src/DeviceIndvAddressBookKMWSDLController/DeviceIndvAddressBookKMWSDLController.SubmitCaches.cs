@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fenvevo.Core.Services.Utils;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;

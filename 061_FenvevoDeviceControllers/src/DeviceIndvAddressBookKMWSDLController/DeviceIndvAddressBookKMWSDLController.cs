@@ -170,8 +170,8 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
         private bool _wasAnyError;
         private string _firstMessage;
 
-        public static Dictionary<SENDING_SIZE_TYPE, IndvPersonalAddressValue.IFaxPaperSize> dicSize1;
-        public static Dictionary<IndvPersonalAddressValue.IFaxPaperSize, SENDING_SIZE_TYPE> dicSize2;
+        public static Dictionary<SENDING_SIZE_TYPE, IndvPersonalAddressValue.IFaxPaperSize> dicSize1 = new Dictionary<SENDING_SIZE_TYPE, IndvPersonalAddressValue.IFaxPaperSize>();
+        public static Dictionary<IndvPersonalAddressValue.IFaxPaperSize, SENDING_SIZE_TYPE> dicSize2 = new Dictionary<IndvPersonalAddressValue.IFaxPaperSize, SENDING_SIZE_TYPE>();
 
         public bool isDataChanged
         {
@@ -213,7 +213,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             _basedModelName = basedModelName;
 
 
-            var modelHandler = ModelHandler.GetModelHandler();
+            var modelHandler = DeviceAddressBookIndividualController.ModelHandling.ModelHandler.GetModelHandler();
             _model = modelHandler.GetAddressBookModelGroupHandler().GetABModel(basedModelName);
 
             _securityOp = new SecurityOp(credentials, this);
@@ -335,9 +335,9 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                 switch (result.ResultCode)
                 {
-                    case LoginResult.LoginResultCodeType.SUCCESS: _userToken = result.UserToken; break;
-                    case LoginResult.LoginResultCodeType.INTERNAL_ERROR: throw new IndvAddressBookControllerException(ResourceService.GetString("ab_internal"));
-                    case LoginResult.LoginResultCodeType.AUTHENTICATION_FAILED: throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
+                    case LoginResult.LoginResultCodeType.Success: _userToken = result.UserToken; break;
+                    case LoginResult.LoginResultCodeType.InternalError: throw new IndvAddressBookControllerException(ResourceService.GetString("ab_internal"));
+                    case LoginResult.LoginResultCodeType.AuthenticationError: throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
                     default: _userToken = null; throw new Exception(ResourceService.GetString("ab_unknown"));
                 }
             }
@@ -387,7 +387,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
         private bool IsUserEnabledIsOff(string deviceID)
         {
-            return (SecurityValue.AuthenticationTypes.NONE == ControllerInitializer.GetControllerAuth(deviceID).GetSettingsValue().AuthenticationType.Value);
+            return (SecurityValue.AuthenticationTypes.Off == ControllerInitializer.GetControllerAuth(deviceID).GetSettingsValue().AuthenticationType.Value);
         }
 
         private string GetOff_uiValue(string deviceID)

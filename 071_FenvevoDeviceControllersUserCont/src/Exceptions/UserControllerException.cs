@@ -37,4 +37,14 @@ namespace Fenvevo.Device.Controllers.UserController.Exceptions
 			get { return source; }
 		}
 	}
+
+	/// <summary>
+	/// The device refused the login of a user operation (the message is shown to the user).
+	/// </summary>
+	public class UserAuthenticationException : UserControllerException
+	{
+		public UserAuthenticationException(string message) : base(message)
+		{
+		}
+	}
 }

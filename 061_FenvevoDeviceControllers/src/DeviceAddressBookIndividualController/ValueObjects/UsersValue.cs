@@ -1,10 +1,5 @@
 using System;
 using System.Resources;
-using Fenvevo.Core.CoreServices.DeviceIndividualManager;
-using Fenvevo.Core.CoreServices.PathConfig;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.SharedKeyInfoHelper;
-using Fenvevo.Device.Controllers.UserController.EnumState;
-using Fenvevo.Device.DevicePAC.TransportObject;
 
 namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects
 {

@@ -73,9 +73,78 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
             request.addParam(prefix, @namespace, "type", get_backup_log_historyRequest.type);
             return Call<get_backup_log_historyResponse>(request);
         }
+
+        public get_one_touch_key_countResponse get_one_touch_key_count(get_one_touch_key_countRequest get_one_touch_key_countRequest)
+        {
+            return Call<get_one_touch_key_countResponse>(Request("get_one_touch_key_count"));
+        }
+
+        public get_individual_address_one_touch_key_countResponse get_individual_address_one_touch_key_count(get_individual_address_one_touch_key_countRequest get_individual_address_one_touch_key_countRequest)
+        {
+            SoapRequest request = Request("get_individual_address_one_touch_key_count");
+            request.addParam(prefix, @namespace, "individual_id", get_individual_address_one_touch_key_countRequest.individual_id);
+            return Call<get_individual_address_one_touch_key_countResponse>(request);
+        }
+
+        public create_individual_address_one_touch_key_enumerationResponse create_individual_address_one_touch_key_enumeration(create_individual_address_one_touch_key_enumerationRequest create_individual_address_one_touch_key_enumerationRequest)
+        {
+            SoapRequest request = Request("create_individual_address_one_touch_key_enumeration");
+            request.addParam(prefix, @namespace, "number", create_individual_address_one_touch_key_enumerationRequest.number);
+            request.addParam(prefix, @namespace, "individual_id", create_individual_address_one_touch_key_enumerationRequest.individual_id);
+            return Call<create_individual_address_one_touch_key_enumerationResponse>(request);
+        }
+
+        public get_individual_address_one_touch_key_listResponse get_individual_address_one_touch_key_list(get_individual_address_one_touch_key_listRequest get_individual_address_one_touch_key_listRequest)
+        {
+            SoapRequest request = Request("get_individual_address_one_touch_key_list");
+            request.addParam(prefix, @namespace, "enumeration", get_individual_address_one_touch_key_listRequest.enumeration);
+            return Call<get_individual_address_one_touch_key_listResponse>(request);
+        }
+
+        public destroy_individual_address_one_touch_key_enumerationResponse destroy_individual_address_one_touch_key_enumeration(destroy_individual_address_one_touch_key_enumerationRequest destroy_individual_address_one_touch_key_enumerationRequest)
+        {
+            SoapRequest request = Request("destroy_individual_address_one_touch_key_enumeration");
+            request.addParam(prefix, @namespace, "enumeration", destroy_individual_address_one_touch_key_enumerationRequest.enumeration);
+            return Call<destroy_individual_address_one_touch_key_enumerationResponse>(request);
+        }
+
+        public individual_address_one_touch_keyResponse add_individual_address_one_touch_key(ONE_TOUCH_KEY_ENTRY[] entries, int individual_id)
+        {
+            return OneTouchKeys("add_individual_address_one_touch_key", entries, individual_id);
+        }
+
+        public individual_address_one_touch_keyResponse update_individual_address_one_touch_key(ONE_TOUCH_KEY_ENTRY[] entries, int individual_id)
+        {
+            return OneTouchKeys("update_individual_address_one_touch_key", entries, individual_id);
+        }
+
+        public individual_address_one_touch_keyResponse delete_individual_address_one_touch_key(int[] ids, int individual_id)
+        {
+            SoapRequest request = Request("delete_individual_address_one_touch_key");
+            foreach (int id in ids)
+                request.addParam(prefix, @namespace, "id", id);
+            request.addParam(prefix, @namespace, "individual_id", individual_id);
+            return Call<individual_address_one_touch_keyResponse>(request);
+        }
+
+        private individual_address_one_touch_keyResponse OneTouchKeys(string operation, ONE_TOUCH_KEY_ENTRY[] entries, int individual_id)
+        {
+            SoapRequest request = Request(operation);
+            foreach (ONE_TOUCH_KEY_ENTRY entry in entries)
+                request.addParam(prefix, @namespace, "information", entry);
+            request.addParam(prefix, @namespace, "individual_id", individual_id);
+            return Call<individual_address_one_touch_keyResponse>(request);
+        }
     }
 
-    public enum RESULT_CODE_TYPE { RESULT_OK, RESULT_OK_LAST, RESULT_BUSY, RESULT_CODE_CS, RESULT_ERROR }
+    /// <summary>The one-touch-key calls' spellings (061) are the same values: OK/success, RECORD_NOT_FOUND
+    /// (the enumeration's last page), SYSTEM_BUSY; WAIT, OVER_ITEM_NUMBER and REGIST are their own.</summary>
+    public enum RESULT_CODE_TYPE
+    {
+        RESULT_OK, RESULT_OK_LAST, RESULT_BUSY, RESULT_CODE_CS, RESULT_ERROR,
+        OK = RESULT_OK, success = RESULT_OK, RECORD_NOT_FOUND = RESULT_OK_LAST, SYSTEM_BUSY = RESULT_BUSY,
+        WAIT, OVER_ITEM_NUMBER, REGIST,
+    }
 
     public enum ON_OFF_TYPE { SETTING_OFF, SETTING_ON }
 
