@@ -5,6 +5,7 @@ using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.CommonMultiSet.Data;
 using Fenvevo.Device.Applications.CommonMultiSet.Gui;
 using Fenvevo.Device.Applications.CommonMultiSet.Gui.CompositeCopierView;
+using Fenvevo.Device.Controllers.DeviceController;
 
 namespace Fenvevo.Device.Applications.CommonMultiSet
 {
@@ -79,6 +80,17 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 		{
 			get { return isOverwriteSettings; }
 			set { isOverwriteSettings = value; }
+		}
+		
+		/// <summary>
+		/// The destination model when no destination device is chosen (042's settings step reads it).
+		/// </summary>
+		private ModelHandler.Model model;
+
+		public ModelHandler.Model Model
+		{
+			get { return model; }
+			set { model = value; }
 		}
 		
 		// Parameters for copy

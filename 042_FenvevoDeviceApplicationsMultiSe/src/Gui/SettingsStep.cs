@@ -4,7 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using ICSharpCode.Core;
-using Fenvevo.Device.Applications.MultiSet.Copiers;
+using Fenvevo.Device.Applications.CommonMultiSet;
+using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
+using Fenvevo.Device.Applications.CommonMultiSet.Gui;
 
 namespace Fenvevo.Device.Applications.MultiSet.Gui
 {

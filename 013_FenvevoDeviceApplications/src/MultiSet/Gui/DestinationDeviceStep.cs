@@ -136,7 +136,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 		
 		public bool ParentFormNextClick()
 		{
-			if (parameters.MultiSetDestinationType == MultiSetDestinationType.Id)
+			if (parameters.MultiSetDestinationType == MultiSetDestinationType.Account)
 			{
 				// Button i pairs with the i-th entry of selectedMogelDeviceIDs. This pairing only
 				// holds while that dictionary and selectedMogelGroups keep the same keys in the
@@ -455,7 +455,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 				{
 					// A device of this generation is grouped only when the first vector value of
 					// the property equals "Yes". A missing or empty result skips the device.
-					if ((deviceGeneration & DeviceGeneration.DGEN_NG_PRODUCTION)!= 0)
+					if ((deviceGeneration & DeviceGeneration.WC2Falcon3)!= 0)
 					{
 						RequestResult res = DeviceController.GetController(modelName).GetProperty(2104750) as RequestResult;
 						if (res == null || res.VectorValue == null || res.VectorValue.Count <= 0 || !res.VectorValue[0].Equals("Yes"))
