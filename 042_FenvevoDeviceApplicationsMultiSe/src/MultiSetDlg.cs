@@ -100,10 +100,11 @@ namespace Fenvevo.Device.Applications.MultiSet
             }
 
             this.currentStep = (IBaseStep)System.Activator.CreateInstance(currentStepType);
+            // The parameters come first: a step reads them when it loads, on being added.
+            this.currentStep.Parameters = this.parameters;
             UserControl stepControl = (UserControl)this.currentStep;
             stepControl.Dock = DockStyle.Fill;
             this.pnlWizardBody.Controls.Add(stepControl);
-            this.currentStep.Parameters = this.parameters;
 
             this.lblTitle.Text = this.currentStep.Title;
             this.lblSubTitle.Text = this.currentStep.SubTitle;
