@@ -276,7 +276,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             if (simpleLogins != null)
             {
                 foreach (SimpleLoginValue sl in simpleLogins)
-                    if (sl.AuthenticationMode == AuthenticationTypes.UserPassword)
+                    if (sl.AuthenticationMode == AuthenticationTypes.Local)
                         if (sl.LoginUserName == user.UserLogin)
                         {
                             simpleLogins.Remove(sl);
@@ -342,6 +342,32 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             }
         }
 
+        /// <summary>
+        /// The model names no shortcuts or card types, as on the device's controller.
+        /// </summary>
+        public List<string> AllShortCuts
+        {
+            get { return new List<string>(); }
+        }
+
+        public List<string> AllCardTypes
+        {
+            get { return new List<string>(); }
+        }
+
+        /// <summary>
+        /// The user-login settings are kept in memory like the users.
+        /// </summary>
+        public SecurityValue GetSecurity()
+        {
+            return security;
+        }
+
+        public void SetSecurity(SecurityValue security)
+        {
+            this.security = security;
+        }
+
         public bool IsIdCardActivated
         {
             get { return true; }
@@ -399,6 +425,15 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         public void CancelCurrentOperation()
         {
             cancelCurrentOperationFlag = true;
+        }
+
+        /// <summary>
+        /// Users are dropped with their simple logins; the account codes stay.
+        /// </summary>
+        public void ClearUsers()
+        {
+            users = new UserListValue();
+            ClearSimpleLogins();
         }
 
         public void ClearSimpleLogins()
@@ -631,6 +666,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         private List<SimpleLoginValue> simpleLogins;
         private List<string> allLanguages;
         private List<string> allOperations;
+        private SecurityValue security;
 
         /// <summary>
         /// Shared by all quick-login operations; CancelCurrentOperation sets it, and each operation

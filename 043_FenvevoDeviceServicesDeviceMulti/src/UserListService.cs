@@ -26,6 +26,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 	using Fenvevo.Device.Services.DeviceConnection;
 	using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 	using Fenvevo.Device.Services.DeviceSettings;
+	using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 	using Fenvevo.Device.Services.MultiSetService;
 	using Fenvevo.Device.Services.MultiSetService.Exceptions;
 
@@ -902,7 +903,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						// One entry, the local default admin with no authentication, is removed
 						// from the copied quick-logins. Only the first such entry is removed.
 						foreach (SimpleLoginValue login in simpleLogins)
-							if (login.AuthenticationMode == AuthenticationTypes.None && login.IsLocalDefaultAdmin)
+							if (login.AuthenticationMode == AuthenticationTypes.Local && login.IsLocalDefaultAdmin)
 							{
 								simpleLogins.Remove(login);
 								break;

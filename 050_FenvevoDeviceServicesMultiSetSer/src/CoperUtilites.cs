@@ -4,6 +4,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Data.DeviceInfoData;
 using log4net;
@@ -99,6 +100,70 @@ namespace Fenvevo.Device.Services.MultiSetService
         {
             foreach (WaitHandle finished in events)
                 finished.WaitOne();
+        }
+
+        /// <summary>
+        /// Logs in to a destination before a service writes to it, with the login kept in the
+        /// device's connection (GuiCheckLogin asks for another while the device refuses it). False,
+        /// logged with the reason, when the device refuses; the caller reports the failed copy.
+        /// </summary>
+        public static bool CheckLoginWithStandardDeviceColumns(IProgressSender sender, string deviceId, GuiCheckLogin.LoginLevel level, string serviceName)
+        {
+            return CheckLoginWithStandardDeviceColumns(sender, deviceId, GuiCheckLogin.LoginLevel.None, level, serviceName);
+        }
+
+        /// <summary>
+        /// The same, with a login at networkLevel first (None: no such login).
+        /// </summary>
+        public static bool CheckLoginWithStandardDeviceColumns(IProgressSender sender, string deviceId, GuiCheckLogin.LoginLevel networkLevel, GuiCheckLogin.LoginLevel level, string serviceName)
+        {
+            try
+            {
+                if (GuiCheckLogin.Login(sender, deviceId, networkLevel) && GuiCheckLogin.Login(sender, deviceId, level))
+                    return true;
+            }
+            catch (Exception ex)
+            {
+                sender.Result = ex;
+            }
+            Exception refused = sender.Result as Exception;
+            WriteLog("MultiSet: " + serviceName + ": " + String.Format(LocalizeManager.GetLocalized("cantConnect"), GetDeviceInformation(deviceId))
+                + (refused != null ? " " + refused.Message : string.Empty));
+            return false;
+        }
+
+        /// <summary>
+        /// Checks a settings file against its XML schema; throws XmlSchemaValidationException (or
+        /// the reader's XmlException) at the first fault.
+        /// </summary>
+        public static void ValidateXml(string fileName, string schemaFile)
+        {
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.XmlResolver = null;
+            settings.ValidationType = ValidationType.Schema;
+            using (XmlReader schema = XmlReader.Create(schemaFile))
+                settings.Schemas.Add(null, schema);
+            using (XmlReader reader = XmlReader.Create(fileName, settings))
+                while (reader.Read()) { }
+        }
+
+        /// <summary>
+        /// The same, reporting a fault to the progress window (the file's line, failed, the
+        /// reason) instead of throwing.
+        /// </summary>
+        public static bool ValidateXml(string fileName, string schemaFile, IProgressSender sender)
+        {
+            try
+            {
+                ValidateXml(fileName, schemaFile);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                WriteErrorLog("MultiSet: " + fileName + " does not match " + schemaFile + ": " + ex.Message);
+                AddExtendedFileMessage(sender, fileName, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.error);
+                return false;
+            }
         }
 
         /// <summary>

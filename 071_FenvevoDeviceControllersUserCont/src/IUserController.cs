@@ -15,6 +15,12 @@ namespace Fenvevo.Device.Controllers.UserController
 		void AddUser(UserValue user);
 		void EditUser(UserValue user);
 		void RemoveUser(UserValue user);
+		/// <summary>Adds each user; the others go on past one that fails, which is thrown after.</summary>
+		void AddUsers(UserValue[] users);
+		/// <summary>Adds each user, or edits the one with its login.</summary>
+		void SetUsers(UserValue[] users);
+		/// <summary>Removes every user but the ones the device keeps.</summary>
+		void ClearUsers();
 		List<AccountValue> GetAccountCodes();
 		SecurityValue GetSecurity();
 		void SetSecurity(SecurityValue security);
@@ -24,6 +30,7 @@ namespace Fenvevo.Device.Controllers.UserController
 		void AddSimpleLogins(SimpleLoginValue[] simpleLogins, UserControllerResultDelegate callback);
 		void EditSimpleLogins(SimpleLoginValue[] simpleLogins, UserControllerResultDelegate callback);
 		void RemoveSingleLogins(SimpleLoginValue[] simpleLogins, UserControllerResultDelegate callback);
+		void ClearSimpleLogins();
 
 		List<string> AllLanguages { get; }
 		List<string> AllOperations { get; }

@@ -58,6 +58,12 @@ namespace Fenvevo.Device.Controllers.UserController
 			return new UserController(login, adaptorParams, model);
 		}
 
+		/// <summary>The user model of a device model, null when UserModel does not list it.</summary>
+		public static UserModel GetDeviceUserModel(string modelName)
+		{
+			return UserModel.GetModel(modelName);
+		}
+
 		public static bool CheckSupportedModel(string modelName)
 		{
 			return UserModel.GetModel(modelName) != null;
@@ -140,6 +146,46 @@ namespace Fenvevo.Device.Controllers.UserController
 			SoapRequest req = Request("delete_user_information");
 			req.addParam("login_user_name", user.UserLogin);
 			Call(req, typeof(user_informationResponse));
+		}
+
+		public void AddUsers(UserValue[] users)
+		{
+			Exception exc = null;
+			foreach (UserValue user in users)
+			{
+				try { AddUser(user); }
+				catch (Exception ex) { exc = ex; }
+			}
+			if (exc != null)
+				throw exc;
+		}
+
+		public void SetUsers(UserValue[] users)
+		{
+			Exception exc = null;
+			foreach (UserValue user in users)
+			{
+				try
+				{
+					if (FindUser(user.UserLogin) == null)
+						AddUser(user);
+					else
+					{
+						EditUser(user);
+					}
+				}
+				catch (Exception ex) { exc = ex; }
+			}
+			if (exc != null)
+				throw exc;
+		}
+
+		/// <summary>The login the controller works as stays (the device's administrator).</summary>
+		public void ClearUsers()
+		{
+			foreach (UserValue user in GetUserListQuiet())
+				if (user.UserLogin != login.UserLogin)
+					RemoveUser(user);
 		}
 
 		public void CancelCurrentOperation()
@@ -245,6 +291,11 @@ namespace Fenvevo.Device.Controllers.UserController
 		}
 
 		public void RemoveSingleLogins(SimpleLoginValue[] simpleLogins, UserControllerResultDelegate callback)
+		{
+			throw new UserControllerException(ResourceService.GetString("exc_unsupported_model"));
+		}
+
+		public void ClearSimpleLogins()
 		{
 			throw new UserControllerException(ResourceService.GetString("exc_unsupported_model"));
 		}

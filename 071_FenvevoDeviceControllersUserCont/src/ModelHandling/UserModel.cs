@@ -63,6 +63,15 @@ namespace Fenvevo.Device.Controllers.UserController.ModelHandling
 		public bool IsLoginUserNameUpnFormatSupported() { return fields.Contains("upn-login"); }
 		public bool IsJobAuthorizationSettingsSupported() { return !NotSupportUserRestriction; }
 
+		// the basic fields' length and character set, given for a model the table does not list
+		public FieldDescription UserLogin { get; set; }
+		public FieldDescription UserName { get; set; }
+		public FieldDescription UserNameKana { get; set; }
+		public FieldDescription UserPassword { get; set; }
+		public FieldDescription UserEmail { get; set; }
+		public FieldDescription UserAuthority { get; set; }
+		public FieldDescription UserAccountCode { get; set; }
+
 		// the advanced settings of newer models (null: not supported)
 		public FieldDescription UserLanguage { get; set; }
 		public FieldDescription UserDefaultOperation { get; set; }

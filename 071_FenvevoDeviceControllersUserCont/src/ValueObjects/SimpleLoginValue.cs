@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 	}
 
 	/// <summary>One simple-login key of the device panel (id 1..MaxSipleLogins).</summary>
-	public class SimpleLoginValue
+	public class SimpleLoginValue : System.ICloneable
 	{
 		private int id;
 		private int iconID = 1;
@@ -31,5 +31,12 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 		public bool PasswordLogin { get { return passwordLogin; } set { passwordLogin = value; } }
 		/// <summary>The device user's id of a Local key; -1 for a Network key.</summary>
 		public int LoginUserNameId { get { return loginUserNameId; } set { loginUserNameId = value; } }
+		/// <summary>The key of the device's own default administrator, which a copy leaves out.</summary>
+		public bool IsLocalDefaultAdmin { get; set; }
+
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

@@ -5,7 +5,7 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 	/// advanced settings (defaults, restrictions, ID card) newer devices keep per user. Text fields a
 	/// model does not support read "N/A"; the authority of such a model reads -1.
 	/// </summary>
-	public class UserValue
+	public class UserValue : System.ICloneable
 	{
 		/// <summary>The values of UserAuthority.</summary>
 		public static class Authority
@@ -34,6 +34,15 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 			UserAuthority = authority;
 			UserAccountCode = accountCode;
 			UserNameKana = nameKana;
+		}
+
+		/// <summary>A default administrator's entry (isDefaultAdmin), written with its password (isChangePassword).</summary>
+		public UserValue(string name, string login, string password, string email, int authority, string accountCode, string nameKana,
+			bool isDefaultAdmin, bool isChangePassword)
+			: this(name, login, password, email, authority, accountCode, nameKana)
+		{
+			IsDefaultAdmin = isDefaultAdmin;
+			IsChangePassword = isChangePassword;
 		}
 
 		/// <summary>authTypeText is the type as the grid shows it; authType the one kept.</summary>
@@ -99,5 +108,11 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 		public bool RestPowerUserNetworkSetting { get; set; }
 		public bool RestPowerUserBasicSetting { get; set; }
 		public bool RestPowerUserAdvanceSetting { get; set; }
+
+		/// <summary>A copy of every field (they are all values or strings).</summary>
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }
