@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 		public string UserSendDefaultOperation { get; set; }
 		public string UserDefaultAdressBook { get; set; }
 		public string UserDefaultExternalAdressBook { get; set; }
-		public string UserDefaultApplication { get; set; }
+		public string UserDefaultApplication { get; set; } = "N/A";
 		public string UserDefaultLanguageSetting { get; set; }
 		public string UserDefaultSystemUserSetting { get; set; }
 		public string UserIdCardInformation { get; set; }
@@ -99,9 +99,9 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
 		public bool RestrSend { get; set; }
 		public bool RestrStoreInBox { get; set; }
 		public bool RestrStoringInMemory { get; set; }
-		public string RestrDuplex { get; set; }
-		public string RestrCombine { get; set; }
-		public string RestrEcoPrint { get; set; }
+		public string RestrDuplex { get; set; } = "N/A";
+		public string RestrCombine { get; set; } = "N/A";
+		public string RestrEcoPrint { get; set; } = "N/A";
 		public bool RestPowerUserPaperSetting { get; set; }
 		public bool RestPowerUserAddressBook { get; set; }
 		public bool RestPowerUserAuthJobAccDocBox { get; set; }
