@@ -4,12 +4,12 @@ using Xunit;
 
 namespace Fenvevo.Tests.Controllers
 {
-    /// <summary>The memory and option operators of 016, through the facade, against the stand-in device.</summary>
+    /// <summary>The memory, option and counter operators of 016, through the facade, against the stand-in device.</summary>
     [Collection("controllers")]
     public class OperatorsTests
     {
         [Fact]
-        public void ReadsTheHardDiskAndOptionsOfTheStandIn()
+        public void ReadsTheHardDiskOptionsAndColourCounterOfTheStandIn()
         {
             IDeviceController controller = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
 
@@ -20,6 +20,8 @@ namespace Fenvevo.Tests.Controllers
             // no compact flash card, no optional ROM
             Assert.Equal("No", ((RequestResult)controller.GetProperty(5010)).StringValue);
             Assert.Equal("No", ((RequestResult)controller.GetProperty(5084)).StringValue);
+            // the full colour page counter (kmColorModeCounterItem.1.2)
+            Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
         }
     }
 }

@@ -42,6 +42,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// Invalid value
         /// </summary>
         public const string INVALID_VALUE = "Invalid value";
+
+        /// <summary>What init returns when the operator serves the property.</summary>
+        public const int SUCCESS = Operator_Fields.OP_NO_ERROR;
         /// <summary>
         /// Model name.
         /// </summary>

@@ -40,7 +40,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             // check the device info - if incorrect disable get/set
             ContextData cxData = null;
-            RequestResult result = sendMessage(out cxData, deviceInfoKey, null, (System.Collections.Hashtable)idparam, target);
+            RequestResult result = sendMessage(ref cxData, deviceInfoKey, null, (System.Collections.Hashtable)idparam, target, null);
             // A failed info query or a short reply leaves access unchanged, and the get or set
             // goes ahead.
             if(null==result)

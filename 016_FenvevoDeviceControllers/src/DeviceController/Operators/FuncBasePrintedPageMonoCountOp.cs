@@ -59,7 +59,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 						rrr = sendMessage(i, key, (System.Collections.Hashtable) idparam, target);
 						if (rrr != null)
 						{
-							ErrorResult errorResult = rrr.getError();
+							int errorResult = rrr.getError();
 							if (errorResult == Operator_Fields.OP_TIMEOUT)
 							{
 								return rrr;

@@ -33,7 +33,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				rr = sendMessage(hrDeviceIndex, (System.Collections.Hashtable) idparam, target);
                 if (rr != null)
                 {
-                    ErrorResult errorResult = rr.getError();
+                    int errorResult = rr.getError();
                     // A timeout stops the loop at once; other errors fall through and the last
                     // reply is still added.
                     if (errorResult == Operator_Fields.OP_TIMEOUT)

@@ -192,7 +192,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			cxDataArray[index] = context.sendMessage(adaptor, dt, message);
 			
 			//Errorハンドリング
-			Fenvevo.Core.Adaptors.ErrorObject error = context.getError();
+			ErrorObject error = context.getError();
 			
 			// The context's error state is checked after every send, whether the call was a get or
 			// a set.

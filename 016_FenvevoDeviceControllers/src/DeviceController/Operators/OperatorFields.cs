@@ -62,3 +62,22 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         public const string KM_FAX_FIRMWARE_VERSION_KEY = "kmFaxApliFirmwareVersion";
     }
 }
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    public static class OperatorUtil
+    {
+        /// <summary>
+        /// How a page counter is read (the counter operators' logic types, as MonochromePageCountOp
+        /// numbers them): summed over the engines' MFP counters, one device counter, the Ralvirix
+        /// counters, or summed over engines that are not combined.
+        /// </summary>
+        public enum TEMPLATE
+        {
+            MFP_LOGIC = 1,
+            DEVICE_LOGIC = 2,
+            RALVIRIX_LOGIC = 3,
+            DYNASTY_LOGIC = 4,
+        }
+    }
+}

@@ -51,8 +51,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		protected override RequestResult toRequestResult(bool isSetOperation)
 		{
 			RequestResult ret;
-			ArrayList indexVector = cd.SubList;
-			ArrayList valVector = cd.StringList;
+			ArrayList indexVector = at.SubList;
+			ArrayList valVector = at.StringList;
 			// An empty first name is shown as "Custom 1", and an empty second name as "Custom 2";
 			// names that are set are kept.
 			if (valVector != null && valVector.Count > 0 && (valVector[0] is string) && string.Equals((valVector[0] as string), string.Empty))
