@@ -9,6 +9,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         On = 1
     }
 
+    public enum On0Off1Enum : int
+    {
+        On = 0,
+        Off = 1
+    }
+
     public enum On2Off1Enum : int
     {
         Off = 1,

@@ -81,3 +81,33 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         }
     }
 }
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    /// <summary>The printer's hrDevice index (its input trays and media).</summary>
+    public enum JalrovikPrinterTrayIndex
+    {
+        tray1 = 1,
+    }
+
+    /// <summary>The kmNetwork table's row of the TCP/IP interface (the network operators' index 1).</summary>
+    public enum JalrovikNetworkInterfaceIndex
+    {
+        TCP_IP = 1,
+    }
+
+    /// <summary>Firmware types (FirmwareInfoOp) of the optional cassettes and the ECM.</summary>
+    public enum Option_Cassette_Index
+    {
+        CASSETTE2 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE2,
+        CASSETTE3 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE3,
+        CASSETTE4 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE4,
+        ECM = FirmwareInfoOp.FWTYPE_ECM,
+    }
+
+    /// <summary>Firmware types (FirmwareInfoOp) of the panel's boards.</summary>
+    public enum KECMBasicFirmwareIndex
+    {
+        PANEL_BOARD_VERSION = FirmwareInfoOp.FWTYPE_PANEL_OPTION_MSG,
+    }
+}

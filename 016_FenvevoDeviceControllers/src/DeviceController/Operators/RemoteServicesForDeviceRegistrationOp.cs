@@ -9,7 +9,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// Constructor
 		/// </summary>
 		public RemoteServicesForDeviceRegistrationOp()
-			: base(60183, "kmTDRSdeviceAgentRemoteService", 1, typeof(Fenvevo.Device.Controllers.DeviceController.EnumValue.RemoteServicesForDeviceRegistration))
+			: base(60183, "kmTDRSdeviceAgentRemoteService", 1, typeof(RemoteServicesForDeviceRegistration))
 		{
 		}
 	}

@@ -19,7 +19,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// WiFiOp class constructor.
 		/// </summary>
 		public WiFiOp() : base(10390, "kmnetWLANenable", kmNetworkIndex,
-			typeof(Fenvevo.Device.Controllers.DeviceController.EnumValue.ON3OFF4))
+			typeof(ON3OFF4))
 		{
 		}
 	}
