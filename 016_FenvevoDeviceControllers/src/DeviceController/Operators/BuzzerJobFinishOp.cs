@@ -32,7 +32,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				RequestResult ret = sendMessage(ref cxData, "kmFaxApliFirmwareVersion", 4, null, (System.Collections.Hashtable)idparam, target, null);
 				if ((ret != null && ret.isError()) || (cxData != null && string.IsNullOrEmpty(cxData.getStringAt(0))))
 				{
-					Logging.getLogger(Category.CONTROL).Debug("BuzzerJobFinishOp.SetProperty() Removing 'Fax reception only' from valuesTable.");
+					ar.Debug("BuzzerJobFinishOp.SetProperty() Removing 'Fax reception only' from valuesTable.");
 					valuesTable.Remove(2);
 				}
 			}

@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private const int kmNetworkIndex = 1;
 
         public IEEEEnableOp()
-            : base(10190, Keys.DEVICE_8021X_EAP_CERTIFICATION_ADMIN_STATUS_KEY, kmNetworkIndex, typeof(Property_Key.ON3OFF4)) { }
+            : base(10190, Keys.DEVICE_8021X_EAP_CERTIFICATION_ADMIN_STATUS_KEY, kmNetworkIndex, typeof(ON3OFF4)) { }
     }
 
     #endregion

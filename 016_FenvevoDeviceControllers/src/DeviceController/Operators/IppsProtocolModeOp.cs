@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private const int kmNetworkIndex = 1;
 
         public IppsProtocolModeOp()
-            : base(5076, "kmnetIPPSenable", kmNetworkIndex, typeof(Property_Key.ON3OFF4)) { }
+            : base(5076, "kmnetIPPSenable", kmNetworkIndex, typeof(ON3OFF4)) { }
     }
     
     #endregion

@@ -111,3 +111,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         PANEL_BOARD_VERSION = FirmwareInfoOp.FWTYPE_PANEL_OPTION_MSG,
     }
 }
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    /// <summary>MIB names (Conf\SnmpOid.xml) of the job status and sending settings, each its own name.</summary>
+    public static class kmJobStatusOIDs
+    {
+        public const string kmDefaultAgentProgramKey = "kmDefaultAgentProgramKey";
+        public const string kmMediaColorCoverageHighCounterItem = "kmMediaColorCoverageHighCounterItem";
+        public const string kmStoreSendingOriginalImageJPEGimageQuality = "kmStoreSendingOriginalImageJPEGimageQuality";
+    }
+}

@@ -9,7 +9,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>
         /// Only the first optional ROM location is counted, and the device type must be 0.
         /// </summary>
-        private static readonly Int32[] memoryLocation = { (int)ConstantDefinition.DeviceLocation.OPTIONALROM1 };
+        private static readonly Int32[] memoryLocation = { (int)Memory.MemoryLocation.OptionalROMSocket };
         private static readonly Int32 memoryType = 0;
 		/// <summary>
 		/// Конструктор
