@@ -33,5 +33,14 @@ namespace Fenvevo.Device.Controllers.DeviceController
         ePropKM_PANEL_CONFIGURATION_FUNC_KEY = 7320,
         ePropKM_PORT_RANGE_FRINT,
         ePropKM_IPSEC_V6_SUPPORTED_ENC_ALG,
+
+        // the ids of Operators.cs's operators, as the settings tables (048 UIProperty) give them
+        ePropKM_PRINTER_PAGE_ORIENTATION_DEF = 5027,
+        ePropKM_OVERRIDE_A4_LETTER = 5059,
+        ePropKM_PRINTER_GLOSS_MODE = 5081,
+        ePropKM_AUTO_CLEAR_TIME_SWITCH = 5088,
+        ePropKM_PRINTER_DEFAULT_EMULATION = 5651,
+        ePropKM_SCAN_ORIGINAL_SIZE = 6100,
+        ePropKM_SCAN_IMAGE_PHOTO_DENSITY = 6111,
     }
 }
