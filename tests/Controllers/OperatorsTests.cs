@@ -15,11 +15,12 @@ namespace Fenvevo.Tests.Controllers
 
             // the stand-in has one memory device: a hard disk (location 5, type 4) of 80000, 30000 used
             Assert.Equal("Yes", ((RequestResult)controller.GetProperty(5011)).StringValue);
-            Assert.Equal(80000, ((RequestResult)controller.GetProperty(5082)).IntegerValue);
+            Assert.Equal(80000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_HARDDISKCAPACITY)).IntegerValue);
             Assert.Equal(30000, ((RequestResult)controller.GetProperty(5083)).IntegerValue);
+            Assert.Equal(50000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_AVAILABLEHARDDISK)).IntegerValue);
             // no compact flash card, no optional ROM
             Assert.Equal("No", ((RequestResult)controller.GetProperty(5010)).StringValue);
-            Assert.Equal("No", ((RequestResult)controller.GetProperty(5084)).StringValue);
+            Assert.Equal("No", ((RequestResult)controller.GetProperty(DeviceProperty.DEV_OPTIONROM)).StringValue);
             // the full colour page counter (kmColorModeCounterItem.1.2)
             Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
         }

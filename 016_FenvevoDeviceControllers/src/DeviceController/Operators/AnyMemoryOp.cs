@@ -67,7 +67,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	/// <summary>The total size of the hard disks, inner hard disks and SSDs (-1 without one).</summary>
 	public class HardDiskTotalOp : AnyMemorySizeOp
 	{
-		public HardDiskTotalOp() : base(5082, "kcprtMemoryDeviceTotalSize", new int[] { 5, 7, 8 }, 4)
+		public HardDiskTotalOp() : base(DeviceProperty.DEV_HARDDISKCAPACITY, "kcprtMemoryDeviceTotalSize", new int[] { 5, 7, 8 }, 4)
 		{
 		}
 	}
@@ -75,7 +75,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	/// <summary>The total size of the SD card (-1 without one).</summary>
 	public class SDCardTotalOp : AnyMemorySizeOp
 	{
-		public SDCardTotalOp() : base(5182, "kcprtMemoryDeviceTotalSize", new int[] { (int)Memory.MemoryLocation.Sdcard }, (int)Memory.MemoryType.FLASH)
+		public SDCardTotalOp() : base(DeviceProperty.DEV_SDCARDCAPACITY, "kcprtMemoryDeviceTotalSize", new int[] { (int)Memory.MemoryLocation.Sdcard }, (int)Memory.MemoryType.FLASH)
 		{
 		}
 	}
