@@ -49,6 +49,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         ECOPRINT = 5022,
         RAMDISKMODE = 5085,
         AUTO_CLEAR_PANEL = 5089,
+        GR20_INPUT_GROUP_MEMBER = 5420,
+        GR20_INPUT_GROUP_NAME = 5422,
+        FAX_REMOTE_CHANGE_NO = 6164,
+        FAX_FORWARD_ADDTYPE = 6186,
+        FAX_FORWARD_FAXBOX_ENABLE = 6192,
+        FAX_FORWARD_SMB_PSW = 6198,
     }
 }
 
