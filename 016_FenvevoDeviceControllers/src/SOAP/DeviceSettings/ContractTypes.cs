@@ -1,22 +1,27 @@
 // The DeviceSettings contract types that the callers in the build use and that no file in the build
 // declares, written from their use: only the members called (member types and value lists as
-// the other copies of the contract in 016/017 SOAP have them).
+// the other copies of the contract in 016/017 SOAP have them). An enumeration whose values no caller
+// names and no other copy lists holds NONE alone: the serializer maps no enumeration without members.
 namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum _4_IN_1_LAYOUT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum A6_HAGAKI_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ADJUST_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ALTERNATIVE_EMULATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -29,6 +34,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -42,14 +48,17 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum AUTO_DRUM_REFRESH_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AUTO_ORIENTATION_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AUTO_PAPER_SELECT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -64,26 +73,32 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum AVAILABLE_NETWORK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACK_BORDER_ERASE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACKGROUND_ADJUST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BLACK_LINE_REDUCTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BOUNDARY_LINE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -92,10 +107,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CARRIAGE_RETURN_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -111,14 +128,25 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum COLOR_MODE_TYPE {
+        BLACK_AND_WHITE,
+        GRAYSCALE,
+        FULL_COLOR,
+        ONE_WAY_COLOR,
+        TWO_WAY_COLOR,
+        AUTO_COLOR,
+        AUTO_COLOR_GRAYSCALE,
+        AUTO_COLOR_BLACK_AND_WHITE,
+        MIXED,
     }
 
     [System.SerializableAttribute()]
     public enum COLOR_POSITION_OFFSET_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CONTRAST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -127,6 +155,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -136,26 +165,32 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum DEEP_SLEEP_STATE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DISPLAY_LANGUAGE_TYPE {
+        ENGLISH,
     }
 
     [System.SerializableAttribute()]
     public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DSM_CLIENT_CERTIFICATE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DUPLEX_BINDING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -168,14 +203,17 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum EMULATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ENERGY_CONSERVATION_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ENLARGE_REDUCE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -188,6 +226,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum ETHER_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -224,10 +263,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FAX_SERVER_ADDRESS_BOOK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -241,6 +282,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FILE_FORMAT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -249,6 +291,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FILE_SEPARATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -261,6 +304,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FINISHER_COVER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -269,10 +313,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FIRST_PRINT_POSITION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FONT_WIDTH_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -284,6 +330,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum FULL_KEY_BOARD_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -343,10 +390,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum HIGH_COMPRESSION_PDF_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum HIGHLANDS_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -355,6 +404,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum I_FAX_SEND_RESOLUTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -377,6 +427,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum INPUT_INCH_CENTIMETER_TYPE {
+        INCH,
+        CENTIMETER,
     }
 
     [System.SerializableAttribute()]
@@ -399,22 +451,27 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum IPSEC_IKE_DIFFIE_HELLMAN_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum IPSEC_IKE_ENCRYPTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum IPSEC_IKE_HASH_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum IPSEC_IKE_PHASE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum IPSEC_IKE_PROTOCOL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -507,6 +564,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum JOB_ADD_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -528,6 +586,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum LCD_BACKLIGHT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -556,10 +615,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum LEGAL_OFICIO2_216_X_340_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum LINE_FEED_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -576,6 +637,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum MAIN_COVER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -584,10 +646,74 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum MEDIA_DUPLEX_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum MEDIA_SIZE_TYPE {
+        CustomMediaSize,
+        PrintSizeEntry,
+        AutoMetric,
+        AutoInch,
+        MonarchEnvelope,
+        Env10Envelope,
+        Env10REnvelope,
+        Env6Envelope,
+        Env9Envelope,
+        C4Envelope,
+        C4REnvelope,
+        C5Envelope,
+        C5REnvelope,
+        DLEnvelope,
+        DLREnvelope,
+        A3Size,
+        A4Size,
+        A4RSize,
+        A5Size,
+        A5RSize,
+        A6Size,
+        B4Size,
+        B5Size,
+        JISB5Size,
+        B5RSize,
+        B6Size,
+        CustomSize1,
+        CustomSize2,
+        CustomSize3,
+        CustomSize4,
+        ExecutiveSize,
+        FolioSize,
+        HagakiSize,
+        KAKUNAGA2Envelope,
+        LedgerSize,
+        LegalSize,
+        LetterSize,
+        LetterRSize,
+        _3RSize,
+        NAGAGATA3Envelope,
+        NAGAGATA4Envelope,
+        OficioIISize,
+        OUFUKUHagakiSize,
+        SRA3Size,
+        StatementSize,
+        StatementRSize,
+        YOUKEI2Envelope,
+        YOUKEI2REnvelope,
+        YOUKEI4Envelope,
+        YOUKEI4REnvelope,
+        YOUNAGA3Envelope,
+        YOUNAGA3REnvelope,
+        _11x15Size,
+        _12x18Size,
+        _13x19Size,
+        _13x19_2Size,
+        _16KSize,
+        _16KRSize,
+        _216x340Size,
+        _8KSize,
+        _8_5x13_5Size,
+        B4LongEdge,
+        LedgerLongEdge,
     }
 
     [System.SerializableAttribute()]
@@ -624,14 +750,18 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum MEDIA_WEIGHT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum MEMORY_DEVICE_TYPE {
+        SDD,
+        HDD,
     }
 
     [System.SerializableAttribute()]
     public enum MEMORY_DEVICE_UNIT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -670,6 +800,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum OPEN_CLOSE_STATUS_TYPE {
+        OPEN,
+        CLOSE,
     }
 
     [System.SerializableAttribute()]
@@ -691,14 +823,21 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum OPTION_NETWORK_INTERFACE_TYPE {
+        OPT_NIC_TYPE_WIRELESS_FD,
+        OPT_NIC_TYPE_WIRELESS_CP,
+        MFM_5,
+        MFM_7,
+        KM_7,
     }
 
     [System.SerializableAttribute()]
     public enum ORIENTATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ORIGINAL_IMAGE_COPY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -794,38 +933,47 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum OUTPUT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum OVERWRITE_FREQUENCY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAGE_INSERT_FEEDER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PANEL_LOCK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_REMAIN_EXIST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_SELECT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PEN_COLOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum POLICY_MANAGER_FUNCTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -858,6 +1006,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -871,14 +1020,17 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum PRIORITY_NETWORK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PROXY_MODE_TYPE {
+        NOT_USE,
     }
 
     [System.SerializableAttribute()]
     public enum PUNCH_FUNCTIONALITY_STATUS_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -889,6 +1041,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
