@@ -1120,6 +1120,14 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     }
 
     [System.SerializableAttribute()]
+    public enum SIGNATURE_METHOD_TYPE {
+        NAME,
+        IMAGE1,
+        IMAGE2,
+        IMAGE3,
+    }
+
+    [System.SerializableAttribute()]
     public class SMB_ENTRY {
     }
 
