@@ -1,34 +1,32 @@
 using System;
-using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using System.IO;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceController;
 using Xunit;
 
 namespace Fenvevo.Tests.Controllers
 {
-    /// <summary>A device_setting operation of 016's DeviceSettingService proxy against the stand-in device.</summary>
+    /// <summary>A device_setting operation of 016's DeviceSettingService proxy (network_setting), through the device controller facade.</summary>
     [Collection("controllers")]
     public class DeviceSettingsSoapTests
     {
+        private const int KMWS_IPV4_DOMAIN_NAME = 10010;
+
         [Fact]
-        public void APrinterSettingIsSetAndReadBack()
+        public void ANetworkSettingIsSetAndReadBack()
         {
-            DeviceSettingService service = new DeviceSettingService();
-            service.Url = service.Url.Replace("http://127.0.0.1:9090", "http://" + ControllersStandIn.Address + ":9090");
-            int copies = 2 + (int)(DateTime.Now.Ticks % 97);
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "admin";
+            string domain = "site" + (DateTime.Now.Ticks % 1000) + ".example";
 
-            PRINTER_SETTING_ENTRY information = new PRINTER_SETTING_ENTRY();
-            information.page_set = new PAGE_SET_ENTRY();
-            information.page_set.copies = copies;
-            information.page_set.copiesSpecified = true;
-            set_printer_settingRequest set = new set_printer_settingRequest();
-            set.type = PRINTER_SETTING_ENTRY_TYPE.ALL;
-            set.information = information;
-            Assert.Equal(RESULT_CODE_TYPE.SUCCESS, service.set_printer_setting(set).result);
+            RequestResult set = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(KMWS_IPV4_DOMAIN_NAME, domain);
+            Assert.False(set.isError());
+            Assert.Contains("domain_name>" + domain + "<", File.ReadAllText(Path.Combine(ControllersStandIn.StateDir, "soap.json")));
 
-            get_printer_settingRequest get = new get_printer_settingRequest();
-            get.type = PRINTER_SETTING_ENTRY_TYPE.ALL;
-            get_printer_settingResponse read = service.get_printer_setting(get);
-            Assert.Equal(RESULT_CODE_TYPE.SUCCESS, read.result);
-            Assert.Equal(copies, read.information.page_set.copies);
+            RequestResult read = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(KMWS_IPV4_DOMAIN_NAME);
+            Assert.False(read.isError());
+            Assert.Equal(domain, read.StringValue);
         }
     }
 }
