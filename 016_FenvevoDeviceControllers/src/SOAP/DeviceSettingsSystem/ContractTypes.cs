@@ -57,37 +57,6 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public bool sleep_out_timerSpecified { get; set; }
     }
 
-    [System.SerializableAttribute()]
-    public class EVENT_MAIL_SETTING_ENTRY {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool report_intervalSpecified { get; set; }
-        public int report_interval { get; set; }
-        public ON_OFF_TYPE cover_open_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool cover_open_settingSpecified { get; set; }
-        public ON_OFF_TYPE paper_jam_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool paper_jam_settingSpecified { get; set; }
-        public ON_OFF_TYPE other_errors_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool other_errors_settingSpecified { get; set; }
-        public ON_OFF_TYPE near_full_waste_toner { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool near_full_waste_tonerSpecified { get; set; }
-        public ON_OFF_TYPE full_waste_toner { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool full_waste_tonerSpecified { get; set; }
-        public ON_OFF_TYPE paper_empty_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool paper_empty_settingSpecified { get; set; }
-        public ON_OFF_TYPE toner_low_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toner_low_settingSpecified { get; set; }
-        public ON_OFF_TYPE toner_empty_setting { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool toner_empty_settingSpecified { get; set; }
-    }
-
     public interface IDeviceSettingService {
     }
 
@@ -115,11 +84,6 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
-    public class JOB_SETTING_ENTRY {
-        public SCAN_JOB_SETTING_ENTRY scan_setting_entry { get; set; }
-    }
-
-    [System.SerializableAttribute()]
     public enum JOB_SETTING_ENTRY_TYPE {
         ALL,
     }
@@ -131,16 +95,6 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public bool mail_sending_timeSpecified { get; set; }
         public MONTH_SETTING_ENTRY target_month { get; set; }
         public int mail_sending_date { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool mail_sending_dateSpecified { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class MAIL_SENDING_INTERVAL_FOR_WEEK_SETTING_ENTRY {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool mail_sending_timeSpecified { get; set; }
-        public int mail_sending_time { get; set; }
-        public WEEK_TYPE mail_sending_date { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool mail_sending_dateSpecified { get; set; }
     }
@@ -167,54 +121,6 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         WEEK,
         DAY,
         TIME,
-    }
-
-    [System.SerializableAttribute()]
-    public class MONTH_SETTING_ENTRY {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool januarySpecified { get; set; }
-        public ON_OFF_TYPE january { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool februarySpecified { get; set; }
-        public ON_OFF_TYPE february { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool marchSpecified { get; set; }
-        public ON_OFF_TYPE march { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool aprilSpecified { get; set; }
-        public ON_OFF_TYPE april { get; set; }
-        public ON_OFF_TYPE may { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool maySpecified { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool juneSpecified { get; set; }
-        public ON_OFF_TYPE june { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool julySpecified { get; set; }
-        public ON_OFF_TYPE july { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool augustSpecified { get; set; }
-        public ON_OFF_TYPE august { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool septemberSpecified { get; set; }
-        public ON_OFF_TYPE september { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool octoberSpecified { get; set; }
-        public ON_OFF_TYPE october { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool novemberSpecified { get; set; }
-        public ON_OFF_TYPE november { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool decemberSpecified { get; set; }
-        public ON_OFF_TYPE december { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class NETWORK_SETTING_CAPABILITY_ENTRY {
-    }
-
-    [System.SerializableAttribute()]
-    public class NETWORK_SETTING_ENTRY {
     }
 
     [System.SerializableAttribute()]
@@ -259,26 +165,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
-    public class PRINT_SETTING_ENTRY {
-    }
-
-    [System.SerializableAttribute()]
     public enum PRINT_SETTING_ENTRY_TYPE {
         ALL,
-    }
-
-    [System.SerializableAttribute()]
-    public class REPORT_MAIL_SETTING_ENTRY {
-        public string e_mail_address { get; set; }
-        public string title { get; set; }
-        public EVENT_MAIL_SETTING_ENTRY event_mail_setting { get; set; }
-        public SCHEDULED_REPORT_MAIL_SETTING_ENTRY scheduled_report_setting { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class SCAN_JOB_SETTING_ENTRY {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool continuous_scan_for_faxSpecified { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -356,5 +244,724 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         THURSDAY,
         FRIDAY,
         SATURDAY,
+    }
+
+    [System.SerializableAttribute()]
+    public enum ADJUST_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class APL_FILTER_CONVERSION_STRING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class APL_FILTER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class APPLETALK_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class APPLETALK_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AUTO_ORIENTATION_ACTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum AVAILABLE_NETWORK_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACKGROUND_ADJUST_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACK_BORDER_ERASE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum BOUNDARY_LINE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CANCEL_ACTION_SETTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum CARRIAGE_RETURN_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum COLOR_MODE_TYPE {
+        BLACK_AND_WHITE,
+        GRAYSCALE,
+        FULL_COLOR,
+        ONE_WAY_COLOR,
+        TWO_WAY_COLOR,
+        AUTO_COLOR,
+        AUTO_COLOR_GRAYSCALE,
+        AUTO_COLOR_BLACK_AND_WHITE,
+        MIXED,
+    }
+
+    [System.SerializableAttribute()]
+    public enum COPY_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DESTINATION_INDICATION_RULE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DISPLAY_LANGUAGE_TYPE {
+        ENGLISH,
+    }
+
+    [System.SerializableAttribute()]
+    public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class DSM_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class DSM_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DUPLEX_BINDING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DUPLEX_PRINT_TYPE {
+        ON,
+        OFF,
+        duplicateCheck,
+    }
+
+    [System.SerializableAttribute()]
+    public class EMAIL_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum EMAIL_SELECT_INFORMATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class ENHANCED_WSD_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ENHANCED_WSD_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ENLARGE_REDUCE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ETHER_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FAX_SENDING_REPORT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FEEDER_SELECTION_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FILE_FORMAT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum FILE_SEPARATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class FINISH_JOB_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FTP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FTP_SERVER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class FTP_SERVER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class GOOGLE_CLOUD_PRINT_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class GOOGLE_CLOUD_PRINT_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum HIGH_COMPRESS_PDF_QUALITY_TYPE {
+        LOW_QUALITY,
+        MIDDLE_QUALITY,
+        HIGH_QUALITY,
+    }
+
+    [System.SerializableAttribute()]
+    public class HTTP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class HTTP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class HTTP_PROXY_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class HTTP_PROXY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IEEE_802_1X_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IEEE_802_1X_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPPS_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPPS_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPP_AUTHENTICATION_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_RULE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_RULE_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV4_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV4_FILTER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum IPV4_FILTER_PROTOCOL_TYPE {
+        CLEAR,
+        THINPRINT,
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV6_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV6_FILTER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class IPV6_FILTER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum JOB_ACCOUNTING_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum JOB_ADD_INFORMATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class JOB_RETENTION_BOX_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum JPEG_PRINTING_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum LDAP_AUTHENTICATION_MODE_TYPE {
+        NORMAL,
+        SASL,
+    }
+
+    [System.SerializableAttribute()]
+    public class LDAP_AUTHENTICATION_MODE_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LDAP_DISPLAY_MODE_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum LDAP_ENCRYPTION_TYPE {
+        OFF,
+        LDAP_OVER_SSL,
+        LDAP_V3_TLS,
+    }
+
+    [System.SerializableAttribute()]
+    public class LDAP_ENCRYPTION_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LDAP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum LINE_FEED_ACTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class LLTD_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LOGICAL_PRINTER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LOGICAL_PRINTER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LPD_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class LPD_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum MP_TRAY_FEED_BEHAVIOR_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETBEUI_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETBEUI_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETWARE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class NETWARE_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class OCCURRENCE_NUMERICAL_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class OCCURRENCE_STRING_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class ON_OFF_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIENTATION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_IMAGE_COPY_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_IMAGE_TYPE {
+        TEXT_AND_PHOTO,
+        TEXT,
+        PHOTO,
+        FOR_OCR,
+        PRINT_PHOTO,
+        MAP,
+        PRINT_DOCUMENT,
+        CUSTOM,
+        LIGHT_TEXT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_ORIENTATION_TYPE {
+        TOP_EDGE_TOP,
+        TOP_EDGE_LEFT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum ORIGINAL_SIZE_TYPE {
+        AUTO,
+        A3,
+        A4,
+        A4_R,
+        A5,
+        A5_R,
+        A6,
+        B4,
+        B5,
+        B5_R,
+        B6,
+        B6_R,
+        LEDGER,
+        LETTER,
+        LETTER_R,
+        LEGAL,
+        STATEMENT,
+        STATEMENT_R,
+        _11_X_15,
+        _8_5_X_13_5,
+        OFICIO_II,
+        FOLIO,
+        _8K,
+        _16K,
+        _16K_R,
+        HAGAKI,
+        OUFUKU_HAGAKI,
+        CUSTOM,
+        ENVELOPE_MONARCH,
+        ENVELOPE_10,
+        ENVELOPE_9,
+        ENVELOPE_6,
+        ENVELOPE_DL,
+        ENVELOPE_C5,
+        EXECUTIVE,
+        B5_ISO,
+        YOUKEI_2,
+        YOUKEI_4,
+        _216_X_340,
+        CUSTOM_1,
+        CUSTOM_2,
+        CUSTOM_3,
+        CUSTOM_4,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OUTPUT_BIN_TYPE {
+        TOP_TRAY,
+        LEFT_TRAY,
+        UPPER_LEFT,
+        JOB_SEPARATOR,
+        JOB_SEPARATOR_RIGHT,
+        FINISHER_TRAY,
+        FINISHER_TRAY_A,
+        FINISHER_TRAY_B,
+        FINISHER_TRAY_C,
+        MAILBOX_TRAY_1,
+        MAILBOX_TRAY_2,
+        MAILBOX_TRAY_3,
+        MAILBOX_TRAY_4,
+        MAILBOX_TRAY_5,
+        MAILBOX_TRAY_6,
+        MAILBOX_TRAY_7,
+        INNER_FINISHER,
+        LOWER_LEFT_TRAY,
+        FINISHER_TRAY_UPPER_LEFT,
+        FINISHER_TRAY_LEFT,
+        REAR_TRAY,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OUTPUT_FACE_TYPE {
+        FACE_UP,
+        FACE_DOWN,
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAGE_INSERT_FEEDER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PAPER_SIZE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PDF_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PEN_COLOR_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PJL_JOB_NAME_DISPLAY_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_USER_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class POP3_USER_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRINTER_COLOR_MODE_TYPE {
+        auto,
+        full,
+        mono,
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRINTER_RESOLUTION_CONVERSION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum PRINTER_RESOLUTION_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class RAW_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class RAW_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum READ_WRITE_TYPE {
+        READ_ONLY,
+        READ_AND_WRITE,
+    }
+
+    [System.SerializableAttribute()]
+    public enum RECEIVING_REPORT_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum REPORT_METHOD_TYPE {
+        OUTPUT,
+        SEND,
+    }
+
+    [System.SerializableAttribute()]
+    public enum SCAN_RESOLUTION_TYPE {
+        RESOLUTION_200X100,
+        RESOLUTION_200X200,
+        RESOLUTION_200X400,
+        RESOLUTION_300X300,
+        RESOLUTION_400X400,
+        RESOLUTION_600X600,
+    }
+
+    [System.SerializableAttribute()]
+    public class SECURE_PROTOCOLS_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SECURE_PROTOCOLS_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum SENDING_REPORT_TYPE {
+        ON,
+        OFF,
+        ERROR_ONLY,
+    }
+
+    [System.SerializableAttribute()]
+    public enum SEND_DEFAULT_SCREEN_TYPE {
+        DESTINATION,
+        ADDRESS_BOOK,
+    }
+
+    [System.SerializableAttribute()]
+    public enum SEND_ENCRYPTION_TYPE {
+        DES,
+        _3DES,
+        AES,
+    }
+
+    [System.SerializableAttribute()]
+    public class SEND_JOB_SETTING_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum SMALL_SIZE_COPY_PRINTING_PAPER_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMB_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum SMTP_AUTHENTICATE_AS_TYPE {
+        POP3_ACCOUNT_1,
+        POP3_ACCOUNT_2,
+        POP3_ACCOUNT_3,
+        POP3_ACCOUNT_IFAX,
+        OTHER,
+    }
+
+    [System.SerializableAttribute()]
+    public enum SMTP_AUTHENTICATION_PROTOCOL_TYPE {
+        ON,
+        POP_BEFORE_SMTP,
+        OFF,
+    }
+
+    [System.SerializableAttribute()]
+    public class SMTP_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SMTP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNMP_V1_V2_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum SNMP_V3_ENCRYPTION_TYPE {
+        DES,
+        AES,
+    }
+
+    [System.SerializableAttribute()]
+    public class SNMP_V3_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNMP_V3_HASH_TYPE_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class SNTP_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum TABLE_COPY_MODE_TYPE {
+        QUALITY_PRIORITY,
+        SPEED_PRIORITY,
+    }
+
+    [System.SerializableAttribute()]
+    public class THINPRINT_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class THINPRINT_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum TONE_TYPE {
+        auto,
+        text,
+        textHq,
+        textPhoto,
+        photo,
+        text_photoHq,
+        photoMode,
+        text_photoMode,
+        graphicHq,
+        graphicMode,
+    }
+
+    [System.SerializableAttribute()]
+    public class VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class VARIABLE_TYPE_STRING_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WIRELESS_LAN_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_PRINT_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_PRINT_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_SCAN_CAPABILITY_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public class WSD_SCAN_ENTRY {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ZOOM_OUT_OUTPUT_PAPER_SIZE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum ZOOM_OUT_TYPE {
+        _100_PERCENT,
+        _70_PERCENT,
+        _81_PERCENT,
+        _86_PERCENT,
+        _94_PERCENT,
+        _98_PERCENT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum _2_IN_1_LAYOUT_TYPE {
+        LEFT_RIGHT,
+        RIGHT_LEFT,
+    }
+
+    [System.SerializableAttribute()]
+    public enum _4_IN_1_LAYOUT_TYPE {
     }
 }
