@@ -6,7 +6,6 @@ using System.Xml;
 using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using System.Collections;
 using Type = System.Type;
-using Fenvevo.Core.Transports.Http;
 using System.Reflection;
 using log4net;
 

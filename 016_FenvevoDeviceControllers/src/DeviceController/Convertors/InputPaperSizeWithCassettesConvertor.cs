@@ -1,13 +1,11 @@
 using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Device.Controllers.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
 using System.Xml;
 using log4net;
-using Fenvevo.Device.Controllers.DeviceController.Core;
 using System.Diagnostics;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

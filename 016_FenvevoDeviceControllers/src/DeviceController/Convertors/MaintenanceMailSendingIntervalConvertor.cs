@@ -1,5 +1,5 @@
 using System.Xml;
-using Fenvevo.Device.Controllers.SOAP.DeviceSettings;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using KmwsDeviceController = Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 

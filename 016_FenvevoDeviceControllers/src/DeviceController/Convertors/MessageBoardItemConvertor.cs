@@ -1,5 +1,4 @@
 using System;
-using Core.Converters;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceController.Types.ConvertorTypes;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 using log4net;
 

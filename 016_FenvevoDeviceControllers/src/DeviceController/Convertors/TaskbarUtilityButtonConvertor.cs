@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using log4net;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
+using Fenvevo.Device.Controllers.SOAP.PanelSettings;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 {

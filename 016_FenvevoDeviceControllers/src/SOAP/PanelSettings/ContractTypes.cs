@@ -508,4 +508,30 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
     [System.SerializableAttribute()]
     public class update_workflow_informationResponse {
     }
+
+    [System.SerializableAttribute()]
+    public class FUNCTION_KEY_ASSIGN_ITEM_ENTRY {
+        public FUNCTION_KEY_ASSIGN_ITEM_TYPE item_type { get; set; }
+        public int program_id { get; set; }
+        public string application_id { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class FUNCTION_KEY_ASSIGN_ITEM_INFORMATION_CAPABILITY_ENTRY {
+        [System.Xml.Serialization.XmlElementAttribute("function_key1")]
+        public FUNCTION_KEY_ASSIGN_ITEM_ENTRY[] function_key1 { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("function_key2")]
+        public FUNCTION_KEY_ASSIGN_ITEM_ENTRY[] function_key2 { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("function_key3")]
+        public FUNCTION_KEY_ASSIGN_ITEM_ENTRY[] function_key3 { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class HOME_MENU_MAIN_FUNCTIONALITY_AREA_ITEM_ENTRY {
+        public HOME_MENU_MAIN_FUNCTIONALITY_ITEM_TYPE item_type { get; set; }
+        public int program_id { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool program_idSpecified { get; set; }
+        public string application_id { get; set; }
+    }
 }

@@ -1,5 +1,4 @@
 using System.Xml;
-using Fenvevo.Device.Controllers.DeviceController.Types.ConvertorTypes;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
 
