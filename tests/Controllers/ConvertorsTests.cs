@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.DeviceController;
@@ -29,6 +30,26 @@ namespace Fenvevo.Tests.Controllers
             RequestResult read = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(PRINTING_JOBS_ITEM_1);
             Assert.False(read.isError());
             Assert.Equal(new ArrayList { label }, read.getValue());
+        }
+
+        /// <summary>Each column's convertor gives its own slot of the device's list; set together, the controller merges them into one list.</summary>
+        [Fact]
+        public void ColumnsSetTogetherMakeOneListOnTheDevice()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.Password = "admin";
+
+            DeviceController controller = (DeviceController)DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+            foreach (object result in controller.SetProperties(new Dictionary<int, object> {
+                { PRINTING_JOBS_ITEM_1, new ArrayList { "Job name" } },
+                { PRINTING_JOBS_ITEM_1 + 1, new ArrayList { "", "Total printed pages" } } }))
+                Assert.False(((RequestResult)result).isError());
+            Assert.Contains("print_job_status_display_item>PRINT_OUT_COUNT<", File.ReadAllText(Path.Combine(ControllersStandIn.StateDir, "soap.json")));
+
+            IDeviceController reader = DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+            Assert.Equal(new ArrayList { "Job name" }, ((RequestResult)reader.GetProperty(PRINTING_JOBS_ITEM_1)).getValue());
+            Assert.Equal(new ArrayList { "", "Total printed pages" }, ((RequestResult)reader.GetProperty(PRINTING_JOBS_ITEM_1 + 1)).getValue());
         }
     }
 }

@@ -28,6 +28,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
+    public class CASSETTE_GROUP_SETTING_ENTRY {
+        [System.Xml.Serialization.XmlElementAttribute("group_setting")]
+        public string[] group_setting { get; set; }
+    }
+
+    [System.SerializableAttribute()]
     public enum CASSETTE_TYPE {
         CASSETTE_1,
         CASSETTE_2,

@@ -25,6 +25,12 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
     [System.SerializableAttribute()]
     public class PANEL_CONFIGURATION_ENTRY {
         public FUNCTION_KEY_SETTING_ENTRY function_key_setting { get; set; }
+        public DEFAULT_ADDRESS_BOOK_TYPE default_address_book { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool default_address_bookSpecified { get; set; }
+        public DEFAULT_EXTERNAL_ADDRESS_BOOK_TYPE default_external_address_book { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool default_external_address_bookSpecified { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -126,6 +132,20 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
 
     [System.SerializableAttribute()]
     public enum CONTINUOUS_SCAN_MODE_TYPE {
+    }
+
+    [System.SerializableAttribute()]
+    public enum DEFAULT_ADDRESS_BOOK_TYPE {
+        MACHINE_ADDRESS_BOOK,
+        EXTERNAL_ADDRESS_BOOK,
+    }
+
+    [System.SerializableAttribute()]
+    public enum DEFAULT_EXTERNAL_ADDRESS_BOOK_TYPE {
+        ADDRESS_BOOK_1,
+        ADDRESS_BOOK_2,
+        ADDRESS_BOOK_3,
+        ADDRESS_BOOK_4,
     }
 
     [System.SerializableAttribute()]
