@@ -51,8 +51,11 @@ def password_ok(user, text):
 
 
 def ident(entry):
-    """The text of a kept entry's first element (its id)."""
+    """The text of a kept entry's first element (its id), or of that element's own first element
+    where it holds more (an address book's name_information, whose first element is its id)."""
     first = next(iter(ET.fromstring(entry)), None)
+    while first is not None and len(first):
+        first = first[0]
     return first.text if first is not None else None
 
 

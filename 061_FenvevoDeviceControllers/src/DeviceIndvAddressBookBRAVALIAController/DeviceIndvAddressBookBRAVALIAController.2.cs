@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
     using Fenvevo.Device.Services.DeviceConnection;
     using ICSharpCode.Core;
     using log4net;
-    using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.RESULT_CODE_TYPE;
+    using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_RESULT_TYPE;
 
     public partial class DeviceIndvAddressBookKMWSDLController : IDeviceIndvAddressBookController
     {

@@ -6,6 +6,7 @@ using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using log4net;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
+using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_RESULT_TYPE;
 using ICSharpCode.Core;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
 using System.Threading;

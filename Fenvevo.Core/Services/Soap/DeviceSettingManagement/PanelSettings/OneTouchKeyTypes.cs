@@ -4,6 +4,16 @@ using System.Xml.Serialization;
 
 namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
 {
+    /// <summary>
+    /// The result of the one-touch-key calls under the names 061 tests for: the service's RESULT_OK
+    /// is OK (success), its last page RESULT_OK_LAST is RECORD_NOT_FOUND, RESULT_BUSY is SYSTEM_BUSY.
+    /// </summary>
+    public enum ONE_TOUCH_KEY_RESULT_TYPE
+    {
+        OK, RECORD_NOT_FOUND, SYSTEM_BUSY, WAIT, OVER_ITEM_NUMBER, REGIST,
+        success = OK, RESULT_OK = OK, RESULT_OK_LAST = RECORD_NOT_FOUND, RESULT_BUSY = SYSTEM_BUSY,
+    }
+
     public enum ADDRESS_TYPE { EMAIL, FACSIMILE, FTP_AND_FTPS, IF_FAX, NETWORK_FOLDER }
 
     public class ONE_TOUCH_KEY_ADDRESS_ENTRY
@@ -30,14 +40,14 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
 
     public class ONE_TOUCH_KEY_ERROR_INFORMATION_ENTRY
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         public ONE_TOUCH_KEY_ENTRY information { get; set; }
     }
 
     public class get_one_touch_key_countRequest { }
     public class get_one_touch_key_countResponse
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         public int count { get; set; }
         [XmlIgnore]
         public bool countSpecified { get; set; }
@@ -46,7 +56,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
     public class get_individual_address_one_touch_key_countRequest { public int individual_id { get; set; } }
     public class get_individual_address_one_touch_key_countResponse
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         public int count { get; set; }
         [XmlIgnore]
         public bool countSpecified { get; set; }
@@ -59,25 +69,25 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
     }
     public class create_individual_address_one_touch_key_enumerationResponse
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         public int enumeration { get; set; }
     }
 
     public class get_individual_address_one_touch_key_listRequest { public int enumeration { get; set; } }
     public class get_individual_address_one_touch_key_listResponse
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         [XmlElement("information")]
         public ONE_TOUCH_KEY_ENTRY[] information { get; set; }
     }
 
     public class destroy_individual_address_one_touch_key_enumerationRequest { public int enumeration { get; set; } }
-    public class destroy_individual_address_one_touch_key_enumerationResponse { public RESULT_CODE_TYPE result { get; set; } }
+    public class destroy_individual_address_one_touch_key_enumerationResponse { public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; } }
 
     /// <summary>The answer to an add, update or delete of one-touch keys: the keys refused, each with its result.</summary>
     public class individual_address_one_touch_keyResponse
     {
-        public RESULT_CODE_TYPE result { get; set; }
+        public ONE_TOUCH_KEY_RESULT_TYPE result { get; set; }
         [XmlElement("error_information")]
         public ONE_TOUCH_KEY_ERROR_INFORMATION_ENTRY[] error_information { get; set; }
     }

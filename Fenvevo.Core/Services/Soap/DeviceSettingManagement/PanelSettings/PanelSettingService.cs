@@ -137,14 +137,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
         }
     }
 
-    /// <summary>The one-touch-key calls' spellings (061) are the same values: OK/success, RECORD_NOT_FOUND
-    /// (the enumeration's last page), SYSTEM_BUSY; WAIT, OVER_ITEM_NUMBER and REGIST are their own.</summary>
-    public enum RESULT_CODE_TYPE
-    {
-        RESULT_OK, RESULT_OK_LAST, RESULT_BUSY, RESULT_CODE_CS, RESULT_ERROR,
-        OK = RESULT_OK, success = RESULT_OK, RECORD_NOT_FOUND = RESULT_OK_LAST, SYSTEM_BUSY = RESULT_BUSY,
-        WAIT, OVER_ITEM_NUMBER, REGIST,
-    }
+    public enum RESULT_CODE_TYPE { RESULT_OK, RESULT_OK_LAST, RESULT_BUSY, RESULT_CODE_CS, RESULT_ERROR }
 
     public enum ON_OFF_TYPE { SETTING_OFF, SETTING_ON }
 
