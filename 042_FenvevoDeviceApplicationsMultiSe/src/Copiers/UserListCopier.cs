@@ -17,6 +17,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
     using Fenvevo.Device.Applications.CommonDeviceProperties.ComponentLibrary;
     using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
     using Fenvevo.Device.Applications.DeviceUsers;
+    using Fenvevo.Device.Applications.DeviceUsers.Gui;
     using Fenvevo.Device.Controllers.DeviceController;
     using Fenvevo.Device.Controllers.UserController.Exceptions;
     using Fenvevo.Device.Controllers.UserController;
@@ -30,6 +31,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
     using Fenvevo.Device.Services.DeviceConnection;
     using Fenvevo.Device.Services.DeviceConnection.Exceptions;
     using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+    using Fenvevo.Device.Services.DeviceMultiSetService.Services;
+    using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 
     using ICSharpCode.Core;
     using log4net;
@@ -250,7 +253,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 DeviceGeneration dg = PropertyControllerBase.GetDeviceGeneration(DeviceInfoMemoryDB.GetCorrectModelName(deviceId)); ;
                 // The source model must belong to one of these generation flags. Any other
                 // generation is rejected before the device properties are read.
-                if ((dg & (DeviceGeneration.OKASAN | DeviceGeneration.KTMR | DeviceGeneration.HARTE)) == DeviceGeneration.NOT_INIT)
+                if ((dg & (DeviceGeneration.WC3Cassiopeia | DeviceGeneration.UnifiedScan | DeviceGeneration.WC2)) == DeviceGeneration.Unknown)
                 {
                     return false;
                 }
@@ -276,7 +279,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 DeviceGeneration dg = PropertyControllerBase.GetDeviceGeneration(targetModelName);
                 // The destination check uses a different set of generation flags from the source
                 // check.
-                if ((dg & (DeviceGeneration.OKASAN | DeviceGeneration.IKINARI | DeviceGeneration.HARTE)) == DeviceGeneration.NOT_INIT)
+                if ((dg & (DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.WC2)) == DeviceGeneration.Unknown)
                 {
                     return false;
                 }
@@ -622,7 +625,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
                 // The controller is built only after administrator login succeeds, from the login
                 // saved on the primary connection.
-                if (GuiCheckLogin.Login(sender, sourceDeviceID, GuiCheckLogin.LoginLevel.Admin))
+                if (GuiCheckLogin.Login(sender, sourceDeviceID, GuiCheckLogin.LoginLevel.Admin, Name))
                 {
                     try
                     {
@@ -826,7 +829,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     // Remove the local default admin
                     foreach (SimpleLoginValue simpleLogin in list)
                     {
-                        if (simpleLogin.AuthenticationMode == AuthenticationTypes.LOCALDEVICE && simpleLogin.IsLocalDefaultAdmin)
+                        if (simpleLogin.AuthenticationMode == AuthenticationTypes.Local && simpleLogin.IsLocalDefaultAdmin)
                         {
                             list.Remove(simpleLogin);
                             break;
@@ -915,7 +918,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
             // A failed administrator login marks the whole copy as failed but does not stop the
             // other device threads.
-            if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, deviceID, GuiCheckLogin.LoginLevel.Admin))
+            if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(sender, deviceID, GuiCheckLogin.LoginLevel.Admin, Name))
             {
                 sender.Result = false;
                 return;
@@ -928,7 +931,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             
             try
             {
-                AccessLevel accessLevel = new AccessLevel("Configuring", AccessMode.Edit);
+                AccessLevel accessLevel = new AccessLevel("Configuring", AccessMode.FULL_ACCESS);
                 localFakeUserController = GetCopyUserController();
 
                
@@ -937,7 +940,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 DeviceConnection deviceConnection = DeviceConnection.Instance;
                 // Exclusive access is held for the whole write. Every exit path after this point
                 // releases it with an empty status message, including the cancel returns.
-                accessHandle = deviceConnection.RequestExclusiveAccess(deviceID, accessLevel, 0);
+                accessHandle = deviceConnection.RequestAccess(deviceID, accessLevel.AccessID);
 
                 ConnectionInfo connectionInfo = deviceConnection.GetPrimaryConnection(deviceID);
                 AdaptorParams adaptorParams = connectionInfo.GetAdaptorParams();
@@ -2021,7 +2024,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 model.MaxUsers = 1000;
                 model.ModelName = targetModelName;
                 DeviceGeneration dg = PropertyControllerBase.GetDeviceGeneration(targetModelName);
-                if (dg == DeviceGeneration.HARTE)
+                if (dg == DeviceGeneration.WC2)
                     model.ModelType="WC2";
                 else
                     model.ModelType = "WC3";
@@ -2244,7 +2247,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                     // one.
                     if (root.Name == XML_MAIN_SECTION_V5_2 ||
                                                 root.Name == XML_MAIN_SECTION_V5_2_SIMPLELOGINS)
-                       CoperUtilites.CheckChecksum(sourceFilePath, sender);
+                       if (!CoperUtilites.CheckChecksum(sourceFilePath))
+                           throw new Fenvevo.Device.Services.MultiSetService.FileInvalidException();
                 }
                 catch (Exception)
                 {
