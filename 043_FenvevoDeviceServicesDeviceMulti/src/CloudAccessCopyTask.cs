@@ -6,6 +6,7 @@ using Fenvevo.Device.Controllers.CloudAccessController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {

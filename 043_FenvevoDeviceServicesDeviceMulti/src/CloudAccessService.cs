@@ -187,7 +187,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             object ioType = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "MODEL_NAME");
 
             string modelName = DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
-            ConnectionInfo ci = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+            ConnectionInfo ci = DeviceConnection.DeviceConnection.Instance.GetPrimaryConnection(deviceId);
             if (lp == null)
             {
                 // When no login is given, the primary connection's stored login is used.

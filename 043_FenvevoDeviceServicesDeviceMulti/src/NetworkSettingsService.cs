@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
         public NetworkSettingsService() : base(name) { }
 
-        public override void SetSourceFile(string fileName, Fenvevo.Device.Services.MultiSetService.UpdateProgressParams updateParams)
+        public override void SetSourceFile(string fileName, Fenvevo.Device.Applications.CommonDeviceProperties.UpdateProgressParams updateParams)
         {
             base.SetSourceFile(fileName, updateParams);
 

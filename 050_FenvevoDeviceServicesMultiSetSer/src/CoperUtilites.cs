@@ -167,6 +167,30 @@ namespace Fenvevo.Device.Services.MultiSetService
         }
 
         /// <summary>
+        /// True when the XML file's document element has one of the names (the file is of that
+        /// kind); false for another root or a file that cannot be read as XML.
+        /// </summary>
+        public static bool IsXmlFileHeaderMatchWithAnyRootName(string fileName, string[] rootNames)
+        {
+            try
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.XmlResolver = null;
+                settings.DtdProcessing = DtdProcessing.Ignore;
+                using (XmlReader reader = XmlReader.Create(fileName, settings))
+                {
+                    reader.MoveToContent();
+                    return Array.IndexOf(rootNames, reader.LocalName) >= 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteLog("CoperUtilites.IsXmlFileHeaderMatchWithAnyRootName(" + fileName + ")", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Marks a written settings file as the program's own, with the checksum of its content.
         /// </summary>
         public static void AddChecksum(string fileName)

@@ -61,6 +61,14 @@ namespace Fenvevo.Device.Services.MultiSetService
             return 1;
         }
 
+        /// <summary>
+        /// The same for a given source device (the services whose reading depends on it).
+        /// </summary>
+        public virtual int GetRequiredSetSourceDeviceProgress(string sourceDeviceId)
+        {
+            return GetRequiredSetSourceDeviceProgress();
+        }
+
         public virtual int GetRequiredSetSourceFileProgress()
         {
             return 1;

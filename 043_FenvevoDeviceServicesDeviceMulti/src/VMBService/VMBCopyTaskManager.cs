@@ -16,12 +16,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
         private int activeTasksCount;
         private object syncObject = new object();
         private VMBService _service;
-        private Fenvevo.Device.Services.MultiSetService.UpdateProgressParams updateParams;
+        private Fenvevo.Device.Applications.CommonDeviceProperties.UpdateProgressParams updateParams;
 
         /// <summary>
         /// Holds update progress paramaters for current taskmanager.
         /// </summary>
-        public Fenvevo.Device.Services.MultiSetService.UpdateProgressParams UpdateParams
+        public Fenvevo.Device.Applications.CommonDeviceProperties.UpdateProgressParams UpdateParams
         {
             get
             {
@@ -44,7 +44,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
         /// <summary>
         /// Starts copying from source controller to the destination device.
         /// </summary>
-        public void StartCopy(Fenvevo.Device.Services.MultiSetService.UpdateProgressParams updateParams)
+        public void StartCopy(Fenvevo.Device.Applications.CommonDeviceProperties.UpdateProgressParams updateParams)
         {
             this.updateParams = updateParams;
 

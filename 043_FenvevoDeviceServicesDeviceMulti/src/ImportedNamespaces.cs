@@ -1,0 +1,5 @@
+// Namespaces that files of this part import but take nothing from (other versions of the
+// product). Declared empty so that the using directives resolve.
+namespace Fenvevo.Device.Services.MultiSetService.Services { }
+namespace Fenvevo.Device.Controllers.DevicePacController { }
+namespace Fenvevo.Device.Controllers.DeviceVmbController { }
