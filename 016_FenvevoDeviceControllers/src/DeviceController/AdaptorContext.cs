@@ -37,6 +37,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return cxData;
         }
 
+        /// <summary>The values of the last message sent (null before the first).</summary>
+        public ContextData CXData
+        {
+            get { return cxData; }
+        }
+
         public virtual ErrorObject getError()
         {
             return errObj ?? new ErrorObject(Operator_Fields.OP_NO_ERROR);
@@ -131,6 +137,31 @@ namespace Fenvevo.Device.Controllers.DeviceController
             return bytes != null ? Encoding.UTF8.GetString(bytes) : Convert.ToString(v);
         }
 
+        /// <summary>1 when the device returned numbers, 2 when it returned strings or octets.</summary>
+        public int Type
+        {
+            get { return values.Count > 0 && (values[0] is byte[] || values[0] is string) ? 2 : 1; }
+        }
+
+        /// <summary>The whole reply as one string.</summary>
+        public string getString()
+        {
+            StringBuilder text = new StringBuilder();
+            for (int i = 0; i < values.Count; i++)
+            {
+                text.Append(getStringAt(i));
+            }
+            return text.ToString();
+        }
+
+        /// <summary>The bytes of the value an enumerator from elements() stands on.</summary>
+        public sbyte[] getBytes(IEnumerator element)
+        {
+            object v = element.Current;
+            byte[] bytes = v as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(v));
+            return (sbyte[])(Array)bytes;
+        }
+
         public sbyte[] getBytesAt(int i)
         {
             object v = values[i];
@@ -141,8 +172,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
     /// <summary>
     /// An operator or adaptor error. The code holds the severity (bits 24-31; 1 = fatal), the
-    /// location (bits 16-23) and the type (bits 12-15: 1 timeout, 2 not supported, 4 invalid
-    /// parameter, 8 authentication); 0 is no error.
+    /// location (bits 16-23), the type (bits 12-15: 1 timeout, 2 not supported, 4 invalid
+    /// parameter, 8 authentication) and the value (bits 0-11); 0 is no error.
     /// </summary>
     public class ErrorObject
     {
@@ -176,6 +207,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public int getType()
         {
             return (code >> 12) & 0xF;
+        }
+
+        /// <summary>The device's own error value (bits 0-11; for SNMP the error status, 2 noSuchName).</summary>
+        public int Value
+        {
+            get { return code & 0xFFF; }
         }
 
         public override string ToString()
