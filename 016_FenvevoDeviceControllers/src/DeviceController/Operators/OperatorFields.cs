@@ -62,3 +62,63 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         public const string KM_FAX_FIRMWARE_VERSION_KEY = "kmFaxApliFirmwareVersion";
     }
 }
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    public static class OperatorUtil
+    {
+        /// <summary>
+        /// How a page counter is read (the counter operators' logic types, as MonochromePageCountOp
+        /// numbers them): summed over the engines' MFP counters, one device counter, the Ralvirix
+        /// counters, or summed over engines that are not combined.
+        /// </summary>
+        public enum TEMPLATE
+        {
+            MFP_LOGIC = 1,
+            DEVICE_LOGIC = 2,
+            RALVIRIX_LOGIC = 3,
+            DYNASTY_LOGIC = 4,
+        }
+    }
+}
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    /// <summary>The printer's hrDevice index (its input trays and media).</summary>
+    public enum JalrovikPrinterTrayIndex
+    {
+        tray1 = 1,
+    }
+
+    /// <summary>The kmNetwork table's row of the TCP/IP interface (the network operators' index 1).</summary>
+    public enum JalrovikNetworkInterfaceIndex
+    {
+        TCP_IP = 1,
+    }
+
+    /// <summary>Firmware types (FirmwareInfoOp) of the optional cassettes and the ECM.</summary>
+    public enum Option_Cassette_Index
+    {
+        CASSETTE2 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE2,
+        CASSETTE3 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE3,
+        CASSETTE4 = FirmwareInfoOp.FWTYPE_OPTION_CASSETTE4,
+        ECM = FirmwareInfoOp.FWTYPE_ECM,
+    }
+
+    /// <summary>Firmware types (FirmwareInfoOp) of the panel's boards.</summary>
+    public enum KECMBasicFirmwareIndex
+    {
+        PANEL_BOARD_VERSION = FirmwareInfoOp.FWTYPE_PANEL_OPTION_MSG,
+    }
+}
+
+namespace Fenvevo.Device.Controllers.DeviceController.Operators
+{
+    /// <summary>MIB names (Conf\SnmpOid.xml) of the job status and sending settings, each its own name.</summary>
+    public static class kmJobStatusOIDs
+    {
+        public const string kmDefaultAgentProgramKey = "kmDefaultAgentProgramKey";
+        public const string kmMediaColorCoverageHighCounterItem = "kmMediaColorCoverageHighCounterItem";
+        public const string kmStoreSendingOriginalImageJPEGimageQuality = "kmStoreSendingOriginalImageJPEGimageQuality";
+    }
+}
