@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
-using Fenvevo.Core.Services.Soap.DeviceFunctionsSettingManagement.PersonalSettings;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using log4net;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
+using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_RESULT_TYPE;
 using ICSharpCode.Core;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
 using System.Threading;
