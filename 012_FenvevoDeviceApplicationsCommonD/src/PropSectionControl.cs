@@ -327,8 +327,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 RadioButton radio = ctrl.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked && r.Tag is string);
                 return radio != null ? radio.Tag : property.Value;
             }
-            return ctrl.Text;
+            return TrimEditBoxValues && ctrl is TextBox ? ctrl.Text.Trim() : ctrl.Text;
         }
+
+        /// <summary>A section that sets it returns its text boxes' values without the spaces around them.</summary>
+        protected bool TrimEditBoxValues { get; set; }
 
         /// <summary>
         /// A property's panel shows the value in the first box inside it (combo, check, number or

@@ -12,17 +12,17 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 		{
 			switch (type)
 			{
-				case OneTouchAddressType.Mail:
+				case OneTouchAddressType.EMAIL:
 					return LocalizeManager.GetLocalized("type_mail");
-				case OneTouchAddressType.Fax:
+				case OneTouchAddressType.FAX:
 					return LocalizeManager.GetLocalized("type_fax");
-				case OneTouchAddressType.Ftp:
+				case OneTouchAddressType.FTP:
 					return LocalizeManager.GetLocalized("type_ftp");
-				case OneTouchAddressType.IFaxYokuyomu:
+				case OneTouchAddressType.IFAX:
 					return LocalizeManager.GetLocalized("type_ifax");
-				case OneTouchAddressType.Smb:
+				case OneTouchAddressType.SMB:
 					return LocalizeManager.GetLocalized("type_smb");
-				case OneTouchAddressType.Group:
+				case OneTouchAddressType.GROUP:
 				// Group and any unknown type are both shown as group.
 				default:
 					return LocalizeManager.GetLocalized("type_group");
@@ -34,25 +34,25 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 				return string.Empty;
 			switch (addressType)
 			{
-				case OneTouchAddressType.Mail:
+				case OneTouchAddressType.EMAIL:
 					return person.MailAddress;
-				case OneTouchAddressType.Fax:
+				case OneTouchAddressType.FAX:
 					return string.Format(LocalizeManager.GetLocalized("otk_fax_address"), person.FaxNumber);
-				case OneTouchAddressType.Ftp:
+				case OneTouchAddressType.FTP:
 					int ftpPort = 0;
 					if (person.FtpPort != 21)
 						ftpPort = person.FtpPort;
 					return ConcatAddressParts("ftp://", person.FtpHostName, ftpPort, person.FtpPath);
-				case OneTouchAddressType.IFaxYokuyomu:
+				case OneTouchAddressType.IFAX:
 					return (string.Format(LocalizeManager.GetLocalized("otk_ifax_address"), person.InetFAXAddr));
-				case OneTouchAddressType.Smb:
+				case OneTouchAddressType.SMB:
 					int smbPort = 0;
 					// Port 445 is the default and is left out. A stored port of 0 is left out as
 					// well, because ConcatAddressParts treats 0 as "no port".
 					if (person.SmbPort != 445)
 						smbPort = person.SmbPort;
 					return ConcatAddressParts("smb://", person.SmbHostName, smbPort, person.SmbPath);
-				case OneTouchAddressType.Group:
+				case OneTouchAddressType.GROUP:
 					return LocalizeManager.GetLocalized("type_group");
 				default:
 					return string.Empty;

@@ -22,7 +22,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 			{
 				IDeviceIndvAddressBookController controller = null;
 
-				IWindowManager wMgr = WindowManager.WindowManager.Instance();
+				IWindowManager wMgr = WindowManager.Instance();
 
 				List<string> deviceIDs = Fenvevo.Core.Workbench.WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds;
 						

@@ -4,6 +4,7 @@ using System;
     using ICSharpCode.Core;
     using Fenvevo.Core.CmdConsole;
     using Fenvevo.Core.Launcher;
+    using OperationType = Fenvevo.Core.Launcher.OperationType;
     using Fenvevo.Core.Workbench;
     using Fenvevo.Device.Applications.AddressBookIndividual.Gui;
     using Fenvevo.Device.Applications.CommonDeviceProperties;

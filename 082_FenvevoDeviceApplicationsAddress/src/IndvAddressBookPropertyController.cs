@@ -73,7 +73,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 
 		/// <summary>
 		/// Lies just past the internet fax range but outside the IFAX_ADRESS_ID..IFAX_PAPER_SIZE_ID
-		/// check. It has no case in any switch, so it resolves to NotSupport.
+		/// check. It has no case in any switch, so it resolves to NotSupported.
 		/// </summary>
 		public const int INDV_ADDR_ID							= 1799;
 
@@ -159,7 +159,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
         }
 
 		/// <summary>
-		/// A property is marked available only when its access is ReadOnly or ReadWrite. NotSupport
+		/// A property is marked available only when its access is ReadOnly or ReadWrite. NotSupported
 		/// hides it.
 		/// </summary>
 		public override SectionEntity CheckSection( SectionEntity section )
@@ -316,7 +316,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 				case FAX_ENCRYPTION_KEY_ID:
 					string encryptionStr = property.Value.ToString();
 					bool hasEncryption = encryptionStr != EncryptionNone;
-					value.FaxEncryption = hasEncryption ? IndvPersonalAddressValue.FaxOnOff.ON : IndvPersonalAddressValue.FaxOnOff.OFF;
+					value.FaxEncryption = hasEncryption ? IndvPersonalAddressValue.FaxOnOff.On : IndvPersonalAddressValue.FaxOnOff.Off;
 					if (hasEncryption)
 					{
 						value.FaxEncryptKeyNumber = int.Parse(encryptionStr);
@@ -445,7 +445,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 					return value.FaxPassword;
 
 				case FAX_ENCRYPTION_KEY_ID:
-					if( value.FaxEncryption != IndvPersonalAddressValue.FaxOnOff.ON )
+					if( value.FaxEncryption != IndvPersonalAddressValue.FaxOnOff.On )
 						return EncryptionNone;
 					else
 						return value.FaxEncryptKeyNumber;
@@ -496,27 +496,27 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 			if ((id >= IFAX_ADRESS_ID && id <= IFAX_PAPER_SIZE_ID)	// ifax
 				&& !isIFaxSupport)
 			{
-				return PropertyEntity.PropertyAccess.NotSupport;
+				return PropertyEntity.PropertyAccess.NotSupported;
 			}
 
 			// fax not support
 			if ((id >= FAX_NUMBER_ID && id <= FAX_ENCRYPTION_BOX_NUMBER_ID)	// fax
 				&& !isFaxSupport) 
 			{
-				return PropertyEntity.PropertyAccess.NotSupport;
+				return PropertyEntity.PropertyAccess.NotSupported;
 			}
 
 			// keisyou not support
 			if ((id == KEISYOU_ID) && !isKeisyouSupport)
 			{
-				return PropertyEntity.PropertyAccess.NotSupport;
+				return PropertyEntity.PropertyAccess.NotSupported;
 			}
 
 			// fax encryption not support
 			if ((id == FAX_ENCRYPTION_KEY_ID || id == FAX_ENCRYPTION_BOX_ID || id == FAX_ENCRYPTION_BOX_NUMBER_ID)
 				&& !isFaxEncriptionVisible) 
 			{
-				return PropertyEntity.PropertyAccess.NotSupport;
+				return PropertyEntity.PropertyAccess.NotSupported;
 			}
 
 
@@ -534,7 +534,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 			var fieldDescription = GetFieldDescription(id);
 			if(fieldDescription == null)
 			{
-				return PropertyEntity.PropertyAccess.NotSupport;
+				return PropertyEntity.PropertyAccess.NotSupported;
 			}
 			return PropertyEntity.PropertyAccess.ReadWrite;
 		}

@@ -328,7 +328,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
         {
             try
             {
-                if (result.OperationType != OperationType.LoadAllOneTouchKeys)
+                if (result.OperationType != OperationType.Loading)
                     return;
 
                 foreach (OperationResultDescription resultItem in result.Results)
@@ -373,14 +373,14 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
             {
                 // Each result, success or failure, advances the bar once, so done plus errors
                 // matches the number of results received.
-                if (resultItem.Result == OperationResult.Success)
+                if (resultItem.Result == OperationResult.OK)
                 {
                     doneDeleteItems++;
                     this.progressDeleteItems.IncrementProgress();
                 }
                 else
                 {
-                    string itemType = result.OperationType == OperationType.GroupAddressBookDelete
+                    string itemType = result.OperationType == OperationType.DeleteIndvGroup
                     ? "AbDeleteGroupTemplate"
                     : "AbDeletePersonTemplate";
 
@@ -411,7 +411,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 
             foreach (OperationResultDescription resultItem in result.Results)
             {
-                if (resultItem.Result != OperationResult.Success)
+                if (resultItem.Result != OperationResult.OK)
                 {
                     this.progressEditItems.SendMessage(resultItem.Message,
                     ProgressSenderIconList.error);

@@ -6,12 +6,9 @@ using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObje
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Applications.AddressBookIndividual.Gui;
-using Fenvevo.Device.Applications.AddressBookIndividual.CustomEv;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExceptions;
-using Fenvevo.Device.Applications.AddressBookIndividual.Gui.Tabs.Menu;
 using log4net;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
-using Netviewer;
 
 namespace Fenvevo.Device.Applications.AddressBookIndividual
 {

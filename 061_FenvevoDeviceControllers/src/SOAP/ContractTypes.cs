@@ -27,6 +27,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook
         GROUP_ADDRESS_BOOK_MAX_ENTRY,
         GROUP_ADDRESS_BOOK_SET_COMMANDS_FAIL,
         GROUP_ADDRESS_BOOK_SET_PARAM_ERR,
+        BAD_PARAMETER, MAXIMUM_CERTIFICATE_ERROR,
     }
 
     public enum SHARED_SETTING_TYPE { PERMANENT, TEMPORARY, ADMISSION, TEMP_FAV, ADMISSION_FAV, all_users, specified_users, off }
@@ -48,7 +49,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook
 
     public enum IFAX_IMAGE_FILE_FORMAT_TYPE { MH, MR, MMR, JBIG_for_1bit }
 
-    public enum CERTIFICATE_INSTALLATION_AREA_TYPE { GENERAL }
+    public enum CERTIFICATE_INSTALLATION_AREA_TYPE { GENERAL, USER, ROOT, INTERMEDIATE1, INTERMEDIATE2, OTHER, CHECKSUMATARI }
 
     public enum AUTHENTICATION_INFORMATION_TYPE { LOCAL, NETWORK }
 

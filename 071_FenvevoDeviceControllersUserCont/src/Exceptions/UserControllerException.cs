@@ -14,6 +14,9 @@ namespace Fenvevo.Device.Controllers.UserController.Exceptions
 		public UserControllerException(string message, Exception inner) : base(message, inner)
 		{
 		}
+
+		/// <summary>The arguments of the message's localized text (082's reason text), if it has any.</summary>
+		public System.Collections.Generic.List<string> FormatParams { get; set; }
 	}
 
 	/// <summary>

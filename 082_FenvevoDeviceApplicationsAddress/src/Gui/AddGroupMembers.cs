@@ -79,9 +79,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
 			// The subname is shown only on GEN3G, GEN4 and GEN5 devices in Japanese, Chinese or
 			// Korean locales. Everywhere else its panel and column are hidden.
-			if (dg == AddressBookModel.DeviceGenerations.GEN3G ||
-				 dg == AddressBookModel.DeviceGenerations.GEN4 ||
-				 dg == AddressBookModel.DeviceGenerations.GEN5)
+			if (GenerationNames.Is(dg, "GEN3G", "GEN4", "GEN5"))
 			{
 				if (LocaleChecker.IsJapanChineseKorean)
 				{
@@ -301,7 +299,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
 		private void AddGroupMembers_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
-			CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddMembersToTheGroup);
+			CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddGroupMember);
 		}
 
       private void lblName_MouseEnter(object sender, EventArgs e)

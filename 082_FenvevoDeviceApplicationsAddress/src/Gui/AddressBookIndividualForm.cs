@@ -48,7 +48,6 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private bool _isMultiSet;
 
-        private IndvAddressBookService addressBookService = new IndvAddressBookService();
         private DataGridFilterHandler _filterHandler;
 
         private UIController uiCtrl = new UIController(false);
@@ -417,7 +416,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         {
             try
             {
-                if (result.OperationType == OperationType.GetIndvRecord)
+                if (result.OperationType == OperationType.Loading)
                 {
                     foreach (OperationResultDescription opResultDescription in result.Results)
                     {
@@ -587,7 +586,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             foreach (OperationResultDescription opResultDescription in result.Results)
             {
-                if (opResultDescription.Result != OperationResult.Done)
+                if (opResultDescription.Result != OperationResult.OK)
                 {
                     if (opResultDescription.Exception
                         is IndvAddressBookAuthenticationException)
@@ -729,7 +728,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             foreach (OperationResultDescription opResultDescription in result.Results)
             {
-                if (opResultDescription.Result != OperationResult.Done)
+                if (opResultDescription.Result != OperationResult.OK)
                 {
                     if (opResultDescription.Exception
                         is IndvAddressBookAuthenticationException)
@@ -1304,8 +1303,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 generation = default(AddressBookModel.DeviceGenerations);
             }
 
-            if (generation == AddressBookModel.DeviceGenerations.FenvevoModel
-                || generation == AddressBookModel.DeviceGenerations.ET2_FenvevoModel)
+            if (GenerationNames.Is(generation, "FenvevoModel", "ET2_FenvevoModel"))
             {
 
                 dataGridViewAddressBook.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
@@ -1564,7 +1562,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private void HelpCommand()
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.Addbook);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddressBookForm);
         }
 
         #endregion
@@ -2107,7 +2105,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             foreach (OperationResultDescription opResultDescription in result.Results)
             {
-                if (opResultDescription.Result != OperationResult.Done)
+                if (opResultDescription.Result != OperationResult.OK)
                 {
                     string progressHeader1 = "AbPastePersonTemplate";
 
@@ -2206,22 +2204,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 updateParams.FinishEvent = new ManualResetEvent(false);
                 updateParams.UpdateProgressSenderHeader = true;
 
-                CompositeSettingsService copier = new CompositeSettingsService();
-
-                IndvAddressBookService conTrol = new IndvAddressBookService();
-
-                List<IMultiSetService> conTrolList = new List<IMultiSetService>();
-                conTrolList.Add(conTrol);
-
-                // The copier service is given its copiers per destination model.
-                Dictionary<string, List<IMultiSetService>> conTrolAddList = new Dictionary<string, List<IMultiSetService>>();
-
-                conTrolAddList.Add(destinationModel, conTrolList);
-                copier.SetDeviceGroupsAndCopiers(conTrolAddList);
-                copier.SetDestinationType(destinationModel);
-
-                copier.SetSourceDevice(_deviceId, updateParams);
-
+                // The book is read for the file through the window's controller (exportBook); 043's
+                // source read of the multi-set copy (IndvAddressBookService) is not in the build.
                 // Writes the file only if the user did not cancel and reading the source device
                 // did not end with a communication exception.
                 if (!updateParams.ProgresssSender.IsCanceled
@@ -2560,7 +2544,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonAddAddressBook
             // 
             this.toolStripButtonAddAddressBook.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonAddAddressBook.Image = Resources.ico_btn_individual_addressbook;
+            this.toolStripButtonAddAddressBook.Image = Properties.Resources.ico_btn_individual_addressbook;
             resources.ApplyResources(this.toolStripButtonAddAddressBook, "toolStripButtonAddAddressBook");
             this.toolStripButtonAddAddressBook.Name = "toolStripButtonAddAddressBook";
             this.toolStripButtonAddAddressBook.Click += new System.EventHandler(this.ToolStripMenuItemAddContactClick);
@@ -2568,7 +2552,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonRemove
             // 
             this.toolStripButtonRemove.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRemove.Image = Resources.Delete_User_and_Group;
+            this.toolStripButtonRemove.Image = Properties.Resources.Delete_User_and_Group;
             resources.ApplyResources(this.toolStripButtonRemove, "toolStripButtonRemove");
             this.toolStripButtonRemove.Name = "toolStripButtonRemove";
             this.toolStripButtonRemove.Click += new System.EventHandler(this.ToolStripButtonRemoveUserClick);
@@ -2576,7 +2560,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonEdit
             // 
             this.toolStripButtonEdit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonEdit.Image = Resources.edit_address;
+            this.toolStripButtonEdit.Image = Properties.Resources.edit_address;
             resources.ApplyResources(this.toolStripButtonEdit, "toolStripButtonEdit");
             this.toolStripButtonEdit.Name = "toolStripButtonEdit";
             this.toolStripButtonEdit.Click += new System.EventHandler(this.ToolStripButtonEditPropertiesClick);
@@ -2584,7 +2568,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripView
             // 
             this.toolStripView.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripView.Image = Resources.view_as;
+            this.toolStripView.Image = Properties.Resources.view_as;
             resources.ApplyResources(this.toolStripView, "toolStripView");
             this.toolStripView.Name = "toolStripView";
             this.toolStripView.Click += new System.EventHandler(this.ToolStripMenuItemViewClick);
@@ -2592,7 +2576,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonRefresh
             // 
             this.toolStripButtonRefresh.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRefresh.Image = Resources.RefreshAB;
+            this.toolStripButtonRefresh.Image = Properties.Resources.RefreshAB;
             resources.ApplyResources(this.toolStripButtonRefresh, "toolStripButtonRefresh");
             this.toolStripButtonRefresh.Name = "toolStripButtonRefresh";
             this.toolStripButtonRefresh.Click += new System.EventHandler(this.ToolStripButtonRefreshClick);
@@ -2605,7 +2589,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonExport
             // 
             this.toolStripButtonExport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonExport.Image = Resources.Export_address_book;
+            this.toolStripButtonExport.Image = Properties.Resources.Export_address_book;
             resources.ApplyResources(this.toolStripButtonExport, "toolStripButtonExport");
             this.toolStripButtonExport.Name = "toolStripButtonExport";
             this.toolStripButtonExport.Click += new System.EventHandler(this.ToolStripButtonExportClick);
@@ -2614,7 +2598,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             this.toolStripButtonApplyFilter.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripButtonApplyFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonApplyFilter.Image = Resources.Clear_Quick_Search;
+            this.toolStripButtonApplyFilter.Image = Properties.Resources.Clear_Quick_Search;
             resources.ApplyResources(this.toolStripButtonApplyFilter, "toolStripButtonApplyFilter");
             this.toolStripButtonApplyFilter.Name = "toolStripButtonApplyFilter";
             // 
@@ -2633,7 +2617,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonHelp
             // 
             this.toolStripButtonHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonHelp.Image = Resources.help;
+            this.toolStripButtonHelp.Image = Properties.Resources.help;
             resources.ApplyResources(this.toolStripButtonHelp, "toolStripButtonHelp");
             this.toolStripButtonHelp.Name = "toolStripButtonHelp";
             this.toolStripButtonHelp.Click += new System.EventHandler(this.ToolStripButtonHelpClick);
@@ -2827,7 +2811,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             resources.ApplyResources(this.panelInfo, "panelInfo");
             this.panelInfo.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.panelInfo.BackgroundImage = Resources.Banner;
+            this.panelInfo.BackgroundImage = Properties.Resources.Banner;
             this.panelInfo.Controls.Add(this.progress);
             this.panelInfo.Controls.Add(this.labelModelName);
             this.panelInfo.Name = "panelInfo";

@@ -124,7 +124,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonAddContact
             // 
             this.toolStripButtonAddContact.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonAddContact.Image = Resources.add_user_envelope;
+            this.toolStripButtonAddContact.Image = Properties.Resources.add_user_envelope;
             resources.ApplyResources(this.toolStripButtonAddContact, "toolStripButtonAddContact");
             this.toolStripButtonAddContact.Name = "toolStripButtonAddContact";
             this.toolStripButtonAddContact.Click += new System.EventHandler(this.ToolStripMenuItemAddContactClick);
@@ -132,7 +132,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonAddGroup
             // 
             this.toolStripButtonAddGroup.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonAddGroup.Image = Resources.add_address_group;
+            this.toolStripButtonAddGroup.Image = Properties.Resources.add_address_group;
             resources.ApplyResources(this.toolStripButtonAddGroup, "toolStripButtonAddGroup");
             this.toolStripButtonAddGroup.Name = "toolStripButtonAddGroup";
             this.toolStripButtonAddGroup.Click += new System.EventHandler(this.GroupToolStripMenuItemAddGroupClick);
@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonRemove
             // 
             this.toolStripButtonRemove.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRemove.Image = Resources.Delete_User_and_Group;
+            this.toolStripButtonRemove.Image = Properties.Resources.Delete_User_and_Group;
             resources.ApplyResources(this.toolStripButtonRemove, "toolStripButtonRemove");
             this.toolStripButtonRemove.Name = "toolStripButtonRemove";
             this.toolStripButtonRemove.Click += new System.EventHandler(this.ToolStripButtonRemoveUserClick);
@@ -148,7 +148,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonEdit
             // 
             this.toolStripButtonEdit.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonEdit.Image = Resources.edit_address;
+            this.toolStripButtonEdit.Image = Properties.Resources.edit_address;
             resources.ApplyResources(this.toolStripButtonEdit, "toolStripButtonEdit");
             this.toolStripButtonEdit.Name = "toolStripButtonEdit";
             this.toolStripButtonEdit.Click += new System.EventHandler(this.ToolStripButtonEditClick);
@@ -156,7 +156,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonRefresh
             // 
             this.toolStripButtonRefresh.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRefresh.Image = Resources.RefreshAB;
+            this.toolStripButtonRefresh.Image = Properties.Resources.RefreshAB;
             resources.ApplyResources(this.toolStripButtonRefresh, "toolStripButtonRefresh");
             this.toolStripButtonRefresh.Name = "toolStripButtonRefresh";
             this.toolStripButtonRefresh.Click += new System.EventHandler(this.ToolStripButtonRefreshClick);
@@ -169,7 +169,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // tsbOneTouchKeys
             // 
             this.tsbOneTouchKeys.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.tsbOneTouchKeys.Image = Resources.Show_One_Touch_Keys;
+            this.tsbOneTouchKeys.Image = Properties.Resources.Show_One_Touch_Keys;
             resources.ApplyResources(this.tsbOneTouchKeys, "tsbOneTouchKeys");
             this.tsbOneTouchKeys.Name = "tsbOneTouchKeys";
             this.tsbOneTouchKeys.Click += new System.EventHandler(this.TsbOneTouchKeysClick);
@@ -185,7 +185,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.toolStripDropDownButtonCopy.DropDownItems.AddRange(new ToolStripItem[] {
             this.toolStripMenuCopyAddress,
             this.toolStripMenuCopyfromCommonAB});
-            this.toolStripDropDownButtonCopy.Image = Resources.copy;
+            this.toolStripDropDownButtonCopy.Image = Properties.Resources.copy;
             resources.ApplyResources(this.toolStripDropDownButtonCopy, "toolStripDropDownButtonCopy");
             this.toolStripDropDownButtonCopy.Name = "toolStripDropDownButtonCopy";
             // 
@@ -204,7 +204,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonPaste
             // 
             this.toolStripButtonPaste.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonPaste.Image = Resources.paste;
+            this.toolStripButtonPaste.Image = Properties.Resources.paste;
             resources.ApplyResources(this.toolStripButtonPaste, "toolStripButtonPaste");
             this.toolStripButtonPaste.Name = "toolStripButtonPaste";
             this.toolStripButtonPaste.Click += new System.EventHandler(this.ToolStripButtonPasteClick);
@@ -218,7 +218,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             this.toolStripButtonApplyFilter.Alignment = ToolStripItemAlignment.Right;
             this.toolStripButtonApplyFilter.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonApplyFilter.Image = Resources.Clear_Quick_Search;
+            this.toolStripButtonApplyFilter.Image = Properties.Resources.Clear_Quick_Search;
             resources.ApplyResources(this.toolStripButtonApplyFilter, "toolStripButtonApplyFilter");
             this.toolStripButtonApplyFilter.Name = "toolStripButtonApplyFilter";
             // 
@@ -257,7 +257,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // toolStripButtonHelp
             // 
             this.toolStripButtonHelp.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonHelp.Image = Resources.help;
+            this.toolStripButtonHelp.Image = Properties.Resources.help;
             resources.ApplyResources(this.toolStripButtonHelp, "toolStripButtonHelp");
             this.toolStripButtonHelp.Name = "toolStripButtonHelp";
             this.toolStripButtonHelp.Click += new System.EventHandler(this.ToolStripButtonHelpClick);
@@ -537,7 +537,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             resources.ApplyResources(this.panelInfo, "panelInfo");
             this.panelInfo.BackColor = Color.LightSteelBlue;
-            this.panelInfo.BackgroundImage = Resources.Banner;
+            this.panelInfo.BackgroundImage = Properties.Resources.Banner;
             this.panelInfo.Controls.Add(this.progress);
             this.panelInfo.Controls.Add(this.label3);
             this.panelInfo.Controls.Add(this.label2);

@@ -27,7 +27,6 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         /// <summary>
         /// One service instance per form; it is created with the form and never replaced.
         /// </summary>
-        private readonly IndvAddressBookService addressBookService = new IndvAddressBookService();
         internal static ILog log = LogManager.GetLogger("fenvevo.log");
         private SaveFileDialog _dialog;
 
@@ -490,7 +489,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         {
             try
             {
-                if (result.OperationType == OperationType.GetPerGrpAll)
+                if (result.OperationType == OperationType.Loading)
                 {
 
                     foreach (Controllers.DeviceAddressBookIndividualController.OperationResultDescription indevidualResult in result.Results)
@@ -700,7 +699,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // Every failed result is shown. The edit counts as failed if any result failed.
             foreach (OperationResultDescription description in result.Results)
             {
-                if (description.Result != OperationResult.Success)
+                if (description.Result != OperationResult.OK)
                 {
                     if (description.Exception is IndvAddressBookAuthenticationException)
                     {
@@ -850,7 +849,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             foreach (OperationResultDescription description in result.Results)
             {
-                if (description.Result != OperationResult.Success)
+                if (description.Result != OperationResult.OK)
                 {
                     if (description.Exception is IndvAddressBookAuthenticationException)
                     {
@@ -859,7 +858,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                     // DelUserTskGrp results are labelled with the group template and all others
                     // with the person template. The description index stands in for the name.
-                    string memberName = (result.OperationType == OperationType.DelUserTskGrp) ? "AbDeleteGroupTemplate" : "AbDeletePersonTemplate";
+                    string memberName = (result.OperationType == OperationType.DeleteIndvGroup) ? "AbDeleteGroupTemplate" : "AbDeletePersonTemplate";
                     string stringNumberTemplate = LocalizeManager.GetLocalized(memberName);
                     string name = String.Format(stringNumberTemplate, description.Index);
 
@@ -1642,19 +1641,19 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             try
             {
-                // If reading the generation fails, Generation0 is assumed, which keeps the subname
+                // If reading the generation fails, Unknown is assumed, which keeps the subname
                 // column hidden and the address columns as they are.
                 generation = _controller.GetModel().DeviceGeneration;
             }
             catch
             {
-                generation = AddressBookModel.DeviceGenerations.Generation0;
+                generation = AddressBookModel.DeviceGenerations.Unknown;
             }
 
             // The reading (subname) column is shown only for these generations and only with a
             // Japanese, Chinese or Korean locale.
             if (
-                (generation == AddressBookModel.DeviceGenerations.Generation3 || generation == AddressBookModel.DeviceGenerations.Generation4 || generation == AddressBookModel.DeviceGenerations.Generation6)
+                GenerationNames.Is(generation, "Generation3", "Generation4", "Generation6")
                 &&LocaleChecker.IsJapanChineseKorean)
             {
                 subnameDataGridViewTextBoxColumn.Tag = VisibleAlways;
@@ -1669,7 +1668,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             // These generations have no e-mail, FTP or SMB fields in this view. The remaining
             // columns are stretched to fill the width.
-            if (generation == AddressBookModel.DeviceGenerations.Generation5 || generation == AddressBookModel.DeviceGenerations.Generation6)
+            if (GenerationNames.Is(generation, "Generation5", "Generation6"))
             {
                 emailDataGridViewTextBoxColumn.Tag = InvisibleAlways;
                 fTPDataGridViewTextBoxColumn.Tag = InvisibleAlways;
@@ -1845,8 +1844,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                     r.Cells[typeDataGridViewTextBoxColumn.Index].Value =
                         isGroup
-                            ? (Image)Resources.group_envelope_brown
-                            : (Image)Resources.user_envelope_brown;
+                            ? (Image)Properties.Resources.group_envelope_brown
+                            : (Image)Properties.Resources.user_envelope_brown;
                 }
             }
 
@@ -1892,7 +1891,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         }
         private void HelpCommand()
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddressBook);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddressBookForm);
         }
 
         private void ToolStripButtonCopyClick(object sender, EventArgs e)
@@ -2781,9 +2780,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             foreach (OperationResultDescription description in result.Results)
             {
-                if (description.Result != OperationResult.Success)
+                if (description.Result != OperationResult.OK)
                 {
-                    string memberName = (result.OperationType == OperationType.AddUserTskGrp) ? "AbPasteGroupTemplate" : "AbPastePersonTemplate";
+                    string memberName = (result.OperationType == OperationType.AddIndvGroup) ? "AbPasteGroupTemplate" : "AbPastePersonTemplate";
                     string stringNumberTemplate = LocalizeManager.GetLocalized(memberName);
 
                     string name = String.Format(stringNumberTemplate, description.Index);
@@ -2882,7 +2881,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             contextMenustripSeperator.Name = LocalizeManager.GetLocalized("otk_add_otkcontact_context_menu");
             contextMenuOTKItems.Add(contextMenustripSeperator);
 
-            if (destinations.Count == 1 && destinations[0].Type == OneTouchAddressType.Group)
+            if (destinations.Count == 1 && destinations[0].Type == OneTouchAddressType.GROUP)
             {
                 var otkitem = new ToolStripMenuItem();
                 otkitem.Text = LocalizeManager.GetLocalized("otk_add_otkgroup_context_menu");

@@ -127,7 +127,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         cell.Style.ApplyStyle(cellStyle);
                     }
                     row.Cells[typeDataGridViewTextBoxColumn.Index].Value = isGroup
-                        ? Resources.group_envelope_brown : Resources.user_envelope_brown;
+                        ? Properties.Resources.group_envelope_brown : Properties.Resources.user_envelope_brown;
                 }
             }
             ShowSelected();
@@ -197,21 +197,21 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             dataGridViewCopyAddressBook.Columns["numberDataGridViewTextBoxColumn"].Visible = true;
             dataGridViewCopyAddressBook.Columns["nameDataGridViewTextBoxColumn"].Visible = true;
 
-            // If reading the generation throws, Gen1 is assumed. That hides the subname column and
+            // If reading the generation throws, Unknown is assumed. That hides the subname column and
             // keeps the email, FTP and SMB columns.
-            Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling.AddressBookModel.DeviceGenerations deviceGen = AddressBookModel.DeviceGenerations.Gen1;
+            Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling.AddressBookModel.DeviceGenerations deviceGen = AddressBookModel.DeviceGenerations.Unknown;
             try
             {
                 deviceGen = controller.GetModel().DeviceGeneration;
             }
             catch
             {
-                deviceGen = AddressBookModel.DeviceGenerations.Gen1;
+                deviceGen = AddressBookModel.DeviceGenerations.Unknown;
             }
 
             // The subname column is shown only for Gen4, Gen5 and Gen7 devices, and only under a
             // Japanese, Chinese or Korean locale.
-            if ((deviceGen == AddressBookModel.DeviceGenerations.Gen4) || (deviceGen == AddressBookModel.DeviceGenerations.Gen5) || (deviceGen == AddressBookModel.DeviceGenerations.Gen7))
+            if (GenerationNames.Is(deviceGen, "Gen4", "Gen5", "Gen7"))
             {
                 if (LocaleChecker.IsJapanChineseKorean)
                 {
@@ -231,7 +231,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             // Gen6 and Gen7 hide the email, FTP and SMB columns. Fill mode then spreads the
             // remaining visible columns across the grid width.
-            if (deviceGen == AddressBookModel.DeviceGenerations.Gen6 || deviceGen == AddressBookModel.DeviceGenerations.Gen7)
+            if (GenerationNames.Is(deviceGen, "Gen6", "Gen7"))
             {
                 dataGridViewCopyAddressBook.Columns["emailDataGridViewTextBoxColumn"].Visible = false;
                 dataGridViewCopyAddressBook.Columns["ftpDataGridViewTextBoxColumn"].Visible = false;
@@ -417,7 +417,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         {
             try
             {
-                if (OperationType.GETADDRESSES == result.OperationType)
+                if (OperationType.Loading == result.OperationType)
                 {
                     foreach (Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.OperationResultDescription subResult in result.Results)
                     {
@@ -739,7 +739,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private void HelpCommand()
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.ADDRESSBOOKCG);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddressBookForm);
         }
 
         private void toolStripButtonHelp_Click(object sender, EventArgs e)

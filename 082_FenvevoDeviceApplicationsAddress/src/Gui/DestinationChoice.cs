@@ -101,7 +101,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 // only while the column keeps that type.
                 byte addressTypeInt = (byte)row.Cells[addressTypeIntDataGridViewTextBoxColumn.Index].Value;
                 DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
-                if (addressTypeInt == (byte)OneTouchAddressType.Group)
+                if (addressTypeInt == (byte)OneTouchAddressType.GROUP)
                 {
                     cellStyle.Font = new System.Drawing.Font(dgvDestinations.DefaultCellStyle.Font, FontStyle.Bold);
                 }
@@ -187,7 +187,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             foreach (Destination dest in destinationHandler.GetAllDestinations(individualId))
             {
                 //If the Destination is group do not display Detail
-                if (dest.Type == OneTouchAddressType.Group)
+                if (dest.Type == OneTouchAddressType.GROUP)
                     dest.Detail = string.Empty;
 
                 // Mode 1 keeps FaxG3 and Internet fax entries when multiset, or when not multiset
@@ -196,7 +196,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 if (faxIndependent == 1)
                 {
                     // MFP-independence
-                    if (dest.Type == OneTouchAddressType.FaxG3 || dest.Type == OneTouchAddressType.InternetFax)
+                    if (dest.Type == OneTouchAddressType.FAX || dest.Type == OneTouchAddressType.IFAX)
                     {
                         if (isMultiset == false)
                         {
@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 else if (faxIndependent == 2)
                 {
                     // Fax-ode linkage
-                    if (dest.Type != OneTouchAddressType.FaxG3)
+                    if (dest.Type != OneTouchAddressType.FAX)
                         AddRecordToOTKDataSet(dest);
                 }
                 else
@@ -243,7 +243,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         {
             string addressTypeString = AddressBookTypesConverter.ConvertOTKAddressTypeToLocString(destination.Type);
             bool isGroup = false;
-            if (destination.Type == OneTouchAddressType.Group)
+            if (destination.Type == OneTouchAddressType.GROUP)
                 isGroup = true;
             OneTouchKeyDataSet.AddressesRow row = dsOneTouchKey.Addresses.NewAddressesRow();
             row.Number = destination.Number;

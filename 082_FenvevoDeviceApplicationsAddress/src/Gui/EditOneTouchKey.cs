@@ -79,19 +79,19 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             {
                 // The same address number can appear under several types, so each destination is
                 // checked for use separately.
-                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.Group);
+                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.GROUP);
                 if (row.IsGroup && !isAlreadyExist)
                 {
-                    displayType = AddressBookTypesConverter.ConvertOTKAddressTypeToLocString(OneTouchAddressType.Group);
-                    this.oneTouchKeyDataSet.Addresses.AddAddressesRow(row.Number, displayType, row.Name, "", true, (byte)OneTouchAddressType.Group);
+                    displayType = AddressBookTypesConverter.ConvertOTKAddressTypeToLocString(OneTouchAddressType.GROUP);
+                    this.oneTouchKeyDataSet.Addresses.AddAddressesRow(row.Number, displayType, row.Name, "", true, (byte)OneTouchAddressType.GROUP);
                     // A group entry yields only the group row, so its personal destination columns
                     // are never read.
                     continue;
                 }
-                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.Email);
+                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.EMAIL);
                 if (!row.IsEmailNull() && !(string.IsNullOrEmpty(row.Email)) && !isAlreadyExist)
                 {
-                    AddRecordToOTKDataSet(row.Number, row.Name, OneTouchAddressType.Email, row.Email);
+                    AddRecordToOTKDataSet(row.Number, row.Name, OneTouchAddressType.EMAIL, row.Email);
                 }
                 isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.FTP);
                 if (!row.IsFTPNull() && !(string.IsNullOrEmpty(row.FTP)) && !isAlreadyExist)
@@ -108,10 +108,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 {
                     AddRecordToOTKDataSet(row.Number, row.Name, OneTouchAddressType.SMB, row.SMB);
                 }
-                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.Internet_FAX);
+                isAlreadyExist = controller.IsUsedDestination(row.Number, OneTouchAddressType.IFAX);
                 if (!row.IsInternet_FAX_NumberNull() && !(string.IsNullOrEmpty(row.Internet_FAX_Number)) && !isAlreadyExist)
                 {
-                    AddRecordToOTKDataSet(row.Number, row.Name, OneTouchAddressType.Internet_FAX, row.Internet_FAX_Number);
+                    AddRecordToOTKDataSet(row.Number, row.Name, OneTouchAddressType.IFAX, row.Internet_FAX_Number);
                 }
             }
             // This runs after the loop so the edited key's own destination is added on its own and
@@ -296,7 +296,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 String details = String.Empty;
                 OneTouchKeyDataSet.AddressesRow dr = this.oneTouchKeyDataSet.Addresses.NewAddressesRow();
                 dr.IsGroup = false;
-                if (oneTouchKeyValue.AddressType == OneTouchAddressType.Group)
+                if (oneTouchKeyValue.AddressType == OneTouchAddressType.GROUP)
                 {
                     IndvGroupAddressValue groupValue = controller.GetGroupRecord(oneTouchKeyValue.AddressId);
                     // If the controller has no record for the group, the method stops before

@@ -10,11 +10,9 @@ using System.Globalization;
 using ICSharpCode.Core; 
 
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
-using Fenvevo.Device.Applications.AddressBookIndividual.Kernels;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling.AddressBookModel;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.SystemFeaturesEnumeration;
 using Fenvevo.Device.Applications.AddressBookIndividual.Gui;
 
 namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
@@ -79,20 +77,19 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.isFaxInstalled = isFaxInstalled;
 
             faxIndependent = this.controller.GetModel().GroupModel.FaxIndependent;
-            DeviceGenerations generation;
+            AddressBookModel.DeviceGenerations generation;
             try
             {
                 generation = this.controller.GetModel().DeviceGeneration;
             }
             catch
             {
-                generation = DeviceGenerations.Sirius;
+                generation = AddressBookModel.DeviceGenerations.Unknown;
             }
 
             // The reading name is required and checked only on these generations in JCK locales.
             // Everywhere else its panel and column are hidden.
-            if ((generation == DeviceGenerations.Capella || generation == DeviceGenerations.Elmo1 ||
-                generation == DeviceGenerations.C3PS3) &&
+            if (GenerationNames.Is(generation, "Capella", "Elmo1", "C3PS3") &&
                 LocaleChecker.IsJapanChineseKorean) // Japan, China and Korea regions
             {
                 emptyChecker.RegisterTextBox(textBoxSubname);

@@ -190,7 +190,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 				}
 				else
 				{
-					throw new ControllerException(Reason.FILE_NOT_FOUND);
+					throw new ControllerException(Reason.FileAccessError);
 				}
 			}
 			catch (ControllerException)
@@ -199,7 +199,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 			}
 			catch (Exception ex)
 			{
-				throw new ControllerException(Reason.FILE_NOT_FOUND, "", ex);
+				throw new ControllerException(Reason.FileAccessError, "", ex);
 			}
 		}
 

@@ -611,7 +611,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         /// </summary>
         private void HelpCommand()
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.OTK_DIALOG);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.OneTouchKey);
         }
 
         /// <summary>

@@ -247,14 +247,14 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             DestinationHandler dh = new DestinationHandler(controller);
 
-            if (destination.Type == OneTouchAddressType.Group)
+            if (destination.Type == OneTouchAddressType.GROUP)
             {
                 // fill with group members
                 List<Destination> destinations = dh.GetAllDestinationsForGroup(destination.Number, oneTouchKey.IndvID);
                 foreach (Destination member in destinations)
                 {
                     // Broadcast members are not listed among the group details.
-                    if (member.Type != OneTouchAddressType.Broadcast)
+                    if (member.Type != OneTouchAddressType.GROUP)
                     {
                         dgvDetails.Rows.Add(new object[] { member.Name, member.Detail });
                     }
@@ -318,7 +318,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 return;
             }
 
-            if (destination.Type == OneTouchAddressType.Group)
+            if (destination.Type == OneTouchAddressType.GROUP)
             {
                 lblDestinationValue.Text = string.Format(LocalizeManager.GetLocalized("otk_group_destination"), destination.Name);
             }

@@ -162,7 +162,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.toolBarHandler = new EnableSmimeToolBarDelegate(HandleToolBar);
             this.id = id; this.email = email;
             this._deviceId = _deviceId;
-            string modelName = DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(_deviceId, "MODEL_NAME") as string;
+            string modelName = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(_deviceId, "MODEL_NAME") as string;
             // In multi-set mode the ternary always picks the bare IP address. Otherwise a trailing
             // U+200E left-to-right mark keeps the closing parenthesis after the address when the
             // label is laid out right to left.
@@ -459,7 +459,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 else
                 {
                     if (log.IsWarnEnabled) log.WarnFormat("SmimeCertificate.ReadFromFile(): File does not exists: {0}", filePath);
-                    throw new SmimeCertificateControllerException(Reason.SmimeCertificateFileDoesNotExists);
+                    throw new SmimeCertificateControllerException(Reason.FileAccessError);
                 }
             }
             catch (SmimeCertificateControllerException ccEx)
@@ -473,7 +473,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 log.Error("SmimeCertificate.ReadFromFile(): Exception caught:", ex);
                 // Every other failure, such as denied access or an I/O error, is reported with the
                 // does-not-exist reason, and the original is kept as the inner exception.
-                throw new SmimeCertificateControllerException(Reason.SmimeCertificateFileDoesNotExists, string.Empty, ex);
+                throw new SmimeCertificateControllerException(Reason.FileAccessError, string.Empty, ex);
             }
         }
 

@@ -1,8 +1,7 @@
 using log4net;
 using Fenvevo.Account.Applications.AccountInfo;
-using Fenvevo.Account.Applications.AccountInfo.AddRemove;
 using Fenvevo.Account.Controllers.AccountController;
-using Fenvevo.Account.Controllers.AccountController.ModelHandling;
+using AccountContent = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvAddressValue.AccountContent;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Device.Applications.AddressBookIndividual.Properties;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -20,7 +19,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 
-#nullable disable
 namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialogs
 {
   /// <summary>

@@ -1,5 +1,4 @@
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
-using Fenvevo.Device.DeviceUsers;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using UsersValue = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.UsersValue;

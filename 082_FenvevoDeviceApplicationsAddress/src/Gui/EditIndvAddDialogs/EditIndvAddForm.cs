@@ -12,6 +12,7 @@ using System.Windows;
 using System.Globalization;
 using System.Reflection;
 using System.Drawing;
+using AccountContent = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvAddressValue.AccountContent;
 
 namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialogs
 {
@@ -671,7 +672,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
 
         private void HelpCommand()
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.IAB);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.EditItemForm);
         }
 
         #region Check Controller Files

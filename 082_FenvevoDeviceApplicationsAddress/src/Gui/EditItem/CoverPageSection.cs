@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Fenvevo.Device.Applications.AddressBookIndividual.Common;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
 using Fenvevo.Device.Services.DeviceSettings;
@@ -101,7 +100,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                 ListPropertyEntity listPrpEntity = new ListPropertyEntity((int)ADRBOOK_PROPERTY_TYPE.PROPERTY_TITLE);
                 // The list value is stored as the device item id, not the displayed text, and its
                 // choices come from the same title property.
-                listPrpEntity.ValueType = ListPropertyEntity.ListPropertyValueType.DeviceItemId;
+                listPrpEntity.ValueType = ListPropertyEntity.ListPropertyValueType.ZeroBasedInt;
                 listPrpEntity.ValuesPropertyId = (int)ADRBOOK_PROPERTY_TYPE.PROPERTY_TITLE;
                 this.pnlKeisyou.Tag = (int)ADRBOOK_PROPERTY_TYPE.PROPERTY_TITLE;
 

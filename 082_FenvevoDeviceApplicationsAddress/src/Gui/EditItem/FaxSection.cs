@@ -147,8 +147,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
       this.pnlFaxPassword.Tag = (int)IndvAddressBookPropId.PersonalFaxPassword;
 
       ListPropertyEntity pe_Panel1542 = new ListPropertyEntity((int)IndvAddressBookPropId.PersonalFaxEncryptionKeyNumber);
-      // The key number is stored as a characteristic value rather than as the list index.
-      pe_Panel1542.ValueType = ListPropertyEntity.ListPropertyValueType.Characteristic;
+      // The key number is stored as its text rather than as the list index.
+      pe_Panel1542.ValueType = ListPropertyEntity.ListPropertyValueType.String;
       this.pnlKeyNumber.Tag = (int)IndvAddressBookPropId.PersonalFaxEncryptionKeyNumber;
 
       ListPropertyEntity pe_Panel1543 = new ListPropertyEntity((int)IndvAddressBookPropId.PersonalFaxEncryptionBox);

@@ -1,5 +1,4 @@
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.AddressBookIndividual.Control.AddressBookIndividual.ModelHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
@@ -78,7 +77,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // The host box gets a checker with the default character set at once, so it is
             // validated before the device model is known. RenderPropertyValue drops this checker
             // after the host value is shown.
-            this.hostValidator = (TextBoxValueChecker)new TextBoxValueCharSetChecker();
+            this.hostValidator = (TextBoxValueChecker)new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             this.hostValidator.RegisterTextBox(this.tbFtpHost);
             this.AddValueChecker(this.hostValidator);
         }

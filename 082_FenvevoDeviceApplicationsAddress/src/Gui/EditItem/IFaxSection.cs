@@ -85,9 +85,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
             // Prepare section content:
             TrimEditBoxValues = true;
-            // This checker applies the IndvOperation pattern on every model. When a field
+            // This checker applies the printable-ASCII pattern (A1) on every model. When a field
             // description exists, the text box carries both this checker and the model's one.
-            TextBoxValueCharSetChecker eBoxFaxNumber = new TextBoxValueCharSetChecker(CharPatterns.IndvOperation);
+            TextBoxValueCharSetChecker eBoxFaxNumber = new TextBoxValueCharSetChecker(CharPatterns.A1);
             eBoxFaxNumber.RegisterTextBox(tbxFaxNumber);
             AddValueChecker(eBoxFaxNumber);
             // Each panel's Tag equals its property ID (1793 to 1798), which ties a panel to its
@@ -151,21 +151,21 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         (Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution)property.Value;
 					// NotSet is replaced by the enum default before OR-ing, so the NotSet value
 					// never mixes into the flag bits that drive the check boxes.
-					if (resolution == Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.NotSet)
+					if (resolution == Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Unknown)
 					{
                         resolution = default(Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution);
 					}
                     // The stored resolution is always widened with 200x100 and 200x200, so both
                     // boxes render checked whatever the entry held. They are also disabled above,
                     // so the user cannot clear them.
-                    resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_100
-                        | Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_200;
+                    resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x100
+                        | Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x200;
 					
-                    chb200x100.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_100) != 0);
-                    chb200x200.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_200) != 0);
-                    chb200x400.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_400) != 0);
-                    chb400x400.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res400_400) != 0);
-                    chb600x600.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res600_600) != 0);
+                    chb200x100.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x100) != 0);
+                    chb200x200.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x200) != 0);
+                    chb200x400.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x400) != 0);
+                    chb400x400.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_400x400) != 0);
+                    chb600x600.Checked = ((resolution & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_600x600) != 0);
 					// The enabled state is reapplied after the boxes are set, so the per-control
 					// locks above are combined with the property's own state.
 					SetPropertyEnabled(property);
@@ -191,16 +191,16 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         (Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize)property.Value;
 					// As with resolution, NotSet becomes the enum default so the flag tests below
 					// see no stray bits.
-					if (paperSize == Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.NotSet)
+					if (paperSize == Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.Unknown)
 					{
 						paperSize = default(Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize);
 					}
 					// A4 is forced into the rendered value, so chbA4 always shows checked.
-					paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4;
+					paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4_LTR;
 					
-					chbA4.Checked = ((paperSize & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4) != 0);
+					chbA4.Checked = ((paperSize & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4_LTR) != 0);
 					chbB4.Checked = ((paperSize & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.B4) != 0);
-					chbA3.Checked = ((paperSize & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A3) != 0);
+					chbA3.Checked = ((paperSize & Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A3_11x17) != 0);
 					SetPropertyEnabled(property);
 					break;
 				default:
@@ -231,27 +231,27 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     // For example, with only 400x400 ticked, the value returned is Res200_100 |
                     // Res200_200 | Res400_400.
                     Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution resolution =
-                        Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_100
-                        | Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_200;
+                        Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x100
+                        | Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x200;
 					if (chb200x100.Checked)
 					{
-                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_100;
+                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x100;
 					}
 					if (chb200x200.Checked)
 					{
-                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_200;
+                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x200;
 					}
                     if (chb200x400.Checked)
                     {
-                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res200_400;
+                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_200x400;
 					}
                     if (chb400x400.Checked)
                     {
-                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res400_400;
+                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_400x400;
 					}
                     if (chb600x600.Checked)
                     {
-                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res600_600;
+                        resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_600x600;
 					}
 					return resolution;
 				case 1797:
@@ -259,10 +259,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     // A4 box on render. For example, with only A3 ticked, the value returned is A4
                     // | A3.
                     Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize paperSize =
-                        Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4;
+                        Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4_LTR;
 					if (chbA4.Checked)
 					{
-                        paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4;
+                        paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A4_LTR;
 					}
 					if (chbB4.Checked)
 					{
@@ -270,7 +270,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 					}
 					if (chbA3.Checked)
 					{
-                        paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A3;
+                        paperSize |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxPaperSize.A3_11x17;
 					}
 					return paperSize;
 				default:

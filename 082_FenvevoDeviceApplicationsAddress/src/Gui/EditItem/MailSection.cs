@@ -1,5 +1,4 @@
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Device.Applications.AddressBookIndividual.Control.AddressBookIndividual.ModelHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
@@ -61,7 +60,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             this.sectionId = "Mail";
             this.InitializeComponent();
             this.cpnlSection.PanelExpanding += new EventHandler(this.cpnlSection_OnPanelExpanding);
-            TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker();
+            TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             // The mail box gets two checkers: one for a well-formed address and one for the
             // default character set. The order of AddValueChecker calls sets the order they are
             // held in.
@@ -87,7 +86,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             SectionEntity machineEntity = new SectionEntity();
             // A further default-set checker is registered on the mail box each time this runs, in
             // addition to the one from the constructor.
-            TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker();
+            TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             ((TextBoxValueChecker)charSetChecker).RegisterTextBox(this.textBoxMail);
             this.AddValueChecker((TextBoxValueChecker)charSetChecker);
             PropertyEntity propertyE = new PropertyEntity(769);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fenvevo.Device.Applications.AddressBookIndividual.Common;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 
 namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem

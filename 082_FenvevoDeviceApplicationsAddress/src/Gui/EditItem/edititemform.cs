@@ -49,7 +49,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         {
             // F1 or the help button opens the address book help topic rather than a page for this
             // dialog.
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.AddressBookIndividual);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.EditItemForm);
         }
 
         /// <summary>

@@ -8,8 +8,6 @@ using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.AddressBookIndividual.Gui;
 using ICSharpCode.Core;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.APIHandling;
-using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.StorageHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Gui=Fenvevo.Device.Applications.AddressBookIndividual.Gui;
 
@@ -105,8 +103,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     
                     //addressbook name must contains the chars from charSet
                     //does chinese,korean,japanese adaption?
-                    if ((indvPropController.GetDeviceGeneration() & 
-                        (DeviceGenerations.NonScalableMEAP | DeviceGenerations.MEAP6)) > 0 &&
+                    if (GenerationNames.Is(indvPropController.GetDeviceGeneration(), "NonScalableMEAP", "MEAP6") &&
                         LocaleChecker.IsJapanChineseKorean)
                     {
                         // Here the name uses the East Asian character set, and the subname uses
@@ -131,7 +128,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     else
                     {
                         //temporary resolution for ref projects
-                        ChangedModel.PersonalModel.Name.CharacterSet = CharSets.CharPatterns.Pattern1.ToString();
+                        ChangedModel.PersonalModel.Name.CharacterSet = CharSets.CharPatterns.A1.ToString();
 
                         // Built from the pattern just written into the model, so outside the East
                         // Asian branch the name's character set is always this pattern.
@@ -158,7 +155,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             
             //subname property is not available for 0.1 api, so we remove the subname row.
             if (indvPropController != null && 
-                (indvPropController.GetDeviceGeneration() & (DeviceGenerations.NonScalableMEAP | DeviceGenerations.MEAP6)) > 0 &&
+                GenerationNames.Is(indvPropController.GetDeviceGeneration(), "NonScalableMEAP", "MEAP6") &&
                 LocaleChecker.IsJapanChineseKorean)
             {
                 // Same test as the one that picks the checkers above. Keep the two in step, or
@@ -191,7 +188,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                 // Editable only when the property is read-write or the dialog edits several
                 // entries at once.
                 lblNumber.Enabled = pnlNumber.Enabled = cmbxNumber.Enabled =
-                    property.Access == PropertyEntity.PropertyAccess.PROP_ACCESS_READWRITE || MultiSetStyle;
+                    property.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle;
 
                 // Filling and selecting here is not a user edit, so the property must not count as
                 // changed afterwards.
