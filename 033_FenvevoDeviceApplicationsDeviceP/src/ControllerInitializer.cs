@@ -42,10 +42,10 @@ namespace Fenvevo.Device.Applications.DevicePAC
 			DeviceGeneration devGen = PropertyControllerBase.GetDeviceGeneration(deviceModel);
 			SnmpParams snmpParams = ci.getSnmpParams();
 
-			// Only models whose generation has the SNMP flag and that SNMPPACController also
+			// Only models of a known generation (DeviceGeneration has no SNMP flag) that SNMPPACController also
 			// reports as supported get a controller. Any other model throws, and the message names
 			// the model so the progress window can show it.
-			if ((devGen & DeviceGeneration.SNMP) != 0 && SNMPPACController.CheckSupportedModel(deviceModel))
+			if ((devGen & DeviceGeneration.All) != 0 && SNMPPACController.CheckSupportedModel(deviceModel))
 				return SNMPPACController.GetController(snmpParams, deviceModel, authParams, ci.GetAdaptorParams());
 			else
 				throw new Exception(string.Format(ResourceService.GetString("pac_unsupported_device"), deviceModel));

@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
             {
                 ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(DeviceID);
                 IDeviceController deviceController = DeviceController.GetController(this.basedModelName, connInfo.GetAdaptorParams());
-                RequestResult result = (RequestResult)deviceController.GetProperty((int)CommonDeviceProperties.CommonDeviceProperties.RAM_DISK);
+                RequestResult result = (RequestResult)deviceController.GetProperty(DeviceProperty.DEV_RAMDISKMODE);
                 log.Debug("UIController->IsRamDiskValueOff() value: "+ result.getValue());
                 // Only the exact, case-sensitive string "Off" counts as off.
                 if (!result.isError() && result.StringValue != null && result.StringValue.Equals("Off"))
@@ -240,7 +240,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
             {
                 ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(DeviceID);
                 IDeviceController deviceController = DeviceController.GetController(basedModelName, connInfo.GetAdaptorParams());
-                RequestResult result = (RequestResult)deviceController.GetProperty((int)CommonDeviceProperties.CommonDeviceProperties.SD_CARDSTATUS);
+                RequestResult result = (RequestResult)deviceController.GetProperty(DeviceProperty.DEV_SDCARDCAPACITY);
                 log.Debug("UIController->IsSDCardSupported() value: "+ result.getValue());
                 if (result != null && !result.isError())
                     if (result.IntegerValue != 0 && result.IntegerValue != -1)
@@ -265,7 +265,7 @@ namespace Fenvevo.Device.Applications.DevicePAC
             {
                 ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(DeviceID);
                 IDeviceController deviceController = DeviceController.GetController(this.basedModelName, connInfo.GetAdaptorParams());
-                RequestResult result = (RequestResult)deviceController.GetProperty((int)CommonDeviceProperties.CommonDeviceProperties.HDD_SUPPORTED);
+                RequestResult result = (RequestResult)deviceController.GetProperty(DeviceProperty.HARD_DISK_PRESENT);
                 log.Debug("UIController->IsHDDSupported() value: " + result.getValue());
                 // Only the exact, case-sensitive string "Yes" counts. Errors and exceptions give
                 // false.

@@ -10,6 +10,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
     using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
 	using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
+    using SecurityModel = Fenvevo.Device.Controllers.DevicePACController.ModelHandling.SecurityModel;
 
     public partial class FunctionLogin2SettingsDlg : Form {
 		private static readonly ILog logger = log4net.LogManager.GetLogger("fenvevo.log");

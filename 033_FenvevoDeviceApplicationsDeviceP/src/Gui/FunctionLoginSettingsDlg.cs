@@ -10,6 +10,8 @@ using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;
 using Fenvevo.Device.Controllers.UserController.ValueObjects;
 using Fenvevo.Device.Controllers.UserController.ModelHandling;
 using Fenvevo.Device.Controllers.UserController;
+using SecurityValue = Fenvevo.Device.Controllers.DevicePACController.ValueObjects.SecurityValue;
+using SecurityModel = Fenvevo.Device.Controllers.DevicePACController.ModelHandling.SecurityModel;
 namespace Fenvevo.Device.Applications.DevicePAC.Gui
 {
 	/// <summary>
