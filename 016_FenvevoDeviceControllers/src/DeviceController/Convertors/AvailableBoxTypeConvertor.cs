@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
-using Core.Converters;
+using Fenvevo.Core.Converters;
 using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
-using Core.Services.Soap.DeviceSetting;
-using Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation;
-using Core.Converters;
+using Fenvevo.Device.Controllers.SOAP.DocumentBoxInformation;
 
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors
@@ -22,7 +20,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         public object Vo2Ui(object value)
         {
-            var availableBoxTypes = value as Fenvevo.Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation.AVAILABLE_BOX_TYPE[];
+            var availableBoxTypes = value as AVAILABLE_BOX_TYPE[];
             if (availableBoxTypes != null)
             {
                 // An empty array keeps the default and reads as "Yes".

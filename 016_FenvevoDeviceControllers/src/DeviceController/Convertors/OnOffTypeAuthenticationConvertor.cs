@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AuthenticationAuthorizationManagement;
+using Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting;
 using System.Xml;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors

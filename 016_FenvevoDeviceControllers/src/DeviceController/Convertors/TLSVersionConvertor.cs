@@ -29,10 +29,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 		/// A <see cref="SECURE_PROTOCOLS_TLS_VERSION_TYPE[]"/>
 		/// </param>
 		/// <returns>
-		/// A <see cref="TSLVesrion"/>
+		/// A <see cref="TLSVersion"/>
 		/// </returns>
-		private TSLVesrion GetUiTSLVesrion(SECURE_PROTOCOLS_TLS_VERSION_TYPE[] tls_entry){
-			TSLVesrion tslVersion = new TSLVesrion();
+		private TLSVersion GetUiTLSVersion(SECURE_PROTOCOLS_TLS_VERSION_TYPE[] tls_entry){
+			TLSVersion tslVersion = new TLSVersion();
 			// Enum values not listed below are ignored, and those flags stay null.
 			foreach (SECURE_PROTOCOLS_TLS_VERSION_TYPE tls_active_version in tls_entry) {
 				switch (tls_active_version) {
@@ -54,12 +54,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 		/// Get TSL Versions from secure prot ui secure entry
 		/// </summary>
 		/// <param name="tslVersion">
-		/// A <see cref="TSLVesrion"/>
+		/// A <see cref="TLSVersion"/>
 		/// </param>
 		/// <returns>
 		/// A <see cref="SECURE_PROTOCOLS_TLS_VERSION_TYPE[]"/>
 		/// </returns>
-		private SECURE_PROTOCOLS_TLS_VERSION_TYPE[] GetVoTSLVersion(TSLVesrion tslVersion) {
+		private SECURE_PROTOCOLS_TLS_VERSION_TYPE[] GetVoTSLVersion(TLSVersion tslVersion) {
 			List<SECURE_PROTOCOLS_TLS_VERSION_TYPE> tlsActiveEntry = new List<SECURE_PROTOCOLS_TLS_VERSION_TYPE>();
 			
 			// Only the exact string "On" enables a version. Null, "Off" or any other text leaves
@@ -85,11 +85,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 		{
 			if (value == null)
 				return null;
-			TSLVesrion tsl = new TSLVesrion();
+			TLSVersion tsl = new TLSVersion();
 			try {
 				// A value that is not a version array becomes null here. The loop then throws, and
 				// the catch returns null.
-				tsl = GetUiTSLVesrion(value as SECURE_PROTOCOLS_TLS_VERSION_TYPE[]);
+				tsl = GetUiTLSVersion(value as SECURE_PROTOCOLS_TLS_VERSION_TYPE[]);
 			} catch(Exception e) {
 				LogManager.GetLogger("fenvevo.log").Error("Exception in TLSVersionConvertor.Vo2Ui()", e);
 				return null;
@@ -102,9 +102,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 			if (value == null)
 				return null;
 			try {
-				// A value that is not a TSLVesrion becomes null here. Reading its properties then
+				// A value that is not a TLSVersion becomes null here. Reading its properties then
 				// throws, and the catch returns null.
-				return GetVoTSLVersion(value as TSLVesrion);
+				return GetVoTSLVersion(value as TLSVersion);
 			} catch(Exception e) {
 				LogManager.GetLogger("fenvevo.log").Error("Exception in TLSVersionConvertor.Ui2Vo()", e);
 				return null;
