@@ -819,6 +819,18 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public class OPTION_KIT_INFORMATION_ENTRY {
+        public OPTION_KIT_TYPE type { get; set; }
+        public OPTION_KIT_STATUS_TYPE status { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum OPTION_KIT_STATUS_TYPE {
+        NONE,
+    }
+
+    [System.SerializableAttribute()]
+    public enum OPTION_KIT_TYPE {
+        SEARCHABLE_PDF_KIT,
     }
 
     [System.SerializableAttribute()]
@@ -1207,5 +1219,101 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public class WSD_SCAN_ENTRY {
+    }
+
+    // Written for the convertors of the second round (016 DeviceController/Convertors), from their use.
+    [System.SerializableAttribute()]
+    public class VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY {
+        public int min_value { get; set; }
+        public int max_value { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class ORIGINAL_SIZE_TYPE_CAPABILITY_ENTRY {
+        [System.Xml.Serialization.XmlElementAttribute("original_size")]
+        public ORIGINAL_SIZE_TYPE[] original_size { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class DISPLAY_LANGUAGE_TYPE_CAPABILITY_ENTRY {
+        [System.Xml.Serialization.XmlElementAttribute("display_language")]
+        public DISPLAY_LANGUAGE_TYPE[] display_language { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum SERVER_CERTIFICATION_TYPE {
+        NONE,
+        LEVEL_0,
+        LEVEL_1,
+        LEVEL_2,
+        LEVEL_3,
+        LEVEL_4,
+    }
+
+    [System.SerializableAttribute()]
+    public enum CO2_DISPAY_INFO_TYPE {
+        CO2,
+        POWER,
+    }
+
+    [System.SerializableAttribute()]
+    public enum CO2_ACCUMULATION_TYPE {
+        MONTH,
+        YEAR,
+    }
+
+    [System.SerializableAttribute()]
+    public class DEFAULT_DISPLAY_SETTING_ENTRY {
+        public CO2_DISPAY_INFO_TYPE display_information { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool display_informationSpecified { get; set; }
+        public CO2_ACCUMULATION_TYPE cumulative_unit { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool cumulative_unitSpecified { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class DETECT_CHARACTER_KIND_ENTRY {
+        public DETECT_CHARACTER_SETTING_ENTRY string1 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string2 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string3 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string4 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string5 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string6 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string7 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string8 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string9 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string10 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string11 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string12 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string13 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string14 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string15 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string16 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ai1 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ai2 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ai3 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ai4 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ai5 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ocr1 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ocr2 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ocr3 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ocr4 { get; set; }
+        public DETECT_CHARACTER_SETTING_ENTRY string_ocr5 { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class DETECT_CHARACTER_SETTING_ENTRY {
+        public ON_OFF_TYPE mode { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public enum DETECT_CHARACTER_POSITON_TYPE {
+        TOP_RIGHT,
+        TOP_CENTER,
+        TOP_LEFT,
+        BOTTOM_RIGHT,
+        BOTTOM_CENTER,
+        BOTTOM_LEFT,
     }
 }
