@@ -549,11 +549,16 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public class IPV6_FILTER_ENTRY {
+        public IPV6_ADDRESS_TYPE ip_address { get; set; }
+        public int prefix_length { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool prefix_lengthSpecified { get; set; }
         public IPV6_FILTER_PROTOCOL_TYPE[] protocol { get; set; }
     }
 
     [System.SerializableAttribute()]
     public enum IPV6_FILTER_PROTOCOL_TYPE {
+        CLEAR,
         THINPRINT,
     }
 
@@ -1315,5 +1320,11 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         BOTTOM_RIGHT,
         BOTTOM_CENTER,
         BOTTOM_LEFT,
+    }
+
+    // The rest of DeviceSettings.2.cs's PROXY_ACCOUNT_ENTRY: ProxyAccountTypeConvertor marks its service type as given.
+    public partial class PROXY_ACCOUNT_ENTRY {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool service_typeSpecified { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
+using IPV6_ADDRESS_TYPE = Fenvevo.Device.Controllers.SOAP.DeviceSettings.IPV6_ADDRESS_TYPE;
 using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini

@@ -1,6 +1,8 @@
 using System.Xml;
 using Fenvevo.Device.Controllers.DeviceSettingsController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
+using IPV4_ADDRESS_TYPE = Fenvevo.Device.Controllers.SOAP.DeviceSettings.IPV4_ADDRESS_TYPE;
+using IPV6_ADDRESS_TYPE = Fenvevo.Device.Controllers.SOAP.DeviceSettings.IPV6_ADDRESS_TYPE;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
 {
@@ -25,15 +27,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
             // must handle null for both missing and wrongly typed input.
             if (!(value is System.Collections.IEnumerable enumerableValue)) return null;
             
-            System.Collections.Generic.List<DeviceController.Types.TrapRecipient> convertedValues = 
+            System.Collections.Generic.List<Types.TrapRecipient> convertedValues = 
                 new System.Collections.Generic.List<Types.TrapRecipient>();
             
             // Every element is cast to SNMP_TRAP_RECIPIENT_ENTRY, so a sequence holding any other
             // type throws out of this method.
             foreach (SNMP_TRAP_RECIPIENT_ENTRY entry in enumerableValue)
             {
-                DeviceController.Types.TrapRecipient trapRecipient = 
-                    new DeviceController.Types.TrapRecipient();
+                Types.TrapRecipient trapRecipient = 
+                    new Types.TrapRecipient();
 
                 // selected_errors is dereferenced without a null check, so an entry without it
                 // throws here.
@@ -105,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                 convertedValues = new System.Collections.Generic.List<SNMP_TRAP_RECIPIENT_ENTRY>();
             
             // The cast assumes every element is a TrapRecipient.
-            foreach(DeviceController.Types.TrapRecipient entry in enumerableValue)
+            foreach(Types.TrapRecipient entry in enumerableValue)
             {
                 SNMP_TRAP_RECIPIENT_ENTRY _entry = new SNMP_TRAP_RECIPIENT_ENTRY();
                 _entry.selected_errors = new EVENT_ERROR_TRAP_ITEM_ENTRY();

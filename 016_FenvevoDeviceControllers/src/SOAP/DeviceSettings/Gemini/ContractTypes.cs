@@ -412,4 +412,17 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini {
     [System.SerializableAttribute()]
     public class WSD_SCAN_CAPABILITY_ENTRY {
     }
+
+    // Written for the Gemini IPSecConvertor, from its use: the authentication mode as the text of
+    // IPSEC_IKE_AUTHENTICATION_TYPE_PRE_SHARED / _CERTIFICATE, and the pre-shared key.
+    [System.SerializableAttribute()]
+    public class IPSEC_ENTRY {
+        public IPSEC_IKE_AUTHENTICATION_ENTRY ike_authentication { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class IPSEC_IKE_AUTHENTICATION_ENTRY {
+        public string authentication_mode { get; set; }
+        public string shared_key { get; set; }
+    }
 }
