@@ -312,7 +312,7 @@ namespace Fenvevo.Device.Controllers.JobController
             // Support properties are cached per list type for the life of this controller.
             if (!jobPropertiesCache.ContainsKey(jobType))
             {
-                properties = ModelHandler.GetModelHandler().JobGroupModelHandler.GetSupportProperties(modelName, jobType);
+                properties = ModelHandling.ModelHandler.GetModelHandler().JobGroupModelHandler.GetSupportProperties(modelName, jobType);
                 jobPropertiesCache[jobType] = properties;
             }
             else

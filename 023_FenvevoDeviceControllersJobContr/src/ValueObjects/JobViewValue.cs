@@ -1,4 +1,4 @@
-using Fenvevo.Device.Controllers.JobController;
+using JobListTypes = Fenvevo.Device.Controllers.JobController.JobController.JobListTypes;
 
 namespace Fenvevo.Device.Controllers.JobController.ValueObjects
 {

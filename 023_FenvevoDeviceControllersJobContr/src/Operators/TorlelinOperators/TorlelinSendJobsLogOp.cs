@@ -7,6 +7,7 @@ using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.JobController.Operators.SOAP;
 using Fenvevo.Device.Controllers.JobController.ValueObjects;
 using Fenvevo.Device.Controllers.JobController.Exceptions;
+using JobListTypes = Fenvevo.Device.Controllers.JobController.JobController.JobListTypes;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
