@@ -118,5 +118,26 @@ namespace Fenvevo.Tests.Toolkit
 				File.Delete(file);
 			}
 		}
+
+		/// <summary>A user CSV with columns of other names is read once its columns are mapped onto the reader's in the mapping window.</summary>
+		[Fact]
+		public void MappingWindowReadsAFileWithOtherColumnNames()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "users-" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllLines(file, new[] { "Name,Login,Mail,Level", "JaneDoe,jane,\"jane@example.com\",Administrator" });
+			UserListService service = new UserListService();
+			service.SetDestinationType(DeviceListProgram.Model);
+			using (var window = new Fenvevo.Device.Applications.CommonMultiSet.MappingWindow(ref service, file)) {
+				window.Show();
+				((System.Windows.Forms.ComboBox)window.Controls.Find("cmbColumn0", false)[0]).SelectedItem = "Login";
+				((System.Windows.Forms.ComboBox)window.Controls.Find("cmbColumn2", false)[0]).SelectedItem = "Name";
+				((System.Windows.Forms.ComboBox)window.Controls.Find("cmbColumn6", false)[0]).SelectedItem = "Level";
+				((System.Windows.Forms.Button)window.Controls.Find("btnOk", false)[0]).PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, window.DialogResult);
+				UserValue jane = ((UserListService)window.GetCurrentService).FakeUserController.GetUserList().Users.Single();
+				Assert.Equal(new object[] { "jane", "JaneDoe", "", 1 }, new object[] { jane.UserLogin, jane.UserName, jane.UserEmail ?? "", jane.UserAuthority });
+			}
+			File.Delete(file);
+		}
 	}
 }
