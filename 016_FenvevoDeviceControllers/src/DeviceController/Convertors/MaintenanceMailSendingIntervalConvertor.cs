@@ -97,9 +97,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             if (!specified)
                 return null;
 
-            if (ON_OFF_TYPE.on == month)
+            if (ON_OFF_TYPE.ON == month)
                 return true;
-            if (ON_OFF_TYPE.off == month)
+            if (ON_OFF_TYPE.OFF == month)
                 return false;
 
             return null;
@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.January.Value)
-                    monthSettingEntry.january = ON_OFF_TYPE.on;
+                    monthSettingEntry.january = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.februarySpecified = true;
@@ -182,7 +182,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.February.Value)
-                    monthSettingEntry.february = ON_OFF_TYPE.on;
+                    monthSettingEntry.february = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.marchSpecified = true;
@@ -193,7 +193,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.March.Value)
-                    monthSettingEntry.march = ON_OFF_TYPE.on;
+                    monthSettingEntry.march = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.aprilSpecified = true;
@@ -204,7 +204,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.April.Value)
-                    monthSettingEntry.april = ON_OFF_TYPE.on;
+                    monthSettingEntry.april = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.maySpecified = true;
@@ -215,7 +215,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.May.Value)
-                    monthSettingEntry.may = ON_OFF_TYPE.on;
+                    monthSettingEntry.may = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.juneSpecified = true;
@@ -226,7 +226,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.June.Value)
-                    monthSettingEntry.june = ON_OFF_TYPE.on;
+                    monthSettingEntry.june = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.julySpecified = true;
@@ -237,7 +237,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.July.Value)
-                    monthSettingEntry.july = ON_OFF_TYPE.on;
+                    monthSettingEntry.july = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.augustSpecified = true;
@@ -248,7 +248,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.August.Value)
-                    monthSettingEntry.august = ON_OFF_TYPE.on;
+                    monthSettingEntry.august = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.septemberSpecified = true;
@@ -259,7 +259,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.September.Value)
-                    monthSettingEntry.september = ON_OFF_TYPE.on;
+                    monthSettingEntry.september = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.octoberSpecified = true;
@@ -270,7 +270,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.October.Value)
-                    monthSettingEntry.october = ON_OFF_TYPE.on;
+                    monthSettingEntry.october = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.novemberSpecified = true;
@@ -281,7 +281,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.November.Value)
-                    monthSettingEntry.november = ON_OFF_TYPE.on;
+                    monthSettingEntry.november = ON_OFF_TYPE.ON;
             }
 
             monthSettingEntry.decemberSpecified = true;
@@ -292,7 +292,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             else
             {
                 if (months.December.Value)
-                    monthSettingEntry.december = ON_OFF_TYPE.on;
+                    monthSettingEntry.december = ON_OFF_TYPE.ON;
             }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Types
 {
