@@ -1327,4 +1327,10 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool service_typeSpecified { get; set; }
     }
+
+    [System.SerializableAttribute()]
+    public class CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY {
+        public VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY width { get; set; }
+        public VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY height { get; set; }
+    }
 }
