@@ -1,6 +1,3 @@
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-
 namespace Fenvevo.Device.Controllers.DeviceController.Types
 {
     /// <summary>

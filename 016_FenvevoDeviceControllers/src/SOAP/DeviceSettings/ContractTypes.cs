@@ -1333,4 +1333,68 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY width { get; set; }
         public VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY height { get; set; }
     }
+
+    [System.SerializableAttribute()]
+    public enum BACKUP_SELECTION_METHOD_TYPE {
+        ALL,
+        ITEMS_FROM_LIST,
+    }
+
+    [System.SerializableAttribute()]
+    public enum BACKUP_MODE_TYPE {
+        NONE,
+        DAILY,
+        WEEKLY,
+    }
+
+    [System.SerializableAttribute()]
+    public class TARGET_DATA_SETTING_ENTRY {
+        public BACKUP_SELECTION_METHOD_TYPE selection_method { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool selection_methodSpecified { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class BACKUP_TARGET_DATA_ENTRY {
+        public ON_OFF_TYPE device { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deviceSpecified { get; set; }
+        public ON_OFF_TYPE network { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool networkSpecified { get; set; }
+        public ON_OFF_TYPE user_information_and_box { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool user_information_and_boxSpecified { get; set; }
+        public ON_OFF_TYPE custom_box_doc { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool custom_box_docSpecified { get; set; }
+        public ON_OFF_TYPE fax_box_doc { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool fax_box_docSpecified { get; set; }
+        public ON_OFF_TYPE device_addr_book { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool device_addr_bookSpecified { get; set; }
+        public ON_OFF_TYPE fax_rx_data { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool fax_rx_dataSpecified { get; set; }
+        public ON_OFF_TYPE media_catalog { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool media_catalogSpecified { get; set; }
+        public ON_OFF_TYPE job_account_and_user_auth { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool job_account_and_user_authSpecified { get; set; }
+        public ON_OFF_TYPE other_doc { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool other_docSpecified { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class AUTO_BACKUP_SETTING_ENTRY {
+        public BACKUP_MODE_TYPE backup_mode { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool backup_modeSpecified { get; set; }
+        public WEEK_TYPE backup_mode_weekly { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool backup_mode_weeklySpecified { get; set; }
+    }
 }
