@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 // Text with no case, including any raw enum name passed through by
                 // convertValuesToUI, falls back to this value.
                 default:
-                    return MEDIA_TYPE.plain;
+                    return MEDIA_TYPE.PLAIN;
 
             }
         }

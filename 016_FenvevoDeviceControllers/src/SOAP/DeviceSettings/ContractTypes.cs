@@ -751,6 +751,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         CUSTOM7,
         CUSTOM8,
         INDEX_TAB_DIVIDERS,
+        THIN_PAPER,
     }
 
     [System.SerializableAttribute()]
@@ -1396,5 +1397,11 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public WEEK_TYPE backup_mode_weekly { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool backup_mode_weeklySpecified { get; set; }
+    }
+
+    // The custom name of a media type that CustomNameMediaTypeConvertor reads and sends, the rest of
+    // Device.cs's MEDIA_TYPE_ATTRIBUTE_ENTRY.
+    public partial class MEDIA_TYPE_ATTRIBUTE_ENTRY {
+        public string name_attribute { get; set; }
     }
 }
