@@ -21,7 +21,8 @@ ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 # the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
 # lists whose last page has a result of its own
-LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST"}
+LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST", "print_job_log": "ALL_GET_COMPLETE",
+             "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE"}
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
@@ -148,4 +149,5 @@ if __name__ == "__main__":
     cert = sys.argv[1] if len(sys.argv) > 1 else None
     if cert and os.path.exists(cert):
         threading.Thread(target=serve, args=(9091, cert), daemon=True).start()
-    serve(9090)
+    # SOAP_PORT: another HTTP port, for a test that needs this checkout's responder beside a running one
+    serve(int(os.environ.get("SOAP_PORT", "9090")))

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Soap;
+using Fenvevo.Device.Controllers.JobController;
+using Fenvevo.Device.Controllers.JobController.Exceptions;
+using Fenvevo.Device.Controllers.JobController.ValueObjects;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The job controller (023) against the stand-in device: its print job log over SOAP, a cancel over SNMP.</summary>
+    /// <remarks>The SOAP calls go to this checkout's responder on port 9190 (the shared one on 9090 may be another checkout's).</remarks>
+    [Collection("controllers")]
+    public class JobControllerTests : IDisposable
+    {
+        private const int SOAP_PORT = 9190;
+        private const string LOG_SERVICE = "http://127.0.0.1:9190/ws/km-wsdl/log/log_information";
+        private const string KM_JOB_CANCEL = "1.3.6.1.4.1.1347.99.30.30";
+
+        private readonly Process responder;
+
+        public JobControllerTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/device/soap_responder.py")))
+                dir = Path.GetDirectoryName(dir);
+            ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/device/soap_responder.py") + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SOAP_PORT"] = SOAP_PORT.ToString();
+            psi.EnvironmentVariables["FENVEVO_DEVICE_DIR"] = Path.Combine(Path.GetTempPath(), "fenvevo-jobs");
+            responder = Process.Start(psi);
+            for (int i = 0; i < 50; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", SOAP_PORT)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+        }
+
+        public void Dispose()
+        {
+            responder.Kill();
+            responder.WaitForExit();
+        }
+
+        /// <summary>A device connection whose system reports the jobs web service.</summary>
+        private static IJobController Controller()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+            adaptorParams.AdaptorSoapParams.SoapPort = SOAP_PORT;
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.JOBS, "1.0");
+            return JobController.GetController(adaptorParams, ControllersStandIn.Model);
+        }
+
+        private static void LogService(string operation, string body)
+        {
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "text/xml";
+                client.UploadString(LOG_SERVICE, "<e:Envelope xmlns:e=\"http://schemas.xmlsoap.org/soap/envelope/\"><e:Body><l:" + operation +
+                    " xmlns:l=\"http://www.cydalio.com/ws/km-wsdl/log/log_information\">" + body + "</l:" + operation + "></e:Body></e:Envelope>");
+            }
+        }
+
+        [Fact]
+        public void PrintJobLogIsReadAndAJobIsCancelled()
+        {
+            LogService("delete_all_print_job_log", "");
+            LogService("add_print_job_log", "<job_log><common><job_number>12</job_number><job_name>report.pdf</job_name><job_kind>PRINTER</job_kind>" +
+                "<user_name>admin</user_name><account_name>others-department</account_name><job_result>OK</job_result><job_result_detail>0</job_result_detail><pages>3</pages>" +
+                "<start_time><year>126</year><month>11</month><day>13</day><hour>10</hour><minute>0</minute><second>0</second></start_time>" +
+                "<end_time><year>126</year><month>11</month><day>13</day><hour>10</hour><minute>1</minute><second>0</second></end_time></common>" +
+                "<detail><print_color_mode>BLACK_AND_WHITE</print_color_mode><copies>2</copies><complete_copies>2</complete_copies><complete_pages>6</complete_pages></detail></job_log>");
+
+            IJobController controller = Controller();
+            Assert.True(controller.LockTable(JobController.JobListTypes.PrintLog));
+            Assert.Equal(1, controller.GetRecordsCount(JobController.JobListTypes.PrintLog));
+            JobValue job = controller.GetJobLog(JobController.JobListTypes.PrintLog, 1);
+            Assert.Equal(12, job.Number);
+            Assert.Equal("report.pdf", job.FileName);
+            Assert.Equal("Other", job.AccountName);
+            Assert.Equal(6, job.CompletedPages);
+            controller.UnlockTable(JobController.JobListTypes.PrintLog);
+
+            JobViewValue printing = new JobViewValue(5, 1, JobController.JobListTypes.PrintStatus) { CancelID = 7 };
+            Assert.True(controller.CancelJob(JobController.JobListTypes.PrintStatus, new List<JobViewValue> { printing }));
+            Assert.Equal(7, ControllersStandIn.SnmpInteger(KM_JOB_CANCEL));
+        }
+
+        [Fact]
+        public void AListIsNotReadBeforeItIsLocked()
+        {
+            Assert.Throws<JobAccessException>(() => Controller().GetRecordsCount(JobController.JobListTypes.PrintLog));
+        }
+    }
+}
