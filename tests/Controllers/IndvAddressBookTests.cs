@@ -34,6 +34,8 @@ namespace Fenvevo.Tests.Controllers
             controller.Submit();
             controller.LoadIndividualDataViaCallBack(null);
             Assert.Equal(name, controller.GetIndvMainRecord(id).DisplayName);
+            controller.RemoveIndividualRecord(id);
+            controller.Submit();
         }
 
         [Fact]
