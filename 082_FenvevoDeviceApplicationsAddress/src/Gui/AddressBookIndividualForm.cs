@@ -50,7 +50,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private DataGridFilterHandler _filterHandler;
 
-        private UIController uiCtrl = new UIController(false);
+        // The users' controller takes its device from the workbench's selection; under a launcher
+        // (no workbench) it starts without one, as in multi-set style, and offers no users to pick.
+        private UIController uiCtrl = new UIController(Fenvevo.Core.Workbench.WorkbenchForm.Instance == null);
         private string dialogKey;
 
         private List<string> _allNames = new List<string>();
@@ -2745,7 +2747,6 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             this.addressBookBindingSource.DataMember = "AddressBookIndvMainTable";
             this.addressBookBindingSource.DataSource = this.addressBookIndvMainDataSet;
-            this.addressBookBindingSource.Sort = "Number ASC";
             // 
             // addressBookIndvMainDataSet
             // 
@@ -2861,6 +2862,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.panelData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAddressBook)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.addressBookBindingSource)).EndInit();
+            // sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
+            this.addressBookBindingSource.Sort = "Number ASC";
             ((System.ComponentModel.ISupportInitialize)(this.addressBookIndvMainDataSet)).EndInit();
             this.contextMenuStrip.ResumeLayout(false);
             this.panelInfo.ResumeLayout(false);

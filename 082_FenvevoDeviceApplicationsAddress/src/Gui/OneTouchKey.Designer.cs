@@ -299,7 +299,6 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // 
             this.oneTouchKeyBindingSource.DataMember = "OneTouchKey";
             this.oneTouchKeyBindingSource.DataSource = this.oneTouchKeyDataSet;
-            this.oneTouchKeyBindingSource.Sort = "Number ASC";
             // 
             // oneTouchKeyDataSet
             // 
@@ -376,6 +375,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.panelToolbox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridOneTouchKeys)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.oneTouchKeyBindingSource)).EndInit();
+            // sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
+            this.oneTouchKeyBindingSource.Sort = "Number ASC";
             ((System.ComponentModel.ISupportInitialize)(this.oneTouchKeyDataSet)).EndInit();
             this.cmsOneTouchKey.ResumeLayout(false);
             this.panelFooter.ResumeLayout(false);
