@@ -8,6 +8,7 @@ using Fenvevo.Device.Applications.DevicePAC;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
 using Fenvevo.Device.Controllers.LoginController;
+using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Tests.DeviceJobs;
 using Xunit;
 
@@ -35,10 +36,13 @@ namespace Fenvevo.Tests.Controllers
 				client.UploadData("http://127.0.0.1:9090" + Service, Encoding.UTF8.GetBytes(body));
 		}
 
-		/// <summary>In the workspace's domain: the settings the controller reads for the workspace's stand-in.</summary>
+		/// <summary>In the workspace's domain: the settings the controller reads for the workspace's stand-in (its connection on the web services).</summary>
 		public string Read(string workspace)
 		{
 			WorkspaceManager.Instance.Open(workspace);
+			var connection = DeviceConnection.Instance.GetPrimaryConnection("standin");
+			connection.Wsdl.UseWSDL = true;
+			DeviceConnection.Instance.UpdateConnection(connection);
 			SecurityValue read = ControllerInitializer.GetControllerAuth("standin").GetSettingsValue();
 			return read.DomainName + "|" + read.ServerName + "|" + read.KeyboardLogin;
 		}
