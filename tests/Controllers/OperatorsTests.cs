@@ -4,22 +4,25 @@ using Xunit;
 
 namespace Fenvevo.Tests.Controllers
 {
-    /// <summary>The memory and option operators of 016, through the facade, against the stand-in device.</summary>
+    /// <summary>The memory, option and counter operators of 016, through the facade, against the stand-in device.</summary>
     [Collection("controllers")]
     public class OperatorsTests
     {
         [Fact]
-        public void ReadsTheHardDiskAndOptionsOfTheStandIn()
+        public void ReadsTheHardDiskOptionsAndColourCounterOfTheStandIn()
         {
             IDeviceController controller = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
 
             // the stand-in has one memory device: a hard disk (location 5, type 4) of 80000, 30000 used
             Assert.Equal("Yes", ((RequestResult)controller.GetProperty(5011)).StringValue);
-            Assert.Equal(80000, ((RequestResult)controller.GetProperty(5082)).IntegerValue);
+            Assert.Equal(80000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_HARDDISKCAPACITY)).IntegerValue);
             Assert.Equal(30000, ((RequestResult)controller.GetProperty(5083)).IntegerValue);
+            Assert.Equal(50000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_AVAILABLEHARDDISK)).IntegerValue);
             // no compact flash card, no optional ROM
             Assert.Equal("No", ((RequestResult)controller.GetProperty(5010)).StringValue);
-            Assert.Equal("No", ((RequestResult)controller.GetProperty(5084)).StringValue);
+            Assert.Equal("No", ((RequestResult)controller.GetProperty(DeviceProperty.DEV_OPTIONROM)).StringValue);
+            // the full colour page counter (kmColorModeCounterItem.1.2)
+            Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
         }
     }
 }
