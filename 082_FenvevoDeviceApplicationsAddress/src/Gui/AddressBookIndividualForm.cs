@@ -2862,9 +2862,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.panelData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAddressBook)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.addressBookBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.addressBookIndvMainDataSet)).EndInit();
             // sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
             this.addressBookBindingSource.Sort = "Number ASC";
-            ((System.ComponentModel.ISupportInitialize)(this.addressBookIndvMainDataSet)).EndInit();
             this.contextMenuStrip.ResumeLayout(false);
             this.panelInfo.ResumeLayout(false);
             this.ResumeLayout(false);

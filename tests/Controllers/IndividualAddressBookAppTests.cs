@@ -1,0 +1,60 @@
+using System;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Soap;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
+using Fenvevo.Tests.DeviceJobs;
+using Xunit;
+
+namespace Fenvevo.Tests.Controllers
+{
+    /// <summary>The individual address-book window (082 on 061's controllers), from the program's start against the stand-in device.</summary>
+    [Collection("controllers")]
+    public class IndividualAddressBookAppTests
+    {
+        /// <summary>`-o IndividualAddressBook -a 127.0.0.1` lists the stand-in's books (one added through the controller first).</summary>
+        [Fact]
+        public void LauncherListsTheStandInsBooks()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "stubs/device/users/start")))
+                dir = System.IO.Path.GetDirectoryName(dir);
+            using (var start = System.Diagnostics.Process.Start("bash", "\"" + System.IO.Path.Combine(dir, "stubs/device/users/start") + "\""))
+                start.WaitForExit(60000);
+            AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
+            adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
+            IDeviceIndvAddressBookController controller = DeviceAddressBookIndividualController.GetNecessaryController(
+                adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceJobsProgram.Model, new[] { "admin", "admin" });
+            controller.LoadIndividualDataViaCallBack(null);
+            // the stand-in keeps its books between runs: when all numbers are taken, the last book goes
+            var free = controller.GetUnusedIndvIndexes(true);
+            if (free.Count < 2) {
+                controller.RemoveIndividualRecord(controller.GetModel().MaxIndivAddress);
+                controller.Submit();
+                controller.LoadIndividualDataViaCallBack(null);
+                free = controller.GetUnusedIndvIndexes(true);
+            }
+            int id = free[free.Count - 1];
+            string name = "App " + DateTime.Now.Ticks % 100000;
+            controller.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = name, Sharing = "Off" });
+            controller.Submit();
+
+            // the stand-in in a workspace, its connection through the device's web services (admin/admin)
+            string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
+            AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try {
+                var program = (Fenvevo.Tests.DeviceInfo.DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).Assembly.FullName, typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).FullName);
+                program.Open(workspace);
+                Assert.True(program.AddDevice("standin", "127.0.0.1", new System.Collections.Generic.Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceJobsProgram.Model } }));
+                ((Fenvevo.Tests.DeviceUsers.DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).Assembly.FullName, typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
+            } finally {
+                Fenvevo.Tests.Domains.Unload(domain);
+            }
+            var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
+            // the window lists the device's books, a row each: number and name
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Matches(@"^\d+\|\S", r));
+        }
+    }
+}
