@@ -59,7 +59,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	/// <summary>Whether a hard disk, inner hard disk or SSD is installed (5011).</summary>
 	public class HardDiskOp : AnyMemoryOp
 	{
-		public HardDiskOp() : base(5011, new int[] { (int)Memory.MemoryLocation.HardDisk, (int)Memory.MemoryLocation.InnerHardDisk, (int)Memory.MemoryLocation.SSD }, (int)Memory.MemoryType.STORAGE)
+		/// <summary>Where a hard disk sits: hard disk, inner hard disk, SSD.</summary>
+		internal static readonly int[] Locations = { (int)Memory.MemoryLocation.HardDisk, (int)Memory.MemoryLocation.InnerHardDisk, (int)Memory.MemoryLocation.SSD };
+
+		public HardDiskOp() : base(5011, Locations, (int)Memory.MemoryType.STORAGE)
 		{
 		}
 	}
@@ -67,7 +70,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	/// <summary>The total size of the hard disks, inner hard disks and SSDs (-1 without one).</summary>
 	public class HardDiskTotalOp : AnyMemorySizeOp
 	{
-		public HardDiskTotalOp() : base(DeviceProperty.DEV_HARDDISKCAPACITY, "kcprtMemoryDeviceTotalSize", new int[] { 5, 7, 8 }, 4)
+		public HardDiskTotalOp() : base(DeviceProperty.DEV_HARDDISKCAPACITY, "kcprtMemoryDeviceTotalSize", HardDiskOp.Locations, (int)Memory.MemoryType.STORAGE)
 		{
 		}
 	}
