@@ -43,6 +43,8 @@ namespace Fenvevo
             Directory.SetCurrentDirectory(exeDir);
             AddInTree.Load(Path.Combine(exeDir, "AddIns"));
             Fenvevo.Device.Applications.CommonDeviceProperties.UnhandledExceptionHandler.Init();
+            // A workspace written by an older version is brought up to date before the parts read it.
+            if (workspaceOpen) WorkspaceManager.Instance.Migrate(new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true });
 
             List<IActivator> activators = AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null, false);
             int result = 0;
