@@ -12,13 +12,15 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
 	/// </summary>
 	public class MailSettingsOptionNode : IOptionNode
 	{
-		readonly TableLayoutPanel page = new TableLayoutPanel { ColumnCount = 2, AutoSize = true };
+		readonly Panel page = new Panel();
+		readonly TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Top };
 		readonly TextBox tbServer = new TextBox { Name = "tbServer", Width = 240 };
 		readonly NumericUpDown nudPort = new NumericUpDown { Name = "nudPort", Minimum = 1, Maximum = 65535 };
 		readonly TextBox tbSenderAddress = new TextBox { Name = "tbSenderAddress", Width = 240 };
 		readonly TextBox tbSenderName = new TextBox { Name = "tbSenderName", Width = 240 };
 		readonly TextBox tbUserId = new TextBox { Name = "tbUserId", Width = 240 };
 		readonly TextBox tbPassword = new TextBox { Name = "tbPassword", Width = 240, UseSystemPasswordChar = true };
+		bool changed;
 
 		public MailSettingsOptionNode()
 		{
@@ -35,12 +37,15 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
 			tbSenderName.Text = settings.Get<string>("SenderName", string.Empty);
 			tbUserId.Text = settings.Get<string>("UserId", string.Empty);
 			tbPassword.Text = settings.Get<string>("Password", string.Empty);
+			page.Controls.Add(table);
+			foreach (Control box in table.Controls)
+				box.TextChanged += (s, e) => changed = true;
 		}
 
 		void AddRow(string label, Control box)
 		{
-			page.Controls.Add(new Label { Text = ResourceService.GetString(label), AutoSize = true, Anchor = AnchorStyles.Left });
-			page.Controls.Add(box);
+			table.Controls.Add(new Label { Text = ResourceService.GetString(label), AutoSize = true, Anchor = AnchorStyles.Left });
+			table.Controls.Add(box);
 		}
 
 		public TreeNode GetTreeNode()
@@ -48,9 +53,13 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
 			return new TreeNode(ResourceService.GetString("mail_settings_option")) { Tag = page };
 		}
 
-		/// <summary>Stores the settings; a page without a server is refused, as a report cannot be mailed without one.</summary>
+		/// <summary>
+		/// Stores the settings once they are edited; edited settings without a server are refused, as a
+		/// report cannot be mailed without one.
+		/// </summary>
 		public bool Save()
 		{
+			if (!changed) return true;
 			if (tbServer.Text.Trim().Length == 0) {
 				MessageBox.Show(page.FindForm(), LocalizeManager.GetLocalized("device_properties_report_message_mail_settings_option_not_configured"),
 					WorkbenchForm.Instance != null ? WorkbenchForm.Instance.ApplicationName : string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
