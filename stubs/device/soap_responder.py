@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the device web services (SOAP over HTTP 9090 and HTTPS 9091, /ws/km-wsdl/...).
 # Elements are matched by local name. login_system checks userid/password (DEVICE_USER,
-# DEVICE_PASSWORD; admin/admin; the password plain or as the PasswordEncrypt stand-in encodes it
+# DEVICE_PASSWORD; Admin/Admin, the login the program fills in by default; the password plain or as the PasswordEncrypt stand-in encodes it
 # under the user name) and hands out a token; logout_system drops it. A call that brings
 # a token it never handed out gets a fault. set_X keeps what it was given; get_X answers with the
 # elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
@@ -15,8 +15,8 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
-USER = os.environ.get("DEVICE_USER", "admin")
-PASSWORD = os.environ.get("DEVICE_PASSWORD", "admin")
+USER = os.environ.get("DEVICE_USER", "Admin")
+PASSWORD = os.environ.get("DEVICE_PASSWORD", "Admin")
 ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 # the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}

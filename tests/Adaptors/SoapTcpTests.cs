@@ -51,8 +51,8 @@ namespace Fenvevo.Tests.Adaptors
         private static string Login(bool ssl)
         {
             SoapRequest login = new SoapRequest("ns1", "login_system", NS + "/auth", null);
-            login.addParam("ns1", NS + "/auth", "userid", "admin");
-            login.addParam("ns1", NS + "/auth", "password", "admin");
+            login.addParam("ns1", NS + "/auth", "userid", "Admin");
+            login.addParam("ns1", NS + "/auth", "password", "Admin");
             login_systemResponse r = (login_systemResponse)Service("security/authentication_authorization", ssl).Invoke(login, typeof(login_systemResponse));
             Assert.Equal(RESULT_CODE_TYPE.SUCCESS, r.result);
             return r.usertoken.token;

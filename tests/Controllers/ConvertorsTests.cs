@@ -18,8 +18,8 @@ namespace Fenvevo.Tests.Controllers
         public void AConvertedSettingIsSetOverSoapAndReadBack()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
-            adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
+            adaptorParams.AdaptorSoapParams.Password = "Admin";
             bool user = DateTime.Now.Ticks % 2 == 0;
             string label = user ? "User name" : "Job name";
 
@@ -37,8 +37,8 @@ namespace Fenvevo.Tests.Controllers
         public void ColumnsSetTogetherMakeOneListOnTheDevice()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
-            adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
+            adaptorParams.AdaptorSoapParams.Password = "Admin";
 
             DeviceController controller = (DeviceController)DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
             foreach (object result in controller.SetProperties(new Dictionary<int, object> {

@@ -24,7 +24,7 @@ namespace Fenvevo.Tests.Controllers
 		public static void SetOnStandIn(string domainName, string serverName)
 		{
 			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "admin";
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
 			ILoginController login = LoginController.GetLoginController(adaptorParams, ControllersStandIn.Model, string.Empty);
 			string token = login.Login(true).UserToken.token;
 			string body = "<?xml version=\"1.0\"?><s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Header><usertoken><token>" + token

@@ -16,8 +16,8 @@ namespace Fenvevo.Tests.Controllers
         public void ANetworkSettingIsSetAndReadBack()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
-            adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
+            adaptorParams.AdaptorSoapParams.Password = "Admin";
             string domain = "site" + (DateTime.Now.Ticks % 1000) + ".example";
 
             RequestResult set = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(KMWS_IPV4_DOMAIN_NAME, domain);

@@ -22,10 +22,10 @@ namespace Fenvevo.Tests.Controllers
             using (var start = System.Diagnostics.Process.Start("bash", "\"" + System.IO.Path.Combine(dir, "stubs/device/users/start") + "\""))
                 start.WaitForExit(60000);
             AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
-            adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
             adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
             IDeviceIndvAddressBookController controller = DeviceAddressBookIndividualController.GetNecessaryController(
-                adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceJobsProgram.Model, new[] { "admin", "admin" });
+                adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceJobsProgram.Model, new[] { "Admin", "Admin" });
             controller.LoadIndividualDataViaCallBack(null);
             // the stand-in keeps its books between runs: when all numbers are taken, the last book goes
             var free = controller.GetUnusedIndvIndexes(true);
@@ -40,14 +40,14 @@ namespace Fenvevo.Tests.Controllers
             controller.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = name, Sharing = "Off" });
             controller.Submit();
 
-            // the stand-in in a workspace, its connection through the device's web services (admin/admin)
+            // the stand-in in a workspace, its connection through the device's web services (Admin/Admin)
             string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
             AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
             try {
                 var program = (Fenvevo.Tests.DeviceInfo.DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).Assembly.FullName, typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).FullName);
                 program.Open(workspace);
                 Assert.True(program.AddDevice("standin", "127.0.0.1", new System.Collections.Generic.Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceJobsProgram.Model } }));
-                ((Fenvevo.Tests.DeviceUsers.DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).Assembly.FullName, typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
+                ((Fenvevo.Tests.DeviceUsers.DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).Assembly.FullName, typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
             } finally {
                 Fenvevo.Tests.Domains.Unload(domain);
             }

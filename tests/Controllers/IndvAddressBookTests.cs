@@ -16,16 +16,16 @@ namespace Fenvevo.Tests.Controllers
         private static IDeviceIndvAddressBookController Controller(string password)
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
             adaptorParams.AdaptorSoapParams.Password = password;
             adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
-            return DeviceAddressBookIndividualController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, ControllersStandIn.Model, new[] { "admin", password });
+            return DeviceAddressBookIndividualController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, ControllersStandIn.Model, new[] { "Admin", password });
         }
 
         [Fact]
         public void AnAddressBookAddedIsListed()
         {
-            IDeviceIndvAddressBookController controller = Controller("admin");
+            IDeviceIndvAddressBookController controller = Controller("Admin");
             Assert.IsType<DeviceIndvAddressBookKMWSDLController>(controller);
             controller.LoadIndividualDataViaCallBack(null);
             int id = controller.GetUnusedIndvIndexes(true)[1];

@@ -11,7 +11,7 @@ namespace Fenvevo.Tests.Controllers
         private static ILoginController Controller(string password)
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
             adaptorParams.AdaptorSoapParams.Password = password;
             return LoginController.GetLoginController(adaptorParams, ControllersStandIn.Model, string.Empty);
         }
@@ -29,7 +29,7 @@ namespace Fenvevo.Tests.Controllers
         [Fact]
         public void TheDeviceUserLogsInAndOut()
         {
-            ILoginController controller = Controller("admin");
+            ILoginController controller = Controller("Admin");
             LoginResult result = controller.Login(true);
             Assert.Equal(LoginResult.LoginResultCodeType.Success, result.ResultCode);
             controller.Logout(result.UserToken);

@@ -47,7 +47,7 @@ namespace Fenvevo.Tests.Controllers
         public void SoapShutdownAndCloudAccessGiveTheLoginErrorForAWrongPassword()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
             adaptorParams.AdaptorSoapParams.Password = "wrong";
             adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
             IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
@@ -59,8 +59,8 @@ namespace Fenvevo.Tests.Controllers
         private static AdaptorParams DeviceUser()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
-            adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
+            adaptorParams.AdaptorSoapParams.Password = "Admin";
             return adaptorParams;
         }
 
@@ -112,7 +112,7 @@ namespace Fenvevo.Tests.Controllers
             Assert.True(BackupRestoreController.CheckSupportedModelSmb(ControllersStandIn.Model));
             Assert.False(BackupRestoreController.CheckSupportedModelBackupRestore("no such model"));
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
             adaptorParams.AdaptorSoapParams.Password = "wrong";
             Assert.Equal("EXCEPTION ERROR", new BackupRestoreController(ControllersStandIn.Model, adaptorParams).ExecuteBackupData());
         }
@@ -120,7 +120,7 @@ namespace Fenvevo.Tests.Controllers
         [Fact]
         public void StoredJobsAreListedAndTheirCommandsReachPort9100()
         {
-            IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "admin", "admin" });
+            IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "Admin", "Admin" });
             controller.Reinitialize();
             Assert.Equal(1, controller.GetStoredJobsCount());
             StoredJobsValue job = controller.GetStoredJobsByIndex(0);
@@ -137,7 +137,7 @@ namespace Fenvevo.Tests.Controllers
         [Fact]
         public void VirtualMailboxesAndSizesAreRead()
         {
-            IVMBController controller = VMBController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, new[] { "admin", "admin" });
+            IVMBController controller = VMBController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, new[] { "Admin", "Admin" });
             controller.Reinitialize();
             Assert.Equal(1, controller.GetVMBCount());
             Assert.Equal("Box1", controller.GetVMBByIndex(0).Name);

@@ -16,8 +16,8 @@ namespace Fenvevo.Tests.Controllers
         public void ASettingIsSetOverSoapAndReadBack()
         {
             AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "admin";
-            adaptorParams.AdaptorSoapParams.Password = "admin";
+            adaptorParams.AdaptorSoapParams.User = "Admin";
+            adaptorParams.AdaptorSoapParams.Password = "Admin";
             int entries = 1000 + (int)(DateTime.Now.Ticks % 1000);
 
             RequestResult set = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(MAXIMUM_NUMBER_OF_JOB_LOG, entries);

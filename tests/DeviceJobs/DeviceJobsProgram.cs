@@ -23,7 +23,7 @@ namespace Fenvevo.Tests.DeviceJobs
 	{
 		public const string Model = "Stand-in MFP 1000";
 
-		/// <summary>A new workspace with the stand-in device and its connection (the device user admin/admin).</summary>
+		/// <summary>A new workspace with the stand-in device and its connection (the device user Admin/Admin).</summary>
 		public static string Workspace()
 		{
 			string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
@@ -44,7 +44,7 @@ namespace Fenvevo.Tests.DeviceJobs
 			connection.MacAddress = "00C0EE000001";
 			connection.IpAddress = "127.0.0.1";
 			connection.ModelName = Model;
-			connection.Login.UserAccessLogin = connection.Login.UserAccessPassword = "admin";
+			connection.Login.UserAccessLogin = connection.Login.UserAccessPassword = "Admin";
 			return DeviceConnection.Instance.UpdateConnection(connection);
 		}
 
@@ -79,7 +79,7 @@ namespace Fenvevo.Tests.DeviceJobs
 			string id = DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
 			if (window == "VMB") {
 				var connection = DeviceConnection.Instance.GetPrimaryConnection(id);
-				var vmb = VMBController.GetController(connection.getSnmpParams(), connection.getTcpParams(), connection.ModelName, new[] { "admin", "admin" });
+				var vmb = VMBController.GetController(connection.getSnmpParams(), connection.getTcpParams(), connection.ModelName, new[] { "Admin", "Admin" });
 				new Fenvevo.Device.Applications.DeviceVMB.UIController(vmb, id).Start("VMB" + id);
 			} else {
 				new Fenvevo.Device.Applications.DeviceCloudAccess.UIController(id).Start("CloudAccess" + id);

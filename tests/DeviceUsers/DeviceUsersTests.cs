@@ -36,7 +36,7 @@ namespace Fenvevo.Tests.DeviceUsers
 			using (var start = System.Diagnostics.Process.Start("bash", "\"" + System.IO.Path.Combine(dir, "stubs/device/users/start") + "\""))
 				start.WaitForExit(60000);
 			string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-			IUserController controller = UserController.GetController(new UserValue("admin", "admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
+			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
 			controller.AddUser(new UserValue("Test User", login, "secret", "t@example.com", 0, "", ""));
 			Assert.Throws<Fenvevo.Device.Controllers.UserController.Exceptions.UserControllerException>(
 				() => controller.AddUser(new UserValue("Again", login, "", "", 0, "", "")));
@@ -47,7 +47,7 @@ namespace Fenvevo.Tests.DeviceUsers
 				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
 				program.Open(workspace);
 				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } }));
-				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
+				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}

@@ -37,7 +37,7 @@ namespace Fenvevo.Tests.SystemSettings
 			}
 		}
 
-		/// <summary>A new workspace with the stand-in in its device list, its connection logging in as admin.</summary>
+		/// <summary>A new workspace with the stand-in in its device list, its connection logging in as Admin.</summary>
 		public static string NewWorkspace()
 		{
 			string workspace = Database.WorkspaceProgram.NewWorkspaceFolder();
@@ -66,8 +66,8 @@ namespace Fenvevo.Tests.SystemSettings
 			connection.MacAddress = "00C0EE000003";
 			connection.IpAddress = "127.0.0.1";
 			connection.ModelName = DeviceInfo.DeviceListProgram.Model;
-			connection.Login.UserAccessLogin = "admin";
-			connection.Login.UserAccessPassword = "admin";
+			connection.Login.UserAccessLogin = "Admin";
+			connection.Login.UserAccessPassword = "Admin";
 			return DeviceConnection.Instance.UpdateConnection(connection);
 		}
 

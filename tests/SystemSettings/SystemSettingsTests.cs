@@ -21,8 +21,8 @@ namespace Fenvevo.Tests.SystemSettings
 			Assert.NotNull(workspace);
 			int records = 10 + (int)(DateTime.Now.Ticks % 80);
 			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-			adaptorParams.AdaptorSoapParams.User = "admin";
-			adaptorParams.AdaptorSoapParams.Password = "admin";
+			adaptorParams.AdaptorSoapParams.User = "Admin";
+			adaptorParams.AdaptorSoapParams.Password = "Admin";
 			Assert.False(((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(30503, records)).isError());
 
 			Assert.Equal(records.ToString(), SystemSettingsProgram.Run(new[] { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", workspace }));

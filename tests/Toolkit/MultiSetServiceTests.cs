@@ -66,7 +66,7 @@ namespace Fenvevo.Tests.Toolkit
 			using (var start = System.Diagnostics.Process.Start("bash", "\"" + Path.Combine(dir, "stubs/device/users/start") + "\""))
 				start.WaitForExit(60000);
 			string login = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
-			IUserController controller = UserController.GetController(new UserValue("admin", "admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
+			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
 			UserValue user = new UserValue("Multi Set", login, "secret", "m@example.com", 0, "", "");
 			controller.AddUser(user);
 
@@ -78,7 +78,7 @@ namespace Fenvevo.Tests.Toolkit
 				program.Open(workspace);
 				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> {
 					{ "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model }, { "SUPPORT_USER_LIST", "Yes" } }));
-				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "admin", "admin");
+				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
 				var test = (MultiSetServiceTests)domain.CreateInstanceAndUnwrap(typeof(MultiSetServiceTests).Assembly.FullName, typeof(MultiSetServiceTests).FullName);
 
 				Assert.Equal("", test.Export("standin", file));

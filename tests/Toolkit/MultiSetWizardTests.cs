@@ -70,7 +70,7 @@ namespace Fenvevo.Tests.Toolkit
             WithProgressClosedWhenFinished(() => parameters.Copier.SetSourceFile(csv));
             WithProgressClosedWhenFinished(parameters.Copier.Copy);
 
-            IUserController users = UserController.GetController(new UserValue("admin", "admin"), new AdaptorParams("127.0.0.1"), DeviceJobsProgram.Model);
+            IUserController users = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams("127.0.0.1"), DeviceJobsProgram.Model);
             return users.GetUserList().Users.Select(u => u.UserLogin).ToList();
         }
 
