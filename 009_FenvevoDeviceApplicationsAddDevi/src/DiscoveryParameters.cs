@@ -33,15 +33,15 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
     /// <summary>SNMPv3 privacy; the values are the SNMP adaptor's.</summary>
     public enum EncryptionType
     {
-        DES = 0,
-        AES = 1
+        DES = 2,
+        AES = 4
     }
 
     /// <summary>SNMPv3 authentication; the values are the SNMP adaptor's.</summary>
     public enum AuthenticationType
     {
-        MD5 = 0,
-        SHA1 = 1
+        MD5 = 2,
+        SHA1 = 3
     }
 
     /// <summary>A range of IPv4 or IPv6 addresses, both ends included.</summary>

@@ -35,9 +35,10 @@ namespace Fenvevo.Core.Adaptors.Snmp
             authPriv = 2, AuthPriv = 2, AUTH_PRIV = 2, SNMP_3_AUTH_PRIV = 2, AuthorizationEncryption = 2, Encryption = 2,
         }
 
-        public enum AuthProtocol { md5 = 0, MD5 = 0, sha1 = 1, SHA1 = 1 }
+        // the values of SnmpParams' AuthProtocol and PrivProtocol, which the connection keeps them as
+        public enum AuthProtocol { md5 = 2, MD5 = 2, sha1 = 3, SHA1 = 3 }
 
-        public enum PrivProtocol { privDES = 0, DES = 0, privAES = 1, AES = 1 }
+        public enum PrivProtocol { privDES = 2, DES = 2, privAES = 4, AES = 4 }
 
         public enum SnmpType { SNMP_TYPE_INT32 = ASN_TYPE_INTEGER, SNMP_TYPE_OCTETSTR = ASN_TYPE_OCTET_STRING, ASN_OCTET_STR = ASN_TYPE_OCTET_STRING }
 
