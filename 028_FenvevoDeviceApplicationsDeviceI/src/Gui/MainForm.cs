@@ -44,6 +44,23 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
             Controls.Add(grid);
             Controls.Add(quickSearch);
             columnMenu.Opening += (s, e) => FillColumnMenu();
+            // the list follows the device table: a device added (discovery), polled or deleted
+            foreach (string type in new[] { Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDBConstant.EVENT_TYPE_DID_NEW_DEVICE,
+                Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDBConstant.EVENT_TYPE_DID_UPDATE_DEVICE, Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDBConstant.EVENT_TYPE_DID_DELETE_DEVICE })
+                EventManagerFactory.GetEventManager().AddHandler(type, DeviceTableChanged);
+        }
+
+        /// <summary>Merges the device table's rows into the list on the window's thread, the selected devices kept selected.</summary>
+        private void DeviceTableChanged(object sender, GlobalEventArgs e)
+        {
+            if (!IsHandleCreated || IsDisposed) return;
+            BeginInvoke((MethodInvoker)delegate {
+                List<string> selected = SelectedDeviceIds;
+                flowController.UpdateDisplayDevices(true);
+                if (selected.Count > 0)
+                    foreach (DataGridViewRow row in grid.Rows) row.Selected = selected.Contains(DeviceId(row));
+                UpdateToolbar();
+            });
         }
 
         /// <summary>The control the workbench shows for the device views.</summary>
