@@ -124,14 +124,23 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public bool MultiSetMode { get; set; }
 
+        /// <summary>Whether the model is run through its web services ("On" where its property map
+        /// gives it web-service properties, else "Off"), asked as one property.</summary>
+        public const int XML_IS_KMWS_MODE = 1059575;
+
         public object GetProperty(int propID)
         {
-            return For(propID).GetProperty(propID);
+            return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID);
         }
 
         public object GetProperty(int propID, Hashtable additionalParams)
         {
-            return For(propID).GetProperty(propID, additionalParams);
+            return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID, additionalParams);
+        }
+
+        private RequestResult IsKmwsMode()
+        {
+            return new RequestResult(kmwsController != null && kmwsController.IsKmwsMode ? "On" : "Off");
         }
 
         public object SetProperty(int propID, object val)

@@ -34,7 +34,7 @@ namespace Fenvevo.Device.Controllers.JobController.ModelHandling
             XmlElement family = GetFamily(modelName);
             if (family == null || !family.HasAttribute("generation"))
                 return JobController.DeviceGenerations.Unknown;
-            return (JobController.DeviceGenerations)Enum.Parse(typeof(JobController.DeviceGenerations), family.GetAttribute("generation"));
+            return (JobController.DeviceGenerations)System.Enum.Parse(typeof(JobController.DeviceGenerations), family.GetAttribute("generation"));
         }
 
         /// <summary>

@@ -94,10 +94,24 @@ namespace Fenvevo.Core.Adaptors.Soap
             return versions.TryGetValue(feature, out v) ? v : null;
         }
 
-        /// <summary>True when the device reported a version of the feature's service.</summary>
+        /// <summary>
+        /// The system version from which a device serves the device-control features that no
+        /// model table gives a version for (restart, shutdown, the status monitor). The numbers are
+        /// the stand-in device's ("2V4_S000.001.100" reports 001.100), not a real device's.
+        /// </summary>
+        private static readonly Dictionary<FeatureList, string> systemVersions = new Dictionary<FeatureList, string>
+        {
+            { FeatureList.StatusMonitor, "001.000" }, { FeatureList.KMWSDL_REMOTESHUTDOWN, "001.000" },
+            { FeatureList.RESTART, "001.000" }, { FeatureList.ShutdownDeviceTORLELIN, "001.000" },
+        };
+
+        /// <summary>True when the device reported a version of the feature's service, or its
+        /// system version (VersionSystem) is at least the one the feature needs.</summary>
         public bool CheckSystemVersion(FeatureList feature)
         {
-            return !string.IsNullOrEmpty(GetRequestVersion(feature));
+            string minimum;
+            return !string.IsNullOrEmpty(GetRequestVersion(feature))
+                || (systemVersions.TryGetValue(feature, out minimum) && CheckSystemVersion(minimum));
         }
 
         /// <summary>True when the device's system version (VersionSystem) is at least the given
