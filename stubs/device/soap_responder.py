@@ -12,6 +12,7 @@
 import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import device_control
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -90,6 +91,8 @@ def handle(path, data):
                 inner = "<usertoken><token>%s</token></usertoken>" % t
         elif token is not None and token.text not in tokens:
             return 500, fault("invalid token")
+        elif op in device_control.OPS:
+            device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
             tokens.discard(token.text if token is not None else None)
         elif op.startswith("create_") and op.endswith("_enumeration"):
