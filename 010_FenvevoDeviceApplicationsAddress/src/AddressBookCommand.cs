@@ -356,7 +356,7 @@ namespace Fenvevo.Device.Applications.AddressBook
         /// </summary>
         public static IDeviceAddressBookController CreateControllerNoProgress(string deviceId,LoginParams lp)
         {
-            string model = Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
+            string model = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
 
             var service = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance;
             var ci = service.GetPrimaryConnection(deviceId);

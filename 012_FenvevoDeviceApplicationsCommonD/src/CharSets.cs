@@ -45,6 +45,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
             NetworkUserNames = A1,
+            /// <summary>010's e-mail addresses: printable ASCII (as 082's mail section checks them).</summary>
+            NO_SPECIALS = A1,
         }
 
         /// <summary>

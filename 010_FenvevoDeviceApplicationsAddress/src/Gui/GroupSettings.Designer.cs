@@ -229,7 +229,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			// 
 			this.toolStripButtonApplyFilter.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
 			this.toolStripButtonApplyFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButtonApplyFilter.Image = global::Fenvevo.Device.Applications.AddressBook.Properties.Resources.Clear_Quick_Search;
+			this.toolStripButtonApplyFilter.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.Clear_Quick_Search;
 			resources.ApplyResources( this.toolStripButtonApplyFilter, "toolStripButtonApplyFilter" );
 			this.toolStripButtonApplyFilter.Name = "toolStripButtonApplyFilter";
 			// 
@@ -250,7 +250,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			// toolStripButton_Add
 			// 
 			this.toolStripButton_Add.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButton_Add.Image = global::Fenvevo.Device.Applications.AddressBook.Properties.Resources.add_user_envelope;
+			this.toolStripButton_Add.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.add_user_envelope;
 			resources.ApplyResources( this.toolStripButton_Add, "toolStripButton_Add" );
 			this.toolStripButton_Add.Name = "toolStripButton_Add";
 			this.toolStripButton_Add.Click += new System.EventHandler( this.toolStripButton_Add_Click );
@@ -258,7 +258,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			// toolStripButton_Delete
 			// 
 			this.toolStripButton_Delete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButton_Delete.Image = global::Fenvevo.Device.Applications.AddressBook.Properties.Resources.delete_user_envelope_brown;
+			this.toolStripButton_Delete.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.delete_user_envelope_brown;
 			resources.ApplyResources( this.toolStripButton_Delete, "toolStripButton_Delete" );
 			this.toolStripButton_Delete.Name = "toolStripButton_Delete";
 			this.toolStripButton_Delete.Click += new System.EventHandler( this.toolStripButton_Delete_Click );
@@ -267,7 +267,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			// 
 			resources.ApplyResources( this.panelHeader, "panelHeader" );
 			this.panelHeader.BackColor = System.Drawing.Color.LightSteelBlue;
-			this.panelHeader.BackgroundImage = global::Fenvevo.Device.Applications.AddressBook.Properties.Resources.Banner;
+			this.panelHeader.BackgroundImage = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.Banner;
 			this.panelHeader.Controls.Add( this.splitContainer );
 			this.panelHeader.Controls.Add( this.pnlProgress );
 			this.panelHeader.Name = "panelHeader";

@@ -6,17 +6,13 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
-using Fenvevo.Device.Logic.CoreServices.GuiHandling;
 using System.Threading;
-using Core.CoreServices.Log;
 using log4net;
 using log4net.Core;
 using Fenvevo.Device.Applications.CommonDeviceProperties.NetViewerInterface;
-using Fenvevo.Device.Logic.CoreServices.ServicesHandling;
 using Fenvevo.Device.Applications.CommonDeviceProperties.DeviceSettingsInterface;
 using Fenvevo.Device.Applications.CommonDeviceProperties.DeviceConnectionInterface;
-using Fenvevo.Device.DeviceInfo.Data;
-using Fenvevo.Device.DeviceInfo;
+using DataGridFilterHandler = Fenvevo.Device.Applications.AddressBookIndividual.DataGridFilterHandler;
 using Fenvevo.Device.Applications.CommonDeviceProperties.MultiSetServiceInterface;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui
@@ -284,7 +280,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 
 		private void GroupSettings_HelpRequested( object sender, HelpEventArgs hlpevent )
 		{
-			CommonOperations.ShowHelp( this, CommonOperations.FenvevoWindow.AB_GentryRegister );
+			CommonOperations.ShowHelp( this, CommonOperations.FenvevoWindow.GroupSettings );
 		}
 
 		protected override void OnClosing( CancelEventArgs e )

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.Views;
+using PersonalModel = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling.PersonalModel;
+using FieldDescription = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling.FieldDescription;
 using Fenvevo.Device.Services.DeviceSettings;
 using System.Windows.Forms;
 
@@ -140,7 +142,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui.EditItem
                 ListPropertyEntity property4 = new ListPropertyEntity(0x0204);
                 // The honorific is stored as a key index into its value list. The value list is
                 // read from the same property id, 0x0204.
-                property4.ValueType = ListPropertyEntity.ListPropertyValueType.KeyIndex;
+                property4.ValueType = ListPropertyEntity.ListPropertyValueType.ZeroBasedInt;
                 property4.ValuesPropertyId = 0x0204;
                 pnlKeisyou.Tag = 0x0204;
                 properties.Add(property4);

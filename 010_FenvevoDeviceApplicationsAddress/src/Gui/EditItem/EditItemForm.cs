@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui.EditItem
         /// </summary>
         void EditItemForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.EditItemAb);
+            CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.EditItemForm);
         }
         /// <summary>
         /// Recomputes from the whole panel instead of setting true, so undoing an edit can clear

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
+using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+
+namespace Fenvevo.Device.Controllers.DeviceAddressBookController
+{
+    /// <summary>The results of one Submit, handed to OperationResultEvent.</summary>
+    public delegate void OperationResultDelegate(IDeviceAddressBookController sender, GroupOperationResultDescription result);
+
+    public enum OperationResult
+    {
+        Success,
+        Error,
+    }
+
+    /// <summary>The result of one contact or group sent by Submit.</summary>
+    public class OperationResultDescription
+    {
+        public OperationResultDescription(object param, OperationResult result, string message)
+        {
+            Param = param;
+            Result = result;
+            Message = message;
+        }
+
+        public object Param { get; private set; }
+        public OperationResult Result { get; private set; }
+        public string Message { get; private set; }
+    }
+
+    /// <summary>The results of one Submit.</summary>
+    public class GroupOperationResultDescription
+    {
+        private readonly List<OperationResultDescription> results = new List<OperationResultDescription>();
+
+        public List<OperationResultDescription> Results
+        {
+            get { return results; }
+        }
+    }
+
+    /// <summary>
+    /// The device's shared address book: its contacts and groups, read from the device by LoadAll
+    /// (TOC records by position 1..count, records by number), changed by Add/Edit/Remove and sent
+    /// to the device by Submit.
+    /// </summary>
+    public interface IDeviceAddressBookController
+    {
+        event OperationResultDelegate OperationResultEvent;
+
+        AddressBookModel GetModel();
+
+        string GetIPAddress();
+
+        /// <summary>Reads the contacts and groups from the device.</summary>
+        void LoadAll();
+
+        int GetPersonalRecordsCount();
+        int GetGroupRecordsCount();
+        int GetPersonalRecordsCountFromDevice();
+        int GetGroupRecordsCountFromDevice();
+
+        /// <summary>The contact at position index (1..count).</summary>
+        PersonalAddressValue GetPersonalTOCRecord(int index);
+        GroupAddressValue GetGroupTOCRecord(int index);
+
+        /// <summary>The contact with the number, else null.</summary>
+        PersonalAddressValue GetPersonalRecord(int number);
+        GroupAddressValue GetGroupRecord(int number);
+
+        /// <summary>The numbers no contact (group) holds, with -1 (auto) first when withAuto.</summary>
+        List<int> GetUnusedIndexes(bool group, bool withAuto);
+
+        void AddPersonalRecord(PersonalAddressValue value);
+        void EditPersonalRecord(PersonalAddressValue value);
+        void RemovePersonalRecord(int number);
+        void AddGroupRecord(GroupAddressValue value);
+        void EditGroupRecord(GroupAddressValue value);
+        void RemoveGroupRecord(int number);
+
+        /// <summary>Sends the changes to the device and reads the book again.</summary>
+        void Submit();
+        void CancelSubmit();
+
+        /// <summary>The device's address-book lock around a read (SNMP).</summary>
+        void LockSecurity();
+        void UnlockSecurity();
+    }
+}
