@@ -45,6 +45,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
             NetworkUserNames = A1,
+            /// <summary>Document box passwords (042's box dialog; their length is the text box's): printable ASCII.</summary>
+            PrintableAscii8Hankaku = A1,
+            /// <summary>Printable ASCII (042's box dialog).</summary>
+            PrintableAscii4Hankaku = A1,
         }
 
         /// <summary>

@@ -264,17 +264,18 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
         
 
         public void copyDoc(string UserName, string UserPassword, BoxKind SrcBoxKind, string SrcBoxNumber, string SrcBoxPassword, string DstBoxNumber, string DstBoxPassword, bool OverWriteFlg, string SrcDocumentName, string DstDocumentName) {
-            this.Invoke("copyDoc", new object[] {
-                        UserName,
-                        UserPassword,
-                        SrcBoxKind,
-                        SrcBoxNumber,
-                        SrcBoxPassword,
-                        DstBoxNumber,
-                        DstBoxPassword,
-                        OverWriteFlg,
-                        SrcDocumentName,
-                        DstDocumentName});
+            SoapRequest request = new SoapRequest("copyDoc");
+            request.addParam("UserName", UserName);
+            request.addParam("UserPassword", UserPassword);
+            request.addParam("SrcBoxKind", SrcBoxKind);
+            request.addParam("SrcBoxNumber", SrcBoxNumber);
+            request.addParam("SrcBoxPassword", SrcBoxPassword);
+            request.addParam("DstBoxNumber", DstBoxNumber);
+            request.addParam("DstBoxPassword", DstBoxPassword);
+            request.addParam("OverWriteFlg", OverWriteFlg);
+            request.addParam("SrcDocumentName", SrcDocumentName);
+            request.addParam("DstDocumentName", DstDocumentName);
+            this.Invoke(request, null);
         }
         
 

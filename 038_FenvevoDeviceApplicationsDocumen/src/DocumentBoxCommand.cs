@@ -14,6 +14,7 @@ using Fenvevo.Device.Controllers.DocumentBoxController;
 
 using ICSharpCode.Core;
 
+using FlowController = Fenvevo.Device.Services.DeviceSettings.FlowController;
 namespace Fenvevo.Device.Applications.DocumentBox {
     public sealed class DocumentBoxCommand : AbstractKMMenuCommand {
         public const int FLAG_PARAM = 2097152;

@@ -5,6 +5,7 @@ using Fenvevo.Device.Applications.DeviceInfo;
 using Fenvevo.Device.Controllers.DocumentBoxController;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceSettings;
+using FlowController = Fenvevo.Device.Services.DeviceSettings.FlowController;
 using ICSharpCode.Core;
 using log4net;
 using System;

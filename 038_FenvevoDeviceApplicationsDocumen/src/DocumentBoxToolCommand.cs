@@ -8,6 +8,7 @@ using System.Threading;
 using System.Collections;
 using ICSharpCode.Core;
 
+using FlowController = Fenvevo.Device.Services.DeviceSettings.FlowController;
 namespace Fenvevo.Device.Applications.DocumentBox
 {
 	public sealed class DocumentBoxToolCommand: AbstractKMToolCommand

@@ -35,6 +35,7 @@ using DocumentBoxController = Fenvevo.Device.Controllers.DocumentBoxController;
 using DeviceConnection = Fenvevo.Device.Services.DeviceConnection;
 
 
+using FlowController = Fenvevo.Device.Services.DeviceSettings.FlowController;
 namespace Fenvevo.Device.Applications.DocumentBox
 {
     public class UIController : IDisposable
@@ -52,6 +53,7 @@ namespace Fenvevo.Device.Applications.DocumentBox
         public const int FLAG_PARAM = 0x00200000; //bit 21
         private const int SUBADDRESS_VALUE = 2104343;
         private const int FAXBOXDOCSIZEENABLE = 2104358;
+        private const int MAXIMUM_NUMBER_OF_FAX_BOX_VALUE = 2104345;
 
         public enum DocBoxOperations
         {
@@ -1614,6 +1616,24 @@ namespace Fenvevo.Device.Applications.DocumentBox
             return docBoxController.device_generationtype;
         }
 
+        /// <summary>The device's model, for the box dialog (042's UpdateBox) that asks its device controller.</summary>
+        public string TargetModelName
+        {
+            get { return modelName; }
+        }
+
+        /// <summary>How many fax boxes the device takes (100 where it does not tell, as 043's multi-set service has it).</summary>
+        public int getMaximumNumberOfFaxBox()
+        {
+            ListPropertyEntity pProperty = new ListPropertyEntity(-1);
+            pProperty.ValuesPropertyId = MAXIMUM_NUMBER_OF_FAX_BOX_VALUE;
+            flowCntroller.LoadSingleProperty(pProperty);
+            int maximum;
+            if (pProperty.Values != null && pProperty.Values.Count > 0 && int.TryParse(pProperty.Values[0], out maximum))
+                return maximum;
+            return 100;
+        }
+
         public bool getSubAddressEnable()
         {
             return isSubAddressEnable;
@@ -1710,7 +1730,7 @@ namespace Fenvevo.Device.Applications.DocumentBox
 
         private void SaveChangedSettings()
         {
-            Properties properties = GetDocumentBoxProperties();
+            ICSharpCode.Core.Properties properties = GetDocumentBoxProperties();
 
             properties.Set("DisplayAsThumbnail", isDisplayAsThumbnail);
             properties.Set("DisplayAsPreviewPane", isDisplayAsPreviewPane);
@@ -1721,27 +1741,27 @@ namespace Fenvevo.Device.Applications.DocumentBox
 
         private void LoadSettings()
         {
-            Properties properties = GetDocumentBoxProperties();
+            ICSharpCode.Core.Properties properties = GetDocumentBoxProperties();
             // The stored values are compared with the text "True", which is how bool.ToString
             // writes true. Any other text, including "true", reads as false.
             isDisplayAsThumbnail = "True".Equals(properties.Get("DisplayAsThumbnail").ToString());
             isDisplayAsPreviewPane = "True".Equals(properties.Get("DisplayAsPreviewPane").ToString());
         }
 
-        private Properties GetDocumentBoxProperties()
+        private ICSharpCode.Core.Properties GetDocumentBoxProperties()
         {
             // On first use the section is created and saved with the current flags. When called
             // from the constructor, those flags are still false.
-            Properties docboxProp = (Properties)Configuration.WorkspaceProperty.Properties.Get("DocumentBox");
+            ICSharpCode.Core.Properties docboxProp = (ICSharpCode.Core.Properties)Configuration.WorkspaceProperty.Properties.Get("DocumentBox");
             if (null == docboxProp)
                 docboxProp = WriteDocumentBoxProperties();
             return docboxProp;
         }
 
-        private Properties WriteDocumentBoxProperties()
+        private ICSharpCode.Core.Properties WriteDocumentBoxProperties()
         {
             PropertyXml xml = new PropertyXml();
-            Properties docboxProps = new Properties();
+            ICSharpCode.Core.Properties docboxProps = new ICSharpCode.Core.Properties();
             // The section is attached to the workspace before its values are set, and then
             // everything is saved at once.
             Configuration.WorkspaceProperty.Set("DocumentBox", docboxProps);

@@ -4,6 +4,8 @@ namespace Fenvevo.Core.Launcher
 	public enum OperationType
 	{
 		Command,
-		GUI
+		GUI,
+		/// <summary>Not chosen yet (038's launcher starts with it).</summary>
+		OTUndef
 	}
 }

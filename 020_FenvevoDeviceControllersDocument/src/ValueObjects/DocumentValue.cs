@@ -150,6 +150,12 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects
         }
         
 
+        /// <summary>"ON" for a form (print only); null where the device does not tell.</summary>
+        public String PrintOnly { get; set; }
+
+        /// <summary>Where the document came from, a UIController.Documenttype name; null where the device does not tell.</summary>
+        public String OrginalDataType { get; set; }
+
         public String DocumentName
         {
             get { return documentName; }

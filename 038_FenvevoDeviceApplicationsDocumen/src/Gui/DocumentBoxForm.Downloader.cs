@@ -631,7 +631,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
                 boxNodeList.TreeNodes.Clear();
 
                 // Hide the Custom box if the HDD is not available
-                List<string> deviceID = Fenvevo.Core.Workbench.WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds;
+                List<string> deviceID = new List<string> { uiController.DeviceId };
                 bool bFaxPoll = true;
                 // The disk check runs only when exactly one device is selected. In any other case
                 // bFaxPoll stays true and the custom box is shown.

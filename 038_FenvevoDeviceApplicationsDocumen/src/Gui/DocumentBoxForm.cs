@@ -19,6 +19,7 @@ using Fenvevo.Device.Applications.DocumentBox.Properties.DataSources;
 
 using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Device.Common;
+using Fenvevo.Device.Applications.MultiSet.Gui;
 
 namespace Fenvevo.Device.Applications.DocumentBox.Gui
 {

@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
 			if (boxType == BoxKind.POLLING_BOX || boxType == BoxKind.HOLD_BOX) {
 				show_all = true;
 			}
-			labelDataSizeValue.Text = uiController.convertDataSize(documentInfo.DocumentSize, show_all);
+			labelDataSizeValue.Text = uiController.convertDataSize((uint)documentInfo.DocumentSize, show_all);
 			// Only the caption is hidden here. The value label stays visible but blank.
 			if (string.IsNullOrEmpty(labelDataSizeValue.Text)) {
 				labelDataSizeValue.Text = "";

@@ -13,6 +13,8 @@ using Fenvevo.Device.Controllers.DocumentBoxController;
 using Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects;
 using Fenvevo.Device.Controllers.UserController;
 using ListView = System.Windows.Forms.ListView;
+using DocBoxUIController = Fenvevo.Device.Applications.DocumentBox.UIController;
+using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 
 namespace Fenvevo.Device.Applications.MultiSet.Gui
 {

@@ -1,0 +1,3 @@
+// Namespaces that files of this part import but take nothing from (other versions of the
+// product). Declared empty so that the using directives resolve.
+namespace Fenvevo.Utility { }
