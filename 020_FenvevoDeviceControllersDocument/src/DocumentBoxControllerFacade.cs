@@ -73,13 +73,13 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
             return service.setTempPath(tempPath);
         }
 
-        /// <summary>The device checks the user with the first call: its user list.</summary>
+        /// <summary>The device checks the user with the first call, its user list; a user it refuses is not kept.</summary>
         public void login(string userName, string userPassword, bool requestorId)
         {
+            if (!string.IsNullOrEmpty(userName))
+                service.getUserList(userName, userPassword ?? string.Empty);
             this.userName = userName ?? string.Empty;
             this.userPassword = userPassword ?? string.Empty;
-            if (this.userName.Length > 0)
-                service.getUserList(this.userName, this.userPassword);
         }
 
         public void logout()

@@ -12,6 +12,7 @@
 import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import document_box
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -75,6 +76,8 @@ def handle(path, data):
     op, ns = local(op_el.tag), op_el.tag[1:].split("}")[0] if op_el.tag.startswith("{") else ""
     token = child(child(child(root, "Header"), "usertoken"), "token")
     params = {local(c.tag): c for c in op_el}
+    if path.rstrip("/").endswith("/document_box"):
+        return document_box.handle(op, params, lambda u, p: u == USER and password_ok(USER, p), envelope)
     result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
     store = kept.setdefault(path, {})

@@ -100,6 +100,8 @@ namespace Fenvevo.Core.Adaptors.Soap
                 throw Fault(content);
             if (status >= 300)
                 throw new KmwsdlDeserializationException("HTTP status " + status, "HTTP Error: " + status + " " + text, null);
+            if (responseType == null)
+                return null; // a call without an answer (finishDownload, moveDoc)
             try
             {
                 return Read(content, responseType);

@@ -47,9 +47,11 @@ namespace Fenvevo.Core.Adaptors.Soap
         /// an enum or a proxy object, written as XmlSerializer writes it).</summary>
         public void addParam(string prefix, string ns, string name, object value)
         {
+            if (string.IsNullOrEmpty(ns))
+                prefix = ""; // a prefix cannot name the empty namespace: such elements are written unprefixed
             if (value == null)
             {
-                parameters.Add("<" + prefix + ":" + name + " xmlns:" + prefix + "=\"" + Escape(ns) + "\"/>");
+                parameters.Add(prefix.Length == 0 ? "<" + name + "/>" : "<" + prefix + ":" + name + " xmlns:" + prefix + "=\"" + Escape(ns) + "\"/>");
                 return;
             }
             XmlSerializer ser = Serializer(value.GetType(), name, ns ?? "");
@@ -97,10 +99,14 @@ namespace Fenvevo.Core.Adaptors.Soap
                 sb.Append("<").Append(Prefix).Append(":token>").Append(Escape(UserToken)).Append("</").Append(Prefix).Append(":token>");
                 sb.Append("</").Append(Prefix).Append(":usertoken></SOAP-ENV:Header>");
             }
-            sb.Append("<SOAP-ENV:Body><").Append(Prefix).Append(':').Append(Operation).Append(" xmlns:").Append(Prefix).Append("=\"").Append(Escape(Namespace)).Append("\">");
+            string op = Namespace.Length == 0 ? Operation : Prefix + ":" + Operation;
+            sb.Append("<SOAP-ENV:Body><").Append(op);
+            if (Namespace.Length > 0)
+                sb.Append(" xmlns:").Append(Prefix).Append("=\"").Append(Escape(Namespace)).Append("\"");
+            sb.Append('>');
             foreach (string p in parameters)
                 sb.Append(p);
-            sb.Append("</").Append(Prefix).Append(':').Append(Operation).Append("></SOAP-ENV:Body></SOAP-ENV:Envelope>");
+            sb.Append("</").Append(op).Append("></SOAP-ENV:Body></SOAP-ENV:Envelope>");
             return sb.ToString();
         }
     }

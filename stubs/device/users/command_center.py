@@ -2,14 +2,20 @@
 # Stand-in for the device's Command Center web login (HTTP on 127.0.0.1:80, /start/login.cgi), which
 # the LoginController (024) posts to before a device window opens: a login whose password
 # (arg02_Password) is the Command Center password (COMMAND_CENTER_PASSWORD, empty by default) gets
-# the ETag of the start page, any other the ETag of the access-denied page.
+# the ETag of the start page, any other the ETag of the access-denied page. GET: the document box
+# downloads (document_box.py).
 import os, sys, urllib.parse
+sys.path.insert(0, os.path.join(os.path.dirname(os.path.abspath(__file__)), ".."))
+import document_box
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 PASSWORD = os.environ.get("COMMAND_CENTER_PASSWORD", "")
 
 
 class Handler(BaseHTTPRequestHandler):
+    def do_GET(self):
+        document_box.get(self)
+
     def do_POST(self):
         body = self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("utf-8", "replace")
         form = urllib.parse.parse_qs(body, keep_blank_values=True)
