@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the device web services (SOAP over HTTP 9090 and HTTPS 9091, /ws/km-wsdl/...).
 # Elements are matched by local name. login_system checks userid/password (DEVICE_USER,
-# DEVICE_PASSWORD; admin/admin; the password plain or as the PasswordEncrypt stand-in encodes it
+# DEVICE_PASSWORD; Admin/Admin, the login the program fills in by default; the password plain or as the PasswordEncrypt stand-in encodes it
 # under the user name) and hands out a token; logout_system drops it. A call that brings
 # a token it never handed out gets a fault. set_X keeps what it was given; get_X answers with the
 # elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
@@ -12,11 +12,13 @@
 import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import device_control
+import document_box
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
-USER = os.environ.get("DEVICE_USER", "admin")
-PASSWORD = os.environ.get("DEVICE_PASSWORD", "admin")
+USER = os.environ.get("DEVICE_USER", "Admin")
+PASSWORD = os.environ.get("DEVICE_PASSWORD", "Admin")
 ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 # the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
@@ -75,6 +77,8 @@ def handle(path, data):
     op, ns = local(op_el.tag), op_el.tag[1:].split("}")[0] if op_el.tag.startswith("{") else ""
     token = child(child(child(root, "Header"), "usertoken"), "token")
     params = {local(c.tag): c for c in op_el}
+    if path.rstrip("/").endswith("/document_box"):
+        return document_box.handle(op, params, lambda u, p: u == USER and password_ok(USER, p), envelope)
     result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
     store = kept.setdefault(path, {})
@@ -90,6 +94,8 @@ def handle(path, data):
                 inner = "<usertoken><token>%s</token></usertoken>" % t
         elif token is not None and token.text not in tokens:
             return 500, fault("invalid token")
+        elif op in device_control.OPS:
+            device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
             tokens.discard(token.text if token is not None else None)
         elif op.startswith("create_") and op.endswith("_enumeration"):
