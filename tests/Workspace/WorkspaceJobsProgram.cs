@@ -1,0 +1,198 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Core.Workspace;
+using ICSharpCode.Core;
+
+namespace Fenvevo.Tests.Workspace
+{
+	/// <summary>
+	/// The desktop program on a workspace in an AppDomain of its own, as Main starts it: its settings
+	/// and workspace, the workbench's add-ins and the ones named with their activators and workspace
+	/// hooks, the workbench shown; its menus clicked as a user clicks them.
+	/// </summary>
+	public class WorkspaceJobsProgram : MarshalByRefObject, IDisposable
+	{
+		AppDomain domain;
+		public WorkspaceJobsProgram Inside;
+		readonly List<IActivator> activators = new List<IActivator>();
+		WorkbenchForm workbench;
+
+		public static WorkspaceJobsProgram Start(string workspace, params string[] addins)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			var inside = (WorkspaceJobsProgram)domain.CreateInstanceAndUnwrap(typeof(WorkspaceJobsProgram).Assembly.FullName, typeof(WorkspaceJobsProgram).FullName);
+			var program = new WorkspaceJobsProgram { domain = domain, Inside = inside };
+			try {
+				inside.Open(workspace, addins);
+			} catch {
+				program.Dispose();
+				throw;
+			}
+			return program;
+		}
+
+		/// <summary>A new workspace folder holding a copy of the discovered stand-in's workspace database.</summary>
+		public static string CopyOfDiscoveredWorkspace()
+		{
+			string folder = Database.WorkspaceProgram.NewWorkspaceFolder();
+			string database = Path.Combine(folder, WorkspaceManager.DatabaseFileName);
+			File.Copy(Path.Combine(DiscoveredDevice.Workspace, WorkspaceManager.DatabaseFileName), database);
+			System.Diagnostics.Process.Start("chmod", "666 " + database).WaitForExit();
+			return folder;
+		}
+
+		public void Open(string workspace, string[] addins)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			PropertyService.InitializeService(workspace, "Fenvevo");
+			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
+			Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			WorkspaceManager.Instance.Open(workspace);
+			foreach (string name in new[] { "000_Workbench.addin", "000_Workspace.addin" }.Concat(addins)) {
+				AddIn addin = AddInTree.LoadFile(Path.Combine(dir, "AddIns", name));
+				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
+				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons.Where(c => c.AddIn == addin))
+					activators.Add((IActivator)codon.BuildItem(null, new ArrayList()));
+			}
+			var args = new Dictionary<string, string[]>();
+			foreach (IActivator a in activators) a.Initialize(args);
+			foreach (IActivator a in activators) a.Start(args);
+			foreach (IWSLoadUnload hook in AddInTree.BuildItems<IWSLoadUnload>("/Fenvevo/Workspace/LoadUnload", null, false)) hook.OnLoaded();
+			workbench = new WorkbenchForm();
+			workbench.InitializeWorkbench();
+			workbench.Show();
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Clicks the menu entry, answering the windows it opens: a file dialog with the path, message
+		/// boxes by closing them. The texts of the message boxes.
+		/// </summary>
+		public List<string> ClickMenu(string menu, string id, string path)
+		{
+			return Click(menu, id, form => {
+				if (form.GetType().Name != "DialogForm") return false;
+				form.Controls.OfType<ComboBox>().First(c => c.Text == "" || c.Text == WorkspaceManager.ExportFileName).Text = path;
+				((Button)form.AcceptButton).PerformClick();
+				return true;
+			});
+		}
+
+		/// <summary>
+		/// Tools > Options, the mail settings page filled (server, port and sender address) and OK
+		/// pressed; Cancel when the dialog stays open. The texts of the message boxes.
+		/// </summary>
+		public List<string> SaveMailSettings(string server, int port, string senderAddress)
+		{
+			bool pressed = false;
+			return Click("Tools", "Options", form => {
+				if (!(form is OptionsDialog)) return false;
+				if (pressed) {
+					((Button)form.CancelButton).PerformClick();
+					return true;
+				}
+				TreeView pages = form.Controls.OfType<TreeView>().Single();
+				pages.SelectedNode = pages.Nodes.Cast<TreeNode>().Single(n => n.Text == "Mail Settings");
+				form.Controls.Find("tbServer", true)[0].Text = server;
+				((NumericUpDown)form.Controls.Find("nudPort", true)[0]).Value = port;
+				form.Controls.Find("tbSenderAddress", true)[0].Text = senderAddress;
+				pressed = true;
+				((Button)form.AcceptButton).PerformClick();
+				return true;
+			});
+		}
+
+		List<string> Click(string menu, string id, Func<Form, bool> answer)
+		{
+			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
+			top.ShowDropDown();
+			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+			top.HideDropDown();
+			var messages = new List<string>();
+			var timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
+					if (form.GetType().Name == "MessageBoxForm") {
+						messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)).Trim());
+						form.Close();
+					} else {
+						answer(form);
+					}
+				}
+			};
+			timer.Start();
+			item.PerformClick();
+			timer.Stop();
+			return messages;
+		}
+
+		/// <summary>The devices the device list shows, once it holds at least the count (waiting up to three minutes).</summary>
+		public int ListedDevices(int count)
+		{
+			IManagerView view = workbench.GetManagerView("Device|DeviceInfo_MV_General");
+			for (int i = 0; i < 1800; i++) {
+				view.Select(null);
+				Application.DoEvents();
+				view.SelectAll();
+				if (view.SelectedItemCount >= count) break;
+				Thread.Sleep(100);
+			}
+			return view.SelectedItemCount;
+		}
+
+		/// <summary>A column of the listed device at the address.</summary>
+		public string Column(string address, string column)
+		{
+			string id = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address);
+			return Convert.ToString(Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(id, column));
+		}
+
+		/// <summary>
+		/// A view of the device list kept as a quick view (toolbar Add auto-created view), its report
+		/// settings saved as the settings dialog saves them, and the report sent now.
+		/// </summary>
+		public void SendReportOfAView(string emailAddresses)
+		{
+			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+			workbench.AddQuickView(QuickView.QUICKVIEW_TYPE_DEVICE);
+			string viewId = workbench.SelectedQuickView.ViewID;
+			var report = new Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportSettingsValue(viewId);
+			report.EmailAddresses = emailAddresses;
+			Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportMemoryDB.SaveReportSettings(report);
+			Fenvevo.Device.Applications.DevicePropertiesReport.ExportData.SendDataByReport(viewId);
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		/// <summary>Stops the activators and the job scheduler, as the program's exit does.</summary>
+		public void Stop()
+		{
+			for (int i = activators.Count - 1; i >= 0; i--) activators[i].Stop(new Dictionary<string, string[]>());
+			Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().Shutdown();
+			if (workbench != null) workbench.Dispose();
+		}
+
+		public void Dispose()
+		{
+			if (domain == null) return;
+			try {
+				Inside.Stop();
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+	}
+}

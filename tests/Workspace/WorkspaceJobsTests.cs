@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Fenvevo.Core.Services.DbController;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workspace;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+namespace Fenvevo.Tests.Workspace
+{
+	/// <summary>The workspace jobs of the File menu, the migration of an older workspace and the mail settings page, from the program's start.</summary>
+	[Collection("controllers")]
+	public class WorkspaceJobsTests
+	{
+		[Fact]
+		public void AnExportedWorkspaceImportsIntoANewWorkspace()
+		{
+			string exportFile = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), WorkspaceManager.ExportFileName);
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(), "026_DeviceInfoData.addin", "063_DeviceInfoPolling.addin"))
+				Assert.Empty(run.Inside.ClickMenu("File", "ExportWorkspace", exportFile));
+			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
+				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
+				Assert.Empty(run.Inside.ClickMenu("File", "ImportWorkspace", exportFile));
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+			}
+		}
+
+		[Fact]
+		public void AKv3FileOfTwoDevicesListsBoth()
+		{
+			Assert.NotNull(DiscoveredDevice.Workspace); // the stand-in answers at 127.0.0.1
+			string kv3 = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "two.kv3");
+			WriteKv3(kv3, new[] { "127.0.0.1", "127.0.0.2" });
+			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
+				"028_DeviceInfo.addin", "041_Kv3Import.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin")) {
+				Assert.Empty(run.Inside.ClickMenu("File", "ImportFile", kv3));
+				Assert.Equal(2, run.Inside.ListedDevices(2));
+				Assert.Equal("KV3DEV2", run.Inside.Column("127.0.0.2", "SERIAL_NUMBER"));
+			}
+		}
+
+		[Fact]
+		public void AWorkspaceOfVersion16IsMigratedWhenTheProgramOpensIt()
+		{
+			// Version 1.6 had no serial sub-unit table and no AVAILABLE_BOX column (055's migration adds them).
+			string workspace = WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
+			using (var connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)))) {
+				connection.Open();
+				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
+					new FbCommand(sql, connection).ExecuteNonQuery();
+			}
+			var properties = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			properties.Set(WorkspaceManager.VersionProperty, "1.6");
+			properties.Save();
+			DeviceInfo.DeviceListProgram.Run("-o RefreshProperties -a 127.0.0.1 -w \"" + workspace + "\"");
+			Assert.Equal(WorkspaceManager.CurrentVersion, new WorkspaceProperty(Path.Combine(workspace, "workspace.xml")).Get(WorkspaceManager.VersionProperty, ""));
+			using (var run = WorkspaceJobsProgram.Start(workspace, "028_DeviceInfo.addin", "047_DeviceConnection.addin"))
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+		}
+
+		[Fact]
+		public void MailSettingsSavedOnTheirPageMailAReportSentNow()
+		{
+			using (var sink = new Reports.SmtpSink())
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
+				"028_DeviceInfo.addin", "047_DeviceConnection.addin", "060_DevicePropertiesReport.addin")) {
+				Assert.Equal(new List<string> { "Device properties report message mail settings option not configured" },
+					run.Inside.SaveMailSettings("", sink.Port, "fenvevo@localhost"));
+				Assert.Empty(run.Inside.SaveMailSettings("127.0.0.1", sink.Port, "fenvevo@localhost"));
+				run.Inside.SendReportOfAView("boss@example.com");
+				string mail = sink.WaitFor(1, 60000);
+				Assert.NotNull(mail);
+				Assert.Contains("To: boss@example.com", mail);
+			}
+		}
+
+		/// <summary>A .kv3 file as 041's reader reads it: version 5.0, each device with one connection, no folders.</summary>
+		static void WriteKv3(string file, string[] addresses)
+		{
+			using (var w = new BinaryWriter(File.Create(file), Encoding.ASCII)) {
+				w.Write("5.0");
+				w.Write(addresses.Length);
+				for (int i = 0; i < addresses.Length; i++) {
+					w.Write("Stand-in MFP 1000");
+					w.Write(new byte[3]);
+					w.Write(Encoding.ASCII.GetBytes(("KV3DEV" + (i + 1)).PadRight(18, '\0')));
+					w.Write(new byte[2 + 2 + 4 + 1 + 4]);
+					w.Write(1);
+					w.Write(new byte[4 + 1 + 4]);
+					w.Write(System.Net.IPAddress.Parse(addresses[i]).GetAddressBytes());
+					w.Write("");
+					w.Write("public");
+					w.Write("private");
+					w.Write(new byte[2]);
+					w.Write(new byte[] { 0x00, 0xC0, 0xEE, 0x00, 0x00, (byte)(0x11 + i) });
+					w.Write(new byte[2 + 3]);
+					w.Write(0);
+					w.Write(0);
+					w.Write(new byte[6]);
+				}
+				w.Write(0);
+			}
+		}
+	}
+}
