@@ -140,21 +140,15 @@ namespace Fenvevo.Tests.Workspace
 		public int ListedDevices(int count)
 		{
 			IManagerView view = workbench.GetManagerView("Device|DeviceInfo_MV_General");
-			for (int i = 0; i < 1800; i++) {
+			var waited = System.Diagnostics.Stopwatch.StartNew();
+			do {
 				view.Select(null);
 				Application.DoEvents();
 				view.SelectAll();
 				if (view.SelectedItemCount >= count) break;
-				Thread.Sleep(100);
-			}
+				Thread.Sleep(500);
+			} while (waited.Elapsed.TotalMinutes < 3);
 			return view.SelectedItemCount;
-		}
-
-		/// <summary>A column of the listed device at the address.</summary>
-		public string Column(string address, string column)
-		{
-			string id = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address);
-			return Convert.ToString(Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(id, column));
 		}
 
 		/// <summary>
