@@ -107,7 +107,8 @@ namespace Fenvevo.Tests.Workspace
 				((NumericUpDown)form.Controls.Find("nudPort", true)[0]).Value = port;
 				form.Controls.Find("tbSenderAddress", true)[0].Text = senderAddress;
 				pressed = true;
-				((Button)form.AcceptButton).PerformClick();
+				// pressed after this tick: the message box it may open is answered by the next ones
+				form.BeginInvoke((Action)(() => ((Button)form.AcceptButton).PerformClick()));
 				return true;
 			});
 		}
@@ -123,7 +124,8 @@ namespace Fenvevo.Tests.Workspace
 			timer.Tick += delegate {
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
 					if (form.GetType().Name == "MessageBoxForm") {
-						messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)).Trim());
+						// Mono's message box draws its text (field msgbox_text) rather than showing it in a control
+						messages.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
 						form.Close();
 					} else {
 						answer(form);
