@@ -43,10 +43,10 @@ namespace Fenvevo.Tests
 			get { return OnWorkspace(p => p.IdOf(Address)); }
 		}
 
-		/// <summary>A column of the discovered device's record.</summary>
-		public static string Column(string column)
+		/// <summary>Columns of the discovered device's record, '|' between them.</summary>
+		public static string Columns(params string[] columns)
 		{
-			return OnWorkspace(p => p.ColumnOf(Address, column));
+			return OnWorkspace(p => p.ColumnsOf(Address, columns));
 		}
 
 		/// <summary>A value of the discovered device's primary connection.</summary>
@@ -103,9 +103,9 @@ namespace Fenvevo.Tests
 			return DeviceConnection.Instance.GetDeviceIDByIP(address);
 		}
 
-		public string ColumnOf(string address, string column)
+		public string ColumnsOf(string address, string[] columns)
 		{
-			return Convert.ToString(DeviceInfoMemoryDB.GetPropertyByColumnName(IdOf(address), column));
+			return string.Join("|", Array.ConvertAll(columns, c => Convert.ToString(DeviceInfoMemoryDB.GetPropertyByColumnName(IdOf(address), c))));
 		}
 
 		/// <summary>In the discovery's domain: discovery and initial polling into the folder's workspace; null, or what went wrong.</summary>

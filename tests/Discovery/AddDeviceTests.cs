@@ -10,9 +10,11 @@ namespace Fenvevo.Tests.Discovery
 		[Fact]
 		public void TheWizardsDiscoveryWritesTheStandInsRecord()
 		{
-			Assert.Equal("STANDIN0000001", DiscoveredDevice.Column("SERIAL_NUMBER"));
-			Assert.Equal("Stand-in MFP 1000", DiscoveredDevice.Column("MODEL_NAME"));
-			Assert.Equal("Ready", DiscoveredDevice.Column("DEVICE_STATUS"));
+			Assert.Equal("STANDIN0000001|Stand-in MFP 1000|Ready", DiscoveredDevice.Columns("SERIAL_NUMBER", "MODEL_NAME", "DEVICE_STATUS"));
+			Assert.Equal("Yes|Yes|Yes|Yes|Yes|Yes|Yes|Yes|Yes", DiscoveredDevice.Columns("SUPPORT_STORED_JOB", "SUPPORT_VMB", "SUPPORT_HARD_DISK",
+				"SUPPORT_USER_LIST", "SUPPORT_ADDRESS_BOOK", "SUPPORT_DOCUMENT_BOX", "SUPPORT_JOB_LOG", "SUPPORT_PAC", "SUPPORT_AUTHENTICATION"));
+			Assert.Equal("2V4_S000.001.100|2V4_E000.001.010|2V4_P000.001.003|2V4_C000.001.002|2V4_F000.001.004|Black & White|KM MFP|1234|75",
+				DiscoveredDevice.Columns("FIRMWARE_SYSTEM", "FIRMWARE_ENGINE", "FIRMWARE_PANEL", "FIRMWARE_SCANNER", "FIRMWARE_FAX", "COLOR_MONO", "FUNCTION_TYPE", "PRINTED_PAGE_MONOCHROME", "TONER_LEVEL_BLACK"));
 			Assert.Equal("Stand-in MFP|Admin", DiscoveredDevice.Connection(c => c.ModelName + "|" + c.Login.UserAccessLogin));
 		}
 	}

@@ -84,6 +84,25 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGEMIDIUMCOUNT = 7045;
         public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGELOWCOUNT = 7046;
 
+        // the device record's other columns (DeviceInfoDBConstant's names), with their operators' own ids
+        public const int DEV_COLORMONO = 5006;
+        public const int DEV_HARDDISK = 5011;
+        public const int DEV_ENGINEFIRMWARE = 5015;
+        public const int DEV_FAXSYSTEMFIRMWARE = 5020;
+        public const int DEV_SCANNERFIRMWARE = 5048;
+        public const int DEV_PANELFIRMWARE = 5049;
+        public const int DEV_DEVICEFUNCTIONTYPE = 5114;
+        // stored jobs and virtual mailboxes are kept on the hard disk: read by HardDiskOp
+        public const int DEV_STOREDJOBS = 7050;
+        public const int DEV_VMB = 7051;
+        // the model's supported functions (def\prs tables), the six ids UiSupportedParameterOp answers with one value
+        public const int XML_ADDRESSBOOK_PARAM = 2104323;
+        public const int XML_DOCUMENTBOX_PARAM = 2104324;
+        public const int XML_USERLIST_PARAM = 2104325;
+        public const int XML_JOBLOG_PARAM = 2104326;
+        public const int XML_PAC_PARAM = 2104349;
+        public const int XML_AUTHENTICATION_PARAM = 2104350;
+
         // the device web service's settings
         public const int KMWS_SSL_ENABLED = 7060;
         public const int KMWS_THINPRINT = 7061;
