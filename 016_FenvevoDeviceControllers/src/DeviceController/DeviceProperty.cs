@@ -95,6 +95,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         // stored jobs and virtual mailboxes are kept on the hard disk: read by HardDiskOp
         public const int DEV_STOREDJOBS = 7050;
         public const int DEV_VMB = 7051;
+        public const int KMWS_VERSION = 10998;
         // the model's supported functions (def\prs tables), the six ids UiSupportedParameterOp answers with one value
         public const int XML_ADDRESSBOOK_PARAM = 2104323;
         public const int XML_DOCUMENTBOX_PARAM = 2104324;

@@ -372,9 +372,10 @@ namespace Fenvevo.Device.Services.DeviceConnection.ValueObjects
             // Wsdl.WsdlTimeout are not consulted here.
             SoapParams result = new SoapParams(ipAddress, DeviceController.GetDeviceGeneration(modelName).Equals("WC3"), wsdl.UseSSL, wsdl.UseSSL ? 9091 : 9090, 300000, login.UserAccessLogin, login.UserAccessPassword, (string)modelColValue, firmwareSysVersion, true);
             result.IsIB5xInstalled = isIB5xInstalled(modelName, NicFirmware);
-            // The connection's "use WSDL" setting: the device is reached through its KMWSDL web
-            // services (061's individual address books pick their web-service controller by it).
-            if (wsdl.UseWSDL)
+            // The connection's "use WSDL" setting, or the KMWSDL version the device reported: the device
+            // is reached through its KMWSDL web services (061's individual address books pick their
+            // web-service controller by it).
+            if (wsdl.UseWSDL || !string.IsNullOrEmpty((string)modelColValue))
                 result.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
             if (modelName != null && modelName.Contains("LOCALUSBDEVICE"))
                 result.SerialNumber = serialNumber;
