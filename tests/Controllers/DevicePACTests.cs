@@ -40,10 +40,7 @@ namespace Fenvevo.Tests.Controllers
 		public string Read(string workspace)
 		{
 			WorkspaceManager.Instance.Open(workspace);
-			var connection = DeviceConnection.Instance.GetPrimaryConnection("standin");
-			connection.Wsdl.UseWSDL = true;
-			DeviceConnection.Instance.UpdateConnection(connection);
-			SecurityValue read = ControllerInitializer.GetControllerAuth("standin").GetSettingsValue();
+			SecurityValue read = ControllerInitializer.GetControllerAuth(DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1")).GetSettingsValue();
 			return read.DomainName + "|" + read.ServerName + "|" + read.KeyboardLogin;
 		}
 

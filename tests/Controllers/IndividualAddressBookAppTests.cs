@@ -40,17 +40,8 @@ namespace Fenvevo.Tests.Controllers
             controller.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = name, Sharing = "Off" });
             controller.Submit();
 
-            // the stand-in in a workspace, its connection through the device's web services (Admin/Admin)
-            string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
-            AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try {
-                var program = (Fenvevo.Tests.DeviceInfo.DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).Assembly.FullName, typeof(Fenvevo.Tests.DeviceInfo.DeviceListProgram).FullName);
-                program.Open(workspace);
-                Assert.True(program.AddDevice("standin", "127.0.0.1", new System.Collections.Generic.Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceJobsProgram.Model } }));
-                ((Fenvevo.Tests.DeviceUsers.DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).Assembly.FullName, typeof(Fenvevo.Tests.DeviceUsers.DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
-            } finally {
-                Fenvevo.Tests.Domains.Unload(domain);
-            }
+            // the stand-in as the add-device wizard's discovery and polling put it into a workspace
+            string workspace = DiscoveredDevice.Workspace;
             var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
             // the window lists the device's books, a row each: number and name
             Assert.NotEmpty(rows);

@@ -23,29 +23,10 @@ namespace Fenvevo.Tests.DeviceJobs
 	{
 		public const string Model = "Stand-in MFP 1000";
 
-		/// <summary>A new workspace with the stand-in device and its connection (the device user Admin/Admin).</summary>
+		/// <summary>The workspace with the stand-in as the add-device wizard's discovery and polling wrote it (DiscoveredDevice).</summary>
 		public static string Workspace()
 		{
-			string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
-			InDomain(p => p.AddStandIn(workspace));
-			return workspace;
-		}
-
-		public bool AddStandIn(string workspace)
-		{
-			WorkspaceManager.Instance.Open(workspace);
-			ObjectEntry device = new ObjectEntry("standin");
-			foreach (var v in new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "IP_ADDRESS", "127.0.0.1" }, { "DEVICE_STATUS", "Ready" },
-				{ "MODEL_NAME", Model }, { "BASE_MODEL_NAME", Model }, { "SUPPORT_STORED_JOB", "Yes" }, { "SUPPORT_VMB", "Yes" } })
-				device.Properties.Add(DeviceInfoDBConstant.GetPropertyName(v.Key), v.Value);
-			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, false);
-			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
-			connection.DeviceId = "standin";
-			connection.MacAddress = "00C0EE000001";
-			connection.IpAddress = "127.0.0.1";
-			connection.ModelName = Model;
-			connection.Login.UserAccessLogin = connection.Login.UserAccessPassword = "Admin";
-			return DeviceConnection.Instance.UpdateConnection(connection);
+			return DiscoveredDevice.Workspace;
 		}
 
 		private static T InDomain<T>(Func<DeviceJobsProgram, T> work)

@@ -15,16 +15,6 @@ namespace Fenvevo.Tests.DeviceUsers
 	[Collection("controllers")]
 	public class DeviceUsersTests : MarshalByRefObject
 	{
-		/// <summary>In the workspace's domain: the device's login is the stand-in's user, through its web services.</summary>
-		public void SetLogin(string deviceId, string login, string password)
-		{
-			var connection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
-			connection.Login.UserAccessLogin = login;
-			connection.Login.UserAccessPassword = password;
-			connection.Wsdl.UseWSDL = true;
-			DeviceConnection.Instance.UpdateConnection(connection);
-		}
-
 		/// <summary>A user added through the controller reaches the stand-in, and `-o Users -a 127.0.0.1` lists it.</summary>
 		[Fact]
 		public void UsersLauncherListsTheUserAddedOnTheStandIn()
@@ -41,16 +31,7 @@ namespace Fenvevo.Tests.DeviceUsers
 			Assert.Throws<Fenvevo.Device.Controllers.UserController.Exceptions.UserControllerException>(
 				() => controller.AddUser(new UserValue("Again", login, "", "", 0, "", "")));
 
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } }));
-				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
-			} finally {
-				Fenvevo.Tests.Domains.Unload(domain);
-			}
+			string workspace = DiscoveredDevice.Workspace;
 			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, null, "DeviceUsers");
 			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));
 		}

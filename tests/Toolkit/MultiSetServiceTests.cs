@@ -70,21 +70,19 @@ namespace Fenvevo.Tests.Toolkit
 			UserValue user = new UserValue("Multi Set", login, "secret", "m@example.com", 0, "", "");
 			controller.AddUser(user);
 
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			string file = Path.Combine(workspace, "users.xml");
+			string workspace = DiscoveredDevice.Workspace;
+			string file = Path.Combine(WorkspaceProgram.NewWorkspaceFolder(), "users.xml");
 			AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
 				program.Open(workspace);
-				Assert.True(program.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> {
-					{ "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model }, { "SUPPORT_USER_LIST", "Yes" } }));
-				((DeviceUsersTests)domain.CreateInstanceAndUnwrap(typeof(DeviceUsersTests).Assembly.FullName, typeof(DeviceUsersTests).FullName)).SetLogin("standin", "Admin", "Admin");
+				string id = DiscoveredDevice.DeviceId;
 				var test = (MultiSetServiceTests)domain.CreateInstanceAndUnwrap(typeof(MultiSetServiceTests).Assembly.FullName, typeof(MultiSetServiceTests).FullName);
 
-				Assert.Equal("", test.Export("standin", file));
+				Assert.Equal("", test.Export(id, file));
 				Assert.Contains(login, File.ReadAllText(file));
 				controller.RemoveUser(user);
-				string result = test.Import("standin", file);
+				string result = test.Import(id, file);
 				Assert.Contains(controller.GetUserList().Users, u => u.UserLogin == login && u.UserName == "Multi Set");
 				Assert.Equal("", result);
 			} finally {
