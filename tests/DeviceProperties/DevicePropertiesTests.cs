@@ -14,15 +14,13 @@ namespace Fenvevo.Tests.DeviceProperties
 		[Fact]
 		public void ThePropertiesWindowShowsTheStandInsValues()
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1",
-				new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } })));
+			string workspace = DiscoveredDevice.Workspace;
 
 			var shown = DialogProgram.Run(new[] { "-o", "Properties", "-a", "127.0.0.1", "-w", workspace },
 				"SingleDevicePropDlg", "tbxSysLocation", new[] { "tbxName", "lblModelName", "tbxSysLocation", "lblIPAddress1", "lblHostName1" },
 				new Dictionary<string, string>(), "btnCancel");
 
-			Assert.Equal("Stand-in", shown["tbxName"]);
+			Assert.Equal(DeviceListProgram.Model, shown["tbxName"]);
 			Assert.Equal(DeviceListProgram.Model, shown["lblModelName"]);
 			Assert.Equal("loopback", shown["tbxSysLocation"]);
 			Assert.Equal("127.0.0.1", shown["lblIPAddress1"]);

@@ -14,10 +14,7 @@ namespace Fenvevo.Tests.SmallParts
 	{
 		private static string[] Workspace()
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1", new Dictionary<string, string> {
-				{ "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } })));
-			return new[] { "-w", workspace };
+			return new[] { "-w", DiscoveredDevice.Workspace };
 		}
 
 		/// <summary>Device > Broadcast sends the chosen PDF, in its PJL envelope, to the device's port 9100.</summary>

@@ -37,38 +37,11 @@ namespace Fenvevo.Tests.SystemSettings
 			}
 		}
 
-		/// <summary>A new workspace with the stand-in in its device list, its connection logging in as Admin.</summary>
+		/// <summary>The workspace with the stand-in the add-device wizard's discovery put there (its login the wizard's Admin/Admin).</summary>
 		public static string NewWorkspace()
 		{
-			string workspace = Database.WorkspaceProgram.NewWorkspaceFolder();
 			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", Config);
-			AppDomain domain = AppDomain.CreateDomain("workspace " + Guid.NewGuid(), null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (SystemSettingsProgram)domain.CreateInstanceAndUnwrap(
-					typeof(SystemSettingsProgram).Assembly.FullName, typeof(SystemSettingsProgram).FullName);
-				return program.AddStandIn(workspace) ? workspace : null;
-			} finally {
-				Fenvevo.Tests.Domains.Unload(domain);
-			}
-		}
-
-		public bool AddStandIn(string workspace)
-		{
-			PropertyService.InitializeService(workspace, "Fenvevo");
-			WorkspaceManager.Instance.Open(workspace);
-			ObjectEntry device = new ObjectEntry("standin");
-			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("IP_ADDRESS"), "127.0.0.1");
-			device.Properties.Add(DeviceInfoDBConstant.GetPropertyName("MODEL_NAME"), DeviceInfo.DeviceListProgram.Model);
-			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, false);
-			ConnectionInfo connection = DeviceConnection.Instance.GetDefautConnection();
-			connection.DeviceId = "standin";
-			connection.MacAddress = "00C0EE000003";
-			connection.IpAddress = "127.0.0.1";
-			connection.ModelName = DeviceInfo.DeviceListProgram.Model;
-			connection.Login.UserAccessLogin = "Admin";
-			connection.Login.UserAccessPassword = "Admin";
-			return DeviceConnection.Instance.UpdateConnection(connection);
+			return DiscoveredDevice.Workspace;
 		}
 
 		public string Shown(string[] args, int timeoutMs)
