@@ -189,7 +189,9 @@ namespace Fenvevo.Device.Applications.DeviceMap.Gui
                 using (Brush b = new SolidBrush(color)) e.Graphics.FillRectangle(b, r);
                 e.Graphics.DrawRectangle(selected.Contains(id) ? new Pen(Color.Blue, 3) : Pens.Black, r);
                 string text = Convert.ToString(row["DISPLAY_NAME"]) + "\n" + Convert.ToString(row["IP_ADDRESS"]) + "\n" + status;
-                e.Graphics.DrawString(text, Font, Brushes.Black, r.Left - 30, r.Bottom + 2);
+                // centred under the icon, but never left of the map's edge
+                float left = Math.Max(AutoScrollPosition.X, r.Left + r.Width / 2 - e.Graphics.MeasureString(text, Font).Width / 2);
+                e.Graphics.DrawString(text, Font, Brushes.Black, left, r.Bottom + 2);
             }
         }
 
