@@ -17,7 +17,8 @@ namespace SELLELOR
             Application.SetCompatibleTextRenderingDefault(false);
             MainList.InitializeForm();
             NoticeServer.Start(MainList.Instance);
-            Application.Run(MainList.Instance);
+            // MainList is a dialog: its Close button (DialogResult.Cancel) ends ShowDialog, and so the program
+            MainList.Instance.ShowDialog();
         }
     }
 }

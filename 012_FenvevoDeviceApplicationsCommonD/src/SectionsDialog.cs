@@ -79,6 +79,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             btnOk = new Button { Text = LocalizeManager.GetLocalized("OK") };
             btnRefresh = new Button { Text = LocalizeManager.GetLocalized("refresh") };
             btnOk.Click += delegate { if (SaveSections()) { DialogResult = DialogResult.OK; Close(); } };
+            // Shown modeless (Show) as well: a button's DialogResult closes only a modal dialog.
+            btnCancel.Click += delegate { Close(); };
             btnApply.Click += delegate { SaveSections(); };
             btnRefresh.Click += delegate { RefreshSections(); };
             buttons.Controls.AddRange(new Control[] { btnCancel, btnApply, btnOk, btnRefresh });

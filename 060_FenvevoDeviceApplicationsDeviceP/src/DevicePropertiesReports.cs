@@ -414,6 +414,10 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
         private void dGVCounterReports_SelectionChanged(object sender, EventArgs e)
         {
             // Empty slots can never stay selected, so SelectedRows only ever holds real reports.
+            // While the window is disposed the grid removes its rows one by one; a row selected
+            // here then would stay selected after it is gone (Mono's grid then fails to clear it).
+            if (Disposing)
+                return;
             foreach (DataGridViewRow row in dGVCounterReports.SelectedRows)
             {
                 if (row.Tag is ReportSettingsValue)

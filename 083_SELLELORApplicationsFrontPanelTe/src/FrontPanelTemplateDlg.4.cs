@@ -210,16 +210,16 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 this.comboBox_OriQuality_BW.Enabled = true;
                 switch(wfValue.BlackAndWhiteData.originalImage){
-                        case WorkflowSettingsValue.OriginalImage.PAPER_FINE:
+                        case WorkflowSettingsValue.OriginalImage.TEXT:
                             this.comboBox_OriQuality_BW.SelectedIndex = 0;
                             break;
-                        case WorkflowSettingsValue.OriginalImage.PAPER_SUPER_FINE:
+                        case WorkflowSettingsValue.OriginalImage.TEXTPHOTO:
                             this.comboBox_OriQuality_BW.SelectedIndex = 1;
                             break;
-                        case WorkflowSettingsValue.OriginalImage.TEXT:
+                        case WorkflowSettingsValue.OriginalImage.PICTURE:
                             this.comboBox_OriQuality_BW.SelectedIndex = 2;
                             break;
-                        case WorkflowSettingsValue.OriginalImage.PHOTO:
+                        case WorkflowSettingsValue.OriginalImage.LINRART:
                             this.comboBox_OriQuality_BW.SelectedIndex = 3;
                             break;
                         default:

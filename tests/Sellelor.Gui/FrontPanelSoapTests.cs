@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
+using SELLELOR.Applications.FrontPanelTemplate.GUI;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
@@ -10,6 +12,11 @@ namespace Fenvevo.Tests.Sellelor.Gui
     {
         private static HPSoapController Connect(StandInDevice device, string password)
         {
+            return new HPSoapController(Device(password), device.Port);
+        }
+
+        private static DeviceSettingsValue Device(string password)
+        {
             DeviceSettingsValue value = new DeviceSettingsValue();
             value.IPAddress = "127.0.0.1";
             DeviceSettingsValue.CommunicationSettings c = new DeviceSettingsValue.CommunicationSettings();
@@ -17,7 +24,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
             c.strPassword = password;
             c.authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local;
             value.CommunicationData = c;
-            return new HPSoapController(value, device.Port);
+            return value;
         }
 
         private static WorkflowSettingsValue Workflow(string name, string password)
@@ -68,6 +75,38 @@ namespace Fenvevo.Tests.Sellelor.Gui
         {
             using (StandInDevice device = new StandInDevice())
                 Assert.ThrowsAny<System.Exception>(() => Connect(device, "nope").InitProc());
+        }
+
+        /// <summary>
+        /// The front panel dialog (device port 8080) adds a workflow with B/W original quality Text; the
+        /// device keeps Text, and the workflow selected in a new dialog shows Text again.
+        /// </summary>
+        [Fact]
+        public void TheBlackAndWhiteQualitySavedFromTheFrontPanelReadsBack()
+        {
+            using (StandInDevice device = new StandInDevice(8080))
+            {
+                using (FrontPanelTemplateDlg dialog = new FrontPanelTemplateDlg(Device("Admin")))
+                {
+                    dialog.Show();
+                    WindowProgramTests.Call(dialog, "button_AddWorkflow_Click");
+                    foreach (string[] box in new[] { new[] { "WorkflowName", "Scans" }, new[] { "OwnerName", "Admin" }, new[] { "IPaddress", "127.0.0.1" },
+                        new[] { "ShareFolder", "scans" }, new[] { "LoginUserName", "scan" }, new[] { "LoginPassword", "pw" }, new[] { "FileName", "doc" } })
+                        WindowProgramTests.Field<TextBox>(dialog, "textBox_" + box[0]).Text = box[1];
+                    WindowProgramTests.Field<ComboBox>(dialog, "comboBox_OriQuality_BW").SelectedIndex = (int)SELLELOR.Applications.FrontPanelTemplate.OriginalQuality.TEXT;
+                    WindowProgramTests.Call(dialog, "button_ApplyToList_Click");
+                }
+                HPSoapController soap = Connect(device, "Admin");
+                Assert.True(soap.InitProc());
+                WorkflowSettingsValue saved = soap.GetWorkflowList()[0];
+                Assert.Equal(WorkflowSettingsValue.OriginalImage.TEXT, soap.GetWorkflowDetailData(saved.WorkflowNumber, "").BlackAndWhiteData.originalImage);
+                using (FrontPanelTemplateDlg dialog = new FrontPanelTemplateDlg(Device("Admin")))
+                {
+                    dialog.Show();
+                    WindowProgramTests.Field<DataGridView>(dialog, "dataGridView_WorkflowSettings").Rows[0].Selected = true;
+                    Assert.Equal("Text", WindowProgramTests.Field<ComboBox>(dialog, "comboBox_OriQuality_BW").Text);
+                }
+            }
         }
     }
 }

@@ -14,9 +14,10 @@ namespace Fenvevo.Tests.Sellelor.Gui
 
         public int Port { get; private set; }
 
-        public StandInDevice()
+        /// <summary>On a free port, or on the port given (the front panel dialog's is fixed).</summary>
+        public StandInDevice(int port = 0)
         {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener l = new TcpListener(IPAddress.Loopback, port);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();

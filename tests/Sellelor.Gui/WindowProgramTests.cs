@@ -35,12 +35,12 @@ namespace Fenvevo.Tests.Sellelor.Gui
                 File.Delete(file);
         }
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(object form, string handler)
+        internal static void Call(object form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }

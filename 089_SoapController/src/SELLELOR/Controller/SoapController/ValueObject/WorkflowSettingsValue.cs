@@ -201,7 +201,7 @@ namespace SELLELOR.Controller.SoapController.ValueObject
 			PHOTO = 3,
 			FOR_OCR = 4,
 			// the spellings of the dialog's older revision
-			AUTO = NotSet, TEXTPHOTO = TEXT_AND_PHOTO, PICTURE = PHOTO, LINRART = FOR_OCR, PAPER_FINE = TEXT_AND_PHOTO, PAPER_SUPER_FINE = FOR_OCR,
+			AUTO = NotSet, TEXTPHOTO = TEXT_AND_PHOTO, PICTURE = PHOTO, LINRART = FOR_OCR,
 		}
 
 		/// <summary>原稿方向</summary>

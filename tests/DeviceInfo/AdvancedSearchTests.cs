@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvevo.Device.Applications.AdvancedSearch;
+using Fenvevo.Tests.Database;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceInfo
+{
+	/// <summary>The device list's Advanced Search (011, its properties in conf\filter.xml), from the workbench's toolbar.</summary>
+	public class AdvancedSearchTests
+	{
+		[Fact]
+		public void TheListKeepsTheDevicesOfTheModelSearchedFor()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var inside = (Search)domain.CreateInstanceAndUnwrap(typeof(Search).Assembly.FullName, typeof(Search).FullName);
+				Assert.Equal(new[] { 1, 0 }, inside.ListedAfterSearches(workspace, DeviceListProgram.Model, "No such model"));
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		/// <summary>In the program's domain: the workbench on the device list, searched for each model in turn.</summary>
+		public class Search : MarshalByRefObject
+		{
+			public int[] ListedAfterSearches(string workspace, params string[] models)
+			{
+				var program = new DeviceListProgram();
+				program.Open(workspace);
+				program.AddDevice("dev-1", "127.0.0.21", new Dictionary<string, string> { { "MODEL_NAME", DeviceListProgram.Model } });
+				program.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "011_AdvancedSearch.addin" });
+				program.SelectAll("Device|DeviceInfo_MV_General");
+				var listed = new List<int>();
+				foreach (string model in models) {
+					// the search window: its first row on the model, "equals", the model typed, OK
+					var answer = new Timer { Interval = 300 };
+					answer.Tick += delegate {
+						// an error box (no search window) is closed, so the search changes nothing
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+							box.Close();
+						foreach (ViewFilter.FilterForm form in Application.OpenForms.OfType<ViewFilter.FilterForm>().ToList()) {
+							answer.Stop();
+							CriteriaControl row = form.Controls.OfType<CriteriaControl>().First();
+							row.FieldName = "MODEL_NAME";
+							row.Value = model;
+							((Button)form.AcceptButton).PerformClick();
+						}
+					};
+					answer.Start();
+					Assert.True(program.ClickToolbar("AdvancedSearch"));
+					answer.Stop();
+					listed.Add(program.SelectAll(null));
+				}
+				program.CloseWorkbench();
+				return listed.ToArray();
+			}
+
+			public override object InitializeLifetimeService()
+			{
+				return null;
+			}
+		}
+	}
+}
