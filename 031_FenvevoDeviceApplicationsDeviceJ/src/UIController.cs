@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using log4net;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Applications.DeviceJobs.Resources;
@@ -19,6 +20,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs
     /// </summary>
     public class UIController : IDisposable
     {
+        private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
         private readonly string deviceID;
         private readonly ConnectionInfo connection;
         private IJobController controller;
@@ -51,6 +53,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs
             }
             catch (Exception ex)
             {
+                log.Error("DeviceJobs: the job controller of " + deviceID + " could not be made", ex);
                 MessageBox.Show(ex is JobAccessException ? StringResource.jobs_modifies_by_other : ex.Message,
                     StringResource.device_jobs, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -69,9 +72,10 @@ namespace Fenvevo.Device.Applications.DeviceJobs
                 || type == JobController.JobListTypes.StorageLog;
         }
 
-        /// <summary>The list's jobs (a job list's details read for each of its views), read while the
-        /// list is locked on the device. JobAccessException: another client holds the lock.</summary>
-        public List<JobValue> ReadJobs(JobController.JobListTypes type, out List<JobViewValue> views)
+        /// <summary>The list's jobs (a job list's details read for each of its views) and the number of
+        /// records the device reports, read while the list is locked on the device.
+        /// JobAccessException: another client holds the lock.</summary>
+        public List<JobValue> ReadJobs(JobController.JobListTypes type, out List<JobViewValue> views, out int count)
         {
             views = new List<JobViewValue>();
             List<JobValue> jobs = new List<JobValue>();
@@ -79,7 +83,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs
                 throw new JobAccessException();
             try
             {
-                int count = controller.GetRecordsCount(type);
+                count = controller.GetRecordsCount(type);
                 for (int i = 1; i <= count; i++)
                 {
                     JobValue job;

@@ -18,7 +18,7 @@ def note(text):
 
 def on_set(k, typ, value, values):
     """The value to keep for a set of k (a tuple OID), after its effect on the job tables."""
-    if k[:len(JOB)] != JOB or len(k) != len(JOB) + 2:
+    if k[:len(JOB)] != JOB or len(k) not in (len(JOB) + 1, len(JOB) + 2):
         return typ, value
     column = k[len(JOB)]
     if column in LOCKS:

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using log4net;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DeviceJobs.Resources;
 using Fenvevo.Device.Controllers.JobController;
@@ -40,7 +41,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs.Gui
             this.uiController = uiController;
             InitializeComponent();
             foreach (JobController.JobListTypes type in Lists)
-                if (uiController.Properties(type) != null)
+                if (uiController.Properties(type).IsSupported)
                     listBoxLists.Items.Add(new ListItem(type));
             if (listBoxLists.Items.Count > 0)
                 listBoxLists.SelectedIndex = 0;
@@ -54,7 +55,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs.Gui
                 Name = "gridJobs", Location = new Point(196, 8), Size = new Size(700, 376),
                 Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
             };
             labelCount = new Label { Location = new Point(196, 390), Size = new Size(400, 18), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             buttonRefresh = new Button { Text = LocalizeManager.GetLocalized("refresh"), Location = new Point(596, 416), Size = new Size(96, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
@@ -88,11 +89,12 @@ namespace Fenvevo.Device.Applications.DeviceJobs.Gui
             views = new List<JobViewValue>();
             try
             {
-                List<JobValue> jobs = uiController.ReadJobs(type, out views);
+                int count;
+                List<JobValue> jobs = uiController.ReadJobs(type, out views, out count);
                 ShowColumns(uiController.Properties(type));
                 foreach (JobValue job in jobs)
                     gridJobs.Rows.Add(Row(job));
-                labelCount.Text = string.Format(StringResource.record_of_count, jobs.Count, type == JobController.JobListTypes.TimerStatus || !UIController.IsLog(type) ? jobs.Count : uiController.Controller.GetRecordsCount(type));
+                labelCount.Text = string.Format(StringResource.record_of_count, jobs.Count, count);
             }
             catch (JobAccessException)
             {
@@ -101,6 +103,7 @@ namespace Fenvevo.Device.Applications.DeviceJobs.Gui
             }
             catch (Exception ex)
             {
+                LogManager.GetLogger("fenvevo.log").Error("DeviceJobs: the list " + type + " could not be read", ex);
                 labelCount.Text = string.Empty;
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
