@@ -21,9 +21,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
         private readonly SnmpDeviceController snmpController;
         private readonly KmwsDeviceController kmwsController;
         private string deviceID;
+        private readonly string modelName;
 
         private DeviceController(string modelName, AdaptorParams adaptorParams)
         {
+            this.modelName = modelName;
             snmpController = SnmpDeviceController.GetController(modelName, adaptorParams);
             kmwsController = KmwsDeviceController.GetController(modelName, adaptorParams);
             if (kmwsController != null)
@@ -124,8 +126,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public bool MultiSetMode { get; set; }
 
-        /// <summary>Whether the model is run through its web services ("On" where its property map
-        /// gives it web-service properties, else "Off"), asked as one property.</summary>
+        /// <summary>Whether the model is run through its web services ("On" or "Off": the kmws-mode
+        /// attribute of its model element in Conf\Devices.xml), asked as one property.</summary>
         public const int XML_IS_KMWS_MODE = 1059575;
 
         public object GetProperty(int propID)
@@ -140,7 +142,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         private RequestResult IsKmwsMode()
         {
-            return new RequestResult(kmwsController != null && kmwsController.IsKmwsMode ? "On" : "Off");
+            return new RequestResult(GetModelAttribute(modelName, "kmws-mode") == "On" ? "On" : "Off");
         }
 
         public object SetProperty(int propID, object val)
