@@ -686,9 +686,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
 						DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(device);
                     else
 						DeviceInfoMemoryDB.UpdateDeviceInfoEntry(device);
-				    // The retry flag is passed as the new-device argument, and saveConnectionInfo
-				    // hands its negation to UpdateConnection.
-				    this.saveConnectionInfo(device, ddata, controller, connectionRetryRequired);
+				    // A device without a connection yet (InvalidDeviceException) is new: its whole
+				    // connection, the discovery's login too, is saved; a known one's interface only.
+				    this.saveConnectionInfo(device, ddata, controller, connectionRetryRequired || cachedException is InvalidDeviceException);
                     // Default polling items are created only for devices whose connection request
                     // succeeded or failed as invalid or unreachable.
                     if (!connectionRetryRequired) this.saveDefaultPolling(ddata.DeviceId);
