@@ -686,9 +686,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
 						DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(device);
                     else
 						DeviceInfoMemoryDB.UpdateDeviceInfoEntry(device);
-				    // A device without a connection (InvalidDeviceException) is new: its whole connection,
-				    // login included, is saved; for a known device only the interface's values.
-				    this.saveConnectionInfo(device, ddata, controller, cachedException is InvalidDeviceException);
+				    // A device without a connection yet (InvalidDeviceException) is new: its whole
+				    // connection, the discovery's login too, is saved; a known one's interface only.
+				    this.saveConnectionInfo(device, ddata, controller, connectionRetryRequired || cachedException is InvalidDeviceException);
                     // Default polling items are created only for devices whose connection request
                     // succeeded or failed as invalid or unreachable.
                     if (!connectionRetryRequired) this.saveDefaultPolling(ddata.DeviceId);
