@@ -1,7 +1,6 @@
 using System;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Snmp;
-using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using ICSharpCode.Core;
@@ -9,10 +8,11 @@ using ICSharpCode.Core;
 namespace Fenvevo.Device.Controllers.DeviceAddressBookController
 {
     /// <summary>
-    /// Picks the shared address book's controller by what the device offers, as 061's
+    /// Picks the shared address book's controller by the device's model, as 061's
     /// DeviceAddressBookIndividualController does for the individual books: the address_book web
-    /// service where the connection reports AO_KMWSDL. The SNMP controller (kmAddr tables) is not
-    /// written: a device without the web service gets ab_unsupported_device.
+    /// service where the address-book model group gives the model its web-service batch sizes
+    /// (kmwsdl-list). The SNMP controller (kmAddr tables) is not written: another model gets
+    /// ab_unsupported_device.
     /// </summary>
     public static class DeviceAddressBookController
     {
@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
             if (string.IsNullOrEmpty(basedModelName))
                 throw new AddressBookControllerException(ResourceService.GetString("ab_cannot_get_model") + snmpParams.Address);
             AddressBookModel model = AddressBookModel.GetModel(basedModelName);
-            if (model == null || !adaptorParams.AdaptorSoapParams.CheckSystemVersion(SoapParams.FeatureList.AO_KMWSDL))
+            if (model == null || model.KmwsdlModel == null)
                 throw new AddressBookControllerException(ResourceService.GetString("ab_unsupported_device") + basedModelName);
             return new DeviceAddressBookKMWSDLController.DeviceAddressBookKMWSDLController(adaptorParams, model, snmpParams.Address);
         }

@@ -106,6 +106,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int NIC_FIRMWARE = DEV_NICVERSION;
         public const int NicFirmwareVersion = DEV_NICVERSION;
 
+        /// <summary>Whether the model has an address book ("Yes"): the supported parameter 043's and 042's address-book copies read, kept in the device record's SUPPORT_ADDRESS_BOOK.</summary>
+        public const int XML_ADDRESSBOOK_PARAM = 2104323;
+
         /// <summary>The name of a property id; an id with no constant here gives the id itself.</summary>
         public static string GetPropertyName(int propId)
         {
