@@ -30,6 +30,10 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_STATUS = 5001;
         public const int DEV_NICVERSION = 5019;
         public const int DEV_SYSTEMFIRMWARE = 7002;
+        /// <summary>Whether the model keeps job logs (a supported parameter of the model tables).</summary>
+        public const int XML_JOBLOG_PARAM = 0x200000 + 7180;
+        /// <summary>Whether the model has an address book ("Yes"): the supported parameter 043's and 042's address-book copies read (2104323), kept in the device record's SUPPORT_ADDRESS_BOOK.</summary>
+        public const int XML_ADDRESSBOOK_PARAM = 0x200000 + 7171;
         public const int VALID_NIC_MODE = 7003;
         public const int KM_DEVICE_GENERATION = 7004;
         public const int DEV_INPUTMODELNAME = 5400;
@@ -105,9 +109,6 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEVICE_STATUS = DEV_STATUS;
         public const int NIC_FIRMWARE = DEV_NICVERSION;
         public const int NicFirmwareVersion = DEV_NICVERSION;
-
-        /// <summary>Whether the model has an address book ("Yes"): the supported parameter 043's and 042's address-book copies read, kept in the device record's SUPPORT_ADDRESS_BOOK.</summary>
-        public const int XML_ADDRESSBOOK_PARAM = 2104323;
 
         /// <summary>The name of a property id; an id with no constant here gives the id itself.</summary>
         public static string GetPropertyName(int propId)
