@@ -686,9 +686,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
 						DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(device);
                     else
 						DeviceInfoMemoryDB.UpdateDeviceInfoEntry(device);
-				    // The retry flag is passed as the new-device argument, and saveConnectionInfo
-				    // hands its negation to UpdateConnection.
-				    this.saveConnectionInfo(device, ddata, controller, connectionRetryRequired);
+				    // A device whose connection was made is new: its whole connection (with the
+				    // discovery's login) is saved; a retried one keeps its stored settings.
+				    this.saveConnectionInfo(device, ddata, controller, !connectionRetryRequired);
                     // Default polling items are created only for devices whose connection request
                     // succeeded or failed as invalid or unreachable.
                     if (!connectionRetryRequired) this.saveDefaultPolling(ddata.DeviceId);

@@ -277,6 +277,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
         private void Session(Action action)
         {
             LoginResult login = loginController.Login(false);
+            if (login.ResultCode != LoginResult.LoginResultCodeType.Success)
+                Log.ErrorFormat("DeviceAddressBookKMWSDLController: the login to {0} ended with {1}", address, login.ResultCode);
             if (login.ResultCode == LoginResult.LoginResultCodeType.AuthenticationError)
                 throw new AddressBookControllerException(ResourceService.GetString("ab_auth_fail"));
             if (login.ResultCode != LoginResult.LoginResultCodeType.Success)
