@@ -3,7 +3,7 @@
 # DocumentBoxControllerWC2 calls (SOAP, /ws/km-wsdl/job/document_box on soap_responder.py's ports)
 # and the device web server's download of a prepared document (HTTP GET /docbox/<job> on
 # users/command_center.py's port 80). Each call brings the device user's name and password
-# (soap_responder's login). Boxes and their documents are kept in $FENVEVO_DEVICE_DIR
+# (soap_responder's login), or none: the boxes without user login. Boxes and their documents are kept in $FENVEVO_DEVICE_DIR
 # (document_box.json, the document files under document_box/); the first start makes the user
 # boxes 0001 "Scans" (public, one scanned document) and 0002 "Private" (password 1234) and the fax
 # box 0001 "Fax". Refusals are SOAP faults with the device's error number in the detail: 8 wrong
@@ -227,7 +227,7 @@ def call(state, op, p):
 def handle(op, params, user_ok, envelope):
     """One BoxService call: (HTTP status, SOAP answer)."""
     try:
-        if not user_ok(text(params, "UserName"), text(params, "UserPassword")):
+        if text(params, "UserName") and not user_ok(text(params, "UserName"), text(params, "UserPassword")):
             raise Refused(8, "wrong user name or password")
         with lock:
             state = load()

@@ -303,7 +303,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
             splitContainer2.Panel1.Controls.Add(thumbnailView);
             splitContainer2.Panel2.Controls.Add(pictureBox1);
             splitContainer2.Panel2Collapsed = true;
-            splitContainer1 = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 260 };
+            splitContainer1 = new SplitContainer { Size = new Size(900, 480), FixedPanel = FixedPanel.Panel1, SplitterDistance = 260, Dock = DockStyle.Fill };
             splitContainer1.Panel1.Controls.Add(treeView1);
             splitContainer1.Panel2.Controls.Add(splitContainer2);
             Controls.Add(splitContainer1);
