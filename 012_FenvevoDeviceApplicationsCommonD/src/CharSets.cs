@@ -51,6 +51,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii8Hankaku = A1,
             /// <summary>Printable ASCII (042's box dialog).</summary>
             PrintableAscii4Hankaku = A1,
+            /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
+            CommonCharacter = U1,
         }
 
         /// <summary>

@@ -68,7 +68,14 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
         RESULT_COMMUNICATION_ERROR,
         RESULT_DOCUMENT_IN_USE,
         RESULT_BOX_IN_USE,
+        INVALID_PARAMETER,
+        SUB_ADDRESS_ALREADY_EXIST,
+        CANNOT_EXECUTE,
+        NO_SUPPORT,
         [XmlIgnore] RESULT_SUCCESS = SUCCESS,
+        [XmlIgnore] BOX_IS_MAXIMUM = MAXIMUM_BOX_ERROR,
+        [XmlIgnore] OVERLAPPED_NAME = OVERLAPED_ID_ERROR,
+        [XmlIgnore] AUTHENTICATION_ERR = INVALID_PASSWORD_ERROR,
         [XmlIgnore] RESULT_ERR_NOERROR = SUCCESS,
     }
 
@@ -257,7 +264,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
     }
 
     public class REMOVE_INFO {
-        public string BoxNumber;
+        public BoxBaseInfo BoxBaseInfo;
         public string RemoveResult;
     }
 

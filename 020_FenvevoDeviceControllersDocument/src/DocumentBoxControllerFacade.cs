@@ -209,10 +209,16 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
             foreach (BoxValue box in all.Boxes)
                 if (box.BoxType != BoxKind.fax_polling_box)
                     boxes.Addbox(box);
+            forceRemoveAllBox(boxes, callback);
+        }
+
+        public BOX_REMOVED_LIST forceRemoveAllBox(BoxListValue boxes, CallBack callback)
+        {
+            BOX_REMOVED_LIST result = new BOX_REMOVED_LIST();
             int removed = 0;
             if (boxes.Boxes.Count > 0)
             {
-                BOX_REMOVED_LIST result = removeBox(boxes);
+                result = removeBox(boxes);
                 if (result.RemoveInfo != null)
                     foreach (REMOVE_INFO info in result.RemoveInfo)
                         if (info.RemoveResult == "0")
@@ -220,6 +226,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
             }
             if (callback != null)
                 callback(boxes.Boxes.Count, removed);
+            return result;
         }
 
         public DocumentListValue getDocList(BoxKind boxKind, string boxNumber, string boxPassword)

@@ -42,6 +42,8 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
         void modifyFaxSendBox(BoxKind boxKind, PollingBoxValue pollingBox);
         BOX_REMOVED_LIST removeBox(BoxListValue boxes);
         void forceRemoveAllBox(BoxKindWithAll boxKind, CallBack callback);
+        /// <summary>Removes the boxes listed (with the passwords they hold), documents and all.</summary>
+        BOX_REMOVED_LIST forceRemoveAllBox(BoxListValue boxes, CallBack callback);
 
         DocumentListValue getDocList(BoxKind boxKind, string boxNumber, string boxPassword);
         DocumentValue getDocAttribute(BoxKind boxKind, string boxNumber, string boxPassword, string documentName);

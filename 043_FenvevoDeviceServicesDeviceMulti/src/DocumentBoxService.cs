@@ -14,6 +14,7 @@ using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Controllers.DocumentBoxController;
 using Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects;

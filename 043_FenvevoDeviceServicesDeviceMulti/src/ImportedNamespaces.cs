@@ -3,3 +3,4 @@
 namespace Fenvevo.Device.Services.MultiSetService.Services { }
 namespace Fenvevo.Device.Controllers.DevicePacController { }
 namespace Fenvevo.Device.Controllers.DeviceVmbController { }
+namespace ics.Core.CoreServices { }

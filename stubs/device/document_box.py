@@ -176,7 +176,8 @@ def call(state, op, p):
                 result = "0"
             except Refused:
                 result = "2"
-            answers.append("<RemoveInfo><BoxNumber>%s</BoxNumber><RemoveResult>%s</RemoveResult></RemoveInfo>" % (fields.get("BoxNumber", ""), result))
+            answers.append("<RemoveInfo><BoxBaseInfo><BoxKind>%s</BoxKind><BoxNumber>%s</BoxNumber></BoxBaseInfo><RemoveResult>%s</RemoveResult></RemoveInfo>" % (
+                fields.get("BoxKind", ""), fields.get("BoxNumber", ""), result))
         return "".join(answers)
     box = find_box(state, kind, text(p, "BoxNumber") or text(p, "SrcBoxNumber"), text(p, "BoxPassword") or text(p, "SrcBoxPassword"))
     if op == "getDocList":
