@@ -135,6 +135,9 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
         {
             BoxValue box = new BoxValue();
             box.BoxType = selectedBox == null ? BoxKind.user_box : selectedBox.BoxType;
+            box.BoxName = string.Empty;
+            // a new box belongs to the user logged in (the anonymous user without a login)
+            box.BoxOwner = string.IsNullOrEmpty(uiController.UserID) ? uiController.GetAnonymousUser().UserID : uiController.UserID;
             EditBox(box, null);
         }
 
