@@ -116,7 +116,15 @@ namespace Fenvevo.Device.Services.DeviceKDService
                 // already open does nothing.
                 if (host != null && (host.State == CommunicationState.Created || host.State == CommunicationState.Closed))
                 {
-                    host.Open();
+                    // Mono's ServiceHost.Open leaves a transaction scope open on the thread that
+                    // calls it (each database connection that thread opens later enlists in it and
+                    // locks its tables): the host is opened on a thread of its own.
+                    Exception openError = null;
+                    System.Threading.Thread opener = new System.Threading.Thread(() => { try { host.Open(); } catch (Exception e) { openError = e; } });
+                    opener.Start();
+                    opener.Join();
+                    if (openError != null)
+                        throw openError;
                     logger.Debug("KDServiceHost.OpenKDServiceHost: service host was successfully opened.");
                 }
             }
