@@ -12,7 +12,8 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 	/// The authentication settings of a model that Conf\AuthSettingsGroup.xml lists. They are read
 	/// from and written to the device's authentication_authorization_setting web service (after a
 	/// login with the connection's device user), as far as its contract types declare them: the
-	/// network authentication's domain and server, keyboard login and printing without a login id.
+	/// user login mode, the network authentication's domain and server, keyboard login and printing
+	/// without a login id.
 	/// </summary>
 	public class SNMPAuthSettingsController : IAuthSettingsController {
 		private readonly AdaptorParams adaptorParams;
@@ -71,6 +72,9 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 				USER_AUTHENTICATION_SETTING_ENTRY user = information == null ? null : information.user_authentication_setting;
 				if (user == null)
 					return;
+				if (user.authentication_modeSpecified)
+					value.AuthenticationType = user.authentication_mode == AUTHENTICATION_MODE_TYPE.OFF ? SecurityValue.AuthenticationTypes.Off
+						: user.authentication_mode == AUTHENTICATION_MODE_TYPE.LOCAL_AUTHENTICATION ? SecurityValue.AuthenticationTypes.Local : SecurityValue.AuthenticationTypes.Network;
 				if (user.network_authentication_setting != null) {
 					value.DomainName = user.network_authentication_setting.domain_name;
 					value.ServerName = user.network_authentication_setting.host_name;
@@ -94,6 +98,11 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			user.network_authentication_setting = new NETWORK_AUTHENTICATION_SETTING_ENTRY();
 			user.network_authentication_setting.domain_name = settingsValue.DomainName;
 			user.network_authentication_setting.host_name = settingsValue.ServerName;
+			if (settingsValue.AuthenticationType.HasValue) {
+				user.authentication_mode = settingsValue.AuthenticationType == SecurityValue.AuthenticationTypes.Off ? AUTHENTICATION_MODE_TYPE.OFF
+					: settingsValue.AuthenticationType == SecurityValue.AuthenticationTypes.Local ? AUTHENTICATION_MODE_TYPE.LOCAL_AUTHENTICATION : AUTHENTICATION_MODE_TYPE.NETWORK_AUTHENTICATION;
+				user.authentication_modeSpecified = true;
+			}
 			if (settingsValue.KeyboardLogin.HasValue) {
 				user.keybord_login = settingsValue.KeyboardLogin.Value ? PERMIT_PROHIBIT_TYPE.PERMIT : PERMIT_PROHIBIT_TYPE.PROHIBIT;
 				user.keybord_loginSpecified = true;
@@ -105,6 +114,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			set_authentication_authorization_configurationRequest request = new set_authentication_authorization_configurationRequest();
 			request.information = new AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 			request.information.user_authentication_setting = user;
+			request.type = AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY_TYPE.USER_AUTHENTICATION_SETTING;
 			Call(service => service.set_authentication_authorization_configuration(request));
 			settings = (SecurityValue)settingsValue.Clone();
 			isDataChanged = false;

@@ -13,10 +13,18 @@ namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting {
 
     [System.SerializableAttribute()]
     public enum AUTHENTICATION_MODE_TYPE {
+        LOCAL_AUTHENTICATION,
+        NETWORK_AUTHENTICATION,
+        OFF,
     }
 
+    // No caller names a value of ICON_TYPE, IC_CARD_LOGIN_METHOD_TYPE or ACCOUNT_LOCK_USER_TYPE (their
+    // fields go out only when Specified), but XmlSerializer reflects no enum without members: each
+    // has the plainest value list the stand-in device keeps.
     [System.SerializableAttribute()]
     public enum ICON_TYPE {
+        ICON_1,
+        ICON_2,
     }
 
     [System.SerializableAttribute()]
@@ -95,18 +103,29 @@ namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting {
 
     [System.SerializableAttribute()]
     public enum NETWORK_AUTHENTICATION_SERVER_TYPE {
+        NTLM,
+        KERBEROS,
     }
 
     [System.SerializableAttribute()]
     public enum IC_CARD_LOGIN_METHOD_TYPE {
+        OFF,
+        ON,
     }
 
     [System.SerializableAttribute()]
+    /// <summary>Which part of AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY a set request carries.</summary>
     public enum AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY_TYPE {
+        USER_AUTHENTICATION_SETTING,
+        NETWORK_USER_PROPERTY_SETTING,
+        GROUP_AUTHORIZATION_SETTING,
+        SIMPLE_LOGIN_SETTING,
+        EACH_FUNCTION_LOGIN_SETTING,
     }
 
     [System.SerializableAttribute()]
     public enum ACCOUNT_LOCK_USER_TYPE {
+        ALL_USERS,
     }
 
     [System.SerializableAttribute()]
