@@ -1,6 +1,7 @@
 // Stand-in for the KD service's push of a device status: calls IClient.NotifyDeviceStatus on the
 // program's notification endpoint, over net.tcp without security as the service's binding is.
-// Usage: mono KDServiceSender.exe ENDPOINT SERIAL_NUMBER TRUE|FALSE [BLACK_TONER_REMAIN]
+// Usage: mono KDServiceSender.exe ENDPOINT SERIAL_NUMBER TRUE|FALSE [BLACK_TONER_REMAIN]; the program
+// (068's KDServiceClient) takes the pushed SerialNumber as the device's id.
 using System;
 using System.ServiceModel;
 using KDServiceInterface;
