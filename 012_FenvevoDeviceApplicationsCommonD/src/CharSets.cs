@@ -109,9 +109,21 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             foreach (CharPatterns set in ranges.Keys)
             {
                 if ((pattern & set) == set)
-                    texts.Add(LocalizeManager.GetLocalized("CharSet_" + set));
+                    texts.Add(LocalizeManager.GetLocalized("CharSet_" + NameOf(set)));
             }
             return String.Join(" ", texts.ToArray());
+        }
+
+        /// <summary>
+        /// The set's own name, the first declared for its value: the later names (NetworkUserNames,
+        /// PrintableAscii4Hankaku, ...) are aliases, which the value's ToString may pick instead.
+        /// </summary>
+        private static string NameOf(CharPatterns set)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(CharPatterns).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if ((CharPatterns)field.GetValue(null) == set)
+                    return field.Name;
+            return set.ToString();
         }
 
         /// <summary>

@@ -13,10 +13,10 @@ namespace Fenvevo.Tests.DevicePAC
 	public class AuthenticationSettingsTests : MarshalByRefObject
 	{
 		/// <summary>In the workspace's domain: the settings the device holds, then (when given) the login mode and server name written to it.</summary>
-		public string ReadAndSave(string workspace, SecurityValue.AuthenticationTypes? mode, string serverName)
+		public string ReadAndSave(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
 			WorkspaceManager.Instance.Open(workspace);
-			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth("standin");
+			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
 			SecurityValue value = controller.GetSettingsValue();
 			string read = value.AuthenticationType + "|" + value.ServerName;
 			if (mode.HasValue) {
@@ -32,7 +32,7 @@ namespace Fenvevo.Tests.DevicePAC
 			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				return test.ReadAndSave(workspace, mode, serverName);
+				return test.ReadAndSave(workspace, DiscoveredDevice.DeviceId, mode, serverName);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
