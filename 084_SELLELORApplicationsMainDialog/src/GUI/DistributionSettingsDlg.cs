@@ -161,6 +161,9 @@ namespace SELLELOR.Applications.DistributionSettings.GUI
             gridConditions.Columns.Add("start", "From (" + DateFormat + ")");
             gridConditions.Columns.Add("end", "To (" + DateFormat + ")");
             gridConditions.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Time only", Width = 70 });
+            // wide enough for the date format in their headers
+            gridConditions.Columns["start"].Width = gridConditions.Columns["end"].Width = 164;
+            gridConditions.Columns["value"].Width = 80;
             gridDestinations = new DataGridView { Location = new Point(12, 350), Size = new Size(660, 110), AllowUserToAddRows = true };
             gridDestinations.Columns.Add("destination", "Destination folder");
             gridDestinations.Columns.Add("user", "User name");
