@@ -193,6 +193,40 @@ namespace Fenvevo.Tests.DeviceInfo
 			return Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling.Manager.GetPollingRecord(pollingId).CycleDuration;
 		}
 
+		/// <summary>Announces the stand-in as 051's discovery does (063's initial polling writes it), or deletes it from the device table.</summary>
+		public void DiscoverOrDelete(string deviceId, bool discover)
+		{
+			if (!discover) {
+				DeviceInfoMemoryDB.DeleteDeviceInfo(deviceId);
+				return;
+			}
+			var args = new Fenvevo.Core.Services.Messaging.GlobalEventArgs("NEW_DEVICE_DEVENT");
+			args.GetProperties().Add("device-id", deviceId);
+			args.GetProperties().Add("model-name", Model);
+			args.GetProperties().Add("based-model-name", "Stand-in MFP");
+			args.GetProperties().Add("target-info", new Fenvevo.Core.Adaptors.Snmp.SnmpParams("127.0.0.1").ToHashtable());
+			Fenvevo.Core.Services.Messaging.EventManagerFactory.GetEventManager().FireEvent("NEW_DEVICE_DEVENT", this, args);
+		}
+
+		/// <summary>The rows of the shown device list once it has the count of them (the window's messages handled up to 60 s).</summary>
+		public int RowsWhen(int count)
+		{
+			DataGridView grid = null;
+			for (int i = 0; i < 600 && (grid == null || grid.Rows.Count != count); i++) {
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+				grid = Grids(workbench).FirstOrDefault();
+			}
+			return grid == null ? -1 : grid.Rows.Count;
+		}
+
+		private static IEnumerable<DataGridView> Grids(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+				foreach (DataGridView g in (c is DataGridView ? new[] { (DataGridView)c } : new DataGridView[0]).Concat(Grids(c)))
+					yield return g;
+		}
+
 		public void CloseWorkbench()
 		{
 			workbench.Dispose();

@@ -16,6 +16,24 @@ namespace Fenvevo.Tests.DeviceInfo
 			return workspace;
 		}
 
+		/// <summary>The shown device list takes a device once discovery's polling wrote it, and drops it once it is deleted, with no other view shown.</summary>
+		[Fact]
+		public void TheListFollowsDiscoveryAndDeletion()
+		{
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			int[] rows = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "063_DeviceInfoPolling.addin" });
+				int before = p.RowsWhen(0);
+				p.DiscoverOrDelete("dev-found", true);
+				int found = p.RowsWhen(1);
+				p.DiscoverOrDelete("dev-found", false);
+				int[] result = { before, found, p.RowsWhen(0) };
+				p.CloseWorkbench();
+				return result;
+			});
+			Assert.Equal(new[] { 0, 1, 0 }, rows);
+		}
+
 		[Fact]
 		public void ACustomViewKeepsTheDevicesSelectedUntilTheyAreRemovedFromIt()
 		{
