@@ -9,6 +9,15 @@ namespace Fenvevo.Tests.CommSettings
 	[Collection("controllers")]
 	public class CommSettingsTests
 	{
+		/// <summary>The dialog opens on the device the add-device wizard added (its SNMP v3 method and privacy as the wizard stored them), with its read community.</summary>
+		[Fact]
+		public void TheDialogOpensOnADeviceTheWizardAdded()
+		{
+			var shown = DialogProgram.Run(new[] { "-o", "CommunicationSettings", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace },
+				"DeviceCommunicationSettingsDlg", "tbxReadCommunity", new[] { "tbxReadCommunity" }, new Dictionary<string, string>(), "btnCancel");
+			Assert.Equal("public", shown["tbxReadCommunity"]);
+		}
+
 		/// <summary>`Fenvevo.exe -o CommunicationSettings -a 127.0.0.1 -w ws`: a read community typed in and saved is the device's.</summary>
 		[Fact]
 		public void ASettingSavedInTheDialogIsStoredWithTheDevice()
