@@ -21,9 +21,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
         private readonly SnmpDeviceController snmpController;
         private readonly KmwsDeviceController kmwsController;
         private string deviceID;
+        private readonly string modelName;
 
         private DeviceController(string modelName, AdaptorParams adaptorParams)
         {
+            this.modelName = modelName;
             snmpController = SnmpDeviceController.GetController(modelName, adaptorParams);
             kmwsController = KmwsDeviceController.GetController(modelName, adaptorParams);
             if (kmwsController != null)
@@ -124,14 +126,23 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public bool MultiSetMode { get; set; }
 
+        /// <summary>Whether the model is run through its web services ("On" or "Off": the kmws-mode
+        /// attribute of its model element in Conf\Devices.xml), asked as one property.</summary>
+        public const int XML_IS_KMWS_MODE = 1059575;
+
         public object GetProperty(int propID)
         {
-            return For(propID).GetProperty(propID);
+            return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID);
         }
 
         public object GetProperty(int propID, Hashtable additionalParams)
         {
-            return For(propID).GetProperty(propID, additionalParams);
+            return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID, additionalParams);
+        }
+
+        private RequestResult IsKmwsMode()
+        {
+            return new RequestResult(GetModelAttribute(modelName, "kmws-mode") == "On" ? "On" : "Off");
         }
 
         public object SetProperty(int propID, object val)
