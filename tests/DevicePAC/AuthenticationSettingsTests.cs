@@ -16,7 +16,7 @@ namespace Fenvevo.Tests.DevicePAC
 		public string ReadAndSave(string workspace, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
 			WorkspaceManager.Instance.Open(workspace);
-			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth("standin");
+			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1"));
 			SecurityValue value = controller.GetSettingsValue();
 			string read = value.AuthenticationType + "|" + value.ServerName;
 			if (mode.HasValue) {
