@@ -30,8 +30,6 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_STATUS = 5001;
         public const int DEV_NICVERSION = 5019;
         public const int DEV_SYSTEMFIRMWARE = 7002;
-        /// <summary>Whether the model keeps job logs (a supported parameter of the model tables).</summary>
-        public const int XML_JOBLOG_PARAM = 0x200000 + 7174;
         public const int VALID_NIC_MODE = 7003;
         public const int KM_DEVICE_GENERATION = 7004;
         public const int DEV_INPUTMODELNAME = 5400;
