@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceControl
+{
+	/// <summary>
+	/// From the program's start on the device the add-device wizard found: Device > Device Jobs (031)
+	/// lists the stand-in's running print job and cancels it; Device > Restart Device (067) and Remote
+	/// Shutdown (046, through 070) log in and send their request, which the stand-in notes.
+	/// </summary>
+	[Collection("controllers")]
+	public class DeviceControlTests
+	{
+		/// <summary>The stand-in's job tables as stubs/device/jobs.mib has them (a test before may have cancelled the job).</summary>
+		private static void FreshJobTables()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "stubs/device/controllers/start")))
+				dir = Path.GetDirectoryName(dir);
+			string state = Path.Combine(DeviceMenuProgram.StandInDir, "device-mib.state");
+			if (File.Exists(state))
+				File.WriteAllLines(state, File.ReadAllLines(state).Where(l => !l.StartsWith(".1.3.6.1.4.1.1347.99.30.")).ToArray());
+			using (Process start = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs/device/controllers/start") + "\"") { UseShellExecute = false }))
+				start.WaitForExit();
+		}
+
+		[Fact]
+		public void DeviceJobsListsTheRunningJobAndCancelsIt()
+		{
+			FreshJobTables();
+			var grids = DeviceMenuProgram.Run("DeviceJobs", new[] { "Cancel job", "Yes", "OK" }, "DeviceJobs", null, null);
+			Assert.Contains(grids, g => g.StartsWith("21|Printing|Printer|quarterly-report.pdf|Admin|Sales|"));
+			Assert.Equal("", grids.Last());
+			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log")));
+		}
+
+		[Fact]
+		public void RestartDeviceSendsTheRestartToTheDevice()
+		{
+			string log = Path.Combine(DeviceMenuProgram.StandInDir, "device_control.log");
+			File.Delete(log);
+			DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, null, "device_control.log", "restart_device requested by Admin");
+			Assert.Contains("restart_device requested by Admin", File.ReadAllText(log));
+		}
+
+		[Fact]
+		public void RemoteShutdownSendsTheShutdownToTheDevice()
+		{
+			string log = Path.Combine(DeviceMenuProgram.StandInDir, "device_control.log");
+			File.Delete(log);
+			DeviceMenuProgram.Run("DeviceRemoteShutdown", new[] { "Finish" }, null, "device_control.log", "shutdown_device requested by Admin");
+			Assert.Contains("shutdown_device requested by Admin", File.ReadAllText(log));
+		}
+	}
+}
