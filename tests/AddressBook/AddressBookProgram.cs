@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection;
+
+namespace Fenvevo.Tests.AddressBook
+{
+	/// <summary>
+	/// The desktop program's Main in an AppDomain of its own, driven as a user does: a workspace whose
+	/// device the Add Device wizard's discovery added (range 127.0.0.1-127.0.0.2, the wizard's
+	/// defaults), then the address-book window opened by the launcher or the Device menu, its buttons
+	/// and dialogs used. What the windows showed comes back ("a|b|c" a grid row, message texts).
+	/// </summary>
+	public class AddressBookProgram : MarshalByRefObject
+	{
+		private static string discovered;
+
+		/// <summary>A workspace with the stand-in as the wizard's discovery and the polling add it (made once a run).</summary>
+		public static string DiscoveredWorkspace()
+		{
+			if (discovered == null) {
+				string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
+				if (Run(new[] { "-w", workspace }, "discover").Contains("discovered"))
+					discovered = workspace;
+			}
+			return discovered;
+		}
+
+		public static List<string> Run(string[] args, string scenario)
+		{
+			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvevo-tests-addressbook"));
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (AddressBookProgram)domain.CreateInstanceAndUnwrap(typeof(AddressBookProgram).Assembly.FullName, typeof(AddressBookProgram).FullName);
+				return program.RunInside(args, scenario, 120000);
+			} finally {
+				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
+				Fenvevo.Tests.Domains.Unload(domain);
+			}
+		}
+
+		private readonly List<string> seen = new List<string>();
+		private int step;
+		private bool busy;
+
+		public List<string> RunInside(string[] args, string scenario, int timeoutMs)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+			bool done = false;
+			var main = new Thread(() => {
+				var timer = new System.Windows.Forms.Timer { Interval = 500 };
+				timer.Tick += delegate {
+					if (done) {
+						foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+							open.Close();
+						Application.ExitThread();
+						return;
+					}
+					if (busy) return;
+					busy = true;
+					try {
+						Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "BaseDiscoverDlg");
+						if (wizard != null)
+							wizard.Close();
+						else
+							done = Step(scenario) || DateTime.Now > end;
+					} catch (Exception e) {
+						seen.Add("exception: " + e);
+						done = true;
+					} finally {
+						busy = false;
+					}
+				};
+				timer.Start();
+				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");
+				program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+				timer.Dispose();
+			});
+			main.SetApartmentState(ApartmentState.STA);
+			main.IsBackground = true;
+			main.Start();
+			if (!main.Join(timeoutMs + 60000))
+				throw new TimeoutException("The program did not end.");
+			return seen;
+		}
+
+		/// <summary>One tick of the scenario; true once it is over.</summary>
+		private bool Step(string scenario)
+		{
+			Form book = Open("AddressBookForm");
+			switch (scenario) {
+				case "discover":
+					if (step == 0 && Workbench() != null) {
+						step = 1;
+						DiscoveryParameters parameters = DiscoveryParameters.Default;
+						parameters.Mode = DiscoveryMode.ByRange;
+						parameters.Ranges.Add(new IPRange("127.0.0.1", "127.0.0.2"));
+						parameters.IsConfirmed = true;
+						new DiscoveryProgressDlg { Parameters = parameters }.Show(WorkbenchForm.Instance);
+						return false;
+					}
+					string id = DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
+					if (step == 1 && !string.IsNullOrEmpty(id) && Open("DiscoveryProgressDlg") == null
+						&& "Yes".Equals(DeviceInfoMemoryDB.GetPropertyByColumnName(id, "SUPPORT_ADDRESS_BOOK") as string)) {
+						seen.Add("discovered");
+						return true;
+					}
+					return false;
+				case "menu":
+					if (step == 0) {
+						DataGridView devices = Workbench();
+						if (devices == null || devices.Rows.Count == 0) return false;
+						devices.Rows[0].Selected = true;
+						KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == "AddressBook");
+						((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
+						((ToolStripMenuItem)item.OwnerItem).HideDropDown();
+						seen.Add("enabled: " + item.Enabled);
+						step = 1;
+						item.PerformClick();
+						return false;
+					}
+					return ReadRows(book);
+				case "launcher":
+					return ReadRows(book);
+				case "emptyname":
+					if (book == null) return false;
+					if (step == 0) {
+						step = 1;
+						Click(book, "buttonAddGroup");
+						return false;
+					}
+					Form group = Open("GroupSettings");
+					Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+					if (message != null) {
+						seen.Add("message: " + message.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message));
+						seen.Add("code's message: " + LocalizeManager.GetLocalized("SomeFieldsIncorrect"));
+						message.Close();
+						group.Close();
+						return true;
+					}
+					if (group != null && step == 1) {
+						step = 2;
+						Press((Button)Find(group, "btnOk"));
+					}
+					return false;
+				case "edit":
+					return Edit(book);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Adds a contact (name and e-mail) and a group holding it, renames both, then deletes both,
+		/// each change through the window's buttons and dialogs; after each the grid's rows.
+		/// </summary>
+		private bool Edit(Form book)
+		{
+			if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
+			Form item = Open("EditItemForm"), group = Open("GroupSettings"), pick = Open("AddGroupMembers");
+			Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+			DataGridView grid = Controls(book).OfType<DataGridView>().First();
+			switch (step) {
+				case 0: step++; Click(book, "buttonAddContact"); break;
+				case 1: if (item == null) break; step++; Find(item, "textBoxName").Text = "Carol"; Find(item, "textBoxMail").Text = "carol@example.com"; Ok(item); break;
+				case 2: step++; Rows(grid); Click(book, "buttonAddGroup"); break;
+				case 3: if (group == null) break; step++; Find(group, "txtName").Text = "Crew"; Click(group, "toolStripButton_Add"); break;
+				case 4: if (pick == null) break; step++; DataGridView members = Controls(pick).OfType<DataGridView>().First(); members.Rows[0].Selected = true; Ok(pick); break;
+				case 5: if (group == null || pick != null) break; step++; Press((Button)Find(group, "btnOk")); break;
+				case 6: step++; Rows(grid); Select(grid, "Carol"); Click(book, "buttonEdit"); break;
+				case 7: if (item == null) break; step++; Find(item, "textBoxName").Text = "Caroline"; Ok(item); break;
+				case 8: step++; Select(grid, "Crew"); Click(book, "buttonEdit"); break;
+				case 9: if (group == null) break; step++; Find(group, "txtName").Text = "Crew 2"; Press((Button)Find(group, "btnOk")); break;
+				case 10: step++; Rows(grid); foreach (DataGridViewRow row in grid.Rows) row.Selected = true; Click(book, "buttonDelete"); break;
+				case 11: if (message == null) break; step++; Press(((Button[])message.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message)).First(b => b != null && b.Text.Replace("&", "") == "Yes")); break;
+				case 12: Rows(grid); return true;
+			}
+			return false;
+		}
+
+		private void Rows(DataGridView grid)
+		{
+			seen.Add("rows: " + string.Join("; ", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue))))));
+		}
+
+		private static void Select(DataGridView grid, string name)
+		{
+			foreach (DataGridViewRow row in grid.Rows)
+				row.Selected = Convert.ToString(row.Cells[1].Value) == name;
+		}
+
+		/// <summary>Clicks after this tick (a dialog the click opens runs its own message loop).</summary>
+		private static void Ok(Form form)
+		{
+			Press(Controls(form).OfType<Button>().First(b => b.Text == LocalizeManager.GetLocalized("OK")));
+		}
+
+		private static void Press(Button button)
+		{
+			button.BeginInvoke((Action)button.PerformClick);
+		}
+
+		private static void Click(Form form, string name)
+		{
+			ToolStripItem item = Controls(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == name);
+			form.BeginInvoke((Action)item.PerformClick);
+		}
+
+		private int lastCount = -1, steady;
+
+		/// <summary>The window's rows once they have stayed the same for a second.</summary>
+		private bool ReadRows(Form book)
+		{
+			DataGridView grid = book == null ? null : Controls(book).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
+			int count = grid == null ? -1 : grid.Rows.Count;
+			steady = count == lastCount ? steady + 1 : 0;
+			lastCount = count;
+			if (grid == null || steady < 2) return false;
+			Rows(grid);
+			return true;
+		}
+
+		private static DataGridView Workbench()
+		{
+			if (WorkbenchForm.Instance == null || !WorkbenchForm.Instance.Visible) return null;
+			return Controls(WorkbenchForm.Instance).OfType<DataGridView>().FirstOrDefault();
+		}
+
+		private static Form Open(string type)
+		{
+			return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type);
+		}
+
+		private static Control Find(Control parent, string name)
+		{
+			return Controls(parent).First(c => c.Name == name);
+		}
+
+		private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+		{
+			foreach (ToolStripItem i in items) {
+				yield return i;
+				var menu = i as ToolStripDropDownItem;
+				if (menu != null)
+					foreach (ToolStripItem inner in Items(menu.DropDownItems))
+						yield return inner;
+			}
+		}
+
+		private static IEnumerable<Control> Controls(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				yield return c;
+				foreach (Control inner in Controls(c))
+					yield return inner;
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}

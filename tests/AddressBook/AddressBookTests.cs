@@ -1,0 +1,109 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceAddressBookController;
+using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using Xunit;
+
+namespace Fenvevo.Tests.AddressBook
+{
+	/// <summary>
+	/// 010's address-book window on the shared address book of the stand-in device (its address_book
+	/// web service), from the program's start, on a workspace whose device the wizard's discovery added.
+	/// </summary>
+	[Collection("controllers")]
+	public class AddressBookTests
+	{
+		public AddressBookTests()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "stubs/device/users/start")))
+				dir = Path.GetDirectoryName(dir);
+			using (var start = Process.Start("bash", "\"" + Path.Combine(dir, "stubs/device/users/start") + "\""))
+				start.WaitForExit(60000);
+		}
+
+		/// <summary>The stand-in's shared address book, read through the controller as the window reads it.</summary>
+		private static IDeviceAddressBookController Book()
+		{
+			AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+			return DeviceAddressBookController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, "Stand-in MFP", new[] { "Admin", "Admin" });
+		}
+
+		/// <summary>A contact and a group put into the stand-in (replacing what earlier runs left there).</summary>
+		private static string Seed()
+		{
+			IDeviceAddressBookController book = Book();
+			for (int i = 1; i <= book.GetPersonalRecordsCount(); i++) book.RemovePersonalRecord(book.GetPersonalTOCRecord(i).Id);
+			for (int i = 1; i <= book.GetGroupRecordsCount(); i++) book.RemoveGroupRecord(book.GetGroupTOCRecord(i).Id);
+			string name = "Dave " + DateTime.Now.Ticks % 100000;
+			book.AddPersonalRecord(new PersonalAddressValue { DisplayName = name, MailAddress = "dave@example.com" });
+			book.AddGroupRecord(new GroupAddressValue { DisplayName = "Group of " + name });
+			book.Submit();
+			return name;
+		}
+
+		/// <summary>`-o AddressBook -a 127.0.0.1 -w` the discovered workspace lists the stand-in's contacts and groups.</summary>
+		[Fact]
+		public void LauncherListsTheStandInsContactsAndGroups()
+		{
+			string workspace = AddressBookProgram.DiscoveredWorkspace();
+			Assert.NotNull(workspace);
+			string name = Seed();
+			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "launcher");
+			Assert.Contains(seen, s => s.StartsWith("rows: ") && s.Contains("|" + name + "|dave@example.com|") && s.Contains("|Group of " + name + "|"));
+		}
+
+		/// <summary>Device > Address Book on the discovered device (enabled: its record says it has an address book) opens the same list.</summary>
+		[Fact]
+		public void DeviceMenuOpensTheAddressBook()
+		{
+			string workspace = AddressBookProgram.DiscoveredWorkspace();
+			Assert.NotNull(workspace);
+			string name = Seed();
+			var seen = AddressBookProgram.Run(new[] { "-w", workspace }, "menu");
+			Assert.Contains("enabled: True", seen);
+			Assert.Contains(seen, s => s.StartsWith("rows: ") && s.Contains("|" + name + "|") && s.Contains("|Group of " + name + "|"));
+		}
+
+		/// <summary>
+		/// In the window a contact and a group (with the contact as member) are added, renamed and
+		/// deleted; the stand-in holds each change.
+		/// </summary>
+		[Fact]
+		public void ContactsAndGroupsChangedInTheWindowReachTheStandIn()
+		{
+			string workspace = AddressBookProgram.DiscoveredWorkspace();
+			Assert.NotNull(workspace);
+			Seed();
+			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "edit");
+			var rows = seen.Where(s => s.StartsWith("rows: ")).ToList();
+			Assert.True(rows.Count == 4, string.Join("\n", seen));
+			Assert.Contains("|Carol|carol@example.com|", rows[0]);
+			Assert.Contains("|Crew|", rows[1]);
+			Assert.Contains("|Caroline|", rows[2]);
+			Assert.Contains("|Crew 2|", rows[2]);
+			Assert.Equal("rows: ", rows[3]);
+			IDeviceAddressBookController book = Book();
+			Assert.Equal(0, book.GetPersonalRecordsCount());
+			Assert.Equal(0, book.GetGroupRecordsCount());
+		}
+
+		/// <summary>A group with no name is refused with the code's message, and nothing reaches the stand-in.</summary>
+		[Fact]
+		public void GroupWithoutNameIsRefused()
+		{
+			string workspace = AddressBookProgram.DiscoveredWorkspace();
+			Assert.NotNull(workspace);
+			Seed();
+			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "emptyname");
+			string shown = seen.FirstOrDefault(s => s.StartsWith("message: "));
+			Assert.True(shown != null, string.Join("\n", seen));
+			Assert.Equal(seen.First(s => s.StartsWith("code's message: ")).Substring("code's message: ".Length), shown.Substring("message: ".Length));
+			Assert.Equal(1, Book().GetGroupRecordsCount());
+		}
+	}
+}
