@@ -686,9 +686,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
 						DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(device);
                     else
 						DeviceInfoMemoryDB.UpdateDeviceInfoEntry(device);
-				    // A device whose connection was made is new: its whole connection (with the
-				    // discovery's login) is saved; a retried one keeps its stored settings.
-				    this.saveConnectionInfo(device, ddata, controller, !connectionRetryRequired);
+				    // A device without a connection yet (InvalidDeviceException) is new: its whole
+				    // connection, the discovery's login too, is saved; a known one's interface only.
+				    this.saveConnectionInfo(device, ddata, controller, connectionRetryRequired || cachedException is InvalidDeviceException);
                     // Default polling items are created only for devices whose connection request
                     // succeeded or failed as invalid or unreachable.
                     if (!connectionRetryRequired) this.saveDefaultPolling(ddata.DeviceId);
