@@ -3,7 +3,6 @@ using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Applications.DevicePAC;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
-using Fenvevo.Tests.DeviceJobs;
 using Xunit;
 
 namespace Fenvevo.Tests.DevicePAC
@@ -13,10 +12,10 @@ namespace Fenvevo.Tests.DevicePAC
 	public class AuthenticationSettingsTests : MarshalByRefObject
 	{
 		/// <summary>In the workspace's domain: the settings the device holds, then (when given) the login mode and server name written to it.</summary>
-		public string ReadAndSave(string workspace, SecurityValue.AuthenticationTypes? mode, string serverName)
+		public string ReadAndSave(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
-			WorkspaceManager.Instance.Open(workspace);
-			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth("standin");
+			new DiscoveredDevice().Open(workspace);
+			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
 			SecurityValue value = controller.GetSettingsValue();
 			string read = value.AuthenticationType + "|" + value.ServerName;
 			if (mode.HasValue) {
@@ -27,12 +26,12 @@ namespace Fenvevo.Tests.DevicePAC
 			return read;
 		}
 
-		private static string InProgram(string workspace, SecurityValue.AuthenticationTypes? mode, string serverName)
+		private static string InProgram(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
 			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				return test.ReadAndSave(workspace, mode, serverName);
+				return test.ReadAndSave(workspace, deviceId, mode, serverName);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
@@ -41,11 +40,11 @@ namespace Fenvevo.Tests.DevicePAC
 		[Fact]
 		public void TheLoginModeAndServerNameAreSavedOnTheDevice()
 		{
-			string workspace = DeviceJobsProgram.Workspace();
-			InProgram(workspace, SecurityValue.AuthenticationTypes.Network, "auth24.example");
-			Assert.Equal("Network|auth24.example", InProgram(workspace, null, null));
-			InProgram(workspace, SecurityValue.AuthenticationTypes.Local, "auth24.example");
-			Assert.Equal("Local|auth24.example", InProgram(workspace, null, null));
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Network, "auth24.example");
+			Assert.Equal("Network|auth24.example", InProgram(workspace, id, null, null));
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "auth24.example");
+			Assert.Equal("Local|auth24.example", InProgram(workspace, id, null, null));
 		}
 	}
 }

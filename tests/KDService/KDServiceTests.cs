@@ -6,7 +6,6 @@ using System.Threading;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Tests.DeviceJobs;
 using ICSharpCode.Core;
 using Xunit;
 
@@ -42,17 +41,20 @@ namespace Fenvevo.Tests.KDService
 		[Fact]
 		public void APushedStatusChangesTheDevicesStatus()
 		{
-			string workspace = DeviceJobsProgram.Workspace();
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			AppDomain domain = AppDomain.CreateDomain("kds " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
 			try {
 				var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
 				program.Start(workspace);
-				Assert.Equal("Ready", program.Status("standin"));
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", "standin", "FALSE", 40);
-				for (int i = 0; i < 100 && program.Status("standin") != "Not Connected"; i++) Thread.Sleep(100);
-				Assert.Equal("Not Connected", program.Status("standin"));
+				Assert.Equal("Ready", program.Status(id));
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
+				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
+				Assert.Equal("Not Connected", program.Status(id));
+				// the shared workspace's device as it was
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", -1);
+				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
 				program.Stop();
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
