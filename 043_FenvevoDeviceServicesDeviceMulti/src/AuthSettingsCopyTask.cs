@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
 using Fenvevo.Device.Controllers.DevicePACController.Exceptions;

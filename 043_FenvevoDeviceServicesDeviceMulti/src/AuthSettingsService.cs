@@ -158,10 +158,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 List<AuthSettingsCopyTask> tasks = new List<AuthSettingsCopyTask>();
                 foreach (string deviceId in destinationDeviceIds)
-                    tasks.Add(new AuthSettingsCopyTask(deviceId, sourceController, deletePreviousSettings, false));
+                    tasks.Add(new AuthSettingsCopyTask(deviceId, sourceController, DeletePreviousSettings, false));
 
                 if (destinationFile != null)
-                    tasks.Add(new AuthSettingsCopyTask(destinationFile, sourceController, deletePreviousSettings, true));
+                    tasks.Add(new AuthSettingsCopyTask(destinationFile, sourceController, DeletePreviousSettings, true));
 
                 AuthSettingsCopyTaskManager copyTaskManager = new AuthSettingsCopyTaskManager(tasks, this);
                 copyTaskManager.StartCopy(updateParams);

@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         private void Clear()
         {
             settings = new SecurityValue();
-            settings.AuthenticationType = SecurityValue.AuthenticationTypes.LOCAL;
+            settings.AuthenticationType = SecurityValue.AuthenticationTypes.Local;
             settings.DomainNamesList = new List<string>();
             // The list always starts with exactly ten null entries.
             for (int i = 0; i < 10; i++)
@@ -169,7 +169,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 LocalizeManager.GetLocalized("readingAuthSett"),
                                 LocalizeManager.GetLocalized("Failed"),
                                 ex.Message,
-                                ProgressSenderIconList.error);
+                                ProgressSenderIconList.error, false);
                             errorsCount++;
                         }
                         sender.IncrementProgress(40);
