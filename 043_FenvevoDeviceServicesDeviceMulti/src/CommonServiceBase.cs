@@ -41,10 +41,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             ResetSourceController();
             sourceFile = null;
             sourceDeviceId = String.IsNullOrEmpty(deviceId) ? null : deviceId;
-            if (sourceDeviceId == null)
-                updateParams.FinishEvent.Set();
-            else
-                Run(InitSourceController, updateParams);
+            // no source (the wizard's reset before a new one): nothing is read, the window closes
+            Run(sourceDeviceId == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
         }
 
         public override void SetSourceFile(string fileName, UpdateProgressParams updateParams)
@@ -52,10 +50,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             ResetSourceController();
             sourceDeviceId = null;
             sourceFile = String.IsNullOrEmpty(fileName) ? null : fileName;
-            if (sourceFile == null)
-                updateParams.FinishEvent.Set();
-            else
-                Run(InitSourceController, updateParams);
+            // no source (the wizard's reset before a new one): nothing is read, the window closes
+            Run(sourceFile == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
         }
 
         public override void SetDestinationType(string modelName)
@@ -109,6 +105,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 finally
                 {
                     updateParams.FinishEvent.Set();
+                    // The wizard's progress window waits for the routine's end: it closes when the
+                    // routine went well and stays open on its messages otherwise.
+                    if (updateParams.ProgresssSender.Result is Exception)
+                        updateParams.ProgresssSender.ThreadFinished(false);
+                    else
+                        updateParams.ProgresssSender.CloseProgress();
                 }
             });
             thread.Start();
