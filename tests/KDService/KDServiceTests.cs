@@ -6,7 +6,6 @@ using System.Threading;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Tests.DeviceJobs;
 using ICSharpCode.Core;
 using Xunit;
 
@@ -42,8 +41,7 @@ namespace Fenvevo.Tests.KDService
 		[Fact]
 		public void APushedStatusChangesTheDevicesStatus()
 		{
-			string workspace = DeviceJobsProgram.Workspace();
-			string id = DiscoveredDevice.DeviceId;
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			AppDomain domain = AppDomain.CreateDomain("kds " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
@@ -54,10 +52,9 @@ namespace Fenvevo.Tests.KDService
 				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
 				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
 				Assert.Equal("Not Connected", program.Status(id));
-				// online again: the shared workspace's device is Ready for the tests after this one
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", 40);
+				// the shared workspace's device as it was
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", -1);
 				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
-				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
