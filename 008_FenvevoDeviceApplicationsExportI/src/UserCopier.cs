@@ -17,6 +17,10 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
         private const string sourceFileFilter = "MsXmlCsvULFileFilter";
         public UserListService userListService;
 
+        public UserCopier() : this(new UserListService())
+        {
+        }
+
         public UserCopier(UserListService userService)
         {
             this.userListService = userService;

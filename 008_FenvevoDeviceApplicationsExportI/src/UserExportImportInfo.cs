@@ -14,6 +14,7 @@ using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Device.Applications.ExportImportUsers;
+using SourceCommunicationException = Fenvevo.Device.Services.MultiSetService.SourceCommunicationException;
 
 ///<summary>
 ///Defines the <see cref="UserExportImportInfo" />

@@ -965,7 +965,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		/// Writes the user list to a destination device.
 		/// </summary>
 		/// <param name="threadData">The thread data.</param>
-		private void SetDataToDevice(object threadData)
+		public void SetDataToDevice(object threadData)
 		{
 			if (fakeUserController == null || threadData == null) return;
 			// Each writer gets its sender, device id and header flag from the thread data.
@@ -1582,7 +1582,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				{
 					// The file path is logged when the file writer starts.
 					CoperUtilites.WriteDebugLog("MultiSet: UserListCopier: Start write to file " + targetFilePath);
-					writeToFileThread                 = new Thread(WriteToXml);
+					writeToFileThread                 = new Thread(Path.GetExtension(targetFilePath).ToLower() == ".csv" ? (ParameterizedThreadStart)WriteToCSV : WriteToXml);
 					Hashtable hashtable				  = new Hashtable();
 					hashtable["progress-sender"]	      = updateParams.ProgresssSender;    
 					hashtable["updateHeader"]             = updateParams.UpdateProgressSenderHeader;
@@ -1649,7 +1649,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		/// Writes to XML file.
 		/// </summary>
 		/// <param name="threadData">The thread data.</param>
-		private void WriteToXml(object threadData)
+		public void WriteToXml(object threadData)
 		{
 
 			// Without read data or thread parameters nothing is written and no message is added.
@@ -1691,6 +1691,39 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			}
 			// Success is reported under the origin path given in the thread data.
 			CoperUtilites.AddExtendedMessage(sender, originFilePath, LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.successfully, true);
+		}
+		/// <summary>
+		/// Writes the user list to a CSV file, in the columns CsvUsersReader reads back.
+		/// </summary>
+		/// <param name="threadData">The thread data (a caller's own controller under "fakeUserController").</param>
+		public void WriteToCSV(object threadData)
+		{
+			Hashtable data = (Hashtable)threadData;
+			FakeUserController users = data["fakeUserController"] as FakeUserController ?? fakeUserController;
+			if (users == null) return;
+			IProgressSender sender = (IProgressSender)data["progress-sender"];
+			string filePath = string.IsNullOrEmpty(targetFilePath) ? (string)data["originFilePath"] : targetFilePath;
+			System.Text.StringBuilder csv = new System.Text.StringBuilder("Login user name,Subname,User name,Password,E-mail address,Account ID,Access level,ID card information\r\n");
+			foreach (UserValue user in users.GetUserList().Users)
+			{
+				string[] fields = { user.UserLogin, user.UserNameKana, user.UserName, user.UserPassword, user.UserEmail, user.UserAccountCode, user.UserAuthority == 1 ? "Administrator" : "User", user.UserIdCardInformation };
+				for (int i = 0; i < fields.Length; i++)
+					csv.Append(i == 0 ? "" : ",").Append('"').Append((fields[i] ?? string.Empty).Replace("\"", "\"\"")).Append('"');
+				csv.Append("\r\n");
+			}
+			try
+			{
+				if (sender.IsCanceled) return;
+				File.WriteAllText(filePath, csv.ToString(), System.Text.Encoding.Default);
+			}
+			catch (IOException ex)
+			{
+				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.Message);
+				CoperUtilites.AddExtendedMessage(sender, filePath, LocalizeManager.GetLocalized("CreateFile"), LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
+				sender.OpenDetails();
+				return;
+			}
+			CoperUtilites.AddExtendedMessage(sender, filePath, LocalizeManager.GetLocalized(Name), LocalizeManager.GetLocalized("Success"), String.Empty, ProgressSenderIconList.successfully, true);
 		}
 		/// <summary>
 		/// Reads from xml.
