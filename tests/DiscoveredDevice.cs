@@ -23,7 +23,8 @@ namespace Fenvevo.Tests
 	/// without a workbench) with the wizard's defaults on the range 127.0.0.1-127.0.0.2, and 063's
 	/// initial polling of the device found. Device-job tests run the program on Workspace: the
 	/// device's record and connection are the ones discovery and polling wrote, so they fail when
-	/// that path breaks.
+	/// that path breaks. The workspace is shared by the run: a test that changes the device's record or
+	/// connection sets them back.
 	/// </summary>
 	public class DiscoveredDevice : MarshalByRefObject
 	{

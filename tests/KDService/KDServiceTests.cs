@@ -49,10 +49,15 @@ namespace Fenvevo.Tests.KDService
 			try {
 				var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
 				program.Start(workspace);
-				Assert.Equal("Ready", program.Status("standin"));
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", "standin", "FALSE", 40);
-				for (int i = 0; i < 100 && program.Status("standin") != "Not Connected"; i++) Thread.Sleep(100);
-				Assert.Equal("Not Connected", program.Status("standin"));
+				string id = DiscoveredDevice.DeviceId;
+				Assert.Equal("Ready", program.Status(id));
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
+				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
+				Assert.Equal("Not Connected", program.Status(id));
+				// the shared workspace's device is connected again for the tests after this one
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", 40);
+				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
+				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
