@@ -52,9 +52,10 @@ namespace Fenvevo.Tests.KDService
 				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
 				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
 				Assert.Equal("Not Connected", program.Status(id));
-				// the shared workspace's device as it was
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", -1);
+				// the shared workspace's device is connected again for the tests after this one
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", 40);
 				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
+				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
