@@ -122,19 +122,15 @@ namespace ICSharpCode.Core
 	public static class AddInTree
 	{
 		static readonly AddInTreeNode root = new AddInTreeNode();
-		static readonly List<AddIn> addIns = new List<AddIn>();
 		static readonly Dictionary<string, IDoozer> doozers = new Dictionary<string, IDoozer>();
 		static readonly Dictionary<string, IConditionEvaluator> conditionEvaluators = new Dictionary<string, IConditionEvaluator>();
 
 		static AddInTree()
 		{
 			doozers["Class"] = new ClassDoozer();
-			doozers["String"] = new StringDoozer();
 			doozers["MenuItem"] = new MenuItemDoozer();
 			doozers["ToolbarItem"] = new ToolbarItemDoozer();
 		}
-
-		public static IList<AddIn> AddIns { get { return addIns; } }
 
 		public static Dictionary<string, IDoozer> Doozers { get { return doozers; } }
 
@@ -169,7 +165,6 @@ namespace ICSharpCode.Core
 			foreach (XmlElement path in top.SelectNodes("Path")) {
 				AddCodons(addIn, CreatePath(path.GetAttribute("name")), path, new Condition[0]);
 			}
-			addIns.Add(addIn);
 			return addIn;
 		}
 
@@ -210,11 +205,6 @@ namespace ICSharpCode.Core
 			return node;
 		}
 
-		public static bool ExistsTreeNode(string path)
-		{
-			return GetTreeNode(path, false) != null;
-		}
-
 		public static AddInTreeNode GetTreeNode(string path, bool throwOnNotFound)
 		{
 			AddInTreeNode node = root;
@@ -241,20 +231,6 @@ namespace ICSharpCode.Core
 		public static List<T> BuildItems<T>(string path, object caller, bool throwOnNotFound = true)
 		{
 			return BuildItems(path, caller, throwOnNotFound).Cast<T>().ToList();
-		}
-
-		public static object BuildItem(string path, object caller)
-		{
-			int i = path.LastIndexOf('/');
-			AddInTreeNode node = GetTreeNode(path.Substring(0, i), true);
-			string id = path.Substring(i + 1);
-			foreach (Codon codon in node.Codons) {
-				if (codon.Id == id) {
-					AddInTreeNode sub;
-					return codon.BuildItem(caller, node.ChildNodes.TryGetValue(id, out sub) ? sub.BuildChildItems(caller) : null);
-				}
-			}
-			throw new TreePathNotFoundException(path);
 		}
 	}
 }

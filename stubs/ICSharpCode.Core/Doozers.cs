@@ -1,4 +1,4 @@
-// Stand-in for the stock ICSharpCode.Core doozers: Class, String, MenuItem and ToolbarItem.
+// Stand-in for the stock ICSharpCode.Core doozers: Class, MenuItem and ToolbarItem.
 using System.Collections;
 
 namespace ICSharpCode.Core
@@ -14,29 +14,15 @@ namespace ICSharpCode.Core
 		}
 	}
 
-	/// <summary>Yields the codon's "text" attribute.</summary>
-	public class StringDoozer : IDoozer
-	{
-		public bool HandleConditions { get { return false; } }
-
-		public object BuildItem(object caller, Codon codon, ArrayList subItems)
-		{
-			return codon.Properties["text"];
-		}
-	}
-
 	/// <summary>A menu or toolbar entry as read from the tree; the host turns it into a control and keeps
 	/// evaluating its conditions, which is why these doozers handle conditions themselves.</summary>
 	public class ItemDescriptor
 	{
 		public ItemDescriptor(object caller, Codon codon, ArrayList subItems)
 		{
-			Caller = caller;
 			Codon = codon;
 			SubItems = subItems ?? new ArrayList();
 		}
-
-		public object Caller { get; private set; }
 
 		public Codon Codon { get; private set; }
 

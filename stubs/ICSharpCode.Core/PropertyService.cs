@@ -26,8 +26,6 @@ namespace ICSharpCode.Core
 			properties.Save(propertyFile);
 		}
 
-		public static string Get(string key) { return properties[key]; }
-
 		public static T Get<T>(string key, T defaultValue) { return properties.Get(key, defaultValue); }
 
 		public static void Set<T>(string key, T value) { properties.Set(key, value); }

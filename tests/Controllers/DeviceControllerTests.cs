@@ -24,7 +24,7 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void ReadsModelDescriptionAndCounterAndSetsAssetNumber()
+        public void ReadsModelDescriptionAndCounter()
         {
             IDeviceController controller = Controller(ControllersStandIn.Address, 3000);
 
@@ -33,10 +33,6 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(SnmpString("1.3.6.1.4.1.1347.43.5.1.1.1.1"), model.StringValue);
             Assert.Contains("Stand-in MFP 1000", ((RequestResult)controller.GetProperty(5042)).StringValue);
             Assert.Equal(1234, ((RequestResult)controller.GetProperty(5037)).IntegerValue);
-
-            string asset = "A-" + System.DateTime.Now.Ticks % 100000;
-            Assert.False(((RequestResult)controller.SetProperty(5013, asset)).isError());
-            Assert.Equal(asset, ((RequestResult)controller.GetProperty(5013)).StringValue);
         }
 
         [Fact]

@@ -52,9 +52,8 @@ namespace Fenvevo.Tests.Controllers
                 Fenvevo.Tests.Domains.Unload(domain);
             }
             var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
-            // the window lists the device's books, a row each: number and name
-            Assert.NotEmpty(rows);
-            Assert.All(rows, r => Assert.Matches(@"^\d+\|\S", r));
+            // the window lists the device's books, a row each: number and name, the one added among them
+            Assert.Contains(rows, r => r.StartsWith(id + "|" + name));
         }
     }
 }

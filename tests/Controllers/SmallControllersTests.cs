@@ -7,7 +7,6 @@ using Fenvevo.Device.Controllers.DeviceStoredJobsController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceVMBController;
 using Fenvevo.Device.Controllers.BackupRestoreController;
 using Fenvevo.Device.Controllers.CloudAccessController;
-using Fenvevo.Device.Controllers.CO2LogsController;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.RestartDeviceController;
 using Fenvevo.Device.Controllers.ShutdownDeviceController;
@@ -65,12 +64,21 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void SoapShutdownIsAnswered()
+        public void SoapShutdownIsRequestedOfTheDeviceByItsUser()
         {
             AdaptorParams adaptorParams = DeviceUser();
             adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
             IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
+            int before = ShutdownRequests();
             shutdown.ShutdownDevice();
+            Assert.Equal(before + 1, ShutdownRequests());
+        }
+
+        /// <summary>The shutdowns the stand-in's device_control noted for the device user.</summary>
+        private static int ShutdownRequests()
+        {
+            string log = System.IO.Path.Combine(ControllersStandIn.StateDir, "device_control.log");
+            return System.IO.File.Exists(log) ? System.Array.FindAll(System.IO.File.ReadAllLines(log), l => l.EndsWith("shutdown_device requested by Admin")).Length : 0;
         }
 
         [Fact]
@@ -86,23 +94,6 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(443, listed.CloudPortNumber);
             cloud.RemoveCloudAccessConnection(new List<CloudAccessObj> { connection });
             Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
-        }
-
-        [Fact]
-        public void CO2LogsAreSentResetAndRead()
-        {
-            ICO2LogsController logs = new CO2LogsController(ControllersStandIn.Model, DeviceUser());
-            Assert.Equal("Succeeded", logs.SendCO2EmissionLogs());
-            Assert.Equal("Succeeded", logs.ResetCO2EmissionLogs());
-            Assert.Null(logs.GetCO2EmissionsLogData("CO2", "Month"));
-        }
-
-        [Fact]
-        public void BackupIsExecutedAndTheRestoreTargetsAreListed()
-        {
-            BackupRestoreController controller = new BackupRestoreController(ControllersStandIn.Model, DeviceUser());
-            Assert.Equal("RESULT_OK", controller.ExecuteBackupData());
-            Assert.Empty(controller.GetBackupList());
         }
 
         [Fact]

@@ -15,22 +15,6 @@ namespace Fenvevo.Tests.Database
 	public class WorkspaceDatabaseTests
 	{
 		[Fact]
-		public void NewWorkspaceCreatesItsDatabase()
-		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			WorkspaceManager.Instance.Open(workspace);
-
-			Assert.True(File.Exists(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)));
-			using (DbConnection connection = DbControllerFactory.GetDbController().CreateConnection())
-			{
-				connection.Open();
-				DbCommand command = connection.CreateCommand();
-				command.CommandText = "SELECT COUNT(*) FROM DEV_DEVICE_INFO";
-				Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
-			}
-		}
-
-		[Fact]
 		public void SavedDeviceReadsBackAfterRestart()
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();

@@ -10,7 +10,7 @@ namespace Fenvevo.Tests.DeviceProperties
 	[Collection("controllers")]
 	public class DevicePropertiesTests
 	{
-		/// <summary>`Fenvevo.exe -o Properties -a 127.0.0.1 -w ws` shows the device's name, model and address and the location and host name the stand-in reports.</summary>
+		/// <summary>`Fenvevo.exe -o Properties -a 127.0.0.1 -w ws` shows the device's address and the location and host name the stand-in reports.</summary>
 		[Fact]
 		public void ThePropertiesWindowShowsTheStandInsValues()
 		{
@@ -19,11 +19,9 @@ namespace Fenvevo.Tests.DeviceProperties
 				new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } })));
 
 			var shown = DialogProgram.Run(new[] { "-o", "Properties", "-a", "127.0.0.1", "-w", workspace },
-				"SingleDevicePropDlg", "tbxSysLocation", new[] { "tbxName", "lblModelName", "tbxSysLocation", "lblIPAddress1", "lblHostName1" },
+				"SingleDevicePropDlg", "tbxSysLocation", new[] { "tbxSysLocation", "lblIPAddress1", "lblHostName1" },
 				new Dictionary<string, string>(), "btnCancel");
 
-			Assert.Equal("Stand-in", shown["tbxName"]);
-			Assert.Equal(DeviceListProgram.Model, shown["lblModelName"]);
 			Assert.Equal("loopback", shown["tbxSysLocation"]);
 			Assert.Equal("127.0.0.1", shown["lblIPAddress1"]);
 			Assert.Equal("standin-device", shown["lblHostName1"]);

@@ -12,11 +12,10 @@ namespace Fenvevo.Tests.Reports
 		public void ReportOfAViewIsMailedAsCsv()
 		{
 			using (var sink = new SmtpSink())
-			using (var run = ReportsProgram.Start(sink.Port, "063_DeviceInfoPolling.addin", "060_DevicePropertiesReport.addin")) {
+			using (var run = ReportsProgram.Start(sink.Port, "000_Workbench.addin", "028_DeviceInfo.addin", "063_DeviceInfoPolling.addin", "060_DevicePropertiesReport.addin")) {
 				run.Inside.SaveDevice("dev-1", new Dictionary<string, object> {
 					{ "DISPLAY_NAME", "Front desk" }, { "IP_ADDRESS", "127.0.0.1" }, { "DEVICE_STATUS", "Ready" } });
-				run.Inside.ShowDeviceView("QV0", "Office", "dev-1", "DEVICE_ID;DISPLAY_NAME;IP_ADDRESS");
-				run.Inside.SendReport("QV0", "boss@example.com, ");
+				run.Inside.ReportTheDeviceList("boss@example.com");
 
 				string mail = sink.WaitFor(1, 60000);
 				Assert.NotNull(mail);

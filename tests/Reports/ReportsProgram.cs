@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
@@ -18,6 +22,7 @@ namespace Fenvevo.Tests.Reports
 		AppDomain domain;
 		public ReportsProgram Inside;
 		readonly List<IActivator> activators = new List<IActivator>();
+		string workspace;
 
 		public static ReportsProgram Start(int smtpPort, params string[] addins)
 		{
@@ -31,6 +36,7 @@ namespace Fenvevo.Tests.Reports
 		public void Open(string workspace, int smtpPort, string[] addins)
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			this.workspace = workspace;
 			PropertyService.InitializeService(workspace, "Fenvevo");
 			var mail = new Properties();
 			mail.Set("Server", "127.0.0.1");
@@ -42,7 +48,8 @@ namespace Fenvevo.Tests.Reports
 			var args = new Dictionary<string, string[]>();
 			foreach (string addin in addins) {
 				AddIn a = AddInTree.LoadFile(Path.Combine(dir, "AddIns", addin));
-				foreach (Codon codon in AddInTree.GetTreeNode("/Fenvevo/Activators").Codons)
+				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
+				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons)
 					if (codon.AddIn == a) activators.Add((IActivator)codon.BuildItem(null, new System.Collections.ArrayList()));
 			}
 			foreach (IActivator a in activators) a.Initialize(args);
@@ -58,30 +65,45 @@ namespace Fenvevo.Tests.Reports
 		}
 
 		/// <summary>
-		/// The workbench with one device quick view of the workspace (as the user saves a view of the
-		/// device list), listing the devices by id with the columns given.
+		/// As the user reports the device list on the workbench: all its devices into a custom view
+		/// (toolbar), the view's counter report settings (toolbar) mailing the addresses, OK; then the
+		/// report job the dialog's OK scheduled is run now.
 		/// </summary>
-		public void ShowDeviceView(string viewId, string name, string deviceIds, string columns)
+		public void ReportTheDeviceList(string emailAddresses)
 		{
-			var view = new Properties();
-			view.Set("Id", viewId);
-			view.Set("Name", name);
-			view.Set("Type", Fenvevo.Core.Workbench.QuickView.QUICKVIEW_TYPE_DEVICE);
-			view.Set("ManagerView", "DeviceInfo_MV_General");
-			view.Set("Devices", deviceIds);
-			view.Set("Columns", columns);
-			view.Set("SortColumn", "DISPLAY_NAME");
-			Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty.Properties.Set(viewId, view);
-			new Fenvevo.Core.Workbench.WorkbenchForm().InitializeWorkbench();
+			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
+			Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty = new Fenvevo.Core.Services.Configuration.WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
+			var workbench = new WorkbenchForm();
+			workbench.InitializeWorkbench();
+			workbench.Show();
+			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
+			ClickToolbar(workbench, "DeviceInfo_AddManualView");
+			var answer = new Timer { Interval = 300 };
+			answer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DevicePropertiesReportSettings").ToList()) {
+					answer.Stop();
+					form.Controls.Find("tbEmail", true)[0].Text = emailAddresses;
+					((Button)form.AcceptButton).PerformClick();
+				}
+			};
+			answer.Start();
+			ClickToolbar(workbench, "AddCounterReport");
+			answer.Stop();
+			Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
+				scheduler.TriggerJob(job).Wait();
 		}
 
-		/// <summary>Saves the view's report settings as the settings dialog does, then sends the report now.</summary>
-		public void SendReport(string viewId, string emailAddresses)
+		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
+		static void ClickToolbar(WorkbenchForm workbench, string id)
 		{
-			var report = new Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportSettingsValue(viewId);
-			report.EmailAddresses = emailAddresses;
-			Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportMemoryDB.SaveReportSettings(report);
-			Fenvevo.Device.Applications.DevicePropertiesReport.ExportData.SendDataByReport(viewId);
+			ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
+			for (int i = 0; i < 30 && !button.Enabled; i++, System.Threading.Thread.Sleep(100))
+				Application.DoEvents();
+			button.PerformClick();
+			Application.DoEvents();
 		}
 
 		public override object InitializeLifetimeService()

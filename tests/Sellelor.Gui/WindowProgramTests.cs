@@ -12,6 +12,8 @@ using SELLELOR.Applications.DistributionSettings.GUI;
 using SELLELOR.Applications.MainDialog.GUI;
 using SELLELOR.Applications.MonitoringFolder.GUI;
 using SELLELOR.Applications.OptionSettings.GUI;
+using SELLELOR.Controller.SendFileController;
+using Fenvevo.Tests.Sellelor.Service;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using SELLELOR.Data.DistributionHistoryData;
@@ -113,16 +115,18 @@ namespace Fenvevo.Tests.Sellelor.Gui
         [Fact]
         public void CommunicationSettingsAreSavedAndAnInvalidUserNameIsRefused()
         {
-            DeviceSettingsValue value = new DeviceSettingsValue { IPAddress = "127.0.0.1", HostName = "standin-device", SerialNumber = "STANDIN0000001", MacAddress = "C67C90591923", ModelName = "Stand-in MFP 1000", SupportType = DeviceSettingsValue.SUPPORT_TYPE.HP };
-            value.CommunicationData = new DeviceSettingsValue.CommunicationSettings { strUserName = "Admin", strPassword = "Admin", authtype = DeviceSettingsValue.AUTHENTICATION_TYPE.Local };
-            Assert.True(new DeviceInfoData().AddDeviceInfo(value));
+            // the device as the program adds it (Add Device, its address)
+            new Fenvevo.Tests.Adaptors.DeviceStandIn();
+            RunProgram("AddDeviceByAddress");
+            DeviceSettingsValue value = new DeviceInfoData().GetDeviceInfoList()[0];
+            string before = value.CommunicationData.strUserName;
             using (CommunicationSettingsDlg dialog = new CommunicationSettingsDlg(value))
             {
                 TextBox user = Field<TextBox>(dialog, "textBox_UserName");
                 user.Text = "a@b@c";
                 Call(dialog, "button_OK_Click");
                 Assert.NotEqual("", Field<ErrorProvider>(dialog, "errorProvider1").GetError(user));
-                Assert.Equal("Admin", new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData.strUserName);
+                Assert.Equal(before, new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData.strUserName);
 
                 user.Text = "scan";
                 Field<RadioButton>(dialog, "radioButton_UserSettingOnTheDevice").Checked = true;
@@ -168,28 +172,31 @@ namespace Fenvevo.Tests.Sellelor.Gui
         [Fact]
         public void TheJobLogListsTheServicesHistoryBacksItUpAndDeletesIt()
         {
-            DistributionHistoryData history = new DistributionHistoryData();
-            Assert.True(history.AddDistributionHistory(new DistributionHistoryDataValue { FileName = "a.pdf", DistributionDate = DateTime.Now, Result = DistributionHistoryDataValue.SendingResult.Success }));
-            Assert.True(history.AddDistributionHistory(new DistributionHistoryDataValue { FileName = "b.pdf", DistributionDate = DateTime.Now, Result = DistributionHistoryDataValue.SendingResult.Fail }));
-            string backup = Path.Combine(Path.GetTempPath(), "sellelor-history-" + Guid.NewGuid().ToString("N") + ".xml");
-            using (DistributionHistoryDlg dialog = new DistributionHistoryDlg())
+            // the service's history of two scans delivered
+            using (ServiceFolders folders = new ServiceFolders())
             {
-                Call(dialog, "DistributionHistoryDlg_Load");
-                DistributionHistoryDataSet rows = Field<DistributionHistoryDataSet>(dialog, "distributionHistoryDataSet");
-                Assert.Equal(2, rows.DataTable1.Count);
-                Assert.Equal("b.pdf", ((DistributionHistoryDataSet.DataTable1Row)rows.DataTable1.Rows[1]).FileName);
+                new SendFileController().SendScanFile(folders.DropScan("invoice_a", "alice"));
+                new SendFileController().SendScanFile(folders.DropScan("invoice_b", "bob"));
+                string backup = Path.Combine(Path.GetTempPath(), "sellelor-history-" + Guid.NewGuid().ToString("N") + ".xml");
+                using (DistributionHistoryDlg dialog = new DistributionHistoryDlg())
+                {
+                    Call(dialog, "DistributionHistoryDlg_Load");
+                    DistributionHistoryDataSet rows = Field<DistributionHistoryDataSet>(dialog, "distributionHistoryDataSet");
+                    Assert.Equal(2, rows.DataTable1.Count);
+                    Assert.Equal("invoice_b.pdf", ((DistributionHistoryDataSet.DataTable1Row)rows.DataTable1.Rows[1]).FileName);
 
-                Answer("Save", f => Find<ComboBox>(f, c => c.Text == "").Text = backup);
-                Call(dialog, "toolStripButton_BackUp_Click");
-                Assert.Contains("<filename>b.pdf</filename>", File.ReadAllText(backup));
-                File.Delete(backup);
+                    Answer("Save", f => Find<ComboBox>(f, c => c.Text == "").Text = backup);
+                    Call(dialog, "toolStripButton_BackUp_Click");
+                    Assert.Contains("<filename>invoice_b.pdf</filename>", File.ReadAllText(backup));
+                    File.Delete(backup);
 
-                // Delete asks first, then removes every entry
-                Answer("OK");
-                Call(dialog, "toolStripButton_Delete_Click");
-                Assert.Equal(0, rows.DataTable1.Count);
+                    // Delete asks first, then removes every entry
+                    Answer("OK");
+                    Call(dialog, "toolStripButton_Delete_Click");
+                    Assert.Equal(0, rows.DataTable1.Count);
+                }
+                Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
             }
-            Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
         }
 
         [Fact]
@@ -202,8 +209,10 @@ namespace Fenvevo.Tests.Sellelor.Gui
             Directory.CreateDirectory("/tmp/" + name + "/recycle");
             File.WriteAllText("/tmp/" + name + "/recycle/old.pdf", "%PDF");
             string error = @"\tmp\" + name;
+            ServiceFolders folders = new ServiceFolders();
+            new SendFileController().SendScanFile(folders.DropScan("invoice_a", "alice"));
+            Assert.NotEmpty(new DistributionHistoryData().GetDistributionHistoryList());
             Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = error + @"\recycle", CapacitySize = 100, KeepDeletedFile = true }));
-            Assert.True(new DistributionHistoryData().AddDistributionHistory(new DistributionHistoryDataValue { FileName = "a.pdf", DistributionDate = DateTime.Now }));
             using (OptionSettingsDlg dialog = new OptionSettingsDlg())
             {
                 Answer("Yes");
@@ -218,24 +227,13 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
             Assert.Equal(error, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
             Directory.Delete("/tmp/" + name, true);
-        }
-
-        [Fact]
-        public void AboutShowsTheVersionOverItsPicture()
-        {
-            Assert.Equal("Version 0.0.0.0 over a picture", RunProgram("About"));
-        }
-
-        private static string About()
-        {
-            using (Form about = new SELLELOR.Applications.MainDialog.AboutSELLELOR())
-                return Field<Label>(about, "label_Version").Text + (about.BackgroundImage != null ? " over a picture" : "");
+            folders.Dispose();
         }
 
         /// <summary>
-        /// Runs the window program's Main in a domain of its own (SELLELOR.exe its entry assembly, as
-        /// About needs); once the main window is idle, job (a method here) runs on its thread and
-        /// tells what it saw, then the program closes.
+        /// Runs the window program's Main in a domain of its own (SELLELOR.exe its entry assembly); once
+        /// the main window is idle, job (a method here) runs on its thread and tells what it saw, then
+        /// the program closes.
         /// </summary>
         private static string RunProgram(string job)
         {

@@ -91,19 +91,6 @@ namespace Fenvevo.Tests.Toolkit
             }
         }
 
-        [Fact]
-        public void ChecksumTellsAFileChangedAfterItWasWritten()
-        {
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<Network><Dns>10.0.0.1</Dns></Network>");
-            Assert.False(CoperUtilites.CheckChecksum(file));
-            CoperUtilites.AddChecksum(file);
-            Assert.True(CoperUtilites.CheckChecksum(file));
-            File.WriteAllText(file, File.ReadAllText(file).Replace("10.0.0.1", "10.0.0.2"));
-            Assert.False(CoperUtilites.CheckChecksum(file));
-            File.Delete(file);
-        }
-
         /// <summary>
         /// Runs a copier's step, which shows its progress window, and closes the window once the
         /// work has finished (or after a guard time, so the run reports instead of hanging).

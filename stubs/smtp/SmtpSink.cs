@@ -1,4 +1,4 @@
-// A small SMTP sink on 127.0.0.1 for the report and notification tests: answers each command and keeps what it receives.
+// Stand-in for a mail (SMTP) server: a small sink on 127.0.0.1 (a free port) for the report and notification tests; answers each command and keeps the messages it receives.
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
