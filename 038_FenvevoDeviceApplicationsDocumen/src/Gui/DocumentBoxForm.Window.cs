@@ -135,6 +135,9 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
         {
             BoxValue box = new BoxValue();
             box.BoxType = selectedBox == null ? BoxKind.user_box : selectedBox.BoxType;
+            box.BoxName = string.Empty;
+            // a new box belongs to the user logged in (the anonymous user without a login)
+            box.BoxOwner = string.IsNullOrEmpty(uiController.UserID) ? uiController.GetAnonymousUser().UserID : uiController.UserID;
             EditBox(box, null);
         }
 
@@ -303,7 +306,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
             splitContainer2.Panel1.Controls.Add(thumbnailView);
             splitContainer2.Panel2.Controls.Add(pictureBox1);
             splitContainer2.Panel2Collapsed = true;
-            splitContainer1 = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 260 };
+            splitContainer1 = new SplitContainer { Size = new Size(900, 480), FixedPanel = FixedPanel.Panel1, SplitterDistance = 260, Dock = DockStyle.Fill };
             splitContainer1.Panel1.Controls.Add(treeView1);
             splitContainer1.Panel2.Controls.Add(splitContainer2);
             Controls.Add(splitContainer1);
