@@ -3,23 +3,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.AdvancedSearch;
-using Fenvevo.Tests.Database;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceInfo
 {
-	/// <summary>The device list's Advanced Search (011, its properties in conf\filter.xml), from the workbench's toolbar.</summary>
+	/// <summary>The device list's Advanced Search (011, its properties in conf\filter.xml), from the workbench's toolbar, on the discovered stand-in.</summary>
 	public class AdvancedSearchTests
 	{
 		[Fact]
 		public void TheListKeepsTheDevicesOfTheModelSearchedFor()
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
+			string workspace = DiscoveredDevice.Workspace;
+			string model = DiscoveredDevice.Columns("MODEL_NAME");
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var inside = (Search)domain.CreateInstanceAndUnwrap(typeof(Search).Assembly.FullName, typeof(Search).FullName);
-				Assert.Equal(new[] { 1, 0 }, inside.ListedAfterSearches(workspace, DeviceListProgram.Model, "No such model"));
+				// the shared workspace is left searched for the device's model
+				Assert.Equal(new[] { 0, 1 }, inside.ListedAfterSearches(workspace, "No such model", model));
 			} finally {
 				Domains.Unload(domain);
 			}
@@ -32,7 +33,6 @@ namespace Fenvevo.Tests.DeviceInfo
 			{
 				var program = new DeviceListProgram();
 				program.Open(workspace);
-				program.AddDevice("dev-1", "127.0.0.21", new Dictionary<string, string> { { "MODEL_NAME", DeviceListProgram.Model } });
 				program.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "011_AdvancedSearch.addin" });
 				program.SelectAll("Device|DeviceInfo_MV_General");
 				var listed = new List<int>();
