@@ -153,6 +153,21 @@ namespace Fenvevo.Tests.Workspace
 			return view.SelectedItemCount;
 		}
 
+		/// <summary>The notification e-mail address of the device at the address, stored as 045's settings dialog stores it on OK.</summary>
+		public void SetNotificationEmail(string address, string email)
+		{
+			var detail = new Fenvevo.Device.Applications.Notification.NotificationSettingsDetail {
+				DeviceId = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address), NotificationType = 2, Email1 = email, MonitoredErrors = 128
+			};
+			Fenvevo.Device.Applications.Notification.NotificationController.Instance().SetNotificationSettings(new[] { detail }, false);
+		}
+
+		/// <summary>The notification e-mail address of the device (by its id).</summary>
+		public string NotificationEmail(string deviceId)
+		{
+			return Fenvevo.Device.Applications.Notification.NotificationController.Instance().GetNotificationSettings(new[] { deviceId })[0].Email1;
+		}
+
 		/// <summary>
 		/// A view of the device list kept as a quick view (toolbar Add auto-created view), its report
 		/// settings saved as the settings dialog saves them, and the report sent now.

@@ -17,12 +17,16 @@ namespace Fenvevo.Tests.Workspace
 		public void AnExportedWorkspaceImportsIntoANewWorkspace()
 		{
 			string exportFile = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), WorkspaceManager.ExportFileName);
-			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(), "026_DeviceInfoData.addin", "063_DeviceInfoPolling.addin"))
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
+				"026_DeviceInfoData.addin", "045_Notification.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
+				run.Inside.SetNotificationEmail(DiscoveredDevice.Address, "admin@example.com");
 				Assert.Empty(run.Inside.ClickMenu("File", "ExportWorkspace", exportFile));
+			}
 			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
-				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
+				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "045_Notification.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
 				Assert.Empty(run.Inside.ClickMenu("File", "ImportWorkspace", exportFile));
 				Assert.Equal(1, run.Inside.ListedDevices(1));
+				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(DiscoveredDevice.DeviceId));
 			}
 		}
 
