@@ -49,7 +49,9 @@ namespace Fenvevo.Tests.Workspace
 		{
 			// Version 1.6 had no serial sub-unit table and no AVAILABLE_BOX column (055's migration adds them).
 			string workspace = WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
-			using (var connection = new FbConnection(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName)))) {
+			// not enlisted: a test before may leave the test thread's ambient transaction scope completed
+			var database = new FbConnectionStringBuilder(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))) { Enlist = false };
+			using (var connection = new FbConnection(database.ConnectionString)) {
 				connection.Open();
 				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
 					new FbCommand(sql, connection).ExecuteNonQuery();
