@@ -9,7 +9,8 @@ namespace Fenvevo.Tests.DeviceControl
 	/// <summary>
 	/// From the program's start on the device the add-device wizard found: Device > Device Jobs (031)
 	/// lists the stand-in's running print job and cancels it; Device > Restart Device (067) and Remote
-	/// Shutdown (046, through 070) log in and send their request, which the stand-in notes.
+	/// Shutdown (046, through 070) log in and send their request, which the stand-in notes; a wrong
+	/// administrator password is refused.
 	/// </summary>
 	[Collection("controllers")]
 	public class DeviceControlTests
@@ -33,7 +34,7 @@ namespace Fenvevo.Tests.DeviceControl
 			FreshJobTables();
 			var grids = DeviceMenuProgram.Run("DeviceJobs", new[] { "Cancel job", "Yes", "OK" }, "DeviceJobs", null, null);
 			Assert.Contains(grids, g => g.StartsWith("21|Printing|Printer|quarterly-report.pdf|Admin|Sales|"));
-			Assert.Equal("", grids.Last());
+			Assert.Equal(new[] { "", "pressed: 3" }, grids.Skip(grids.Count - 2));
 			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log")));
 		}
 
@@ -44,6 +45,27 @@ namespace Fenvevo.Tests.DeviceControl
 			File.Delete(log);
 			DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, null, "device_control.log", "restart_device requested by Admin");
 			Assert.Contains("restart_device requested by Admin", File.ReadAllText(log));
+		}
+
+		/// <summary>
+		/// The connection's administrator password is not the stand-in's: the restart's login is refused
+		/// (also after the administrator check, which the stand-in's empty Command Center password
+		/// passes), the restart ends failed (067's rst_result_failed) and nothing reaches the device.
+		/// </summary>
+		[Fact]
+		public void RestartRefusesAWrongAdministratorPassword()
+		{
+			string log = Path.Combine(DeviceMenuProgram.StandInDir, "device_control.log");
+			File.Delete(log);
+			DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "not-the-device's"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
+			try {
+				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, "*", null, "|Rst result failed|");
+				Assert.Equal("pressed: 2", grids.Last());
+				Assert.Contains(grids, g => g.Contains("|Rst result failed|"));
+				Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("restart_device"));
+			} finally {
+				DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "Admin"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
+			}
 		}
 
 		[Fact]

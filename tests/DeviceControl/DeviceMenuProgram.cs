@@ -15,8 +15,9 @@ namespace Fenvevo.Tests.DeviceControl
 	/// thread: once the device list shows, the device is selected and a Device menu entry clicked (only
 	/// an enabled one clicks); then the buttons named are pressed one after the other as they show
 	/// (enabled) in the program's windows, message boxes included. It ends once all are pressed and
-	/// the stand-in's log holds the text looked for (or no message box is left), or the time is up.
-	/// Comes back: each new content of the named window's grid ("a|b|c" a row, rows ';'-joined).
+	/// the stand-in's log holds the text looked for (without a log: the window's grid holds it, or
+	/// no message box is left), or the time is up. Comes back: each new content of the named window's grid ("a|b|c" a row,
+	/// rows ';'-joined; "*": the innermost window with a grid), then "pressed: N" (the steps done).
 	/// </summary>
 	public class DeviceMenuProgram : MarshalByRefObject
 	{
@@ -70,7 +71,7 @@ namespace Fenvevo.Tests.DeviceControl
 						wb.BeginInvoke((Action)item.PerformClick);
 						return;
 					}
-					Form window = forms.FirstOrDefault(f => f.GetType().Name == formType);
+					Form window = forms.LastOrDefault(f => (formType == "*" || f.GetType().Name == formType) && Controls(f).OfType<DataGridView>().Any());
 					DataGridView grid = window == null ? null : Controls(window).OfType<DataGridView>().FirstOrDefault();
 					if (grid != null) {
 						string rows = string.Join(";", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)))));
@@ -87,7 +88,8 @@ namespace Fenvevo.Tests.DeviceControl
 							button.BeginInvoke((Action)button.PerformClick);
 						}
 					} else if (!done) {
-						done = log != null ? File.Exists(log) && File.ReadAllText(log).Contains(logText) : !messageBox;
+						done = log != null ? File.Exists(log) && File.ReadAllText(log).Contains(logText)
+							: logText != null ? grids.Count > 0 && grids[grids.Count - 1].Contains(logText) : !messageBox;
 					}
 					if (!done && DateTime.Now < end)
 						return;
@@ -110,6 +112,7 @@ namespace Fenvevo.Tests.DeviceControl
 			main.Start();
 			if (!main.Join(timeoutMs + 60000))
 				throw new TimeoutException("The program did not end.");
+			grids.Add("pressed: " + pressed);
 			return grids;
 		}
 
