@@ -51,6 +51,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii8Hankaku = A1,
             /// <summary>Printable ASCII (042's box dialog).</summary>
             PrintableAscii4Hankaku = A1,
+            /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
+            CommonCharacter = U1,
         }
 
         /// <summary>
@@ -107,9 +109,21 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             foreach (CharPatterns set in ranges.Keys)
             {
                 if ((pattern & set) == set)
-                    texts.Add(LocalizeManager.GetLocalized("CharSet_" + set));
+                    texts.Add(LocalizeManager.GetLocalized("CharSet_" + NameOf(set)));
             }
             return String.Join(" ", texts.ToArray());
+        }
+
+        /// <summary>
+        /// The set's own name, the first declared for its value: the later names (NetworkUserNames,
+        /// PrintableAscii4Hankaku, ...) are aliases, which the value's ToString may pick instead.
+        /// </summary>
+        private static string NameOf(CharPatterns set)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(CharPatterns).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if ((CharPatterns)field.GetValue(null) == set)
+                    return field.Name;
+            return set.ToString();
         }
 
         /// <summary>
