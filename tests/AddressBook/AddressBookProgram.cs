@@ -6,35 +6,18 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
-using Fenvevo.Device.Applications.AddDeviceWizard;
-using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.Services.DeviceConnection;
 
 namespace Fenvevo.Tests.AddressBook
 {
 	/// <summary>
-	/// The desktop program's Main in an AppDomain of its own, driven as a user does: a workspace whose
-	/// device the Add Device wizard's discovery added (range 127.0.0.1-127.0.0.2, the wizard's
-	/// defaults), then the address-book window opened by the launcher or the Device menu, its buttons
-	/// and dialogs used. What the windows showed comes back ("a|b|c" a grid row, message texts).
+	/// The desktop program's Main in an AppDomain of its own, driven as a user does on the shared
+	/// discovered-device workspace: the address-book window opened by the launcher or the Device
+	/// menu, its buttons and dialogs used. What the windows showed comes back ("a|b|c" a grid row,
+	/// message texts).
 	/// </summary>
 	public class AddressBookProgram : MarshalByRefObject
 	{
-		private static string discovered;
-
-		/// <summary>A workspace with the stand-in as the wizard's discovery and the polling add it (made once a run).</summary>
-		public static string DiscoveredWorkspace()
-		{
-			if (discovered == null) {
-				string workspace = Fenvevo.Tests.Database.WorkspaceProgram.NewWorkspaceFolder();
-				if (Run(new[] { "-w", workspace }, "discover").Contains("discovered"))
-					discovered = workspace;
-			}
-			return discovered;
-		}
-
 		public static List<string> Run(string[] args, string scenario)
 		{
 			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
@@ -99,23 +82,6 @@ namespace Fenvevo.Tests.AddressBook
 		{
 			Form book = Open("AddressBookForm");
 			switch (scenario) {
-				case "discover":
-					if (step == 0 && Workbench() != null) {
-						step = 1;
-						DiscoveryParameters parameters = DiscoveryParameters.Default;
-						parameters.Mode = DiscoveryMode.ByRange;
-						parameters.Ranges.Add(new IPRange("127.0.0.1", "127.0.0.2"));
-						parameters.IsConfirmed = true;
-						new DiscoveryProgressDlg { Parameters = parameters }.Show(WorkbenchForm.Instance);
-						return false;
-					}
-					string id = DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
-					if (step == 1 && !string.IsNullOrEmpty(id) && Open("DiscoveryProgressDlg") == null
-						&& "Yes".Equals(DeviceInfoMemoryDB.GetPropertyByColumnName(id, "SUPPORT_ADDRESS_BOOK") as string)) {
-						seen.Add("discovered");
-						return true;
-					}
-					return false;
 				case "menu":
 					if (step == 0) {
 						DataGridView devices = Workbench();

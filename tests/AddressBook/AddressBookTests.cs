@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
@@ -11,20 +9,11 @@ namespace Fenvevo.Tests.AddressBook
 {
 	/// <summary>
 	/// 010's address-book window on the shared address book of the stand-in device (its address_book
-	/// web service), from the program's start, on a workspace whose device the wizard's discovery added.
+	/// web service), from the program's start, on the shared discovered-device workspace.
 	/// </summary>
 	[Collection("controllers")]
 	public class AddressBookTests
 	{
-		public AddressBookTests()
-		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "stubs/device/users/start")))
-				dir = Path.GetDirectoryName(dir);
-			using (var start = Process.Start("bash", "\"" + Path.Combine(dir, "stubs/device/users/start") + "\""))
-				start.WaitForExit(60000);
-		}
-
 		/// <summary>The stand-in's shared address book, read through the controller as the window reads it.</summary>
 		private static IDeviceAddressBookController Book()
 		{
@@ -50,8 +39,7 @@ namespace Fenvevo.Tests.AddressBook
 		[Fact]
 		public void LauncherListsTheStandInsContactsAndGroups()
 		{
-			string workspace = AddressBookProgram.DiscoveredWorkspace();
-			Assert.NotNull(workspace);
+			string workspace = DiscoveredDevice.Workspace;
 			string name = Seed();
 			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "launcher");
 			Assert.Contains(seen, s => s.StartsWith("rows: ") && s.Contains("|" + name + "|dave@example.com|") && s.Contains("|Group of " + name + "|"));
@@ -61,8 +49,7 @@ namespace Fenvevo.Tests.AddressBook
 		[Fact]
 		public void DeviceMenuOpensTheAddressBook()
 		{
-			string workspace = AddressBookProgram.DiscoveredWorkspace();
-			Assert.NotNull(workspace);
+			string workspace = DiscoveredDevice.Workspace;
 			string name = Seed();
 			var seen = AddressBookProgram.Run(new[] { "-w", workspace }, "menu");
 			Assert.Contains("enabled: True", seen);
@@ -76,8 +63,7 @@ namespace Fenvevo.Tests.AddressBook
 		[Fact]
 		public void ContactsAndGroupsChangedInTheWindowReachTheStandIn()
 		{
-			string workspace = AddressBookProgram.DiscoveredWorkspace();
-			Assert.NotNull(workspace);
+			string workspace = DiscoveredDevice.Workspace;
 			Seed();
 			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "edit");
 			var rows = seen.Where(s => s.StartsWith("rows: ")).ToList();
@@ -96,8 +82,7 @@ namespace Fenvevo.Tests.AddressBook
 		[Fact]
 		public void GroupWithoutNameIsRefused()
 		{
-			string workspace = AddressBookProgram.DiscoveredWorkspace();
-			Assert.NotNull(workspace);
+			string workspace = DiscoveredDevice.Workspace;
 			Seed();
 			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "emptyname");
 			string shown = seen.FirstOrDefault(s => s.StartsWith("message: "));
