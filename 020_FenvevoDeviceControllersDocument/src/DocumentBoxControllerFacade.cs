@@ -23,6 +23,8 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
         /// <summary>The device's user id of boxes without an owner.</summary>
         public const string ANONYMOUS_USER_ID = "0";
         private const int DOWNLOAD_WAIT_MS = 30000;
+        /// <summary>MB: the largest usage restriction the box dialog (042's UpdateBox) takes.</summary>
+        public const int MAX_BOX_QUOTA = 30000;
 
         private readonly DocumentBoxControllerWC2 service = new DocumentBoxControllerWC2();
         private readonly string modelName;
@@ -163,10 +165,23 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController
             return int.Parse(service.getBoxMinNo(userName, userPassword, boxKind).BoxNumber);
         }
 
-        /// <summary>The capacity the box may have: what it has now (0: no restriction).</summary>
+        /// <summary>The largest capacity (MB) a user box may have: the box's own quota where it has
+        /// one, else the box dialog's limit (the service has no call for the device's free space;
+        /// "0000" names no box: a new one).</summary>
         public int getUserBoxMaxQuotaSize(string boxNumber)
         {
-            return service.getBoxAttribute(userName, userPassword, BoxKind.user_box, Number(boxNumber), string.Empty).BoxCapacity;
+            try
+            {
+                int quota = service.getBoxAttribute(userName, userPassword, BoxKind.user_box, Number(boxNumber), string.Empty).BoxCapacity;
+                if (quota > 0)
+                    return quota;
+            }
+            catch (SoapClientException e)
+            {
+                if (get_result_code(e.ErrorCode) != RESULT_CODE_TYPE.ACCESS_ERROR)
+                    throw;
+            }
+            return MAX_BOX_QUOTA;
         }
 
         public BoxValue createBox(BoxKind boxKind, string boxName, string boxNameKana, string boxNumber, string boxOwner, BoxSecurity security, string boxPassword, int fileDeletion, int capacity, ON_OFF_TYPE overWrite, OWNER_TYPE ownerType, string subAddress, ON_OFF_TYPE deleteAfterPrint, bool deleteAfterPrintSpecified, string nwDomain)
