@@ -40,6 +40,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
         public override void SetSourceFile(string fileName)
         {
+            // the source step clears the source first (null): the next file replaces it whole
+            if (fileName == null)
+                return;
             if (!fileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
             {
                 base.SetSourceFile(fileName);
