@@ -280,7 +280,19 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 MultiSetService.GetImportExportSupportedDeviceIDs();
               
                 MultiSetService.Copy(updateProgressParams);
+                FinishWindow(updateProgressParams, false);
             }
+        }
+        /// <summary>
+        /// The services signal FinishEvent when their work ends and leave the window to the caller:
+        /// it is finished then (its Close button), and a source read without a failure closes it.
+        /// </summary>
+        private static void FinishWindow(UpdateProgressParams updateProgressParams, bool closeOnSuccess)
+        {
+            updateProgressParams.FinishEvent.WaitOne();
+            updateProgressParams.ProgresssSender.ThreadFinished(true);
+            if (closeOnSuccess && !(updateProgressParams.ProgresssSender.Result is Exception))
+                updateProgressParams.ProgresssSender.CloseProgress();
         }
         private void StartSetSourceDevice(object threadData)
         {
@@ -295,6 +307,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 };
 
                 MultiSetService.SetSourceDevice(deviceId, updateProgressParams);
+                updateProgressParams.FinishEvent.WaitOne();
 
                 // Support flags are reset first, so a null id, as passed when going back, leaves
                 // both false.
@@ -311,6 +324,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 {
                     IsSourceSystemSupported = MultiSetService.CheckSourceSystemSupport(deviceId);
                 }
+                FinishWindow(updateProgressParams, true);
                
             }
         }
@@ -333,6 +347,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 MultiSetService._exportSystemData = ExportSystemData;
 
                 MultiSetService.SetSourceFile(fileName, updateProgressParams);
+                FinishWindow(updateProgressParams, true);
             }
         }
     }
