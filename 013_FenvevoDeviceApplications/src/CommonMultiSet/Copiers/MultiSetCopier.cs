@@ -254,6 +254,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         /// </summary>
         protected virtual void InitSetSourceFileWindow(LoadingWindow loadingWindow)
         {
+            CoperUtilites.SetProgressFileColumns(loadingWindow);
             loadingWindow.Text = LocalizeManager.GetLocalized("loading");
             loadingWindow.SetHeaderText(LocalizeManager.GetLocalized("initializing"));
             loadingWindow.IsCloseOnCancel(true);
@@ -337,6 +338,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 {
                     ProgresssSender = (IProgressSender)((Hashtable)threadData)["progress-sender"],
                     FinishEvent = new ManualResetEvent(false),
+                    OriginFilePath = fileName,
                     UpdateProgressSenderHeader = true
                 };
 

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.ExportImportUsers;
+using Fenvevo.Device.Controllers.UserController;
+using Fenvevo.Device.Controllers.UserController.ValueObjects;
+using Fenvevo.Tests.DeviceInfo;
+using ICSharpCode.Core;
+using Xunit;
+
+namespace Fenvevo.Tests.MultiSet
+{
+	/// <summary>008's UserCopier as the multi-set wizard drives it, on the discovered stand-in.</summary>
+	[Collection("controllers")]
+	public class UserCopierTests : MarshalByRefObject
+	{
+		/// <summary>
+		/// The stand-in's users go into a CSV file (the wizard's source device and save-to-file), and a
+		/// file of two users comes back: the one with an unknown access level is refused with the
+		/// reader's "not imported" message, the other reaches the device.
+		/// </summary>
+		[Fact]
+		public void UsersGoToACsvFileAndAFileOfTwoComesBack()
+		{
+			string workspace = DiscoveredDevice.Workspace;
+			string id = DiscoveredDevice.DeviceId;
+			string login = "x" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams(DiscoveredDevice.Address), DeviceListProgram.Model);
+			controller.AddUser(new UserValue("Exported", login, "secret", "x@example.com", 0, "", ""));
+			string folder = Database.WorkspaceProgram.NewWorkspaceFolder();
+			string exported = Path.Combine(folder, "users.csv"), imported = Path.Combine(folder, "two.csv");
+			File.WriteAllLines(imported, new[] {
+				"Login user name,Subname,User name,Password,E-mail address,Account ID,Access level,ID card information",
+				"i" + login + ",,Imported,secret,i@example.com,,User,",
+				"b" + login + ",,Refused,secret,b@example.com,,Boss," });
+
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				var test = (UserCopierTests)domain.CreateInstanceAndUnwrap(typeof(UserCopierTests).Assembly.FullName, typeof(UserCopierTests).FullName);
+				test.Export(id, exported);
+				string[] lines = File.ReadAllLines(exported);
+				Assert.StartsWith("Login user name,Subname,User name,Password,E-mail address,Account ID,Access level,ID card information", lines[0]);
+				Assert.Contains(lines, l => l.StartsWith("\"" + login + "\",\"\",\"Exported\","));
+
+				List<string> messages = test.Import(id, imported);
+				Assert.Contains(messages, m => m.Contains(LocalizeManager.GetLocalized("informationNotImported")));
+				List<string> logins = controller.GetUserList().Users.Select(u => u.UserLogin).ToList();
+				Assert.Contains("i" + login, logins);
+				Assert.DoesNotContain("b" + login, logins);
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
+		public void Export(string id, string file)
+		{
+			UserCopier copier = new UserCopier();
+			Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			Closing(copier.Copy);
+		}
+
+		/// <summary>In the program's domain: source the file, destination the device, copy; the progress windows' messages.</summary>
+		public List<string> Import(string id, string file)
+		{
+			UserCopier copier = new UserCopier();
+			copier.SetDestinationDevices(new List<string> { id });
+			copier.SetDestinationType(DeviceListProgram.Model);
+			List<string> messages = Closing(() => copier.SetSourceFile(file));
+			Closing(copier.Copy);
+			return messages;
+		}
+
+		/// <summary>Runs a step that shows a progress window; once it is finished (its Close button), reads its messages and closes it.</summary>
+		private static List<string> Closing(Action step)
+		{
+			var messages = new List<string>();
+			DateTime started = DateTime.Now;
+			Timer closer = new Timer { Interval = 200 };
+			closer.Tick += delegate {
+				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
+					Control[] stop = window.Controls.Find("btnStop", true);
+					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
+						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
+							foreach (DataGridViewRow row in list.Rows)
+								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+						window.Close();
+					}
+				}
+			};
+			closer.Start();
+			try {
+				step();
+			} finally {
+				closer.Stop();
+				closer.Dispose();
+			}
+			return messages;
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
