@@ -165,7 +165,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 // into a saved file.
                                 item.NewPassword = 0;
                                 item.OldPassword = 0;
-                                item.PasswordLock = VMBValue.PasswordLockType.NotLocked;
+                                item.PasswordLock = VMBValue.PasswordLockType.Disabled;
                                 mailBoxes.Add(item);
                             }
                             catch (Exception ex)
@@ -405,9 +405,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // Locked.
             VMBValue clonedValue = (VMBValue) value.Clone();
             if (clonedValue.NewPassword != 0)
-                clonedValue.PasswordLock = VMBValue.PasswordLockType.Locked;
+                clonedValue.PasswordLock = VMBValue.PasswordLockType.Enabled;
             else
-                clonedValue.PasswordLock = VMBValue.PasswordLockType.NotLocked;
+                clonedValue.PasswordLock = VMBValue.PasswordLockType.Disabled;
 
             mailBoxes.Add(clonedValue);
         }
@@ -427,9 +427,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     VMBValue clonedValue = (VMBValue) value.Clone();
                     if (clonedValue.NewPassword != 0)
-                        clonedValue.PasswordLock = VMBValue.PasswordLockType.Locked;
+                        clonedValue.PasswordLock = VMBValue.PasswordLockType.Enabled;
                     else
-                        clonedValue.PasswordLock = VMBValue.PasswordLockType.NotLocked;
+                        clonedValue.PasswordLock = VMBValue.PasswordLockType.Disabled;
                     // The list is changed only after the search finds the item, and the method
                     // returns at once, so the foreach enumerator is never advanced after the
                     // change.

@@ -77,6 +77,12 @@ namespace Fenvevo.Device.Services.MultiSetService
             CommonOperations.SetProgressFileColumns(window);
         }
 
+        /// <summary>A failure of a device's step (the error icon).</summary>
+        public static void AddExtendedMessage(IProgressSender progress, string device, string action, string message, string reason)
+        {
+            AddExtendedMessage(progress, device, action, message, reason, ProgressSenderIconList.error, false);
+        }
+
         public static void AddExtendedMessage(IProgressSender progress, string path, string action, string message, string reason, ProgressSenderIconList icon, bool isFile)
         {
             CommonOperations.AddExtendedMessage(progress, path, action, message, reason, icon, isFile);

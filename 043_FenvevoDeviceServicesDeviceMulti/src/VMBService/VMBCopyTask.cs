@@ -1,6 +1,7 @@
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
 {
     using System;
+    using Fenvevo.Device.Services.MultiSetService.Exceptions;
     using System.Collections.Generic;
     using System.Threading;
     using Fenvevo.Device.Services.MultiSetService;
@@ -8,7 +9,6 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
     using Fenvevo.Device.Controllers.DeviceVMBController;
     using Fenvevo.Device.Controllers.DeviceVMBController.ValueObjects;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
-    using Fenvevo.Device.Controllers.DeviceController.Controllers.Standard.ValueObjects;
     using Fenvevo.Device.Controllers.DeviceVMBController.Exceptions;
     using ICSharpCode.Core;
 

@@ -1,10 +1,10 @@
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
 {
     using System.Collections.Generic;
+    using Fenvevo.Device.Services.MultiSetService.Exceptions;
     using Fenvevo.Device.Services.MultiSetService;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
     using Fenvevo.Device.Services.MultiSetService.Services;
-    using Fenvevo.Device.Controllers.DeviceController.Controllers.Standard.ValueObjects;
     using Fenvevo.Device.Controllers.DeviceVMBController.Exceptions;
     using ICSharpCode.Core;
     /// <summary>

@@ -16,7 +16,6 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
     using Fenvevo.Device.Controllers.DeviceVMBController;
     using Fenvevo.Device.Controllers.DeviceVMBController.ValueObjects;
     using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
-    using Fenvevo.Device.Controllers.DeviceController.Controllers.Standard.ValueObjects;
     using Fenvevo.Device.Controllers.DeviceVMBController.Exceptions;
     using ICSharpCode.Core;
     using Fenvevo.Device.Services.MultiSetService.Services;
@@ -125,7 +124,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                 DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(deviceModel);
                 // Only devices whose generation includes the CR2 flag can be a source; any other
                 // generation is rejected before any property is queried.
-                if ((0 == (generation & DeviceGeneration.CR2)))
+                if ((0 == (generation & DeviceGeneration.WC3)))
                 {
                     return false;
                 }
@@ -170,7 +169,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                 if (null != this.destinationModel)
                 {
                     DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(this.destinationModel);
-                    if ((0 == (generation & DeviceGeneration.CR2)))
+                    if ((0 == (generation & DeviceGeneration.WC3)))
                     {
                         return false;
                     }
@@ -212,13 +211,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                 List<VMBCopyTask> tasks = new List<VMBCopyTask>();
                 foreach (String deviceId in this.destinationDeviceIds)
                 {
-                    // Uses the field deletePreviousSettings here, while GetRequiredCopyProgress
-                    // reads the DeletePreviousSettings property.
-                    tasks.Add(new VMBCopyTask(deviceId, this.sourceController, this.deletePreviousSettings, false));
+                    tasks.Add(new VMBCopyTask(deviceId, this.sourceController, this.DeletePreviousSettings, false));
                 }
                 if (null != this.destinationFile)
                 {
-                    tasks.Add(new VMBCopyTask(this.destinationFile, this.sourceController, this.deletePreviousSettings, true));
+                    tasks.Add(new VMBCopyTask(this.destinationFile, this.sourceController, this.DeletePreviousSettings, true));
                 }
 
                 VMBCopyTaskManager manager = new VMBCopyTaskManager(tasks, this);
@@ -337,7 +334,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
             SnmpParams snmpParams = connectionInfo.getSnmpParams();
 
             // add vmb availability check
-            if ((0 != (generation & DeviceGeneration.CR2)) && VMBController.CheckSupportedModel(modelName))
+            if ((0 != (generation & DeviceGeneration.WC3)) && VMBController.CheckSupportedModel(modelName))
             {
                 return VMBController.GetController(snmpParams, tcpParams, modelName, loginCredentials);
             }
