@@ -688,10 +688,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         private void PaperSizeEnableSelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateSizeEntryEnableControls(); // select radiobuttons custom 
+            var owner = Owner as SectionsDialog;
+            if (owner == null) { return; }
             PropertyEntity enablePropertyEntity = GetPropertyById(PaperSizeEnableId);
             if (enablePropertyEntity != null) { enablePropertyEntity.IsChanged = true; }
-            var owner = Owner as SectionsDialog;
-            if (owner != null) { owner.NotifyAboutPropertyChanged(enablePropertyEntity); }
+            owner.NotifyAboutPropertyChanged(enablePropertyEntity);
         }
         /// <summary>
         /// Wired to both ValueChanged and TextChanged, so any edit of an X field marks the whole X
@@ -700,18 +701,20 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         private void PaperSizeXSelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateSizeEntryEnableControls();
+            var owner = Owner as SectionsDialog;
+            if (owner == null) { return; }
             PropertyEntity xPropertyEntity = GetPropertyById(PaperSizeXId);
             if (xPropertyEntity != null) { xPropertyEntity.IsChanged = true; }
-            var owner = Owner as SectionsDialog;
-            if (owner != null) { owner.NotifyAboutPropertyChanged(xPropertyEntity); }
+            owner.NotifyAboutPropertyChanged(xPropertyEntity);
         }
         private void PaperSizeYSelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateSizeEntryEnableControls();
+            var owner = Owner as SectionsDialog;
+            if (owner == null) { return; }
             PropertyEntity yPropertyEntity = GetPropertyById(PaperSizeYId);
             if (yPropertyEntity != null) { yPropertyEntity.IsChanged = true; }
-            var owner = Owner as SectionsDialog;
-            if (owner != null) { owner.NotifyAboutPropertyChanged(yPropertyEntity); }
+            owner.NotifyAboutPropertyChanged(yPropertyEntity);
         }
 
         /// <summary>

@@ -773,11 +773,12 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // The enable state is refreshed first, so the "On" and "Off" tags are current before
             // the change is announced to the dialog.
             UpdateSizeEntryEnableControls();
+            if (!(Owner is SectionsDialog))
+                return;
             PropertyEntity enablePaperSizeProperty = GetPropertyById(CustomPaperEnableListPropertyId);
             if (enablePaperSizeProperty != null)
                 enablePaperSizeProperty.IsChanged = true;
-            if (Owner is SectionsDialog)
-                (Owner as SectionsDialog).NotifyAboutPropertyChanged(enablePaperSizeProperty);
+            (Owner as SectionsDialog).NotifyAboutPropertyChanged(enablePaperSizeProperty);
         }
 
         //Controls value changed event due to the dependencies toggling both the controls text and updown
@@ -786,22 +787,24 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // This handler is wired to both ValueChanged and TextChanged of every X box, so one
             // edit can run it more than once. The same holds for the Y handler.
             UpdateSizeEntryEnableControls();
+            if (!(Owner is SectionsDialog))
+                return;
             PropertyEntity paperSizeXProperty = GetPropertyById(CustomPaperSizeXPropertyId);
             if (paperSizeXProperty != null)
                 paperSizeXProperty.IsChanged = true;
-            if (Owner is SectionsDialog)
-                (Owner as SectionsDialog).NotifyAboutPropertyChanged(paperSizeXProperty);
+            (Owner as SectionsDialog).NotifyAboutPropertyChanged(paperSizeXProperty);
         }
 
         //Controls value changed event due to the dependencies toggling both the controls text and updown
         private void PaperSizeYSelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateSizeEntryEnableControls();
+            if (!(Owner is SectionsDialog))
+                return;
             PropertyEntity paperSizeYProperty = GetPropertyById(CustomPaperSizeYPropertyId);
             if (paperSizeYProperty != null)
                 paperSizeYProperty.IsChanged = true;
-            if (Owner is SectionsDialog)
-                (Owner as SectionsDialog).NotifyAboutPropertyChanged(paperSizeYProperty);
+            (Owner as SectionsDialog).NotifyAboutPropertyChanged(paperSizeYProperty);
         }
 
         //Validate the entered value when the numeric updown loses focus

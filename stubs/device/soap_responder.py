@@ -3,8 +3,9 @@
 # Elements are matched by local name. login_system checks userid/password (DEVICE_USER,
 # DEVICE_PASSWORD; Admin/Admin, the login the program fills in by default; the password plain or as the PasswordEncrypt stand-in encodes it
 # under the user name) and hands out a token; logout_system drops it. A call that brings
-# a token it never handed out gets a fault. set_X keeps what it was given; get_X answers with the
-# elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
+# a token it never handed out gets a fault. set_X keeps what it was given (an element of a name it
+# kept replaces the kept one, element by element, so a set of one section keeps the others); get_X
+# answers with the elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
 # entries whose first element (the id) matches, delete_all_X empties the list, get_X_count counts
 # it; create_X_enumeration hands out an enumeration and get_X_list answers all entries at once
 # with the list's or the service's last-page result. Every other call answers the service's success result
@@ -62,6 +63,22 @@ def ident(entry):
     return first.text if first is not None else None
 
 
+def merged(kept_entries, entries):
+    """A set of one section keeps the others: each given element replaces the kept element of its
+    name, and where both hold elements, the given ones replace the kept ones of their names."""
+    old = {local(ET.fromstring(e).tag): ET.fromstring(e) for e in kept_entries}
+    if len(old) < len(kept_entries) or len({local(ET.fromstring(e).tag) for e in entries}) < len(entries):
+        return entries  # a list of entries is replaced whole
+    for e in entries:
+        new = ET.fromstring(e)
+        was = old.get(local(new.tag))
+        if was is not None and len(was) and len(new):
+            names = {local(c.tag) for c in new}
+            new[:0] = [c for c in was if local(c.tag) not in names]
+        old[local(new.tag)] = new
+    return [ET.tostring(e, encoding="unicode") for e in old.values()]
+
+
 def envelope(body):
     return ('<?xml version="1.0" encoding="utf-8"?><SOAP-ENV:Envelope xmlns:SOAP-ENV="%s">'
             '<SOAP-ENV:Body>%s</SOAP-ENV:Body></SOAP-ENV:Envelope>' % (ENV, body)).encode()
@@ -109,7 +126,7 @@ def handle(path, data):
         else:
             entries = [ET.tostring(c, encoding="unicode") for c in op_el]
             if op.startswith("set_"):
-                store[op[4:]] = entries
+                store[op[4:]] = merged(store.get(op[4:], []), entries)
             elif op.startswith("add_"):
                 store.setdefault(op[4:], []).extend(entries)
             elif op.startswith("delete_all_"):
