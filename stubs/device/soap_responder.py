@@ -14,6 +14,7 @@ import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
 import document_box
+import accounts
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -28,6 +29,7 @@ LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST", "print_job_log": "A
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
+accounts.seed(kept)
 
 
 def local(tag):
@@ -111,7 +113,7 @@ def handle(path, data):
             if op.startswith("set_"):
                 store[op[4:]] = entries
             elif op.startswith("add_"):
-                store.setdefault(op[4:], []).extend(entries)
+                store.setdefault(op[4:], []).extend(accounts.counted(e) if op == "add_account" else e for e in entries)
             elif op.startswith("delete_all_"):
                 store[op[11:]] = []
             elif op.startswith(("update_", "delete_")):

@@ -19,7 +19,7 @@ namespace Fenvevo.Account.Controllers.AccountController
     }
 
     /// <summary>The account controller's model lookup.</summary>
-    public static class AccountController
+    public static partial class AccountController
     {
         /// <summary>
         /// The account model of a device model, from the generation the device controller reports
@@ -46,7 +46,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
     /// The account application's shared state: RefreshFromDevice asks that the accounts be read
     /// from the device rather than the workspace the next time they are listed.
     /// </summary>
-    public static class AccountInfo
+    public partial class AccountInfo
     {
         public static bool RefreshFromDevice { get; set; }
     }
