@@ -129,7 +129,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
 
     /// <summary>
     /// A new account's id (digits, checked by 012's character-set checker) and name; OK with an id
-    /// the checker refuses says "Some fields are incorrect." and keeps the dialog open.
+    /// the checker refuses says the checker's description ("Use digits only.") and keeps the dialog open.
     /// </summary>
     public class AddAccountDlg : Form
     {
@@ -155,7 +155,6 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             Controls.Add(cancel);
             AcceptButton = ok;
             CancelButton = cancel;
-            idChecker.RegisterTextBox(tbxAccountId);
         }
 
         public string AccountId { get { return tbxAccountId.Text; } }
@@ -164,9 +163,9 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
         /// <summary>False, with the checker's message, when the id is empty or not digits only.</summary>
         internal bool CheckValues()
         {
-            if (tbxAccountId.Text.Length > 0 && idChecker.CheckAllAndAlarm())
+            if (tbxAccountId.Text.Length > 0 && idChecker.CheckValue(tbxAccountId.Text))
                 return true;
-            TextBoxValueChecker.ShowErrorMessageBox(Text);
+            MessageBox.Show(this, idChecker.ValueDescription, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
         }
     }
