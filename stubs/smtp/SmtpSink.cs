@@ -1,4 +1,5 @@
 // Stand-in for a mail (SMTP) server: a small sink on 127.0.0.1 (a free port) for the report and notification tests; answers each command and keeps the messages it receives.
+// Run on its own (mcs stubs/smtp/SmtpSink.cs; mono SmtpSink.exe PORT DIR) it keeps each message in a file DIR/mail-N.eml.
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -10,11 +11,15 @@ namespace Fenvevo.Tests.Reports
 {
 	sealed class SmtpSink : System.IDisposable
 	{
-		readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		readonly TcpListener listener;
 		public readonly List<string> Messages = new List<string>();
+		string folder;
 
-		public SmtpSink()
+		public SmtpSink() : this(0) { }
+
+		public SmtpSink(int port)
 		{
+			listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
 			new Thread(Serve) { IsBackground = true }.Start();
 		}
@@ -48,7 +53,10 @@ namespace Fenvevo.Tests.Reports
 								var data = new StringBuilder();
 								while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
 								if (line == null) break;
-								lock (Messages) Messages.Add(data.ToString());
+								lock (Messages) {
+									Messages.Add(data.ToString());
+									if (folder != null) File.WriteAllText(Path.Combine(folder, "mail-" + Messages.Count + ".eml"), data.ToString());
+								}
 								writer.WriteLine("250 kept");
 							} else if (cmd == "QUIT") {
 								writer.WriteLine("221 bye");
@@ -64,6 +72,13 @@ namespace Fenvevo.Tests.Reports
 			} catch (System.Exception) {
 				// stopped
 			}
+		}
+
+		static void Main(string[] args)
+		{
+			var sink = new SmtpSink(int.Parse(args[0])) { folder = args[1] };
+			Directory.CreateDirectory(args[1]);
+			Thread.Sleep(Timeout.Infinite);
 		}
 
 		public void Dispose()
