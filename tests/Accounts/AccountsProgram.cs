@@ -67,12 +67,14 @@ namespace Fenvevo.Tests.Accounts
 				answer.Tick += delegate {
 					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) {
 						answer.Stop();
-						var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-						message = text == null ? box.Text : (string)text.GetValue(box);
+						// Mono's message box draws its text, kept in its field msgbox_text
+						message = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
 						box.Close();
 					}
 				};
 				answer.Start();
+				dialog.Show();
+				Application.DoEvents();
 				dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
 				answer.Stop();
 				return message + "|" + dialog.DialogResult;
