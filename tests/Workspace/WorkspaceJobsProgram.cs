@@ -107,7 +107,8 @@ namespace Fenvevo.Tests.Workspace
 				((NumericUpDown)form.Controls.Find("nudPort", true)[0]).Value = port;
 				form.Controls.Find("tbSenderAddress", true)[0].Text = senderAddress;
 				pressed = true;
-				((Button)form.AcceptButton).PerformClick();
+				// pressed after this tick: the message box it may open is answered by the next ones
+				form.BeginInvoke((Action)(() => ((Button)form.AcceptButton).PerformClick()));
 				return true;
 			});
 		}
@@ -123,7 +124,8 @@ namespace Fenvevo.Tests.Workspace
 			timer.Tick += delegate {
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
 					if (form.GetType().Name == "MessageBoxForm") {
-						messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)).Trim());
+						// Mono's message box draws its text (field msgbox_text) rather than showing it in a control
+						messages.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
 						form.Close();
 					} else {
 						answer(form);
@@ -140,21 +142,30 @@ namespace Fenvevo.Tests.Workspace
 		public int ListedDevices(int count)
 		{
 			IManagerView view = workbench.GetManagerView("Device|DeviceInfo_MV_General");
-			for (int i = 0; i < 1800; i++) {
+			var waited = System.Diagnostics.Stopwatch.StartNew();
+			do {
 				view.Select(null);
 				Application.DoEvents();
 				view.SelectAll();
 				if (view.SelectedItemCount >= count) break;
-				Thread.Sleep(100);
-			}
+				Thread.Sleep(500);
+			} while (waited.Elapsed.TotalMinutes < 3);
 			return view.SelectedItemCount;
 		}
 
-		/// <summary>A column of the listed device at the address.</summary>
-		public string Column(string address, string column)
+		/// <summary>The notification e-mail address of the device at the address, stored as 045's settings dialog stores it on OK.</summary>
+		public void SetNotificationEmail(string address, string email)
 		{
-			string id = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address);
-			return Convert.ToString(Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(id, column));
+			var detail = new Fenvevo.Device.Applications.Notification.NotificationSettingsDetail {
+				DeviceId = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address), NotificationType = 2, Email1 = email, MonitoredErrors = 128
+			};
+			Fenvevo.Device.Applications.Notification.NotificationController.Instance().SetNotificationSettings(new[] { detail }, false);
+		}
+
+		/// <summary>The notification e-mail address of the device (by its id).</summary>
+		public string NotificationEmail(string deviceId)
+		{
+			return Fenvevo.Device.Applications.Notification.NotificationController.Instance().GetNotificationSettings(new[] { deviceId })[0].Email1;
 		}
 
 		/// <summary>
