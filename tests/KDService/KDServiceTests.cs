@@ -38,6 +38,15 @@ namespace Fenvevo.Tests.KDService
 			foreach (IActivator a in activators) a.Stop(new Dictionary<string, string[]>());
 		}
 
+		/// <summary>The sender's push, on a thread of its own, as the KD service is another process: Mono's WCF client
+		/// leaves a completed TransactionScope on the calling thread, and a later FbConnection.Open on it fails.</summary>
+		static void Push(string id, string isOnline)
+		{
+			var sender = new Thread(() => KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, isOnline, 40));
+			sender.Start();
+			sender.Join();
+		}
+
 		[Fact]
 		public void APushedStatusChangesTheDevicesStatus()
 		{
@@ -49,11 +58,11 @@ namespace Fenvevo.Tests.KDService
 				var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
 				program.Start(workspace);
 				Assert.Equal("Ready", program.Status(id));
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
+				Push(id, "FALSE");
 				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
 				Assert.Equal("Not Connected", program.Status(id));
 				// the shared workspace's device is connected again for the tests after this one
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", 40);
+				Push(id, "TRUE");
 				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
 				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
