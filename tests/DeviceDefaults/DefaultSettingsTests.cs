@@ -1,3 +1,6 @@
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Tests.Controllers;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceDefaults
@@ -18,6 +21,21 @@ namespace Fenvevo.Tests.DeviceDefaults
 			Assert.NotNull(sections);
 			Assert.Contains("CustomOriginalSize", sections);
 			Assert.Contains("CustomPaperSize", sections);
+		}
+	
+		/// <summary>
+		/// The system settings' fax send report (6210) goes to the stand-in over SNMP by the model
+		/// tables' route (FaxSendReportOp, kmFaxTxReportEnable): set, read back, put back.
+		/// </summary>
+		[Fact]
+		public void FaxSendReportIsReadAndSetOverSnmp()
+		{
+			IDeviceController controller = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+			string was = ((RequestResult)controller.GetProperty(6210)).getValue().ToString();
+			string other = was == "On" ? "Off" : "On";
+			Assert.False(((RequestResult)controller.SetProperty(6210, other)).isError());
+			Assert.Equal(other, ((RequestResult)controller.GetProperty(6210)).getValue().ToString());
+			controller.SetProperty(6210, was);
 		}
 	}
 }
