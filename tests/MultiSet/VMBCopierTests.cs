@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Core.Adaptors.Tcp;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier;
+using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Tests.DeviceInfo;
+using ICSharpCode.Core;
+using Xunit;
+
+namespace Fenvevo.Tests.MultiSet
+{
+	/// <summary>042's VMB copier on 043's VMBService, on the discovered stand-in.</summary>
+	[Collection("controllers")]
+	public class VMBCopierTests : MarshalByRefObject
+	{
+		/// <summary>
+		/// The stand-in's mailbox goes into a file (the wizard's source device and save-to-file), and
+		/// the file (its checksum and 043's schema checked) is copied into the stand-in, which lists it.
+		/// </summary>
+		[Fact]
+		public void MailboxGoesToAFileAndFromItIntoTheStandIn()
+		{
+			string workspace = DiscoveredDevice.Workspace;
+			string id = DiscoveredDevice.DeviceId;
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "vmb.xml");
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				var test = (VMBCopierTests)domain.CreateInstanceAndUnwrap(typeof(VMBCopierTests).Assembly.FullName, typeof(VMBCopierTests).FullName);
+				test.Export(id, file);
+				Assert.Contains("Box1", File.ReadAllText(file));
+				Assert.NotEmpty(test.Import(id, file));
+			} finally {
+				Domains.Unload(domain);
+			}
+			IVMBController controller = VMBController.GetController(new SnmpParams(DiscoveredDevice.Address), new TcpParams(DiscoveredDevice.Address), DeviceListProgram.Model, new[] { "Admin", "Admin" });
+			controller.Reinitialize();
+			Assert.Contains("Box1", Enumerable.Range(0, controller.GetVMBCount()).Select(i => controller.GetVMBByIndex(i).Name));
+		}
+
+		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
+		public void Export(string id, string file)
+		{
+			VMBCopier copier = new VMBCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			Closing(copier.Copy);
+		}
+
+		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>
+		public string[] Import(string id, string file)
+		{
+			VMBCopier copier = new VMBCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			copier.SetDestinationDevices(new List<string> { id });
+			Closing(() => copier.SetSourceFile(file));
+			List<string> copied = Closing(copier.Copy);
+			return copied.ToArray();
+		}
+
+		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
+		private static List<string> Closing(Action step)
+		{
+			var messages = new List<string>();
+			DateTime started = DateTime.Now;
+			Timer closer = new Timer { Interval = 200 };
+			closer.Tick += delegate {
+				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
+					Control[] stop = window.Controls.Find("btnStop", true);
+					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
+						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
+							foreach (DataGridViewRow row in list.Rows)
+								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+						window.Close();
+					}
+				}
+			};
+			closer.Start();
+			try {
+				step();
+			} finally {
+				closer.Stop();
+				closer.Dispose();
+			}
+			return messages;
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
