@@ -43,9 +43,8 @@ namespace Fenvevo.Tests.Controllers
             // the stand-in as the add-device wizard's discovery and polling put it into a workspace
             string workspace = DiscoveredDevice.Workspace;
             var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
-            // the window lists the device's books, a row each: number and name
-            Assert.NotEmpty(rows);
-            Assert.All(rows, r => Assert.Matches(@"^\d+\|\S", r));
+            // the window lists the device's books, a row each: number and name, the one added among them
+            Assert.Contains(rows, r => r.StartsWith(id + "|" + name));
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Threading;
 using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 using Fenvevo.Device.Applications.DevicePAC;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
-using Fenvevo.Tests.DeviceJobs;
 using Xunit;
 
 namespace Fenvevo.Tests.DevicePAC
@@ -15,7 +18,7 @@ namespace Fenvevo.Tests.DevicePAC
 		/// <summary>In the workspace's domain: the settings the device holds, then (when given) the login mode and server name written to it.</summary>
 		public string ReadAndSave(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
-			WorkspaceManager.Instance.Open(workspace);
+			new DiscoveredDevice().Open(workspace);
 			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
 			SecurityValue value = controller.GetSettingsValue();
 			string read = value.AuthenticationType + "|" + value.ServerName;
@@ -27,12 +30,33 @@ namespace Fenvevo.Tests.DevicePAC
 			return read;
 		}
 
-		private static string InProgram(string workspace, SecurityValue.AuthenticationTypes? mode, string serverName)
+		/// <summary>In the workspace's domain: Multi-Set's copy of the file's settings to the device (043's service, as the wizard runs it); the copy's result.</summary>
+		public string CopyFromFile(string workspace, string deviceId, string model, string file)
+		{
+			new DiscoveredDevice().Open(workspace);
+			AuthSettingsService service = new AuthSettingsService();
+			service.SetDestinationType(model);
+			object read = Step(p => service.SetSourceFile(file, p));
+			if (!service.IsInitialized)
+				return "read: " + read;
+			service.AddDestinationDevice(deviceId);
+			return Convert.ToString(Step(service.Copy));
+		}
+
+		private static object Step(Action<UpdateProgressParams> step)
+		{
+			ServiceMessageSaver sender = new ServiceMessageSaver();
+			UpdateProgressParams updateParams = new UpdateProgressParams(sender, new ManualResetEvent(false), false);
+			step(updateParams);
+			return updateParams.FinishEvent.WaitOne(60000) ? sender.Result : "timed out";
+		}
+
+		private static string InProgram(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
 			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				return test.ReadAndSave(workspace, DiscoveredDevice.DeviceId, mode, serverName);
+				return test.ReadAndSave(workspace, deviceId, mode, serverName);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
@@ -41,11 +65,29 @@ namespace Fenvevo.Tests.DevicePAC
 		[Fact]
 		public void TheLoginModeAndServerNameAreSavedOnTheDevice()
 		{
-			string workspace = DeviceJobsProgram.Workspace();
-			InProgram(workspace, SecurityValue.AuthenticationTypes.Network, "auth24.example");
-			Assert.Equal("Network|auth24.example", InProgram(workspace, null, null));
-			InProgram(workspace, SecurityValue.AuthenticationTypes.Local, "auth24.example");
-			Assert.Equal("Local|auth24.example", InProgram(workspace, null, null));
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Network, "auth24.example");
+			Assert.Equal("Network|auth24.example", InProgram(workspace, id, null, null));
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "auth24.example");
+			Assert.Equal("Local|auth24.example", InProgram(workspace, id, null, null));
+		}
+	
+		[Fact]
+		public void MultiSetCopiesTheSettingsOfAFileToTheDevice()
+		{
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
+			string file = Path.Combine(Path.GetTempPath(), "auth-" + Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(file, "<?xml version=\"1.0\"?><DeviceAuthenticationSettings_v5_2><AuthenticationType value=\"Network\" />"
+				+ "<ServerName value=\"multiset24.example\" /></DeviceAuthenticationSettings_v5_2>");
+			AppDomain domain = AppDomain.CreateDomain("multiset " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
+				Assert.Equal("", test.CopyFromFile(workspace, id, DiscoveredDevice.Columns("MODEL_NAME"), file));
+			} finally {
+				Fenvevo.Tests.Domains.Unload(domain);
+				File.Delete(file);
+			}
+			Assert.Equal("Network|multiset24.example", InProgram(workspace, id, null, null));
 		}
 	}
 }

@@ -6,7 +6,6 @@ using System.Threading;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Tests.DeviceJobs;
 using ICSharpCode.Core;
 using Xunit;
 
@@ -39,11 +38,19 @@ namespace Fenvevo.Tests.KDService
 			foreach (IActivator a in activators) a.Stop(new Dictionary<string, string[]>());
 		}
 
+		/// <summary>The sender's push, on a thread of its own, as the KD service is another process: Mono's WCF client
+		/// leaves a completed TransactionScope on the calling thread, and a later FbConnection.Open on it fails.</summary>
+		static void Push(string id, string isOnline)
+		{
+			var sender = new Thread(() => KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, isOnline, 40));
+			sender.Start();
+			sender.Join();
+		}
+
 		[Fact]
 		public void APushedStatusChangesTheDevicesStatus()
 		{
-			string workspace = DeviceJobsProgram.Workspace();
-			string id = DiscoveredDevice.DeviceId;
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			AppDomain domain = AppDomain.CreateDomain("kds " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
@@ -51,11 +58,11 @@ namespace Fenvevo.Tests.KDService
 				var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
 				program.Start(workspace);
 				Assert.Equal("Ready", program.Status(id));
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", 40);
+				Push(id, "FALSE");
 				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
 				Assert.Equal("Not Connected", program.Status(id));
-				// online again: the shared workspace's device is Ready for the tests after this one
-				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", 40);
+				// the shared workspace's device is connected again for the tests after this one
+				Push(id, "TRUE");
 				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
 				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
