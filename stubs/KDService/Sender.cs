@@ -27,13 +27,26 @@ namespace KDServiceSender
 			var status = new DeviceStatusInformationEvent { SerialNumber = serialNumber, IsOnline = isOnline };
 			if (blackToner >= 0)
 				status.TonerRemainInformation = new[] { new TonerRemainInformation { TonerType = "BLACK", Remain = blackToner } };
-			var binding = new NetTcpBinding();
-			binding.Security.Mode = SecurityMode.None;
-			var factory = new ChannelFactory<IClient>(binding, new EndpointAddress(endpoint));
-			IClient client = factory.CreateChannel();
-			client.NotifyDeviceStatus(status);
-			((IClientChannel)client).Close();
-			factory.Close();
+			// on a thread of its own: Mono's WCF leaves a completed transaction scope on the thread
+			// that sends (the caller's later database connections would fail)
+			Exception error = null;
+			var sender = new System.Threading.Thread(() => {
+				try {
+					var binding = new NetTcpBinding();
+					binding.Security.Mode = SecurityMode.None;
+					var factory = new ChannelFactory<IClient>(binding, new EndpointAddress(endpoint));
+					IClient client = factory.CreateChannel();
+					client.NotifyDeviceStatus(status);
+					((IClientChannel)client).Close();
+					factory.Close();
+				} catch (Exception e) {
+					error = e;
+				}
+			});
+			sender.Start();
+			sender.Join();
+			if (error != null)
+				throw error;
 		}
 	}
 }

@@ -118,7 +118,8 @@ namespace Fenvevo.Device.Services.DeviceKDService
                 {
                     // Mono's ServiceHost.Open leaves a transaction scope open on the thread that
                     // calls it (each database connection that thread opens later enlists in it and
-                    // locks its tables): the host is opened on a thread of its own.
+                    // locks its tables, or fails once the scope is complete): the host is opened
+                    // on a thread of its own.
                     Exception openError = null;
                     System.Threading.Thread opener = new System.Threading.Thread(() => { try { host.Open(); } catch (Exception e) { openError = e; } });
                     opener.Start();
@@ -146,7 +147,13 @@ namespace Fenvevo.Device.Services.DeviceKDService
             {
                 if (host != null && host.State == CommunicationState.Opened)
                 {
-                    host.Close();
+                    // As Open, Close leaves a transaction scope on its thread under Mono.
+                    Exception closeError = null;
+                    System.Threading.Thread closer = new System.Threading.Thread(() => { try { host.Close(); } catch (Exception e) { closeError = e; } });
+                    closer.Start();
+                    closer.Join();
+                    if (closeError != null)
+                        throw closeError;
                     logger.Debug("KDServiceHost.CloseKDServiceClient: service host was successfully closed.");
                 }
             }
