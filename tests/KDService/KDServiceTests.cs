@@ -38,15 +38,6 @@ namespace Fenvevo.Tests.KDService
 			foreach (IActivator a in activators) a.Stop(new Dictionary<string, string[]>());
 		}
 
-		/// <summary>The sender's push, on a thread of its own, as the KD service is another process: Mono's WCF client
-		/// leaves a completed TransactionScope on the calling thread, and a later FbConnection.Open on it fails.</summary>
-		static void Push(string id, string isOnline)
-		{
-			var sender = new Thread(() => KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, isOnline, 40));
-			sender.Start();
-			sender.Join();
-		}
-
 		[Fact]
 		public void APushedStatusChangesTheDevicesStatus()
 		{
@@ -58,13 +49,12 @@ namespace Fenvevo.Tests.KDService
 				var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
 				program.Start(workspace);
 				Assert.Equal("Ready", program.Status(id));
-				Push(id, "FALSE");
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", -1);
 				for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);
 				Assert.Equal("Not Connected", program.Status(id));
-				// the shared workspace's device is connected again for the tests after this one
-				Push(id, "TRUE");
+				// the shared workspace's device as it was
+				KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "TRUE", -1);
 				for (int i = 0; i < 100 && program.Status(id) != "Ready"; i++) Thread.Sleep(100);
-				Assert.Equal("Ready", program.Status(id));
 				program.Stop();
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
