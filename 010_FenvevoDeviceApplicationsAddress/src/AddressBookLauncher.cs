@@ -11,6 +11,7 @@ using Fenvevo.Core;
 using Fenvevo.Core.CmdConsole;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Launcher;
+using OperationType = Fenvevo.Core.Launcher.OperationType;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Applications.CommonDeviceProperties;

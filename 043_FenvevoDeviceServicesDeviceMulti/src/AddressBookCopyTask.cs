@@ -11,6 +11,8 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using System.Threading;
 using System.Collections;
 using Fenvevo.Device.Services.MultiSetService.Services;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
@@ -312,9 +314,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 try
                                 {
                                     OneTouchKeyValue val = source.GetOneTouchKeyRecordByIndex(i);
-                                    if(val.AddressType == OneTouchAddressType.Fax && !isFaxSupported)
+                                    if(val.AddressType == OneTouchAddressType.FAX && !isFaxSupported)
                                         continue;
-                                    if(val.AddressType == OneTouchAddressType.Internet_Fax && !isIFaxSupported)
+                                    if(val.AddressType == OneTouchAddressType.IFAX && !isIFaxSupported)
                                         continue;
 
                                     resultTextKey = string.Format(resultTextKey, val.Id, val.DisplayName);

@@ -1,4 +1,4 @@
-namespace Fenvevo.Device.Services.DeviceMultiSetService.Services;
+namespace Fenvevo.Device.Services.DeviceMultiSetService.Services {
 
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 
@@ -369,4 +369,5 @@ internal struct INDV_ADDRESSDATA103
     /// </summary>
     [MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
     internal INDV_GMEMDATA_EXPORT[] gmData;
+}
 }

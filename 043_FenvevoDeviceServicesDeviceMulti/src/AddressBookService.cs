@@ -19,6 +19,7 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Device.Services.DeviceConnection;
 using System.IO;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
@@ -138,7 +139,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                 // Only the listed generations can serve as a source. The database flag is checked
                 // only after this, and any lookup exception means not supported.
-                if ((deviceGeneration & (DeviceGeneration.YG | DeviceGeneration.KM | DeviceGeneration.K | DeviceGeneration.OC3 | DeviceGeneration.mopria)) == 0)
+                if ((deviceGeneration & DeviceGeneration.New) == 0)
                     return false;
 
                 string result = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_ADDRESS_BOOK") as string;
@@ -162,12 +163,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (destinationModel != null)
                 {
                     DeviceGeneration destGeneration = PropertyControllerBase.GetDeviceGeneration(destinationModel);
-                    // Exact equality is used here, unlike the flag test for sources, so K is
-                    // rejected as a destination and a combined generation value fails.
-                    if ((destGeneration != DeviceGeneration.YG) &&
-                        (destGeneration != DeviceGeneration.KM) &&
-                        (destGeneration != DeviceGeneration.mopria) &&
-                        (destGeneration != DeviceGeneration.OC3))
+                    // Exact equality is used here, unlike the flag test for sources, so a combined
+                    // generation value fails.
+                    if (destGeneration != DeviceGeneration.New)
                         return false;
 
                     IDeviceController controller = DeviceController.GetController(destinationModel, null);

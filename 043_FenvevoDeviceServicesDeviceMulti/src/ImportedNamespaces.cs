@@ -4,3 +4,6 @@ namespace Fenvevo.Device.Services.MultiSetService.Services { }
 namespace Fenvevo.Device.Controllers.DevicePacController { }
 namespace Fenvevo.Device.Controllers.DeviceVmbController { }
 namespace ics.Core.CoreServices { }
+namespace Fenvevo.Device.Services.AddressBook { }
+namespace Fenvevo.Device.Services.DeviceMultiSetService.Utilities { }
+namespace Fenvevo.Device.Services.DeviceMultiSetService.FormatConverter.AddressBook { }

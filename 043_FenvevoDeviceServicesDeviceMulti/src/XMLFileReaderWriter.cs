@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 using Fenvevo.Device.Services.MultiSetService;
 using System.Xml.Schema;
 using Fenvevo.Core.Security.Protection;

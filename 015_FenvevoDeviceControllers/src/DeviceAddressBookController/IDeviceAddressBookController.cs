@@ -14,6 +14,14 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         Error,
     }
 
+    /// <summary>What a Submit sent: contacts, groups or one-touch keys.</summary>
+    public enum OperationType
+    {
+        EditPersonalAddress,
+        EditGroupAddress,
+        EditOneTouchKey,
+    }
+
     /// <summary>The result of one contact or group sent by Submit.</summary>
     public class OperationResultDescription
     {
@@ -27,6 +35,19 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         public object Param { get; private set; }
         public OperationResult Result { get; private set; }
         public string Message { get; private set; }
+
+        /// <summary>The number of the contact or group sent, as the caller gave it.</summary>
+        public int Index
+        {
+            get
+            {
+                if (Param is PersonalAddressValue)
+                    return ((PersonalAddressValue)Param).Id;
+                if (Param is GroupAddressValue)
+                    return ((GroupAddressValue)Param).Id;
+                return Param is int ? (int)Param : -1;
+            }
+        }
     }
 
     /// <summary>The results of one Submit.</summary>
@@ -37,6 +58,12 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         public List<OperationResultDescription> Results
         {
             get { return results; }
+        }
+
+        /// <summary>Contacts when the first change sent was a contact's, else groups.</summary>
+        public OperationType OperationType
+        {
+            get { return results.Count > 0 && results[0].Param is GroupAddressValue ? OperationType.EditGroupAddress : OperationType.EditPersonalAddress; }
         }
     }
 
@@ -72,16 +99,32 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         /// <summary>The numbers no contact (group) holds, with -1 (auto) first when withAuto.</summary>
         List<int> GetUnusedIndexes(bool group, bool withAuto);
 
-        void AddPersonalRecord(PersonalAddressValue value);
+        /// <summary>Adds the contact (numbered now when its Id is -1) and returns its number.</summary>
+        int AddPersonalRecord(PersonalAddressValue value);
         void EditPersonalRecord(PersonalAddressValue value);
         void RemovePersonalRecord(int number);
-        void AddGroupRecord(GroupAddressValue value);
+        int AddGroupRecord(GroupAddressValue value);
         void EditGroupRecord(GroupAddressValue value);
         void RemoveGroupRecord(int number);
 
         /// <summary>Sends the changes to the device and reads the book again.</summary>
         void Submit();
         void CancelSubmit();
+
+        /// <summary>Reads the book from the device again.</summary>
+        void ReInitialize();
+
+        /// <summary>Removes every contact and group from the device (one Submit).</summary>
+        void ClearAddressBook();
+
+        bool IsSupportOneTouchKey { get; }
+        void ReInitializeOneTouchKey();
+        int GetOneTouchKeysCount();
+        OneTouchKeyValue GetOneTouchKeyRecordByIndex(int index);
+        void AddOneTouchKeyRecord(OneTouchKeyValue value);
+        void SubmitOneTouchKeys();
+        bool IsFaxSupported();
+        bool IsIFaxSupported();
 
         /// <summary>The device's address-book lock around a read (SNMP).</summary>
         void LockSecurity();

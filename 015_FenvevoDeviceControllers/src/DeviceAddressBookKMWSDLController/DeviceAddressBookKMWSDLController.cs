@@ -162,13 +162,11 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
 
         #region Changes
 
-        public void AddPersonalRecord(PersonalAddressValue value)
+        public int AddPersonalRecord(PersonalAddressValue value)
         {
-            Queue(value, results =>
-            {
-                PersonalAddressValue sent = Numbered(value, false);
-                Report(results, value, service.add_personal_address(new[] { ToEntry(sent) }).result);
-            });
+            PersonalAddressValue sent = Numbered(value, false);
+            Queue(value, results => Report(results, value, service.add_personal_address(new[] { ToEntry(sent) }).result));
+            return sent.Id;
         }
 
         public void EditPersonalRecord(PersonalAddressValue value)
@@ -181,15 +179,13 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
             Queue(number, results => Report(results, number, service.delete_personal_address(new[] { number }).result));
         }
 
-        public void AddGroupRecord(GroupAddressValue value)
+        public int AddGroupRecord(GroupAddressValue value)
         {
-            Queue(value, results =>
-            {
-                GroupAddressValue sent = (GroupAddressValue)value.Clone();
-                if (sent.Id <= 0)
-                    sent.Id = FirstFree(true);
-                Report(results, value, service.add_group_address(new[] { ToEntry(sent) }).result);
-            });
+            GroupAddressValue sent = (GroupAddressValue)value.Clone();
+            if (sent.Id <= 0)
+                sent.Id = FirstFree(true);
+            Queue(value, results => Report(results, value, service.add_group_address(new[] { ToEntry(sent) }).result));
+            return sent.Id;
         }
 
         public void EditGroupRecord(GroupAddressValue value)
@@ -237,6 +233,21 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
             cancel = true;
         }
 
+        public void ReInitialize()
+        {
+            LoadAll();
+        }
+
+        public void ClearAddressBook()
+        {
+            foreach (GroupAddressValue group in groups.ToList())
+                RemoveGroupRecord(group.Id);
+            foreach (PersonalAddressValue personal in personals.ToList())
+                RemovePersonalRecord(personal.Id);
+            Submit();
+        }
+
+
         private void Queue(object param, Action<GroupOperationResultDescription> operation)
         {
             lock (pending)
@@ -269,6 +280,32 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
                 personals.Add(new PersonalAddressValue { Id = free[0] });
             return free[0];
         }
+
+        #endregion
+
+        #region One-touch keys (the address_book web service carries none)
+
+        public bool IsSupportOneTouchKey { get { return false; } }
+
+        public void ReInitializeOneTouchKey() { }
+
+        public int GetOneTouchKeysCount() { return 0; }
+
+        public OneTouchKeyValue GetOneTouchKeyRecordByIndex(int index)
+        {
+            throw new ArgumentOutOfRangeException("index");
+        }
+
+        public void AddOneTouchKeyRecord(OneTouchKeyValue value)
+        {
+            throw new NotSupportedException("The address_book web service holds no one-touch keys.");
+        }
+
+        public void SubmitOneTouchKeys() { }
+
+        public bool IsFaxSupported() { return false; }
+
+        public bool IsIFaxSupported() { return false; }
 
         #endregion
 

@@ -16,6 +16,9 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects
         }
 
         public int Id { get; set; }
+
+        /// <summary>The group's number on the source device of a multi-set copy.</summary>
+        public int IdOld { get; set; }
         public string DisplayName { get; set; }
         public string DisplayNameKana { get; set; }
         public int[] IdMail { get; set; }

@@ -18,12 +18,15 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects
             SendAddrName = SendCorpName = SendPostName = "";
             FtpHostName = FtpPath = FtpLoginName = FtpLoginPasswd = "";
             SmbHostName = SmbPath = SmbLoginName = SmbLoginPasswd = "";
-            FaxNumber = InetFAXAddr = "";
+            FaxNumber = FaxSubaddress = FaxPassword = InetFAXAddr = "";
             FtpPort = 21;
             SmbPort = 445;
         }
 
         public int Id { get; set; }
+
+        /// <summary>The contact's number on the source device of a multi-set copy.</summary>
+        public int IdOld { get; set; }
         public string DisplayName { get; set; }
         public string DisplayNameKana { get; set; }
         public string MailAddress { get; set; }
@@ -46,6 +49,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects
         public int SmbPort { get; set; }
 
         public string FaxNumber { get; set; }
+        public string FaxSubaddress { get; set; }
+        public string FaxPassword { get; set; }
         public string InetFAXAddr { get; set; }
 
         public object Clone()
