@@ -163,9 +163,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (destinationModel != null)
                 {
                     DeviceGeneration destGeneration = PropertyControllerBase.GetDeviceGeneration(destinationModel);
-                    // Exact equality is used here, unlike the flag test for sources, so a combined
-                    // generation value fails.
-                    if (destGeneration != DeviceGeneration.New)
+                    // The generations this copy writes (YG, KM, mopria, OC3) are declared nowhere: the
+                    // newer generation, of which a model reports its list of flags, stands for them.
+                    if ((destGeneration & DeviceGeneration.New) == 0)
                         return false;
 
                     IDeviceController controller = DeviceController.GetController(destinationModel, null);

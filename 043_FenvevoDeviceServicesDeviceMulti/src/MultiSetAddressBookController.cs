@@ -83,6 +83,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     groups = reader.Groups;
                     oneTouchKeys = reader.OneTouchKeys;
                 }
+                // a CSV or AED contact carries no number: the next free ones are given
+                int next = Math.Max(0, contacts.Select(c => c.Id).DefaultIfEmpty(0).Max());
+                foreach (PersonalAddressValue contact in contacts.Where(c => c.Id < 1))
+                    contact.Id = ++next;
             }
             updateParams.ProgresssSender.IncrementProgress();
         }

@@ -66,7 +66,7 @@ namespace Fenvevo.Tests.MultiSet
 		}
 
 		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
-		private static List<string> Closing(Action step)
+		internal static List<string> Closing(Action step)
 		{
 			var messages = new List<string>();
 			DateTime started = DateTime.Now;
