@@ -7,6 +7,7 @@ using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.IndvExcep
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 using  Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
@@ -357,9 +358,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                             IndvOneTouchKeyValue currentRecord = source.GetOneTouchKeyRecordByIndex(i, indv_ID);
                                             // Keys whose address type the destination cannot
                                             // handle are skipped without counting progress.
-                                            if (currentRecord.AddressType == OneTouchAddressType.IFax && !fax)
+                                            if (currentRecord.AddressType == OneTouchAddressType.IFAX && !fax)
                                                 continue;
-                                            if (currentRecord.AddressType == OneTouchAddressType.Fax && !ifax)
+                                            if (currentRecord.AddressType == OneTouchAddressType.FAX && !ifax)
                                                 continue;
 
                                             namesOneTouchKeys.Add(currentRecord.Id, currentRecord.DisplayName);
@@ -446,7 +447,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 // results.
                 sender.CancelSubmit();
             }
-            if (result.OperationType == OperationType.AddIAB)//ininitial str, depends on operation, if on AddIAB, result - for IAB
+            if (result.OperationType == OperationType.AddIndv)//ininitial str, depends on operation, if on AddIAB, result - for IAB
             {
                 operStr = "msIABCopy";
                 operStr = LocalizeManager.GetLocalized(operStr);
@@ -456,7 +457,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 string name = "";
                 //name for AddIAB, index if there is no name
-                if (result.OperationType == OperationType.AddIAB)
+                if (result.OperationType == OperationType.AddIndv)
                 {
                     if (!namesIAB.TryGetValue(r.Index, out name))
                     {
@@ -464,7 +465,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     }
                 }
                 string str = string.Format(operStr, r.Index, name);
-                if (r.Result != OperationResult.SettingCompleted)
+                if (r.Result != OperationResult.OK)
                 {
                     hasError = true;
                     INDV_IDs.Remove(r.Index);
@@ -488,16 +489,16 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // One handler serves both the contact submit and the group submit, told apart by the
             // operation type. namesGroups is never filled here, so group lines fall back to the
             // index.
-            string operStr = result.OperationType == OperationType.AddIndvPersonal ? "msContactCopy" : "msGroupCopy";
+            string operStr = result.OperationType == OperationType.AddIndvContact ? "msContactCopy" : "msGroupCopy";
             operStr = LocalizeManager.GetLocalized(operStr);
             foreach (OperationResultDescription r in result.Results)
             {
                 string name = "";
-                if (result.OperationType == OperationType.AddIndvPersonal)
+                if (result.OperationType == OperationType.AddIndvContact)
                 {
                     // Failed contact ids are recorded for RemoveContactsThatNotSetFromGroup, which
                     // runs on the groups of the same record.
-                    if (r.Result != OperationResult.SettingCompleted)
+                    if (r.Result != OperationResult.OK)
                     {
                         contactsThatWasnotSet.Add(r.Index);
                     }
@@ -514,7 +515,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     }
                 }
                 string str = string.Format(operStr, r.Index, name);
-                if (r.Result != OperationResult.SettingCompleted)
+                if (r.Result != OperationResult.OK)
                 {
                     hasError = true;
                     CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.error, false);
@@ -538,7 +539,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 string name = "";
                 // For other operation types the name stays empty rather than falling back to the
                 // index.
-                if (result.OperationType == OperationType.AddOneTouchKey)
+                if (result.OperationType == OperationType.AddIndvOneTouchKey)
                 {
                     if (!namesOneTouchKeys.TryGetValue(r.Index, out name))
                     {
@@ -546,7 +547,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     }
                 }
                 string str = string.Format(operStr, r.Index, name);
-                if (r.Result != OperationResult.SettingCompleted)
+                if (r.Result != OperationResult.OK)
                 {
                     hasError = true;
                     CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, str, "Failed", r.Message, ProgressSenderIconList.error, false);
@@ -566,7 +567,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 // Only the first result is reported, with either branch breaking out. A clear
                 // produces a single success or failure line.
-                if (r.Result != OperationResult.SettingCompleted)
+                if (r.Result != OperationResult.OK)
                 {
                     hasError = true;
                     CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearIAB", "Failed", r.Message, ProgressSenderIconList.error, false);
@@ -589,7 +590,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             }
             foreach (OperationResultDescription r in result.Results)
             {
-                if (r.Result != OperationResult.SettingCompleted)
+                if (r.Result != OperationResult.OK)
                 {
                     hasError = true;
                     CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msClearOTK", "Failed", r.Message, ProgressSenderIconList.error, false);

@@ -23,6 +23,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
   public class IndvAddressBookService : MultiSetServiceBase, IAddableSettingsService
   {
     #region Fields
+    private static readonly log4net.ILog log = log4net.LogManager.GetLogger("fenvevo.log");
     private const int INCREMENT_CALL_COUNT = 200;
     private static int SourceControllerCounter = 0;
     private static object SourceControllerCounterSync = new object();
@@ -97,7 +98,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         if (destinationModel == null) return false;
         // Only these generation values can be destinations, and the model must also pass the
         // controller's own model check. Any other generation, or a failed check, returns false.
-        switch ((int)PropertyControllerBase.GetDeviceGeneration(destinationModel))
+        // a model reports its generations as a list of flags: the destination's are taken from
+        // the ones a source may have (446, as IsSupportedAsSourceDevice tests them)
+        switch ((int)PropertyControllerBase.GetDeviceGeneration(destinationModel) & 446)
         {
           case 12:
           case 48:
@@ -270,7 +273,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             int maxVal = c.GetMaxIndivAddress();
             
             throw new FileInvalidValueException(
-              string.Format(CommonDeviceProperties.LocalizeManager.GetLocalized("IABMaxAddressBooksReach"),
+              string.Format(LocalizeManager.GetLocalized("IABMaxAddressBooksReach"),
               maxVal));
           }
 
@@ -442,7 +445,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // cancelled dialog becomes the marker "Canceled".
             if (!GuiCheckLogin.Login(updateParams.ProgresssSender, deviceId,
                                      GuiCheckLogin.LoginLevel.User,
-                                     CommonDeviceProperties.LocalizeManager.GetLocalized("loginUserWindowCaption")))
+                                     LocalizeManager.GetLocalized("loginUserWindowCaption")))
             {
               if (updateParams.ProgresssSender.Result is Exception)
                 error = (updateParams.ProgresssSender.Result as Exception).Message;
@@ -452,7 +455,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                        (DialogResult)updateParams.ProgresssSender.Result == DialogResult.Cancel)
                 error = "Canceled";
               else
-                error = CommonDeviceProperties.LocalizeManager.GetLocalized("authenticationError");
+                error = LocalizeManager.GetLocalized("authenticationError");
             }
             else
             {
@@ -464,7 +467,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
               }
               catch
               {
-                error = CommonDeviceProperties.LocalizeManager.GetLocalized("authenticationError");
+                error = LocalizeManager.GetLocalized("authenticationError");
               }
             }
           }
@@ -491,13 +494,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         if (error != null && error != "Canceled")
         {
           CoperUtilites.AddExtendedMessage(updateParams.ProgresssSender, deviceId,
-                                    string.Format(CommonDeviceProperties.LocalizeManager.GetLocalized("msConnectionFailedStringFormat"),
-                                        CommonDeviceProperties.LocalizeManager.GetLocalized("AddressBook"), CommonDeviceProperties.LocalizeManager.GetLocalized("connectingToDevice")),
-                                    CommonDeviceProperties.LocalizeManager.GetLocalized("Failed"),
+                                    string.Format(LocalizeManager.GetLocalized("msConnectionFailedStringFormat"),
+                                        LocalizeManager.GetLocalized("AddressBook"), LocalizeManager.GetLocalized("connectingToDevice")),
+                                    LocalizeManager.GetLocalized("Failed"),
                                     error,
-                                    CommonDeviceProperties.ProgressSenderIconList.error, false);
+                                    ProgressSenderIconList.error, false);
           if (updateParams.UpdateProgressSenderHeader)
-            updateParams.ProgresssSender.SetHeaderText(CommonDeviceProperties.LocalizeManager.GetLocalized("Error"));
+            updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("Error"));
           updateParams.ProgresssSender.Result = new SourceCommunicationException();
         }
       }
@@ -508,10 +511,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
           try
           {
             updateParams.ProgresssSender.SendMessage(
-              string.Format(CommonDeviceProperties.LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message),
-              CommonDeviceProperties.ProgressSenderIconList.error);
+              string.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message),
+              ProgressSenderIconList.error);
             if (updateParams.UpdateProgressSenderHeader)
-              updateParams.ProgresssSender.SetHeaderText(CommonDeviceProperties.LocalizeManager.GetLocalized("Error"));
+              updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("Error"));
           }
           catch
           {
