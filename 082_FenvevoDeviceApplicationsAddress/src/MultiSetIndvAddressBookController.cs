@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             if (controller != null)
             {
                 controller.LoadIndividualDataViaCallBack(null);
-                books = Enumerable.Range(1, controller.GetIndvModel().MaxIndivAddress)
+                books = Enumerable.Range(1, controller.GetModel().MaxIndivAddress)
                     .Where(id => indvId < 0 || id == indvId)
                     .Select(id => controller.GetIndvMainRecord(id)).Where(b => b != null).ToList();
                 accounts = books.Where(b => b.IndvAccountList != null).SelectMany(b => b.IndvAccountList).ToList();

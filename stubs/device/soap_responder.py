@@ -26,7 +26,8 @@ ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
 # lists whose last page has a result of its own
 LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST", "print_job_log": "ALL_GET_COMPLETE",
-             "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE"}
+             "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE",
+             "individual_personal_address": "PARAMETER_ERROR", "individual_group_address": "PARAMETER_ERROR"}
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
