@@ -41,9 +41,14 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
 
         public string SubTitle => LocalizeManager.GetLocalized("wConfirmStepSub");
 
-        public string CustumButtonTitle => null;
+        public string CustumButtonTitle => LocalizeManager.GetLocalized("ViewAndEdit");
 
-        public bool CustomButtonVisible => false;
+        /// <summary>
+        /// The source read can be looked at and edited in the window of a copier that has one (it
+        /// overrides MultiSetCopierBase.ViewAndEdit, as the mailboxes' copier opens 037's window).
+        /// </summary>
+        public bool CustomButtonVisible => parameters != null && parameters.Copier != null && parameters.Copier.IsServiceInitialized
+            && parameters.Copier.GetType().GetMethod("ViewAndEdit").DeclaringType != typeof(Copiers.MultiSetCopierBase);
 
         public string CustumButton1Title => null;
 
@@ -116,6 +121,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
 
         public void ParentFormCustomButtonClick()
         {
+            parameters.Copier.ViewAndEdit();
         }
 
         public void ParentFormCustomButton1Click()

@@ -51,8 +51,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 			get { return LocalizeManager.GetLocalized("wDestinationDeviceStepSub"); }
 		}
 		
-		public bool CustomButtonVisible {get{return false;}}
-		public string CustumButtonTitle {get{return null;}}
+		public bool CustomButtonVisible {get{return true;}}
+		public string CustumButtonTitle {get{return LocalizeManager.GetLocalized("saveToFile");}}
 		
 		public bool CustomButton1Visible {get{return false;}}
 		public string CustumButton1Title {get{return null;}}
@@ -246,9 +246,18 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 			}
 		}
 		
+		/// <summary>
+		/// The file the settings are saved to besides the devices (the settings step hands it to the
+		/// copiers as their destination file).
+		/// </summary>
 		public void ParentFormCustomButtonClick()
 		{
-			
+			saveFileDialog.Filter = LocalizeManager.GetLocalized("MsXmlCsvFilefltr");
+			if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+			{
+				parameters.IsSaveToFile = true;
+				parameters.TargetFilePath = saveFileDialog.FileName;
+			}
 		}
 		
 		public void ParentFormCustomButton1Click()
