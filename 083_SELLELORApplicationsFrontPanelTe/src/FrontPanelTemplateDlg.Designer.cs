@@ -212,8 +212,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.button_AddWorkflow.Click += new EventHandler(this.button_AddWorkflow_Click);
             this.button_DeleteWorkflow.Click += new EventHandler(this.button_DeleteWorkflow_Click);
             this.button_ApplyToList.Click += new EventHandler(this.button_ApplyToList_Click);
-            Place(this, this.button_Help, "Help", 700, 580, 100);
-            Place(this, this.button_Close, "Close", 808, 580, 100);
+            Place(this, this.button_Help, "Help", 700, 604, 100);
+            Place(this, this.button_Close, "Close", 808, 604, 100);
             this.button_Help.Click += new EventHandler(this.button_Help_Click);
             this.button_Close.DialogResult = DialogResult.Cancel;
             this.deleteWorkflowToolStripMenuItem.Text = "Delete";
@@ -223,7 +223,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
             // the tabs: the selected workflow's settings, then its index items
             this.tabControl_workflow.Location = new Point(320, 12);
-            this.tabControl_workflow.Size = new Size(588, 556);
+            this.tabControl_workflow.Size = new Size(588, 580);
             this.tabControl_workflow.Controls.Add(this.tabPagede_default);
             this.tabControl_workflow.Controls.Add(this.tabPage_datalist);
             this.tabControl_workflow.Selected += new TabControlEventHandler(this.tabControl_workflow_Selected);
@@ -295,6 +295,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.comboBox_filetype_Color.SelectedIndexChanged += new EventHandler(this.comboBox_filetype_Color_SelectedIndexChanged);
             Place(this.groupBox1, this.comboBox_quality_Color, null, 300, 212, 130);
             this.comboBox_quality_Color.Items.AddRange(new object[] { resmgr.GetString("IDS_QUALITY1"), resmgr.GetString("IDS_QUALITY2"), resmgr.GetString("IDS_QUALITY3"), resmgr.GetString("IDS_QUALITY4"), resmgr.GetString("IDS_QUALITY5") });
+            // fixed choices, read by index: lists, not boxes to type in
+            foreach (ComboBox c in new[] { this.comboBox_Resolution, this.comboBox_byFile, this.comboBox_MultiScan, this.comboBox_FileType_BW, this.comboBox_OriQuality_BW, this.comboBox_filetype_Color, this.comboBox_quality_Color })
+                c.DropDownStyle = ComboBoxStyle.DropDownList;
 
             page = this.tabPage_datalist;
             Bind(this.dataGridView_WorkflowDataList, this.dataTable2BindingSource, "DataTable2", new Point(8, 8), new Size(440, 150));
@@ -374,7 +377,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.errorProvider1.ContainerControl = this;
             this.workflowSettingsDataSet.DataSetName = "WorkflowSettingsDataSet";
             this.CancelButton = this.button_Close;
-            this.ClientSize = new Size(920, 616);
+            this.ClientSize = new Size(920, 640);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
             this.MaximizeBox = false;
