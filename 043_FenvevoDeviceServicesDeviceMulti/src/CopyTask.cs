@@ -11,6 +11,7 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
@@ -82,7 +83,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     {
                         // Network settings need NETWORK_ADMIN. All other settings need NORMAL
                         // login.
-                        LoginController.LoginLevel realLoginLevel = settingsName == "DeviceNetworkSettings" ? LoginController.LoginLevel.NETWORK_ADMIN : LoginController.LoginLevel.NORMAL;
+                        LoginController.LoginLevel realLoginLevel = settingsName == "DeviceNetworkSettings" ? LoginController.LoginLevel.Level2 : LoginController.LoginLevel.Level1;
                         Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel checkLoginLevel = (settingsName == "DeviceNetworkSettings" ? Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.Admin
                                                                                            : Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.User);
 
@@ -92,7 +93,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                         // Third-generation Alphard devices skip the network-level login check
                         // entirely.
-                        if (generation == DeviceGeneration.MFP_ALPHARD_3GEN)
+                        if (generation == DeviceGeneration.DeviceGenerationA)
                             checkLoginNetwordLevel = Applications.CommonDeviceProperties.GuiCheckLogin.LoginLevel.None;
 
                         if (!CoperUtilites.CheckLoginWithStandardDeviceColumns(copyContext.progressSender, device, checkLoginNetwordLevel, checkLoginLevel, serviceName))
@@ -111,12 +112,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                         // Third-generation Alphard devices treat an access-denied connection as
                         // permitted, matching the skipped network check above.
-                        if (generation == DeviceGeneration.MFP_ALPHARD_3GEN && destFlowController.ConnectionStatus == FlowControllerConnectionStatus.AccessDeniedResult)
-                            destFlowController.ConnectionStatus = FlowControllerConnectionStatus.MultisetPermittedResult;
+                        if (generation == DeviceGeneration.DeviceGenerationA && destFlowController.ConnectionStatus == FlowControllerConnectionStatus.ReadOnlyAccess)
+                            destFlowController.ConnectionStatus = FlowControllerConnectionStatus.FullAccess;
 
                         // When multiset is not permitted, each property is counted as an error,
                         // destController stays null, and errosCount stays -1.
-                        if (destFlowController.ConnectionStatus != FlowControllerConnectionStatus.MultisetPermittedResult)
+                        if (destFlowController.ConnectionStatus != FlowControllerConnectionStatus.FullAccess)
                         {
                             if (sourceController != null)
                             {

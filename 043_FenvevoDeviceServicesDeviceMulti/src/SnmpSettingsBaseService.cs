@@ -21,6 +21,7 @@ using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Core.Adaptors;
 using ICSharpCode.Core;
+using RebootOptionEnum = Fenvevo.Device.Services.MultiSetService.RebootOptionEnum;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
@@ -97,7 +98,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 // Any of these generation flags is enough for a source, while
                 // IsSupportedByDestination requires an exact single generation; a lookup that
                 // throws counts as unsupported.
-                return ((deviceGeneration & (DeviceGeneration.BASIC | DeviceGeneration.NEW | DeviceGeneration.MKII | DeviceGeneration.AGATE | DeviceGeneration.CLASSIC)) != 0);
+                return ((deviceGeneration & (DeviceGeneration.WC1 | DeviceGeneration.WC2Falcon3 | DeviceGeneration.WC2Stratos | DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn)) != 0);
             }
             catch (Exception)
             {
@@ -113,7 +114,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				{
 					DeviceGeneration gen = PropertyControllerBase.GetDeviceGeneration(destinationModel);
 
-					return (gen == DeviceGeneration.NEW || gen == DeviceGeneration.BASIC || gen == DeviceGeneration.MKII || gen == DeviceGeneration.AGATE || gen == DeviceGeneration.CLASSIC);
+					return (gen == DeviceGeneration.WC2Falcon3 || gen == DeviceGeneration.WC1 || gen == DeviceGeneration.WC2Stratos || gen == DeviceGeneration.WC3Cassiopeia || gen == DeviceGeneration.WC3Saturn);
 				}
 
 				return false;
@@ -274,7 +275,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
 		public override LoginLevel GetLoginLevelForSourceDevice(string deviceId)
 		{
-			return LoginLevel.USER;
+			return LoginLevel.User;
 		}
 
 		#endregion
@@ -313,7 +314,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			{
 				if (sourceDeviceId != null)
 				{
-					this.sourceController = new FlowController(sourceDeviceId, LoginController.LoginLevel.USER);
+					this.sourceController = new FlowController(sourceDeviceId, LoginController.LoginLevel.Level1);
 				}
 				else if (sourceFile != null)
 				{
@@ -531,7 +532,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					// A reboot is kept only when a restart controller exists for the first
 					// destination model and IsRestartDevice is set; otherwise rebootType becomes
 					// No so no copy task restarts anything.
-					bool canRestartDevice = (IsRestartNeedForAcceptSettings() == RebootOptionEnum.WillRestartDevice || IsRestartNeedForAcceptSettings() == RebootOptionEnum.WillRestartNetwork) && IsRestartDevice;
+					bool canRestartDevice = (IsRestartNeedForAcceptSettings() == RebootOptionEnum.DEVICE_AUTO || IsRestartNeedForAcceptSettings() == RebootOptionEnum.NETWORK_AUTO) && IsRestartDevice;
 					if (!canRestartDevice)
 						rebootType = RebootTypeEnum.No;
 
@@ -595,7 +596,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		public override RebootOptionEnum IsRestartNeedForAcceptSettings()
 		{
 			if (destinationDeviceIds == null || destinationDeviceIds.Count == 0)
-				return RebootOptionEnum.NotNeeded;
+				return RebootOptionEnum.NO;
 			//check that the device needs its services restarted
 			if (IsRebooteAfterSet())
 			{	
@@ -614,13 +615,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					switch (type)
 					{
 						case RebootTypeEnum.Device:
-							return RebootOptionEnum.DeviceMustBeRestarted;
+							return RebootOptionEnum.DEVICE_YES;
 						case RebootTypeEnum.Network:
-							return RebootOptionEnum.NetworkMustBeRestarted;
+							return RebootOptionEnum.NETWORK_YES;
 						case RebootTypeEnum.No:
-							return RebootOptionEnum.NotNeeded;
+							return RebootOptionEnum.NO;
 						default:
-							return RebootOptionEnum.NotNeeded;
+							return RebootOptionEnum.NO;
 					}
 				}
 				else
@@ -629,19 +630,19 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					switch (type)
 					{
 						case RebootTypeEnum.Device:
-							return RebootOptionEnum.WillRestartDevice;
+							return RebootOptionEnum.DEVICE_AUTO;
 						case RebootTypeEnum.Network:
-							return RebootOptionEnum.WillRestartNetwork;
+							return RebootOptionEnum.NETWORK_AUTO;
 						case RebootTypeEnum.No:
-							return RebootOptionEnum.NotNeeded;
+							return RebootOptionEnum.NO;
 						default:
-							return RebootOptionEnum.NotNeeded;
+							return RebootOptionEnum.NO;
 					}
 				}
 			}
 			else
 			{
-				return RebootOptionEnum.NotNeeded;
+				return RebootOptionEnum.NO;
 			}
 		}
 

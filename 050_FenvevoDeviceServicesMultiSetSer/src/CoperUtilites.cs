@@ -55,6 +55,13 @@ namespace Fenvevo.Device.Services.MultiSetService
                 Logger.Info(message, exception);
         }
 
+        /// <summary>The device as "name (address)" for the copy's debug log (042's copy's form).</summary>
+        public static string GetShortDeviceInformation(string deviceID)
+        {
+            Fenvevo.Device.Applications.DeviceInfo.DeviceInfo di = Fenvevo.Device.Applications.DeviceInfo.DeviceInfo.Instance;
+            return di.GetDevicePropertyByDeviceId(deviceID, "DISPLAY_NAME") + " (" + di.GetDevicePropertyByDeviceId(deviceID, "IP_ADDRESS") + ')';
+        }
+
         public static void WriteDebugLog(string message)
         {
             if (Logger.IsDebugEnabled)

@@ -149,8 +149,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 			}
 			else
 			{
-				s = String.Format(LocalizeManager.GetLocalized("From Device {0} ({1})"), DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(sourceDeviceId, "MODEL_NAME")
-					, DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(sourceDeviceId, "IP_ADDRESS"));
+				s = String.Format(LocalizeManager.GetLocalized("From Device {0} ({1})"), Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(sourceDeviceId, "MODEL_NAME")
+					, Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(sourceDeviceId, "IP_ADDRESS"));
 			}
 
 			return s;

@@ -4,7 +4,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.MultiSet.FileExportImport;
+using Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport;
+using Fenvevo.Device.Services.DeviceMultiSetService.Services;
+using FileInvalidException = Fenvevo.Device.Services.MultiSetService.FileInvalidException;
+using RebootOptionEnum = Fenvevo.Device.Applications.CommonMultiSet.Copiers.RebootOptionEnum;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.DeviceController;
@@ -85,7 +88,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 					DeviceGeneration dgDestination = PropertyControllerBase.GetDeviceGeneration(destinationModel);
 					// Only these two generations are accepted as targets. A null target model is
 					// always unsupported.
-					return dgDestination == DeviceGeneration.PCLNeonMFP || dgDestination == DeviceGeneration.IVectorMFP;
+					return dgDestination == DeviceGeneration.WC3Cassiopeia || dgDestination == DeviceGeneration.WC3Saturn;
 				}
 				return false;		
             }
@@ -304,11 +307,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 {
                 	// A device source is opened at Operator level, matching
                 	// GetLoginLevelForSourceDevice.
-                	sourceController = new FlowController(sourceDeviceId,LoginController.LoginLevel.Operator);
+                	sourceController = new FlowController(sourceDeviceId,LoginController.LoginLevel.Level1);
                 }
                 else if (sourceFile != null)
                 {
-                    SnmpPropFile infile = new SnmpPropFile(sourceFile, Name);
+                    SnmpPropFile infile = new SnmpPropFile(sourceFile, sourceFile, Name);
                     infile.OpenExisting();
                     sourceController = infile;
 
@@ -530,8 +533,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
         /// <summary>
         /// Runs on the copy progress window's worker. Each target device, plus the optional file,
-        /// gets its own thread-pool task sharing one CopyContext. This method returns without
-        /// waiting for them.
+        /// gets its own thread-pool task sharing one CopyContext; when all have finished, the
+        /// window is told so (and closed after a file-only copy without errors).
         /// </summary>
         private void CopyMainRoutine(IProgressSender progress)
         {
@@ -553,12 +556,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 RebootTypeEnum RestartType = RebootType();
                 // A restart happens only when it is optional and the user agreed in PreCopy. For a
                 // mandatory restart, RestartType becomes No here.
-                bool IsRestart = IsRestartNeedForAcceptSettings() == RebootOptionEnum.Optional && this.IsRestartDevice;
+                bool IsRestart = IsRestartNeedForAcceptSettings() == RebootOptionEnum.DEVICE_AUTO && this.IsRestartDevice;
                 
                 if(!IsRestart)
                 	RestartType = RebootTypeEnum.No;
                 	
-                CopyContext context = new CopyContext(progress, count, numProperties, fileOnlyCopy, RestartType);
+                CopyContext context = new CopyContext(progress, count, numProperties, fileOnlyCopy, RestartType, true);
+                List<ManualResetEvent> finished = new List<ManualResetEvent>();
 
                 if (fileOnlyCopy)
                 {
@@ -572,7 +576,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CopyTask task;
                 foreach (string id in destinationDeviceIds)
                 {
-                    task = new CopyTask(flowController, context, id, false, Name, RestartType);
+                    finished.Add(new ManualResetEvent(false));
+                    task = new CopyTask(flowController, context, id, false, Name, RestartType, finished[finished.Count - 1], true, Name, sourceFile);
                     ThreadPool.QueueUserWorkItem(task.Run);
                 }
 
@@ -580,9 +585,15 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 if (destinationFile != null)
                 {
                     // File targets are never restarted.
-                    task = new CopyTask(flowController, context, destinationFile, true, Name, RebootTypeEnum.No);
+                    finished.Add(new ManualResetEvent(false));
+                    task = new CopyTask(flowController, context, destinationFile, true, Name, RebootTypeEnum.No, finished[finished.Count - 1], true, Name, destinationFile);
                     ThreadPool.QueueUserWorkItem(task.Run);
                 }
+                CoperUtilites.WaitAll(finished.ToArray());
+                progress.ThreadFinished(false);
+                progress.SetWindowCaption(LocalizeManager.GetLocalized("tool_multiset_prop"));
+                if (fileOnlyCopy && progress.Result == null)
+                    progress.CloseProgress();
             }
             else
             {
@@ -626,7 +637,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         {
 
             if (destinationDeviceIds == null || destinationDeviceIds.Count == 0)
-                return RebootOptionEnum.NoReboot;
+                return RebootOptionEnum.NO;
                 
             else if (IsRebooteAfterSet())
             {
@@ -637,13 +648,13 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 					IRestartDeviceController deviceController = RestartDeviceController.GetRestartDeviceController(modelname, adaptorParams);
 					
 					if(deviceController==null)
-						return RebootOptionEnum.Mandatory;
+						return RebootOptionEnum.DEVICE_YES;
 					else
-						return RebootOptionEnum.Optional;
+						return RebootOptionEnum.DEVICE_AUTO;
             }
             else
             {
-            	return RebootOptionEnum.NoReboot;
+            	return RebootOptionEnum.NO;
             }
         }
 
@@ -657,7 +668,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             ModelHandler modelHandler = ModelHandler.getModelHandler();
             int logicType = modelHandler.getLogicType(id,modelname);
             // The restart requirement is a flag bit in the model's logic type for this property.
-            if ((logicType & (int)ModelHandler.LogicTyep.Restart)>0)
+            if ((logicType & 0x04)>0)
             {
                 reqRestart = true;
             }

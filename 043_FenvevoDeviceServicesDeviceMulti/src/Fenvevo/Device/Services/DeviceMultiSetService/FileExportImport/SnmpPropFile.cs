@@ -226,10 +226,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
             {
                 object value = GetPropertyValue(element);
 
-                if (property.PropertyID == (int)PropertyIDs.Device_Name)
+                if (property.PropertyID == (int)FaxPropertyIDs.DeviceName)
                 {
                     bool checkResult = true;
-                    TextBoxValueCharSetChecker devnameChecker = new TextBoxValueCharSetChecker(Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.DeviceName);
+                    TextBoxValueCharSetChecker devnameChecker = new TextBoxValueCharSetChecker(Device.Applications.CommonDeviceProperties.CharSets.CharPatterns.Names);
                     // Only a device name stored as a list is checked, and only its first item. If
                     // that item holds characters outside the device name set, the whole value is
                     // dropped to null.
@@ -281,8 +281,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
 
         public override DeviceGeneration GetDeviceGeneration()
         {
-            // A file has no hardware generation, so INVALID is returned.
-            return DeviceGeneration.INVALID;
+            // A file has no hardware generation, so Unknown is returned.
+            return DeviceGeneration.Unknown;
         }
 
         public override void ClearCache()
@@ -535,7 +535,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
                             Type elementType = System.Reflection.Assembly.GetAssembly(typeof(BaseDeviceControllerType)).GetType(type);
                             if (elementType == null)
                                 return null;
-                            object objElement = Activator.CreateInstance(elementType);
+                            object objElement = System.Activator.CreateInstance(elementType);
                             if (objElement is BaseDeviceControllerType)
                             {
                                 BaseDeviceControllerType controllerElement = objElement as BaseDeviceControllerType;
@@ -654,23 +654,23 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
         /// </summary>
         private static List<int> encryptedIdsList = new List<int>(new int[] 
             { 
-                (int)PropertyIDs.Smis_SolidifyImagePassword,        // 6189,
-                (int)PropertyIDs.Smis_SolidifyImageCredentialsA,    // 6202,
-                (int)PropertyIDs.Smis_SolidifyImageCredentialsB,    // 6198,
-                (int)PropertyIDs.Smis_UsrCred_UserPw,               // 6758,
-                (int)PropertyIDs.Smis_UsrCred_CertPw,               // 6763,
-                (int)PropertyIDs.Smis_UsrCred_SetKmUserPass,        // 6774,
-                (int)PropertyIDs.Smis_UsrCred_SetK2Contexts,        // 6776
+                6189, // Smis_SolidifyImagePassword,
+                6202, // Smis_SolidifyImageCredentialsA,
+                6198, // Smis_SolidifyImageCredentialsB,
+                6758, // Smis_UsrCred_UserPw,
+                6763, // Smis_UsrCred_CertPw,
+                6774, // Smis_UsrCred_SetKmUserPass,
+                6776, // Smis_UsrCred_SetK2Contexts
 
-                (int)PropertyIDs.Snmp_V1_Community_Name,                                        // 10084 
-                (int)PropertyIDs.Snmp_V1_Trap_V1_Community_Name,                                // 10117 
-                (int)PropertyIDs.Snmp_V1_Verify_V1_Community_Name,                              // 10141
-                (int)PropertyIDs.Snmp_V1_Incoming_Community_Name_List,                          // 10142 - It's a list
-                (int)PropertyIDs.Snmp_V1_Trap_V2_Community_Name,                                // 10156 
-                (int)PropertyIDs.Snmp_V1_Verify_V2_Community_Name,                              // 10158 
-                (int)PropertyIDs.Snmp_V1_Admin_Community_Name,                                  // 10165 
-                (int)PropertyIDs.Snmp_V3_Admin_Account_Trust_Store_Passphrase,                  // 10193 
-                (int)PropertyIDs.Snmp_V3_Admin_Account_Trust_Store_Certificate_Passphrase       // 10328
+                10084, // Snmp_V1_Community_Name 
+                10117, // Snmp_V1_Trap_V1_Community_Name 
+                10141, // Snmp_V1_Verify_V1_Community_Name
+                10142, // Snmp_V1_Incoming_Community_Name_List - It's a list
+                10156, // Snmp_V1_Trap_V2_Community_Name 
+                10158, // Snmp_V1_Verify_V2_Community_Name 
+                10165, // Snmp_V1_Admin_Community_Name 
+                10193, // Snmp_V3_Admin_Account_Trust_Store_Passphrase 
+                10328 // Snmp_V3_Admin_Account_Trust_Store_Certificate_Passphrase
             });
     }
 }
