@@ -29,6 +29,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private Button btnApply;
         private Button btnCancel;
         private Button btnRefresh;
+        private bool sectionsBuilt;
 
         /// <summary>
         /// For the devices selected in the active view.
@@ -96,6 +97,26 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         private void SectionsDialog_Load(object sender, EventArgs e)
         {
+            BuildSections();
+            UpdateWindowText();
+            RefreshSections();
+        }
+
+        /// <summary>
+        /// Builds the sections without showing the dialog (a multi-set copy: each section's Init
+        /// checks it with the flow controller, which so learns the properties to copy).
+        /// </summary>
+        public void Initialize(IProgressSender sender)
+        {
+            progressSender = sender;
+            BuildSections();
+        }
+
+        private void BuildSections()
+        {
+            if (sectionsBuilt)
+                return;
+            sectionsBuilt = true;
             ArrayList sections = AddInTree.BuildItems(sectionsPath, this, false);
             foreach (object item in sections)
             {
@@ -108,8 +129,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 }
             }
             pnlProperties.AddPropertiesSections(this, sections);
-            UpdateWindowText();
-            RefreshSections();
         }
 
         #region Properties

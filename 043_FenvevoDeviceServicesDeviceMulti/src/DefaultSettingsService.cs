@@ -5,7 +5,7 @@ using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Controllers.LoginController;
-using Fenvevo.Core.Adaptors.Soap.SoapParams;
+using static Fenvevo.Core.Adaptors.Soap.SoapParams;
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {
     public class DefaultSettingsService : SnmpSettingsBaseService
@@ -46,7 +46,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 string modelName = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
                 DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(modelName);
 
-                if (generation == DeviceGeneration.MFP_HTML5_GEN)
+                if (generation == DeviceGeneration.New)
                     return true;
 
                 IDeviceController deviceController = DeviceController.GetController(modelName);
@@ -57,7 +57,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                 // Here the generation is tested with a bitwise AND, while the destination check
                 // below uses equality.
-                return (((generation & (DeviceGeneration.MFP_BASIC)) != 0) && supportSend);
+                return (((generation & (DeviceGeneration.TypeMfp)) != 0) && supportSend);
             }
             catch (System.Exception)
             {
@@ -82,7 +82,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(destinationModel);
 
-                    if (generation == DeviceGeneration.MFP_HTML5_GEN)
+                    if (generation == DeviceGeneration.New)
                         return true;
 
                     IDeviceController deviceController = DeviceController.GetController(destinationModel);
@@ -90,9 +90,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         = (RequestResult)deviceController.GetProperty(2104750);
                     bool supportReceive = res != null && res.VectorValue != null
                         && res.VectorValue.Count > 0 && res.VectorValue[0].Equals("Yes");
-                    return ((generation == DeviceGeneration.MFP_BASIC && supportReceive)
-                        || generation == DeviceGeneration.MFP_ALPHARD_1GEN
-                        || generation == DeviceGeneration.MFP_ALPHARD_2GEN);
+                    return ((generation == DeviceGeneration.TypeMfp && supportReceive)
+                        || generation == DeviceGeneration.Gen1
+                        || generation == DeviceGeneration.Gen2);
                 }
 
                 return false;
@@ -149,7 +149,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
             // Second-generation Alphard devices whose system version passes the TypeUnknown
             // feature check need NETWORK_ADMIN to act as a source.
-            if (generation == DeviceGeneration.MFP_ALPHARD_2GEN
+            if (generation == DeviceGeneration.Gen2
                 && connection.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.TypeUnknown))
                 return LoginLevel.Admin;
             

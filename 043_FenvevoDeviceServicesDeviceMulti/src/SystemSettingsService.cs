@@ -72,7 +72,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 string modelName = DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
                 DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration(modelName);
                 // An Itb1 model is accepted as a source without querying any device property.
-                if (deviceGeneration == DeviceGeneration.Itb1)
+                if (deviceGeneration == DeviceGeneration.New)
                 {
                     return true;
                 }
@@ -86,7 +86,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 var xpdlOverAuth = result != null && result.VectorValue != null && result.VectorValue.Count > 0 && result.VectorValue[0].Equals("Yes");
                 // Source rule: a Net1 flag bit must be set (other flags may be set as well), and
                 // property 2104751 must have "Yes" as the first element of its vector.
-                return (deviceGeneration & DeviceGeneration.Net1) != 0 && xpdlOverAuth;
+                return (deviceGeneration & DeviceGeneration.TypeMfp) != 0 && xpdlOverAuth;
             }
             catch (Exception)
             {
@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (destinationModel != null)
                 {
                     DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(destinationModel);
-                    if (generation == DeviceGeneration.Itb1)
+                    if (generation == DeviceGeneration.New)
                     {
                         return true;
                     }
@@ -124,7 +124,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     // Unlike the source check, generations are compared for equality here. Net1
                     // also needs property 2104750 to be "Yes", while Net2 and Net3 are accepted
                     // without it.
-                    return (generation == DeviceGeneration.Net1 && advPrinterServiceSupport) || generation == DeviceGeneration.Net2 || generation == DeviceGeneration.Net3;
+                    return (generation == DeviceGeneration.TypeMfp && advPrinterServiceSupport) || generation == DeviceGeneration.Gen1 || generation == DeviceGeneration.Gen2;
                 }
                 return false;
             }
@@ -178,9 +178,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration(connectionInfo.ModelName);
             // Only a Net3 model whose SOAP parameters pass the Machine feature version check
             // raises the level to ManagerOrMachineAdmin. Every other model keeps the base level.
-            if (deviceGeneration == DeviceGeneration.Net3 && connectionInfo.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(SoapParams.FeatureList.Machine))
+            if (deviceGeneration == DeviceGeneration.Gen2 && connectionInfo.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(SoapParams.FeatureList.Machine))
             {
-                return LoginLevel.ManagerOrMachineAdmin;
+                return LoginLevel.Admin;
             }
             return base.GetLoginLevelForSourceDevice(deviceId);
         }

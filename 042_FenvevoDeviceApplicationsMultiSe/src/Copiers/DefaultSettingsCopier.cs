@@ -70,7 +70,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 string modelName = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName( deviceId );
                 DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration( modelName );
 
-                if( deviceGeneration == DeviceGeneration.SbfWORcppSaddle )
+                if( deviceGeneration == DeviceGeneration.New )
                     return true;
 
                 IDeviceController controller = DeviceController.GetController( modelName );
@@ -79,7 +79,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 bool isRcaConnectionSupported = ( result != null && result.VectorValue != null && result.VectorValue.Count > 0 && result.VectorValue[ 0 ].Equals( "Yes" ) );
                 // This is a bit test, so any generation that includes the SbfWithRcp flag passes
                 // this check.
-                return ( deviceGeneration & DeviceGeneration.SbfWithRcp ) == 0 ? false : isRcaConnectionSupported;
+                return ( deviceGeneration & DeviceGeneration.TypeMfp ) == 0 ? false : isRcaConnectionSupported;
             }
             catch( Exception )
             { }
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 if( destinationModel != null )
                 {
                     DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration( destinationModel );
-                    if( deviceGeneration == DeviceGeneration.SbfWORcppSaddle )
+                    if( deviceGeneration == DeviceGeneration.New )
                         return true;
 
                     IDeviceController controller = DeviceController.GetController( destinationModel );
@@ -108,9 +108,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
                     // sbfWithRcpButDcpBorder also needs the property to report "Yes"; the other
                     // two generations are accepted without it.
-                    return ( ( deviceGeneration == DeviceGeneration.sbfWithRcpButDcpBorder && isRcaConnectionSupported ) ||
-                        deviceGeneration == DeviceGeneration.sbfWithRcpAndDcpBorder ||
-                        deviceGeneration == DeviceGeneration.SbfWithRcpOnly );
+                    return ( ( deviceGeneration == DeviceGeneration.TypeMfp && isRcaConnectionSupported ) ||
+                        deviceGeneration == DeviceGeneration.Gen1 ||
+                        deviceGeneration == DeviceGeneration.Gen2 );
                 }
                 else
                     return false;
