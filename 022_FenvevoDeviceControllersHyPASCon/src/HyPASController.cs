@@ -9,6 +9,7 @@ using Fenvevo.Device.Controllers.HyPASController.SoapServices.AuthenticationAuth
 using Fenvevo.Device.Controllers.HyPASController.Types;
 using FenveVo.Schema;
 using log4net;
+using SYRELIN.Core.KxLib;
 
 namespace Fenvevo.Device.Controllers.HyPASController
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.IO;
+using SYRELIN.Core.KxLib;
 
 namespace Fenvevo.Device.Controllers.HyPASController
 {
