@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         {
             // The port field follows the ON radio button only while the on/off property's access
             // is not Off. Otherwise the port's enabled state is left as it was.
-            if (GetPropertyById(60010).Access != PropertyEntity.PropertyAccess.Off)
+            if (GetPropertyById(60010).Access != PropertyEntity.PropertyAccess.NotSupported)
                 SetPropertyEnabled(60011, radioRFBON.Checked);
         }
 

@@ -55,9 +55,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             // through the byte-length checker, built with the same pattern and the limits 256 and
             // 256.
             TextBoxValueCharSetChecker commonTextBoxChecker =
-                    new TextBoxValueCharSetChecker(CharPatterns.ExcludeDBCS);
+                    new TextBoxValueCharSetChecker(CharPatterns.A1);
             BeyondXByteStringEditBoxChecker twoHalfByteEditboxChecker =
-                new BeyondXByteStringEditBoxChecker(CharPatterns.ExcludeDBCS, 256, 256);
+                new BeyondXByteStringEditBoxChecker(CharPatterns.A1, 256, 256);
 
             commonTextBoxChecker.RegisterTextBox(textBoxServerName);
             commonTextBoxChecker.RegisterTextBox(textBoxLoginUserName);

@@ -27,10 +27,10 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		    cpnlSection.PanelExpanding += cpnlSection_OnPanelExpanding;
 
 		    // Регистрация доп. контроллеров значений (если необходимо):
-		    TextBoxValueCharSetChecker txbCommentChecker = new TextBoxValueCharSetChecker(CharPatterns.AllAlphabetsCharPattern);
+		    TextBoxValueCharSetChecker txbCommentChecker = new TextBoxValueCharSetChecker(CharPatterns.U1);
 		    // Workgroup input is limited to the Win9x character set, while the comment accepts any
 		    // alphabet.
-		    TextBoxValueCharSetChecker workdruopCharSetChecker = new TextBoxValueCharSetChecker(CharPatterns.Win9x);
+		    TextBoxValueCharSetChecker workdruopCharSetChecker = new TextBoxValueCharSetChecker(CharPatterns.A1);
 
 		    // Each checker must be bound to its text box and then added, or its text goes
 		    // unchecked.

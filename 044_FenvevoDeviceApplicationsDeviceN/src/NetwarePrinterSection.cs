@@ -54,14 +54,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
             ((CollapsiblePanel)cpnlSection).PanelExpanding += cpnlSection_OnPanelExpanding;
 
             //Add error Checker for TextBoxes.
-            TextBoxValueCharSetChecker textBoxValueChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.PrinterAndSpoolerName);
+            TextBoxValueCharSetChecker textBoxValueChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             // Both name boxes share one checker with the printer and spooler name pattern.
             textBoxValueChecker.RegisterTextBox( tbxPrintServerName );
             textBoxValueChecker.RegisterTextBox( tbxRemotePrinterName );
             AddValueChecker(textBoxValueChecker);
 
             //Adding validation for queue names
-            TextBoxValueCharSetChecker textBoxValueCheckerQueues = new TextBoxValueCharSetChecker(CharSets.CharPatterns.QueueName);
+            TextBoxValueCharSetChecker textBoxValueCheckerQueues = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             // The password box is checked against the queue name pattern, separately from the name
             // boxes.
             textBoxValueCheckerQueues.RegisterTextBox(textBoxPassword);

@@ -33,7 +33,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             // System name, location and contact share one checker limited to the file-name
             // character set.
             TextBoxValueCharSetChecker device_v1v2_charSetChecker = new TextBoxValueCharSetChecker(
-                CharPatterns.FILE_NAME_PATTERN);
+                CharPatterns.A1);
             device_v1v2_charSetChecker.RegisterTextBox(textBoxSysName);
             device_v1v2_charSetChecker.RegisterTextBox(textBoxSysLocation);
             device_v1v2_charSetChecker.RegisterTextBox(textBoxSysContact);

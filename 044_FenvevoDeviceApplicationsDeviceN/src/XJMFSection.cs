@@ -118,7 +118,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         private void UpdateControlStates()
         {
         	// если радио переключатели доступны
-        	if (GetPropertyById(60612).Access != PropertyEntity.PropertyAccess.Locked)
+        	if (GetPropertyById(60612).Access != PropertyEntity.PropertyAccess.ReadOnly)
         	{
                 // The port (60617) is editable only while the ON radio is checked. When the XJMF
                 // setting (60612) is locked, the port's enabled state is left unchanged.

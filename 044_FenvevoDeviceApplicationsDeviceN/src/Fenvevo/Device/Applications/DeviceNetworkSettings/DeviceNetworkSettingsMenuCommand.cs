@@ -6,6 +6,7 @@ using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DeviceNetworkSettings.Gui;
+using WindowManager = Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 
 #endregion
 
