@@ -1,6 +1,5 @@
 using System.Text.RegularExpressions;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Controllers.DeviceController.Extensions;
 
 namespace FunctionManagement.Presentation
 {

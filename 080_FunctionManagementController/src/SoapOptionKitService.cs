@@ -9,6 +9,7 @@ namespace FunctionManagement.Controller
     using FunctionManagement.Controller.Data;
     using FunctionManagement.Controller.Soap;
     using FunctionManagement.Controller.Soap.Mapper;
+    using ResultCode = FunctionManagement.Controller.Data.Result;
 
     public sealed class SoapOptionKitService : BaseOptionKitService
     {

@@ -50,6 +50,13 @@ namespace Fenvevo.Device.Controllers.LoginController
             ResultOk = Success,
 
             SoapResultUnexpectedResponse = InternalError,
+
+            // the names 080's LoginHelper reads the result by
+            SUCCESS = Success,
+
+            GET_AUTHENTICATION_STATUS_FAILED = InternalError,
+
+            GET_USERTOKEN_FAILED = AuthenticationError,
         }
      }
 }

@@ -598,5 +598,5 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.UserList
 
 namespace Fenvevo.Core.Services.Soap.AuthenticationAuthorization
 {
-    public enum AUTHENTICATION_STATUS_TYPE { }
+    public enum AUTHENTICATION_STATUS_TYPE { ADMIN_AUTH_NORMAL, ADMIN_AUTH_NO_SETTING, UNKNOWN_AUTH_SETTING_NORMAL }
 }

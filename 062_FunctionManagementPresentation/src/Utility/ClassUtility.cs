@@ -52,7 +52,7 @@ namespace FunctionManagement.Presentation.Utility {
         /// InformationOfOtherOptionalFunctionHasBeenChanged give an empty string, and Unknown or
         /// any value without a case falls to the generic unknown message.
         /// </summary>
-        public static string GetLocalizedStringReasonByCode(Reason code, string deviceStatus) {
+        public static string GetLocalizedStringReasonByCode(Reason code, string deviceStatus = null) {
             switch (code) {
                 case Reason.AuthError:
                     return StringResource.OPTIONAL_FUNCTION_REASON_AUTH_ERROR;

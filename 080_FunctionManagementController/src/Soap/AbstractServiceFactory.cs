@@ -1,12 +1,12 @@
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
+using Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorization;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DocumentBoxInformation;
+using Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem;
+using Fenvevo.Device.Controllers.SOAP.DocumentBoxInformation;
 using Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade;
-using Fenvevo.Core.Services.Soap.FeatureExtention.HyPasApplicationManagement;
+using Fenvevo.Device.Controllers.SOAP.ApplicationManagement;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
 
 namespace FunctionManagement.Controller.Soap

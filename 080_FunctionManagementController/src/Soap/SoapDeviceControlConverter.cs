@@ -2,7 +2,8 @@ using FunctionManagement.Controller.Data;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl;
 using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl.RESULT_CODE_TYPE;
 
-namespace FunctionManagement.Controller.Soap;
+namespace FunctionManagement.Controller.Soap
+{
 
 internal class SoapDeviceControlConverter
 {
@@ -58,4 +59,5 @@ internal class SoapDeviceControlConverter
         return;
     }
   }
+}
 }

@@ -1,5 +1,4 @@
 using FunctionManagement.Controller.Exceptions;
-using FunctionManagement.Presentation.DataSecurityKit;
 using System;
 using System.Collections.Generic;
 using System.Linq;

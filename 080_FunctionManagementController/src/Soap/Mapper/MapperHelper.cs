@@ -1,7 +1,8 @@
 using System;
 using System.Threading;
 
-namespace FunctionManagement.Controller.Soap.Mapper;
+namespace FunctionManagement.Controller.Soap.Mapper
+{
 
 /// <summary>
 /// Holds one instance of each mapper, created on first access to its property rather than when the
@@ -47,20 +48,21 @@ internal static class MapperHelper
   /// every later access.
   /// </summary>
   private static readonly Lazy<OptionKitTypeMapper> _optionKitTypeMapper =
-    new(() => new OptionKitTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<OptionKitTypeMapper>(() => new OptionKitTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
 
   private static readonly Lazy<OptionKitTypeStringMapper> _optionKitTypeStringMapper =
-    new(() => new OptionKitTypeStringMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<OptionKitTypeStringMapper>(() => new OptionKitTypeStringMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
 
   private static readonly Lazy<ActivateModeTypeMapper> _activateModeTypeMapper =
-    new(() => new ActivateModeTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<ActivateModeTypeMapper>(() => new ActivateModeTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
 
   private static readonly Lazy<OptionKitStatusTypeMapper> _optionKitStatusTypeMapper =
-    new(() => new OptionKitStatusTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<OptionKitStatusTypeMapper>(() => new OptionKitStatusTypeMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
 
   private static readonly Lazy<DateTimeEntryMapper> _dateTimeEntryMapper =
-    new(() => new DateTimeEntryMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<DateTimeEntryMapper>(() => new DateTimeEntryMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
 
   private static readonly Lazy<OptionKitInformationEntryMapper> _optionKitInformationEntryMapper =
-    new(() => new OptionKitInformationEntryMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+    new Lazy<OptionKitInformationEntryMapper>(() => new OptionKitInformationEntryMapper(), LazyThreadSafetyMode.ExecutionAndPublication);
+}
 }

@@ -1,5 +1,4 @@
 using FunctionManagement.Controller.Data;
-using FunctionManagement.Presentation.UI.ViewModel;
 using System;
 using System.Collections.Generic;
 
@@ -26,5 +25,5 @@ namespace FunctionManagement.Presentation.UI.Wizard.Model {
     /// Waiting is explicitly zero, so a default-initialised field reads as Waiting. The misspelt
     /// Secceeded is the member name code must use.
     /// </summary>
-    public enum OperationResult { Waiting = 0, Processing, Failed, Secceeded, Cancelled }
+    public enum OperationResult { Waiting = 0, Processing, Failed, Secceeded, Cancelled, Successful = Secceeded }
 }

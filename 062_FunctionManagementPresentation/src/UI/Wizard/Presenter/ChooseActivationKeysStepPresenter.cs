@@ -4,7 +4,6 @@ using FunctionManagement.Presentation.UI.Dialog;
 using FunctionManagement.Presentation.UI.Wizard.Model;
 using FunctionManagement.Presentation.UI.Wizard.View;
 using FunctionManagement.Presentation.Utility;
-using FunctionManagement.Presentation.Utility.Connector;
 using FunctionManagement.Presentation.Utility.Converter;
 using FunctionManagement.Presentation.Utility.Import;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -15,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FunctionManagement.Controller.Exceptions;
 using FunctionManagement.Controller;
-using Core.MultiSet;
 
 namespace FunctionManagement.Presentation.UI.Wizard.Presenter
 {

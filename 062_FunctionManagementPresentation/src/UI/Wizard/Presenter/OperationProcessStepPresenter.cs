@@ -374,7 +374,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
     {
       bool condition = false;
 
-      RequestResult result = controller.GetProperty(2147153);
+      RequestResult result = (RequestResult)controller.GetProperty(2147153);
       if (result.IsSuccess())
       {
         var optionKitNames = RequestResultHelper.GetVector(result);
@@ -396,7 +396,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
     {
       bool condition = false;
 
-      RequestResult result = controller.GetProperty(2147154);
+      RequestResult result = (RequestResult)controller.GetProperty(2147154);
       if (result.IsSuccess())
       {
         var optionsThatRequireReset = RequestResultHelper.GetVector(result);

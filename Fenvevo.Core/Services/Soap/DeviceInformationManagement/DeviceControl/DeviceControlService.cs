@@ -8,14 +8,14 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
     /// shutdown, Wi-Fi Direct reset, the cloud access accounts and the power (CO2) logs. The login token goes in the
     /// SOAP header.
     /// </summary>
-    public interface IDeviceControlService
+    public partial interface IDeviceControlService
     {
         string Url { get; set; }
         int Timeout { get; set; }
         USERTOKEN_ENTRY UserToken { get; set; }
     }
 
-    public class DeviceControlService : SoapClientService, IDeviceControlService
+    public partial class DeviceControlService : SoapClientService, IDeviceControlService
     {
         private const string prefix = "ns1";
         public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_control";
@@ -154,7 +154,16 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         SUCCESS_END_OF_LIST,
         NOT_SUPPORTED,
         INTERNAL_ERROR,
-        TIMEOUT
+        TIMEOUT,
+        // the option kit calls' results (080); OK is the success result under their name
+        ALREADY_ACTIVATED,
+        ALREADY_DEACTIVATED,
+        TRIAL_MODE_NOT_SUPPORTED,
+        INVALID_PARAMETER,
+        DUPLICATE_MAILADDRESS,
+        DUPLICATE_SERIALNO_AND_OPTIONCODE,
+        OTHER_ERROR1,
+        OK = SUCCESS
     }
 
     /// <summary>A connection of the device to a cloud agent.</summary>

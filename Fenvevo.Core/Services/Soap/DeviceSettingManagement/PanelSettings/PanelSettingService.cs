@@ -7,7 +7,11 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings
     /// Client of the backup and restore operations of the device's panel_setting web service
     /// (/ws/km-wsdl/setting/panel_setting). The login token goes in the SOAP header.
     /// </summary>
-    public class PanelSettingService : SoapClientService
+    public interface IPanelSettingService
+    {
+    }
+
+    public class PanelSettingService : SoapClientService, IPanelSettingService
     {
         private const string prefix = "ns1";
         public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/setting/panel_setting";
