@@ -198,7 +198,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             MultiSet,
             OffsetDlg,
             DefaultCopy_EncryptionKeyEdit,
-            kw_Dialog_NumberEdit
+            kw_Dialog_NumberEdit,
+            /// <summary>075's media catalog windows.</summary>
+            WINDOW_MEDIA_PROFILE_17,
+            SizeProfileList,
+            ManageProfilesWizard
         };
 
         public static void ShowHelp(Control parrent, string topic)

@@ -7,7 +7,6 @@ using Fenvevo.Device.Data.FileData;
 using Fenvevo.Device.Services.MultiSetService;
 using System;
 using Fenvevo.Core.Services.Soap.CoreServices;
-using Fenvevo.Device.Core.Services.CoreController.Interface;
 
 namespace Fenvevo.Device.Controllers.MediaCatalogController
 {
@@ -20,7 +19,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
         public enum FileType
         {
             XML,
-            CSV
+            CSV,
+            None
         };
 
         /// <summary>

@@ -21,6 +21,7 @@ using Fenvevo.Device.Controllers.LoginController;
 using Fenvevo.Device.Services.MultiSetService;
 using Fenvevo.Device.Controllers.MediaCatalogController.ModelHandling;
 using Fenvevo.Device.Data.DeviceInfoData;
+using ModelHandler = Fenvevo.Device.Controllers.MediaCatalogController.ModelHandling.ModelHandler;
 
 namespace Fenvevo.Device.Controllers.MediaCatalogController
 {

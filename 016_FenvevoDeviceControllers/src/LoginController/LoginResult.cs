@@ -50,6 +50,15 @@ namespace Fenvevo.Device.Controllers.LoginController
             ResultOk = Success,
 
             SoapResultUnexpectedResponse = InternalError,
+
+            AUTH_SUCCESS = Success,
+
+            AUTH_ERROR = AuthenticationError,
+
+            /// <summary>
+            /// The password is too weak to log in with.
+            /// </summary>
+            ERR_WEAK_PASSWORD = AuthenticationError + 1,
         }
      }
 }

@@ -76,7 +76,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
 
             // A step type needs a public parameterless constructor and must be both an IWizardStep
             // and a UserControl, because both casts are applied to it.
-            currentStep = (IWizardStep)Activator.CreateInstance(currentStepType);
+            currentStep = (IWizardStep)System.Activator.CreateInstance(currentStepType);
             pnlWizardBody.Controls.Add((UserControl)currentStep);
             currentStep.WizardParams = wizardParams;
             if (btnNext.Enabled)

@@ -12,6 +12,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile.EditDialogs;
 using Fenvevo.Device.Applications.DeviceMediaCatalog.Properties;
 using Fenvevo.Device.Controllers.MediaCatalogController;
+using WindowManager = Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 
 namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
 {

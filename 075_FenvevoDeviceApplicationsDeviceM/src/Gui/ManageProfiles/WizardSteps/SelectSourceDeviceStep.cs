@@ -13,6 +13,7 @@ using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.MultiSetService;
+using CoperUtilites = Fenvevo.Device.Applications.CommonMultiSet.Copiers.CoperUtilites;
 
 namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.WizardSteps
 {

@@ -15,7 +15,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         USERTOKEN_ENTRY UserToken { get; set; }
     }
 
-    public class DeviceControlService : SoapClientService, IDeviceControlService
+    public partial class DeviceControlService : SoapClientService, IDeviceControlService
     {
         private const string prefix = "ns1";
         public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_control";
@@ -154,7 +154,12 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         SUCCESS_END_OF_LIST,
         NOT_SUPPORTED,
         INTERNAL_ERROR,
-        TIMEOUT
+        TIMEOUT,
+        NO_ERROR,
+        ERROR_REJECT,
+        ERROR_OBJECT_PROCESSING,
+        ERROR_OBJECT_COMPLETED,
+        ERROR_OBJECT_CANCELLED
     }
 
     /// <summary>A connection of the device to a cloud agent.</summary>
