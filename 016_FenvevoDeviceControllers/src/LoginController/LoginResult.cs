@@ -57,6 +57,15 @@ namespace Fenvevo.Device.Controllers.LoginController
             GET_AUTHENTICATION_STATUS_FAILED = InternalError,
 
             GET_USERTOKEN_FAILED = AuthenticationError,
+
+            AUTH_SUCCESS = Success,
+
+            AUTH_ERROR = AuthenticationError,
+
+            /// <summary>
+            /// The password is too weak to log in with.
+            /// </summary>
+            ERR_WEAK_PASSWORD = AuthenticationError + 1,
         }
      }
 }

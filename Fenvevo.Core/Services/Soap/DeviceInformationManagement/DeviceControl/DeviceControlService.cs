@@ -163,6 +163,11 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         DUPLICATE_MAILADDRESS,
         DUPLICATE_SERIALNO_AND_OPTIONCODE,
         OTHER_ERROR1,
+        NO_ERROR,
+        ERROR_REJECT,
+        ERROR_OBJECT_PROCESSING,
+        ERROR_OBJECT_COMPLETED,
+        ERROR_OBJECT_CANCELLED,
         OK = SUCCESS
     }
 
