@@ -53,6 +53,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii4Hankaku = A1,
             /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
             CommonCharacter = U1,
+            /// <summary>Group names (033's group dialog, with Cyrillic): printable ASCII.</summary>
+            UserPasswordLimited = A1,
         }
 
         /// <summary>

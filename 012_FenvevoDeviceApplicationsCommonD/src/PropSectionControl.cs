@@ -333,6 +333,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// <summary>A section that sets it returns its text boxes' values without the spaces around them.</summary>
         protected bool TrimEditBoxValues { get; set; }
 
+        /// <summary>Set by 033's group dialog sections, whose values their dialog fills itself.</summary>
+        protected bool LoadDataOnInit { get; set; }
+
         /// <summary>
         /// A property's panel shows the value in the first box inside it (combo, check, number or
         /// text box; not its multi-set check box).

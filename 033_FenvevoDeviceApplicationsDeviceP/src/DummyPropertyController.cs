@@ -81,6 +81,8 @@ namespace Fenvevo.Device.Applications.DevicePAC
             return null;
         }
 
+        public bool isDataChanged { get; set; }
+
         public void WakeUp()
         {
             // nothing

@@ -46,6 +46,8 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		New = FUJI_MALTA,
 		// the scanner family whose user list is read (not written) by the multi-set copy
 		UnifiedScan = 1<<28,
+		// the generation of 033's group dialog, whose sections no device backs (DummyPropertyController)
+		Open = 1<<29,
 		// the document box generations 043's multi-set copies: the WC families up to version 5.0,
 		// and the newer generation from 5.1
 		Gen5_0_And_Less = WC1 | WC2 | WC3,

@@ -3,7 +3,7 @@
 # (1.3.6.1.2.1.43), the host-resources printer table (1.3.6.1.2.1.25.3.5.1) and the enterprise tree
 # (1.3.6.1.4.1.1347). Values start from device.mib; a set is kept (in $STATE/device-mib.state).
 import os, sys
-import job_tables
+import job_tables, groups
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 STATE = os.path.join(os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device"), "device-mib.state")
@@ -72,11 +72,13 @@ def main():
         elif cmd == "set":
             k = key(sys.stdin.readline())
             typ, _, value = sys.stdin.readline().rstrip("\n").partition(" ")
+            if typ == "string" and len(value) >= 2 and value[0] == value[-1] == '"':
+                value = value[1:-1]
             if not served(k):
                 out.write("not-writable\n")
+            elif groups.refuse(k, typ, value):
+                out.write(groups.refuse(k, typ, value) + "\n")
             else:
-                if typ == "string" and len(value) >= 2 and value[0] == value[-1] == '"':
-                    value = value[1:-1]
                 values[k] = job_tables.on_set(k, typ, value, values)
                 save(values)
                 seen = stamp()

@@ -33,30 +33,4 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 		void SetGroupAuthorizationOnOff(bool value);
 		void WakeUp();
 	}
-
-	/// <summary>
-	/// The PAC controller of the models whose PAC settings go over SNMP (PACModel.PACControllerType.SNMP);
-	/// its operators (Operators.BaseOperator) keep it as their parent. The models are those of
-	/// Conf\PACModelGroup.xml; no table ships (no PAC operation over SNMP is known), so no model is
-	/// supported and GetController refuses every model.
-	/// </summary>
-	public class SNMPPACController {
-		/// <summary>The model's PAC limits; null when the table does not list it or is missing.</summary>
-		public static PACModel GetPACModel(string modelName) {
-			try {
-				return ModelHandler.GetModelHandler().GetPACModelGroupHandler().GetPACModel(modelName);
-			} catch (HandlerNotInitedException) {
-				return null;
-			}
-		}
-
-		public static bool CheckSupportedModel(string modelName) {
-			PACModel model = GetPACModel(modelName);
-			return model != null && model.PACController == PACModel.PACControllerType.SNMP;
-		}
-
-		public static IPACController GetController(SnmpParams snmpParams, string modelName, string[] authParams, AdaptorParams adaptorParams) {
-			throw new UnsupportedDeviceModelException(modelName);
-		}
-	}
 }

@@ -155,6 +155,12 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 			get { return this.supportStoringInMemory; }
 			set { this.supportStoringInMemory = value; }
 		}
+		/// <summary>
+		/// The copy and print restrictions of 033's restrictions section (combination, 2-sided, EcoPrint)
+		/// </summary>
+		public bool SupportCopyCombination { get; set; }
+		public bool SupportCopyDuplex { get; set; }
+		public bool SupportCopyEcoPrint { get; set; }
 
 		/// <summary>
 		/// Name of device model

@@ -259,6 +259,13 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
             }
         }
 
+        /// <summary>
+        /// The copy and print restrictions 033's restrictions section edits; not serialized.
+        /// </summary>
+        public PrintCombinationRestriction RestrCopyPrintCombination { get; set; }
+        public bool RestrCopyPrintDuplex { get; set; }
+        public bool RestrCopyPrintEcoPrint { get; set; }
+
         public bool RestrStoringInMemory
         {
             get

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.DevicePAC.Controllers;
-using Fenvevo.Device.Applications.DevicePAC.Gui.CommonDialogs;
 using Fenvevo.Device.Applications.DevicePAC.Resources;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;

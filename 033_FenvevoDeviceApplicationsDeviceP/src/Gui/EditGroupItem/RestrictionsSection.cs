@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
-using Fenvevo.Device.Applications.DevicePAC.Codebehind;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 
