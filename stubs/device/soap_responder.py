@@ -16,6 +16,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
 import document_box
 import accounts
+import hypas
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -98,6 +99,10 @@ def handle(path, data):
     params = {local(c.tag): c for c in op_el}
     if path.rstrip("/").endswith("/document_box"):
         return document_box.handle(op, params, lambda u, p: u == USER and password_ok(USER, p), envelope)
+    if path.rstrip("/").endswith("/hypas_application_management"):
+        if token is not None and token.text not in tokens:
+            return 500, fault("invalid token")
+        return hypas.handle(op, params, envelope, ns)
     result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
     store = kept.setdefault(path, {})

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Fenvevo.Device.Applications.HyPAS;
+using Fenvevo.Device.Controllers.HyPASController.Types;
+
+namespace Fenvevo.Tests.HyPAS
+{
+	/// <summary>
+	/// 039's HyPAS window and 022's controller on the device the add-device wizard's discovery found
+	/// (DiscoveredDevice), in an AppDomain of their own: StartHyPASDialogCommand's UIController opens
+	/// the window (which makes the controller for the device's model), and the operations run as the
+	/// window's threads run them, through UIController.Controller.
+	/// </summary>
+	public class HyPASProgram : MarshalByRefObject
+	{
+		public static T Run<T>(Func<HyPASProgram, T> work)
+		{
+			AppDomain domain = AppDomain.CreateDomain("hypas " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var inside = (HyPASProgram)domain.CreateInstanceAndUnwrap(typeof(HyPASProgram).Assembly.FullName, typeof(HyPASProgram).FullName);
+				inside.Open(DiscoveredDevice.Workspace);
+				return work(inside);
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		UIController controller;
+		Form window;
+
+		public void Open(string workspace)
+		{
+			new DiscoveredDevice().Open(workspace);
+			controller = new UIController(new DiscoveredDevice().IdOf(DiscoveredDevice.Address));
+			controller.Start("HyPAS test");
+			window = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "HyPASDlg");
+		}
+
+		/// <summary>The window's rows ("id|name|version|licence") once its list is read from the device.</summary>
+		public List<string> Rows()
+		{
+			DataGridView grid = Controls(window).OfType<DataGridView>().Single();
+			for (DateTime end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !Controls(window).OfType<ToolStrip>().All(t => t.Enabled && grid.Enabled && grid.Rows.Count > 0); )
+				Application.DoEvents();
+			return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)))).ToList();
+		}
+
+		/// <summary>The controller's list, "id|version|state" an application.</summary>
+		public List<string> Applications()
+		{
+			return controller.Controller.GetInstalledApplications().Select(a => a.ApplicationID + "|" + a.ApplicationVersion + "|" + a.ApplicationState).ToList();
+		}
+
+		public string Install(string file) { return Text(controller.Controller.Install(file, UIController.IppsPath)); }
+
+		public string Activate(string id, string key) { return Text(controller.Controller.Activate(controller.SerialNumber, id, key, UIController.IppsPath, false)); }
+
+		public string Deactivate(string id) { return Text(controller.Controller.Deactivate(controller.SerialNumber, id, string.Empty, UIController.IppsPath)); }
+
+		public string Uninstall(string id) { return Text(controller.Controller.Uninstall(id, UIController.IppsPath)); }
+
+		static string Text(HyPasResult result)
+		{
+			return result.Result + "/" + result.Reason;
+		}
+
+		/// <summary>A package file as PkgHelper reads it: the KMC header, one name, version, id, and
+		/// the activation-required flag.</summary>
+		public static string Package(string id, string name, string version, bool keyRequired)
+		{
+			var data = new List<byte>(Encoding.ASCII.GetBytes("KMC"));
+			data.AddRange(new byte[29]);
+			data.AddRange(new byte[] { 0, 0, 0, 1 });
+			data.AddRange(Field(name, 256));
+			data.AddRange(new byte[128]);
+			data.AddRange(Field(version, 16));
+			data.AddRange(Field(id, 6));
+			data.AddRange(new byte[2 + 256 + 8]);
+			data.AddRange(new byte[] { 0, 0, 0, (byte)(keyRequired ? 1 : 0) });
+			string file = Path.Combine(Path.GetTempPath(), id + ".pkg");
+			File.WriteAllBytes(file, data.ToArray());
+			return file;
+		}
+
+		static byte[] Field(string text, int length)
+		{
+			byte[] field = new byte[length];
+			Encoding.UTF8.GetBytes(text).CopyTo(field, 0);
+			return field;
+		}
+
+		static IEnumerable<Control> Controls(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				yield return c;
+				foreach (Control inner in Controls(c)) yield return inner;
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
