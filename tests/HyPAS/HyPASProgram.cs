@@ -63,6 +63,31 @@ namespace Fenvevo.Tests.HyPAS
 
 		public string Uninstall(string id) { return Text(controller.Controller.Uninstall(id, UIController.IppsPath)); }
 
+		/// <summary>The window's Install with the file chosen in its file dialog: the text of the
+		/// message box that follows (the confirmation is answered No).</summary>
+		public string InstallFromWindow(string file)
+		{
+			string message = null;
+			var answer = new Timer { Interval = 200 };
+			answer.Tick += delegate {
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+					if (f.GetType().Name.Contains("MessageBox")) {
+						answer.Stop();
+						// Mono's message box draws its text, kept in its field msgbox_text
+						message = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+						f.DialogResult = DialogResult.No;
+					} else if (f.Visible && Controls(f).OfType<ComboBox>().Any() && Controls(f).OfType<Button>().Any(b => b.Text == "Open")) {
+						Controls(f).OfType<ComboBox>().First(c => c.Visible && c.Enabled && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+						Controls(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+					}
+				}
+			};
+			answer.Start();
+			window.GetType().GetMethod("InstallApp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(window, null);
+			answer.Stop();
+			return message;
+		}
+
 		static string Text(HyPasResult result)
 		{
 			return result.Result + "/" + result.Reason;

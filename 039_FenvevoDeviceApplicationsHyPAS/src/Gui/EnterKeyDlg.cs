@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(360, 110);
-            checkUseKey.Text = LocalizeManager.GetLocalized("hypas_use_activation_key");
+            checkUseKey.Text = "Use an activation key";
             checkUseKey.SetBounds(12, 12, 330, 22);
             checkUseKey.Checked = true;
             checkUseKey.CheckedChanged += delegate { textKey.Enabled = checkUseKey.Checked; };
