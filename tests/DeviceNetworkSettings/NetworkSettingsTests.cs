@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Device.Controllers.DeviceController;
+using Xunit;
+
+namespace Fenvevo.Tests.DeviceNetworkSettings
+{
+	/// <summary>
+	/// Device > Network Settings (044's window) from the program's start on the discovered stand-in: the
+	/// NetBEUI and AppleTalk sections show the stand-in's values and save a change to it.
+	/// </summary>
+	[Collection("controllers")]
+	public class NetworkSettingsTests : MarshalByRefObject
+	{
+		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state.</summary>
+		[Fact]
+		public void WindowShowsTheDeviceValues()
+		{
+			string[] shown = Run(null, null);
+			Assert.Equal(new[] { Get(10108), Get(5077) }, shown);
+		}
+
+		/// <summary>A workgroup and the AppleTalk state changed in two sections and saved (OK) are on the
+		/// stand-in, and a new window reads them back; then put back.</summary>
+		[Fact]
+		public void ChangesInTwoSectionsAreSavedToTheDevice()
+		{
+			string workgroup = Get(10108), appleTalk = Get(5077);
+			string other = appleTalk == "On" ? "Off" : "On";
+			try {
+				Run("NETSET17", other);
+				Assert.Equal("NETSET17", Get(10108));
+				Assert.Equal(other, Get(5077));
+				Assert.Equal(new[] { "NETSET17", other }, Run(null, null));
+			} finally {
+				Controller().SetProperty(10108, workgroup);
+				Controller().SetProperty(5077, appleTalk);
+			}
+		}
+
+		static IDeviceController Controller()
+		{
+			return DeviceController.GetController("Stand-in MFP 1000", new AdaptorParams(DiscoveredDevice.Address));
+		}
+
+		static string Get(int id)
+		{
+			return ((RequestResult)Controller().GetProperty(id)).getValue().ToString();
+		}
+
+		/// <summary>The program's Main on the discovered workspace in a domain of its own; the window's
+		/// workgroup and AppleTalk state as shown, after setting them (and OK) when given.</summary>
+		static string[] Run(string workgroup, string appleTalk)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (NetworkSettingsTests)domain.CreateInstanceAndUnwrap(typeof(NetworkSettingsTests).Assembly.FullName, typeof(NetworkSettingsTests).FullName);
+				return program.RunProgram(DiscoveredDevice.Workspace, workgroup, appleTalk);
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		public string[] RunProgram(string workspace, string workgroup, string appleTalk)
+		{
+			string[] shown = null;
+			string step = "menu";
+			DateTime end = DateTime.Now.AddSeconds(90);
+			var main = new Thread(() => {
+				var timer = new System.Windows.Forms.Timer { Interval = 500 };
+				timer.Tick += delegate {
+					Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+					Form wizard = open.FirstOrDefault(f => f.GetType().Name == "BaseDiscoverDlg");
+					Form dialog = open.FirstOrDefault(f => f.GetType().Name == "DeviceNetworkSettingsDlg");
+					Form message = open.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+					if (wizard != null) {
+						wizard.Close();
+					} else if (step == "done" || DateTime.Now > end) {
+						foreach (Form form in open.Reverse())
+							form.Close();
+						Application.ExitThread();
+					} else if (step == "menu") {
+						// the device list shows the device: select it, then Device > Network Settings
+						DataGridView list = WorkbenchForm.Instance == null || !WorkbenchForm.Instance.Visible ? null
+							: Controls(WorkbenchForm.Instance).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
+						if (list == null)
+							return;
+						list.Rows[0].Selected = true;
+						step = "loading";
+						WorkbenchForm.Instance.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+							.First(i => i.Text == "Network Settings").PerformClick();
+					} else if (step == "loading" && dialog != null) {
+						TextBox group = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup");
+						RadioButton on = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOn");
+						RadioButton off = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOff");
+						if (group == null || group.Text == "" || !on.Checked && !off.Checked)
+							return;
+						shown = new[] { group.Text, on.Checked ? "On" : "Off" };
+						if (workgroup == null) {
+							step = "done";
+							return;
+						}
+						group.Text = workgroup;
+						(appleTalk == "On" ? on : off).Checked = true;
+						step = "saving";
+						Button ok = Controls(dialog).OfType<Button>().First(b => b.Text == "OK");
+						dialog.BeginInvoke((Action)ok.PerformClick);
+					} else if (step == "saving") {
+						// the restart notice after the save; the dialog closes on OK
+						if (message != null)
+							message.Close();
+						else if (dialog == null)
+							step = "done";
+					}
+				};
+				timer.Start();
+				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");
+				program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "-w", workspace } });
+				timer.Dispose();
+			});
+			main.SetApartmentState(ApartmentState.STA);
+			main.IsBackground = true;
+			main.Start();
+			if (!main.Join(150000))
+				throw new TimeoutException("The program did not end.");
+			return shown;
+		}
+
+		static IEnumerable<Control> Controls(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				yield return c;
+				foreach (Control inner in Controls(c))
+					yield return inner;
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
