@@ -50,6 +50,22 @@ namespace Fenvevo.Device.Controllers.LoginController
             ResultOk = Success,
 
             SoapResultUnexpectedResponse = InternalError,
+
+            // the names 080's LoginHelper reads the result by
+            SUCCESS = Success,
+
+            GET_AUTHENTICATION_STATUS_FAILED = InternalError,
+
+            GET_USERTOKEN_FAILED = AuthenticationError,
+
+            AUTH_SUCCESS = Success,
+
+            AUTH_ERROR = AuthenticationError,
+
+            /// <summary>
+            /// The password is too weak to log in with.
+            /// </summary>
+            ERR_WEAK_PASSWORD = AuthenticationError + 1,
         }
      }
 }
