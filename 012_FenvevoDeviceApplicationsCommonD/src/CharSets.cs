@@ -53,6 +53,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii4Hankaku = A1,
             /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
             CommonCharacter = U1,
+            /// <summary>069's country code: letters.</summary>
+            AlphaLetter = A25,
+            /// <summary>069's proxy password: single-byte (printable ASCII) characters.</summary>
+            SingleByte = A1,
         }
 
         /// <summary>

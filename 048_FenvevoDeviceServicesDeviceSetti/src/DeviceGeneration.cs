@@ -50,6 +50,8 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		// and the newer generation from 5.1
 		Gen5_0_And_Less = WC1 | WC2 | WC3,
 		Gen5_1_6_0 = New,
+		// no generation found for the model (069's certificate condition)
+		NOT_FOUND = Unknown,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

@@ -7,15 +7,9 @@ using System.Resources;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
 using Fenvevo.Device.Controllers.CertificateSetupController;
-using Fenvevo.Device.Services.SettingsManagement.ManagementModel;
 using Fenvevo.Device.Applications.CommonDeviceProperties.RefreshMachanism;
-using Fenvevo.Device.Applications.Mvp.Presenter;
-using Fenvevo.Device.Applications.Mvp.View;
-using Fenvevo.Device.Services.LogCenter;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Services.SettingsManagement;
-using Resources;
 using Fenvevo.Device.Services.DeviceSettings;
 
 namespace Fenvevo.Device.Applications.CertificateSetup

@@ -8,7 +8,6 @@ using Fenvevo.Device.Applications.CertificateSetup.Resources;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Applications.CommonDeviceProperties.IP;
-using Fenvevo.Device.Services.SettingsManagement.ManagementModel;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceController.Session;
 using log4net;
@@ -16,17 +15,9 @@ using Fenvevo.Device.Applications.CommonDeviceProperties.Refreshable;
 using Fenvevo.Device.Applications.CommonDeviceProperties.RefreshMachanism;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Applications.DeviceInfo;
-using Fenvevo.Core.MsgProcessor.MessageStruct.MsgStructs;
-using Fenvevo.Core.MsgProcessor.MessageStruct.MsgStructs.Events;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Services.SettingsManagement;
-using Fenvevo.Device.Applications.Mvp.Presenter;
-using Fenvevo.Device.Services.BasedProperties;
-using Fenvevo.Core.Context;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
-using Fenvevo.Device.Services.CertificateManagement;
-using Resources;
 
 namespace Fenvevo.Device.Applications.CertificateSetup
 {

@@ -2,7 +2,6 @@ using System;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Services.SettingsManagement.ManagementModel;
 
 namespace Fenvevo.Device.Applications.CertificateSetup
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Globalization;
 using System.Threading;
-using Fenvevo.Core.Context;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
-using Fenvevo.Device.Applications.Mvp.Presenter;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.CertificateSetupController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceController;
@@ -16,13 +14,15 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using System.Net;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Device.Services.HardwareResource.Models;
 using log4net;
 using Fenvevo.Device.Applications.DeviceInfo;
 using REVOCATION_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.REVOCATION_TYPE;
 
 namespace Fenvevo.Device.Applications.CertificateSetup
 {
+    using CommunicationSettings = Fenvevo.Device.Controllers.CertificateSetupController.CommunicationSettings;
+    using ModelHandler = Fenvevo.Device.Controllers.CertificateSetupController.ModelHandling.ModelHandler;
+    using FlowController = Fenvevo.Device.Services.DeviceSettings.FlowController;
     public partial class UIController
     {
         #region private fields
@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup
             // Always sends false for IsCCRX, whatever the device model.
             communicationSettings.IsCCRX = false;
             communicationSettings.UseHttps = primaryConnection.getSoapParams().IsUseSSL;
-            communicationSettings.CommandCenterAdministratorPassword = primaryConnection.getLoginParams().CommandCenterPassword;
+            communicationSettings.CommandSyvaRadministratorPassword = primaryConnection.getLoginParams().CommandCenterPassword;
             communicationSettings.LoginUserName = primaryConnection.getLoginParams().UserAccessLogin;
             communicationSettings.Password = primaryConnection.getLoginParams().UserAccessPassword;
         }

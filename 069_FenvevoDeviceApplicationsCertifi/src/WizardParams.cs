@@ -6,7 +6,6 @@ using Fenvevo.Device.Applications.CertificateSetup.Gui;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Resources;
 using Fenvevo.Device.Applications.CertificateSetup.Resources;
 
 namespace Fenvevo.Device.Applications.CertificateSetup

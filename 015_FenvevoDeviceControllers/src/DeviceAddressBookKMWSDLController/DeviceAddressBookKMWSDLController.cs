@@ -4,6 +4,7 @@ using System.Linq;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
+using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook.RESULT_CODE_TYPE;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;

@@ -17,12 +17,8 @@ using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 #endregion
 
 #region NameSpaces
-using GuiCommon;
-using DeviceManagement;
-using Netviewer.Framework.Controls;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection;
-using Fenvevo.Device.Services.DeviceSettingsService;
 
 #endregion
 namespace Fenvevo.Device.Applications.CertificateSetup.Gui

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
-using Fenvevo.Device.Applications.CertificateSetup.UIServices;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;

@@ -611,11 +611,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 						MessageBox.Show(LocalizeManager.GetLocalized("cert_network_restart_message"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						// parameters[0] goes to CreateProgress and the rest are appended one by
 						// one, which produces the prms array the thread method receives.
-						LoadingWindow dlg = UIController.CreateProgress(LocalizeManager.GetLocalized("cert_sending_data_to_device"), true, true, ImportThreadMethod, parameters[0]);
+						LoadingWindow progressDlg = UIController.CreateProgress(LocalizeManager.GetLocalized("cert_sending_data_to_device"), true, true, ImportThreadMethod, parameters[0]);
 						for (int i = 1; i < parameters.Length; i++)
-							dlg.AddParameter(parameters[i]);
-						dlg.IsWaitAfterCancel(true);
-						dlg.ShowDialog();
+							progressDlg.AddParameter(parameters[i]);
+						progressDlg.IsWaitAfterCancel(true);
+						progressDlg.ShowDialog();
 					}
 					break;
 				case ActionType.DeleteCertificate:

@@ -974,7 +974,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 						{
                             opResult = ctrl.CertificateController.ImportDeviceCertificate(
                                 setupItem.CertificateFileName,
-                                setupItem.CertificatePassword, ref installationArea);
+                                setupItem.CertificatePassword, out installationArea);
 						
 							if (opResult.Result == OperationResult.SUCCESS)
 							{

@@ -18,7 +18,6 @@ using Fenvevo.Device.Controllers.CertificateSetupController;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection;
-using Fenvevo.Device.Services.DeviceConnection.Netviewer;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.DeviceInfo;
 using Fenvevo.Device.Services.DeviceSettings;

@@ -10,7 +10,6 @@ namespace CERTENROLLLib
     /// vtable slots in the order they are declared, so don't reorder or insert any.
     /// </summary>
     [Guid("728AB363-217D-11DA-B2A4-000E7BBB2B09")]
-    [TypeIdentifier]
     [ComImport]
     public interface IX509CertificateRequestPkcs10V4 : IX509CertificateRequestPkcs10V3
     {

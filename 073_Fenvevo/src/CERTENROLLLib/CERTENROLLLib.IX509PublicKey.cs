@@ -10,7 +10,6 @@ namespace CERTENROLLLib
     /// defaults to Base64.
     /// </summary>
     [Guid("728AB30B-217D-11DA-B2A4-000E7BBB2B09")]
-    [TypeIdentifier]
     [ComImport]
     public interface IX509PublicKey
     {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 namespace CERTENROLLLib
 {
     [Guid("728AB33C-217D-11DA-B2A4-000E7BBB2B09")]
-    [TypeIdentifier]
     [ComImport]
     public interface IX509SignatureInformation
     {

@@ -7,7 +7,6 @@ namespace CERTENROLLLib
     /// The scope GUID and full name let the runtime match this enum across assemblies. The values
     /// reach COM unchanged, so 1 and 2 must stay fixed.
     /// </summary>
-    [TypeIdentifier("728ab348-217d-11da-b2a4-000e7bbb2b09", "CERTENROLLLib.Pkcs10AllowedSignatureTypes")]
     public enum Pkcs10AllowedSignatureTypes
     {
         //

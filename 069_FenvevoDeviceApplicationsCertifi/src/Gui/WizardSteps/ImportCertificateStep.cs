@@ -1,5 +1,4 @@
 using Fenvevo.Device.Applications.CertificateSetup.Helpers;
-using Fenvevo.Device.Applications.CertificateSetup.Sdk;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 using System;

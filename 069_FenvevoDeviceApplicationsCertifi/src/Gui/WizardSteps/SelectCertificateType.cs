@@ -1,4 +1,3 @@
-using Fenvevo.Core.Applications.WinForms.LazyDialogs;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using System;
 using System.Collections.Generic;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
+using CertificationManagement = Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 
 namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps
 {

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
-using GetDeviceRegistrationSettingResponse = Fenvevo.Core.Services.Soap.DeviceSettingManagement.GetDeviceRegistrationSettingResponse;
 using CSR_SETTING = Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement.CSR_SETTING;
-using SingleDeviceSetting = Fenvevo.Core.Services.Soap.DeviceSettingManagement.SingleDeviceSetting;
 using DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement.DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE;
 
 namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps

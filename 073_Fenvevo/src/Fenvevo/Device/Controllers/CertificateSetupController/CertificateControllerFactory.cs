@@ -1,6 +1,7 @@
 using Fenvevo.Device.Controllers.CertificateSetupController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceController;
 using log4net;
+using ModelHandler = Fenvevo.Device.Controllers.CertificateSetupController.ModelHandling.ModelHandler;
 
 namespace Fenvevo.Device.Controllers.CertificateSetupController
 {

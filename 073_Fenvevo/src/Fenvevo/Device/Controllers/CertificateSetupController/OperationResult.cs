@@ -5,6 +5,9 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
 {
     public class OperationResult
     {
+        /// <summary>The result 069's wizard compares with.</summary>
+        public const Result SUCCESS = Result.Success;
+
         #region Member variables
         private Result result;
         private Reason reason;

@@ -79,5 +79,24 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
         /// Input value error of IP address e.g., localhost,127.0.0.1
         /// </summary>
         InvalidValueError,
+
+        // the names 069's windows use
+        NONE = None,
+        OK = None,
+        NO_REASON = None,
+        FILE_ACCESS_ERROR = FileAccessError,
+        AUTHENTICATION_ERROR = AuthenticationError,
+        REACHED_MAX_CERTIFICATES = ReachedMaxCertificates,
+        CERTIFICATE_NOT_FOUND_ERROR = CertificateNotFound,
+        ERROR = UnknownError,
+        CANCELLED_ON_THE_WAY = Cancelled,
+        INVALID_CERTIFICATE = InvalidCertificate,
+        INVALID_PASSWORD = InvalidPassword,
+        CERT_ALREADY_EXISTS = CertificateExistsError,
+        FAILED_TO_SEND_DATA = FailedToSendDataWithHTTPS,
+        DEVICE_ISSUED = DeleteDevIssuedCertificateError,
+        WSD_OVER_SSL = EnhancedWSDoverSSLError,
+        WINERR_FAULT_WSDOVERSSL = EnhancedWSDoverSSLError,
+        INVALID_VALUE_ERROR = InvalidValueError,
     }
 }

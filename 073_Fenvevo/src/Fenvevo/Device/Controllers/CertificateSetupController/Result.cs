@@ -18,6 +18,13 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
         /// <summary>
         /// Cancelled.
         /// </summary>
-        Cancelled
+        Cancelled,
+
+        // the names 069's windows compare with
+        OK = Success,
+        SUCCEEDED = Success,
+        FAILED = Failed,
+        CANCELLED = Cancelled,
+        Cancel = Cancelled,
     }
 }

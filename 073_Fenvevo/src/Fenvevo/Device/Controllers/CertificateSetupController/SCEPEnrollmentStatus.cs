@@ -23,6 +23,12 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
         /// <summary>
         /// Enrollment is running.
         /// </summary>
-        Running = 0x3
+        Running = 0x3,
+
+        // the names 069's certificate window uses: no enrollment, one still running, one that failed
+        disable = None,
+        waiting = Running,
+        retry = Running,
+        disconnected = Failed,
     }
 }

@@ -18,7 +18,7 @@ using log4net;
 namespace Fenvevo.Device.Controllers.CertificateSetupController
 {
     using RESULT_CODE_TYPE = Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement.RESULT_CODE_TYPE;
-    using AuthResultCode = Fenvevo.Core.Services.Soap.AuthenticationAuthorization.RESULT_CODE_TYPE;
+    using AuthResultCode = Fenvevo.Core.Services.Soap.AuthenticationAuthorization.UserInformation.RESULT_CODE_TYPE;
     using SettingsResultCode = Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.RESULT_CODE_TYPE;
     using InfoResultCode = Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation.RESULT_CODE_TYPE;
 
@@ -1543,6 +1543,21 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
         /// CertificateControllerException: an HTTPS client error maps to FailedToSendDataWithHTTPS,
         /// a protocol violation to ConnectionError, and anything else to AuthenticationError.
         /// </summary>
+        /// <summary>The file's bytes, or null with the reason in error.</summary>
+        private static byte[] ReadFromFile(string filePath, out string error)
+        {
+            error = null;
+            try
+            {
+                return System.IO.File.ReadAllBytes(filePath);
+            }
+            catch (Exception e)
+            {
+                error = e.Message;
+                return null;
+            }
+        }
+
         private USERTOKEN_ENTRY WsdlLogin()
         {
             try
@@ -1554,7 +1569,7 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
                     case Device.Controllers.LoginController.LoginResult.LoginResultCodeType.Success:
                         userToken = result.UserToken;
                         break;
-                    case Device.Controllers.LoginController.LoginResult.LoginResultCodeType.AuthenticationFailed:
+                    case Device.Controllers.LoginController.LoginResult.LoginResultCodeType.AuthenticationFailure:
                         // This CertificateControllerException is itself caught by the generic
                         // catch below and rethrown as AuthenticationError. Likewise, UnknownError
                         // from the default branch leaves this method as AuthenticationError.

@@ -7,5 +7,11 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects
         /// </summary>
         DEVICE_CERTIFICATE,
         ROOT_CERTIFICATE,
+        // the names 069's windows use: a CA-issued certificate is a device certificate
+        DEVICE = DEVICE_CERTIFICATE,
+        Device = DEVICE_CERTIFICATE,
+        CA_ISSUED = DEVICE_CERTIFICATE,
+        ROOT = ROOT_CERTIFICATE,
+        Root = ROOT_CERTIFICATE,
     }
 }
