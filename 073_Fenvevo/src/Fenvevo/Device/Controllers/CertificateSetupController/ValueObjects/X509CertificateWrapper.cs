@@ -256,7 +256,8 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects
                                                                 x64EncodedString.IndexOf(BEGIN_CERTIFICATE) - BEGIN_CERTIFICATE.Length).Trim();
                     if (!String.IsNullOrEmpty(x64Content))
                     {
-                        return new X509Certificate2(System.Text.Encoding.Default.GetBytes(x64Content));
+                        // The base64 is decoded here: Mono's X509Certificate2 reads DER or PEM, not bare base64 text.
+                        return new X509Certificate2(Convert.FromBase64String(x64Content));
                     }
                 }
             }
