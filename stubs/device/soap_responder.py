@@ -14,6 +14,7 @@ import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
+import option_kit
 import document_box
 import accounts
 
@@ -113,6 +114,8 @@ def handle(path, data):
                 inner = "<usertoken><token>%s</token></usertoken>" % t
         elif token is not None and token.text not in tokens:
             return 500, fault("invalid token")
+        elif op in option_kit.OPS:
+            return option_kit.handle(op, params, envelope, ns)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
