@@ -118,7 +118,7 @@ namespace FunctionManagement.Presentation.Resources.Strings {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Optional functions: {0}  Selected: {1}.
+        ///   Looks up a localized string similar to Selected: {0} of {1} optional functions.
         /// </summary>
         internal static string OPTIONAL_FUNCTION_DIALOG_STATUS_INFO_FORMAT_MESSAGE {
             get { return ResourceManager.GetString("OPTIONAL_FUNCTION_DIALOG_STATUS_INFO_FORMAT_MESSAGE"); }
