@@ -96,9 +96,15 @@ namespace FunctionManagement.Presentation
             }
         }
 
+        /// <summary>
+        /// A progress window with the standard result columns (device, action, result, reason) that
+        /// the operations' result rows fill.
+        /// </summary>
         public static LoadingWindow CreateProgress(string caption, bool isCloseOnCancel, bool disableCancelButton, ProgressRoutineDelegateParams threadMethod, object parameter)
         {
-            return LoadingWindow.CreateProgress(caption, isCloseOnCancel, disableCancelButton, threadMethod, parameter);
+            LoadingWindow progress = LoadingWindow.CreateProgress(caption, isCloseOnCancel, disableCancelButton, threadMethod, parameter);
+            CommonOperations.SetProgressStandardColumns(progress);
+            return progress;
         }
     }
 }

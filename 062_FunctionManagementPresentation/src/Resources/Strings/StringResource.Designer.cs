@@ -258,48 +258,6 @@ namespace FunctionManagement.Presentation.Resources.Strings {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to The optional function needs an SSD or hard disk, and none is installed..
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_KIT_ERROR_SSD_NOT_INSTALLED {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_KIT_ERROR_SSD_NOT_INSTALLED"); }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to Activate the selected optional functions?.
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_CONFIRMATION_MESSAGE {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_CONFIRMATION_MESSAGE"); }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to No SSD or hard disk is installed: {0} will be skipped. Activate the other selected optional functions?.
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP1 {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP1"); }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to No SSD or hard disk is installed: {0} and {1} will be skipped. Activate the other selected optional functions?.
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP2 {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP2"); }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to No SSD or hard disk is installed: {0}, {1} and {2} will be skipped. Activate the other selected optional functions?.
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP3 {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_OFFICIAL_ACTIVATION_SKIP3"); }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to Start the trial of the selected optional functions?.
-        /// </summary>
-        internal static string OPTIONAL_FUNCTION_TRIAL_ACTIVATION_CONFIRMATION_MESSAGE {
-            get { return ResourceManager.GetString("OPTIONAL_FUNCTION_TRIAL_ACTIVATION_CONFIRMATION_MESSAGE"); }
-        }
-
-        /// <summary>
         ///   Looks up a localized string similar to Installed.
         /// </summary>
         internal static string OPTION_KIT_STATUS_TYPE_INSTALLED {
