@@ -80,12 +80,27 @@ namespace Fenvevo.Tests.DeviceControl
 					}
 					bool messageBox = forms.Any(f => f.GetType().Name == "MessageBoxForm");
 					if (!done && pressed < buttons.Length) {
-						// the innermost window's button first
+						// the innermost window's button (or tool button) first; "=text" types into its text box, "#n" selects its grid's row n
+						string step = buttons[pressed];
+						TextBox box = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<TextBox>()).FirstOrDefault(b => b.Visible && b.Enabled);
+						if (step.StartsWith("=") && box != null) {
+							pressed++;
+							box.Text = step.Substring(1);
+						} else if (step.StartsWith("#") && grid != null && grid.Rows.Count > int.Parse(step.Substring(1))) {
+							pressed++;
+							grid.ClearSelection();
+							grid.Rows[int.Parse(step.Substring(1))].Selected = true;
+						}
 						Button button = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<Button>())
-							.FirstOrDefault(b => b.Visible && b.Enabled && b.Text.Replace("&", "") == buttons[pressed]);
+							.FirstOrDefault(b => b.Visible && b.Enabled && b.Text.Replace("&", "") == step);
+						ToolStripItem tool = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<ToolStrip>()).SelectMany(t => t.Items.Cast<ToolStripItem>())
+							.FirstOrDefault(i => i.Visible && i.Enabled && i.Text.Replace("&", "") == step);
 						if (button != null) {
 							pressed++;
 							button.BeginInvoke((Action)button.PerformClick);
+						} else if (tool != null) {
+							pressed++;
+							tool.Owner.BeginInvoke((Action)tool.PerformClick);
 						}
 					} else if (!done) {
 						done = log != null ? File.Exists(log) && File.ReadAllText(log).Contains(logText)
