@@ -14,6 +14,7 @@ import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
+import option_kit
 import document_box
 import accounts
 import hypas
@@ -121,6 +122,8 @@ def handle(path, data):
             return 500, fault("invalid token")
         elif path.rstrip("/").endswith("/certificate_management"):
             inner, result = certificates.handle(op, op_el)
+        elif op in option_kit.OPS:
+            return option_kit.handle(op, params, envelope, ns)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
