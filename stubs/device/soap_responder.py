@@ -16,6 +16,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
 import document_box
 import accounts
+import media_catalog
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -113,6 +114,8 @@ def handle(path, data):
                 inner = "<usertoken><token>%s</token></usertoken>" % t
         elif token is not None and token.text not in tokens:
             return 500, fault("invalid token")
+        elif op in media_catalog.OPS:
+            return 200, media_catalog.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
