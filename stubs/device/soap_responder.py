@@ -19,6 +19,7 @@ import document_box
 import accounts
 import hypas
 import certificates
+import media_catalog
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -124,6 +125,8 @@ def handle(path, data):
             inner, result = certificates.handle(op, op_el)
         elif op in option_kit.OPS:
             return option_kit.handle(op, params, envelope, ns)
+        elif op in media_catalog.OPS:
+            return 200, media_catalog.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
