@@ -571,11 +571,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// The shown values by property ID.
+        /// The shown values by property ID; none for a section without an entity (033's group dialog sections).
         /// </summary>
         public virtual IDictionary GetProperties()
         {
             Hashtable values = new Hashtable();
+            if (GetSectionEntity() == null)
+                return values;
             foreach (PropertyEntity property in GetSectionEntity().Properties)
             {
                 if (property.IsPropertyRendered)
