@@ -198,7 +198,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             MultiSet,
             OffsetDlg,
             DefaultCopy_EncryptionKeyEdit,
-            kw_Dialog_NumberEdit
+            kw_Dialog_NumberEdit,
+            /// <summary>033's authentication security dialog (password policy, access lock).</summary>
+            SectionSetting
         };
 
         public static void ShowHelp(Control parrent, string topic)

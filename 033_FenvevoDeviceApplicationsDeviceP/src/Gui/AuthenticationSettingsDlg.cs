@@ -111,5 +111,16 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 			DialogResult = DialogResult.Cancel;
 			Close();
 		}
+
+		/// <summary>A domain of a domain name list (the entries OperateDomainNameDlg checks a new name against).</summary>
+		public class DomainNameItem
+		{
+			public string DomainName { get; set; }
+
+			public override string ToString()
+			{
+				return DomainName;
+			}
+		}
 	}
 }

@@ -21,6 +21,10 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 		public FieldDescription Name1Name { get; set; }
 		public FieldDescription Name2Name { get; set; }
 		public FieldDescription EmailName { get; set; }
+		// the domain's authentication servers 033's domain name dialog edits when the model allows them
+		public bool AllowDomainServerConf { get; set; }
+		public FieldDescription AuthServer1 { get; set; }
+		public FieldDescription AuthServer2 { get; set; }
 
 		public bool AllowEnableUserLogin { get; set; }
 		public bool AllowLocalAuthentication { get; set; }
