@@ -1,15 +1,7 @@
-using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
-
 namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation
 {
-    // The device's device_information web-service call that 073's SoapCertificateController makes (whether the
-    // device has a wireless LAN) and its types, written from their use (only the members called).
-
-    public enum RESULT_CODE_TYPE
-    {
-        SUCCESS, FAILURE,
-    }
+    // The types of the device_information call that 073's SoapCertificateController makes (whether the device
+    // has a wireless LAN), written from their use (only the members called); the client is DeviceInformationService.
 
     public class WIRELESS_LAN_INFORMATION_ENTRY
     {
@@ -38,32 +30,5 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
     {
         public DEVICE_IDENTIFICATION_INFORMATION_ENTRY information { get; set; }
         public RESULT_CODE_TYPE result { get; set; }
-    }
-
-    public interface IDeviceInformationService
-    {
-        string Url { get; set; }
-        int Timeout { get; set; }
-        USERTOKEN_ENTRY UserToken { get; set; }
-        get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request);
-    }
-
-    /// <summary>Client of the device's device_information web service (/ws/km-wsdl/information/device_information).</summary>
-    public class DeviceInformationService : SoapClientService, IDeviceInformationService
-    {
-        private const string prefix = "ns1";
-        public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_information";
-
-        public DeviceInformationService() : base("http://127.0.0.1:9090/ws/km-wsdl/information/device_information")
-        {
-        }
-
-        public USERTOKEN_ENTRY UserToken { get; set; }
-
-        public get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request)
-        {
-            SoapRequest soap = new SoapRequest(prefix, "get_device_identification_information", @namespace, UserToken == null ? null : UserToken.token);
-            return (get_device_identification_informationResponse)Invoke(soap, typeof(get_device_identification_informationResponse));
-        }
     }
 }

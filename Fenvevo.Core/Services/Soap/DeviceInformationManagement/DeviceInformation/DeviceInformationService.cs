@@ -5,13 +5,15 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
 {
     /// <summary>
     /// Client of the device's device_information web service (/ws/km-wsdl/information/device_information):
-    /// the option kits the device's boards support and its memory devices. The login token goes in
+    /// the option kits the device's boards support, its memory devices and its identification (wireless LAN). The login token goes in
     /// the SOAP header.
     /// </summary>
     public interface IDeviceInformationService
     {
         string Url { get; set; }
+        int Timeout { get; set; }
         USERTOKEN_ENTRY UserToken { get; set; }
+        get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request);
         get_device_functionality_informationResponse get_device_functionality_information(get_device_functionality_informationRequest get_device_functionality_informationRequest);
         get_device_constitution_informationResponse get_device_constitution_information(get_device_constitution_informationRequest get_device_constitution_informationRequest);
     }
@@ -37,6 +39,11 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
             return (get_device_functionality_informationResponse)Invoke(Request("get_device_functionality_information"), typeof(get_device_functionality_informationResponse));
         }
 
+        public get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request)
+        {
+            return (get_device_identification_informationResponse)Invoke(Request("get_device_identification_information"), typeof(get_device_identification_informationResponse));
+        }
+
         public get_device_constitution_informationResponse get_device_constitution_information(get_device_constitution_informationRequest get_device_constitution_informationRequest)
         {
             return (get_device_constitution_informationResponse)Invoke(Request("get_device_constitution_information"), typeof(get_device_constitution_informationResponse));
@@ -47,7 +54,9 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
     {
         OK,
         NOT_SUPPORTED,
-        INTERNAL_ERROR
+        INTERNAL_ERROR,
+        SUCCESS,
+        FAILURE
     }
 
     public enum MEMORY_DEVICE_TYPE
