@@ -9,6 +9,9 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
     public enum RESULT_CODE_TYPE
     {
         SUCCESS, FAILURE,
+        // the results of the option-kit calls (080, DeviceInformationService.cs): OK is the success result under their name
+        NOT_SUPPORTED, INTERNAL_ERROR,
+        OK = SUCCESS,
     }
 
     public class WIRELESS_LAN_INFORMATION_ENTRY
@@ -40,7 +43,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
         public RESULT_CODE_TYPE result { get; set; }
     }
 
-    public interface IDeviceInformationService
+    public partial interface IDeviceInformationService
     {
         string Url { get; set; }
         int Timeout { get; set; }
@@ -49,7 +52,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
     }
 
     /// <summary>Client of the device's device_information web service (/ws/km-wsdl/information/device_information).</summary>
-    public class DeviceInformationService : SoapClientService, IDeviceInformationService
+    public partial class DeviceInformationService : SoapClientService, IDeviceInformationService
     {
         private const string prefix = "ns1";
         public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_information";

@@ -1,5 +1,4 @@
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 
 namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation
 {
@@ -8,25 +7,18 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
     /// the option kits the device's boards support and its memory devices. The login token goes in
     /// the SOAP header.
     /// </summary>
-    public interface IDeviceInformationService
+    /// <summary>
+    /// The device_information calls of the option kits (080's SoapOptionKitService): the option kits
+    /// the device's boards support and its memory devices.
+    /// </summary>
+    public partial interface IDeviceInformationService
     {
-        string Url { get; set; }
-        USERTOKEN_ENTRY UserToken { get; set; }
         get_device_functionality_informationResponse get_device_functionality_information(get_device_functionality_informationRequest get_device_functionality_informationRequest);
         get_device_constitution_informationResponse get_device_constitution_information(get_device_constitution_informationRequest get_device_constitution_informationRequest);
     }
 
-    public class DeviceInformationService : SoapClientService, IDeviceInformationService
+    public partial class DeviceInformationService
     {
-        private const string prefix = "ns1";
-        public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_information";
-
-        public DeviceInformationService() : base("http://127.0.0.1:9090/ws/km-wsdl/information/device_information")
-        {
-        }
-
-        public USERTOKEN_ENTRY UserToken { get; set; }
-
         private SoapRequest Request(string operation)
         {
             return new SoapRequest(prefix, operation, @namespace, UserToken == null ? null : UserToken.token);
@@ -41,13 +33,6 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
         {
             return (get_device_constitution_informationResponse)Invoke(Request("get_device_constitution_information"), typeof(get_device_constitution_informationResponse));
         }
-    }
-
-    public enum RESULT_CODE_TYPE
-    {
-        OK,
-        NOT_SUPPORTED,
-        INTERNAL_ERROR
     }
 
     public enum MEMORY_DEVICE_TYPE
