@@ -1,34 +1,24 @@
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
 
 namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformation
 {
     /// <summary>
     /// Client of the device's device_information web service (/ws/km-wsdl/information/device_information):
-    /// the option kits the device's boards support, its memory devices and its identification (wireless LAN). The login token goes in
+    /// the option kits the device's boards support and its memory devices. The login token goes in
     /// the SOAP header.
     /// </summary>
-    public interface IDeviceInformationService
+    /// <summary>
+    /// The device_information calls of the option kits (080's SoapOptionKitService): the option kits
+    /// the device's boards support and its memory devices.
+    /// </summary>
+    public partial interface IDeviceInformationService
     {
-        string Url { get; set; }
-        int Timeout { get; set; }
-        USERTOKEN_ENTRY UserToken { get; set; }
-        get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request);
         get_device_functionality_informationResponse get_device_functionality_information(get_device_functionality_informationRequest get_device_functionality_informationRequest);
         get_device_constitution_informationResponse get_device_constitution_information(get_device_constitution_informationRequest get_device_constitution_informationRequest);
     }
 
-    public class DeviceInformationService : SoapClientService, IDeviceInformationService
+    public partial class DeviceInformationService
     {
-        private const string prefix = "ns1";
-        public const string @namespace = "http://www.jalrovikmita.com/ws/km-wsdl/information/device_information";
-
-        public DeviceInformationService() : base("http://127.0.0.1:9090/ws/km-wsdl/information/device_information")
-        {
-        }
-
-        public USERTOKEN_ENTRY UserToken { get; set; }
-
         private SoapRequest Request(string operation)
         {
             return new SoapRequest(prefix, operation, @namespace, UserToken == null ? null : UserToken.token);
@@ -39,24 +29,10 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
             return (get_device_functionality_informationResponse)Invoke(Request("get_device_functionality_information"), typeof(get_device_functionality_informationResponse));
         }
 
-        public get_device_identification_informationResponse get_device_identification_information(get_device_identification_informationRequest request)
-        {
-            return (get_device_identification_informationResponse)Invoke(Request("get_device_identification_information"), typeof(get_device_identification_informationResponse));
-        }
-
         public get_device_constitution_informationResponse get_device_constitution_information(get_device_constitution_informationRequest get_device_constitution_informationRequest)
         {
             return (get_device_constitution_informationResponse)Invoke(Request("get_device_constitution_information"), typeof(get_device_constitution_informationResponse));
         }
-    }
-
-    public enum RESULT_CODE_TYPE
-    {
-        OK,
-        NOT_SUPPORTED,
-        INTERNAL_ERROR,
-        SUCCESS,
-        FAILURE
     }
 
     public enum MEMORY_DEVICE_TYPE
