@@ -26,6 +26,9 @@ namespace Fenvevo.Device.Controllers.HyPASController.Types
 
         public int Reason { get; set; }
 
+        /// <summary>The device's status (a localization key) with REASON_DEVICE_STATUS_ERROR.</summary>
+        public string DeviceStatus { get; set; }
+
         public override string ToString()
         {
             return string.Format("Result={0} Reason={1}", Result, Reason);

@@ -1,4 +1,4 @@
-namespace Fenvevo.Device.Controllers.HyPASController.Types
+namespace Fenvevo.Device.Controllers.HyPASController
 {
     /// <summary>What an application package file says of itself (read by PkgHelper).</summary>
     public class PkgInfo
