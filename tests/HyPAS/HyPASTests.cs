@@ -47,5 +47,17 @@ namespace Fenvevo.Tests.HyPAS
 			Assert.Equal(Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_invalid_package_file"), result[0]);
 			Assert.Equal("HS0001|1.00|Official", result[1]);
 		}
+	
+		/// <summary>The wizard uninstalls an application chosen from the device's own list, and its
+		/// progress dialog reports it.</summary>
+		[Fact]
+		public void WizardUninstallsAnApplicationChosenFromTheDevice()
+		{
+			string file = HyPASProgram.Package("HW0001", "Wizard App", "1.0", false);
+			var result = HyPASProgram.Run(p => new[] { p.Install(file), p.UninstallWithWizard("HW0001"), string.Join(";", p.Applications()) });
+			Assert.Equal("0/0", result[0]);
+			Assert.EndsWith("|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_result_success") + "|", result[1]);
+			Assert.DoesNotContain("HW0001", result[2]);
+		}
 	}
 }

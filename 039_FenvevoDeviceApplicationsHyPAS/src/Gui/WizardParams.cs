@@ -114,6 +114,28 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
         public string Reason { get; set; }
 
+        /// <summary>The action's text, the progress dialog's column.</summary>
+        public string ProcessType
+        {
+            get { return LocalizeManager.GetLocalized("hypas_process_type_" + Action.ToString().ToLowerInvariant()); }
+        }
+
+        /// <summary>The result's text, the progress dialog's column.</summary>
+        public string ResultStr
+        {
+            get
+            {
+                switch (Result)
+                {
+                    case ResultType.Processing: return LocalizeManager.GetLocalized("hypas_please_wait");
+                    case ResultType.Secceeded: return LocalizeManager.GetLocalized("hypas_result_success");
+                    case ResultType.Failed: return LocalizeManager.GetLocalized("hypas_result_failed");
+                    case ResultType.Cancelled: return LocalizeManager.GetLocalized("hypas_result_cancelled");
+                    default: return string.Empty;
+                }
+            }
+        }
+
         public void SetResultNonSafe(ResultType result, string reason)
         {
             Result = result;
