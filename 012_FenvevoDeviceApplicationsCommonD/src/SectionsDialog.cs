@@ -103,13 +103,21 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// Builds the sections without showing the dialog (a multi-set copy: each section's Init
-        /// checks it with the flow controller, which so learns the properties to copy).
+        /// Builds the sections without showing the dialog and checks each with the flow controller,
+        /// which so learns the properties to copy (a multi-set copy).
         /// </summary>
         public void Initialize(IProgressSender sender)
         {
             progressSender = sender;
             BuildSections();
+            if (flowController == null)
+                return;
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                PropSectionControl control = section as PropSectionControl;
+                if (control != null)
+                    flowController.CheckSection(control.GetSectionEntity());
+            }
         }
 
         private void BuildSections()

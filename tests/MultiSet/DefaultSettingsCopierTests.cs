@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.MultiSet.Copiers;
+using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Tests.DeviceInfo;
+using ICSharpCode.Core;
+using Xunit;
+
+namespace Fenvevo.Tests.MultiSet
+{
+	/// <summary>042's default settings copier (on 043's file and copy task), on the discovered stand-in.</summary>
+	[Collection("controllers")]
+	public class DefaultSettingsCopierTests : MarshalByRefObject
+	{
+		/// <summary>
+		/// The stand-in's default settings go into a file (source device, save to file); the file's eco
+		/// print (5022) is changed and the file copied into the stand-in, which then holds the changed value.
+		/// </summary>
+		[Fact]
+		public void DefaultSettingsGoFromAFileIntoTheStandIn()
+		{
+			string workspace = DiscoveredDevice.Workspace;
+			string id = DiscoveredDevice.DeviceId;
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "defaults.xml");
+			IDeviceController controller = DeviceController.GetController(DeviceListProgram.Model, new AdaptorParams(DiscoveredDevice.Address));
+			string was = ((RequestResult)controller.GetProperty(5022)).getValue().ToString();
+			try {
+				InProgram(workspace, test => test.Export(id, file));
+				XmlDocument document = new XmlDocument();
+				document.Load(file);
+				XmlElement ecoPrint = (XmlElement)document.SelectSingleNode("//Property[@id='5022']");
+				Assert.NotNull(ecoPrint);
+				Assert.Equal(was, ecoPrint.GetAttribute("value"));
+				string other = was == "On" ? "Off" : "On";
+				ecoPrint.SetAttribute("value", other);
+				document.Save(file);
+				string[] messages = InProgram(workspace, test => test.Import(id, file));
+				Assert.True(other == ((RequestResult)controller.GetProperty(5022)).getValue().ToString(), string.Join("\n", messages));
+			} finally {
+				controller.SetProperty(5022, was);
+			}
+		}
+
+		/// <summary>A step in a program of its own on the workspace (the default settings' sections loaded).</summary>
+		private static T InProgram<T>(string workspace, Func<DefaultSettingsCopierTests, T> step)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				program.StartWorkbench(workspace, new[] { "027_DeviceDefaultProperties.addin" });
+				return step((DefaultSettingsCopierTests)domain.CreateInstanceAndUnwrap(typeof(DefaultSettingsCopierTests).Assembly.FullName, typeof(DefaultSettingsCopierTests).FullName));
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
+		public bool Export(string id, string file)
+		{
+			DefaultSettingsCopier copier = new DefaultSettingsCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			Closing(copier.Copy);
+			return true;
+		}
+
+		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>
+		public string[] Import(string id, string file)
+		{
+			DefaultSettingsCopier copier = new DefaultSettingsCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			copier.SetDestinationDevices(new List<string> { id });
+			Closing(() => copier.SetSourceFile(file));
+			copier.PreCopy();
+			return Closing(copier.Copy).ToArray();
+		}
+
+		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
+		private static List<string> Closing(Action step)
+		{
+			var messages = new List<string>();
+			DateTime started = DateTime.Now;
+			Timer closer = new Timer { Interval = 200 };
+			closer.Tick += delegate {
+				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
+					Control[] stop = window.Controls.Find("btnStop", true);
+					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
+						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
+							foreach (DataGridViewRow row in list.Rows)
+								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+						window.Close();
+					}
+				}
+			};
+			closer.Start();
+			try {
+				step();
+			} finally {
+				closer.Stop();
+				closer.Dispose();
+			}
+			return messages;
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
