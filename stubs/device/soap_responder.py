@@ -16,6 +16,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
 import document_box
 import accounts
+import device_setting
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -31,6 +32,7 @@ lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
+device_setting.seed(kept)
 
 
 def local(tag):

@@ -1,0 +1,19 @@
+# Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
+# seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
+# log's maximum records, the job status display's columns, the priority feeder's automatic change, the
+# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X.
+PATH = "/ws/km-wsdl/setting/device_setting"
+NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
+
+
+def seed(kept):
+    items = lambda name, values: "".join("<ns0:%s>%s</ns0:%s>" % (name, v, name) for v in values)
+    kept.setdefault(PATH, {}).setdefault("system_setting", [
+        '<ns0:information xmlns:ns0="%s">' % NS
+        + "<ns0:job_log_setting><ns0:maximum_number_of_job_log>1000</ns0:maximum_number_of_job_log></ns0:job_log_setting>"
+        + "<ns0:job_display_setting>" + items("print_job_status_display_item", ("JOB_NAME", "USER_NAME"))
+        + items("send_job_status_display_item", ("DESTINATION", "JOB_NAME"))
+        + items("store_job_status_display_item", ("JOB_NAME", "USER_NAME")) + "</ns0:job_display_setting>"
+        + "<ns0:adjustment_setting><ns0:priority_feeder_automatic_change>OFF</ns0:priority_feeder_automatic_change></ns0:adjustment_setting>"
+        + "<ns0:after_treatment_notification_setting><ns0:offset_each_job>ON</ns0:offset_each_job></ns0:after_treatment_notification_setting>"
+        + "</ns0:information>"])
