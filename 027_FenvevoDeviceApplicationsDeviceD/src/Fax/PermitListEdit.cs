@@ -24,9 +24,9 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Fax
         private PermitEditValueType valType;
 
         private TextBoxValueCharSetChecker A2Checker = new TextBoxValueCharSetChecker(
-            CharSets.CharPatterns.A2Char);
+            CharSets.CharPatterns.Alphanumeric);
         private TextBoxValueCharSetChecker N1Checker = new TextBoxValueCharSetChecker(
-            CharSets.CharPatterns.N1Char);
+            CharSets.CharPatterns.N1);
         private EmptyStringEditBoxChecker emptyValueChecker = new EmptyStringEditBoxChecker(true);
         private TextBoxValueCharSetChecker valueChecker;
         private EncryptionKeyDublicateChecker keyDublicateChecker = new EncryptionKeyDublicateChecker();
