@@ -14,9 +14,13 @@ import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
+import option_kit
 import document_box
 import accounts
 import device_setting
+import hypas
+import certificates
+import media_catalog
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -100,6 +104,10 @@ def handle(path, data):
     params = {local(c.tag): c for c in op_el}
     if path.rstrip("/").endswith("/document_box"):
         return document_box.handle(op, params, lambda u, p: u == USER and password_ok(USER, p), envelope)
+    if path.rstrip("/").endswith("/hypas_application_management"):
+        if token is not None and token.text not in tokens:
+            return 500, fault("invalid token")
+        return hypas.handle(op, params, envelope, ns)
     result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
     store = kept.setdefault(path, {})
@@ -115,6 +123,12 @@ def handle(path, data):
                 inner = "<usertoken><token>%s</token></usertoken>" % t
         elif token is not None and token.text not in tokens:
             return 500, fault("invalid token")
+        elif path.rstrip("/").endswith("/certificate_management"):
+            inner, result = certificates.handle(op, op_el)
+        elif op in option_kit.OPS:
+            return option_kit.handle(op, params, envelope, ns)
+        elif op in media_catalog.OPS:
+            return 200, media_catalog.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
