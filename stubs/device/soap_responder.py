@@ -17,6 +17,7 @@ import device_control
 import option_kit
 import document_box
 import accounts
+import device_setting
 import hypas
 import certificates
 import media_catalog
@@ -36,6 +37,7 @@ lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
+device_setting.seed(kept)
 
 
 def local(tag):
