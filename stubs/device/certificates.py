@@ -65,7 +65,7 @@ def status_entries(names, areas):
     out = []
     for name in names:
         m = areas.get(name)
-        if m and os.path.exists(path(name + ".pem")):
+        if m is not None and os.path.exists(path(name + ".pem")):
             out.append("<information><installation_area>%s</installation_area><status>ACTIVE</status>"
                        "<category>%s</category><expiration>%s</expiration>%s<scep_enrollment_status>%s"
                        "</scep_enrollment_status></information>" % (

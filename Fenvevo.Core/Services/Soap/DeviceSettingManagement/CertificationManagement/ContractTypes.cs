@@ -26,7 +26,12 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManage
 
     public enum CERTIFICATE_STATUS_TYPE
     {
-        NOT_EXISTED, ACTIVE, AVAILABLE, CA_ISSUED, DEFAULT, EMPTY, NONE, VALID,
+        NOT_EXISTED, ACTIVE, CA_ISSUED, EMPTY, NONE,
+        // 069's windows name an empty area, which takes an import, DEFAULT or AVAILABLE and an installed
+        // certificate VALID
+        DEFAULT = NOT_EXISTED,
+        AVAILABLE = NOT_EXISTED,
+        VALID = ACTIVE,
     }
 
     public enum DEVICE_CERTIFICATE_CATEGORY_TYPE
