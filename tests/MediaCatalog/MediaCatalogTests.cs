@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using Fenvevo.Device.Applications.DeviceMediaCatalog;
+using Fenvevo.Tests.DeviceControl;
+using Xunit;
+
+namespace Fenvevo.Tests.MediaCatalog
+{
+	/// <summary>
+	/// 075's media catalog on 065's MediaCatalogController, on the device the add-device wizard found:
+	/// Device > Media Profiles lists the stand-in's profiles; a profile file imported through the
+	/// windows' UIController adds and changes media profiles and custom sizes on the stand-in; a size
+	/// outside the stand-in's range is refused. Each test starts from and leaves the stand-in's first
+	/// profiles (stubs/device/media_catalog.py: Plain 80, Thick 160; A4, Letter).
+	/// </summary>
+	[Collection("controllers")]
+	public class MediaCatalogTests : IDisposable
+	{
+		private const string SizeHeader = "\"Size_list\",\"Dimension_x\",\"Dimension_y\",\"Dimension_unit\",\"SizeProfileId\"\n";
+
+		public MediaCatalogTests()
+		{
+			File.Delete(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"));
+		}
+
+		public void Dispose()
+		{
+			File.Delete(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"));
+		}
+
+		private static string File_(string name)
+		{
+			return Path.Combine(Path.GetTempPath(), "fenvevo-tests-mediacatalog-" + name);
+		}
+
+		/// <summary>Media profiles as "name weight" and sizes as "name x y", ';'-joined, read by a new UIController.</summary>
+		private static string Profiles(UIController ui)
+		{
+			ui.LoadMediaValues();
+			ui.LoadValues();
+			return string.Join(";", ui.MediaGroupListObject.Select(m => m.GroupInformation.Name + " " + m.GroupInformation.Weight)
+				.Concat(ui.SizeProfileListObject.Select(s => s.SizeProfileAttribute.Size_list + " " + s.SizeProfileAttribute.Dimension_x + " " + s.SizeProfileAttribute.Dimension_y)));
+		}
+
+		[Fact]
+		public void MediaProfileWindowListsTheDevicesProfiles()
+		{
+			var grids = DeviceMenuProgram.Run("DeviceMediaProfile", new string[0], "MediaProfileForm", null, "Plain|80;Thick|160");
+			Assert.Contains("Plain|80;Thick|160", grids);
+		}
+
+		/// <summary>The device's profiles exported to CSV, Plain changed to 90 and Glossy added, imported.</summary>
+		[Fact]
+		public void ImportedMediaProfilesAreAddedAndChangedOnTheDevice()
+		{
+			string result = DiscoveredDevice.Connection(c => {
+				var ui = new UIController(c.DeviceId);
+				ui.LoadMediaValues();
+				string file = File_("media.csv");
+				Assert.True(ui.StoreToCSVFile(file, ui.MediaGroupListObject.Where(m => m.GroupInformation.Name == "Plain").ToList()));
+				string[] lines = File.ReadAllLines(file);
+				string glossy = lines[1].Replace("\"1\"", "\"3\"").Replace("\"Plain\"", "\"Glossy\"").Replace("\"80\"", "\"120\"");
+				File.WriteAllLines(file, new[] { lines[0], lines[1].Replace("\"80\"", "\"90\""), glossy });
+				Assert.True(ui.DeserializeMediaProfiles(file));
+				ui.ImportMediaProfiles();
+				return Profiles(new UIController(c.DeviceId));
+			});
+			Assert.StartsWith("Thick 160;Plain 90;Glossy 120;", result);
+		}
+
+		/// <summary>A custom size imported, then changed with a second one added.</summary>
+		[Fact]
+		public void ImportedCustomSizesAreAddedAndChangedOnTheDevice()
+		{
+			File.WriteAllText(File_("size1.csv"), SizeHeader + "\"Banner\",\"210\",\"900\",\"MILLI\",\"8000\"\n");
+			File.WriteAllText(File_("size2.csv"), SizeHeader + "\"Banner\",\"297\",\"1200\",\"MILLI\",\"8000\"\n\"Postcard\",\"100\",\"148\",\"MILLI\",\"8001\"\n");
+			string result = DiscoveredDevice.Connection(c => {
+				var ui = new UIController(c.DeviceId);
+				foreach (string name in new[] { "size1.csv", "size2.csv" }) {
+					Assert.True(ui.DeserializeSizeProfiles(File_(name)));
+					ui.ImportSizeProfiles();
+				}
+				return Profiles(new UIController(c.DeviceId));
+			});
+			Assert.EndsWith(";A4 210 297;Letter 215.9 279.4;Banner 297 1200;Postcard 100 148", result);
+		}
+
+		/// <summary>A size of 2000 mm is refused by the device: the import throws the code's message and nothing changes.</summary>
+		[Fact]
+		public void ASizeOutsideTheDevicesRangeIsRefused()
+		{
+			File.WriteAllText(File_("size3.csv"), SizeHeader + "\"Huge\",\"2000\",\"300\",\"MILLI\",\"8002\"\n");
+			string result = DiscoveredDevice.Connection(c => {
+				var ui = new UIController(c.DeviceId);
+				Assert.True(ui.DeserializeSizeProfiles(File_("size3.csv")));
+				var refused = Assert.ThrowsAny<Exception>(() => ui.ImportSizeProfiles());
+				Assert.Equal(ICSharpCode.Core.ResourceService.GetString("UNEXPECTED_RESPONSE"), refused.Message);
+				return Profiles(new UIController(c.DeviceId));
+			});
+			Assert.Equal("Plain 80;Thick 160;A4 210 297;Letter 215.9 279.4", result);
+		}
+	}
+}
