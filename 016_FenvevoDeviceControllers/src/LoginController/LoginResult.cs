@@ -51,6 +51,13 @@ namespace Fenvevo.Device.Controllers.LoginController
 
             SoapResultUnexpectedResponse = InternalError,
 
+            // the names 080's LoginHelper reads the result by
+            SUCCESS = Success,
+
+            GET_AUTHENTICATION_STATUS_FAILED = InternalError,
+
+            GET_USERTOKEN_FAILED = AuthenticationError,
+
             AUTH_SUCCESS = Success,
 
             AUTH_ERROR = AuthenticationError,

@@ -8,7 +8,7 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
     /// shutdown, Wi-Fi Direct reset, the cloud access accounts and the power (CO2) logs. The login token goes in the
     /// SOAP header.
     /// </summary>
-    public interface IDeviceControlService
+    public partial interface IDeviceControlService
     {
         string Url { get; set; }
         int Timeout { get; set; }
@@ -155,11 +155,20 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         NOT_SUPPORTED,
         INTERNAL_ERROR,
         TIMEOUT,
+        // the option kit calls' results (080); OK is the success result under their name
+        ALREADY_ACTIVATED,
+        ALREADY_DEACTIVATED,
+        TRIAL_MODE_NOT_SUPPORTED,
+        INVALID_PARAMETER,
+        DUPLICATE_MAILADDRESS,
+        DUPLICATE_SERIALNO_AND_OPTIONCODE,
+        OTHER_ERROR1,
         NO_ERROR,
         ERROR_REJECT,
         ERROR_OBJECT_PROCESSING,
         ERROR_OBJECT_COMPLETED,
-        ERROR_OBJECT_CANCELLED
+        ERROR_OBJECT_CANCELLED,
+        OK = SUCCESS
     }
 
     /// <summary>A connection of the device to a cloud agent.</summary>
