@@ -199,6 +199,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             OffsetDlg,
             DefaultCopy_EncryptionKeyEdit,
             kw_Dialog_NumberEdit,
+            /// <summary>075's media catalog windows.</summary>
+            WINDOW_MEDIA_PROFILE_17,
+            SizeProfileList,
+            ManageProfilesWizard,
             /// <summary>033's authentication security dialog (password policy, access lock).</summary>
             SectionSetting
         };
