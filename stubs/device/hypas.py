@@ -8,7 +8,11 @@
 # A package that needs no activation key installs unlicensed and is activated without a key; one
 # that needs a key installs in trial. The stand-in knows no key: an activation that brings one, or
 # that a package needing a key asks for, is refused (INVALID_ACTIVATION_KEY_ERROR).
-import base64, json, os, struct, threading
+# Run as a program (`python3 hypas.py`, started by start) it also takes the same operations over IPP
+# on 127.0.0.1:631, as 022's DeviceHelper sends them: a Print-Job whose document is a package
+# (install), "ACTIVATE serial id [key]" or "UNINSTALL id"; it answers successful-ok, or
+# client-error-bad-request (0x0400) where the web service would answer an error.
+import base64, json, os, struct, sys, threading
 from xml.sax.saxutils import escape
 
 DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
@@ -66,6 +70,12 @@ def entry(app):
 
 
 def handle(op, params, envelope, ns):
+    result, inner = run(op, params)
+    return 200, envelope('<ns:%sResponse xmlns:ns="%s">%s<result>%s</result></ns:%sResponse>' % (op, ns, inner, result, op))
+
+
+def run(op, params):
+    """(result, inner XML) of an operation on the kept applications."""
     result, inner = "SUCCESS", ""
     with lock:
         state = load()
@@ -115,4 +125,62 @@ def handle(op, params, envelope, ns):
             inner = "<id>%d</id>" % state["next_job"]
             state["next_job"] += 1
         save(state)
-    return 200, envelope('<ns:%sResponse xmlns:ns="%s">%s<result>%s</result></ns:%sResponse>' % (op, ns, inner, result, op))
+    return result, inner
+
+
+class Param:
+    def __init__(self, text):
+        self.text = text
+
+
+def ipp_job(document):
+    """The operation an IPP job's document asks for, run; True when it succeeded."""
+    if document[:3] == b"KMC":
+        op, params = "install_hypas_application", {"application_data": Param(base64.b64encode(document).decode())}
+    else:
+        words = document.decode("utf-8", "replace").split()
+        if len(words) in (3, 4) and words[0] == "ACTIVATE":
+            op, params = "activate_hypas_application", {"application_number": Param(words[2]),
+                                                        "activation_key": Param(words[3] if len(words) == 4 else "")}
+        elif len(words) == 2 and words[0] == "UNINSTALL":
+            op, params = "uninstall_hypas_application", {"application_number": Param(words[1])}
+        else:
+            return False
+    return run(op, params)[0] == "SUCCESS"
+
+
+def ipp_document(body):
+    """The document of an IPP request: what follows its attributes' end tag."""
+    at = 8
+    while at < len(body) and body[at] != 3:
+        if body[at] < 0x10:  # a group's tag
+            at += 1
+            continue
+        name = struct.unpack(">H", body[at + 1:at + 3])[0]
+        value = struct.unpack(">H", body[at + 3 + name:at + 5 + name])[0]
+        at += 5 + name + value
+    return body[at + 1:]
+
+
+def serve_ipp(port=631):
+    from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+
+    class Handler(BaseHTTPRequestHandler):
+        def do_POST(self):
+            body = self.rfile.read(int(self.headers.get("Content-Length", 0)))
+            ok = len(body) > 8 and ipp_job(ipp_document(body))
+            answer = bytes([1, 1]) + struct.pack(">H", 0 if ok else 0x0400) + body[4:8] + bytes([1, 3])
+            self.send_response(200)
+            self.send_header("Content-Type", "application/ipp")
+            self.send_header("Content-Length", str(len(answer)))
+            self.end_headers()
+            self.wfile.write(answer)
+
+        def log_message(self, *args):
+            pass
+
+    ThreadingHTTPServer(("127.0.0.1", port), Handler).serve_forever()
+
+
+if __name__ == "__main__":
+    serve_ipp(int(sys.argv[1]) if len(sys.argv) > 1 else 631)
