@@ -38,6 +38,8 @@ namespace Fenvevo.Tests.HyPAS
 			controller = new UIController(new DiscoveredDevice().IdOf(DiscoveredDevice.Address));
 			controller.Start("HyPAS test");
 			window = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "HyPASDlg");
+			// the window's first reading of the list ends before anything else uses the controller
+			Rows();
 		}
 
 		/// <summary>The window's rows ("id|name|version|licence") once its list is read from the device.</summary>
@@ -52,7 +54,12 @@ namespace Fenvevo.Tests.HyPAS
 		/// <summary>The controller's list, "id|version|state" an application.</summary>
 		public List<string> Applications()
 		{
-			return controller.Controller.GetInstalledApplications().Select(a => a.ApplicationID + "|" + a.ApplicationVersion + "|" + a.ApplicationState).ToList();
+			try {
+				return controller.Controller.GetInstalledApplications().Select(a => a.ApplicationID + "|" + a.ApplicationVersion + "|" + a.ApplicationState).ToList();
+			} catch (Exception e) {
+				// the controller's exceptions do not cross the AppDomain
+				return new List<string> { "error: " + e.Message };
+			}
 		}
 
 		public string Install(string file) { return Text(controller.Controller.Install(file, UIController.IppsPath)); }
