@@ -103,13 +103,19 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// Builds the sections without showing the dialog (a multi-set copy: each section's Init
-        /// checks it with the flow controller, which so learns the properties to copy).
+        /// Builds the sections without showing the dialog (a multi-set copy) and checks each with
+        /// the flow controller, which so learns the properties to copy.
         /// </summary>
         public void Initialize(IProgressSender sender)
         {
             progressSender = sender;
             BuildSections();
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                PropSectionControl control = section as PropSectionControl;
+                if (control != null && flowController != null)
+                    flowController.CheckSection(control.GetSectionEntity());
+            }
         }
 
         private void BuildSections()

@@ -3,7 +3,7 @@
 # (1.3.6.1.2.1.43), the host-resources printer table (1.3.6.1.2.1.25.3.5.1) and the enterprise tree
 # (1.3.6.1.4.1.1347). Values start from device.mib; a set is kept (in $STATE/device-mib.state).
 import os, sys
-import job_tables, groups
+import job_tables, groups, security_lock
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 STATE = os.path.join(os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device"), "device-mib.state")
@@ -79,7 +79,7 @@ def main():
             elif groups.refuse(k, typ, value):
                 out.write(groups.refuse(k, typ, value) + "\n")
             else:
-                values[k] = job_tables.on_set(k, typ, value, values)
+                values[k] = security_lock.on_set(k, typ, value) or job_tables.on_set(k, typ, value, values)
                 save(values)
                 seen = stamp()
                 out.write("DONE\n")

@@ -51,7 +51,9 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 
 		static string Get(int id)
 		{
-			return ((RequestResult)Controller().GetProperty(id)).getValue().ToString();
+			IDeviceController controller = Controller();
+			controller.ClearCache();
+			return ((RequestResult)controller.GetProperty(id)).getValue().ToString();
 		}
 
 		/// <summary>The program's Main on the discovered workspace in a domain of its own; the window's

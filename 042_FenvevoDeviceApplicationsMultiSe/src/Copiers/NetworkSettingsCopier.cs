@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.DeviceInfo.Libraries;
+using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
@@ -13,7 +13,7 @@ using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.DeviceNetworkSettings.Gui;
 
 using Fenvevo.Core.Adaptors.Snmp;
-using Fenvevo.Core.Adaptors.Soap.SoapParams;
+using static Fenvevo.Core.Adaptors.Soap.SoapParams;
 
 namespace Fenvevo.Device.Applications.MultiSet.Copiers
 {
@@ -69,7 +69,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
             // The condition here must match GetLoginLevelForSourceDevice, so that the login done
             // here uses the level reported there.
-            if (deviceGeneration == DeviceGeneration.JupiterPlus
+            if (deviceGeneration == DeviceGeneration.New
                 && dci.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.GetAddressBookList))
             {
                 LoadingWindow lw = new LoadingWindow();
@@ -153,7 +153,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
             var dci = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetPrimaryConnection(deviceId);
             var deviceGeneration = PropertyControllerBase.GetDeviceGeneration(dci.ModelName);
-            if (deviceGeneration == DeviceGeneration.JupiterPlus
+            if (deviceGeneration == DeviceGeneration.New
                     && dci.GetAdaptorParams().AdaptorSoapParams.CheckSystemVersion(FeatureList.GetAddressBookList))
             {
                 return GuiCheckLogin.LoginLevel.Admin;
@@ -205,7 +205,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 {
                     string correctModel = DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
                     DeviceGeneration deviceGeneration = Fenvevo.Device.Services.DeviceSettings.PropertyControllerBase.GetDeviceGeneration(correctModel);
-                    if (deviceGeneration == DeviceGeneration.MFPS)
+                    if (deviceGeneration == DeviceGeneration.TypeMfp)
                         return true;
                 }
                 catch (Exception)

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.MultiSet.Copiers;
+using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Tests.DeviceInfo;
+using ICSharpCode.Core;
+using Xunit;
+
+namespace Fenvevo.Tests.MultiSet
+{
+	/// <summary>042's network settings copier (on 044's window and 043's property file), on the discovered stand-in.</summary>
+	[Collection("controllers")]
+	public class NetworkSettingsCopierTests : MarshalByRefObject
+	{
+		/// <summary>
+		/// The stand-in's network settings go into a file (source the device, save to file); the NetBEUI
+		/// workgroup changed on the stand-in comes back from the file (source the file, destination the device).
+		/// </summary>
+		[Fact]
+		public void NetworkSettingsGoToAFileAndFromItBackToTheStandIn()
+		{
+			IDeviceController controller = DeviceController.GetController(DeviceListProgram.Model, new AdaptorParams(DiscoveredDevice.Address));
+			string workgroup = Workgroup();
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "network.xml");
+			try {
+				InProgram(test => test.Export(DiscoveredDevice.DeviceId, file));
+				Assert.Contains("\"" + workgroup + "\"", File.ReadAllText(file));
+				controller.SetProperty(10108, "CHANGED17");
+				Assert.Equal("CHANGED17", Workgroup());
+				// a new program session: a window's or a copy's flow controller keeps the device's full access for the session
+				InProgram(test => test.Import(DiscoveredDevice.DeviceId, file));
+				Assert.Equal(workgroup, Workgroup());
+			} finally {
+				controller.SetProperty(10108, workgroup);
+			}
+		}
+
+		/// <summary>The stand-in's NetBEUI workgroup (kmNBworkgroup.1), read over SNMP past the controllers' caches.</summary>
+		static string Workgroup()
+		{
+			var target = new SnmpTarget(new SnmpParams(DiscoveredDevice.Address).ToHashtable());
+			return AdaptorFactory.Instance.GetSnmpAdaptor().SendGet(target, "1.3.6.1.4.1.1347.99.187.1").ToValue(0).ToString();
+		}
+
+		static void InProgram(Action<NetworkSettingsCopierTests> step)
+		{
+			string workspace = DiscoveredDevice.Workspace;
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				var test = (NetworkSettingsCopierTests)domain.CreateInstanceAndUnwrap(typeof(NetworkSettingsCopierTests).Assembly.FullName, typeof(NetworkSettingsCopierTests).FullName);
+				// the window's sections, as the program loads them
+				test.LoadAddIns();
+				step(test);
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		public void LoadAddIns()
+		{
+			AddInTree.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"));
+		}
+
+		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
+		public void Export(string id, string file)
+		{
+			var copier = new NetworkSettingsCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			Closing(copier.Copy);
+		}
+
+		/// <summary>In the program's domain: source the file, destination the device, copy.</summary>
+		public void Import(string id, string file)
+		{
+			var copier = new NetworkSettingsCopier();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			copier.SetDestinationDevices(new List<string> { id });
+			Closing(() => copier.SetSourceFile(file));
+			Closing(copier.Copy);
+		}
+
+		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
+		private static void Closing(Action step)
+		{
+			DateTime started = DateTime.Now;
+			Timer closer = new Timer { Interval = 200 };
+			closer.Tick += delegate {
+				foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f is LoadingWindow || f is LoginDialog || f.GetType().Name.Contains("MessageBox")).ToList()) {
+					Control[] stop = window.Controls.Find("btnStop", true);
+					if (!(window is LoadingWindow) || stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60))
+						window.Close();
+				}
+			};
+			closer.Start();
+			try {
+				step();
+			} finally {
+				closer.Stop();
+				closer.Dispose();
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+	}
+}
