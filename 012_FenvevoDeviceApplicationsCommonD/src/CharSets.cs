@@ -55,6 +55,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             CommonCharacter = U1,
             /// <summary>Group names (033's group dialog, with Cyrillic): printable ASCII.</summary>
             UserPasswordLimited = A1,
+            /// <summary>069's country code: letters.</summary>
+            AlphaLetter = A25,
+            /// <summary>069's proxy password: single-byte (printable ASCII) characters.</summary>
+            SingleByte = A1,
         }
 
         /// <summary>

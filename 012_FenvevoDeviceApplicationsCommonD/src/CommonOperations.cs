@@ -202,7 +202,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             /// <summary>075's media catalog windows.</summary>
             WINDOW_MEDIA_PROFILE_17,
             SizeProfileList,
-            ManageProfilesWizard
+            ManageProfilesWizard,
+            /// <summary>033's authentication security dialog (password policy, access lock).</summary>
+            SectionSetting
         };
 
         public static void ShowHelp(Control parrent, string topic)
