@@ -181,6 +181,36 @@ def handle(op, op_el):
     return inner, result
 
 
+# The SCEP server settings of device areas 2-5 (device_setting's network_setting of type SCEP), kept per area:
+# a set of one area's certificate_N keeps the others'.
+SCEP_DEFAULT = ("<server_address></server_address><password></password><server_certificate_verification>OFF"
+                "</server_certificate_verification><device_certificate_verification>OFF</device_certificate_verification>"
+                "<timeout>60</timeout><auto_renewal_mode>OFF</auto_renewal_mode><auto_renewal_period>30</auto_renewal_period>"
+                "<certificate_verification_level>NONE</certificate_verification_level><revocation_check_period>1"
+                "</revocation_check_period><revocation_check_mode>ocsp</revocation_check_mode>")
+
+
+def is_scep(op, params):
+    kind = params.get("type")
+    return op in ("get_network_setting", "set_network_setting") and kind is not None and kind.text == "SCEP"
+
+
+def scep(op, op_el):
+    """The inner XML of a get or set of the SCEP settings."""
+    import xml.etree.ElementTree as ET
+    setup()
+    areas = meta()
+    kept = areas.setdefault("scep", {})
+    if op == "set_network_setting":
+        info = plain(child(op_el, "information"))
+        for entry in (info.find("scep") if info is not None and info.find("scep") is not None else []):
+            kept[entry.tag] = "".join(ET.tostring(c, encoding="unicode") for c in entry)
+        save(areas)
+        return ""
+    return "<information><scep>%s</scep></information>" % "".join(
+        "<certificate_%d>%s</certificate_%d>" % (i, kept.get("certificate_%d" % i, SCEP_DEFAULT), i) for i in range(2, 6))
+
+
 # The Command Center's /basic/ certificate pages (CertificateController): CtfView.htm?arg1=N shows certificate N
 # (5: the device certificate device_1), set.cgi imports (func setDeviceCAIssuedImport, file arg04_inputFile) or deletes
 # (a func with Delete in its name, arg02_CertType N) one; the answer's ETag names the page the device shows.

@@ -116,6 +116,8 @@ def handle(path, data):
             return 500, fault("invalid token")
         elif path.rstrip("/").endswith("/certificate_management"):
             inner, result = certificates.handle(op, op_el)
+        elif certificates.is_scep(op, params):
+            inner = certificates.scep(op, op_el)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
