@@ -212,8 +212,8 @@ def scep(op, op_el):
 
 
 # The Command Center's /basic/ certificate pages (CertificateController): CtfView.htm?arg1=N shows certificate N
-# (5: the device certificate device_1), set.cgi imports (func setDeviceCAIssuedImport, file arg04_inputFile) or deletes
-# (a func with Delete in its name, arg02_CertType N) one; the answer's ETag names the page the device shows.
+# (5: the device certificate device_1), set.cgi imports (func setDeviceCAIssuedImport, arg02_CertType N, file arg04_inputFile)
+# or deletes (func deleteCert, arg01_certtype N) one; the answer's ETag names the page the device shows.
 def web_view(number):
     setup()
     name = "device_1" if number == "5" else "root_%s" % number
@@ -242,7 +242,7 @@ def web_set(form, files):
     setup()
     areas = meta()
     func = form.get("func", [""])[0]
-    number = form.get("arg02_CertType", ["5"])[0]
+    number = (form.get("arg02_CertType") or form.get("arg01_certtype") or ["5"])[0]
     name = "device_1" if number == "5" else "root_%s" % number
     ok = True
     if "Import" in func:
@@ -251,7 +251,7 @@ def web_set(form, files):
         if ok:
             open(path(name + ".pem"), "wb").write(pem)
             areas[name] = {"category": "CA_ISSUED"}
-    elif "Delete" in func:
+    elif "delete" in func.lower():
         ok = drop(name, areas, ".pem", ".key")
     save(areas)
     return ok
