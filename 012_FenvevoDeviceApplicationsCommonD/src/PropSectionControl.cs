@@ -333,6 +333,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// <summary>A section that sets it returns its text boxes' values without the spaces around them.</summary>
         protected bool TrimEditBoxValues { get; set; }
 
+        /// <summary>Set by 033's group dialog sections, whose values their dialog fills itself.</summary>
+        protected bool LoadDataOnInit { get; set; }
+
         /// <summary>
         /// A property's panel shows the value in the first box inside it (combo, check, number or
         /// text box; not its multi-set check box).
@@ -568,11 +571,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// The shown values by property ID.
+        /// The shown values by property ID; none for a section without an entity (033's group dialog sections).
         /// </summary>
         public virtual IDictionary GetProperties()
         {
             Hashtable values = new Hashtable();
+            if (GetSectionEntity() == null)
+                return values;
             foreach (PropertyEntity property in GetSectionEntity().Properties)
             {
                 if (property.IsPropertyRendered)

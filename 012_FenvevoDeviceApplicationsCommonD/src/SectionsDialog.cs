@@ -29,6 +29,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private Button btnApply;
         private Button btnCancel;
         private Button btnRefresh;
+        private bool sectionsBuilt;
 
         /// <summary>
         /// For the devices selected in the active view.
@@ -96,6 +97,34 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         private void SectionsDialog_Load(object sender, EventArgs e)
         {
+            BuildSections();
+            UpdateWindowText();
+            RefreshSections();
+        }
+
+        /// <summary>
+        /// Builds the sections without showing the dialog and checks each with the flow controller,
+        /// which so learns the properties to copy (a multi-set copy).
+        /// </summary>
+        public void Initialize(IProgressSender sender)
+        {
+            progressSender = sender;
+            BuildSections();
+            if (flowController == null)
+                return;
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                PropSectionControl control = section as PropSectionControl;
+                if (control != null)
+                    flowController.CheckSection(control.GetSectionEntity());
+            }
+        }
+
+        private void BuildSections()
+        {
+            if (sectionsBuilt)
+                return;
+            sectionsBuilt = true;
             ArrayList sections = AddInTree.BuildItems(sectionsPath, this, false);
             foreach (object item in sections)
             {
@@ -108,8 +137,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 }
             }
             pnlProperties.AddPropertiesSections(this, sections);
-            UpdateWindowText();
-            RefreshSections();
         }
 
         #region Properties

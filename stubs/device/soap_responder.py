@@ -14,9 +14,13 @@ import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 import device_control
+import option_kit
 import document_box
 import accounts
+import device_setting
+import hypas
 import certificates
+import media_catalog
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -27,11 +31,13 @@ ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
 # lists whose last page has a result of its own
 LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST", "print_job_log": "ALL_GET_COMPLETE",
-             "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE"}
+             "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE",
+             "individual_personal_address": "PARAMETER_ERROR", "individual_group_address": "PARAMETER_ERROR"}
 lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
+device_setting.seed(kept)
 
 
 def local(tag):
@@ -99,6 +105,10 @@ def handle(path, data):
     params = {local(c.tag): c for c in op_el}
     if path.rstrip("/").endswith("/document_box"):
         return document_box.handle(op, params, lambda u, p: u == USER and password_ok(USER, p), envelope)
+    if path.rstrip("/").endswith("/hypas_application_management"):
+        if token is not None and token.text not in tokens:
+            return 500, fault("invalid token")
+        return hypas.handle(op, params, envelope, ns)
     result, last = RESULTS.get(path.rstrip("/").rsplit("/", 1)[-1], ("SUCCESS", "E_NO_MORE_OBJECT"))
     inner = ""
     store = kept.setdefault(path, {})
@@ -118,6 +128,10 @@ def handle(path, data):
             inner, result = certificates.handle(op, op_el)
         elif certificates.is_scep(op, params):
             inner = certificates.scep(op, op_el)
+        elif op in option_kit.OPS:
+            return option_kit.handle(op, params, envelope, ns)
+        elif op in media_catalog.OPS:
+            return 200, media_catalog.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
