@@ -143,7 +143,8 @@ namespace CERTENROLLLib
             {
                 string oid = request.SignatureAlgorithm.Algorithm.Id;
                 string name = SignerUtilities.GetEncodingName(request.SignatureAlgorithm.Algorithm);
-                return new CObjectId(oid, name != null && name.Contains("WITH") ? name.Substring(0, name.IndexOf("WITH")).ToLowerInvariant() : name);
+                int with = name == null ? -1 : name.IndexOf("with", StringComparison.OrdinalIgnoreCase);
+                return new CObjectId(oid, with > 0 ? name.Substring(0, with).Replace("-", "").ToLowerInvariant() : name);
             }
             set { }
         }
