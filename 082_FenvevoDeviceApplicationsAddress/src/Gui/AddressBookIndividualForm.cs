@@ -2206,8 +2206,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 updateParams.FinishEvent = new ManualResetEvent(false);
                 updateParams.UpdateProgressSenderHeader = true;
 
-                // The book is read for the file through the window's controller (exportBook); 043's
-                // source read of the multi-set copy (IndvAddressBookService) is not in the build.
+                // The book is read for the file through the window's controller (exportBook), the
+                // rows selected in the window (not the whole device, as 043's IndvAddressBookService reads it).
                 // Writes the file only if the user did not cancel and reading the source device
                 // did not end with a communication exception.
                 if (!updateParams.ProgresssSender.IsCanceled
