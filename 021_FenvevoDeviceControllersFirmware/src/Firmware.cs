@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 	/// category and component logic. Multi-component files join versions and categories with ":" in
 	/// matching order and models with ", ".
 	/// </summary>
-	public class Firmware
+	public partial class Firmware
 	{
 		public Firmware ()
 		{

@@ -1,4 +1,4 @@
-using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
+using DeviceControl = Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Device.Controllers.FirmwareController;
 using Fenvevo.Device.Controllers.FirmwareController.Upgraders;

@@ -178,7 +178,10 @@ namespace Fenvevo.Device.Controllers.LoginController
         {
             NotSecure,
             Level1,
-            Level2
+            Level2,
+            // 049's names: both are the device administrator's login (Level2 is the accounting administrator's)
+            DEVICE_ADMINISTRATIVE_LEVEL = Level1,
+            FACTORY_LEVEL = Level1
         };
 
 		/// <summary>

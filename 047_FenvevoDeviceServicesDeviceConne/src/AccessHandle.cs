@@ -29,6 +29,12 @@ namespace Fenvevo.Device.Services.DeviceConnection
             get { return deviceId; }
         }
 
+        /// <summary>DeviceId under the name 064's firmware upgrade windows use.</summary>
+        public string DeviceID
+        {
+            get { return deviceId; }
+        }
+
         public ConnectionInfo ConnInfo
         {
             get { return connInfo; }

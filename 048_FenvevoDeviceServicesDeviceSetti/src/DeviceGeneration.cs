@@ -54,6 +54,10 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		Gen5_1_6_0 = New,
 		// no generation found for the model (069's certificate condition)
 		NOT_FOUND = Unknown,
+		// 064's names: UNKNOWN is Unknown; the program's own devices and the TWAIN-only series are no printers to upgrade
+		UNKNOWN = Unknown,
+		FENVEVO = 1<<30,
+		TWAIN_ONLY_SERIES = 1<<31,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

@@ -17,12 +17,14 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
     using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Enum;
     using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
     using TELBELIA.DRTool.Common;
+    using Fenvevo.Device.Services.DeviceConnection;
+    using ModelHandler = Fenvevo.Device.Controllers.FirmwareController.ModelHandling.ModelHandler;
     using Fenvevo.Core.Services.Messaging;
 
     /// <summary>
     /// Service for firmware upgrade.
     /// </summary>
-    public class FirmwareUpgradeService : IFirmwareUpgradeService
+    public partial class FirmwareUpgradeService : IFirmwareUpgradeService
     {
         /// <summary>
         /// Concurrent upgrade restriction.

@@ -46,6 +46,13 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
         void UpgradeDevices(List<FirmwareUpgradeModel> devices, Firmware firmware);
 
         /// <summary>
+        /// The same two calls for the workspace's devices, as 064's windows make them.
+        /// </summary>
+        bool IsDeviceMatchesWithFirmware(Fenvevo.Device.Services.DeviceConnection.AccessHandle device, Firmware firmware, out string deviceVersion);
+
+        void UpgradeDevices(List<Fenvevo.Device.Services.DeviceConnection.AccessHandle> devices, Firmware firmware);
+
+        /// <summary>
         /// Cancels upgrades that are in progress.
         /// </summary>
         void CancelUpgrade();

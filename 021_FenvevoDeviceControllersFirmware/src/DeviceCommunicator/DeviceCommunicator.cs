@@ -13,10 +13,12 @@ using Fenvevo.Device.Controllers.DeviceController;
 
 namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 {
+	using DeviceController = Fenvevo.Device.Controllers.DeviceController.DeviceController;
+	using ModelHandler = Fenvevo.Device.Controllers.FirmwareController.ModelHandling.ModelHandler;
 	/// <summary>
 	/// Provides the methods to communicate with devices via FTP, TCP and SNMP.
 	/// </summary>
-	public class DeviceCommunicator : IDeviceCommunicator
+	public partial class DeviceCommunicator : IDeviceCommunicator
 	{
 		private const string KEYWORD_IB2X = "JALROVIK Printer I/F IB";
 		private const string KEYWORD_IB1X = "JALROVIK Print System IB";

@@ -5,7 +5,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Fenvevo.Device.Controllers.FirmwareController.SoapServices.AuthenticationAuthorization;
+using Fenvevo.Device.Controllers.HyPASController.SoapServices.AuthenticationAuthorization;
 
 namespace Fenvevo.Device.Controllers.FirmwareController.SoapServices
 {

@@ -1,7 +1,7 @@
 using System;
 using Fenvevo.Device.Controllers.FirmwareController.SoapServices.FirmwareUpdate;
 using Fenvevo.Core.Adaptors.Soap;
-using Fenvevo.Device.Controllers.FirmwareController.SoapServices.AuthenticationAuthorization;
+using Fenvevo.Device.Controllers.HyPASController.SoapServices.AuthenticationAuthorization;
 
 namespace Fenvevo.Device.Controllers.FirmwareController.SoapServices
 {

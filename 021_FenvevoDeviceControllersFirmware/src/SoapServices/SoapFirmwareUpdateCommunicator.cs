@@ -2,6 +2,7 @@ using log4net;
 using Fenvevo.Core.Adaptors.Soap;
 using System;
 using Fenvevo.Device.Controllers.FirmwareController.SoapServices.FirmwareUpdate;
+using Fenvevo.Device.Controllers.FirmwareController.Upgraders;
 
 namespace Fenvevo.Device.Controllers.FirmwareController.SoapServices
 {

@@ -1,18 +1,12 @@
 using System;
 using System.Linq;
 using Fenvevo.Core.Adaptors.Snmp;
-using BRAVALIA.bypassSmb;
-using BRAVALIA.passwordChange;
-using BRAVALIA.passwordGet;
 using BRAVALIA.PasswordEncrypt;
 using Fenvevo.Device.Controllers.FirmwareController.Resources;
 using Fenvevo.Device.Controllers.FirmwareController.SoapServices;
 using Fenvevo.Device.Controllers.FirmwareController.SoapServices.FirmwareUpdate;
 using System.IO;
-using Fenvevo.Device.Controllers.FirmwareController.Resources.Validation;
-using Fenvevo.Device.Controllers.FirmwareController.UpgradeState;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using BRAVALIA.SystemServices.ISystemService;
 using Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator;
 
 namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.FirmwareController.Resources;
-using Fenvevo.Device.Controllers.DeviceController.Resources;
 using Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator;
 using Fenvevo.Device.Controllers.FirmwareController.HttpServer;
 using System.Net;

@@ -36,6 +36,14 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService.Models
         }
 
         /// <summary>
+        /// A device the program already holds: its connection's own parameters are used as they are.
+        /// </summary>
+        public FirmwareUpgradeModel(DiscoveredDeviceModel device, AdaptorParams adaptorParams) : this(device)
+        {
+            _adaptorParams = adaptorParams;
+        }
+
+        /// <summary>
         /// The ID used internally by this service
         /// </summary>
         public string DeviceId

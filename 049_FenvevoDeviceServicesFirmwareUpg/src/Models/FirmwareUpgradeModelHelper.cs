@@ -10,6 +10,8 @@ using System;
 
 namespace Fenvevo.Device.Services.FirmwareUpgradeService.Models
 {
+    using Logger = TELBELIA.DRTool.Common.Logger;
+
     internal class FirmwareUpgradeModelHelper
     {
         /// <summary>

@@ -10,6 +10,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
     using Fenvevo.Device.Services.DeviceConnection;
     using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
     using Fenvevo.Device.Services.FirmwareUpgradeService;
+    using Fenvevo.Device.Services.FirmwareUpgradeService.Models;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -301,12 +302,12 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
                 ConnectionInfo connInfo = device.ConnInfo;
                 AdaptorParams adapParams = connInfo.GetAdaptorParams();
 
-                object baseModelName = DeviceInfo.Instance.
+                string baseModelName = Applications.DeviceInfo.DeviceInfo.Instance.
                     GetDevicePropertyByDeviceId(connInfo.DeviceId, "BASE_MODEL_NAME");
 
-                return DeviceController.
+                return ((RequestResult)DeviceController.
                     GetController(baseModelName, adapParams).
-                    GetProperty(5021).StringValue;
+                    GetProperty(5021)).StringValue;
             }
             catch {
                 return device.ConnInfo.HostName;

@@ -20,6 +20,9 @@ using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Device.Services.FirmwareUpgradeService;
 using Fenvevo.Device.Services.DeviceSettings;
+using Fenvevo.Device.Controllers.FirmwareController.SoapServices;
+using Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions;
+using ModelHandler = Fenvevo.Device.Controllers.FirmwareController.ModelHandling.ModelHandler;
 
 namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
 {
@@ -347,7 +350,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
                                     if (!auth_fail)
                                     {
                                         string IC_status;
-                                        IElatecFirmwareController elatecController = new ElatecFirmwareController(soapParams, communicator.UserToken);
+                                        IElatecFirmwareController elatecController = new ElatecFirmwareController(soapParams, new Fenvevo.Core.Services.Soap.AuthenticationAuthorization.USERTOKEN_ENTRY { token = communicator.UserToken.token });
                                         // The card must report exactly "INSTALLED". Any other
                                         // status is treated the same as having no card reader.
                                         IC_status = elatecController.GetICcardStatus().ToString();

@@ -7,7 +7,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.SoapServices.FirmwareUpd
     using System.Web.Services;
     using System.ComponentModel;
     using Fenvevo.Core.Adaptors.Soap;
-    using Fenvevo.Device.Controllers.FirmwareController.SoapServices.AuthenticationAuthorization;
+    using Fenvevo.Device.Controllers.HyPASController.SoapServices.AuthenticationAuthorization;
 
 
 

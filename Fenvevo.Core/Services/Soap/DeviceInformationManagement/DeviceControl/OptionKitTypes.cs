@@ -61,13 +61,15 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl
         TYPE_FIPS_140_2_IPSEC_KIT,
         HddInstall,
         SsdInstall,
-        SecurityHddInstall
+        SecurityHddInstall,
+        OPTION_KIT_IEEE802_1X
     }
 
     public enum OPTION_KIT_STATUS_TYPE
     {
         TYPE_NOT_INSTALLED,
-        TYPE_INSTALLED
+        TYPE_INSTALLED,
+        OPTION_KIT_STATUS_NONE
     }
 
     /// <summary>
