@@ -1,7 +1,9 @@
 #!/usr/bin/env python3
 # Stand-in for the device's raw printing port (TCP 9100, PRESCRIBE "!R! ...;EXIT;" and PJL):
-# keeps every byte it receives, appended to $FENVEVO_DEVICE_DIR/tcp9100.log, and answers nothing.
+# keeps every byte it receives, appended to $FENVEVO_DEVICE_DIR/tcp9100.log; answers only the firmware
+# download (firmware.py).
 import os, socketserver
+import firmware
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 
@@ -9,6 +11,7 @@ STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 class Sink(socketserver.BaseRequestHandler):
     def handle(self):
         self.request.settimeout(30)
+        firmware.connected(self.request)
         with open(os.path.join(STATE_DIR, "tcp9100.log"), "ab") as log:
             try:
                 while True:
@@ -16,6 +19,7 @@ class Sink(socketserver.BaseRequestHandler):
                     if not data:
                         break
                     log.write(data)
+                    firmware.received(data)
                     log.flush()
             except OSError:
                 pass

@@ -24,12 +24,13 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
 
     /// <summary>
     /// Where the local HTTP server binds: "localhost" lets it pick the address that reaches the
-    /// device; the first free port from Port on is taken.
+    /// device (the first free port from Port on); another address binds that address and port. The
+    /// settings Device.Controllers.FirmwareController.HttpServer.Address and .Port give them.
     /// </summary>
     public class HttpServerBindingParams
     {
-        private string address = "localhost";
-        private int port = 8080;
+        private string address = System.Configuration.ConfigurationManager.AppSettings["Device.Controllers.FirmwareController.HttpServer.Address"] ?? "localhost";
+        private int port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["Device.Controllers.FirmwareController.HttpServer.Port"] ?? "8080");
         private int maxLengthOfQueue = 10;
         private int listenerTimeout = 1000000;
         private string repositoryPath;
