@@ -236,6 +236,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         REMOTE_MAINTENANCE,
         
         GOOGLE_CLOUD_PRINT,
+        
+        // the proxy accounts of the SCEP servers of device certificates 2-5 (073 sets them)
+        SCEP_4,
+        SCEP_5,
+        SCEP_6,
+        SCEP_7,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
