@@ -59,6 +59,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             AlphaLetter = A25,
             /// <summary>069's proxy password: single-byte (printable ASCII) characters.</summary>
             SingleByte = A1,
+            /// <summary>072's registration fields (URL, access code, user names, description): printable ASCII.</summary>
+            X = A1,
+            /// <summary>072's registration passwords (limited in bytes): any printable character.</summary>
+            DCU = U1,
         }
 
         /// <summary>

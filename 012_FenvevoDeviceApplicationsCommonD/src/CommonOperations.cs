@@ -179,6 +179,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public enum FenvevoWindow
         {
             AddGroupMember,
+            DeviceRegistration,
             AddressBookForm,
             GroupSettings,
             EditItemForm,

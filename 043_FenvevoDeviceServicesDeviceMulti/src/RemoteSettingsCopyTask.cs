@@ -3,8 +3,8 @@ using System.Threading;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceMultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Device.Services.MultiSetService;
-using Fenvevo.Device.Services.MultiSetService.Settings;
 
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services

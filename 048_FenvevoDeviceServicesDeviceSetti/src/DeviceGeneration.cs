@@ -52,6 +52,11 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		// and the newer generation from 5.1
 		Gen5_0_And_Less = WC1 | WC2 | WC3,
 		Gen5_1_6_0 = New,
+		// 072's remote services: the generations 4 and 5 (the WC families and the newer one), the
+		// all-in-one (MFP) type and the AI-MFD type, which no model in the tables reports
+		Generations45 = WC3 | New,
+		AIO = TypeMfp,
+		Ai = 1<<30,
 		// no generation found for the model (069's certificate condition)
 		NOT_FOUND = Unknown,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3

@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                 }
                 else
                 {
-                    ps.SendMessage((object)errorMessage, ProgressSenderIconList.error);
+                    ps.SendMessage(errorMessage, ProgressSenderIconList.error);
                     ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
                     ps.ThreadFinished(false);
                 }

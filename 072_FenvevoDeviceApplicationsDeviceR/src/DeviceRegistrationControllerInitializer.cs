@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Device.Controllers.RemoteSettingsController;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using ICSharpCode.Core;

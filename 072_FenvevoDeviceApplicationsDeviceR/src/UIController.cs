@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                     IDeviceController dc = DeviceController.GetController(ci.ModelName, ci.GetAdaptorParams());
                     ListPropertyEntity pe = new ListPropertyEntity(-1);
                     pe.ValuesPropertyId = 2157546;
-                    (new FlowController(deviceID)).LoadSingleProperty(pe);
+                    (new Fenvevo.Device.Services.DeviceSettings.FlowController(deviceID)).LoadSingleProperty(pe);
                     // No values for the property means the device has no revocation option to
                     // limit, so it is treated as supported.
                     if ((pe.Values != null ? pe.Values.Count : 0) == 0)
@@ -108,9 +108,9 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                     RequestResult sr = (RequestResult)dc.GetProperty(60394);
                     if (sr != null && sr.getValue() != null)
                     {
-                        if (sr.getValue() is DeviceSettings.REVOCATION_TYPE[] allowedValues)
-                            foreach (DeviceSettings.REVOCATION_TYPE t in allowedValues)
-                                if (t == DeviceSettings.REVOCATION_TYPE.ONE_STEP || t == DeviceSettings.REVOCATION_TYPE.THREE_STEP)
+                        if (sr.getValue() is Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.REVOCATION_TYPE[] allowedValues)
+                            foreach (Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.REVOCATION_TYPE t in allowedValues)
+                                if (t == Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.REVOCATION_TYPE.ONE_STEP || t == Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings.REVOCATION_TYPE.THREE_STEP)
                                     return true;
                         // A value of another type also ends here and reports unsupported.
                         return false;

@@ -51,6 +51,9 @@ namespace Fenvevo.Device.Controllers.LoginController
 
             SoapResultUnexpectedResponse = InternalError,
 
+            // the name 081's remote settings controllers read a refused login by
+            AUTHERROR = AuthenticationError,
+
             // the names 080's LoginHelper reads the result by
             SUCCESS = Success,
 

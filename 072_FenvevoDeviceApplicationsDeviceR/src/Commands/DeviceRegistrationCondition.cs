@@ -55,8 +55,8 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Commands
                 // Check Device Status. If it is NOT CONNECTED, CONFIGURING OR UPGRADING we do not allow registration
                 try
                 {
-                    string deviceModel = DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId);
-                    string deviceStatus = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DEVICE_STATUS");
+                    string deviceModel = DeviceInfo.DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId);
+                    string deviceStatus = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DEVICE_STATUS");
 
                     // A device with no status is treated like an unknown state and disabled.
                     if (string.IsNullOrEmpty(deviceStatus))

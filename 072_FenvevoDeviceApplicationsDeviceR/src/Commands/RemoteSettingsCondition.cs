@@ -42,7 +42,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Commands
             string deviceId = WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds[0];
             if (deviceId != null && !(string.Empty.Equals(deviceId)))
             {
-                string deviceStatus = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DEVICE_STATUS");
+                string deviceStatus = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DEVICE_STATUS");
 
                 if (string.IsNullOrEmpty(deviceStatus))
                 {
@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Commands
 
                 // Unlike registration, this path has no try/catch, so an exception from the lookup
                 // or the model check propagates to the caller.
-                if (DeviceRemoteSettingsController.CheckSupportedModel(DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId)))
+                if (DeviceRemoteSettingsController.CheckSupportedModel(DeviceInfo.DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId)))
                 {
                     condition.Action = ConditionFailedAction.Nothing;
                     return true;

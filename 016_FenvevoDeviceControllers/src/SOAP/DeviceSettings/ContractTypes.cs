@@ -789,6 +789,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     [System.SerializableAttribute()]
     public enum NETWORK_SETTING_ENTRY_TYPE {
         ALL,
+        HTTP_PROXY, // the HTTP proxy 081's registration goes out through
     }
 
     [System.SerializableAttribute()]

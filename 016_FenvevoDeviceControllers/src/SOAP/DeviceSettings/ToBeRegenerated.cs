@@ -236,6 +236,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         REMOTE_MAINTENANCE,
         
         GOOGLE_CLOUD_PRINT,
+        
+        ALL, // a proxy account for all services (081's registration proxy)
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]

@@ -29,6 +29,11 @@ namespace Fenvevo.Core.Services.Soap.AuthenticationAuthorization
         public RESULT_CODE_TYPE result { get; set; }
     }
 
+    public class logout_systemRequest
+    {
+        public USERTOKEN_ENTRY usertoken { get; set; }
+    }
+
     public interface IAuthenticationAuthorizationService
     {
         string Url { get; set; }
@@ -50,6 +55,14 @@ namespace Fenvevo.Core.Services.Soap.AuthenticationAuthorization
         {
             SoapRequest soap = new SoapRequest(prefix, "get_user_information", @namespace, request.usertoken == null ? null : request.usertoken.token);
             return (get_user_informationResponse)Invoke(soap, typeof(get_user_informationResponse));
+        }
+
+        /// <summary>Ends the session of the token (081's DeviceRegistrationController).</summary>
+        public void logout_system(logout_systemRequest request)
+        {
+            SoapRequest soap = new SoapRequest(prefix, "logout_system", @namespace, request.usertoken == null ? null : request.usertoken.token);
+            soap.addParam("usertoken", request.usertoken);
+            Invoke(soap, null);
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace Device.Controllers.RemoteSettingsController
+namespace Fenvevo.Device.Controllers.RemoteSettingsController
 {
     /// <summary>
     /// Describes one device model and whether it supports choosing a connection mode.

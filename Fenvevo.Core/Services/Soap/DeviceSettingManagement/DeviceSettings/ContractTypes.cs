@@ -31,6 +31,8 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
     public enum REVOCATION_TYPE
     {
         ocsp, ocsp_crl,
+        // the revocation checks 072's remote services window looks for in the allowed values (property 60394)
+        ONE_STEP, THREE_STEP,
     }
 
     public class PROXY_ACCOUNT_ENTRY

@@ -26,7 +26,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
 
         private static readonly ILog Log = LogManager.GetLogger("fenvevo.log");
         IDeviceMaintenanceService _service = new DeviceMaintenanceService();
-        private Core.Services.Soap.DeviceSettingManagement.DeviceSettings.IDeviceSettingService _deviceSettingservice = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.DeviceSettingService();
+        private Fenvevo.Device.Controllers.SOAP.DeviceSettings.DeviceSettingService _deviceSettingservice = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.DeviceSettingService();
         private USERTOKEN_ENTRY _userToken;
         private readonly SoapParams _soapParams;
         private ILoginController _loginController;
@@ -53,7 +53,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
                 _service.Timeout = minTimeOut;
             }
 
-            _deviceSettingservice = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.DeviceSettingService();
+            _deviceSettingservice = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.DeviceSettingService();
             _deviceSettingservice.Url = _deviceSettingservice.Url.Replace("http://127.0.0.1:9090", _soapParams.Uri);
             _deviceSettingservice.Timeout = _soapParams.SoapTimeout;
             if (_deviceSettingservice.Timeout < minTimeOut)
@@ -183,17 +183,17 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             {
                 Relogin();
 
-                _deviceSettingservice.UserToken = _userToken;
-                Core.Services.Soap.DeviceSettingManagement.DeviceSettings.set_network_settingRequest req = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.set_network_settingRequest();
-                req.type = Core.Services.Soap.DeviceSettingManagement.DeviceSettings.NETWORK_SETTING_ENTRY_TYPE.HTTP_PROXY;
+                _deviceSettingservice.UserToken = new Fenvevo.Device.Controllers.SOAP.Authentication.USERTOKEN_ENTRY { token = _userToken.token };
+                Fenvevo.Device.Controllers.SOAP.DeviceSettings.set_network_settingRequest req = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.set_network_settingRequest();
+                req.type = Fenvevo.Device.Controllers.SOAP.DeviceSettings.NETWORK_SETTING_ENTRY_TYPE.HTTP_PROXY;
                 // GetRegistrationProxyValueBy runs its own Relogin, so the token assigned just
                 // above is already logged out; this request is sent with the token stored before
                 // that relogin.
                 req.information = GetRegistrationProxyValueBy(settingsValue);
-                Core.Services.Soap.DeviceSettingManagement.DeviceSettings.set_network_settingResponse res = _deviceSettingservice.set_network_setting(req);
+                Fenvevo.Device.Controllers.SOAP.DeviceSettings.set_network_settingResponse res = _deviceSettingservice.set_network_setting(req);
 
                 Log.InfoFormat("DeviceRegistrationController.SetSettingsValue(): res.result = {0}", res.result);
-                if (res.result != Core.Services.Soap.DeviceSettingManagement.DeviceSettings.RESULT_CODE_TYPE.SUCCESS)
+                if (res.result != Fenvevo.Device.Controllers.SOAP.DeviceSettings.RESULT_CODE_TYPE.SUCCESS)
                 {
                     Log.Error("DeviceRegistrationController.SetRegistrationProxy(): Returned ERROR result: " + res.result.ToString());
                     throw new DeviceControllerException("UNEXPECTED_RESPONSE");
@@ -221,20 +221,20 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
         /// ALL-service entry that holds the caller's proxy user name and password. When the proxy
         /// mode is NOT_USE, an empty entry with no http_proxy is returned.
         /// </summary>
-        public Core.Services.Soap.DeviceSettingManagement.DeviceSettings.NETWORK_SETTING_ENTRY GetRegistrationProxyValueBy(DeviceRegistrationObj value)
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.NETWORK_SETTING_ENTRY GetRegistrationProxyValueBy(DeviceRegistrationObj value)
         {
             Log.Debug("DeviceRegistrationController.GetRegistrationProxyValueBy(): Started");
             Relogin();
 
-            _deviceSettingservice.UserToken = _userToken;
-            Core.Services.Soap.DeviceSettingManagement.DeviceSettings.get_network_settingRequest req = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.get_network_settingRequest();
-            req.type = Core.Services.Soap.DeviceSettingManagement.DeviceSettings.NETWORK_SETTING_ENTRY_TYPE.HTTP_PROXY;
-            Core.Services.Soap.DeviceSettingManagement.DeviceSettings.get_network_settingResponse res = _deviceSettingservice.get_network_setting(req);
+            _deviceSettingservice.UserToken = new Fenvevo.Device.Controllers.SOAP.Authentication.USERTOKEN_ENTRY { token = _userToken.token };
+            Fenvevo.Device.Controllers.SOAP.DeviceSettings.get_network_settingRequest req = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.get_network_settingRequest();
+            req.type = Fenvevo.Device.Controllers.SOAP.DeviceSettings.NETWORK_SETTING_ENTRY_TYPE.HTTP_PROXY;
+            Fenvevo.Device.Controllers.SOAP.DeviceSettings.get_network_settingResponse res = _deviceSettingservice.get_network_setting(req);
 
-            Core.Services.Soap.DeviceSettingManagement.DeviceSettings.NETWORK_SETTING_ENTRY networkSetting = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.NETWORK_SETTING_ENTRY();
-            if (res.information.http_proxy.proxy_mode != Core.Services.Soap.DeviceSettingManagement.DeviceSettings.PROXY_MODE_TYPE.NOT_USE)
+            Fenvevo.Device.Controllers.SOAP.DeviceSettings.NETWORK_SETTING_ENTRY networkSetting = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.NETWORK_SETTING_ENTRY();
+            if (res.information.http_proxy.proxy_mode != Fenvevo.Device.Controllers.SOAP.DeviceSettings.PROXY_MODE_TYPE.NOT_USE)
             {
-                networkSetting.http_proxy = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.HTTP_PROXY_ENTRY();
+                networkSetting.http_proxy = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.HTTP_PROXY_ENTRY();
                 networkSetting.http_proxy.proxy_server_name_ssl = res.information.http_proxy.proxy_server_name_ssl;
                 networkSetting.http_proxy.proxy_port_number_ssl = res.information.http_proxy.proxy_port_number_ssl;
                 networkSetting.http_proxy.proxy_port_number_sslSpecified = res.information.http_proxy.proxy_port_number_sslSpecified;
@@ -245,9 +245,9 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
                 string proxyUsername = proxy_account[0].user_name;
                 string proxyPassword = proxy_account[0].password;
 
-                networkSetting.http_proxy.proxy_account = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.PROXY_ACCOUNT_ENTRY[1];
-                networkSetting.http_proxy.proxy_account[0] = new Core.Services.Soap.DeviceSettingManagement.DeviceSettings.PROXY_ACCOUNT_ENTRY();
-                networkSetting.http_proxy.proxy_account[0].service_type = Core.Services.Soap.DeviceSettingManagement.DeviceSettings.SERVICE_TYPE.ALL;
+                networkSetting.http_proxy.proxy_account = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.PROXY_ACCOUNT_ENTRY[1];
+                networkSetting.http_proxy.proxy_account[0] = new Fenvevo.Device.Controllers.SOAP.DeviceSettings.PROXY_ACCOUNT_ENTRY();
+                networkSetting.http_proxy.proxy_account[0].service_type = Fenvevo.Device.Controllers.SOAP.DeviceSettings.SERVICE_TYPE.ALL;
                 networkSetting.http_proxy.proxy_account[0].service_typeSpecified = true;
                 // A null user name or password on the value leaves that field unset; the values
                 // read from the device just above are not copied.
@@ -271,9 +271,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             {
                 try
                 {
-                    // A forced login is used so that a session the device still holds does not
-                    // block this one.
-                    LoginResult res = _loginController.Login(forceLogin: true);
+                                        LoginResult res = _loginController.Login();
                     switch (res.ResultCode)
                     {
                         case LoginResult.LoginResultCodeType.SUCCESS:
