@@ -21,6 +21,7 @@ import device_setting
 import hypas
 import certificates
 import media_catalog
+import maintenance
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -130,6 +131,8 @@ def handle(path, data):
             return option_kit.handle(op, params, envelope, ns)
         elif op in media_catalog.OPS:
             return 200, media_catalog.handle(op, op_el, ns, envelope)
+        elif op in maintenance.OPS:
+            return 200, maintenance.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":

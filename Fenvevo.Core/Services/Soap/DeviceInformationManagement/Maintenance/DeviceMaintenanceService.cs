@@ -1,4 +1,3 @@
-using System.Xml;
 using System.Xml.Serialization;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Core.Services.Soap.AuthenticationAuthorization;
@@ -51,12 +50,11 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.Maintenance
             return (get_remote_services_settingResponse)Invoke(Request("get_remote_services_setting"), typeof(get_remote_services_settingResponse));
         }
 
-        /// <summary>Each setting element (as 081's settings objects serialize it) is sent as it is.</summary>
         public set_remote_services_settingResponse set_remote_services_setting(set_remote_services_settingRequest set_remote_services_settingRequest)
         {
             SoapRequest request = Request("set_remote_services_setting");
-            foreach (XmlElement setting in set_remote_services_settingRequest.setting)
-                request.addParam(setting.Name, setting.GetAttribute("value"));
+            foreach (REMOTE_SERVICES_SETTING_ENTRY setting in set_remote_services_settingRequest.setting)
+                request.addParam("setting", setting);
             return (set_remote_services_settingResponse)Invoke(request, typeof(set_remote_services_settingResponse));
         }
     }
@@ -88,20 +86,25 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.Maintenance
         public RESULT_CODE_TYPE result { get; set; }
     }
 
+    /// <summary>One remote services setting by the name 081's settings objects give it, and its value.</summary>
+    public class REMOTE_SERVICES_SETTING_ENTRY
+    {
+        public string name { get; set; }
+        public string value { get; set; }
+    }
+
     public class get_remote_services_settingRequest { }
 
-    /// <summary>The settings as elements named after the setting, each with its value in a value
-    /// attribute (the form 081's settings objects deserialize).</summary>
     public class get_remote_services_settingResponse
     {
         public RESULT_CODE_TYPE result { get; set; }
-        [XmlAnyElement]
-        public XmlElement[] setting { get; set; }
+        [XmlElement("setting")]
+        public REMOTE_SERVICES_SETTING_ENTRY[] setting { get; set; }
     }
 
     public class set_remote_services_settingRequest
     {
-        public XmlElement[] setting { get; set; }
+        public REMOTE_SERVICES_SETTING_ENTRY[] setting { get; set; }
     }
 
     public class set_remote_services_settingResponse

@@ -93,9 +93,9 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             doc.AppendChild(node);
             if (res.setting != null)
             {
-                foreach (XmlElement e in res.setting)
+                foreach (REMOTE_SERVICES_SETTING_ENTRY e in res.setting)
                 {
-                    node.AppendChild(doc.ImportNode(e, true));
+                    RemoteServicesObj.SetXmlElementWithValue(node, e.name, e.value);
                 }
             }
             RemoteServicesObj newSettings = new RemoteServicesObj();
@@ -157,18 +157,18 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             return true;
         }
 
-        /// <summary>Sends the elements the settings object writes; nothing when it holds no value.</summary>
+        /// <summary>Sends the settings the object writes (each element's name and value); nothing when it holds no value.</summary>
         private void Send(Action<XmlNode> serialize)
         {
             XmlDocument doc = new XmlDocument();
             XmlElement node = doc.CreateElement("RemoteServices");
             doc.AppendChild(node);
             serialize(node);
-            List<XmlElement> elements = new List<XmlElement>();
+            List<REMOTE_SERVICES_SETTING_ENTRY> elements = new List<REMOTE_SERVICES_SETTING_ENTRY>();
             foreach (XmlNode child in node.ChildNodes)
             {
                 if (child is XmlElement)
-                    elements.Add((XmlElement)child);
+                    elements.Add(new REMOTE_SERVICES_SETTING_ENTRY { name = child.Name, value = ((XmlElement)child).GetAttribute("value") });
             }
             if (elements.Count == 0)
             {
