@@ -4,12 +4,18 @@
 # get_remote_services_setting answers the kept remote services settings (setting entries: name and value),
 # set_remote_services_setting keeps the entries it is given (all kept entries of a name it sends give way to the sent
 # ones, so a list such as Hash is replaced whole). Kept in $FENVEVO_DEVICE_DIR/maintenance.json; the first start holds
-# remote services off, connection mode Manage, expiration 24 hours, remote operation off.
+# remote services off, connection mode Manage, expiration 24 hours, remote operation off. seed() gives the
+# device_setting service the HTTP proxy setting the registration reads first (no proxy in use).
 import json, os
 from xml.sax.saxutils import escape
 
 STATE = os.path.join(os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device"), "maintenance.json")
 OPS = ("register_to_maintenance_manager", "get_remote_services_setting", "set_remote_services_setting")
+
+
+def seed(kept):
+    kept.setdefault("/ws/km-wsdl/setting/device_setting", {}).setdefault("network_setting", [
+        "<information><http_proxy><proxy_mode>NOT_USE</proxy_mode></http_proxy></information>"])
 
 
 def load():

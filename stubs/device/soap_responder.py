@@ -39,6 +39,7 @@ tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
 device_setting.seed(kept)
+maintenance.seed(kept)
 
 
 def local(tag):
