@@ -70,7 +70,8 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Gui
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
             Controls.AddRange(new Control[] { checkRemoteServices, comboConnectionMode, checkExpiration, numExpirationTime, checkRemoteOperation, comboApprover, buttonOK, buttonCancel });
-            Load += (s, e) => { if (toCenterWith != null) WindowManager.Instance().CenterFormTo(this, toCenterWith); };
+            // the launcher shows the window without Read: the values are shown on load
+            Load += (s, e) => { Read(); if (toCenterWith != null) WindowManager.Instance().CenterFormTo(this, toCenterWith); };
             FormClosed += (s, e) => { if (dialogKey != null) WindowManager.Instance().RemoveDialogWindow(dialogKey); };
         }
 

@@ -69,6 +69,9 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             SoapParams soapParams = adaptorParams.AdaptorSoapParams;
             _service.Url = _service.Url.Replace("http://127.0.0.1:9090", soapParams.Uri);
             _service.Timeout = Math.Max(soapParams.SoapTimeout, minTimeOut);
+            // read at once, as the registration controller logs in at once: the launcher shows the
+            // window without reinitializing the controller
+            Reinitialize();
         }
 
         public bool isDataChanged
