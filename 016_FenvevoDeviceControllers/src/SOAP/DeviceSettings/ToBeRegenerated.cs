@@ -242,6 +242,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         SCEP_5,
         SCEP_6,
         SCEP_7,
+        ALL, // a proxy account for all services (081's registration proxy)
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
