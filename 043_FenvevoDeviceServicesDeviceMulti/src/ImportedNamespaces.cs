@@ -7,3 +7,4 @@ namespace ics.Core.CoreServices { }
 namespace Fenvevo.Device.Services.AddressBook { }
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Utilities { }
 namespace Fenvevo.Device.Services.DeviceMultiSetService.FormatConverter.AddressBook { }
+namespace Fenvevo.Device.Services.MultiSetService.Settings { }

@@ -4,6 +4,7 @@ using System.Threading;
 using Fenvevo.Device.Services.DeviceMultiSetService;
 
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Device.Services.MultiSetService.Settings;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;

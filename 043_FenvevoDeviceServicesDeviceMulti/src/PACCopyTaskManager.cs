@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.MultiSetService;
+using Fenvevo.Device.Services.MultiSetService.Exceptions;
 
 namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 {

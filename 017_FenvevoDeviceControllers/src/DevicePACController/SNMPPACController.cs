@@ -12,7 +12,8 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 	/// The PAC controller of the models whose PAC settings go over SNMP (PACModel.PACControllerType.SNMP
 	/// in Conf\PACModelGroup.xml): the device's groups through GroupsOp, read by Reinitialize and
 	/// written to the device at each change. The authentication (security) settings have their own
-	/// controller (SNMPAuthSettingsController); here they are not supported.
+	/// controller (SNMPAuthSettingsController); here they are not supported. The group authorization
+	/// on/off goes over SNMP too.
 	/// </summary>
 	public class SNMPPACController : IPACController {
 		private readonly PACModel model;
@@ -116,6 +117,12 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			groups.Add((GroupValue)groupvalue.Clone());
 		}
 
+		/// <summary>Adds the group and reads the device's groups again.</summary>
+		public void AddNewGroupAndSendGet(GroupValue groupvalue) {
+			AddNewGroup(groupvalue);
+			Reinitialize();
+		}
+
 		public void AddNewOrEditExistingGroup(GroupValue groupvalue) {
 			foreach (GroupValue group in groups)
 				if (group.Id == groupvalue.Id) {
@@ -168,12 +175,17 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			throw new PACControllerException(ResourceService.GetString("paca_unsupported_device"));
 		}
 
+		/// <summary>Whether the device authorizes by group (its kmGroupAuthorization).</summary>
 		public bool GetGroupAuthorizationOnOff() {
-			throw new PACControllerException(ResourceService.GetString("paca_unsupported_device"));
+			int value = groupsOp.GetAuthorization();
+			if (value < 0)
+				throw new PACControllerException(ResourceService.GetString("pac_cannot_read_group_unexpected"));
+			return value == 1;
 		}
 
 		public void SetGroupAuthorizationOnOff(bool value) {
-			throw new PACControllerException(ResourceService.GetString("paca_unsupported_device"));
+			if (!groupsOp.SetAuthorization(value))
+				throw new PACControllerException(ResourceService.GetString("pac_cannot_edit_group_unexpected"));
 		}
 
 		public void WakeUp() {}

@@ -7,7 +7,8 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
     /// The device's group table over SNMP, by the MIB names 071's account-code operator reads
     /// (their OIDs in Conf\SnmpOid.xml): kmGroupEntryNumber holds the number of groups, rows 1 to
     /// that number hold each group's id (kmGroupAccountNumber, as text) and name
-    /// (kmGroupAccountName); kmGroupSecurityLock locks the table.
+    /// (kmGroupAccountName); kmGroupSecurityLock locks the table; kmGroupAuthorization is 1 while the
+    /// device authorizes by group, 0 while not.
     /// </summary>
     internal class GroupsOp : BaseOperator
     {
@@ -15,6 +16,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
         private const string GROUP_ID = "kmGroupAccountNumber";
         private const string GROUP_NAME = "kmGroupAccountName";
         private const string GROUP_LOCK = "kmGroupSecurityLock";
+        private const string GROUP_AUTHORIZATION = "kmGroupAuthorization";
 
         public GroupsOp(SNMPPACController parent) : base(parent)
         {
@@ -51,6 +53,17 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
         {
             return SendSetMessage(Oid(GROUP_NAME), group.Name ?? string.Empty, row)
                 && SendSetMessage(Oid(GROUP_ID), group.Id.ToString(), row);
+        }
+
+        /// <summary>1 on, 0 off; -1 when the device does not answer it.</summary>
+        public int GetAuthorization()
+        {
+            return SendGetIntMessage(Oid(GROUP_AUTHORIZATION));
+        }
+
+        public bool SetAuthorization(bool on)
+        {
+            return SendSetMessage(Oid(GROUP_AUTHORIZATION), on ? 1 : 0);
         }
 
         public bool SetLock(bool locked)
