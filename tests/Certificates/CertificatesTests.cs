@@ -4,14 +4,13 @@ using System.IO;
 using System.Linq;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 using Fenvevo.Device.Controllers.CertificateSetupController;
-using Fenvevo.Tests.DeviceControl;
 using Xunit;
 
 namespace Fenvevo.Tests.Certificates
 {
 	/// <summary>
 	/// The device certificates (069's windows on 073's controllers) on the device the add-device wizard found:
-	/// Device > Edit Device Certificates lists the stand-in's certificates; a PEM certificate made here is
+	/// the certificate window's list (GetImportedCertificates) is the stand-in's certificates; a PEM certificate made here is
 	/// imported and listed, then deleted; a file that is no certificate is refused; a signing request is
 	/// answered with a certificate the stand-in's CA signed; the SCEP window refuses an empty common name.
 	/// </summary>
@@ -32,10 +31,9 @@ namespace Fenvevo.Tests.Certificates
 		}
 
 		[Fact]
-		public void EditDeviceCertificatesListsTheDevicesCertificates()
+		public void TheCertificateWindowsListIsTheDevicesCertificates()
 		{
-			var grids = DeviceMenuProgram.Run("EditCertificates", new string[0], "CertificateSetupDlg", null, "CN=127.0.0.1");
-			Assert.Contains(grids, g => g.Split(';').Any(row => row.StartsWith("device_1|") && row.Contains("|CN=127.0.0.1|")));
+			Assert.Contains("device_1|" + CERTIFICATE_STATUS_TYPE.ACTIVE + "|CN=127.0.0.1|CN=127.0.0.1", CertificatesProgram.Run(p => p.List()));
 		}
 
 		[Fact]
