@@ -76,13 +76,16 @@ def ident(entry):
 
 def merged(kept_entries, entries):
     """A set of one section keeps the others: each given element replaces the kept element of its
-    name, and where both hold elements, the given ones replace the kept ones of their names."""
+    name, and where both hold elements, the given ones replace the kept ones of their names; a given
+    element without elements keeps a kept one that has them."""
     old = {local(ET.fromstring(e).tag): ET.fromstring(e) for e in kept_entries}
     if len(old) < len(kept_entries) or len({local(ET.fromstring(e).tag) for e in entries}) < len(entries):
         return entries  # a list of entries is replaced whole
     for e in entries:
         new = ET.fromstring(e)
         was = old.get(local(new.tag))
+        if was is not None and len(was) and not len(new):
+            continue  # a section sent empty (081's registration proxy when no proxy is used) changes nothing
         if was is not None and len(was) and len(new):
             names = {local(c.tag) for c in new}
             new[:0] = [c for c in was if local(c.tag) not in names]
