@@ -131,6 +131,8 @@ def handle(path, data):
             return 500, fault("invalid token")
         elif path.rstrip("/").endswith("/certificate_management"):
             inner, result = certificates.handle(op, op_el)
+        elif certificates.is_scep(op, params):
+            inner = certificates.scep(op, op_el)
         elif op in option_kit.OPS:
             return option_kit.handle(op, params, envelope, ns)
         elif op in media_catalog.OPS:

@@ -237,6 +237,11 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         
         GOOGLE_CLOUD_PRINT,
         
+        // the proxy accounts of the SCEP servers of device certificates 2-5 (073 sets them)
+        SCEP_4,
+        SCEP_5,
+        SCEP_6,
+        SCEP_7,
         ALL, // a proxy account for all services (081's registration proxy)
     }
     
