@@ -387,6 +387,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
                     ThreadPool.QueueUserWorkItem(new WaitCallback(Process), handler);
                 }
             }
+            // The port is free again for the next start.
+            listener.Close();
             Log("Server was stopped.");
         }
 

@@ -79,6 +79,9 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
 		public string GetServerFilePath(string file)
 		{
 			string path = GetServerRepositoryPath ();
+			// Both paths in one form: the full names of files carry '/' where the system has it.
+			file = file.Replace ('/', '\\');
+			path = path != null ? path.Replace ('/', '\\') : null;
 			if (path != null && file.StartsWith (path)) {
 				var targetPath = file.Substring (path.Length);
 				targetPath = targetPath.Substring (0, targetPath.LastIndexOf("\\"));
