@@ -80,12 +80,16 @@ namespace Fenvevo.Tests.DeviceControl
 					}
 					bool messageBox = forms.Any(f => f.GetType().Name == "MessageBoxForm");
 					if (!done && pressed < buttons.Length) {
-						// the innermost window's button (or tool button) first; "=text" types into its text box, "#n" selects its grid's row n
+						// the innermost window's button (or tool button) first; "=text" types into its text box, "#n" selects its grid's row n, "+text" ticks a check box
 						string step = buttons[pressed];
 						TextBox box = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<TextBox>()).FirstOrDefault(b => b.Visible && b.Enabled);
 						if (step.StartsWith("=") && box != null) {
 							pressed++;
 							box.Text = step.Substring(1);
+						} else if (step.StartsWith("+") && forms.SelectMany(f => Controls(f).OfType<CheckBox>()).Any(c => c.Visible && c.Text == step.Substring(1))) {
+							// "+text" ticks the check box of that text
+							pressed++;
+							forms.SelectMany(f => Controls(f).OfType<CheckBox>()).First(c => c.Visible && c.Text == step.Substring(1)).Checked = true;
 						} else if (step.StartsWith("#") && grid != null && grid.Rows.Count > int.Parse(step.Substring(1))) {
 							pressed++;
 							grid.ClearSelection();

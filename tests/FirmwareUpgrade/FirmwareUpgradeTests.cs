@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using Fenvevo.Tests.DeviceControl;
+using Xunit;
+
+namespace Fenvevo.Tests.FirmwareUpgrade
+{
+	/// <summary>
+	/// From the program's start on the device the add-device wizard found: Device > Firmware Upgrade (064) with a
+	/// firmware file made for the stand-in's model upgrades it through 049 and 021's WiseCore3
+	/// upgrader, which reads the new version back; a file for another model is refused.
+	/// </summary>
+	[Collection("controllers")]
+	public class FirmwareUpgradeTests
+	{
+		private const string VersionOid = ".1.3.6.1.4.1.1347.99.6.1.1";
+
+		/// <summary>A firmware file: 1024 bytes, its version at offset 84, as 021's Firmware.Parse reads it.</summary>
+		private static string FirmwareFile(string name, string version)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "fenvevo-tests-firmware-" + name);
+			Directory.CreateDirectory(dir);
+			byte[] data = new byte[1024];
+			System.Text.Encoding.ASCII.GetBytes(version.PadRight(16)).CopyTo(data, 84);
+			string file = Path.Combine(dir, name + ".bin");
+			File.WriteAllBytes(file, data);
+			return file;
+		}
+
+		/// <summary>The stand-in's system firmware (its SNMP state), set.</summary>
+		private static void SetDeviceVersion(string version)
+		{
+			string state = Path.Combine(DeviceMenuProgram.StandInDir, "device-mib.state");
+			File.WriteAllLines(state, File.ReadAllLines(state).Where(l => !l.StartsWith(VersionOid + " "))
+				.Concat(new[] { VersionOid + " string " + version }).ToArray());
+		}
+
+		/// <summary>DeviceMenuProgram's click-through; comes back its last line and the program's log.</summary>
+		private static string Run(string[] steps, string log, string logText)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string config = Path.Combine(Path.GetTempPath(), "fenvevo-tests-devicecontrol");
+			string programLog = Path.Combine(config, "fenvevo.log");
+			try { File.Delete(programLog); } catch (IOException) { }
+			string previous = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
+				new AppDomainSetup { ApplicationBase = dir });
+			try {
+				var program = (DeviceMenuProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceMenuProgram).Assembly.FullName, typeof(DeviceMenuProgram).FullName);
+				var grids = program.ClickThrough(new[] { "-w", DiscoveredDevice.Workspace }, "FirmwareUpgrade", steps, null,
+					log == null ? null : log.Replace("fenvevo.log", programLog), logText, 240000);
+				return grids.Last() + "\n" + File.ReadAllText(programLog);
+			} finally {
+				Fenvevo.Tests.Domains.Unload(domain);
+				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", previous);
+			}
+		}
+
+		[Fact]
+		public void UpgradeOfTheStandInsModelTakesTheNewVersion()
+		{
+			SetDeviceVersion("2V4_S000.001.100");
+			try {
+				string file = FirmwareFile("standin", "2V4_S000.001.200");
+				string log = Run(new[] { "+Confirm", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader succeeded");
+				Assert.Contains("WiseCore3FirmwareUpgrader succeeded", log);
+				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log")));
+			} finally {
+				SetDeviceVersion("2V4_S000.001.100");
+			}
+		}
+
+		[Fact]
+		public void AFileForAnotherModelIsRefused()
+		{
+			string deviceLog = Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log");
+			long before = File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0;
+			string file = FirmwareFile("other", "2V6_S000.001.200");
+			string log = Run(new[] { "+Confirm", "Next", "=" + file, "Next", "OK" }, null, null);
+			// the wizard's "firmware file does not match" box was there to be closed, and nothing reached the device
+			Assert.StartsWith("pressed: 5", log);
+			Assert.Equal(before, File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0);
+		}
+	}
+}
