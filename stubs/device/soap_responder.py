@@ -21,6 +21,7 @@ import device_setting
 import hypas
 import certificates
 import media_catalog
+import maintenance
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -38,6 +39,7 @@ tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
 device_setting.seed(kept)
+maintenance.seed(kept)
 
 
 def local(tag):
@@ -126,10 +128,14 @@ def handle(path, data):
             return 500, fault("invalid token")
         elif path.rstrip("/").endswith("/certificate_management"):
             inner, result = certificates.handle(op, op_el)
+        elif certificates.is_scep(op, params):
+            inner = certificates.scep(op, op_el)
         elif op in option_kit.OPS:
             return option_kit.handle(op, params, envelope, ns)
         elif op in media_catalog.OPS:
             return 200, media_catalog.handle(op, op_el, ns, envelope)
+        elif op in maintenance.OPS:
+            return 200, maintenance.handle(op, op_el, ns, envelope)
         elif op in device_control.OPS:
             device_control.note(op, USER if token is not None else None)
         elif op == "logout_system":
