@@ -78,6 +78,8 @@ namespace Fenvevo.Tests.MultiSet
 			DefaultSettingsCopier copier = new DefaultSettingsCopier();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
+			if (!copier.IsSupportedByDestination)
+				return new[] { "Multi-Set does not offer the copy for the stand-in's model" };
 			Closing(() => copier.SetSourceFile(file));
 			copier.PreCopy();
 			return Closing(copier.Copy).ToArray();

@@ -57,8 +57,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
         #region public Methods
         /// <summary>
-        /// A device is accepted when the base copier accepts it, when its generation is exactly
-        /// SbfWORcppSaddle, or when it has the SbfWithRcp flag and property 2104751 reports "Yes"
+        /// A device is accepted when the base copier accepts it, when its generation has the newer
+        /// generation's flag (a model reports its list of flags), or when it has the SbfWithRcp flag and property 2104751 reports "Yes"
         /// as its first value.
         /// </summary>
         public override bool IsSupportedAsSourceDevice( string deviceId )
@@ -70,7 +70,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 string modelName = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName( deviceId );
                 DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration( modelName );
 
-                if( deviceGeneration == DeviceGeneration.New )
+                if( ( deviceGeneration & DeviceGeneration.New ) != 0 )
                     return true;
 
                 IDeviceController controller = DeviceController.GetController( modelName );
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 if( destinationModel != null )
                 {
                     DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration( destinationModel );
-                    if( deviceGeneration == DeviceGeneration.New )
+                    if( ( deviceGeneration & DeviceGeneration.New ) != 0 )
                         return true;
 
                     IDeviceController controller = DeviceController.GetController( destinationModel );
