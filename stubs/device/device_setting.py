@@ -16,4 +16,16 @@ def seed(kept):
         + items("store_job_status_display_item", ("JOB_NAME", "USER_NAME")) + "</ns0:job_display_setting>"
         + "<ns0:adjustment_setting><ns0:priority_feeder_automatic_change>OFF</ns0:priority_feeder_automatic_change></ns0:adjustment_setting>"
         + "<ns0:after_treatment_notification_setting><ns0:offset_each_job>ON</ns0:offset_each_job></ns0:after_treatment_notification_setting>"
+        + "<ns0:scan_original_setting><ns0:scan_original_custom_size>"
+        + "<ns0:custom_media_size><ns0:width>100</ns0:width><ns0:height>150</ns0:height></ns0:custom_media_size>" * 4
+        + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
+        + "</ns0:scan_original_setting>"
+        + "</ns0:information>"])
+    # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
+    kept[PATH].setdefault("system_setting_capability", [
+        '<ns0:information xmlns:ns0="%s">' % NS
+        + "<ns0:scan_original_setting><ns0:scan_original_custom_size><ns0:custom_media_size>"
+        + "<ns0:width><ns0:min_value>50</ns0:min_value><ns0:max_value>432</ns0:max_value></ns0:width>"
+        + "<ns0:height><ns0:min_value>50</ns0:min_value><ns0:max_value>297</ns0:max_value></ns0:height>"
+        + "</ns0:custom_media_size></ns0:scan_original_custom_size></ns0:scan_original_setting>"
         + "</ns0:information>"])

@@ -185,6 +185,19 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public class SYSTEM_SETTING_CAPABILITY_ENTRY {
+        public SCAN_ORIGINAL_SETTING_CAPABILITY_ENTRY scan_original_setting { get; set; }
+    }
+
+    // The custom original sizes' ranges (60338-60341), as the Gemini copy of the contract names them;
+    // CustomSizeConvertor reads the device_setting contract's CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY.
+    [System.SerializableAttribute()]
+    public class SCAN_ORIGINAL_SETTING_CAPABILITY_ENTRY {
+        public SCAN_ORIGINAL_CUSTOM_SIZE_CAPABILITY_ENTRY scan_original_custom_size { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class SCAN_ORIGINAL_CUSTOM_SIZE_CAPABILITY_ENTRY {
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY custom_media_size { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -193,6 +206,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public JOB_DISPLAY_SETTING_ENTRY job_display_setting { get; set; }
         public ADJUSTMENT_SETTING_ENTRY adjustment_setting { get; set; }
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
+        // the custom original sizes (60332/60333, CustomSizeConvertor: the device_setting contract's entries)
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.SCAN_ORIGINAL_SETTING_ENTRY scan_original_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
