@@ -1,6 +1,9 @@
+using System.Collections;
+using System.Linq;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Tests.Controllers;
+using Fenvevo.Tests.DeviceInfo;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceDefaults
@@ -23,6 +26,24 @@ namespace Fenvevo.Tests.DeviceDefaults
 			Assert.Contains("CustomPaperSize", sections);
 		}
 	
+		/// <summary>
+		/// The custom original size section's width range (60338/60339) comes from the discovered
+		/// stand-in's get_system_setting_capability and its first width (60332) from system_setting,
+		/// both through CustomSizeConvertor (property-map.xml).
+		/// </summary>
+		[Fact]
+		public void CustomOriginalSizeAndItsRangeAreReadOverTheWebService()
+		{
+			Assert.NotNull(DiscoveredDevice.DeviceId);
+			AdaptorParams adaptorParams = new AdaptorParams(DiscoveredDevice.Address);
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+			IDeviceController controller = DeviceController.GetController(DeviceListProgram.Model, adaptorParams);
+			string[] Values(int id) => ((IEnumerable)((RequestResult)controller.GetProperty(id)).getValue()).Cast<object>().Select(v => v.ToString()).ToArray();
+			Assert.Equal(new[] { "50" }, Values(60338));
+			Assert.Equal(new[] { "432" }, Values(60339));
+			Assert.Equal("100", Values(60332)[0]);
+		}
+
 		/// <summary>
 		/// The system settings' fax send report (6210) goes to the stand-in over SNMP by the model
 		/// tables' route (FaxSendReportOp, kmFaxTxReportEnable): set, read back, put back.
