@@ -56,7 +56,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
 
         public override bool IsSupportedBySource
         {
-        	get { if (sourceFile != null) {} return IsSupportedAsSourceDevice(sourceDeviceId) ;}
+        	get { if (sourceFile != null) {} return sourceDeviceId == null || IsSupportedAsSourceDevice(sourceDeviceId) ;}
         }
         
         public override bool IsSupportedAsSourceDevice(string deviceId)
