@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.CommonMultiSet;
+using Fenvevo.Device.Applications.CommonMultiSet.Gui;
 using Fenvevo.Device.Applications.MultiSet.Copiers;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Tests.DeviceInfo;
@@ -39,6 +41,14 @@ namespace Fenvevo.Tests.MultiSet
 			} finally {
 				controller.SetProperty(10108, workgroup);
 			}
+		}
+
+		/// <summary>The wizard's source step offers a device for the copier before a source device is chosen.</summary>
+		[Fact]
+		public void SourceStepOffersTheDevice()
+		{
+			var step = new SourceDeviceStep { Parameters = new WizardParams { Copier = new NetworkSettingsCopier() } };
+			Assert.True(step.Controls.Find("rbDevice", true)[0].Enabled);
 		}
 
 		/// <summary>The stand-in's NetBEUI workgroup (kmNBworkgroup.1), read over SNMP past the controllers' caches.</summary>
