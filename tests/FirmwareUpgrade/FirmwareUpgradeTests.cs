@@ -46,7 +46,7 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			string previous = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
 			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
-				new AppDomainSetup { ApplicationBase = dir });
+				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
 			try {
 				var program = (DeviceMenuProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceMenuProgram).Assembly.FullName, typeof(DeviceMenuProgram).FullName);
 				var grids = program.ClickThrough(new[] { "-w", DiscoveredDevice.Workspace }, "FirmwareUpgrade", steps, null,
