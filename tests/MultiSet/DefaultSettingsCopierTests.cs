@@ -66,9 +66,9 @@ namespace Fenvevo.Tests.MultiSet
 		{
 			DefaultSettingsCopier copier = new DefaultSettingsCopier();
 			copier.SetDestinationType(DeviceListProgram.Model);
-			Closing(() => copier.SetSourceDevice(id));
+			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
-			Closing(copier.Copy);
+			VMBCopierTests.Closing(copier.Copy);
 			return true;
 		}
 
@@ -80,36 +80,9 @@ namespace Fenvevo.Tests.MultiSet
 			copier.SetDestinationDevices(new List<string> { id });
 			if (!copier.IsSupportedByDestination)
 				return new[] { "Multi-Set does not offer the copy for the stand-in's model" };
-			Closing(() => copier.SetSourceFile(file));
+			VMBCopierTests.Closing(() => copier.SetSourceFile(file));
 			copier.PreCopy();
-			return Closing(copier.Copy).ToArray();
-		}
-
-		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
-		private static List<string> Closing(Action step)
-		{
-			var messages = new List<string>();
-			DateTime started = DateTime.Now;
-			Timer closer = new Timer { Interval = 200 };
-			closer.Tick += delegate {
-				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
-					Control[] stop = window.Controls.Find("btnStop", true);
-					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
-						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
-							foreach (DataGridViewRow row in list.Rows)
-								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
-						window.Close();
-					}
-				}
-			};
-			closer.Start();
-			try {
-				step();
-			} finally {
-				closer.Stop();
-				closer.Dispose();
-			}
-			return messages;
+			return VMBCopierTests.Closing(copier.Copy).ToArray();
 		}
 
 		public override object InitializeLifetimeService()

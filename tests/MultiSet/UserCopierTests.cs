@@ -62,9 +62,9 @@ namespace Fenvevo.Tests.MultiSet
 		public void Export(string id, string file)
 		{
 			UserCopier copier = new UserCopier();
-			Closing(() => copier.SetSourceDevice(id));
+			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
-			Closing(copier.Copy);
+			VMBCopierTests.Closing(copier.Copy);
 		}
 
 		/// <summary>In the program's domain: source the file, destination the device, copy; the progress windows' messages.</summary>
@@ -73,35 +73,8 @@ namespace Fenvevo.Tests.MultiSet
 			UserCopier copier = new UserCopier();
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.SetDestinationType(DeviceListProgram.Model);
-			List<string> messages = Closing(() => copier.SetSourceFile(file));
-			Closing(copier.Copy);
-			return messages;
-		}
-
-		/// <summary>Runs a step that shows a progress window; once it is finished (its Close button), reads its messages and closes it.</summary>
-		private static List<string> Closing(Action step)
-		{
-			var messages = new List<string>();
-			DateTime started = DateTime.Now;
-			Timer closer = new Timer { Interval = 200 };
-			closer.Tick += delegate {
-				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
-					Control[] stop = window.Controls.Find("btnStop", true);
-					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
-						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
-							foreach (DataGridViewRow row in list.Rows)
-								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
-						window.Close();
-					}
-				}
-			};
-			closer.Start();
-			try {
-				step();
-			} finally {
-				closer.Stop();
-				closer.Dispose();
-			}
+			List<string> messages = VMBCopierTests.Closing(() => copier.SetSourceFile(file));
+			VMBCopierTests.Closing(copier.Copy);
 			return messages;
 		}
 
