@@ -56,6 +56,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             int errosCount = -1;
 
             SnmpPropFile propFile = null;
+            FlowController destFlowController = null;
             bool isForbidden = false;
             // Despite the name, this stays true unless WakeUp throws. While it is true, the save
             // is attempted.
@@ -107,7 +108,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             return;
                         }
 
-                        FlowController destFlowController = new FlowController(device, realLoginLevel);
+                        destFlowController = new FlowController(device, realLoginLevel);
                         destFlowController.DeviceController.MultiSetMode = true;
 
                         // Third-generation Alphard devices treat an access-denied connection as
@@ -444,6 +445,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             }
             finally
             {
+                // the destination device's full access goes back once its copy has ended
+                if (destFlowController != null)
+                    destFlowController.ReleaseAccess();
                 finishEvent.Set();
             }
         }

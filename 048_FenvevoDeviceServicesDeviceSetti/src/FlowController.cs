@@ -51,7 +51,6 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 					this.nicFirmware = conn.NicFirmware;
 				}
 			}
-			AccessHandle handle = null;
 			try {
 				handle = DeviceConnection.DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FullAccess);
 				this.connectionStatus = FlowControllerConnectionStatus.FullAccess;
@@ -102,6 +101,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 		public IMultiSetStatefulDeviceController DeviceController {
 			get { return this.controller; }
+		}
+
+		/// <summary>The device's access taken by the constructor: full access is the device's alone until ReleaseAccess.</summary>
+		private AccessHandle handle;
+		public void ReleaseAccess() {
+			DeviceConnection.DeviceConnection.Instance.ReleaseExclusiveAccess(this.handle);
 		}
 
 		private FlowControllerConnectionStatus connectionStatus = FlowControllerConnectionStatus.NoConnection;

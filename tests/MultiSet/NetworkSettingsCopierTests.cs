@@ -21,8 +21,9 @@ namespace Fenvevo.Tests.MultiSet
 	public class NetworkSettingsCopierTests : MarshalByRefObject
 	{
 		/// <summary>
-		/// The stand-in's network settings go into a file (source the device, save to file); the NetBEUI
-		/// workgroup changed on the stand-in comes back from the file (source the file, destination the device).
+		/// In one program session, the stand-in's network settings go into a file (source the device, save to
+		/// file); the NetBEUI workgroup changed on the stand-in comes back from the file (source the file,
+		/// destination the device): the read gave the device's full access back.
 		/// </summary>
 		[Fact]
 		public void NetworkSettingsGoToAFileAndFromItBackToTheStandIn()
@@ -31,12 +32,13 @@ namespace Fenvevo.Tests.MultiSet
 			string workgroup = Workgroup();
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "network.xml");
 			try {
-				InProgram(test => test.Export(DiscoveredDevice.DeviceId, file));
-				Assert.Contains("\"" + workgroup + "\"", File.ReadAllText(file));
-				controller.SetProperty(10108, "CHANGED17");
-				Assert.Equal("CHANGED17", Workgroup());
-				// a new program session: a window's or a copy's flow controller keeps the device's full access for the session
-				InProgram(test => test.Import(DiscoveredDevice.DeviceId, file));
+				InProgram(test => {
+					test.Export(DiscoveredDevice.DeviceId, file);
+					Assert.Contains("\"" + workgroup + "\"", File.ReadAllText(file));
+					controller.SetProperty(10108, "CHANGED17");
+					Assert.Equal("CHANGED17", Workgroup());
+					test.Import(DiscoveredDevice.DeviceId, file);
+				});
 				Assert.Equal(workgroup, Workgroup());
 			} finally {
 				controller.SetProperty(10108, workgroup);
