@@ -63,6 +63,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             X = A1,
             /// <summary>072's registration passwords (limited in bytes): any printable character.</summary>
             DCU = U1,
+            /// <summary>053's backup host name (SMB): any printable character.</summary>
+            UniCodeQuotable = U1,
         }
 
         /// <summary>

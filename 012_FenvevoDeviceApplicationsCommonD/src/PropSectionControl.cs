@@ -39,6 +39,24 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 dialog.IsMessageBoxShowed = false;
         }
 
+        /// <summary>
+        /// A number box's focus-loss check (sections hook it to their boxes): typed text that is no
+        /// number from Minimum to Maximum is put back to the box's Value and the range is shown. An
+        /// empty box in multi-set style means "not set" and stays empty.
+        /// </summary>
+        protected void NumericUpDownLostFocus(object sender, EventArgs e)
+        {
+            NumericUpDown nud = sender as NumericUpDown;
+            if (nud == null || (MultiSetStyle && String.IsNullOrEmpty(nud.Text)))
+                return;
+            decimal value;
+            if (decimal.TryParse(nud.Text, out value) && nud.Minimum <= value && value <= nud.Maximum)
+                return;
+            nud.Text = nud.Value.ToString();
+            Form form = Owner as Form;
+            ShowMessageNudInvalidValue(nud.Minimum, nud.Maximum, form != null ? form.Text : Text, Owner);
+        }
+
         private object owner;
         private string sectionId = String.Empty;
         private bool multiSetStyle;

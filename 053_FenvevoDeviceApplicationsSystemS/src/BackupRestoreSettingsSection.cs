@@ -212,7 +212,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         }
         private bool isIABSupported()
         {
-            string model = DeviceInfoMemoryDB.GetCorrectModelName(DeviceId);
+            string model = DeviceInfoMemoryDB.GetCorrectModelName(((SectionsDialog)Owner).DeviceId);
             return DeviceAddressBookIndividualController.CheckSupportedModel(model);
         }
 
