@@ -46,7 +46,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             this.multiSetStyle = multiSet;
             this.flowController = controller;
             if (flowController == null && deviceIds != null && deviceIds.Count == 1)
-                flowController = new FlowController(deviceIds[0]);
+            {
+                FlowController own = new FlowController(deviceIds[0]);
+                flowController = own;
+                // the window's own flow controller gives the device's full access back when it closes
+                FormClosed += delegate { own.ReleaseAccess(); };
+            }
             InitializeComponent();
         }
 
