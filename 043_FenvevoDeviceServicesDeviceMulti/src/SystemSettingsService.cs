@@ -71,8 +71,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             {
                 string modelName = DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
                 DeviceGeneration deviceGeneration = PropertyControllerBase.GetDeviceGeneration(modelName);
-                // An Itb1 model is accepted as a source without querying any device property.
-                if (deviceGeneration == DeviceGeneration.New)
+                // A model of the newer generation (a model reports its list of generation flags) is
+                // accepted as a source without querying any device property.
+                if ((deviceGeneration & DeviceGeneration.New) != 0)
                 {
                     return true;
                 }
@@ -113,7 +114,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (destinationModel != null)
                 {
                     DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(destinationModel);
-                    if (generation == DeviceGeneration.New)
+                    if ((generation & DeviceGeneration.New) != 0)
                     {
                         return true;
                     }
