@@ -41,6 +41,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             P_HANKANA = 1L << 15,
             /// <summary>The characters of JIS X 0208 (full-width symbols, letters, kana, kanji).</summary>
             JIS = 1L << 16,
+            /// <summary>Printable ASCII but the backslash (053's remote panel password).</summary>
+            OnlyAsciiPrintableButBackslash = 1L << 17,
             /// <summary>Names of people (036's simple-login names): any printable character.</summary>
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
@@ -91,6 +93,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             { CharPatterns.Arabic, @"\u0600-\u06FF" },
             { CharPatterns.Kana, @"\u3040-\u30FF\uFF66-\uFF9F" },
             { CharPatterns.NoDoubleQuotation, @"\x20\x21\x23-\x7E" },
+            { CharPatterns.OnlyAsciiPrintableButBackslash, @"\x20-\x5B\x5D-\x7E" },
             { CharPatterns.P_NULL, @"\x00" },
             { CharPatterns.P_HANKANA, @"\uFF61-\uFF9F" },
             { CharPatterns.JIS, @"\u00A7\u00A8\u00B0\u00B1\u00B4\u00B6\u00D7\u00F7\u0391-\u03C9\u0401-\u0451\u2010-\u266F\u3000-\u30FF\u4E00-\u9FA0\uFF01-\uFF5E\uFFE0-\uFFE5" },

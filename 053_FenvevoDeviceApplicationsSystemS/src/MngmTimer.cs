@@ -1145,7 +1145,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                         if (feedPanelDescription != null)
                         {
                             feedPanelDescription.SetControlEnabled(chkFeedTimeout,
-                            property.Access == PropertyEntity.PropertyAccess.ReadAndWrite);
+                            property.Access == PropertyEntity.PropertyAccess.ReadWrite);
                         }
                     }
                     break;
@@ -1163,7 +1163,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     // In multi-set mode a writable property whose checkbox is disabled is still
                     // treated as on, so its value gets submitted.
                     chkFeedTimeout.Checked = chkFeedTimeout.Checked || (MultiSetStyle && 
-                        property.Access == PropertyEntity.PropertyAccess.ReadAndWrite && !chkFeedTimeout.Enabled);
+                        property.Access == PropertyEntity.PropertyAccess.ReadWrite && !chkFeedTimeout.Enabled);
                     property.IsPropertyRendered = true;
                     property.IsChanged = false;
                     break;
@@ -1300,7 +1300,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             bool preenable = buttonSetAutosleepTimer.Visible;
             if (preenable) preenable = chkAutoSleep.Checked; else preenable = true;
             bool enable = (pr != null && preenable != false &&
-                           pr.Access == PropertyEntity.PropertyAccess.ReadAndWrite);
+                           pr.Access == PropertyEntity.PropertyAccess.ReadWrite);
             trackAutoSleep.Enabled = enable;
             numAutoSleep.Enabled = enable;
             lblMinute.Enabled = enable;
@@ -1310,8 +1310,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             PropertyEntity pr = GetPropertyById(0x13A6);
             bool prop_avil = pr != null &&
-                 (pr.Access == PropertyEntity.PropertyAccess.ReadAndWrite ||
-                  pr.Access == PropertyEntity.PropertyAccess.Read);
+                 (pr.Access == PropertyEntity.PropertyAccess.ReadWrite ||
+                  pr.Access == PropertyEntity.PropertyAccess.ReadOnly);
             // Re-enables the value panel when the property can be read, but keeps its inner
             // controls off; UpdateControlsState turns them on later when write access allows.
             if (!pnlAutoSleepValue.Enabled && prop_avil)

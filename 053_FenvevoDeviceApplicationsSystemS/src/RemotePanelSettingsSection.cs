@@ -8,6 +8,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
+using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.UtilitySection;
 using System.Text.RegularExpressions;
 namespace Fenvevo.Device.Applications.SystemSettings.Gui {
     /// <summary>
@@ -168,7 +169,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                 flag = true;
                 this.passwordBoxesCheckChanged();
             }
-            if (remotePanelEntity.Access != PropertyEntity.PropertyAccess.Unavailable) {
+            if (remotePanelEntity.Access != PropertyEntity.PropertyAccess.NotSupported) {
                 // The authentication mode is editable only while the panel is on. The password
                 // also requires the "Use password" mode.
                 this.SetPropertyEnabled(60015, this.radioRemotePanelOn.Checked);
