@@ -130,14 +130,36 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// attribute of its model element in Conf\Devices.xml), asked as one property.</summary>
         public const int XML_IS_KMWS_MODE = 1059575;
 
+        /// <summary>The access of a property is asked under the property's id plus this (UiAttributeOp).</summary>
+        private const int ACCESS_ID_OFFSET = 0x100000;
+
         public object GetProperty(int propID)
         {
+            if (IsWebServiceAccess(propID))
+            {
+                return GetProperty(propID, null);
+            }
             return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID);
         }
 
         public object GetProperty(int propID, Hashtable additionalParams)
         {
+            if (IsWebServiceAccess(propID))
+            {
+                // the model table's access over the web services (its wsdl attribute)
+                additionalParams = additionalParams == null ? new Hashtable() : (Hashtable)additionalParams.Clone();
+                additionalParams["wsdl"] = "wsdl";
+            }
             return propID == XML_IS_KMWS_MODE ? IsKmwsMode() : For(propID).GetProperty(propID, additionalParams);
+        }
+
+        /// <summary>
+        /// Whether propID asks the access of a property that goes over the web services.
+        /// </summary>
+        private bool IsWebServiceAccess(int propID)
+        {
+            return kmwsController != null && propID >= ACCESS_ID_OFFSET && propID < 2 * ACCESS_ID_OFFSET
+                && kmwsController.IsPropertySupported(propID - ACCESS_ID_OFFSET);
         }
 
         private RequestResult IsKmwsMode()
