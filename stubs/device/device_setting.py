@@ -1,7 +1,12 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X.
+# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X, after
+# completed(): a job status display list is kept by position (the program sends a column as its position
+# in the list, earlier positions empty), and a list of the job display section not sent is kept.
+import copy
+import xml.etree.ElementTree as ET
+
 PATH = "/ws/km-wsdl/setting/device_setting"
 NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
 
@@ -29,3 +34,28 @@ def seed(kept):
         + "<ns0:height><ns0:min_value>50</ns0:min_value><ns0:max_value>297</ns0:max_value></ns0:height>"
         + "</ns0:custom_media_size></ns0:scan_original_custom_size></ns0:scan_original_setting>"
         + "</ns0:information>"])
+
+
+def completed(kept_entries, entries):
+    """set_system_setting's entries with the kept job status display columns filled in: a position
+    sent empty or not sent keeps its kept item, a list not sent is kept."""
+    kept = next((ET.fromstring(e) for e in kept_entries if ET.fromstring(e).tag.endswith("information")), None)
+    out = []
+    for entry in entries:
+        new = ET.fromstring(entry)
+        was = None if kept is None or not new.tag.endswith("information") else \
+            next((c for c in kept if c.tag.endswith("}job_display_setting")), None)
+        section = next((c for c in new if c.tag.endswith("}job_display_setting")), None)
+        if was is not None and section is not None:
+            names = list(dict.fromkeys([c.tag for c in was] + [c.tag for c in section]))
+            items = []
+            for name in names:
+                given, old = [c for c in section if c.tag == name], [c for c in was if c.tag == name]
+                for i, item in enumerate(given + [copy.copy(o) for o in old[len(given):]]):
+                    if not (item.text or "").strip() and i < len(old):
+                        item.text = old[i].text
+                    items.append(item)
+            section[:] = items
+            entry = ET.tostring(new, encoding="unicode")
+        out.append(entry)
+    return out
