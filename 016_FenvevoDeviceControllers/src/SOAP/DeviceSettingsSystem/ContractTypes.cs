@@ -135,6 +135,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
+    // its XML type in the service's namespace: reached through Reference.cs's REPORT_SETTING_ENTRY it would
+    // take that file's device_setting namespace, where DeviceSettings.ON_OFF_TYPE already stands
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
@@ -291,6 +294,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -319,6 +323,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -344,6 +349,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -400,6 +406,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -804,6 +811,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
