@@ -85,7 +85,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		{
 			get
 			{
-				return IsSupportedAsSourceDevice(sourceDeviceId);
+				// no source device chosen yet (the wizard's source step): a device may be the source
+				return sourceDeviceId == null || IsSupportedAsSourceDevice(sourceDeviceId);
 			}
 		}
 
