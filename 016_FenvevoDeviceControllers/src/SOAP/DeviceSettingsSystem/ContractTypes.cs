@@ -134,7 +134,10 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         ALL,
     }
 
+    // a type name of its own: SYSTEM_SETTING_ENTRY also holds DeviceSettings' entries with DeviceSettings'
+    // ON_OFF_TYPE, and the serializer refuses two types under one name (the wire writes only the values)
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("SYSTEM_ON_OFF_TYPE")]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
@@ -271,6 +274,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ADJUST_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -291,38 +295,47 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AUTO_ORIENTATION_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AVAILABLE_NETWORK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACKGROUND_ADJUST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACK_BORDER_ERASE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BOUNDARY_LINE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CARRIAGE_RETURN_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -340,10 +353,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -353,6 +368,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -365,6 +381,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DUPLEX_BINDING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -380,6 +397,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum EMAIL_SELECT_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -392,26 +410,32 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ENLARGE_REDUCE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ETHER_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FEEDER_SELECTION_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_FORMAT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_SEPARATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -533,10 +557,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JOB_ACCOUNTING_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum JOB_ADD_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -545,6 +571,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JPEG_PRINTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -578,6 +605,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum LINE_FEED_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -602,6 +630,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum MP_TRAY_FEED_BEHAVIOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -634,10 +663,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ORIENTATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ORIGINAL_IMAGE_COPY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -739,22 +770,27 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PAGE_INSERT_FEEDER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PDF_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PEN_COLOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PJL_JOB_NAME_DISPLAY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -782,10 +818,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_CONVERSION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -804,6 +842,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -856,6 +895,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum SMALL_SIZE_COPY_PRINTING_PAPER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -966,6 +1006,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ZOOM_OUT_OUTPUT_PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -986,6 +1027,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum _4_IN_1_LAYOUT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
