@@ -1,8 +1,7 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job, the maintenance report's mail); the responder keeps and merges what set_system_setting
-# sends as for any set_X.
+# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X.
 PATH = "/ws/km-wsdl/setting/device_setting"
 NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
 
@@ -21,11 +20,6 @@ def seed(kept):
         + "<ns0:custom_media_size><ns0:width>100</ns0:width><ns0:height>150</ns0:height></ns0:custom_media_size>" * 4
         + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
         + "</ns0:scan_original_setting>"
-        + "<ns0:report_setting><ns0:maintenance_mail_setting><ns0:product_id>STANDIN-0001</ns0:product_id>"
-        + "<ns0:destination>service@example.com</ns0:destination><ns0:title>Maintenance report</ns0:title>"
-        + "<ns0:mail_sending_interval><ns0:interval_type>WEEK</ns0:interval_type><ns0:interval_for_week>"
-        + "<ns0:mail_sending_date>MONDAY</ns0:mail_sending_date><ns0:mail_sending_time>9</ns0:mail_sending_time>"
-        + "</ns0:interval_for_week></ns0:mail_sending_interval></ns0:maintenance_mail_setting></ns0:report_setting>"
         + "</ns0:information>"])
     # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
     kept[PATH].setdefault("system_setting_capability", [

@@ -208,8 +208,6 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
         // the custom original sizes (60332/60333, CustomSizeConvertor: the device_setting contract's entries)
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.SCAN_ORIGINAL_SETTING_ENTRY scan_original_setting { get; set; }
-        // the maintenance report's mail (053 MaintenanceReportSection, 31550-31553)
-        public REPORT_SETTING_ENTRY report_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
