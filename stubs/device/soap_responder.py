@@ -18,6 +18,7 @@ import option_kit
 import document_box
 import accounts
 import device_setting
+import authentication_setting
 import hypas
 import certificates
 import media_catalog
@@ -39,6 +40,7 @@ tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
 device_setting.seed(kept)
+authentication_setting.seed(kept)
 maintenance.seed(kept)
 
 
@@ -156,6 +158,8 @@ def handle(path, data):
             if op.startswith("set_"):
                 if path == device_setting.PATH and op == "set_system_setting":
                     entries = device_setting.completed(store.get("system_setting", []), entries)
+                if path == authentication_setting.PATH and op == "set_authentication_authorization_configuration":
+                    entries = authentication_setting.completed(store.get(op[4:], []), entries)
                 store[op[4:]] = merged(store.get(op[4:], []), entries)
             elif op.startswith("add_"):
                 store.setdefault(op[4:], []).extend(accounts.counted(e) if op == "add_account" else e for e in entries)
