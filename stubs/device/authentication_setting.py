@@ -11,7 +11,7 @@ NS = "http://www.jalrovikmita.com/ws/km-wsdl/setting/authentication_authorizatio
 def seed(kept):
     kept.setdefault(PATH, {}).setdefault("authentication_authorization_configuration", [
         '<ns0:information xmlns:ns0="%s"><ns0:user_authentication_setting>' % NS
-        + "<ns0:password_policy_setting><ns0:enable>OFF</ns0:enable><ns0:password_length>8</ns0:password_length>"
+        + "<ns0:password_policy_setting><ns0:enable>ON</ns0:enable><ns0:password_length>8</ns0:password_length>"
         + "<ns0:password_randomness><ns0:policy_1>ON</ns0:policy_1><ns0:policy_2>ONE_LETTER_OR_HIGHER</ns0:policy_2>"
         + "<ns0:policy_3>ONE_LETTER_OR_HIGHER</ns0:policy_3><ns0:policy_4>ONE_LETTER_OR_HIGHER</ns0:policy_4>"
         + "<ns0:policy_5>NO_LIMITATION</ns0:policy_5></ns0:password_randomness>"
