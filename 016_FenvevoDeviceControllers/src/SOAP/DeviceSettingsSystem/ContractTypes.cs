@@ -135,6 +135,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     }
 
     [System.SerializableAttribute()]
+    // its XML type in the service's namespace: reached through Reference.cs's REPORT_SETTING_ENTRY it would
+    // take that file's device_setting namespace, where DeviceSettings.ON_OFF_TYPE already stands
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
@@ -208,6 +211,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
         // the custom original sizes (60332/60333, CustomSizeConvertor: the device_setting contract's entries)
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.SCAN_ORIGINAL_SETTING_ENTRY scan_original_setting { get; set; }
+        // the maintenance report's mail (053 MaintenanceReportSection, 31550-31553)
+        public REPORT_SETTING_ENTRY report_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -289,6 +294,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -317,6 +323,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -342,6 +349,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -398,6 +406,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -802,6 +811,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
