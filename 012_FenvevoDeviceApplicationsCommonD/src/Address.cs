@@ -8,5 +8,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         Mask,
         IPv4,
         IPv6,
+        /// <summary>044's wireless IPv6 boxes (address, DNS servers): an IPv6 address.</summary>
+        IPv6BitMask = IPv6,
     }
 }

@@ -63,6 +63,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             X = A1,
             /// <summary>072's registration passwords (limited in bytes): any printable character.</summary>
             DCU = U1,
+            /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
+            DomainCharLine = A1,
         }
 
         /// <summary>

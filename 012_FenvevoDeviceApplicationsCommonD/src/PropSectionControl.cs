@@ -124,6 +124,28 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             return dialog != null ? dialog.FlowController : null;
         }
 
+        /// <summary>
+        /// Whether the device has a wireless LAN card: the device answers the card's property
+        /// (10401, as 034's wireless section asks it) with a value.
+        /// </summary>
+        protected bool IsWifiCardInstalled()
+        {
+            IPropertyController controller = GetFlowController();
+            if (controller == null)
+                return false;
+            try
+            {
+                PropertyEntity card = new PropertyEntity(10401);
+                controller.LoadSinglePropertyBaseOnly(card);
+                return card.Value != null;
+            }
+            catch (Exception ex)
+            {
+                log.Debug("PropSectionControl.IsWifiCardInstalled", ex);
+                return false;
+            }
+        }
+
         #endregion
 
         #region Panels
@@ -302,6 +324,25 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             SetPropertyEnabled(property);
         }
 
+        /// <summary>
+        /// Shows a hash setting (a Types.Hash of "On"/"Off" per algorithm) in its two check boxes.
+        /// The last two arguments are the caller's use-default-setting switch (where the section
+        /// has one) and whether it was just changed; the boxes show the device's value either way.
+        /// </summary>
+        protected void RenderHashValue(ListPropertyEntity property, Panel panel, CheckBox sha1, CheckBox sha2,
+            bool hasUseDefaultSetting, bool useDefaultSettingChanged)
+        {
+            if (property == null)
+                return;
+            Fenvevo.Device.Controllers.DeviceController.Types.Hash hash =
+                property.Value as Fenvevo.Device.Controllers.DeviceController.Types.Hash;
+            sha1.Checked = hash != null && hash.Sha1 == "On";
+            sha2.Checked = hash != null && hash.Sha2 == "On";
+            property.IsPropertyRendered = true;
+            property.IsChanged = false;
+            SetPropertyEnabled(property);
+        }
+
         protected virtual object GetPropertyValue(PropertyEntity property)
         {
             return DefaultReturnPropertyValue(property);
@@ -418,11 +459,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             });
         }
 
+        /// <summary>
+        /// Whether the section's values have been read from the device (its loading finished).
+        /// </summary>
+        protected bool IsDataLoaded { get; private set; }
+
         public virtual void FinishLoading()
         {
             RunOnGuiThread(delegate
             {
                 isLoading = false;
+                IsDataLoaded = true;
                 if (MultiSetStyle)
                     SetAdditinalMultiSetPanel();
                 if (refreshedListener != null)

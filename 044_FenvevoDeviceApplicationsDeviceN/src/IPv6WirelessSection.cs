@@ -8,6 +8,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Services.DeviceSettings;
+using TextBoxValueCheckers = Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

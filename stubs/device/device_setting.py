@@ -1,7 +1,8 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X.
+# offset of each job) and the network settings 044's wireless IPv6 section reads (get_network_setting: a
+# wireless LAN card, its IPv6 manual address); the responder keeps and merges what set_X sends.
 PATH = "/ws/km-wsdl/setting/device_setting"
 NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
 
@@ -20,6 +21,11 @@ def seed(kept):
         + "<ns0:custom_media_size><ns0:width>100</ns0:width><ns0:height>150</ns0:height></ns0:custom_media_size>" * 4
         + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
         + "</ns0:scan_original_setting>"
+        + "</ns0:information>"])
+    kept[PATH].setdefault("network_setting", [
+        '<ns0:information xmlns:ns0="%s">' % NS
+        + "<ns0:wireless_lan><ns0:wireless_lan_mode>ON</ns0:wireless_lan_mode></ns0:wireless_lan>"
+        + "<ns0:ipv6_for_wireless><ns0:manual_ip_address>2001:db8::17</ns0:manual_ip_address></ns0:ipv6_for_wireless>"
         + "</ns0:information>"])
     # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
     kept[PATH].setdefault("system_setting_capability", [

@@ -526,6 +526,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public class IPV6_ENTRY {
+        public IPV6_ADDRESS_TYPE manual_ip_address { get; set; }
         public IPV6_ADDRESS_TYPE stateful_ip_address { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool raSpecified { get; set; }
@@ -545,6 +546,11 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public int[] stateless_ip_address_prefix_length { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool stateful_ip_address_prefix_lengthSpecified { get; set; }
+    }
+
+    /// <summary>The wireless interface's IPv6 settings (as device_information's network entry names them).</summary>
+    public partial class NETWORK_SETTING_ENTRY {
+        public IPV6_ENTRY ipv6_for_wireless { get; set; }
     }
 
     [System.SerializableAttribute()]
