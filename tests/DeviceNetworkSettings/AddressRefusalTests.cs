@@ -14,8 +14,8 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 {
 	/// <summary>
 	/// Device > Network Settings from the program's start on the discovered stand-in: the wireless IPv6
-	/// section shows the stand-in's address, and a bad address typed there is refused on OK with its
-	/// address checker's message; the stand-in keeps its address.
+	/// section shows the stand-in's address, a bad address typed there is refused on OK with its
+	/// address checker's message, and a good one is then saved to the stand-in (put back after).
 	/// </summary>
 	[Collection("controllers")]
 	public class AddressRefusalTests : MarshalByRefObject
@@ -24,34 +24,50 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 		public void BadAddressIsRefusedWithTheCheckersMessage()
 		{
 			string address = Get();
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			string[] seen;
 			try {
-				var program = (AddressRefusalTests)domain.CreateInstanceAndUnwrap(typeof(AddressRefusalTests).Assembly.FullName, typeof(AddressRefusalTests).FullName);
-				seen = program.RunProgram(DiscoveredDevice.Workspace, "300.1.2.3");
+				seen = Run("300.1.2.3", "2001:db8::42");
+				Assert.Equal("2001:db8::42", Get());
 			} finally {
-				Domains.Unload(domain);
+				Controller().SetProperty(10541, address);
 			}
 			Assert.Equal(address, seen[0]);
 			Assert.Equal(LocalizeManager.GetLocalized("SomeFieldsIncorrect"), seen[1]);
 			Assert.Equal(new AddressChecker(Address.IPv6BitMask, true).ValueDescription, seen[2]);
-			Assert.Equal(address, Get());
+			Assert.Equal(address, seen[3]);
+		}
+
+		static string[] Run(string bad, string good)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (AddressRefusalTests)domain.CreateInstanceAndUnwrap(typeof(AddressRefusalTests).Assembly.FullName, typeof(AddressRefusalTests).FullName);
+				return program.RunProgram(DiscoveredDevice.Workspace, bad, good);
+			} finally {
+				Domains.Unload(domain);
+			}
+		}
+
+		static IDeviceController Controller()
+		{
+			var adaptorParams = new AdaptorParams(DiscoveredDevice.Address);
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+			return DeviceController.GetController("Stand-in MFP 1000", adaptorParams);
 		}
 
 		static string Get()
 		{
-			var adaptorParams = new AdaptorParams(DiscoveredDevice.Address);
-			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
-			IDeviceController controller = DeviceController.GetController("Stand-in MFP 1000", adaptorParams);
+			IDeviceController controller = Controller();
 			controller.ClearCache();
 			return ((RequestResult)controller.GetProperty(10541)).getValue().ToString();
 		}
 
-		/// <summary>The program's Main on the workspace: the address shown, then, after typing the bad one
-		/// and OK, the message box's text and the warning shown at the box.</summary>
-		public string[] RunProgram(string workspace, string bad)
+		/// <summary>The program's Main on the workspace: the address shown; after typing the bad one and OK,
+		/// the message box's text, the warning at the box and the stand-in's address then; then the good one
+		/// typed and OK.</summary>
+		public string[] RunProgram(string workspace, string bad, string good)
 		{
-			var seen = new string[3];
+			var seen = new string[4];
 			string step = "menu";
 			DateTime end = DateTime.Now.AddSeconds(90);
 			var main = new Thread(() => {
@@ -90,8 +106,18 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 						seen[1] = message.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
 							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != message.Text);
 						seen[2] = Marked(dialog, "textBoxIPAddressWireless");
+						seen[3] = Get();
 						message.Close();
-						step = "done";
+						Controls(dialog).OfType<TextBox>().First(t => t.Name == "textBoxIPAddressWireless").Text = good;
+						step = "saved";
+						Button ok = Controls(dialog).OfType<Button>().First(b => b.Text == "OK");
+						dialog.BeginInvoke((Action)ok.PerformClick);
+					} else if (step == "saved") {
+						// the restart notice after the save; the dialog closes on OK
+						if (message != null)
+							message.Close();
+						else if (dialog == null)
+							step = "done";
 					}
 				};
 				timer.Start();
