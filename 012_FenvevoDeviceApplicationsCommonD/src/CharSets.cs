@@ -67,6 +67,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             DCU = U1,
             /// <summary>053's backup host name (SMB): any printable character.</summary>
             UniCodeQuotable = U1,
+            /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
+            DomainCharLine = A1,
         }
 
         /// <summary>
