@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Fenvevo.Core.Services.Interfaces;
-using Fenvevo.Core.Services.SettingsServiceControl;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
 
