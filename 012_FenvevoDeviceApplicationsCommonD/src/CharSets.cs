@@ -53,6 +53,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii4Hankaku = A1,
             /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
             CommonCharacter = U1,
+            /// <summary>044's NetWare server, tree and context names: printable ASCII.</summary>
+            ALL_DEFINED_CHARS = A1,
+            /// <summary>044's SNMPv3 passwords: printable ASCII.</summary>
+            AllSymbols = A1,
+            /// <summary>044's SNMPv3 user names (with Arabic): printable ASCII.</summary>
+            Latin = A1,
             /// <summary>Group names (033's group dialog, with Cyrillic): printable ASCII.</summary>
             UserPasswordLimited = A1,
             /// <summary>069's country code: letters.</summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
-using Fenvevo.Device.Applications.CommonDeviceProperties.CharSets.Filters;
 using Fenvevo.Device.Services.DeviceSettings;
 
 using ICSharpCode.Core;
