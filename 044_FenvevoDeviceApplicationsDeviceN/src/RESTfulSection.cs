@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Device.Services.DeviceSettings.Settings;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {
@@ -124,8 +123,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 			PropertyEntity restService = GetPropertyById(RESTServiceAccessPropertyId);
 			PropertyEntity restUser    = GetPropertyById(RESTUserAccessPropertyId);
 			// If either property is hidden, neither control's enabled state is touched.
-			if ((restService.Access != PropertyEntity.PropertyAccess.PROP_ACCESS_HIDDEN) &&
-				(restUser.Access    != PropertyEntity.PropertyAccess.PROP_ACCESS_HIDDEN) )
+			if ((restService.Access != PropertyEntity.PropertyAccess.NotSupported) &&
+				(restUser.Access    != PropertyEntity.PropertyAccess.NotSupported) )
 			{
 
 				bool isRESTEnabled = IsRESTEnabled();
@@ -140,6 +139,13 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		private void FinishUpdate()
 		{
 			UpdateControlStates();
+		}
+
+		/// <summary>The RESTful API is usable when REST (60033) or REST over SSL (60036) is on.</summary>
+		private bool IsRESTEnabled()
+		{
+			return "On".Equals(System.Convert.ToString(GetPropertyById(RESTServiceAccessPropertyId).Value))
+				|| "On".Equals(System.Convert.ToString(GetPropertyById(RESTUserAccessPropertyId).Value));
 		}
 
 		#endregion Private Members
