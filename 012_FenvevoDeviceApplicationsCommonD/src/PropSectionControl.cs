@@ -286,8 +286,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     combo.SelectedIndex = value == null ? -1 : combo.FindStringExact(value.ToString());
                 else if (check != null)
                     check.Checked = value != null && Convert.ToBoolean(value);
-                else if (numeric != null && value != null)
-                    numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                else if (numeric != null)
+                {
+                    // a list (the custom sizes' four entries) is shown by the section's own boxes
+                    if (value is IConvertible)
+                        numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                }
                 else if (ctrl is Panel)
                 {
                     foreach (RadioButton radio in ctrl.Controls.OfType<RadioButton>())

@@ -1,7 +1,7 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job); the responder keeps and merges what set_system_setting sends as for any set_X.
+# offset of each job, the custom original and paper sizes with their ranges, the length unit); the responder keeps and merges what set_system_setting sends as for any set_X.
 PATH = "/ws/km-wsdl/setting/device_setting"
 NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
 
@@ -20,6 +20,14 @@ def seed(kept):
         + "<ns0:custom_media_size><ns0:width>100</ns0:width><ns0:height>150</ns0:height></ns0:custom_media_size>" * 4
         + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
         + "</ns0:scan_original_setting>"
+        # the custom paper sizes in mm and their switches (60330/60331, 60328), the length unit (60184)
+        + "<ns0:paper_handling_setting><ns0:all_custom_media_information>"
+        + ("<ns0:custom_media_information><ns0:custom_media_size><ns0:width>210</ns0:width><ns0:height>297</ns0:height>"
+           "</ns0:custom_media_size></ns0:custom_media_information>") * 4
+        + "</ns0:all_custom_media_information>" + items("custom_media_size_enable", ("ON", "OFF", "OFF", "OFF"))
+        + "</ns0:paper_handling_setting>"
+        + "<ns0:centi_inch_switch_setting><ns0:input_inch_centimeter_switch_setting>CENTIMETER"
+        + "</ns0:input_inch_centimeter_switch_setting></ns0:centi_inch_switch_setting>"
         + "</ns0:information>"])
     # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
     kept[PATH].setdefault("system_setting_capability", [
@@ -28,4 +36,9 @@ def seed(kept):
         + "<ns0:width><ns0:min_value>50</ns0:min_value><ns0:max_value>432</ns0:max_value></ns0:width>"
         + "<ns0:height><ns0:min_value>50</ns0:min_value><ns0:max_value>297</ns0:max_value></ns0:height>"
         + "</ns0:custom_media_size></ns0:scan_original_custom_size></ns0:scan_original_setting>"
+        # the custom paper sizes' ranges in mm (60334-60337)
+        + "<ns0:paper_handling_setting><ns0:all_custom_media_information><ns0:custom_media_information><ns0:custom_media_size>"
+        + "<ns0:width><ns0:min_value>70</ns0:min_value><ns0:max_value>216</ns0:max_value></ns0:width>"
+        + "<ns0:height><ns0:min_value>148</ns0:min_value><ns0:max_value>356</ns0:max_value></ns0:height>"
+        + "</ns0:custom_media_size></ns0:custom_media_information></ns0:all_custom_media_information></ns0:paper_handling_setting>"
         + "</ns0:information>"])

@@ -4,7 +4,8 @@
 # DEVICE_PASSWORD; Admin/Admin, the login the program fills in by default; the password plain or as the PasswordEncrypt stand-in encodes it
 # under the user name) and hands out a token; logout_system drops it. A call that brings
 # a token it never handed out gets a fault. set_X keeps what it was given (an element of a name it
-# kept replaces the kept one, element by element, so a set of one section keeps the others); get_X
+# kept replaces the kept one, element by element, so a set of one section keeps the others, and so on down
+# its elements); get_X
 # answers with the elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
 # entries whose first element (the id) matches, delete_all_X empties the list, get_X_count counts
 # it; create_X_enumeration hands out an enumeration and get_X_list answers all entries at once
@@ -87,10 +88,23 @@ def merged(kept_entries, entries):
         if was is not None and len(was) and not len(new):
             continue  # a section sent empty (081's registration proxy when no proxy is used) changes nothing
         if was is not None and len(was) and len(new):
-            names = {local(c.tag) for c in new}
-            new[:0] = [c for c in was if local(c.tag) not in names]
+            keep(was, new)
         old[local(new.tag)] = new
     return [ET.tostring(e, encoding="unicode") for e in old.values()]
+
+
+def keep(was, new):
+    """new keeps was's elements of the names it lacks; elements of a name that both hold as often, with
+    elements of their own, are kept the same way, pair by pair (a set of the custom sizes' widths keeps
+    their heights)."""
+    names = {local(c.tag) for c in new}
+    for name in names:
+        pairs = list(zip([c for c in was if local(c.tag) == name], [c for c in new if local(c.tag) == name]))
+        if len(pairs) == len([c for c in was if local(c.tag) == name]) == len([c for c in new if local(c.tag) == name]):
+            for w, n in pairs:
+                if len(w) and len(n):
+                    keep(w, n)
+    new[:0] = [c for c in was if local(c.tag) not in names]
 
 
 def envelope(body):

@@ -1330,6 +1330,20 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public bool service_typeSpecified { get; set; }
     }
 
+    // The custom paper sizes as CustomSizeConvertor reads them (60330/60331: a list of sizes) are the
+    // sizes of all_custom_media_information's entries; their switches (60328, CustomSizeEnableConvertor)
+    // are named as scan_original_custom_size_enable beside scan_original_custom_size.
+    public partial class PAPER_HANDLING_SETTING_ENTRY {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public CUSTOM_MEDIA_SIZE_ENTRY[] custom_media_size {
+            get { return all_custom_media_information == null ? null : System.Array.ConvertAll(all_custom_media_information, e => e.custom_media_size); }
+            set { all_custom_media_information = value == null ? null : System.Array.ConvertAll(value, s => new CUSTOM_MEDIA_INFORMATION_ENTRY { custom_media_size = s }); }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("custom_media_size_enable")]
+        public ON_OFF_TYPE[] custom_media_size_enable { get; set; }
+    }
+
     [System.SerializableAttribute()]
     public class CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY {
         public VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY width { get; set; }

@@ -186,6 +186,23 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     [System.SerializableAttribute()]
     public class SYSTEM_SETTING_CAPABILITY_ENTRY {
         public SCAN_ORIGINAL_SETTING_CAPABILITY_ENTRY scan_original_setting { get; set; }
+        public PAPER_HANDLING_SETTING_CAPABILITY_ENTRY paper_handling_setting { get; set; }
+    }
+
+    // The custom paper sizes' ranges (60334-60337), as the Gemini copy of the contract names them.
+    [System.SerializableAttribute()]
+    public class PAPER_HANDLING_SETTING_CAPABILITY_ENTRY {
+        public ALL_CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY all_custom_media_information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class ALL_CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY {
+        public CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY custom_media_information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY {
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY custom_media_size { get; set; }
     }
 
     // The custom original sizes' ranges (60338-60341), as the Gemini copy of the contract names them;
@@ -208,6 +225,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
         // the custom original sizes (60332/60333, CustomSizeConvertor: the device_setting contract's entries)
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.SCAN_ORIGINAL_SETTING_ENTRY scan_original_setting { get; set; }
+        // the custom paper sizes and their switches (60328, 60330/60331) and the length unit (60184)
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.PAPER_HANDLING_SETTING_ENTRY paper_handling_setting { get; set; }
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CENTI_INCH_SWITCH_SETTING_ENTRY centi_inch_switch_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
