@@ -1,11 +1,11 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job) and the network settings 044's wireless IPv6 section reads (get_network_setting: a
-# wireless LAN card, its IPv6 manual address); the responder keeps and merges what set_X sends, a
-# set_system_setting after completed(): a job status display list is kept by position (the program sends a
-# column as its position in the list, earlier positions empty), and a list of the job display section not
-# sent is kept.
+# offset of each job, the custom original and paper sizes with their ranges, the length unit) and the network
+# settings 044's wireless IPv6 section reads (get_network_setting: a wireless LAN card, its IPv6 manual
+# address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
+# status display list is kept by position (the program sends a column as its position in the list, earlier
+# positions empty), and a list of the job display section not sent is kept.
 import copy
 import xml.etree.ElementTree as ET
 
@@ -27,6 +27,14 @@ def seed(kept):
         + "<ns0:custom_media_size><ns0:width>100</ns0:width><ns0:height>150</ns0:height></ns0:custom_media_size>" * 4
         + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
         + "</ns0:scan_original_setting>"
+        # the custom paper sizes in mm and their switches (60330/60331, 60328), the length unit (60184)
+        + "<ns0:paper_handling_setting><ns0:all_custom_media_information>"
+        + ("<ns0:custom_media_information><ns0:custom_media_size><ns0:width>210</ns0:width><ns0:height>297</ns0:height>"
+           "</ns0:custom_media_size></ns0:custom_media_information>") * 4
+        + "</ns0:all_custom_media_information>" + items("custom_media_size_enable", ("ON", "OFF", "OFF", "OFF"))
+        + "</ns0:paper_handling_setting>"
+        + "<ns0:centi_inch_switch_setting><ns0:input_inch_centimeter_switch_setting>CENTIMETER"
+        + "</ns0:input_inch_centimeter_switch_setting></ns0:centi_inch_switch_setting>"
         + "</ns0:information>"])
     kept[PATH].setdefault("network_setting", [
         '<ns0:information xmlns:ns0="%s">' % NS
@@ -40,6 +48,11 @@ def seed(kept):
         + "<ns0:width><ns0:min_value>50</ns0:min_value><ns0:max_value>432</ns0:max_value></ns0:width>"
         + "<ns0:height><ns0:min_value>50</ns0:min_value><ns0:max_value>297</ns0:max_value></ns0:height>"
         + "</ns0:custom_media_size></ns0:scan_original_custom_size></ns0:scan_original_setting>"
+        # the custom paper sizes' ranges in mm (60334-60337)
+        + "<ns0:paper_handling_setting><ns0:all_custom_media_information><ns0:custom_media_information><ns0:custom_media_size>"
+        + "<ns0:width><ns0:min_value>70</ns0:min_value><ns0:max_value>216</ns0:max_value></ns0:width>"
+        + "<ns0:height><ns0:min_value>148</ns0:min_value><ns0:max_value>356</ns0:max_value></ns0:height>"
+        + "</ns0:custom_media_size></ns0:custom_media_information></ns0:all_custom_media_information></ns0:paper_handling_setting>"
         + "</ns0:information>"])
 
 
