@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the device's firmware download over its raw port (9100), as 021's WiseCore3 upgrader
 # drives it: the PRESCRIBE command  !R! KCFG "UPDT","network","mix","HOST:PORT","PATH","FILE";EXIT;
-# makes the device fetch http://HOST:PORT/PATH/FILE from the program's HTTP server. A file whose
+# makes the device fetch http://HOST:PORT/PATH/FILE from the program's HTTP server (HOST on loopback only). A file whose
 # version (16 bytes at offset 84) has the key (first 6 characters) of the device's system firmware
 # becomes its system firmware (kcprtFirmwareVersion.1.1, kept in the SNMP state file); the device
 # then restarts (its SNMP agent goes down for a few seconds) and tells the next connection on 9100
@@ -53,6 +53,8 @@ def restart():
 def upgrade(server, path, name):
     url = "http://%s/%s" % (server, "/".join(p for p in (path.strip("/"), name) if p))
     try:
+        if not server.startswith("127."):
+            raise ValueError("not a loopback address: nothing is fetched")
         data = urllib.request.urlopen(url, timeout=30).read()
         new = data[84:100].decode("ascii", "replace").strip() if len(data) >= 1024 else ""
         current = version()

@@ -45,8 +45,15 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			try { File.Delete(programLog); } catch (IOException) { }
 			string previous = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
 			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
+			// the program's configuration (the HTTP server's address and port) without its WCF service, as the
+			// other tests' program domains have none: Mono's listener of 068's KD client host, opened in a
+			// domain that is then unloaded, crashes the test host
+			var settings = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "Fenvevo.exe.config"));
+			settings.Root.Element("system.serviceModel").Remove();
+			Directory.CreateDirectory(config);
+			settings.Save(Path.Combine(config, "Fenvevo.exe.config"));
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
-				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
+				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(config, "Fenvevo.exe.config") });
 			try {
 				var program = (DeviceMenuProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceMenuProgram).Assembly.FullName, typeof(DeviceMenuProgram).FullName);
 				var grids = program.ClickThrough(new[] { "-w", DiscoveredDevice.Workspace }, "FirmwareUpgrade", steps, null,

@@ -29,8 +29,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
     /// </summary>
     public class HttpServerBindingParams
     {
-        private string address = System.Configuration.ConfigurationManager.AppSettings["Device.Controllers.FirmwareController.HttpServer.Address"] ?? "localhost";
-        private int port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["Device.Controllers.FirmwareController.HttpServer.Port"] ?? "8080");
+        private string address = Setting("Address", "localhost");
+        private int port = int.Parse(Setting("Port", "8080"));
         private int maxLengthOfQueue = 10;
         private int listenerTimeout = 1000000;
         private string repositoryPath;
@@ -63,6 +63,19 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
         {
             get { return repositoryPath; }
             set { repositoryPath = value; }
+        }
+
+        /// <summary>
+        /// The setting from the program's configuration file itself: under Mono, once a SOAP client
+        /// (System.Web.Services) has run in an AppDomain other than the process's first (the program
+        /// hosted in a domain of its own), ConfigurationManager.AppSettings is the web configuration's
+        /// and no longer holds the program's settings.
+        /// </summary>
+        private static string Setting(string name, string otherwise)
+        {
+            var setting = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None)
+                .AppSettings.Settings["Device.Controllers.FirmwareController.HttpServer." + name];
+            return setting != null ? setting.Value : otherwise;
         }
     }
 }
