@@ -22,11 +22,13 @@ def seed(kept):
         + "</ns0:scan_original_custom_size>" + items("scan_original_custom_size_enable", ("ON", "OFF", "OFF", "OFF"))
         + "</ns0:scan_original_setting>"
         + "</ns0:information>"])
-    kept[PATH].setdefault("network_setting", [
-        '<ns0:information xmlns:ns0="%s">' % NS
-        + "<ns0:wireless_lan><ns0:wireless_lan_mode>ON</ns0:wireless_lan_mode></ns0:wireless_lan>"
-        + "<ns0:ipv6_for_wireless><ns0:manual_ip_address>2001:db8::17</ns0:manual_ip_address></ns0:ipv6_for_wireless>"
-        + "</ns0:information>"])
+    # the wireless LAN card and its IPv6 address join the network settings kept (maintenance.py's proxy)
+    net = kept[PATH].setdefault("network_setting", ["<information></information>"])
+    if not any("wireless_lan" in e for e in net):
+        i = next(k for k, e in enumerate(net) if "information" in e.split(">", 1)[0])
+        end = net[i].rindex("</")
+        net[i] = (net[i][:end] + "<wireless_lan><wireless_lan_mode>ON</wireless_lan_mode></wireless_lan>"
+                  + "<ipv6_for_wireless><manual_ip_address>2001:db8::17</manual_ip_address></ipv6_for_wireless>" + net[i][end:])
     # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
     kept[PATH].setdefault("system_setting_capability", [
         '<ns0:information xmlns:ns0="%s">' % NS

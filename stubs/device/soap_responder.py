@@ -38,8 +38,8 @@ lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
-device_setting.seed(kept)
 maintenance.seed(kept)
+device_setting.seed(kept)
 
 
 def local(tag):
