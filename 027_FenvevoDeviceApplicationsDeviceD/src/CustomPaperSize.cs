@@ -612,6 +612,10 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         //Is metric will depend upon the unit
         public void isMM(string unit)
         {
+            // Under Mono a box whose decimal places are set again unchanged is rewritten from its last
+            // value, dropping the size just put in as text (the boxes showed their minimums and a save sent them).
+            if (numericPaperSizeEntryX1.DecimalPlaces == (unit.Equals(LocalizeManager.GetLocalized("mm")) ? 0 : 2))
+                return;
             if (unit.Equals(LocalizeManager.GetLocalized("mm")))
             {
                 try

@@ -36,14 +36,14 @@ namespace Fenvevo.Tests.DeviceDefaults
 		[Fact]
 		public void CustomPaperAndOriginalWidthsAreSaved()
 		{
-			string paper = Width(60330), original = Width(60332);
+			ArrayList paper = Widths(60330), original = Widths(60332);
 			try {
 				Run("save");
-				Assert.Equal("200", Width(60330));
-				Assert.Equal("120", Width(60332));
+				Assert.Equal(new object[] { "200", paper[1], paper[2], paper[3] }, Widths(60330).ToArray());
+				Assert.Equal(new object[] { "120", original[1], original[2], original[3] }, Widths(60332).ToArray());
 			} finally {
-				Controller().SetProperty(60330, new ArrayList { paper, paper, paper, paper });
-				Controller().SetProperty(60332, new ArrayList { original, original, original, original });
+				Controller().SetProperty(60330, paper);
+				Controller().SetProperty(60332, original);
 			}
 		}
 
@@ -56,9 +56,9 @@ namespace Fenvevo.Tests.DeviceDefaults
 			return controller;
 		}
 
-		static string Width(int id)
+		static ArrayList Widths(int id)
 		{
-			return ((IEnumerable)((RequestResult)Controller().GetProperty(id)).getValue()).Cast<object>().First().ToString();
+			return new ArrayList(((IEnumerable)((RequestResult)Controller().GetProperty(id)).getValue()).Cast<object>().Select(v => v.ToString()).ToArray());
 		}
 
 		static string[] Run(string job)
@@ -95,7 +95,9 @@ namespace Fenvevo.Tests.DeviceDefaults
 						foreach (Form form in open.Reverse())
 							form.Close();
 						Application.ExitThread();
-					} else if (step == "loading" && paper != null && !loading && box(paper, "numericPaperSizeEntryX1").Enabled) {
+					} else if (step == "loading" && paper != null && !loading && box(paper, "numericPaperSizeEntryX1").Enabled
+						&& box(paper, "numericPaperSizeEntryX1").Minimum > 0 && box(original, "numericOrigSizeEntryX1").Minimum > 0) {
+						// the sections' ranges are set as their sizes are shown
 						NumericUpDown width = box(paper, "numericPaperSizeEntryX1");
 						if (job == "refuse") {
 							seen.Add(width.Text);
