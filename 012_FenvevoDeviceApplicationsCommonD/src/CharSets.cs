@@ -41,6 +41,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             P_HANKANA = 1L << 15,
             /// <summary>The characters of JIS X 0208 (full-width symbols, letters, kana, kanji).</summary>
             JIS = 1L << 16,
+            /// <summary>Printable ASCII but the backslash (053's remote panel password).</summary>
+            OnlyAsciiPrintableButBackslash = 1L << 17,
             /// <summary>Names of people (036's simple-login names): any printable character.</summary>
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
@@ -53,6 +55,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             PrintableAscii4Hankaku = A1,
             /// <summary>Document box names (043's CSV box reader): any printable character.</summary>
             CommonCharacter = U1,
+            /// <summary>044's NetWare server, tree and context names: printable ASCII.</summary>
+            ALL_DEFINED_CHARS = A1,
+            /// <summary>044's SNMPv3 passwords: printable ASCII.</summary>
+            AllSymbols = A1,
+            /// <summary>044's SNMPv3 user names (with Arabic): printable ASCII.</summary>
+            Latin = A1,
             /// <summary>Group names (033's group dialog, with Cyrillic): printable ASCII.</summary>
             UserPasswordLimited = A1,
             /// <summary>069's country code: letters.</summary>
@@ -63,6 +71,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             X = A1,
             /// <summary>072's registration passwords (limited in bytes): any printable character.</summary>
             DCU = U1,
+            /// <summary>053's backup host name (SMB): any printable character.</summary>
+            UniCodeQuotable = U1,
+            /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
+            DomainCharLine = A1,
         }
 
         /// <summary>
@@ -89,6 +101,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             { CharPatterns.Arabic, @"\u0600-\u06FF" },
             { CharPatterns.Kana, @"\u3040-\u30FF\uFF66-\uFF9F" },
             { CharPatterns.NoDoubleQuotation, @"\x20\x21\x23-\x7E" },
+            { CharPatterns.OnlyAsciiPrintableButBackslash, @"\x20-\x5B\x5D-\x7E" },
             { CharPatterns.P_NULL, @"\x00" },
             { CharPatterns.P_HANKANA, @"\uFF61-\uFF9F" },
             { CharPatterns.JIS, @"\u00A7\u00A8\u00B0\u00B1\u00B4\u00B6\u00D7\u00F7\u0391-\u03C9\u0401-\u0451\u2010-\u266F\u3000-\u30FF\u4E00-\u9FA0\uFF01-\uFF5E\uFFE0-\uFFE5" },

@@ -19,6 +19,7 @@ import option_kit
 import document_box
 import accounts
 import device_setting
+import authentication_setting
 import hypas
 import certificates
 import media_catalog
@@ -39,8 +40,9 @@ lock = threading.Lock()
 tokens = set()
 kept = json.load(open(STATE)) if os.path.exists(STATE) else {}
 accounts.seed(kept)
-device_setting.seed(kept)
+authentication_setting.seed(kept)
 maintenance.seed(kept)
+device_setting.seed(kept)
 
 
 def local(tag):
@@ -168,6 +170,10 @@ def handle(path, data):
         else:
             entries = [ET.tostring(c, encoding="unicode") for c in op_el]
             if op.startswith("set_"):
+                if path == device_setting.PATH and op == "set_system_setting":
+                    entries = device_setting.completed(store.get("system_setting", []), entries)
+                if path == authentication_setting.PATH and op == "set_authentication_authorization_configuration":
+                    entries = authentication_setting.completed(store.get(op[4:], []), entries)
                 store[op[4:]] = merged(store.get(op[4:], []), entries)
             elif op.startswith("add_"):
                 store.setdefault(op[4:], []).extend(accounts.counted(e) if op == "add_account" else e for e in entries)

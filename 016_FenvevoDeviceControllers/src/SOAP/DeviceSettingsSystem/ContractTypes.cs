@@ -134,7 +134,10 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         ALL,
     }
 
+    // a type name of its own: SYSTEM_SETTING_ENTRY also holds DeviceSettings' entries with DeviceSettings'
+    // ON_OFF_TYPE, and the serializer refuses two types under one name (the wire writes only the values)
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("SYSTEM_ON_OFF_TYPE")]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
@@ -289,6 +292,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ADJUST_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -309,38 +313,47 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AUTO_ORIENTATION_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AVAILABLE_NETWORK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACKGROUND_ADJUST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACK_BORDER_ERASE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BOUNDARY_LINE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CARRIAGE_RETURN_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -358,10 +371,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -371,6 +386,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -383,6 +399,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DUPLEX_BINDING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -398,6 +415,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum EMAIL_SELECT_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -410,26 +428,32 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ENLARGE_REDUCE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ETHER_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FEEDER_SELECTION_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_FORMAT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_SEPARATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -551,10 +575,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JOB_ACCOUNTING_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum JOB_ADD_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -563,6 +589,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JPEG_PRINTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -596,6 +623,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum LINE_FEED_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -620,6 +648,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum MP_TRAY_FEED_BEHAVIOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -652,10 +681,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ORIENTATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ORIGINAL_IMAGE_COPY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -757,22 +788,27 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PAGE_INSERT_FEEDER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PDF_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PEN_COLOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PJL_JOB_NAME_DISPLAY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -800,10 +836,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_CONVERSION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -822,6 +860,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -874,6 +913,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum SMALL_SIZE_COPY_PRINTING_PAPER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -984,6 +1024,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ZOOM_OUT_OUTPUT_PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -1004,6 +1045,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum _4_IN_1_LAYOUT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
