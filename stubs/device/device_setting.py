@@ -1,9 +1,9 @@
 # Stand-in for the device's system settings (web service setting/device_setting, get_/set_system_setting):
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
-# offset of each job, the custom original and paper sizes with their ranges, the length unit) and the network
-# settings 044's wireless IPv6 section reads (get_network_setting: a wireless LAN card, its IPv6 manual
-# address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
+# offset of each job, the custom original and paper sizes with their ranges, the length unit, the maintenance
+# report's mail) and the network settings 044's wireless IPv6 section reads (get_network_setting: a wireless
+# LAN card, its IPv6 manual address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
 # status display list is kept by position (the program sends a column as its position in the list, earlier
 # positions empty), and a list of the job display section not sent is kept.
 import copy
@@ -11,6 +11,7 @@ import xml.etree.ElementTree as ET
 
 PATH = "/ws/km-wsdl/setting/device_setting"
 NS = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting"
+REPORT_NS = "http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting"
 
 
 def seed(kept):
@@ -36,6 +37,16 @@ def seed(kept):
         + "<ns0:centi_inch_switch_setting><ns0:input_inch_centimeter_switch_setting>CENTIMETER"
         + "</ns0:input_inch_centimeter_switch_setting></ns0:centi_inch_switch_setting>"
         + "</ns0:information>"])
+    # the maintenance report's mail (053's 31550-31553): the contract types its children in their own namespace
+    system = kept[PATH]["system_setting"]
+    if not any("report_setting" in e for e in system):
+        end = system[0].rindex("</")
+        system[0] = (system[0][:end] + '<ns0:report_setting><maintenance_mail_setting xmlns="%s">' % REPORT_NS
+                     + "<product_id>STANDIN-0001</product_id><destination>service@example.com</destination>"
+                     + "<title>Maintenance report</title><mail_sending_interval><interval_type>WEEK</interval_type>"
+                     + "<interval_for_week><mail_sending_date>MONDAY</mail_sending_date><mail_sending_time>9"
+                     + "</mail_sending_time></interval_for_week></mail_sending_interval></maintenance_mail_setting>"
+                     + "</ns0:report_setting>" + system[0][end:])
     # the wireless LAN card and its IPv6 address join the network settings kept (maintenance.py's proxy)
     net = kept[PATH].setdefault("network_setting", ["<information></information>"])
     if not any("wireless_lan" in e for e in net):

@@ -231,6 +231,8 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         // the custom paper sizes and their switches (60328, 60330/60331) and the length unit (60184)
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.PAPER_HANDLING_SETTING_ENTRY paper_handling_setting { get; set; }
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CENTI_INCH_SWITCH_SETTING_ENTRY centi_inch_switch_setting { get; set; }
+        // the maintenance report's mail (053 MaintenanceReportSection, 31550-31553)
+        public REPORT_SETTING_ENTRY report_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
