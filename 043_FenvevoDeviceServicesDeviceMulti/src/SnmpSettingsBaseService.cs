@@ -85,7 +85,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		{
 			get
 			{
-				return IsSupportedAsSourceDevice(sourceDeviceId);
+				// no source device chosen yet (the wizard's source step): a device may be the source
+				return sourceDeviceId == null || IsSupportedAsSourceDevice(sourceDeviceId);
 			}
 		}
 
@@ -443,6 +444,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 ps.Result = new SourceCommunicationException();
 			}
 
+			// The read is done: the source device's full access goes back (a copy to it asks for it).
+			if (sourceController is FlowController)
+				((FlowController)sourceController).ReleaseAccess();
 			CoperUtilites.WriteDebugLog("SnmpSettingsBaseCopier.CreateFlowController propsSuccess: " + propsSuccess.ToString());
 			if (propsSuccess == 0)
 			{

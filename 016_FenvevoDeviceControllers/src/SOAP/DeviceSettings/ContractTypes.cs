@@ -526,6 +526,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
 
     [System.SerializableAttribute()]
     public class IPV6_ENTRY {
+        public IPV6_ADDRESS_TYPE manual_ip_address { get; set; }
         public IPV6_ADDRESS_TYPE stateful_ip_address { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool raSpecified { get; set; }
@@ -545,6 +546,11 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public int[] stateless_ip_address_prefix_length { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool stateful_ip_address_prefix_lengthSpecified { get; set; }
+    }
+
+    /// <summary>The wireless interface's IPv6 settings (as device_information's network entry names them).</summary>
+    public partial class NETWORK_SETTING_ENTRY {
+        public IPV6_ENTRY ipv6_for_wireless { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1328,6 +1334,20 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     public partial class PROXY_ACCOUNT_ENTRY {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool service_typeSpecified { get; set; }
+    }
+
+    // The custom paper sizes as CustomSizeConvertor reads them (60330/60331: a list of sizes) are the
+    // sizes of all_custom_media_information's entries; their switches (60328, CustomSizeEnableConvertor)
+    // are named as scan_original_custom_size_enable beside scan_original_custom_size.
+    public partial class PAPER_HANDLING_SETTING_ENTRY {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public CUSTOM_MEDIA_SIZE_ENTRY[] custom_media_size {
+            get { return all_custom_media_information == null ? null : System.Array.ConvertAll(all_custom_media_information, e => e.custom_media_size); }
+            set { all_custom_media_information = value == null ? null : System.Array.ConvertAll(value, s => new CUSTOM_MEDIA_INFORMATION_ENTRY { custom_media_size = s }); }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("custom_media_size_enable")]
+        public ON_OFF_TYPE[] custom_media_size_enable { get; set; }
     }
 
     [System.SerializableAttribute()]

@@ -134,7 +134,10 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         ALL,
     }
 
+    // a type name of its own: SYSTEM_SETTING_ENTRY also holds DeviceSettings' entries with DeviceSettings'
+    // ON_OFF_TYPE, and the serializer refuses two types under one name (the wire writes only the values)
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("SYSTEM_ON_OFF_TYPE")]
     public enum ON_OFF_TYPE {
         OFF,
         ON,
@@ -186,6 +189,23 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
     [System.SerializableAttribute()]
     public class SYSTEM_SETTING_CAPABILITY_ENTRY {
         public SCAN_ORIGINAL_SETTING_CAPABILITY_ENTRY scan_original_setting { get; set; }
+        public PAPER_HANDLING_SETTING_CAPABILITY_ENTRY paper_handling_setting { get; set; }
+    }
+
+    // The custom paper sizes' ranges (60334-60337), as the Gemini copy of the contract names them.
+    [System.SerializableAttribute()]
+    public class PAPER_HANDLING_SETTING_CAPABILITY_ENTRY {
+        public ALL_CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY all_custom_media_information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class ALL_CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY {
+        public CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY custom_media_information { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    public class CUSTOM_MEDIA_INFORMATION_CAPABILITY_ENTRY {
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CUSTOM_MEDIA_SIZE_CAPABILITY_ENTRY custom_media_size { get; set; }
     }
 
     // The custom original sizes' ranges (60338-60341), as the Gemini copy of the contract names them;
@@ -208,6 +228,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public AFTER_TREATMENT_NOTIFICATION_SETTING_ENTRY after_treatment_notification_setting { get; set; }
         // the custom original sizes (60332/60333, CustomSizeConvertor: the device_setting contract's entries)
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.SCAN_ORIGINAL_SETTING_ENTRY scan_original_setting { get; set; }
+        // the custom paper sizes and their switches (60328, 60330/60331) and the length unit (60184)
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.PAPER_HANDLING_SETTING_ENTRY paper_handling_setting { get; set; }
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CENTI_INCH_SWITCH_SETTING_ENTRY centi_inch_switch_setting { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -269,6 +292,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ADJUST_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -289,38 +313,47 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ATTACHMENT_IMAGE_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AUTO_ORIENTATION_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum AVAILABLE_NETWORK_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACKGROUND_ADJUST_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BACK_BORDER_ERASE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BLANK_PAGE_DETECTIVE_LEVEL_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum BOUNDARY_LINE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CANCEL_ACTION_SETTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum CARRIAGE_RETURN_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -338,10 +371,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum DESTINATION_INDICATION_RULE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -351,6 +386,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -363,6 +399,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum DUPLEX_BINDING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -378,6 +415,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum EMAIL_SELECT_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -390,26 +428,32 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ENLARGE_REDUCE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ETHER_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FAX_SENDING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FEEDER_SELECTION_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_FORMAT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum FILE_SEPARATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -531,10 +575,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JOB_ACCOUNTING_MODE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum JOB_ADD_INFORMATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -543,6 +589,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum JPEG_PRINTING_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -576,6 +623,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum LINE_FEED_ACTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -600,6 +648,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum MP_TRAY_FEED_BEHAVIOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -632,10 +681,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ORIENTATION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum ORIGINAL_IMAGE_COPY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -737,22 +788,27 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PAGE_INSERT_FEEDER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PDF_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PEN_COLOR_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PJL_JOB_NAME_DISPLAY_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -780,10 +836,12 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_CONVERSION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
     public enum PRINTER_RESOLUTION_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -802,6 +860,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum RECEIVING_REPORT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -854,6 +913,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum SMALL_SIZE_COPY_PRINTING_PAPER_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -964,6 +1024,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum ZOOM_OUT_OUTPUT_PAPER_SIZE_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
@@ -984,6 +1045,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
 
     [System.SerializableAttribute()]
     public enum _4_IN_1_LAYOUT_TYPE {
+        NONE,
     }
 
     [System.SerializableAttribute()]
