@@ -42,9 +42,16 @@ namespace Fenvevo.Tests.Controllers
 
             // the stand-in as the add-device wizard's discovery and polling put it into a workspace
             string workspace = DiscoveredDevice.Workspace;
-            var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
-            // the window lists the device's books, a row each: number and name, the one added among them
-            Assert.Contains(rows, r => r.StartsWith(id + "|" + name));
+            try {
+                var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
+                // the window lists the device's books, a row each: number and name, the one added among them
+                Assert.Contains(rows, r => r.StartsWith(id + "|" + name));
+            } finally {
+                // the stand-in put back: the book added goes
+                controller.LoadIndividualDataViaCallBack(null);
+                controller.RemoveIndividualRecord(id);
+                controller.Submit();
+            }
         }
     }
 }

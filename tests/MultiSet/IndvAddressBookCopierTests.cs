@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Device.Applications.MultiSet.Copiers;
@@ -39,7 +40,8 @@ namespace Fenvevo.Tests.MultiSet
 					books.RemoveIndividualRecord(i);
 			books.Submit();
 			books = Books();
-			int id = books.GetUnusedIndvIndexes(true)[0];
+			// the first free number from 1: the controller lists 0 as free too, and the copier reads books 1 to the model's maximum
+			int id = books.GetUnusedIndvIndexes(true).First(i => i > 0);
 			string name = "Copied " + DateTime.Now.Ticks % 100000;
 			books.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = name, Sharing = "Off" });
 			books.Submit();
