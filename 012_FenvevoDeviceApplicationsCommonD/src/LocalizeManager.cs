@@ -65,18 +65,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public void setComboBoxValues(ComboBox comboBox, IEnumerable values, object selected)
         {
             List<LocalizedString> list = (List<LocalizedString>)getLocalizedObjectsList(values);
+            // the selection goes straight from the list's first entry to the value's (a section's handler reads the selected item)
+            int index = selected == null ? -1 : list.FindIndex(item => item != null && item.Original == selected.ToString());
             comboBox.DataSource = list;
-            comboBox.SelectedIndex = -1;
-            if (selected == null)
-                return;
-            for (int i = 0; i < list.Count; i++)
-            {
-                if (list[i] != null && list[i].Original == selected.ToString())
-                {
-                    comboBox.SelectedIndex = i;
-                    return;
-                }
-            }
+            comboBox.SelectedIndex = index;
         }
     }
 }
