@@ -77,6 +77,8 @@ namespace Fenvevo
                 foreach (IWSLoadUnload hook in workspaceHooks) hook.OnUnload();
             }
             StopActivators(activators, argDict);
+            // the job scheduler's thread, left running, can hold the program's exit under Mono for ever
+            Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().Shutdown();
             PropertyService.Save();
             return result;
         }
