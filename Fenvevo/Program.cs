@@ -78,7 +78,7 @@ namespace Fenvevo
             }
             StopActivators(activators, argDict);
             // the job scheduler's thread, left running, can hold the program's exit under Mono for ever
-            Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().Shutdown();
+            Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.Shutdown();
             PropertyService.Save();
             return result;
         }

@@ -18,6 +18,15 @@ namespace Fenvevo.Core.Services.Scheduler
 			}
 			return instance;
 		}
+
+		/// <summary>Stops the scheduler's thread, where one was started (the program's end).</summary>
+		public static void Shutdown()
+		{
+			lock (typeof(SchedulerManagerFactory)) {
+				if (instance != null) instance.Shutdown();
+				instance = null;
+			}
+		}
 	}
 
 	/// <summary>The program's job scheduler (Quartz): every job lives in the group "default", under its name.</summary>
