@@ -73,9 +73,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
         /// </summary>
         private static string Setting(string name, string otherwise)
         {
-            var setting = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None)
-                .AppSettings.Settings["Device.Controllers.FirmwareController.HttpServer." + name];
+            var setting = settings["Device.Controllers.FirmwareController.HttpServer." + name];
             return setting != null ? setting.Value : otherwise;
         }
+
+        // the configuration file read once, not once a setting
+        private static readonly System.Configuration.KeyValueConfigurationCollection settings =
+            System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings;
     }
 }
