@@ -42,7 +42,8 @@ namespace Fenvevo.Tests.MultiSet
 				records.SetAttribute("value", other);
 				document.Save(file);
 				messages = InProgram(workspace, test => test.Import(id, file));
-				Assert.True(other == Value(controller), string.Join("\n", messages));
+				// read through a new controller: the first one's cache keeps the value it read for some seconds
+				Assert.True(other == Value(DeviceController.GetController(DeviceListProgram.Model, adaptorParams)), string.Join("\n", messages));
 			} finally {
 				controller.SetProperty(30503, was);
 			}

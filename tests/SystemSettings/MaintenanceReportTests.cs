@@ -33,7 +33,8 @@ namespace Fenvevo.Tests.SystemSettings
 			string newRecipient = recipient == "maintenance@example.com" ? "service@example.com" : "maintenance@example.com";
 			try {
 				Assert.Equal(id + "|" + recipient, Run(args, newRecipient));
-				Assert.Equal(newRecipient, ((RequestResult)device.GetProperty(31551)).getValue());
+				// read through a new controller: the first one's cache keeps the value it read for some seconds
+				Assert.Equal(newRecipient, ((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(31551)).getValue());
 				Assert.Equal(id + "|" + newRecipient, Run(args, null));
 			} finally {
 				device.SetProperty(31551, recipient);
