@@ -33,7 +33,7 @@ namespace Fenvevo.Tests.AddressBook
 		}
 
 		private readonly List<string> seen = new List<string>();
-		private int step;
+		private int step, waits;
 		private bool busy;
 
 		public List<string> RunInside(string[] args, string scenario, int timeoutMs)
@@ -148,7 +148,7 @@ namespace Fenvevo.Tests.AddressBook
 				case 9: if (group == null) break; step++; Find(group, "txtName").Text = "Crew 2"; Press((Button)Find(group, "btnOk")); break;
 				case 10: step++; Rows(grid); foreach (DataGridViewRow row in grid.Rows) row.Selected = true; Click(book, "buttonDelete"); break;
 				case 11: if (message == null) break; step++; Press(((Button[])message.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message)).First(b => b != null && b.Text.Replace("&", "") == "Yes")); break;
-				case 12: Rows(grid); return true;
+				case 12: if (grid.Rows.Count > 0 && ++waits < 20) break; Rows(grid); return true; // the delete's answer may come some ticks after the Yes
 			}
 			return false;
 		}
