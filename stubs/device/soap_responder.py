@@ -172,8 +172,6 @@ def handle(path, data):
             if op.startswith("set_"):
                 if path == device_setting.PATH and op == "set_system_setting":
                     entries = device_setting.completed(store.get("system_setting", []), entries)
-                if path == authentication_setting.PATH and op == "set_authentication_authorization_configuration":
-                    entries = authentication_setting.completed(store.get(op[4:], []), entries)
                 store[op[4:]] = merged(store.get(op[4:], []), entries)
             elif op.startswith("add_"):
                 store.setdefault(op[4:], []).extend(accounts.counted(e) if op == "add_account" else e for e in entries)
