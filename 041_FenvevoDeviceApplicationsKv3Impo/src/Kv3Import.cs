@@ -11,6 +11,7 @@ using Fenvevo.Core.Workbench;
 using ICSharpCode.Core;
 
 using Fenvevo.Core.Workspace;
+using Fenvevo.Core.Adaptors.Snmp;
 
 namespace Fenvevo.Device.Applications.Kv3Import
 {
@@ -124,6 +125,8 @@ namespace Fenvevo.Device.Applications.Kv3Import
 			ht.Add("address", ipAddr.ToString());
 			ht.Add("snmp-readcomm", readCommunity);
 			ht.Add("snmp-writecomm", readCommunity);
+			// the SNMP settings the file does not hold: SnmpParams' defaults, numbered as the Add Device wizard stores them
+			ht = new SnmpParams(ht).ToHashtable();
 			GlobalEventArgs e = new GlobalEventArgs("NEW_DEVICE_DEVENT");
 
 			// set the argument used by event receivers

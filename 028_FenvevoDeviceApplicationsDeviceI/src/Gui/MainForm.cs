@@ -18,7 +18,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
     internal sealed class MainForm : UserControl
     {
         private readonly FlowController flowController;
-        private readonly DataGridView grid = new DataGridView();
+        private readonly DataGridView grid = new DeviceGrid();
         private readonly TextBox quickSearch = new TextBox();
         private readonly ContextMenuStrip columnMenu = new ContextMenuStrip();
         private readonly List<string> copiedDeviceIds = new List<string>();
@@ -328,6 +328,29 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
                     AddColumnHeaderContextMenuRef();
                 };
                 columnMenu.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// The list's grid: ctrl+click adds a row to the selection or takes it out. Mono's grid, bound to a
+        /// list, selects only the clicked row on the click and then toggles it, so the selection is set after it.
+        /// </summary>
+        private sealed class DeviceGrid : DataGridView
+        {
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                HitTestInfo hit = HitTest(e.X, e.Y);
+                if (e.Button != MouseButtons.Left || hit.RowIndex < 0 || (ModifierKeys & Keys.Control) == 0)
+                {
+                    base.OnMouseDown(e);
+                    return;
+                }
+                List<int> rows = SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList();
+                if (!rows.Remove(hit.RowIndex)) rows.Add(hit.RowIndex);
+                base.OnMouseDown(e);
+                BeginInvoke((MethodInvoker)delegate {
+                    foreach (DataGridViewRow row in Rows) row.Selected = rows.Contains(row.Index);
+                });
             }
         }
     }
