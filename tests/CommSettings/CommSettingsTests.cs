@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Fenvevo.Tests.Database;
-using Fenvevo.Tests.DeviceInfo;
 using Xunit;
 
 namespace Fenvevo.Tests.CommSettings
@@ -18,20 +17,28 @@ namespace Fenvevo.Tests.CommSettings
 			Assert.Equal("public", shown["tbxReadCommunity"]);
 		}
 
-		/// <summary>`Fenvevo.exe -o CommunicationSettings -a 127.0.0.1 -w ws`: a read community typed in and saved is the device's.</summary>
+		/// <summary>
+		/// A device File > Import File added from a .kv3 file (041, which holds no SNMP v3 settings):
+		/// `Fenvevo.exe -o CommunicationSettings -a 127.0.0.1 -w ws` opens on it, and a read community typed in and saved is the device's.
+		/// </summary>
 		[Fact]
-		public void ASettingSavedInTheDialogIsStoredWithTheDevice()
+		public void TheDialogOpensOnAnImportedDeviceAndSavesItsSetting()
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("standin", "127.0.0.1",
-				new Dictionary<string, string> { { "DISPLAY_NAME", "Stand-in" }, { "MODEL_NAME", DeviceListProgram.Model } })));
+			string kv3 = System.IO.Path.Combine(WorkspaceProgram.NewWorkspaceFolder(), "one.kv3");
+			Workspace.WorkspaceJobsTests.WriteKv3(kv3, new[] { "127.0.0.1" });
+			using (var run = Workspace.WorkspaceJobsProgram.Start(workspace,
+				"028_DeviceInfo.addin", "041_Kv3Import.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin")) {
+				Assert.Empty(run.Inside.ClickMenu("File", "ImportFile", kv3));
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+			}
 
 			var shown = DialogProgram.Run(new[] { "-o", "CommunicationSettings", "-a", "127.0.0.1", "-w", workspace },
 				"DeviceCommunicationSettingsDlg", "tbxReadCommunity", new[] { "tbxReadCommunity" },
 				new Dictionary<string, string> { { "tbxReadCommunity", "office" } }, "btnOk");
 
 			Assert.Equal("public", shown["tbxReadCommunity"]);
-			Assert.Equal("office", DialogProgram.ReadCommunity(workspace, "standin"));
+			Assert.Equal("office", DialogProgram.ReadCommunity(workspace, "PD_KYKV3DEV1"));
 		}
 	}
 }

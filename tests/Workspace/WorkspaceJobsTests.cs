@@ -82,7 +82,7 @@ namespace Fenvevo.Tests.Workspace
 		}
 
 		/// <summary>A .kv3 file as 041's reader reads it: version 5.0, each device with one connection, no folders.</summary>
-		static void WriteKv3(string file, string[] addresses)
+		internal static void WriteKv3(string file, string[] addresses)
 		{
 			using (var w = new BinaryWriter(File.Create(file), Encoding.ASCII)) {
 				w.Write("5.0");
