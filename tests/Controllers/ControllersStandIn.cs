@@ -12,13 +12,20 @@ namespace Fenvevo.Tests.Controllers
         public const string Model = "Stand-in MFP 1000";
         public static readonly string StateDir = Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device";
 
-        /// <summary>Waits until the TCP 9100 sink has received the text (it keeps all it gets).</summary>
-        public static bool SinkReceived(string text)
+        /// <summary>Where the TCP 9100 sink's log ends now (it keeps all it gets).</summary>
+        public static long SinkMark()
+        {
+            string log = Path.Combine(StateDir, "tcp9100.log");
+            return File.Exists(log) ? new FileInfo(log).Length : 0;
+        }
+
+        /// <summary>Waits until the TCP 9100 sink has received the text after the mark.</summary>
+        public static bool SinkReceived(string text, long mark)
         {
             string log = Path.Combine(StateDir, "tcp9100.log");
             for (int i = 0; i < 50; i++)
             {
-                if (File.Exists(log) && File.ReadAllText(log).Contains(text))
+                if (File.Exists(log) && File.ReadAllText(log).Substring((int)mark).Contains(text))
                     return true;
                 System.Threading.Thread.Sleep(100);
             }

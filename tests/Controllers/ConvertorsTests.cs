@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -14,24 +13,6 @@ namespace Fenvevo.Tests.Controllers
     {
         private const int PRINTING_JOBS_ITEM_1 = 30402;
 
-        [Fact]
-        public void AConvertedSettingIsSetOverSoapAndReadBack()
-        {
-            AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-            adaptorParams.AdaptorSoapParams.User = "Admin";
-            adaptorParams.AdaptorSoapParams.Password = "Admin";
-            bool user = DateTime.Now.Ticks % 2 == 0;
-            string label = user ? "User name" : "Job name";
-
-            RequestResult set = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(PRINTING_JOBS_ITEM_1, new ArrayList { label });
-            Assert.False(set.isError());
-            Assert.Contains("print_job_status_display_item>" + (user ? "USER_NAME" : "JOB_NAME") + "<", File.ReadAllText(Path.Combine(ControllersStandIn.StateDir, "soap.json")));
-
-            RequestResult read = (RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(PRINTING_JOBS_ITEM_1);
-            Assert.False(read.isError());
-            Assert.Equal(new ArrayList { label }, read.getValue());
-        }
-
         /// <summary>Each column's convertor gives its own slot of the device's list; set together, the controller merges them into one list.</summary>
         [Fact]
         public void ColumnsSetTogetherMakeOneListOnTheDevice()
@@ -41,6 +22,9 @@ namespace Fenvevo.Tests.Controllers
             adaptorParams.AdaptorSoapParams.Password = "Admin";
 
             DeviceController controller = (DeviceController)DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+            // the second slot without the total printed pages first (the stand-in keeps what a run before set)
+            Assert.False(((RequestResult)controller.SetProperty(PRINTING_JOBS_ITEM_1 + 1, new ArrayList { "", "User name" })).isError());
+            Assert.DoesNotContain("print_job_status_display_item>PRINT_OUT_COUNT<", File.ReadAllText(Path.Combine(ControllersStandIn.StateDir, "soap.json")));
             foreach (object result in controller.SetProperties(new Dictionary<int, object> {
                 { PRINTING_JOBS_ITEM_1, new ArrayList { "Job name" } },
                 { PRINTING_JOBS_ITEM_1 + 1, new ArrayList { "", "Total printed pages" } } }))

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Device.Controllers.JobController;
 using Fenvevo.Device.Controllers.JobController.Exceptions;
@@ -86,6 +87,8 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(6, job.CompletedPages);
             controller.UnlockTable(JobController.JobListTypes.PrintLog);
 
+            SnmpTarget target = new SnmpTarget(new SnmpParams(ControllersStandIn.Address).ToHashtable());
+            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, KM_JOB_CANCEL, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 0L));
             JobViewValue printing = new JobViewValue(5, 1, JobController.JobListTypes.PrintStatus) { CancelID = 7 };
             Assert.True(controller.CancelJob(JobController.JobListTypes.PrintStatus, new List<JobViewValue> { printing }));
             Assert.Equal(7, ControllersStandIn.SnmpInteger(KM_JOB_CANCEL));

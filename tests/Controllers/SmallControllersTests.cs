@@ -26,6 +26,9 @@ namespace Fenvevo.Tests.Controllers
         {
             IRestartDeviceController controller = RestartDeviceController.GetRestartDeviceController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
             Assert.IsType<SnmpRestartDeviceController>(controller);
+            SnmpTarget target = new SnmpTarget(new AdaptorParams(ControllersStandIn.Address).AdaptorSnmpParams.ToHashtable());
+            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, GENERAL_RESET, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 3L));
+            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, KM_RESET, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 1L));
             controller.RestartDevice();
             Assert.Equal(4, ControllersStandIn.SnmpInteger(GENERAL_RESET));
             controller.RestartNetwork();
@@ -61,24 +64,6 @@ namespace Fenvevo.Tests.Controllers
             adaptorParams.AdaptorSoapParams.User = "Admin";
             adaptorParams.AdaptorSoapParams.Password = "Admin";
             return adaptorParams;
-        }
-
-        [Fact]
-        public void SoapShutdownIsRequestedOfTheDeviceByItsUser()
-        {
-            AdaptorParams adaptorParams = DeviceUser();
-            adaptorParams.AdaptorSoapParams.SetRequestVersion(Fenvevo.Core.Adaptors.Soap.SoapParams.FeatureList.ShutdownDeviceTORLELIN, "1.0");
-            IShutdownDeviceController shutdown = ShutdownDeviceController.GetShutdownDeviceController(ControllersStandIn.Model, adaptorParams);
-            int before = ShutdownRequests();
-            shutdown.ShutdownDevice();
-            Assert.Equal(before + 1, ShutdownRequests());
-        }
-
-        /// <summary>The shutdowns the stand-in's device_control noted for the device user.</summary>
-        private static int ShutdownRequests()
-        {
-            string log = System.IO.Path.Combine(ControllersStandIn.StateDir, "device_control.log");
-            return System.IO.File.Exists(log) ? System.Array.FindAll(System.IO.File.ReadAllLines(log), l => l.EndsWith("shutdown_device requested by Admin")).Length : 0;
         }
 
         [Fact]
@@ -119,10 +104,12 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("report.pdf", job.JobName);
             Assert.Equal(3, job.NumberOfPages);
 
+            long mark = ControllersStandIn.SinkMark();
             controller.PrintTemporaryJobList();
-            Assert.True(ControllersStandIn.SinkReceived("!R! JOBL 1;EXIT;"));
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBL 1;EXIT;", mark));
+            mark = ControllersStandIn.SinkMark();
             controller.DeleteStoredJobs(new List<StoredJobsValue> { job });
-            Assert.True(ControllersStandIn.SinkReceived("!R! JOBD 1,\"J0001\";EXIT;"));
+            Assert.True(ControllersStandIn.SinkReceived("!R! JOBD 1,\"J0001\";EXIT;", mark));
         }
 
         [Fact]

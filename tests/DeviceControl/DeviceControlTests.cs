@@ -32,10 +32,12 @@ namespace Fenvevo.Tests.DeviceControl
 		public void DeviceJobsListsTheRunningJobAndCancelsIt()
 		{
 			FreshJobTables();
+			string jobsLog = Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log");
+			int mark = File.Exists(jobsLog) ? File.ReadAllText(jobsLog).Length : 0;
 			var grids = DeviceMenuProgram.Run("DeviceJobs", new[] { "Cancel job", "Yes", "OK" }, "DeviceJobs", null, null);
 			Assert.Contains(grids, g => g.StartsWith("21|Printing|Printer|quarterly-report.pdf|Admin|Sales|"));
 			Assert.Equal(new[] { "", "pressed: 3" }, grids.Skip(grids.Count - 2));
-			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log")));
+			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(jobsLog).Substring(mark));
 		}
 
 		[Fact]

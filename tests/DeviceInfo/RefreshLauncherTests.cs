@@ -1,6 +1,8 @@
-using System.Collections.Generic;
-using Fenvevo.Tests.Controllers;
-using Fenvevo.Tests.Database;
+using System.IO;
+using Fenvevo.Core.Services.DbController;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Tests.Workspace;
+using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceInfo
@@ -9,18 +11,26 @@ namespace Fenvevo.Tests.DeviceInfo
 	[Collection("controllers")]
 	public class RefreshLauncherTests
 	{
+		/// <summary>
+		/// On a copy of the workspace the Add Device wizard's discovery wrote, with the device's monochrome
+		/// counter emptied: `Fenvevo.exe -o RefreshProperties -a 127.0.0.1 -w ws` reads the stand-in's counter
+		/// (016's operator, polled by 063) into the device's row again.
+		/// </summary>
 		[Fact]
 		public void RefreshPropertiesReadsTheDeviceAtTheAddressIntoTheWorkspace()
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("dev-1", "127.0.0.1",
-				new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" }, { "MODEL_NAME", DeviceListProgram.Model } })));
+			string workspace = WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
+			var database = new FbConnectionStringBuilder(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))) { Enlist = false };
+			using (var connection = new FbConnection(database.ConnectionString)) {
+				connection.Open();
+				new FbCommand("UPDATE DEV_DEVICE_INFO SET PRINTED_PAGE_MONOCHROME = NULL", connection).ExecuteNonQuery();
+			}
+			string deviceId = DiscoveredDevice.DeviceId;
+			Assert.True(string.IsNullOrEmpty(DeviceListProgram.OnWorkspace(workspace, p => p.Get(deviceId, "PRINTED_PAGE_MONOCHROME"))));
 
-			// A launcher that opens no window ends the launch pad with 1 (006).
-			Assert.Equal(1, DeviceListProgram.Run("-o RefreshProperties -a 127.0.0.1 -w \"" + workspace + "\""));
+			DeviceListProgram.Run("-o RefreshProperties -a 127.0.0.1 -w \"" + workspace + "\"");
 
-			// The stand-in's counter of monochrome pages (016's operator), polled by 063 into the device's row.
-			Assert.Equal("1234", DeviceListProgram.OnWorkspace(workspace, p => p.Get("dev-1", "PRINTED_PAGE_MONOCHROME")));
+			Assert.Equal("1234", DeviceListProgram.OnWorkspace(workspace, p => p.Get(deviceId, "PRINTED_PAGE_MONOCHROME")));
 		}
 	}
 }

@@ -71,9 +71,11 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			SetDeviceVersion("2V4_S000.001.100");
 			try {
 				string file = FirmwareFile("standin", "2V4_S000.001.200");
+				string deviceLog = Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log");
+				int mark = File.Exists(deviceLog) ? File.ReadAllText(deviceLog).Length : 0;
 				string log = Run(new[] { "+Confirm", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader succeeded");
 				Assert.Contains("WiseCore3FirmwareUpgrader succeeded", log);
-				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log")));
+				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(deviceLog).Substring(mark));
 			} finally {
 				SetDeviceVersion("2V4_S000.001.100");
 			}

@@ -33,6 +33,8 @@ namespace Fenvevo.Tests.HyPAS
 			Assert.Equal("0/0", steps[5]);
 			Assert.Contains("HT0001|2.10|eNotActivated", steps[6]);
 			Assert.Equal("0/0", steps[7]);
+			// the list was read (the seeded application is there) and the uninstalled one is not in it
+			Assert.Contains("HS0001|", steps[8]);
 			Assert.DoesNotContain("HT0001", steps[8]);
 		}
 	
@@ -57,6 +59,7 @@ namespace Fenvevo.Tests.HyPAS
 			var result = HyPASProgram.Run(p => new[] { p.Install(file), p.UninstallWithWizard("HW0001"), string.Join(";", p.Applications()) });
 			Assert.Equal("0/0", result[0]);
 			Assert.EndsWith("|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_result_success") + "|", result[1]);
+			Assert.Contains("HS0001|", result[2]);
 			Assert.DoesNotContain("HW0001", result[2]);
 		}
 	}

@@ -74,7 +74,13 @@ namespace Fenvevo.Tests.Sellelor.Gui
         public void AWrongDevicePasswordFailsTheLogin()
         {
             using (StandInDevice device = new StandInDevice())
-                Assert.ThrowsAny<System.Exception>(() => Connect(device, "nope").InitProc());
+            {
+                System.Exception refused = Assert.ThrowsAny<System.Exception>(() => Connect(device, "nope").InitProc());
+                // 089's login refused on the result code of login_system (its catch-all passes that exception's message on),
+                // not on a communication failure
+                Assert.Equal("SoapControllerException", refused.GetType().Name);
+                Assert.Contains("SoapControllerException", refused.Message);
+            }
         }
 
         /// <summary>

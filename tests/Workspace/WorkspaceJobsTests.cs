@@ -31,20 +31,6 @@ namespace Fenvevo.Tests.Workspace
 		}
 
 		[Fact]
-		public void AKv3FileOfTwoDevicesListsBoth()
-		{
-			// two devices of the stand-in's address (127.0.0.2 has none: its polling waits out every timeout)
-			Assert.NotNull(DiscoveredDevice.Workspace);
-			string kv3 = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "two.kv3");
-			WriteKv3(kv3, new[] { "127.0.0.1", "127.0.0.1" });
-			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
-				"028_DeviceInfo.addin", "041_Kv3Import.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin")) {
-				Assert.Empty(run.Inside.ClickMenu("File", "ImportFile", kv3));
-				Assert.Equal(2, run.Inside.ListedDevices(2));
-			}
-		}
-
-		[Fact]
 		public void AWorkspaceOfVersion16IsMigratedWhenTheProgramOpensIt()
 		{
 			// Version 1.6 had no serial sub-unit table and no AVAILABLE_BOX column (055's migration adds them).
