@@ -31,6 +31,8 @@ namespace Fenvevo.Tests.CommSettings
 				"028_DeviceInfo.addin", "041_Kv3Import.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin")) {
 				Assert.Empty(run.Inside.ClickMenu("File", "ImportFile", kv3));
 				Assert.Equal(1, run.Inside.ListedDevices(1));
+				// the import's polling writes the device's connection after its record
+				for (int i = 0; i < 60 && Connected(workspace) == null; i++) System.Threading.Thread.Sleep(1000);
 			}
 
 			var shown = DialogProgram.Run(new[] { "-o", "CommunicationSettings", "-a", "127.0.0.1", "-w", workspace },
@@ -39,6 +41,15 @@ namespace Fenvevo.Tests.CommSettings
 
 			Assert.Equal("public", shown["tbxReadCommunity"]);
 			Assert.Equal("office", DialogProgram.ReadCommunity(workspace, "PD_KYKV3DEV1"));
+		}
+
+		static string Connected(string workspace)
+		{
+			try {
+				return DialogProgram.ReadCommunity(workspace, "PD_KYKV3DEV1");
+			} catch (System.Exception) {
+				return null;
+			}
 		}
 	}
 }
