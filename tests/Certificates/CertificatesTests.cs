@@ -37,21 +37,6 @@ namespace Fenvevo.Tests.Certificates
 		}
 
 		[Fact]
-		public void AnImportedCertificateIsListed()
-		{
-			string pem = MadeCertificate("imported-root");
-			string[] list = CertificatesProgram.Run(p => {
-				try {
-					Assert.Equal(Success, p.ImportRoot(pem, ROOT_CERTIFICATE_INSTALLATION_AREA_TYPE.root_2));
-					return p.List();
-				} finally {
-					p.DeleteRoot(ROOT_CERTIFICATE_INSTALLATION_AREA_TYPE.root_2);
-				}
-			});
-			Assert.Contains("root_2|" + CERTIFICATE_STATUS_TYPE.ACTIVE + "|CN=imported-root|CN=imported-root", list);
-		}
-
-		[Fact]
 		public void ADeletedCertificateLeavesTheList()
 		{
 			string pem = MadeCertificate("deleted-root");

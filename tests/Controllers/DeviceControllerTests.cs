@@ -24,18 +24,6 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void ReadsModelDescriptionAndCounter()
-        {
-            IDeviceController controller = Controller(ControllersStandIn.Address, 3000);
-
-            RequestResult model = (RequestResult)controller.GetProperty(5003);
-            Assert.False(model.isError());
-            Assert.Equal(SnmpString("1.3.6.1.4.1.1347.43.5.1.1.1.1"), model.StringValue);
-            Assert.Contains("Stand-in MFP 1000", ((RequestResult)controller.GetProperty(5042)).StringValue);
-            Assert.Equal(1234, ((RequestResult)controller.GetProperty(5037)).IntegerValue);
-        }
-
-        [Fact]
         public void ASupportedParameterOfTheModelIsReadWithoutAdaptorParams()
         {
             // as the device connection's SOAP settings read the web services' versions

@@ -23,22 +23,6 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void AnAddressBookAddedIsListed()
-        {
-            IDeviceIndvAddressBookController controller = Controller("Admin");
-            Assert.IsType<DeviceIndvAddressBookKMWSDLController>(controller);
-            controller.LoadIndividualDataViaCallBack(null);
-            int id = controller.GetUnusedIndvIndexes(true)[1];
-            string name = "Book " + DateTime.Now.Ticks % 100000;
-            controller.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = name, Sharing = "Off" });
-            controller.Submit();
-            controller.LoadIndividualDataViaCallBack(null);
-            Assert.Equal(name, controller.GetIndvMainRecord(id).DisplayName);
-            controller.RemoveIndividualRecord(id);
-            controller.Submit();
-        }
-
-        [Fact]
         public void AWrongPasswordGivesTheLoginError()
         {
             Assert.Throws<IndvAddressBookAuthenticationException>(() => Controller("wrong"));

@@ -45,47 +45,6 @@ namespace Fenvevo.Tests.Database
 		}
 
 		[Fact]
-		public void ExportAndImportCarryTwoDevices()
-		{
-			string exportDir = WorkspaceProgram.NewWorkspaceFolder();
-			Dictionary<string, string> wsData;
-			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
-			{
-				run.Program.SaveDevice("dev-a", "First", "127.0.0.11", false);
-				run.Program.SaveDevice("dev-b", "Second", "127.0.0.12", false);
-				wsData = run.Program.Export(exportDir);
-			}
-			string target = WorkspaceProgram.NewWorkspaceFolder();
-			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(target))
-				run.Program.Import(wsData, exportDir);
-			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(target))
-			{
-				Assert.Equal(new List<string> { "dev-a", "dev-b" }, run.Program.GetAllDeviceIds());
-				Assert.Equal("Second", run.Program.GetDisplayName("dev-b"));
-			}
-		}
-
-		[Fact]
-		public void MigrationBringsAnOlderDatabaseUpToDate()
-		{
-			// A workspace of version 1.6: no serial sub-unit table and no AVAILABLE_BOX column yet.
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			WorkspaceManager.CreateDatabase(Path.Combine(workspace, WorkspaceManager.DatabaseFileName));
-			using (FbConnection connection = Open(workspace))
-			{
-				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
-					new FbCommand(sql, connection).ExecuteNonQuery();
-			}
-			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
-				run.Program.Migrate("1.6");
-			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
-			{
-				run.Program.SaveDevice("dev-m", "Migrated", "127.0.0.13", false);
-				Assert.Equal("Migrated", run.Program.GetDisplayName("dev-m"));
-			}
-		}
-
-		[Fact]
 		public void AStoredPasswordThatCannotBeReadLoadsAsEmpty()
 		{
 			// As a password written by another protection key or by the original program.

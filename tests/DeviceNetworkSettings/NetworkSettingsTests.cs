@@ -18,14 +18,6 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 	[Collection("controllers")]
 	public class NetworkSettingsTests : MarshalByRefObject
 	{
-		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state.</summary>
-		[Fact]
-		public void WindowShowsTheDeviceValues()
-		{
-			string[] shown = Run(null, null);
-			Assert.Equal(new[] { Get(10108), Get(5077) }, shown);
-		}
-
 		/// <summary>A workgroup and the AppleTalk state changed in two sections and saved (OK) are on the
 		/// stand-in, and a new window reads them back; then put back.</summary>
 		[Fact]

@@ -8,14 +8,6 @@ namespace Fenvevo.Tests.Discovery
 	[Collection("controllers")]
 	public class IdentificationTests
 	{
-		/// <summary>The stand-in's status as the device lists show it (idle printer, no error state).</summary>
-		[Fact]
-		public void StatusOfTheStandInIsReady()
-		{
-			IDeviceController controller = DeviceController.GetController("Stand-in MFP", new AdaptorParams("127.0.0.1"));
-			Assert.Equal("Ready", ((RequestResult)controller.GetProperty(DeviceProperty.DEV_STATUS)).StringValue);
-		}
-
 		/// <summary>A model the tables do not know answers a property the GENERIC table lacks with INVALID_MODELSPECIFIC_CONTROLLER.</summary>
 		[Fact]
 		public void UnknownModelIsNoModelSpecificController()

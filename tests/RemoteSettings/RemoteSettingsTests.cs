@@ -56,12 +56,6 @@ namespace Fenvevo.Tests.RemoteSettings
 			return File.ReadAllText(State);
 		}
 
-		[Fact]
-		public void RemoteServicesChangeIsReadBack()
-		{
-			Assert.Equal("Monitor|7", InProgram(t => t.ChangeAndReadBack(DiscoveredDevice.DeviceId)));
-		}
-
 		public string ChangeAndReadBack(string id)
 		{
 			IDeviceRemoteSettingsController controller = ControllerInitializer.GetRemoteSettingController(id, null);

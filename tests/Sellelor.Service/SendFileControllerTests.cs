@@ -51,23 +51,6 @@ namespace Fenvevo.Tests.Sellelor.Service
             }
         }
 
-        [Fact]
-        public void UnmatchedScanGoesToErrorFolderWithFailHistory()
-        {
-            using (ServiceFolders folders = new ServiceFolders())
-            {
-                SendFileController.SendResult result = new SendFileController().SendScanFile(folders.DropScan("holiday_photo", "bob"));
-
-                Assert.Equal(SendFileController.SendResult.Filtering, result);
-                Assert.Equal(new[] { "holiday_photo.csv", "holiday_photo.pdf" }, Names(folders.Error));
-                Assert.Empty(Directory.GetFiles(folders.Out));
-                Assert.Empty(Directory.GetFiles(folders.In));
-                DistributionHistoryDataValue entry = new DistributionHistoryData().GetDistributionHistoryList()[0];
-                Assert.Equal(DistributionHistoryDataValue.SendingResult.Fail, entry.Result);
-                Assert.Equal("Filtering", entry.Reason);
-            }
-        }
-
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

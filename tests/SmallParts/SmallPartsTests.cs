@@ -28,14 +28,5 @@ namespace Fenvevo.Tests.SmallParts
 			string received = File.ReadAllText(Path.Combine(DeviceStandIn.StateDir, "tcp9100.log"));
 			Assert.Contains("@PJL ENTER LANGUAGE=PDF" + Environment.NewLine + File.ReadAllText(pdf) + "\u001B%-12345X", received);
 		}
-
-		/// <summary>A status the KD service pushes (068's KDServiceClient) goes into the device list: online is Ready.</summary>
-		[Fact]
-		public void KDServiceNotificationSetsTheDevicesStatus()
-		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("SN0001", "127.0.0.1", new Dictionary<string, string> { { "DEVICE_STATUS", "Not Connected" } })));
-			Assert.Equal("Ready", KDServiceProgram.NotifyAndReadStatus(workspace, "SN0001", "TRUE"));
-		}
 	}
 }

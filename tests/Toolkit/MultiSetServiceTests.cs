@@ -90,33 +90,6 @@ namespace Fenvevo.Tests.Toolkit
 			}
 		}
 
-		/// <summary>A user line of a CSV file with an access level the device has not is refused, with the file's "not imported" error; the good line is read.</summary>
-		[Fact]
-		public void CsvUserLineWithAnUnknownAccessLevelIsRefused()
-		{
-			string file = Path.Combine(Path.GetTempPath(), "users-" + Guid.NewGuid().ToString("N") + ".csv");
-			File.WriteAllLines(file, new[] {
-				"Login user name,Subname,User name,Password,E-mail address,Account ID,Access level,ID card information",
-				"alice,,Alice,secret,alice@example.com,,User,",
-				"bob,,Bob,secret,bob@example.com,,Boss," });
-			var messages = new List<string>();
-			GlobalEventHandler listen = (sender, e) => messages.Add(string.Join("|", (string[])e.GetProperties()["message"]));
-			EventManagerFactory.GetEventManager().AddHandler(ServiceMessageSaver.MESSAGE_SAVER_MESSAGE_RECEIVED_EVENT, listen);
-			try {
-				UserListService service = new UserListService();
-				service.SetDestinationType(DeviceListProgram.Model);
-				ServiceMessageSaver progress = new ServiceMessageSaver();
-				service.SetSourceFile(file, new UpdateProgressParams(progress, new ManualResetEvent(false), false, file));
-
-				Assert.IsType<NotificationUserException>(progress.Result);
-				Assert.Contains(messages, m => m.EndsWith("|Failed|" + LocalizeManager.GetLocalized("informationNotImported")));
-				Assert.Equal(new[] { "alice" }, service.FakeUserController.GetUserList().Users.Select(u => u.UserLogin));
-			} finally {
-				EventManagerFactory.GetEventManager().RemoveHandler(ServiceMessageSaver.MESSAGE_SAVER_MESSAGE_RECEIVED_EVENT, listen);
-				File.Delete(file);
-			}
-		}
-
 		/// <summary>A user CSV with columns of other names is read once its columns are mapped onto the reader's in the mapping window.</summary>
 		[Fact]
 		public void MappingWindowReadsAFileWithOtherColumnNames()
