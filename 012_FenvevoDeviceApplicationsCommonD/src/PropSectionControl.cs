@@ -69,6 +69,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private readonly Dictionary<int, PropertyPanelDescription> panelDescriptions = new Dictionary<int, PropertyPanelDescription>();
         private readonly List<Control> watchedControls = new List<Control>();
         private readonly Dictionary<Control, CheckBox> multiSetCheckBoxes = new Dictionary<Control, CheckBox>();
+        /// <summary>The panel of settings a section shows only in multi-set style, kept last in its flow panel (null where a section has none).</summary>
+        protected Panel additionalMultiSetPanel;
 
         public virtual object Owner
         {

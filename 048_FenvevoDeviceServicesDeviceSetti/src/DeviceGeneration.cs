@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 	/// WC3 and All are unions of those bits.
 	/// </summary>
 	[Flags]
-	public enum DeviceGeneration {
+	public enum DeviceGeneration : long {
 		/// <summary>
 		/// Zero has no bit set, so a flag test against Unknown matches nothing.
 		/// </summary>
@@ -62,7 +62,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		// 064's names: UNKNOWN is Unknown; the program's own devices and the TWAIN-only series are no printers to upgrade
 		UNKNOWN = Unknown,
 		FENVEVO = 1<<30,
-		TWAIN_ONLY_SERIES = 1<<31,
+		TWAIN_ONLY_SERIES = 1L<<31,
+		// the generations whose fax result report mail address is shorter or longer (053's ResultReport), and the one
+		// that keeps its job image setting; no model in the tables reports them
+		BD8360 = 1L<<32,
+		BD8360_10 = 1L<<33,
+		BD8360L = 1L<<34,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

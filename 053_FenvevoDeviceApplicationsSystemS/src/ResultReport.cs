@@ -342,12 +342,12 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			// for Send Results
 			destEnabled = ( (cmbxSendResultReport.SelectedValue != null &&
 			               !cmbxSendResultReport.SelectedValue.ToString().Equals("Off") &&
-			               propSendResultReport.Access == PropertyEntity.PropertyAccess.Editable) || MultiSetStyle
+			               propSendResultReport.Access == PropertyEntity.PropertyAccess.ReadWrite) || MultiSetStyle
 			               && cmbxSendResultReport.SelectedValue == null);
 
 			bool attachImageEnabled = (cmbxAttachSendResultImage.SelectedValue != null &&
 			                          !cmbxAttachSendResultImage.SelectedValue.ToString().Equals("Off") &&
-			                          attachImagePropty.Access == PropertyEntity.PropertyAccess.Editable || MultiSetStyle
+			                          attachImagePropty.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle
 			                          && cmbxAttachSendResultImage.SelectedValue == null);
 
 			// Only properties the device reports, with a non-null value, are enabled or disabled.
