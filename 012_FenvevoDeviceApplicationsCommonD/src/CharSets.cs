@@ -75,6 +75,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UniCodeQuotable = U1,
             /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
             DomainCharLine = A1,
+            /// <summary>053's CO2 log mail destination: printable ASCII (the address itself is checked apart).</summary>
+            MAIL_ADDRESS_PATTERN = A1,
         }
 
         /// <summary>

@@ -217,5 +217,86 @@ namespace Fenvevo.Device.Applications.SystemSettings.Resources {
                 return ResourceManager.GetString("tool_system_prop", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reset CO2 emission data.
+        /// </summary>
+        internal static string co2_data_reset {
+            get {
+                return ResourceManager.GetString("co2_data_reset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Enter the destination to send the CO2 emission log to..
+        /// </summary>
+        internal static string co2_res_destination {
+            get {
+                return ResourceManager.GetString("co2_res_destination", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed.
+        /// </summary>
+        internal static string co2_res_failed {
+            get {
+                return ResourceManager.GetString("co2_res_failed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Processing....
+        /// </summary>
+        internal static string co2_res_processing {
+            get {
+                return ResourceManager.GetString("co2_res_processing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Succeeded.
+        /// </summary>
+        internal static string co2_res_success {
+            get {
+                return ResourceManager.GetString("co2_res_success", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Send CO2 emission log (CSV).
+        /// </summary>
+        internal static string co2_send_csv {
+            get {
+                return ResourceManager.GetString("co2_send_csv", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The CO2 emission data on the device will be reset. Continue?.
+        /// </summary>
+        internal static string mes_for_resetting_co2_logs {
+            get {
+                return ResourceManager.GetString("mes_for_resetting_co2_logs", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The CO2 emission log will be sent to the destination saved on the device. Continue?.
+        /// </summary>
+        internal static string mes_for_sending_co2_log {
+            get {
+                return ResourceManager.GetString("mes_for_sending_co2_log", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Apply the changed destination and subject before sending the CO2 emission log..
+        /// </summary>
+        internal static string mes_for_sending_co2_log_warning {
+            get {
+                return ResourceManager.GetString("mes_for_sending_co2_log_warning", resourceCulture);
+            }
+        }
     }
 }
