@@ -77,6 +77,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             DomainCharLine = A1,
             /// <summary>053's CO2 log mail destination: printable ASCII (the address itself is checked apart).</summary>
             MAIL_ADDRESS_PATTERN = A1,
+            /// <summary>053's time server name: printable ASCII.</summary>
+            MainSet = A1,
         }
 
         /// <summary>

@@ -68,6 +68,8 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		BD8360 = 1L<<32,
 		BD8360_10 = 1L<<33,
 		BD8360L = 1L<<34,
+		// the generation that gives its time zone as an index or name (053's TimeSettingsSection); no model in the tables reports it
+		Rt6140 = 1L<<35,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

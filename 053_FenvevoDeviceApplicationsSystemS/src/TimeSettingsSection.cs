@@ -8,7 +8,6 @@ using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.Helpers;
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.DeviceController.Operators;
-using Fenvevo.Device.CommonMultiSet;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
 
@@ -76,7 +75,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                 if (property.Value != null)
                 {
                     var deviceBasedVersion = GetFlowController().GetDeviceGeneration();
-                    if (deviceBasedVersion != DeviceGenerations.Rt6140)
+                    if (deviceBasedVersion != DeviceGeneration.Rt6140)
                     {
                         var convertor = new TimeZoneConvertor();
                         // Non-Rt6140 devices need the device's list of known time zones (list
