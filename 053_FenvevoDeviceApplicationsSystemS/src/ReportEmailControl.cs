@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace Fenvevo.Device.Applications.SystemSettings.Gui
 {
     using CommonDeviceProperties;
-    using CommonDeviceProperties.CharSets;
+    using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
     using Controllers.DeviceController.Types;
     using Resources;
 

@@ -32,6 +32,16 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
             get { return _addPaper; }
             set { _addPaper = value; }
         }
+
+        // The event report items of a later revision that 053's report e-mail control shows and sets; the
+        // device's report setting has no member for them, so they are kept here only.
+        public bool? NotifyWhenSanitizationStarts { get; set; }
+        public bool? SyslogRecordsKeptAlert { get; set; }
+        public bool? DetectUnknownProgTamper { get; set; }
+        public bool? MaintenanceTime { get; set; }
+        public bool? MaintenanceTimeSoon { get; set; }
+        public bool? NotifyTheLatestFirmware { get; set; }
+        public bool? NotifyTheLatestApplication { get; set; }
         /// <summary>
         /// AddToner
         /// </summary>
