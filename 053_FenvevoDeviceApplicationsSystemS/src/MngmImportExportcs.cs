@@ -1,7 +1,5 @@
-using Core.CoreServices.UIEvent;
 using Device.Services.DeviceConnection;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Entities;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
 using log4net;
