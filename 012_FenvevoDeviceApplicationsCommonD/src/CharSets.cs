@@ -79,6 +79,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             MAIL_ADDRESS_PATTERN = A1,
             /// <summary>053's time server name: printable ASCII.</summary>
             MainSet = A1,
+            /// <summary>053's asset number and file name (A9): printable ASCII.</summary>
+            A9UA10Font = A1,
+            A9Font = A1,
+            /// <summary>053's file name where the device takes Unicode (U5): any printable character.</summary>
+            U5CharsetFullsize = U1,
         }
 
         /// <summary>

@@ -70,6 +70,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		BD8360L = 1L<<34,
 		// the generation that gives its time zone as an index or name (053's TimeSettingsSection); no model in the tables reports it
 		Rt6140 = 1L<<35,
+		// the generations whose default screen box 053's MngmCommon offers (4, 4o, 4s), and the one whose default
+		// operation list drops the document box while 5020 is empty (EU2); no model in the tables reports them
+		Device_Generation_4 = 1L<<36,
+		Device_Generation_4o = 1L<<37,
+		Device_Generation_4s = 1L<<38,
+		EU2 = 1L<<39,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

@@ -10,15 +10,10 @@ using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.Helpers;
 using Fenvevo.Device.Applications.CommonDeviceProperties.PropertyEntities;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.Services.CommonServices.Logging;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Controllers.DocumentBoxController;
 
-using NV.Api.Device;
-using NV.Api.Object;
-using NV.Api.BasicObject.Enumeration;
-using NV.Api.Device.Exceptions;
 
 namespace Fenvevo.Device.Applications.SystemSettings.Gui
 {
