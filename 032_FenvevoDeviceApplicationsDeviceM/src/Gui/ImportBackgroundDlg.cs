@@ -73,7 +73,8 @@ namespace Fenvevo.Device.Applications.DeviceMap.Gui
                     ofd.Title = ResourceService.GetString("select_map_bg_title");
                     ofd.CheckFileExists = true;
                     ofd.Multiselect = false;
-                    ofd.Filter = ResourceService.GetString("image_file_filter") + "|*.BMP;*.JPG;";
+                    // The resource is a whole filter (description|patterns pairs).
+                    ofd.Filter = ResourceService.GetString("image_file_filter");
                     // A FilterIndex of 0 falls back to the first filter, so the image filter is
                     // the one selected.
                     ofd.FilterIndex = 0;
