@@ -448,7 +448,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
                 worksheetname = Fenvevo.Core.Workbench.WorkbenchForm.Instance.SelectedManagerView.ViewName;
             else
                 worksheetname = Fenvevo.Core.Workbench.WorkbenchForm.Instance.ApplicationName;
-            st.Append("<Worksheet ss:Name=\"" + worksheetname + "\">");
+            st.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(worksheetname) + "\">");
             st.Append("<Table>");
             List<string> drColumns;
             // Column selection matches the CSV path, except that here the toner reordering happens
@@ -485,7 +485,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
                     localizedHeader = sHeader;
 
                 st.Append("<Cell><Data ss:Type=\"String\">");
-                st.Append(localizedHeader);
+                st.Append(System.Security.SecurityElement.Escape(localizedHeader));
                 st.Append("</Data></Cell>\n");
             }
             st.Append("</Row>\n");
@@ -504,7 +504,6 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
                     if (!Convert.IsDBNull(row[drColumns[i]]))
                     {
                         sValue = Device.Applications.DeviceInfo.DeviceInfo.Instance.GetFormatedDataString(drColumns[i], id, row[drColumns[i]].ToString());
-                        sValue = sValue.Replace("\"", "\\\"");
                         //task 654
                         if (drColumns[i] == "TONER_LEVEL_BLACK" || drColumns[i] == "TONER_LEVEL_CYAN" ||
                             drColumns[i] == "TONER_LEVEL_MAGENTA" || drColumns[i] == "TONER_LEVEL_YELLOW")
@@ -512,7 +511,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
                     }
                     // Every value is written as a String cell, including numbers and toner levels.
                     st.Append("<Cell><Data ss:Type=\"String\">");
-                    st.Append(sValue);
+                    st.Append(System.Security.SecurityElement.Escape(sValue));
                     st.Append("</Data></Cell>\n");
                 }
                 st.Append("</Row>\n");
