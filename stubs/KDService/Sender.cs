@@ -1,7 +1,7 @@
 // Stand-in for the KD service's push of a device status: calls IClient.NotifyDeviceStatus on the
 // program's notification endpoint, over net.tcp without security as the service's binding is.
-// Usage: mono KDServiceSender.exe ENDPOINT SERIAL_NUMBER TRUE|FALSE [BLACK_TONER_REMAIN]; the program
-// (068's KDServiceClient) takes the pushed SerialNumber as the device's id.
+// Usage: mono KDServiceSender.exe ENDPOINT DEVICE_ID TRUE|FALSE [BLACK_TONER_REMAIN]; the program
+// (068's KDServiceClient) takes the pushed SerialNumber field as the device's id.
 using System;
 using System.ServiceModel;
 using KDServiceInterface;
@@ -14,7 +14,7 @@ namespace KDServiceSender
 		public static int Main(string[] args)
 		{
 			if (args.Length < 3) {
-				Console.Error.WriteLine("usage: KDServiceSender.exe ENDPOINT SERIAL_NUMBER TRUE|FALSE [BLACK_TONER_REMAIN]");
+				Console.Error.WriteLine("usage: KDServiceSender.exe ENDPOINT DEVICE_ID TRUE|FALSE [BLACK_TONER_REMAIN]");
 				return 2;
 			}
 			Push(args[0], args[1], args[2], args.Length > 3 ? int.Parse(args[3]) : -1);
