@@ -108,6 +108,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager
             if (!windowDictionary.ContainsKey(key))
             {
                 windowDictionary.Add(key, dialog);
+                // A closed dialog leaves the registry, whether or not its own close handler removes it.
+                dialog.FormClosed += delegate { Form registered; if (windowDictionary.TryGetValue(key, out registered) && registered == dialog) windowDictionary.Remove(key); };
                 res = true;
             }
             return res;
