@@ -616,8 +616,10 @@ namespace Fenvevo.Device.Applications.Notification
 					}
 				
 				NotificationController.Instance().SetNotificationSettings(savedNotificationSettingsDetails, isDisableErrorLevel);
-				// Disposing the form closes it. Closing happens only after the settings have been
-				// handed to the controller.
+				// Closing happens only after the settings have been handed to the controller. The
+				// result ends the modal loop first, as Cancel's button does (disposing alone left
+				// the main window disabled).
+				this.DialogResult = DialogResult.OK;
 				this.Dispose();
 			}
 		}
