@@ -159,6 +159,19 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 						break;
 					}
 				}
+				// With no group checked (the settings go to the file alone), the file takes the
+				// model of the first group: the settings step reads Model when there is no target.
+				if (parameters.TargetDeviceIDs == null)
+				{
+					foreach (KeyValuePair<string, List<string>> item in selectedMogelDeviceIDs)
+					{
+						string modelName = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(item.Value[0], "BASE_MODEL_NAME");
+						if (string.IsNullOrEmpty(modelName))
+							modelName = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(item.Value[0], "MODEL_NAME");
+						parameters.Model = ModelHandler.getModelHandler().getModel(modelName);
+						break;
+					}
+				}
 				parameters.SelectedMogelDeviceIDs = selectedMogelDeviceIDs;
 				parameters.SelectedMogelGroups = selectedMogelGroups;
 				return true;
