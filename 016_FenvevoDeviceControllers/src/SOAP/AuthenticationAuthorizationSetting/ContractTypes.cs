@@ -2,7 +2,8 @@
 // declares, written from their use: only the members called (member types and value lists as
 // the other copies of the contract in 016/017 SOAP have them). JOB_AUTHORIZATION_ENTRY is References.cs's;
 // the service's interface is what its proxy implements, the requests have the members the proxy sends,
-// the responses of the calls whose types the folder lacks are empty (no caller reads them).
+// the responses of the calls whose types the folder lacks are empty (no caller reads them) but for
+// the result of set_authentication_authorization_configuration, which the settings controller reads.
 namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting {
 
     [System.SerializableAttribute()]
@@ -137,6 +138,8 @@ namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
     public class set_authentication_authorization_configurationResponse {
+        // read by KmwsDeviceController.SetSection, as every set answer's result
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.RESULT_CODE_TYPE result { get; set; }
     }
 
     [System.SerializableAttribute()]
