@@ -43,7 +43,7 @@ namespace Fenvevo.Core.Config { }
 namespace Fenvevo.SMS.Logger { }
 namespace FenveVo.Device.Impl { }
 namespace Fenvevo.Device.Adaptors { }
-namespace Fenvevo.Device.Snmp { }
+namespace DataType { }
 namespace Fenvevo.Device.Operators { }
 namespace Fenvevo.Device.Controllers.OperatorTemplates { }
 namespace Fenvevo.Device.Controllers.Fields.ConstraintFields { }

@@ -10,6 +10,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int SNMP = 1;
         /// <summary>the other vendor MIB's key only</summary>
         public const int RICOHMIB = 2;
+        /// <summary>the fax output trays by port (FaxOutputTrayOp), names from the supported parameters</summary>
+        public const int LIST_SET = 4;
 
         private MappingLogicType()
         {

@@ -19,6 +19,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
 		public static readonly int OP_INSTANCE_NOT_FOUND = 16908299;
 
 		public static readonly int OP_READ_ONLY = 33685516;        // 読み込み専用
+
+		/// <summary>the read message type, as PanelLanguageNameOp names it</summary>
+		public const sbyte TYPE_GET = AdaptorMessage.GET;
 		
 	}
 
@@ -27,5 +30,13 @@ namespace Fenvevo.Device.Controllers.DeviceController
 	{
 		/// <summary>the fax unit</summary>
 		public const int TYPE_A_FX = 4;
+		/// <summary>the scanner</summary>
+		public const int TYPE_C_KIP = 3;
+		/// <summary>the printer, which the counter and tray operators also name as their SNMP logic type</summary>
+		public const int TYPE_NS_SNMP = 1;
+		/// <summary>the logic type of the Ralvirix counters (OperatorUtil.TEMPLATE.RALVIRIX_LOGIC)</summary>
+		public const int TYPE_D_RC = 3;
+		/// <summary>the result type of a supported parameter's list (CopiesOp)</summary>
+		public const int TYPE_IV_STRING = RequestResult.VALUE_LIST;
 	}
 }

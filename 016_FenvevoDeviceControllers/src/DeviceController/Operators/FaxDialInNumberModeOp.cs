@@ -2,6 +2,7 @@ using System.Collections;
 using Fenvevo.Core.Utilities;
 using Fenvevo.Core.Adaptors;
 using KM_NV_SDK.com.fenvevo;
+using KMOperators = Fenvevo.Device.Controllers.DeviceController.Operators;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {

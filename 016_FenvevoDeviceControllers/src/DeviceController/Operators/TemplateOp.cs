@@ -140,6 +140,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             return sendMessage(ref contextData, snmpKey, this.hrDeviceIndex, snmpIndex, idparam, dt, value);
         }
+        protected RequestResult sendMessage(out ContextData contextData, string snmpKey, int deviceIndex, object snmpIndex, Hashtable idparam, Fenvevo.Core.Adaptors.Target dt)
+        {
+            contextData = null;
+            return sendMessage(ref contextData, snmpKey, deviceIndex, snmpIndex, idparam, dt, null);
+        }
         protected RequestResult sendMessage(ref ContextData contextData, string snmpKey, int deviceIndex, object snmpIndex, Hashtable idparam, Fenvevo.Core.Adaptors.Target dt, object value)
         {
             // Context data acquisition
