@@ -554,4 +554,18 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
         public bool program_idSpecified { get; set; }
         public string application_id { get; set; }
     }
+
+    /// <summary>A time as the panel settings service sends it (years from 1900, months from 0): DateTimeEntryConvertor's members.</summary>
+    public class DATE_TIME_ENTRY {
+        public int year { get; set; }
+        public int month { get; set; }
+        public int day { get; set; }
+        public int hour { get; set; }
+        public int minute { get; set; }
+        public int second { get; set; }
+        public int yday { get; set; }
+        public int wday { get; set; }
+        public int is_dst { get; set; }
+        public int time_zone { get; set; }
+    }
 }

@@ -69,4 +69,17 @@ namespace Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceInformati
             return (get_device_identification_informationResponse)Invoke(soap, typeof(get_device_identification_informationResponse));
         }
     }
+
+    /// <summary>The firmware parts a version entry names (016's FirmwareVersionConvertor).</summary>
+    public enum FONT_VERSION_TYPE
+    {
+        CONTROLLER, OPERATION, IU_ADDITIONAL_ROM, ENGINE,
+    }
+
+    /// <summary>One firmware part's version.</summary>
+    public class VERSION_INFORMATION_ENTRY
+    {
+        public FONT_VERSION_TYPE type { get; set; }
+        public string version { get; set; }
+    }
 }

@@ -44,6 +44,8 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManage
         NONE, None, NA, HTTPS, IPPS, ENHANCED_WSD_OVER_SSL, LDAP_OVER_SSL, SMTP_OVER_SSL, POP3_OVER_SSL,
         FTP_OVER_SSL, SMIME, PDF_DIGITAL_SIGN, THIN_PRINT, UG_33, WIFI, WIFI_DIRECT, DSM, DSM_SCAN, ESCL,
         ESCL_OVER_SSL, REST_OVER_SSL, VNC_OVER_SSL, ENHANCED_VNC_OVER_SSL, XJMF,
+        // the SCEP enrollment of a device certificate (016's CertificateAssignmentProtocolConvertor)
+        SCEP,
     }
 
     public enum SCEP_ENROLLMENT_STATUS_TYPE

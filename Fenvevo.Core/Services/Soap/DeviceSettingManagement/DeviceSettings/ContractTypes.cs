@@ -18,6 +18,22 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
         ON, OFF,
     }
 
+    // the LDAP settings of 016's FaxServerExtAddressBook (the fax server's external address book)
+    public enum LDAP_ENCRYPTION_TYPE
+    {
+        LDAP_ENCRYPTION_TYPE_OFF, LDAP_ENCRYPTION_TYPE_STARTTLS, LDAP_ENCRYPTION_TYPE_TLS,
+    }
+
+    public enum LDAP_DISPLAY_MODE_TYPE
+    {
+        LDAP_DISPLAY_MODE_TYPE_FIRSTNAME, LDAP_DISPLAY_MODE_TYPE_LASTNAME,
+    }
+
+    public enum LDAP_AUTHENTICATION_MODE_TYPE
+    {
+        LDAP_AUTHENTICATION_MODE_TYPE_SIMPLE, LDAP_AUTHENTICATION_MODE_TYPE_SASL, LDAP_AUTHENTICATION_MODE_TYPE_SASL_WITH_SIGN,
+    }
+
     public enum NETWORK_SETTING_ENTRY_TYPE
     {
         TCPIP_GENERAL, FAX_G3, HTTP_PROXY, SCEP, ESCL, THINPRINT,

@@ -1,0 +1,34 @@
+namespace Fenvevo.Device.Controllers.DeviceController.Types
+{
+    /// <summary>
+    /// A calendar time of the device (DateTimeEntryConvertor): year and month as on a calendar, the
+    /// day of the year and of the week, the daylight saving flag and the time zone as the device sends them.
+    /// </summary>
+    public class DateTimeEntry
+    {
+        public DateTimeEntry(int year, int month, int day, int hour, int minute, int second, int yday, int wday, int isDst, int timeZone)
+        {
+            Year = year;
+            Month = month;
+            Day = day;
+            Hour = hour;
+            Minute = minute;
+            Second = second;
+            Yday = yday;
+            Wday = wday;
+            IsDst = isDst;
+            TimeZone = timeZone;
+        }
+
+        public int Year { get; private set; }
+        public int Month { get; private set; }
+        public int Day { get; private set; }
+        public int Hour { get; private set; }
+        public int Minute { get; private set; }
+        public int Second { get; private set; }
+        public int Yday { get; private set; }
+        public int Wday { get; private set; }
+        public int IsDst { get; private set; }
+        public int TimeZone { get; private set; }
+    }
+}
