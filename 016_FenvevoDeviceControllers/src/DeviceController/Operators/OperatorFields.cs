@@ -101,8 +101,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>the scan resolution (6105)</summary>
         public const int KM_SCAN_RESOLUTION = 6105;
         public const string KM_SCAN_READER_RESOLUTION_KEY = "kmscnReaderResolution";
-        /// <summary>the printer's page counter (7022, PrintedPagePrinterCountOp: the sheets the print controller put out)</summary>
-        public const int KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER = DeviceProperty.DEV_PRINTEDPAGEPRINTERCOUNT;
+        /// <summary>the total page counter (7020, PrintedPagePrinterCountOp: the sheets the controller put out in all)</summary>
+        public const int KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER = DeviceProperty.DEV_PAGECOUNT;
         public const string KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER_KEY = "kmCtlrHardwareTotalSheetOutCounter";
         /// <summary>the input tray group mode (TrayGroupModeOp)</summary>
         public const int KM_INPUT_GROUP_MODE = 7194;
@@ -296,13 +296,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public enum OriginalSizeUnit { inch = 3, mm = 4 }
     public enum DrdPattern { pattern_0 = 0, pattern_1 = 1, pattern_2 = 2, pattern_3 = 3 }
     public enum FaxForwardFileFormat { PDF = 1, TIFF = 2 }
-    public enum FaxForwardTime { AllDay = 1, SpecifiedTime = 2 }
+    public enum FaxForwardTime { AllDay = 1, Time = 2 }
     public enum FaxReceiveReduction { Off = 0, On = 1 }
     public enum FaxTti { On = 3, Off = 4 }
     public enum FaxTtiPosition { Outside = 1, Inside = 2 }
     public enum IFaxTti { On = 3, Off = 4 }
     public enum IFaxTtiPosition { Outside = 1, Inside = 2 }
-    public enum OutputCollate { Off = 0, On = 1 }
+    public enum OutputCollate { Off = 0, Collate = 1 }
     public enum OutputOffset { Off = 0, On = 1 }
     public enum SnmpV3Enable { On = 3, Off = 4 }
 }
