@@ -23,6 +23,8 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("No", ((RequestResult)controller.GetProperty(DeviceProperty.DEV_OPTIONROM)).StringValue);
             // the full colour page counter (kmColorModeCounterItem.1.2)
             Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
+            // the total page counter the polling reads (kmCtlrHardwareTotalSheetOutCounter.1.1)
+            Assert.Equal(1801, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PAGECOUNT)).IntegerValue);
         }
     }
 }

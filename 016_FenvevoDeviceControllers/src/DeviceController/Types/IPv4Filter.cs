@@ -89,6 +89,23 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
             set { thinPrint = value; }
         }
 
+        // the protocols of a later revision of the filter that InetProtocolFilterValidator checks against the model
+        public bool NETBEUI { get; set; }
+        public bool KM_WSDL { get; set; }
+        public bool KM_WSDL_SSL { get; set; }
+        public bool ESCL { get; set; }
+        public bool ESCL_SSL { get; set; }
+        public bool REST { get; set; }
+        public bool REST_SSL { get; set; }
+        public bool RFB { get; set; }
+        public bool RFB_SSL { get; set; }
+        public bool ENHANCED_RFB_SSL { get; set; }
+        public bool GCP_LOCAL_PRINT { get; set; }
+        public bool BONJOUR { get; set; }
+        public bool WSD { get; set; }
+        public bool XJMF { get; set; }
+        public bool XJMF_TLS { get; set; }
+
         public IPv4Filter() { }
 
         public IPv4Filter(String ipAddress, String subnetMask)

@@ -164,6 +164,13 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
         WIFI_DIRECT,
         FAX_RECEPTION_HISTORY,
         FAX_TRANSMISSION_HISTORY,
+        NONE,
+        COUNTER,
+        NUMERIC_KEYPAD,
+        USER_PROPERTY,
+        CO2_EMI,
+        NETWORK_SETTING,
+        QUIET_MODE,
     }
     
     /// <remarks/>
