@@ -43,6 +43,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             JIS = 1L << 16,
             /// <summary>Printable ASCII but the backslash (053's remote panel password).</summary>
             OnlyAsciiPrintableButBackslash = 1L << 17,
+            /// <summary>Full- and half-width letters and digits (027's fax sub-names).</summary>
+            FullHalfWidthAlpanumerics = 1L << 18,
+            /// <summary>The characters a fax keypad sends as tones: digits, * and #.</summary>
+            FaxKeypadCharactersSendingSightSoundTone = 1L << 19,
+            /// <summary>The separators a fax number may hold beside its digits: space and hyphen.</summary>
+            Others = 1L << 20,
             /// <summary>Names of people (036's simple-login names): any printable character.</summary>
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
@@ -75,6 +81,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UniCodeQuotable = U1,
             /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
             DomainCharLine = A1,
+            /// <summary>027's local fax name: Latin-1 and Latin Extended-A.</summary>
+            DefaultWC2LocalFaxName = LatinExtendedA0_256,
+            /// <summary>027's local fax number: keypad characters and separators.</summary>
+            DefaultWC2LocalFaxNumber = FaxKeypadCharactersSendingSightSoundTone | Others,
         }
 
         /// <summary>
@@ -104,6 +114,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             { CharPatterns.OnlyAsciiPrintableButBackslash, @"\x20-\x5B\x5D-\x7E" },
             { CharPatterns.P_NULL, @"\x00" },
             { CharPatterns.P_HANKANA, @"\uFF61-\uFF9F" },
+            { CharPatterns.FullHalfWidthAlpanumerics, @"0-9A-Za-z\uFF10-\uFF19\uFF21-\uFF3A\uFF41-\uFF5A" },
+            { CharPatterns.FaxKeypadCharactersSendingSightSoundTone, @"0-9*#" },
+            { CharPatterns.Others, @" \-" },
             { CharPatterns.JIS, @"\u00A7\u00A8\u00B0\u00B1\u00B4\u00B6\u00D7\u00F7\u0391-\u03C9\u0401-\u0451\u2010-\u266F\u3000-\u30FF\u4E00-\u9FA0\uFF01-\uFF5E\uFFE0-\uFFE5" },
         };
 

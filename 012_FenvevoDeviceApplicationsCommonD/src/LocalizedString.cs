@@ -14,6 +14,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             this.localized = LocalizeManager.GetLocalized(original);
         }
 
+        public LocalizedString(string original, string localized)
+        {
+            this.original = original;
+            this.localized = localized;
+        }
+
         public string Original
         {
             get { return original; }

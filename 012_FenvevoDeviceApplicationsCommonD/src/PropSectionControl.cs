@@ -81,6 +81,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         public string Description { get; set; }
 
+        /// <summary>
+        /// The Tag of a text box whose value is shown localized.
+        /// </summary>
+        public const string TextBoxLocalizeTag = "LocalizeText";
+
         public virtual string SectionId
         {
             get { return sectionId; }
@@ -312,6 +317,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         protected void DefaultRenderPropertyValue(PropertyEntity property)
         {
+            InterSectionalDependence.Record(property.PropertyID, property.Value);
             Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl != null)
             {
@@ -337,6 +343,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     foreach (RadioButton radio in ctrl.Controls.OfType<RadioButton>())
                         radio.Checked = value != null && String.Equals(radio.Tag as string, value is bool ? ((bool)value ? "On" : "Off") : value.ToString(), StringComparison.OrdinalIgnoreCase);
                 }
+                else if (TextBoxLocalizeTag.Equals(ctrl.Tag))
+                    ctrl.Text = LocalizeManager.GetLocalized(Convert.ToString(value));
                 else
                     ctrl.Text = Convert.ToString(value);
                 Watch(ctrl, property.PropertyID);
@@ -416,6 +424,20 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
+        /// Marks the property changed and tells the dialog.
+        /// </summary>
+        protected void SetPropertyChanged(int propertyId)
+        {
+            PropertyEntity property = GetPropertyById(propertyId);
+            if (property == null)
+                return;
+            property.IsChanged = true;
+            SectionsDialog dialog = Owner as SectionsDialog;
+            if (dialog != null)
+                dialog.NotifyAboutPropertyChanged(property);
+        }
+
+        /// <summary>
         /// A change the user makes marks the property changed and tells the dialog.
         /// </summary>
         private void Watch(Control ctrl, int propertyId)
@@ -428,10 +450,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 PropertyEntity property = GetPropertyById(propertyId);
                 if (isLoading || property == null || !property.IsPropertyRendered)
                     return;
-                property.IsChanged = true;
-                SectionsDialog dialog = Owner as SectionsDialog;
-                if (dialog != null)
-                    dialog.NotifyAboutPropertyChanged(property);
+                SetPropertyChanged(propertyId);
             };
             if (ctrl is ComboBox)
                 ((ComboBox)ctrl).SelectedIndexChanged += changed;

@@ -1599,14 +1599,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             if (MultiSetStyle)
             {
                 PropertyEntity prop = GetPropertyById(20101);
-                if (prop.Access != PropertyEntity.PropertyAccess.NA) // 20101
+                if (prop.Access != PropertyEntity.PropertyAccess.NotSupported) // 20101
                 {
                     //JIRA#3074 - Always enable OCR text recognition on multiload
                     isOCROn = true;
                     SetPropertyEnabled(20101, isPDF && isOCROn);
                 }
                 prop = GetPropertyById(20104); // fileNameOption + filename + recognitionAct
-                if (prop.Access != PropertyEntity.PropertyAccess.NA)
+                if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
                     SetPropertyEnabled(20104, isPDF && isOCROn == true && ocrTextRecON.Checked);
                 }
@@ -1614,14 +1614,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             else
             {
                 PropertyEntity prop = GetPropertyById(20101);
-                if (prop.Access != PropertyEntity.PropertyAccess.NA)
+                if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
                     // With no format selected (-1) in single-set mode, OCR text recognition is
                     // left enabled.
                     SetPropertyEnabled(20101, (isPDF && isOCROn == true) || cmbFormat.SelectedIndexExt == -1);
                 }
                 prop = GetPropertyById(20104); // fileNameOption + filename + recognitionAct
-                if (prop.Access != PropertyEntity.PropertyAccess.NA)
+                if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
                     // Recognition actions also require the OCR text recognition radio to be set to
                     // On.

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using Fenvevo.Device.Controllers.Device;
-using Fenvevo.Device.Services.DeviceConnector;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Input;

@@ -22,7 +22,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 			{
 				// A group with no cassettes (zero) is skipped; one set bit means a single
 				// cassette, which fails.
-				if (cassets != 0 && Bit.OnCount(cassets) < 2)
+				if (cassets != 0 && CommonDeviceProperties.Bit.OnCount(cassets) < 2)
 				{
 					// Panels are matched to groups by position, so the panel list must be at least
 					// as long as the group list.

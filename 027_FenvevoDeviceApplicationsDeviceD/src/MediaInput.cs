@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
                                     this.DefaultRenderPropertyValue(property);
                                     property.IsPropertyRendered = false;
-                                    if (MultiSetStyle && GetFlowController().GetDeviceGeneration() == 128)
+                                    if (MultiSetStyle && (int)GetFlowController().GetDeviceGeneration() == 128)
                                     {
                                         this.pnlDefaultInput.Visible = false;
                                     }

@@ -654,6 +654,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         public static bool isExtraHeavy = false;
         private MediaTypeSectEntBuilder sectionEntityBuilder = new MediaTypeSectEntBuilder();
+        private AdditionalMultiSetPanel additionalMultiSetPanel;
         
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Core.Common.Services;
 
 namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 {

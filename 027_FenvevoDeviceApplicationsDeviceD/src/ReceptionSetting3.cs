@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         && "DisabledOff".Equals(property.Value.ToString()))
                     {
                         property.Value = "Off";
-                        property.Access = PropertyEntity.PropertyAccess.RO;
+                        property.Access = PropertyEntity.PropertyAccess.ReadOnly;
                     }
 
                     base.DefaultRenderPropertyValue(property);

@@ -567,9 +567,9 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     DisableVisibleSigSect();
                 }
 
-                if (pe0.Access != PropertyEntity.PropertyAccess.None)
+                if (pe0.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
-                    if (pe1.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe1.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC41, radioButtonVisibleSignatureON.Checked);//Signature position
                     }
@@ -579,34 +579,34 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     bool customSettingSelected = this.comboBoxExtSignaturePosition.Text == LocalizeManager.GetLocalized("Custom setting");
                     this.panelCustomSizeUnit.Enabled = this.comboBoxCustomSIzeUnit.Enabled = true;
 
-                    if (pe2.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe2.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC42, radioButtonVisibleSignatureON.Checked && customSettingSelected);
                     }
-                    if (pe3.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe3.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC43, radioButtonVisibleSignatureON.Checked && customSettingSelected);
                     }
 
-                    if (pe5.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe5.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC45, radioButtonVisibleSignatureON.Checked);
                     }
-                    if (pe6.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe6.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC46, radioButtonVisibleSignatureON.Checked);
                     }
-                    if (pe7.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe7.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC47, radioButtonVisibleSignatureON.Checked);
                     }
                     
-                    if (pe8.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe8.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC48, radioButtonVisibleSignatureON.Checked);
                     }
                     
-                    if (pe10.Access != PropertyEntity.PropertyAccess.None)
+                    if (pe10.Access != PropertyEntity.PropertyAccess.NotSupported)
                     {
                         this.SetPropertyEnabled(0xEC4A, radioButtonVisibleSignatureON.Checked);
                     }

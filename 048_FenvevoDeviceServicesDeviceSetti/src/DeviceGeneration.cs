@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 	/// WC3 and All are unions of those bits.
 	/// </summary>
 	[Flags]
-	public enum DeviceGeneration {
+	public enum DeviceGeneration : long {
 		/// <summary>
 		/// Zero has no bit set, so a flag test against Unknown matches nothing.
 		/// </summary>
@@ -63,6 +63,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		UNKNOWN = Unknown,
 		FENVEVO = 1<<30,
 		TWAIN_ONLY_SERIES = 1<<31,
+		// 027's generations by their version names (BasicSection's memory and colour rules) and the
+		// family whose print quality has no auto setting (AdvancedSection)
+		v4 = 1L<<32,
+		v5 = 1L<<33,
+		v6 = 1L<<34,
+		MANTRA = 1L<<35,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

@@ -14,7 +14,6 @@ using ICSharpCode.Core;
 
 using log4net;
 
-using Fenvevo.Device.CommonProperties.UserControls.Classes;
 using Configuration = System.Configuration;
 
 namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.PaperHandling
