@@ -347,7 +347,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     ctrl.Text = LocalizeManager.GetLocalized(Convert.ToString(value));
                 else
                     ctrl.Text = Convert.ToString(value);
-                Watch(ctrl, property.PropertyID);
+                if (ValueChangeAutoEvent)
+                    Watch(ctrl, property.PropertyID);
             }
             property.IsPropertyRendered = true;
             property.IsChanged = false;
@@ -424,6 +425,30 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
+        /// Whether a shown value's box reports the user's changes by itself; a section that turns
+        /// this off names the boxes that do (AddChangeEventHandler).
+        /// </summary>
+        protected bool ValueChangeAutoEvent { get; set; } = true;
+
+        /// <summary>
+        /// A change the user makes in the box marks the property changed.
+        /// </summary>
+        protected void AddChangeEventHandler(Control ctrl, int propertyId)
+        {
+            Watch(ctrl, propertyId);
+        }
+
+        /// <summary>
+        /// Fits the section's height to its rows after rows were added or removed.
+        /// </summary>
+        protected void NormalizeSize()
+        {
+            AutoSizeCollapsible section = SectionPanel as AutoSizeCollapsible;
+            if (section != null)
+                section.SetAutoSize();
+        }
+
+        /// <summary>
         /// Marks the property changed and tells the dialog.
         /// </summary>
         protected void SetPropertyChanged(int propertyId)
@@ -456,6 +481,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 ((ComboBox)ctrl).SelectedIndexChanged += changed;
             else if (ctrl is CheckBox)
                 ((CheckBox)ctrl).CheckedChanged += changed;
+            else if (ctrl is RadioButton)
+                ((RadioButton)ctrl).CheckedChanged += changed;
             else if (ctrl is NumericUpDown)
                 ((NumericUpDown)ctrl).ValueChanged += changed;
             else if (ctrl is Panel)

@@ -89,4 +89,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         LocalFaxSubname = PropertyIDs.FAX_LOCAL_FAX_SUBNAME,
         OutgoingTelephoneNumberAccountName = 84030,
     }
+
+    /// <summary>MediaInput's other rows: the paper selection and tray switching settings.</summary>
+    public static class SettingsStorage
+    {
+        public const int TORLELIN_AUTO_SWITCHING = 84120;
+        public const int TORLELIN_MP_TRAY_MODE = 84121;
+        public const int TORLELIN_MEDIA_INPUT_PAPER_SELECTION = 84122;
+        public const int TORLELIN_AUTO_CASSETTE_CHANGE = 84123;
+        public const int TORLELIN_TRAY_GROUP_MODE_V2 = 84124;
+    }
 }

@@ -23,6 +23,23 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			ReadWrite = 2
 		}
 		#endregion
+
+		/// <summary>
+		/// The ids of the paper input settings (027's MediaInput). Their values were lost; they are
+		/// numbered after 027's other lost ids (84000 on).
+		/// </summary>
+		public static class In
+		{
+			public const int INPUT_LIST = 84100;
+			public const int INPUT_DEFAULT_INDEX = 84101;
+			public const int INPUT_GROUP_MODE = 84102;
+			public const int INPUT_GROUP_MEMBERS = 84103;
+			public const int TORLELIN_PAPER_SELECTION_MODE = 84104;
+			public const int MEDIA_INPUT_PAPER_SIZE_LIST = 84105;
+			public const int MEDIA_INPUT_MEDIA_TYPE_LIST = 84106;
+			public const int MEDIA_INPUT_CAPACITY_LIST = 84107;
+			public const int MEDIA_INPUT_LEVEL_LIST = 84108;
+		}
 		
 		//PropertyId
 		int myPropertyId = 0;
