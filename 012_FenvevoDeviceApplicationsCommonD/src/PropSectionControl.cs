@@ -83,6 +83,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         public string Description { get; set; }
 
+        /// <summary>
+        /// The Tag of a text box whose value is shown localized.
+        /// </summary>
+        public const string TextBoxLocalizeTag = "LocalizeText";
+
         public virtual string SectionId
         {
             get { return sectionId; }
@@ -314,6 +319,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         /// </summary>
         protected void DefaultRenderPropertyValue(PropertyEntity property)
         {
+            InterSectionalDependence.Record(property.PropertyID, property.Value);
             Control ctrl = ValueControl(FindPanel(property.PropertyID));
             if (ctrl != null)
             {
@@ -339,9 +345,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     foreach (RadioButton radio in ctrl.Controls.OfType<RadioButton>())
                         radio.Checked = value != null && String.Equals(radio.Tag as string, value is bool ? ((bool)value ? "On" : "Off") : value.ToString(), StringComparison.OrdinalIgnoreCase);
                 }
+                else if (TextBoxLocalizeTag.Equals(ctrl.Tag))
+                    ctrl.Text = LocalizeManager.GetLocalized(Convert.ToString(value));
                 else
                     ctrl.Text = Convert.ToString(value);
-                Watch(ctrl, property.PropertyID);
+                if (ValueChangeAutoEvent)
+                    Watch(ctrl, property.PropertyID);
             }
             property.IsPropertyRendered = true;
             property.IsChanged = false;
@@ -418,6 +427,44 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
+        /// Whether a shown value's box reports the user's changes by itself; a section that turns
+        /// this off names the boxes that do (AddChangeEventHandler).
+        /// </summary>
+        protected bool ValueChangeAutoEvent { get; set; } = true;
+
+        /// <summary>
+        /// A change the user makes in the box marks the property changed.
+        /// </summary>
+        protected void AddChangeEventHandler(Control ctrl, int propertyId)
+        {
+            Watch(ctrl, propertyId);
+        }
+
+        /// <summary>
+        /// Fits the section's height to its rows after rows were added or removed.
+        /// </summary>
+        protected void NormalizeSize()
+        {
+            AutoSizeCollapsible section = SectionPanel as AutoSizeCollapsible;
+            if (section != null)
+                section.SetAutoSize();
+        }
+
+        /// <summary>
+        /// Marks the property changed and tells the dialog.
+        /// </summary>
+        protected void SetPropertyChanged(int propertyId)
+        {
+            PropertyEntity property = GetPropertyById(propertyId);
+            if (property == null)
+                return;
+            property.IsChanged = true;
+            SectionsDialog dialog = Owner as SectionsDialog;
+            if (dialog != null)
+                dialog.NotifyAboutPropertyChanged(property);
+        }
+
+        /// <summary>
         /// A change the user makes marks the property changed and tells the dialog.
         /// </summary>
         private void Watch(Control ctrl, int propertyId)
@@ -430,15 +477,14 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 PropertyEntity property = GetPropertyById(propertyId);
                 if (isLoading || property == null || !property.IsPropertyRendered)
                     return;
-                property.IsChanged = true;
-                SectionsDialog dialog = Owner as SectionsDialog;
-                if (dialog != null)
-                    dialog.NotifyAboutPropertyChanged(property);
+                SetPropertyChanged(propertyId);
             };
             if (ctrl is ComboBox)
                 ((ComboBox)ctrl).SelectedIndexChanged += changed;
             else if (ctrl is CheckBox)
                 ((CheckBox)ctrl).CheckedChanged += changed;
+            else if (ctrl is RadioButton)
+                ((RadioButton)ctrl).CheckedChanged += changed;
             else if (ctrl is NumericUpDown)
                 ((NumericUpDown)ctrl).ValueChanged += changed;
             else if (ctrl is Panel)
