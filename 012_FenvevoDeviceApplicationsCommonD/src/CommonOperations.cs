@@ -189,6 +189,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             DeviceNetworkSettingsDlg,
             AuthenticationSettingsDlg,
             AuthSettingsAdvancedDlg,
+            /// <summary>033's advanced authentication dialog's name of its page.</summary>
+            ADVANCED_AUTH = AuthSettingsAdvancedDlg,
             DeviceGroups,
             DeviceUsers,
             /// <summary>036's names of the DeviceUsers page.</summary>

@@ -256,6 +256,28 @@ namespace Fenvevo.Device.Applications.DevicePAC
         }
 
         /// <summary>
+        /// Whether the device has its fax installed (the guest authorization's fax send is offered
+        /// only then); queried each call, false on any failure.
+        /// </summary>
+        public bool IsFAXSupported()
+        {
+            bool isFAXSupported = false;
+            try
+            {
+                ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(DeviceID);
+                IDeviceController deviceController = DeviceController.GetController(this.basedModelName, connInfo.GetAdaptorParams());
+                RequestResult result = (RequestResult)deviceController.GetProperty(DeviceProperty.IS_FAX_INSTALLED);
+                if (!result.isError() && result.StringValue != null && result.StringValue.Equals("Yes"))
+                    isFAXSupported = true;
+            }
+            catch (Exception)
+            {
+            }
+            log.Debug("UIController->IsFAXSupported(): " + isFAXSupported);
+            return isFAXSupported;
+        }
+
+        /// <summary>
         /// HDD 対応かどうか
         /// </summary>
         public bool IsHDDSupported()

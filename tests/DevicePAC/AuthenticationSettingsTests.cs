@@ -30,6 +30,21 @@ namespace Fenvevo.Tests.DevicePAC
 			return read;
 		}
 
+		/// <summary>In the workspace's domain: the LDAP server and the function login's guest name the device holds, then (when given) those written as the advanced and function login dialogs give them to the window's OK.</summary>
+		public string ReadAndSaveFurther(string workspace, string deviceId, string ldapServer, string guestName)
+		{
+			new DiscoveredDevice().Open(workspace);
+			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
+			SecurityValue value = controller.GetSettingsValue();
+			string read = value.LDAPServerName + "|" + value.FunctionLoginValue.DefaultUserName;
+			if (ldapServer != null) {
+				value.LDAPServerName = ldapServer;
+				value.FunctionLoginValue.DefaultUserName = guestName;
+				Assert.True(controller.SetSettingsValue(value));
+			}
+			return read;
+		}
+
 		/// <summary>In the workspace's domain: Multi-Set's copy of the file's settings to the device (043's service, as the wizard runs it); the copy's result.</summary>
 		public string CopyFromFile(string workspace, string deviceId, string model, string file)
 		{
@@ -72,6 +87,23 @@ namespace Fenvevo.Tests.DevicePAC
 			Assert.Equal("Local|auth24.example", InProgram(workspace, id, null, null));
 		}
 	
+		[Fact]
+		public void TheAdvancedAndFunctionLoginSettingsAreSavedOnTheDevice()
+		{
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
+			Func<string, string, string> run = (ldap, guest) => {
+				AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+				try {
+					var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
+					return test.ReadAndSaveFurther(workspace, id, ldap, guest);
+				} finally {
+					Fenvevo.Tests.Domains.Unload(domain);
+				}
+			};
+			run("ldap39.example", "Guest39");
+			Assert.Equal("ldap39.example|Guest39", run(null, null));
+		}
+
 		[Fact]
 		public void MultiSetCopiesTheSettingsOfAFileToTheDevice()
 		{

@@ -23,6 +23,10 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 			this.textBoxDomainName = new System.Windows.Forms.TextBox();
 			this.checkBoxKeyboardLogin = new System.Windows.Forms.CheckBox();
 			this.checkBoxPermitUnknownJob = new System.Windows.Forms.CheckBox();
+			this.buttonAdvanced = new System.Windows.Forms.Button();
+			this.buttonFunctionLogin = new System.Windows.Forms.Button();
+			this.buttonFunctionLogin2 = new System.Windows.Forms.Button();
+			this.buttonGuestDefault = new System.Windows.Forms.Button();
 			this.buttonOK = new System.Windows.Forms.Button();
 			this.buttonCancel = new System.Windows.Forms.Button();
 			this.groupBoxLogin.SuspendLayout();
@@ -61,19 +65,36 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 			this.checkBoxPermitUnknownJob.Location = new System.Drawing.Point(12, 204);
 			this.checkBoxPermitUnknownJob.Size = new System.Drawing.Size(360, 22);
 			this.checkBoxPermitUnknownJob.Text = "Permit printing of jobs without a login ID";
+			// the dialogs of the further settings
+			this.buttonAdvanced.Location = new System.Drawing.Point(12, 234);
+			this.buttonAdvanced.Size = new System.Drawing.Size(176, 25);
+			this.buttonAdvanced.Text = "Advanced...";
+			this.buttonAdvanced.Click += new System.EventHandler(this.buttonAdvanced_Click);
+			this.buttonFunctionLogin.Location = new System.Drawing.Point(196, 234);
+			this.buttonFunctionLogin.Size = new System.Drawing.Size(176, 25);
+			this.buttonFunctionLogin.Text = "Function login...";
+			this.buttonFunctionLogin.Click += new System.EventHandler(this.buttonFunctionLogin_Click);
+			this.buttonFunctionLogin2.Location = new System.Drawing.Point(12, 263);
+			this.buttonFunctionLogin2.Size = new System.Drawing.Size(176, 25);
+			this.buttonFunctionLogin2.Text = "Function login 2...";
+			this.buttonFunctionLogin2.Click += new System.EventHandler(this.buttonFunctionLogin2_Click);
+			this.buttonGuestDefault.Location = new System.Drawing.Point(196, 263);
+			this.buttonGuestDefault.Size = new System.Drawing.Size(176, 25);
+			this.buttonGuestDefault.Text = "Guest authorization...";
+			this.buttonGuestDefault.Click += new System.EventHandler(this.buttonGuestDefault_Click);
 			// buttons
-			this.buttonOK.Location = new System.Drawing.Point(216, 240);
+			this.buttonOK.Location = new System.Drawing.Point(216, 302);
 			this.buttonOK.Size = new System.Drawing.Size(75, 25);
 			this.buttonOK.Text = "OK";
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
-			this.buttonCancel.Location = new System.Drawing.Point(297, 240);
+			this.buttonCancel.Location = new System.Drawing.Point(297, 302);
 			this.buttonCancel.Size = new System.Drawing.Size(75, 25);
 			this.buttonCancel.Text = "Cancel";
 			this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 			// AuthenticationSettingsDlg
 			this.AcceptButton = this.buttonOK;
 			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(384, 277);
+			this.ClientSize = new System.Drawing.Size(384, 339);
 			this.Controls.Add(this.groupBoxLogin);
 			this.Controls.Add(this.labelServerName);
 			this.Controls.Add(this.textBoxServerName);
@@ -81,6 +102,10 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 			this.Controls.Add(this.textBoxDomainName);
 			this.Controls.Add(this.checkBoxKeyboardLogin);
 			this.Controls.Add(this.checkBoxPermitUnknownJob);
+			this.Controls.Add(this.buttonAdvanced);
+			this.Controls.Add(this.buttonFunctionLogin);
+			this.Controls.Add(this.buttonFunctionLogin2);
+			this.Controls.Add(this.buttonGuestDefault);
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.buttonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -101,6 +126,10 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 		private System.Windows.Forms.TextBox textBoxDomainName;
 		private System.Windows.Forms.CheckBox checkBoxKeyboardLogin;
 		private System.Windows.Forms.CheckBox checkBoxPermitUnknownJob;
+		private System.Windows.Forms.Button buttonAdvanced;
+		private System.Windows.Forms.Button buttonFunctionLogin;
+		private System.Windows.Forms.Button buttonFunctionLogin2;
+		private System.Windows.Forms.Button buttonGuestDefault;
 		private System.Windows.Forms.Button buttonOK;
 		private System.Windows.Forms.Button buttonCancel;
 	}

@@ -11,7 +11,8 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 	/// <summary>
 	/// The authentication settings of one device (or of a multi-set source): the user login mode,
 	/// the network authentication's server and domain, keyboard login and printing of jobs without
-	/// a login id, as the device's settings controller (UIController.ControllerAuth) holds them.
+	/// a login id, as the device's settings controller (UIController.ControllerAuth) holds them; its
+	/// buttons open the advanced, function login and guest authorization dialogs.
 	/// </summary>
 	public partial class AuthenticationSettingsDlg : Form
 	{
@@ -104,6 +105,36 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 			securityValue = value;
 			DialogResult = DialogResult.OK;
 			Close();
+		}
+
+		// The further settings' dialogs edit a copy of the settings shown; what they give back on OK
+		// is sent with this window's OK.
+		private void buttonAdvanced_Click(object sender, EventArgs e)
+		{
+			using (AuthSettingsAdvancedDlg dlg = new AuthSettingsAdvancedDlg(uiController, (SecurityValue)securityValue.Clone()))
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+					securityValue = dlg.SecurityValue;
+		}
+
+		private void buttonFunctionLogin_Click(object sender, EventArgs e)
+		{
+			using (FunctionLoginSettingsDlg dlg = new FunctionLoginSettingsDlg(uiController, (SecurityValue)securityValue.Clone()))
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+					securityValue = dlg.SecurityValue;
+		}
+
+		private void buttonFunctionLogin2_Click(object sender, EventArgs e)
+		{
+			using (FunctionLogin2SettingsDlg dlg = new FunctionLogin2SettingsDlg(uiController, (SecurityValue)securityValue.Clone()))
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+					securityValue = dlg.SecurityValue;
+		}
+
+		private void buttonGuestDefault_Click(object sender, EventArgs e)
+		{
+			using (GuestDefaultAuthSettingsDlg dlg = new GuestDefaultAuthSettingsDlg(uiController, (SecurityValue)securityValue.Clone()))
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+					securityValue = dlg.SecurityValue;
 		}
 
 		private void buttonCancel_Click(object sender, EventArgs e)

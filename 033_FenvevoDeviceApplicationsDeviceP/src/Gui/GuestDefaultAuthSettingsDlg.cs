@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
             LocalizeManager.Instance.setComboBoxValues(restrictionControlDuplex.ComboboxControl, duplexRestrictionsList, string.Empty);
             LocalizeManager.Instance.setComboBoxValues(restrictionControlEcoPrint.ComboboxControl, ecoPrintRestrictionsList, string.Empty);
 
-            WindowManager.WindowManager.SetFormIcon(this);
+            CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
 
             // PrepareControls runs first because GetSecurityVelueFromControls and
             // SetAllRestrictions read the Enabled states it sets.

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
 
 namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 {
@@ -42,6 +45,57 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 		public bool AllowLocalAuthorization { get; set; }
 		public bool AllowSimpleLogin { get; set; }
 		public List<string> AllowServerTypes { get; set; }
+
+		// the later options 033's advanced, default and guest authorization dialogs offer
+		public bool AllowAddNewParameterDropdown { get; set; }
+		public bool AllowRegisterLoginNetworkUser { get; set; }
+		public bool AllowDeleteOldNetworkUser { get; set; }
+		public bool AllowExpirationSetting { get; set; }
+		public bool AllowNetworkUserValidityPeriod { get; set; }
+		public bool AllowPermitPrintBlankAndWhite { get; set; }
+		public bool AllowPermitPrintFullColor { get; set; }
+		public bool AllowPermitCopyBlankAndWhite { get; set; }
+		public bool AllowPermitCopyFullColor { get; set; }
+		public bool AllowPermitCopySingleColor { get; set; }
+		public bool AllowPermitFaxSend { get; set; }
+		public bool AllowPermitSend { get; set; }
+		public bool AllowPermitStoringInBox { get; set; }
+		public bool AllowPermitStoringInMemory { get; set; }
+		public List<string> AllowPermitCopyPrintDuplex { get; set; }
+		public List<string> AllowPermitCopyPrintCombine { get; set; }
+		public List<string> AllowPermitCopyPrintEcoPrint { get; set; }
+		public bool GuestAllowPermitPrintBlankAndWhite { get; set; }
+		public bool GuestAllowPermitPrintFullColor { get; set; }
+		public bool GuestAllowPermitCopyBlankAndWhite { get; set; }
+		public bool GuestAllowPermitCopyFullColor { get; set; }
+		public bool GuestAllowPermitCopySingleColor { get; set; }
+		public bool GuestAllowPermitFaxSend { get; set; }
+		public bool GuestAllowPermitSend { get; set; }
+		public bool GuestAllowPermitStoringInBox { get; set; }
+		public bool GuestAllowPermitStoringInBoxChecking { get; set; }
+		public bool GuestAllowPermitStoringInBoxWithJobBox { get; set; }
+		public bool GuestAllowPermitStoringInMemory { get; set; }
+		public List<string> GuestAllowPermitCopyPrintDuplex { get; set; }
+		public List<string> GuestAllowPermitCopyPrintCombine { get; set; }
+		public List<string> GuestAllowPermitCopyPrintEcoPrint { get; set; }
+
+		/// <summary>
+		/// A later option of the table: the element names its property in lower case with hyphens,
+		/// "allow-" left out (permit-send: AllowPermitSend, guest-allow-permit-send:
+		/// GuestAllowPermitSend). A flag is set by the element's presence, a list holds the names of
+		/// its child elements (the choices offered); an element that names no option is ignored.
+		/// </summary>
+		public void SetOption(XmlNode node)
+		{
+			string name = string.Concat(node.Name.Split('-').Select(part => part.Length == 0 ? part : char.ToUpperInvariant(part[0]) + part.Substring(1)));
+			PropertyInfo property = GetType().GetProperty(name) ?? GetType().GetProperty("Allow" + name);
+			if (property == null)
+				return;
+			if (property.PropertyType == typeof(bool))
+				property.SetValue(this, true, null);
+			else if (property.PropertyType == typeof(List<string>))
+				property.SetValue(this, node.ChildNodes.OfType<XmlElement>().Select(child => child.Name).ToList(), null);
+		}
 
 		/// <summary>A copy whose field descriptions and server types are copies too.</summary>
 		public object Clone()

@@ -301,6 +301,9 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 												securityModel.AllowServerTypes.Add(nameAtr.Value);
 										}
 										break;
+									default:
+										securityModel.SetOption(node1);
+										break;
 								}
 							}
 						}

@@ -206,7 +206,11 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
 		{
 			Off = 0,
 			Permit_2_1_and_4_1_only = 1,
-			Permit_4_1_only = 2
+			Permit_4_1_only = 2,
+			// 033's function login dialog's names: its list's items in this order
+			OneOnOne = Off,
+			TwoOnOne = Permit_2_1_and_4_1_only,
+			TwoOnTwo = Permit_4_1_only
 		}
 
 

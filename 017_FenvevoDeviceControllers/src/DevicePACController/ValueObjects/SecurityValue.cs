@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
     /// <summary>
     /// This class contains the device access management information. 
     /// </summary>
-    public class SecurityValue : ICloneable
+    public partial class SecurityValue : ICloneable
     {
         #region Constants
 
@@ -50,14 +50,21 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
         public enum LDAPAuthenticationTypes : int
         {
             Simple = 0,   
-            SASL = 1
+            SASL = 1,
+            // 033's advanced dialog's names: its list's items in this order, the third where the model offers it
+            SIMPLE = Simple,
+            SASL_SIGN = 2
         }
 
         public enum LDAPEncryption : int
         {
             OFF = 0,   
             LDAPv3TLS = 1,
-            LDAPoverSSL = 2
+            LDAPoverSSL = 2,
+            // 033's advanced dialog's names of the same values
+            Off = OFF,
+            StartTLS = LDAPv3TLS,
+            TLSSSL = LDAPoverSSL
         }
 
         #endregion
@@ -570,6 +577,9 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
             // Only the list container is copied; its entries are strings, so the copy is
             // independent of the original.
             if ( DomainNamesList != null ) tempObject.DomainNamesList = new List<String>( DomainNamesList );
+            // the function login values are edited in place by their dialogs, so the copy gets its own
+            if ( FunctionLoginValue != null ) tempObject.FunctionLoginValue = (FunctionLoginValue)FunctionLoginValue.Clone();
+            if ( FunctionLogin2Value != null ) tempObject.FunctionLogin2Value = (FunctionLoginValue)FunctionLogin2Value.Clone();
 
             return tempObject;
         }
