@@ -120,11 +120,14 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			Call(service => {
 				service.set_authentication_authorization_configuration(request);
 				// the further parts the device answered on reading, one set each
-				if (networkUserPropertyRead)
+				NETWORK_USER_PROPERTY_SETTING_ENTRY network = NetworkUserProperty(settingsValue);
+				if (networkUserPropertyRead && (network.obtain_network_user_propertySpecified || network.ldap_setting != null || network.acquisition_of_user_information != null))
 					service.set_authentication_authorization_configuration(new set_authentication_authorization_configurationRequest {
 						type = AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY_TYPE.NETWORK_USER_PROPERTY_SETTING,
-						information = new AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY { network_user_property_setting = NetworkUserProperty(settingsValue) } });
-				if (functionLoginRead)
+						information = new AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY { network_user_property_setting = network } });
+				// (only when changed: a value of a file without them holds the defaults)
+				if (functionLoginRead && (Xml(GuestUser(settingsValue.FunctionLoginValue)) != Xml(GuestUser(settings.FunctionLoginValue))
+						|| Xml(GuestUser(settingsValue.FunctionLogin2Value)) != Xml(GuestUser(settings.FunctionLogin2Value))))
 					service.set_authentication_authorization_configuration(new set_authentication_authorization_configurationRequest {
 						type = AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY_TYPE.EACH_FUNCTION_LOGIN_SETTING,
 						information = new AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY { each_function_login_setting = new EACH_FUNCTION_LOGIN_SETTING_ENTRY {
@@ -205,7 +208,13 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			NETWORK_USER_PROPERTY_SETTING_ENTRY network = new NETWORK_USER_PROPERTY_SETTING_ENTRY();
 			network.obtain_network_user_propertySpecified = value.ObtainNetworkUserProperty.HasValue;
 			network.obtain_network_user_property = value.ObtainNetworkUserProperty == true ? ON_OFF_TYPE.ON : ON_OFF_TYPE.OFF;
-			network.ldap_setting = new LDAP_SETTING_ENTRY { server_name = value.LDAPServerName };
+			// a part the value holds nothing of is left out (the device keeps it)
+			if (value.LDAPServerName != null || value.LDAPPortNumber.HasValue || value.SearchTimeout.HasValue || value.LDAPEcryption.HasValue || value.LDAPAuthenticationType.HasValue)
+				network.ldap_setting = new LDAP_SETTING_ENTRY { server_name = value.LDAPServerName };
+			if (value.Name1 != null || value.Name2 != null || value.EmailAddress != null)
+				network.acquisition_of_user_information = new ACQUISITION_OF_USER_INFORMATION_ENTRY { name1 = value.Name1, name2 = value.Name2, email = value.EmailAddress };
+			if (network.ldap_setting == null)
+				return network;
 			network.ldap_setting.port_numberSpecified = value.LDAPPortNumber.HasValue;
 			network.ldap_setting.port_number = value.LDAPPortNumber.GetValueOrDefault();
 			network.ldap_setting.search_timeoutSpecified = value.SearchTimeout.HasValue;
@@ -216,8 +225,15 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			// the contract has no signed SASL; it is sent as SASL
 			network.ldap_setting.authentication_modeSpecified = value.LDAPAuthenticationType.HasValue;
 			network.ldap_setting.authentication_mode = value.LDAPAuthenticationType == SecurityValue.LDAPAuthenticationTypes.SIMPLE ? LDAP_AUTHENTICATION_MODE_TYPE.NORMAL : LDAP_AUTHENTICATION_MODE_TYPE.SASL;
-			network.acquisition_of_user_information = new ACQUISITION_OF_USER_INFORMATION_ENTRY { name1 = value.Name1, name2 = value.Name2, email = value.EmailAddress };
 			return network;
+		}
+
+		private static string Xml(GUEST_USER_SETTING_ENTRY entry) {
+			if (entry == null)
+				return null;
+			System.IO.StringWriter writer = new System.IO.StringWriter();
+			new System.Xml.Serialization.XmlSerializer(typeof(GUEST_USER_SETTING_ENTRY)).Serialize(writer, entry);
+			return writer.ToString();
 		}
 
 		private static GUEST_USER_SETTING_ENTRY GuestUser(FunctionLoginValue value) {
