@@ -6,6 +6,9 @@ namespace Fenvevo.Device.Controllers.UserController.KMWSDL {
     using System.Web.Services.Protocols;
     using System;
     using Fenvevo.Core.Adaptors.Soap;
+    // the service's messages and entries are 016's contract types, its user token 016's login proxy's
+    using Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting;
+    using Authentication = Fenvevo.Device.Controllers.SOAP.Authentication;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
