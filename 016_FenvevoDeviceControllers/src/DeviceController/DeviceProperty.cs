@@ -21,6 +21,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_MODELNAME = 5003;
         public const int DEV_BASEDMODELNAME = 0x138C;
         public const int DEV_SERIALNUMBER = 5012;
+        public const int DEV_ASSETNUMBER = 5013;
         public const int DEV_MACADDRESS = 5016;
         public const int DEV_HOSTNAME = 5021;
         public const int DEV_DESCRIPTION = 5042;
@@ -91,6 +92,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_FAXSYSTEMFIRMWARE = 5020;
         public const int DEV_SCANNERFIRMWARE = 5048;
         public const int DEV_PANELFIRMWARE = 5049;
+        public const int DEV_FAXPORT2FIRMWARE = 7009;
         public const int DEV_DEVICEFUNCTIONTYPE = 5114;
         // stored jobs and virtual mailboxes are kept on the hard disk: read by HardDiskOp
         public const int DEV_STOREDJOBS = 7050;

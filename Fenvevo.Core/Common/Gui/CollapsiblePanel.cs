@@ -21,7 +21,9 @@ namespace Fenvevo.Core.Common.Gui
 
 		public CollapsiblePanel()
 		{
-			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+			// No double buffering: under Mono a double-buffered container's paint covers its child
+			// controls, so a section drew blank until it was moved and blank again after a scroll.
+			SetStyle(ControlStyles.ResizeRedraw, true);
 			Padding = new Padding(0, TitleHeight, 0, 0);
 		}
 
@@ -75,6 +77,22 @@ namespace Fenvevo.Core.Common.Gui
 		/// </summary>
 		public void HideUpdatingTexts()
 		{
+		}
+
+		/// <summary>
+		/// When a control lies inside the title bar (the designers' layouts start at the panel's top),
+		/// the controls are moved below it, and the panel grows by as much, so the title stays readable.
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			bool inTitle = false;
+			foreach (Control c in Controls) inTitle |= c.Dock == DockStyle.None && c.Top < TitleHeight;
+			if (inTitle) {
+				foreach (Control c in Controls) if (c.Dock == DockStyle.None) c.Top += TitleHeight;
+				if (collapsed) expandedHeight += TitleHeight;
+				else Height += TitleHeight;
+			}
+			base.OnLayout(levent);
 		}
 
 		protected override void OnEnter(EventArgs e) { focused = true; Invalidate(); base.OnEnter(e); }
