@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Services.DeviceConnection;
 
@@ -22,6 +23,15 @@ namespace Fenvevo.Tests.CommSettings
 			Dictionary<string, string> edits, string button)
 		{
 			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, button, 60000));
+		}
+
+		/// <summary>
+		/// As Run, but first expands the collapsed sections that hold the controls named, and reads
+		/// them once each has a text (the sections load when they are expanded).
+		/// </summary>
+		public static Dictionary<string, string> RunSections(string[] args, string formType, string[] read, string button)
+		{
+			return InDomain(p => p.RunDialog(args, formType, null, read, new Dictionary<string, string>(), button, 60000));
 		}
 
 		/// <summary>The SNMP read community of the device's primary connection, as the workspace keeps it.</summary>
@@ -70,7 +80,13 @@ namespace Fenvevo.Tests.CommSettings
 					}
 					if (DateTime.Now > end) { timer.Stop(); values["timeout"] = form.Text; form.Dispose(); Application.ExitThread(); return; }
 					Control ok = form.AcceptButton as Control;
-					if (pressed || Find(form, waitFor).Text.Length == 0 || (ok != null && !ok.Enabled)) return;
+					if (waitFor == null && !pressed) {
+						foreach (string name in read)
+							for (Control c = Find(form, name); c != null; c = c.Parent)
+								if (c is CollapsiblePanel) ((CollapsiblePanel)c).Collapsed = false;
+						if (read.Any(name => Find(form, name).Text.Length == 0)) return;
+					}
+					if (pressed || (waitFor != null && Find(form, waitFor).Text.Length == 0) || (ok != null && !ok.Enabled)) return;
 					foreach (string name in read) values[name] = Find(form, name).Text;
 					foreach (KeyValuePair<string, string> edit in edits) Find(form, edit.Key).Text = edit.Value;
 					pressed = true;

@@ -26,5 +26,20 @@ namespace Fenvevo.Tests.DeviceProperties
 			Assert.Equal("127.0.0.1", shown["lblIPAddress1"]);
 			Assert.Equal("standin-device", shown["lblHostName1"]);
 		}
+
+		/// <summary>
+		/// The window's Identification and Firmware sections, expanded, show the serial number and the
+		/// firmware versions the stand-in reports (polled into the device record and read back from it).
+		/// </summary>
+		[Fact]
+		public void TheIdentificationAndFirmwareSectionsShowTheStandInsSerialNumberAndFirmware()
+		{
+			var shown = DialogProgram.RunSections(new[] { "-o", "Properties", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace },
+				"SingleDevicePropDlg", new[] { "lblSerialNumber1", "lblEngineFirmware1", "lblNicFirmware1" }, "btnCancel");
+
+			Assert.Equal("STANDIN0000001", shown["lblSerialNumber1"]);
+			Assert.Equal("2V4_E000.001.010", shown["lblEngineFirmware1"]);
+			Assert.Equal("SEH 1.2.3", shown["lblNicFirmware1"]);
+		}
 	}
 }
