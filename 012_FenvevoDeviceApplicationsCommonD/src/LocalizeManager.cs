@@ -8,8 +8,9 @@ using System.Windows.Forms;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
-    /// Looks up the texts of the device dialogs by key, from LocalizeManager.resx; a key that has
-    /// no text (such as an exception message) is shown as it is.
+    /// Looks up the texts of the device dialogs by key, from LocalizeManager.resx, else from the
+    /// string resources the parts registered with ResourceService; a key that has no text (such as
+    /// an exception message) is shown as it is.
     /// </summary>
     public class LocalizeManager
     {
@@ -34,7 +35,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             catch (MissingManifestResourceException)
             {
             }
-            return text ?? key;
+            return text ?? ICSharpCode.Core.ResourceService.GetString(key);
         }
 
         public string getLocalized(string key)
