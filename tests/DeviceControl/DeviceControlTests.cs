@@ -59,9 +59,10 @@ namespace Fenvevo.Tests.DeviceControl
 			File.Delete(log);
 			DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "not-the-device's"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
 			try {
-				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, "*", null, "|Rst result failed|");
+				string failed = "|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("rst_result_failed") + "|";
+				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, "*", null, failed);
 				Assert.Equal("pressed: 2", grids.Last());
-				Assert.Contains(grids, g => g.Contains("|Rst result failed|"));
+				Assert.Contains(grids, g => g.Contains(failed));
 				Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("restart_device"));
 			} finally {
 				DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "Admin"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
