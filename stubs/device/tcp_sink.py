@@ -1,9 +1,10 @@
 #!/usr/bin/env python3
 # Stand-in for the device's raw printing port (TCP 9100, PRESCRIBE "!R! ...;EXIT;" and PJL):
 # keeps every byte it receives, appended to $FENVEVO_DEVICE_DIR/tcp9100.log; answers only the firmware
-# download (firmware.py).
+# download (firmware.py); applies the virtual mailbox commands (vmb.py).
 import os, socketserver
 import firmware
+import vmb
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 
@@ -20,6 +21,7 @@ class Sink(socketserver.BaseRequestHandler):
                         break
                     log.write(data)
                     firmware.received(data)
+                    vmb.received(data)
                     log.flush()
             except OSError:
                 pass

@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Resources {
         
         
         /// <summary>
-        ///   Looks up a localized string similar to Edit...
+        ///   Looks up a localized string similar to Virtual Mailboxes….
         /// </summary>
         internal static string cmenu_edit_VMB {
             get {

@@ -423,8 +423,8 @@ namespace Fenvevo.Device.Services.DeviceConnection.ValueObjects
         public TcpParams getTcpParams()
         {
             TcpParams result = new TcpParams(ipAddress);
-            // Like FTP, TCP takes the SNMP timeout value in seconds, unconverted.
-            result.Timeout = settings.SnmpTimeout;
+            // The SNMP timeout, from seconds to the milliseconds TcpParams holds (as getSnmpParams does).
+            result.Timeout = settings.SnmpTimeout * 1000;
             result.Port = settings.TcpIpPort;
             return result;
         }
