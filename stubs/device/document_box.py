@@ -6,7 +6,9 @@
 # (soap_responder's login), or none: the boxes without user login. Boxes and their documents are kept in $FENVEVO_DEVICE_DIR
 # (document_box.json, the document files under document_box/); the first start makes the user
 # boxes 0001 "Scans" (public, one scanned document) and 0002 "Private" (password 1234) and the fax
-# box 0001 "Fax". Refusals are SOAP faults with the device's error number in the detail: 8 wrong
+# box 0001 "Fax". A call with the logged-in user (the stand-in's one user, its administrator) reaches
+# every box without the box's password (its box list says NotApplicable), as 038 does for that user
+# (PublicUserMode); a call without user login gives the box's password. Refusals are SOAP faults with the device's error number in the detail: 8 wrong
 # user or password, 2 wrong box password or no such box or document, 17 box number taken,
 # 51 document name taken. A download is ready at once (Status complete) until finishDownload.
 import base64, json, os, struct, threading, time, zlib
@@ -16,6 +18,8 @@ DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(DIR, "document_box.json")
 FILES = os.path.join(DIR, "document_box")
 lock = threading.Lock()
+# whether the call being answered is the logged-in administrator's (set under lock)
+administrator = False
 
 
 class Refused(Exception):
@@ -71,7 +75,7 @@ def number(value):
 def find_box(state, kind, num, password=None):
     for box in state["boxes"]:
         if box["kind"] == kind and box["number"] == number(num):
-            if password is not None and box["password"] and box["password"] != password:
+            if password is not None and not administrator and box["password"] and box["password"] != password:
                 raise Refused(2, "wrong box password")
             return box
     raise Refused(2, "no box %s %s" % (kind, num))
@@ -126,7 +130,7 @@ def call(state, op, p):
                 "<BoxListInfo>%s<BoxDetails><BoxName>%s</BoxName><BoxOwnerID>%s</BoxOwnerID><SecurityOption>%s</SecurityOption>"
                 "<PasswordRequired>%s</PasswordRequired></BoxDetails></BoxListInfo>" % (
                     base_info(b), escape(b["name"]), escape(b["owner"]), b["security"],
-                    "Required" if b["password"] else "NotApplicable") for b in boxes))
+                    "Required" if b["password"] and not administrator else "NotApplicable") for b in boxes))
     if op == "getBoxAttribute" and kind == "fax_polling_box":
         flag = state["polling_auto_delete"]
         return ("<BoxBaseInfo><BoxKind>fax_polling_box</BoxKind><BoxNumber>0001</BoxNumber></BoxBaseInfo><BoxDetails><SendAutoDelete>%s</SendAutoDelete></BoxDetails>"
@@ -230,7 +234,9 @@ def handle(op, params, user_ok, envelope):
     try:
         if text(params, "UserName") and not user_ok(text(params, "UserName"), text(params, "UserPassword")):
             raise Refused(8, "wrong user name or password")
+        global administrator
         with lock:
+            administrator = bool(text(params, "UserName"))
             state = load()
             if op == "getDownloadStatus":
                 job = text(params, "JobID")

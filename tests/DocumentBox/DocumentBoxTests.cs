@@ -46,7 +46,8 @@ namespace Fenvevo.Tests.DocumentBox
 			Assert.Contains("0001 : Scans", log);
 		}
 
-		/// <summary>A box added in the window with the box dialog is on the device, renamed, then deleted.</summary>
+		/// <summary>A box with a password added in the window with the box dialog is on the device, opened,
+		/// renamed, then deleted (the administrator's login reaches it without its password).</summary>
 		[Fact]
 		public void BoxIsAddedRenamedAndDeletedOnTheDevice()
 		{
@@ -55,8 +56,8 @@ namespace Fenvevo.Tests.DocumentBox
 			Assert.DoesNotContain(Boxes(), b => b.BoxName == "Renamed box" || b.BoxName == "Added box");
 		}
 
-		/// <summary>The box dialog refuses a password its checker refuses (not printable ASCII): the dialog
-		/// stays open with nothing sent to the device.</summary>
+		/// <summary>The box dialog refuses a password its checker refuses (not printable ASCII): after its
+		/// message the dialog stays open with what was typed, nothing sent to the device.</summary>
 		[Fact]
 		public void BoxPasswordTheCheckerRefusesIsRefused()
 		{
@@ -247,11 +248,9 @@ namespace Fenvevo.Tests.DocumentBox
 					if (dialog == null)
 						return false;
 					Field<TextBox>(dialog, "tbName").Text = script == "password" ? "Refused box" : "Added box";
-					if (script == "password") {
-						// a shared box has a password: not printable ASCII
-						Field<CheckBox>(dialog, "chckShared").Checked = true;
-						Field<TextBox>(dialog, "tbNewPassword").Text = Field<TextBox>(dialog, "tbConfirmPassword").Text = "p\u00e4ss";
-					}
+					// a shared box has a password (for "password" one that is not printable ASCII)
+					Field<CheckBox>(dialog, "chckShared").Checked = true;
+					Field<TextBox>(dialog, "tbNewPassword").Text = Field<TextBox>(dialog, "tbConfirmPassword").Text = script == "password" ? "p\u00e4ss" : "5678";
 					step = script == "password" ? "refused" : "added";
 					boxDialog = dialog;
 					Later(dialog, Field<Button>(dialog, "button2").PerformClick);
@@ -259,10 +258,16 @@ namespace Fenvevo.Tests.DocumentBox
 				case "refused":
 					if (message == null)
 						return false;
-					// the box dialog's own message; the dialog (out of OpenForms under Mono while the message
-					// is up) stays open with no box accepted
-					log.Add(!boxDialog.IsDisposed && boxDialog.Visible && Field<BoxValue>(boxDialog, "boxEdited") == null ? "refused" : "accepted");
+					// the box dialog's own message; once it is closed the dialog stays open with its input
+					// and no box accepted
 					message.Close();
+					step = "still open";
+					return false;
+				case "still open":
+					if (message != null)
+						return false;
+					log.Add(!boxDialog.IsDisposed && boxDialog.Visible && Field<TextBox>(boxDialog, "tbName").Text == "Refused box"
+						&& Field<BoxValue>(boxDialog, "boxEdited") == null ? "refused" : "accepted");
 					Later(boxDialog, boxDialog.Close);
 					return true;
 				case "added":

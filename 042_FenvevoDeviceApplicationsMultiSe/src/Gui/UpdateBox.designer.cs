@@ -140,7 +140,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
             // 
             // button2
             // 
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // no DialogResult of its own: under Mono it ends the dialog before button2_Click can keep it open on a refused field
             resources.ApplyResources(this.button2, "button2");
             this.button2.Name = "button2";
             this.button2.UseVisualStyleBackColor = true;
