@@ -75,6 +75,26 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UniCodeQuotable = U1,
             /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
             DomainCharLine = A1,
+            /// <summary>044's wireless domain name (IPv4) and SNMP/NetWare texts of other models: printable ASCII.</summary>
+            ALL_BINARY = A1,
+            /// <summary>044's option NIC host and domain names: printable ASCII.</summary>
+            Alphabet1 = A1,
+            /// <summary>044's option NIC wireless keys (WEP/PSK hex): hexadecimal digits.</summary>
+            A4 = Hex,
+            /// <summary>044's 802.1x wireless user name, password and domain: printable ASCII.</summary>
+            UsernameWindows = A1,
+            /// <summary>044's online software update password sets (PT_88, PT_119, PT_815) and user name (PT_9x): printable ASCII.</summary>
+            PT_88 = A1,
+            PT_119 = A1,
+            PT_815 = A1,
+            PT_9x = A1,
+            /// <summary>044's SMB server comment and workgroup: printable ASCII.</summary>
+            PRT_ASCII_DESIGNATED_VALUES_COMMENT = A1,
+            PRT_WORKGROUP_SMBSERVER = A1,
+            /// <summary>044's Universal Print addresses, names and secrets: printable ASCII.</summary>
+            UriPattern = A1,
+            PrinterNamePatten = A1,
+            BasicSet = A1,
         }
 
         /// <summary>

@@ -22,6 +22,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
+        /// Constructor with the default set, printable ASCII (044's syslog server name).
+        /// </summary>
+        public TextBoxValueCharSetChecker() : this(CharSets.CharPatterns.A1)
+        { }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="pattern">Char pattern</param>

@@ -5,7 +5,6 @@ using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 using Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceSettings;
-using Fenvevo.Res;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -531,7 +530,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             {
                 prop.LazyValue = ON;
                 prop.IsPropertyRendered = prop.IsChanged = true;
-                prop.Access = PropertyEntity.PropertyAccess.Read;
+                prop.Access = PropertyEntity.PropertyAccess.ReadOnly;
                 ((SectionsDialog)Owner).NotifyAboutPropertyChanged(prop);
             }
             else

@@ -3,10 +3,6 @@ using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
 using System.ComponentModel;
-using Netviewer;
-using Netviewer.Management;
-using Mapping = Netviewer.Management.Repository.Mapping;
-using RepText = Netviewer.Management.Repository.Text;
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {
     public partial class IppOverSslSection : PropSectionControl

@@ -10,6 +10,7 @@ using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceInfo;
 using Fenvevo.Device.Services.DeviceSettings;
 using log4net;
+using TextBoxValueCheckers = Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

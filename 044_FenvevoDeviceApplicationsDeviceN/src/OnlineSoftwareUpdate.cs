@@ -7,6 +7,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceSettings;
+using DeviceSettings = Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

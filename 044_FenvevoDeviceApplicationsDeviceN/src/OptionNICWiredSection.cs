@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.DeviceNetworkSettings.Controller;
-using Fenvevo.Device.Applications.DeviceNetworkSettings.Properties;
 using Fenvevo.Device.Services.DeviceSettings;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui

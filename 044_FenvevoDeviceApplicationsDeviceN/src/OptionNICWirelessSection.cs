@@ -6,12 +6,10 @@ using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Specific;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.DeviceRestart;
 using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
 using Fenvevo.Core.Services;
-using Fenvevo.Core.Common.Global;
 using Fenvevo.Core.Common.Gui;
 using static Fenvevo.Device.Applications.CommonDeviceProperties.CharSets;
 

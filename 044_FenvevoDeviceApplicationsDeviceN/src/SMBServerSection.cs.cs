@@ -268,38 +268,38 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
 
             if (!this.MultiSetStyle) {
 
-                if (SMBServerProtocol.Access != PropertyEntity.PropertyAccess.Readonly) {
-                    if (Workgroup.Access != PropertyEntity.PropertyAccess.Readonly)
+                if (SMBServerProtocol.Access != PropertyEntity.PropertyAccess.ReadOnly) {
+                    if (Workgroup.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWrkGrp, rdbSMBServerProtocolOn.Checked);
 
-                    if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSPrntOn, rdbSMBServerProtocolOn.Checked);
 
-                    if (WINSComment.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         Printingdependency();
 
-                    if (SMBSrvLogOnOff.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (SMBSrvLogOnOff.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.SetPropertyEnabled(((int)PrtBiDiAttributs.e_dvATSyrelinSMBSrvLogOnOff), rdbSMBServerProtocolOn.Checked);
 
-                    if (SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.Authenticationdependency();
 
-                    if (SMBPipeSignOn1.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (SMBPipeSignOn1.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.signingDepencychecker();
 
-                    if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.Readonly)
+                    if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.ReadOnly)
                         this.SetPropertyEnabled(((int)PrtBiDiAttributs.e_dvATSyrelinSMBSv1OnOff), rdbSMBServerProtocolOn.Checked);
                 }
             } else {
-                if (WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     Printingdependency();
                 }
 
-                if (SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     this.encryptionDependencychecker();
                 }
 
-                if (SMBPipeSignOn1.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (SMBPipeSignOn1.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     this.signingDepencychecker();
                 }
             }
@@ -313,7 +313,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
             PropertyEntity SMBSv1OnOff = this.GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBSv1OnOff);
 
             if (!this.MultiSetStyle) {
-                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     if (rdbSMBv1ServerOn.Checked) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSecuONv1, false);
                         rdbEncryptionOff.Checked = true;
@@ -359,7 +359,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
             PropertyEntity SMBSv1OnOff = this.GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBSv1OnOff);
 
             if (!this.MultiSetStyle) {
-                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     if (rdbSMBv1ServerOn.Checked) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSignOn1, false);
                         rdbSigningOff.Checked = true;
@@ -370,7 +370,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
                 } else
                     this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSignOn1, rdbSMBServerProtocolOn.Checked);
             } else {
-                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (SMBSv1OnOff.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                     if (rdbSMBv1ServerOn.Checked) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSignOn1, false);
                         if (rdbSigningOn.Checked)
@@ -394,19 +394,19 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
 
             if (!this.MultiSetStyle) {
                 if (isSMBServerProtocolAlwaysOn) {
-                    if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.Readonly &&
-                        WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                    if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.ReadOnly &&
+                        WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSComment, radioPrintingOn.Checked);
                     }
                 } else {
-                    if (WINSPrntOn.Access == PropertyEntity.PropertyAccess.Readonly) {
-                        if (WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                    if (WINSPrntOn.Access == PropertyEntity.PropertyAccess.ReadOnly) {
+                        if (WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                             this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSComment, rdbSMBServerProtocolOn.Checked);
                         }
 
                     } else {
-                        if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.Readonly &&
-                            WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                        if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.ReadOnly &&
+                            WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                             this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSComment, radioPrintingOn.Checked && rdbSMBServerProtocolOn.Checked);
                         }
                     }
@@ -414,12 +414,12 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
                     
                 }
             } else {
-                if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.Readonly) {
-                    if (WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                if (WINSPrntOn.Access != PropertyEntity.PropertyAccess.ReadOnly) {
+                    if (WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSComment, radioPrintingOn.Checked);
                     }
                 } else {
-                    if (WINSComment.Access != PropertyEntity.PropertyAccess.Readonly) {
+                    if (WINSComment.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                         this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinWINSComment, true);
                     }
                 }
@@ -432,8 +432,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
 		private void Authenticationdependency() {
             PropertyEntity SMBSrvLogOnOff = this.GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBSrvLogOnOff);
             PropertyEntity SMBPipeSecuONv1 = this.GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSecuONv1);
-            if (SMBSrvLogOnOff.Access != PropertyEntity.PropertyAccess.Readonly &&
-                SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.Readonly) {
+            if (SMBSrvLogOnOff.Access != PropertyEntity.PropertyAccess.ReadOnly &&
+                SMBPipeSecuONv1.Access != PropertyEntity.PropertyAccess.ReadOnly) {
                 this.SetPropertyEnabled((int)PrtBiDiAttributs.e_dvATSyrelinSMBPipeSecuONv1, rdbAuthenticationOn.Checked &&
                     rdbSMBServerProtocolOn.Checked);
             } 
@@ -497,7 +497,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
         /// if yes flag will value assigned to true
         /// </summary>
         public void initializeMotionSensorMode() {
-            if (GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBSrvPrtcl).Access == PropertyEntity.PropertyAccess.Readonly)
+            if (GetPropertyById((int)PrtBiDiAttributs.e_dvATSyrelinSMBSrvPrtcl).Access == PropertyEntity.PropertyAccess.ReadOnly)
                 isSMBServerProtocolAlwaysOn = true;
             else
                 isSMBServerProtocolAlwaysOn = false;

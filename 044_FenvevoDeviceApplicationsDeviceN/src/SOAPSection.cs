@@ -13,6 +13,7 @@ using System.Linq;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Controllers.DeviceController.Types;
+using DeviceSettings = Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

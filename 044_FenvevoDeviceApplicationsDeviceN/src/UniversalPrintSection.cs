@@ -10,6 +10,7 @@ using Fenvevo.Device.Services.DeviceSettings;
 using DeviceSettings = Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceController;
+using TextBoxValueCheckers = Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
 
 namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {

@@ -1,4 +1,3 @@
-using Fenvevo.Core.Common.Log;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers;
@@ -595,7 +594,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 			// When the TLS enable setting is writable, the ON radio button overrides the states
 			// set above. With use-default Off every dependent setting follows it, and with
 			// use-default On only the port and the use-default choice do.
-			if (xjmfSslEnable.Access != PropertyEntity.PropertyAccess.rdonly)
+			if (xjmfSslEnable.Access != PropertyEntity.PropertyAccess.ReadOnly)
 			{
 				if (this.radioButtonUseDefaultOff.Checked)
 				{

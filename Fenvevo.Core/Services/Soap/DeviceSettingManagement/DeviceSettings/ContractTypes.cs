@@ -26,6 +26,8 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
     public enum SERVICE_TYPE
     {
         SCEP_4, SCEP_5, SCEP_6, SCEP_7,
+        // 044's Universal Print proxy account
+        Universal_Print,
     }
 
     public enum REVOCATION_TYPE
@@ -33,6 +35,9 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
         ocsp, ocsp_crl,
         // the revocation checks 072's remote services window looks for in the allowed values (property 60394)
         ONE_STEP, THREE_STEP,
+        // the CRL-capable checks 044's SOAP, XJMF over TLS, Jalrovik cloud, Universal Print and online
+        // software update sections look for in their supported-revocation lists
+        CRL, OCSP_OR_CRL, Delta_CRL, AUTO, LIST, CRL_ONLY, OCSP_THEN_CRL, FULL, DELTA,
     }
 
     public class PROXY_ACCOUNT_ENTRY
