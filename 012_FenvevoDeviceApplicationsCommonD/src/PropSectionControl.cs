@@ -121,16 +121,33 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             return new SectionEntity();
         }
 
+        /// <summary>
+        /// Builds the entity once. A section that asks for a property while its own entity is being
+        /// built (044's SOAP section) gets null, not the build again.
+        /// </summary>
         public SectionEntity GetSectionEntity()
         {
-            if (sectionEntity == null)
-                sectionEntity = InitSectionEntity();
+            if (sectionEntity == null && !buildingSectionEntity)
+            {
+                buildingSectionEntity = true;
+                try
+                {
+                    sectionEntity = InitSectionEntity();
+                }
+                finally
+                {
+                    buildingSectionEntity = false;
+                }
+            }
             return sectionEntity;
         }
 
+        private bool buildingSectionEntity;
+
         public PropertyEntity GetPropertyById(int propertyId)
         {
-            return GetSectionEntity().GetProperty(propertyId);
+            SectionEntity entity = GetSectionEntity();
+            return entity == null ? null : entity.GetProperty(propertyId);
         }
 
         /// <summary>

@@ -2,6 +2,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 {
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using Fenvevo.Core.Common.Gui;
+    using Fenvevo.Core.Services.Messaging;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
     using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
     using Fenvevo.Device.Data.DeviceInfoData;
@@ -15,6 +17,15 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
     public sealed class DeviceNetworkSettingsDlg : SectionsDialog
     {
         private const string SectionsPath = "/Fenvevo/DeviceNetworkSettings/Properties";
+
+        /// <summary>
+        /// The event a section fires when a state AirPrint shares with another section changes: the
+        /// AirPrint section with AirPrintEventArg (switched on), the wireless IPv4 section with
+        /// AirPrintEventArgBack (its auto-IP). The dialog hands it to its other dependent sections.
+        /// </summary>
+        public const string AirPrintEvent = "DeviceNetworkSettingsDlg.AirPrint";
+        public const string AirPrintEventArg = "AirPrint";
+        public const string AirPrintEventArgBack = "AirPrintBack";
 
         private readonly string dialogKey;
 
@@ -40,6 +51,10 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         private void Init()
         {
             Name = "DeviceNetworkSettingsDlg";
+            InterSectionalDependence.Reset();
+            GlobalEventHandler airPrintHandler = OnAirPrintEvent;
+            EventManagerFactory.GetEventManager().AddHandler(AirPrintEvent, airPrintHandler);
+            FormClosed += delegate { EventManagerFactory.GetEventManager().RemoveHandler(AirPrintEvent, airPrintHandler); };
             FormClosed += delegate
             {
                 if (!string.IsNullOrEmpty(dialogKey))
@@ -47,6 +62,22 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             };
             HelpRequested += delegate { CommonOperations.ShowHelp(this, CommonOperations.FenvevoWindow.DeviceNetworkSettingsDlg); };
             UpdateWindowText();
+        }
+
+        /// <summary>
+        /// A dependent section of this dialog changed: the other dependent sections update theirs.
+        /// </summary>
+        private void OnAirPrintEvent(object sender, GlobalEventArgs e)
+        {
+            IPropertiesSection source = sender as IPropertiesSection;
+            if (source == null || !pnlProperties.Sections.Contains(source))
+                return;
+            foreach (IPropertiesSection section in pnlProperties.Sections)
+            {
+                ISectionDependency dependent = section as ISectionDependency;
+                if (dependent != null && section != source)
+                    dependent.UpdateDependentProperties(true);
+            }
         }
 
         /// <summary>

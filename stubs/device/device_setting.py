@@ -2,8 +2,8 @@
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
 # offset of each job, the custom original and paper sizes with their ranges, the length unit, the maintenance
-# report's mail) and the network settings 044's wireless IPv6 section reads (get_network_setting: a wireless
-# LAN card, its IPv6 manual address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
+# report's mail) and the network settings 044's wireless IPv6 and IPv4 sections read (get_network_setting: a
+# wireless LAN card, its IPv6 manual address and its IPv4 address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
 # status display list is kept by position (the program sends a column as its position in the list, earlier
 # positions empty), and a list of the job display section not sent is kept.
 import copy
@@ -54,6 +54,11 @@ def seed(kept):
         end = net[i].rindex("</")
         net[i] = (net[i][:end] + "<wireless_lan><wireless_lan_mode>ON</wireless_lan_mode></wireless_lan>"
                   + "<ipv6_for_wireless><manual_ip_address>2001:db8::17</manual_ip_address></ipv6_for_wireless>" + net[i][end:])
+    # the wireless IPv4 address (044's wireless IPv4 section, 10511)
+    if not any("ipv4_for_wireless" in e for e in net):
+        i = next(k for k, e in enumerate(net) if "information" in e.split(">", 1)[0])
+        end = net[i].rindex("</")
+        net[i] = net[i][:end] + "<ipv4_for_wireless><ip_address>198.51.100.17</ip_address></ipv4_for_wireless>" + net[i][end:]
     # the custom original sizes' ranges in mm (get_system_setting_capability, CustomSizeConvertor's 60338-60341)
     kept[PATH].setdefault("system_setting_capability", [
         '<ns0:information xmlns:ns0="%s">' % NS

@@ -548,8 +548,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         public bool stateful_ip_address_prefix_lengthSpecified { get; set; }
     }
 
-    /// <summary>The wireless interface's IPv6 settings (as device_information's network entry names them).</summary>
+    /// <summary>The wireless interface's IPv4 and IPv6 settings (as device_information's network entry names them).</summary>
     public partial class NETWORK_SETTING_ENTRY {
+        public IPV4_ENTRY ipv4_for_wireless { get; set; }
         public IPV6_ENTRY ipv6_for_wireless { get; set; }
     }
 
