@@ -4,8 +4,9 @@ using Fenvevo.Core.Adaptors.Ftp;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Core.Adaptors.Tcp;
-using TELBELIA.DRTool.Common.Logger;
-using TELBELIA.DRTool.Domain.Discovery;
+using static TELBELIA.DRTool.Common.Logger;
+using KDC.DRTool.Common;
+using KDC.DRTool.Domain.Discovery;
 
 namespace Fenvevo.Device.Controllers.DeviceController
 {

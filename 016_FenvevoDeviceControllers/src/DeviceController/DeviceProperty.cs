@@ -178,4 +178,26 @@ namespace Fenvevo.Device.Controllers.DeviceController
         BRANDNAME = DeviceProperty.DEV_BRANDNAME,
         MODELNAME = DeviceProperty.DEV_MODELNAME
     }
+
+    /// <summary>
+    /// The properties AdaptorParamsHelper reads of a discovered device: its serial number and NIC
+    /// version under their DeviceProperty ids; the maker's remote services (system id, NRSS, the
+    /// services each remote tool supports) numbered from 7210, which no operator table routes, so
+    /// a controller answers them with an error and the helper keeps its defaults.
+    /// </summary>
+    public enum PROPERTY_ID
+    {
+        PROPERTY_ENGINE_SERIAL_NUMBER = DeviceProperty.DEV_SERIALNUMBER,
+        PROPERTY_NIC_FIRMWARE_VERSION = DeviceProperty.DEV_NICVERSION,
+        PROPERTY_MACHINE_SYSTEM_ID_STRING = 7210,
+        PROPERTY_NRSS_VERSION = 7211,
+        PROPERTY_LOCAL_ACCESS_SERVICE_SUPPORTED_SERVICES = 7212,
+        PROPERTY_NRSS_COMMANDS = 7213,
+        PROPERTY_BROADCAST_SERVICE_SUPPORTED_SERVICES = 7214,
+        PROPERTY_EParts_COMMANDS = 7215,
+        PROPERTY_ADVANCED_ACCOUNTING_MANAGER_SUPPORTED_SERVICES = 7216,
+        PROPERTY_ADVANCED_ACCOUNTING_MANAGER_SPS_SUPPORTED_SERVICES_VERSION = 7217,
+        PROPERTY_REMOTE_ADMINISTRATION_SCRIPTING_COMMAND_SERVICE_SUPPORTED_SERVICES = 7218,
+        PROPERTY_ADVANCED_DEVICE_MANAGER_SUPPORTED_SERVICES = 7219,
+    }
 }
