@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using ICSharpCode.Core;
-using Device.DeviceInfo;
 using Device.Services.DeviceSettings;
 using Device.Services.DeviceConnection;
 using Device.Controllers.DeviceController;
 using log4net;
-using Device.Data.DeviceInfoData;
 
 
 namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui

@@ -46,8 +46,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             RenderCheckboxes(pePageDetectPosition, pnlConfiWMtext);
             // The five registered-image pattern properties are enabled or disabled together, keyed
             // on whether the page-detect-position property 60528 has any access. When that access
-            // is AccessType.None, the image controls follow it.
-            RegisteredImages((bool)(pePageDetectPosition.Access != Fenvevo.Device.Services.DeviceSettings.AccessType.None),
+            // is NotSupported, the image controls follow it.
+            RegisteredImages((bool)(pePageDetectPosition.Access != PropertyEntity.PropertyAccess.NotSupported),
                 new PropertyEntity[] { peConfidentialPatternImage01, peConfidentialPatternImage02, peConfidentialPatternImage03,
                 peConfidentialPatternImage04, peConfidentialPatternImage05 });
 

@@ -1,8 +1,4 @@
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.DeviceSettings;
-using Fenvevo.Device.Services.Controllers;
-using Fenvevo.Device.Services.CoreServices;
-using Fenvevo.Device.Services.DeviceSettings.AdvConfService;
 using System;
 using System.Windows.Forms;
 
