@@ -26,6 +26,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 try { on = Convert.ToDecimal(value) != 0; }
                 catch (FormatException) { return; }
                 catch (InvalidCastException) { return; }
+                catch (OverflowException) { return; }
             }
             else
                 return;
