@@ -81,6 +81,15 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UniCodeQuotable = U1,
             /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
             DomainCharLine = A1,
+            /// <summary>053's CO2 log mail destination: printable ASCII (the address itself is checked apart).</summary>
+            MAIL_ADDRESS_PATTERN = A1,
+            /// <summary>053's time server name: printable ASCII.</summary>
+            MainSet = A1,
+            /// <summary>053's asset number and file name (A9): printable ASCII.</summary>
+            A9UA10Font = A1,
+            A9Font = A1,
+            /// <summary>053's file name where the device takes Unicode (U5): any printable character.</summary>
+            U5CharsetFullsize = U1,
             /// <summary>027's local fax name: Latin-1 and Latin Extended-A.</summary>
             DefaultWC2LocalFaxName = LatinExtendedA0_256,
             /// <summary>027's local fax number: keypad characters and separators.</summary>
