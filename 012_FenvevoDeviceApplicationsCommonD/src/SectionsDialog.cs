@@ -260,8 +260,22 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             }
         }
 
+        /// <summary>
+        /// A section that fills its boxes while it renders may report them as changed (053's report
+        /// e-mail controls do); once a section has loaded, Apply stays on only while a property of a
+        /// section is still marked changed.
+        /// </summary>
         public void SectionHaveBeenRefreshed(ISection section)
         {
+            bool changed = false;
+            foreach (IPropertiesSection each in pnlProperties.Sections)
+            {
+                SectionEntity entity = each is PropSectionControl ? ((PropSectionControl)each).GetSectionEntity() : null;
+                if (entity != null)
+                    foreach (PropertyEntity property in entity.Properties)
+                        changed |= property.IsChanged;
+            }
+            IsAnyProprtyChanged = changed;
         }
 
         /// <summary>
