@@ -137,6 +137,8 @@ namespace Fenvevo.Device.Controllers.SOAP.AuthenticationAuthorizationSetting {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
     public class set_authentication_authorization_configurationResponse {
+        // the set's result, as the get response (Test.cs) holds it: KmwsDeviceController.SetProperty reads it
+        public Fenvevo.Device.Controllers.SOAP.DeviceSettings.RESULT_CODE_TYPE result { get; set; }
     }
 
     [System.SerializableAttribute()]
