@@ -295,6 +295,8 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
 
         private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Mono opens no header cell's context menu: the column menu is shown here as well.
+            if (e.Button == MouseButtons.Right && !columnMenu.Visible) columnMenu.Show(Cursor.Position);
             if (e.Button != MouseButtons.Left) return;
             string id = grid.Columns[e.ColumnIndex].Name;
             flowController.SortAscending = id == flowController.SortColumn ? !flowController.SortAscending : true;
@@ -324,6 +326,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
                     if (shown.Contains(column)) shown.Remove(column); else shown.Add(column);
                     if (shown.Count == 0) return;
                     flowController.DisplayColumns = shown.ToArray();
+                    flowController.UpdateDisplayDevices();
                     UpdateDisplayByViewStyle();
                     AddColumnHeaderContextMenuRef();
                 };
