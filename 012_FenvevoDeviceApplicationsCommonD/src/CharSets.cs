@@ -43,6 +43,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             JIS = 1L << 16,
             /// <summary>Printable ASCII but the backslash (053's remote panel password).</summary>
             OnlyAsciiPrintableButBackslash = 1L << 17,
+            /// <summary>Full- and half-width letters and digits (027's fax sub-names).</summary>
+            FullHalfWidthAlpanumerics = 1L << 18,
+            /// <summary>The characters a fax keypad sends as tones: digits, * and #.</summary>
+            FaxKeypadCharactersSendingSightSoundTone = 1L << 19,
+            /// <summary>The separators a fax number may hold beside its digits: space and hyphen.</summary>
+            Others = 1L << 20,
             /// <summary>Names of people (036's simple-login names): any printable character.</summary>
             Names = U1,
             /// <summary>Network user names and passwords (036): printable ASCII.</summary>
@@ -84,6 +90,30 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             A9Font = A1,
             /// <summary>053's file name where the device takes Unicode (U5): any printable character.</summary>
             U5CharsetFullsize = U1,
+            /// <summary>027's local fax name: Latin-1 and Latin Extended-A.</summary>
+            DefaultWC2LocalFaxName = LatinExtendedA0_256,
+            /// <summary>027's local fax number: keypad characters and separators.</summary>
+            DefaultWC2LocalFaxNumber = FaxKeypadCharactersSendingSightSoundTone | Others,
+            /// <summary>044's wireless domain name (IPv4) and SNMP/NetWare texts of other models: printable ASCII.</summary>
+            ALL_BINARY = A1,
+            /// <summary>044's option NIC host and domain names: printable ASCII.</summary>
+            Alphabet1 = A1,
+            /// <summary>044's option NIC wireless keys (WEP/PSK hex): hexadecimal digits.</summary>
+            A4 = Hex,
+            /// <summary>044's 802.1x wireless user name, password and domain: printable ASCII.</summary>
+            UsernameWindows = A1,
+            /// <summary>044's online software update password sets (PT_88, PT_119, PT_815) and user name (PT_9x): printable ASCII.</summary>
+            PT_88 = A1,
+            PT_119 = A1,
+            PT_815 = A1,
+            PT_9x = A1,
+            /// <summary>044's SMB server comment and workgroup: printable ASCII.</summary>
+            PRT_ASCII_DESIGNATED_VALUES_COMMENT = A1,
+            PRT_WORKGROUP_SMBSERVER = A1,
+            /// <summary>044's Universal Print addresses, names and secrets: printable ASCII.</summary>
+            UriPattern = A1,
+            PrinterNamePatten = A1,
+            BasicSet = A1,
         }
 
         /// <summary>
@@ -113,6 +143,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             { CharPatterns.OnlyAsciiPrintableButBackslash, @"\x20-\x5B\x5D-\x7E" },
             { CharPatterns.P_NULL, @"\x00" },
             { CharPatterns.P_HANKANA, @"\uFF61-\uFF9F" },
+            { CharPatterns.FullHalfWidthAlpanumerics, @"0-9A-Za-z\uFF10-\uFF19\uFF21-\uFF3A\uFF41-\uFF5A" },
+            { CharPatterns.FaxKeypadCharactersSendingSightSoundTone, @"0-9*#" },
+            { CharPatterns.Others, @" \-" },
             { CharPatterns.JIS, @"\u00A7\u00A8\u00B0\u00B1\u00B4\u00B6\u00D7\u00F7\u0391-\u03C9\u0401-\u0451\u2010-\u266F\u3000-\u30FF\u4E00-\u9FA0\uFF01-\uFF5E\uFFE0-\uFFE5" },
         };
 

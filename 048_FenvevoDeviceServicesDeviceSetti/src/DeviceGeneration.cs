@@ -76,6 +76,12 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		Device_Generation_4o = 1L<<37,
 		Device_Generation_4s = 1L<<38,
 		EU2 = 1L<<39,
+		// 027's generations by their version names (BasicSection's memory and colour rules) and the
+		// family whose print quality has no auto setting (AdvancedSection)
+		v4 = 1L<<40,
+		v5 = 1L<<41,
+		v6 = 1L<<42,
+		MANTRA = 1L<<43,
 		All					= SF | WC1 | WC2Falcon3 | WC2Stratos | WC3Cassiopeia | WC3Saturn | RALVIRIX | GDI2 | GDI3
 							| Ga | Gc | DeviceGenerationA | DeviceGenerationD | DeviceGenerationGD | DeviceGenerationGE | DeviceGenerationMM | TypeEmbedded | TypeColorEmbedded | TypeMfp | SpecK7 | ColorB | GenericV1V2 | Gen1 | Gen2 | DeviceGeneration_VSSHR3 | DeviceGeneration_VSSHR4 | DeviceGeneration_VSRN | FUJI_MALTA | UnifiedScan
 		}

@@ -32,10 +32,12 @@ namespace Fenvevo.Tests.DeviceControl
 		public void DeviceJobsListsTheRunningJobAndCancelsIt()
 		{
 			FreshJobTables();
+			string jobsLog = Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log");
+			int mark = File.Exists(jobsLog) ? File.ReadAllText(jobsLog).Length : 0;
 			var grids = DeviceMenuProgram.Run("DeviceJobs", new[] { "Cancel job", "Yes", "OK" }, "DeviceJobs", null, null);
 			Assert.Contains(grids, g => g.StartsWith("21|Printing|Printer|quarterly-report.pdf|Admin|Sales|"));
 			Assert.Equal(new[] { "", "pressed: 3" }, grids.Skip(grids.Count - 2));
-			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log")));
+			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(jobsLog).Substring(mark));
 		}
 
 		[Fact]
@@ -59,9 +61,10 @@ namespace Fenvevo.Tests.DeviceControl
 			File.Delete(log);
 			DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "not-the-device's"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
 			try {
-				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, "*", null, "|Rst result failed|");
+				string failed = "|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("rst_result_failed") + "|";
+				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish" }, "*", null, failed);
 				Assert.Equal("pressed: 2", grids.Last());
-				Assert.Contains(grids, g => g.Contains("|Rst result failed|"));
+				Assert.Contains(grids, g => g.Contains(failed));
 				Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("restart_device"));
 			} finally {
 				DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "Admin"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });

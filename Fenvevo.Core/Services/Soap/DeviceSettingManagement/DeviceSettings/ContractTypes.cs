@@ -18,6 +18,22 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
         ON, OFF,
     }
 
+    // the LDAP settings of 016's FaxServerExtAddressBook (the fax server's external address book)
+    public enum LDAP_ENCRYPTION_TYPE
+    {
+        LDAP_ENCRYPTION_TYPE_OFF, LDAP_ENCRYPTION_TYPE_STARTTLS, LDAP_ENCRYPTION_TYPE_TLS,
+    }
+
+    public enum LDAP_DISPLAY_MODE_TYPE
+    {
+        LDAP_DISPLAY_MODE_TYPE_FIRSTNAME, LDAP_DISPLAY_MODE_TYPE_LASTNAME,
+    }
+
+    public enum LDAP_AUTHENTICATION_MODE_TYPE
+    {
+        LDAP_AUTHENTICATION_MODE_TYPE_SIMPLE, LDAP_AUTHENTICATION_MODE_TYPE_SASL, LDAP_AUTHENTICATION_MODE_TYPE_SASL_WITH_SIGN,
+    }
+
     public enum NETWORK_SETTING_ENTRY_TYPE
     {
         TCPIP_GENERAL, FAX_G3, HTTP_PROXY, SCEP, ESCL, THINPRINT,
@@ -26,6 +42,8 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
     public enum SERVICE_TYPE
     {
         SCEP_4, SCEP_5, SCEP_6, SCEP_7,
+        // 044's Universal Print proxy account
+        Universal_Print,
     }
 
     public enum REVOCATION_TYPE
@@ -33,6 +51,9 @@ namespace Fenvevo.Core.Services.Soap.DeviceSettingManagement.DeviceSettings
         ocsp, ocsp_crl,
         // the revocation checks 072's remote services window looks for in the allowed values (property 60394)
         ONE_STEP, THREE_STEP,
+        // the CRL-capable checks 044's SOAP, XJMF over TLS, Jalrovik cloud, Universal Print and online
+        // software update sections look for in their supported-revocation lists
+        CRL, OCSP_OR_CRL, Delta_CRL, AUTO, LIST, CRL_ONLY, OCSP_THEN_CRL, FULL, DELTA,
     }
 
     public class PROXY_ACCOUNT_ENTRY
