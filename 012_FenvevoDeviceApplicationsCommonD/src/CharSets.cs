@@ -75,6 +75,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UniCodeQuotable = U1,
             /// <summary>044's domain names (the wireless IPv6 section): printable ASCII.</summary>
             DomainCharLine = A1,
+            /// <summary>082's FTP paths (models whose name has no "(J)"): printable ASCII.</summary>
+            A5 = A1,
         }
 
         /// <summary>

@@ -53,5 +53,33 @@ namespace Fenvevo.Tests.Controllers
                 controller.Submit();
             }
         }
+
+        /// <summary>Device > Individual Address Book…, Add Address Book: the book dialog (its sharing
+        /// list and the device's users read) sends the book typed, and the window lists it.</summary>
+        [Fact]
+        public void BookAddedInTheWindowIsOnTheDevice()
+        {
+            string name = "Menu " + DateTime.Now.Ticks % 100000;
+            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("IndividualAddressBook", new[] { "Add Address Book", "=" + name, "OK" }, "AddressBookIndividualForm", null, name);
+            AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
+            adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+            adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
+            IDeviceIndvAddressBookController controller = DeviceAddressBookIndividualController.GetNecessaryController(
+                adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceJobsProgram.Model, new[] { "Admin", "Admin" });
+            controller.LoadIndividualDataViaCallBack(null);
+            // the stand-in put back: the book added goes
+            var added = new System.Collections.Generic.List<IndvAddressValue>();
+            var unused = controller.GetUnusedIndvIndexes(true);
+            for (int id = 1; id <= controller.GetModel().MaxIndivAddress; id++) {
+                IndvAddressValue book = unused.Contains(id) ? null : controller.GetIndvMainRecord(id);
+                if (book != null && book.DisplayName == name)
+                    added.Add(book);
+            }
+            foreach (IndvAddressValue book in added)
+                controller.RemoveIndividualRecord(book.IndvID);
+            controller.Submit();
+            Assert.Contains(grids, g => g.Contains("|" + name));
+            Assert.Single(added);
+        }
     }
 }

@@ -311,9 +311,10 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                     if (stopped)
                         return null;
-                    userEntries.AddRange(getListResponse.user_information);
-
-                    if (userEntries != null)
+                    // A page without users (a device with none) holds no user_information.
+                    if (getListResponse.user_information != null)
+                    {
+                        userEntries.AddRange(getListResponse.user_information);
                         foreach (USER_INFORMATION_ENTRY userEntry in getListResponse.user_information)
                         {
                             UsersValue userValue = UserEntryToUserValue(userEntry);
@@ -322,6 +323,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                             if (stopped)
                                 break;
                         }
+                    }
 
                     // Users on this final page are added before the loop ends.
                     if (getListResponse.result == Core.Services.Soap.DeviceSettingManagement.UserList.RESULT_CODE_TYPE.OK_ABNORMAL_ENTRY_EXISTS)

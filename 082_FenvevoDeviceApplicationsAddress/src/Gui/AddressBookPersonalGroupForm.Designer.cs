@@ -519,7 +519,6 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.addressBookBindingSource.AllowNew = true;
             this.addressBookBindingSource.DataMember = "AddressBookTable";
             this.addressBookBindingSource.DataSource = this.addressBookIndividualDataSet;
-            this.addressBookBindingSource.Sort = "Number ASC";
             // 
             // addressBookIndividualDataSet
             // 
@@ -615,6 +614,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.contextMenuStrip.ResumeLayout(false);
             ((ISupportInitialize)(this.addressBookBindingSource)).EndInit();
             ((ISupportInitialize)(this.addressBookIndividualDataSet)).EndInit();
+            // sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
+            this.addressBookBindingSource.Sort = "Number ASC";
             this.panelInfo.ResumeLayout(false);
             this.panelInfo.PerformLayout();
             this.ResumeLayout(false);

@@ -750,7 +750,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Address Book….
+        ///   Looks up a localized string similar to Individual Address Book….
         /// </summary>
         internal static string menu_individual_address_book {
             get {

@@ -212,7 +212,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
                 // buttonOK
                 // 
                 resources.ApplyResources(this.buttonOK, "buttonOK");
-                this.buttonOK.DialogResult = global::System.Windows.Forms.DialogResult.OK;
+                // no DialogResult of its own: under Mono it ends the dialog before buttonOK_Click can keep it open on a refused field
                 this.buttonOK.Name = "buttonOK";
                 this.buttonOK.UseVisualStyleBackColor = true;
                 this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);

@@ -503,8 +503,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             }
             else
             {
-                // The OK button's DialogResult is set to OK in the designer, so it has to be reset
-                // to None here, or the dialog would close even though the check failed.
+                // The dialog stays open: the check failed.
                 DialogResult = DialogResult.None;
                 if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                 {
@@ -542,9 +541,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             }
             else
             {
-                // Reset to None for the same reason. Without it, the designer's OK result would
-                // close the dialog. By this point the value object already holds the new name,
-                // sharing, users and accounts, even though the dialog stays open.
+                // The dialog stays open. By this point the value object already holds the new
+                // name, sharing, users and accounts.
                 DialogResult = DialogResult.None;
                 if (!AreFieldsValid())
                 {
@@ -724,10 +722,31 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
 
             // Substring match on the simple name. The first loaded assembly whose name contains
             // the text is returned, or null when none does, and IsAssemblyLoaded then reports
-            // false.
-            Assembly result = assemblies.ToList().Where(n => n.GetName().Name.Contains(assemblyName)).FirstOrDefault();
+            // false. Where the account parts are compiled into the program (one assembly), the
+            // assembly holding a namespace with the name's parts in order counts as the component.
+            Assembly result = assemblies.ToList().Where(n => n.GetName().Name.Contains(assemblyName) || HoldsNamespace(n, assemblyName)).FirstOrDefault();
 
             return result;
+        }
+
+        private static bool HoldsNamespace(Assembly assembly, string name)
+        {
+            string[] parts = name.Split('.');
+            try
+            {
+                return assembly.GetTypes().Any(t =>
+                {
+                    int found = 0;
+                    foreach (string part in (t.Namespace ?? string.Empty).Split('.'))
+                        if (found < parts.Length && part == parts[found])
+                            found++;
+                    return found == parts.Length;
+                });
+            }
+            catch (ReflectionTypeLoadException)
+            {
+                return false;
+            }
         }
 
         #endregion Check Controller Files
