@@ -35,5 +35,24 @@ namespace Fenvevo.Tests.DeviceUsers
 			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, null, "DeviceUsers");
 			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));
 		}
+
+		/// <summary>Device > Device Users: the user clicked (the list's second row, not the one the window
+		/// selects after loading) is the one Remove User takes off the device.</summary>
+		[Fact]
+		public void RemoveUserTakesTheUserClicked()
+		{
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams("127.0.0.1"), DeviceListProgram.Model);
+			// the two first rows of the list (sorted by login)
+			controller.AddUser(new UserValue("First", "0a" + tag, "", "", 0, "", ""));
+			controller.AddUser(new UserValue("Second", "0b" + tag, "", "", 0, "", ""));
+			Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("DeviceUsers", new[] { "#1", "Remove User", "Yes", "Refresh" }, "DeviceUsers", null, "0a" + tag);
+			var logins = controller.GetUserList().Users.ConvertAll(u => u.UserLogin);
+			foreach (string login in new[] { "0a" + tag, "0b" + tag })
+				if (logins.Contains(login))
+					controller.RemoveUser(new UserValue("", login, "", "", 0, "", ""));
+			Assert.Contains("0a" + tag, logins);
+			Assert.DoesNotContain("0b" + tag, logins);
+		}
 	}
 }

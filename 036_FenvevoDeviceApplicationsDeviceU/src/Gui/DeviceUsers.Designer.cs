@@ -1051,6 +1051,8 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 		}
 
 		private void dataGridViewUsers_SelectionChanged(object sender, EventArgs e) {
+			// Mono raises RowStateChanged before SelectedRows holds the row clicked: the selection is shown once it has changed
+			ShowSelected();
 		}
 
 		private void dataGridViewUsers_MouseDown(object sender, MouseEventArgs e) {

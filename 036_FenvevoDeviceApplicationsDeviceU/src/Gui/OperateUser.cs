@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.UserController.ModelHandling;
 using Fenvevo.Device.Controllers.UserController.ValueObjects;
+using ICSharpCode.Core;
 
 namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 {
@@ -32,7 +32,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 			this.model = model;
 			this.user = user;
 			this.uiController = uiController;
-			Text = parentCaption + " - " + LocalizeManager.GetLocalized(operation == UIController.UserOperations.Add ? "users_oper_add" : "users_oper_edit");
+			Text = parentCaption + " - " + ResourceService.GetString(operation == UIController.UserOperations.Add ? "users_oper_add" : "users_oper_edit");
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = MinimizeBox = false;
 			ClientSize = new System.Drawing.Size(340, 250);
@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 		private void Row(string key, TextBox box, bool supported, ref int y)
 		{
 			Label label = new Label();
-			label.Text = LocalizeManager.GetLocalized(key);
+			label.Text = ResourceService.GetString(key);
 			label.SetBounds(12, y + 3, 105, 20);
 			box.SetBounds(120, y, 205, 22);
 			box.Enabled = supported;
@@ -90,7 +90,8 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
 			string login = txbLogin.Text.Trim();
 			if ((model.IsLoginSupported() && login.Length == 0) || txbPassword.Text != txbRetype.Text)
 			{
-				MessageBox.Show(LocalizeManager.GetLocalized("users_incorrect_value"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				string field = ResourceService.GetString(txbPassword.Text != txbRetype.Text ? "users_retype_password" : "users_login");
+				MessageBox.Show(String.Format(ResourceService.GetString("users_incorrect_value"), field), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (operation == UIController.UserOperations.Add)
