@@ -114,6 +114,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             UriPattern = A1,
             PrinterNamePatten = A1,
             BasicSet = A1,
+            /// <summary>082's FTP paths (models whose name has no "(J)"): printable ASCII.</summary>
+            A5 = A1,
         }
 
         /// <summary>
