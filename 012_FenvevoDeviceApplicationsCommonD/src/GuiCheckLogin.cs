@@ -68,7 +68,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 try
                 {
                     if (controller.Login(ToDeviceLevel(level), user, password))
+                    {
+                        // A login typed in the dialog is kept on the connection, where the
+                        // controllers built after this check read it (as the document box keeps one).
+                        if (user != loginParams.UserAccessLogin || password != loginParams.UserAccessPassword)
+                        {
+                            connection.Login.UserAccessLogin = user;
+                            connection.Login.UserAccessPassword = password;
+                            DeviceConnection.Instance.UpdateConnection(connection);
+                        }
                         return true;
+                    }
                 }
                 catch (Exception ex)
                 {
