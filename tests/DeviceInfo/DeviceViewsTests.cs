@@ -76,13 +76,18 @@ namespace Fenvevo.Tests.DeviceInfo
 			string workspace = WorkspaceWithADevice();
 			string file = Path.Combine(workspace, "devices.xml");
 			List<string> messages = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "DISPLAY_NAME", "Copy & Print" } });
 				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "029_DeviceInfoExport.addin" });
 				List<string> shown = p.ClickMenu("File", "DeviceInfoExport_Devices", file, null, null);
 				p.CloseWorkbench();
 				return shown;
 			});
 			Assert.NotNull(messages);
-			Assert.Contains("Front office", File.ReadAllText(file));
+			// the values are escaped: the file is XML with both devices' names
+			var written = new System.Xml.XmlDocument();
+			written.Load(file);
+			Assert.Contains("Front office", written.InnerText);
+			Assert.Contains("Copy & Print", written.InnerText);
 		}
 
 		[Fact]
