@@ -5,7 +5,8 @@
 # set_remote_services_setting keeps the entries it is given (all kept entries of a name it sends give way to the sent
 # ones, so a list such as Hash is replaced whole). Kept in $FENVEVO_DEVICE_DIR/maintenance.json; the first start holds
 # remote services off, connection mode Manage, expiration 24 hours, remote operation off. seed() gives the
-# device_setting service the HTTP proxy setting the registration reads first (no proxy in use).
+# device_setting service the HTTP proxy setting the registration reads first (no proxy in use). A registration sets the
+# SNMP registration status (controllers/device.mib's 1347.99.243.1, in the SNMP tree's state file) to 1, device agent.
 import json, os
 from xml.sax.saxutils import escape
 
@@ -27,6 +28,15 @@ def load():
                          ["ExpirationTime", "24"], ["RemoteOperation", "False"], ["RemoteOperationApprover", "All_users"]]}
 
 
+def registered():
+    mib = os.path.join(os.path.dirname(STATE), "device-mib.state")
+    if os.path.exists(mib):
+        with open(mib) as f:
+            lines = [l for l in f if not l.startswith(".1.3.6.1.4.1.1347.99.243.1 ")]
+        with open(mib, "w") as f:
+            f.writelines(lines + [".1.3.6.1.4.1.1347.99.243.1 integer 1\n"])
+
+
 def text(el, name):
     for c in el.iter():
         if c.tag.rsplit("}", 1)[-1] == name:
@@ -43,6 +53,7 @@ def handle(op, op_el, ns, envelope):
             result = "INVALID_PARAMETER"
         else:
             state["registration"] = reg
+            registered()
     elif op == "get_remote_services_setting":
         inner = "".join("<setting><name>%s</name><value>%s</value></setting>" % (escape(n), escape(v)) for n, v in state["settings"])
     else:
