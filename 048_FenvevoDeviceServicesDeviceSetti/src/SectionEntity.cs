@@ -41,6 +41,13 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		/// Returns the first property whose ID matches, or null if none does. Duplicate IDs are not
 		/// rejected, so later duplicates are never returned.
 		/// </summary>
+		/// <summary>
+		/// The property of an id given as a long (044's IPv6 filters section).
+		/// </summary>
+		public PropertyEntity GetProperty(long propertyID) {
+			return GetProperty((int)propertyID);
+		}
+
 		public PropertyEntity GetProperty(int propertyID) {
 			PropertyEntity returnEntity = null;
 			foreach (PropertyEntity entity in this.properties) {
