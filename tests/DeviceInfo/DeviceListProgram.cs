@@ -77,6 +77,14 @@ namespace Fenvevo.Tests.DeviceInfo
 			return DeviceConnection.Instance.UpdateConnection(connection);
 		}
 
+		/// <summary>The Multi-Set copier of the type as the wizard's settings page has it: built from the list the program's add-ins register at /Fenvevo/DeviceMultiSet/Copiers.</summary>
+		public static T Copier<T>()
+		{
+			if (AddInTree.GetTreeNode("/Fenvevo/DeviceMultiSet/Copiers", false) == null)
+				AddInTree.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"));
+			return AddInTree.BuildItems("/Fenvevo/DeviceMultiSet/Copiers", null, false).OfType<T>().Single();
+		}
+
 		public string Get(string deviceId, string column)
 		{
 			object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, column);

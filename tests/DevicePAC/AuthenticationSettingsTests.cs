@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Services.DeviceMultiSetService.Services;
 using Fenvevo.Device.Applications.DevicePAC;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
+using Fenvevo.Device.Applications.MultiSet.Copiers;
+using Fenvevo.Tests.DeviceInfo;
+using Fenvevo.Tests.MultiSet;
 using Xunit;
 
 namespace Fenvevo.Tests.DevicePAC
@@ -45,25 +47,20 @@ namespace Fenvevo.Tests.DevicePAC
 			return read;
 		}
 
-		/// <summary>In the workspace's domain: Multi-Set's copy of the file's settings to the device (043's service, as the wizard runs it); the copy's result.</summary>
-		public string CopyFromFile(string workspace, string deviceId, string model, string file)
+		/// <summary>In the workspace's domain: Multi-Set's copy (the copier on the wizard's list) of the device to the file, or of the file to the device.</summary>
+		public void Copy(string workspace, string deviceId, string file, bool toFile)
 		{
 			new DiscoveredDevice().Open(workspace);
-			AuthSettingsService service = new AuthSettingsService();
-			service.SetDestinationType(model);
-			object read = Step(p => service.SetSourceFile(file, p));
-			if (!service.IsInitialized)
-				return "read: " + read;
-			service.AddDestinationDevice(deviceId);
-			return Convert.ToString(Step(service.Copy));
-		}
-
-		private static object Step(Action<UpdateProgressParams> step)
-		{
-			ServiceMessageSaver sender = new ServiceMessageSaver();
-			UpdateProgressParams updateParams = new UpdateProgressParams(sender, new ManualResetEvent(false), false);
-			step(updateParams);
-			return updateParams.FinishEvent.WaitOne(60000) ? sender.Result : "timed out";
+			AuthSettingsMultiSetCopier copier = DeviceListProgram.Copier<AuthSettingsMultiSetCopier>();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			if (toFile) {
+				VMBCopierTests.Closing(() => copier.SetSourceDevice(deviceId));
+				copier.SetDestinationFile(file);
+			} else {
+				copier.SetDestinationDevices(new List<string> { deviceId });
+				VMBCopierTests.Closing(() => copier.SetSourceFile(file));
+			}
+			VMBCopierTests.Closing(copier.Copy);
 		}
 
 		private static string InProgram(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
@@ -104,21 +101,25 @@ namespace Fenvevo.Tests.DevicePAC
 			Assert.Equal("ldap39.example|Guest39", run(null, null));
 		}
 
+		/// <summary>The device's settings go into a file (the wizard's source device and save-to-file) and, changed on the device, come back from it.</summary>
 		[Fact]
-		public void MultiSetCopiesTheSettingsOfAFileToTheDevice()
+		public void MultiSetCopiesTheSettingsToAFileAndBackToTheDevice()
 		{
 			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
-			string file = Path.Combine(Path.GetTempPath(), "auth-" + Guid.NewGuid().ToString("N") + ".xml");
-			File.WriteAllText(file, "<?xml version=\"1.0\"?><DeviceAuthenticationSettings_v5_2><AuthenticationType value=\"Network\" />"
-				+ "<ServerName value=\"multiset24.example\" /></DeviceAuthenticationSettings_v5_2>");
-			AppDomain domain = AppDomain.CreateDomain("multiset " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				Assert.Equal("", test.CopyFromFile(workspace, id, DiscoveredDevice.Columns("MODEL_NAME"), file));
-			} finally {
-				Fenvevo.Tests.Domains.Unload(domain);
-				File.Delete(file);
-			}
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "auth.xml");
+			Action<bool> copy = toFile => {
+				AppDomain domain = AppDomain.CreateDomain("multiset " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+				try {
+					((AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName)).Copy(workspace, id, file, toFile);
+				} finally {
+					Fenvevo.Tests.Domains.Unload(domain);
+				}
+			};
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Network, "multiset24.example");
+			copy(true);
+			Assert.Contains("multiset24.example", File.ReadAllText(file));
+			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "other24.example");
+			copy(false);
 			Assert.Equal("Network|multiset24.example", InProgram(workspace, id, null, null));
 		}
 	}

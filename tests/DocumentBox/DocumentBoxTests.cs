@@ -15,6 +15,7 @@ using Fenvevo.Device.Controllers.DocumentBoxController;
 using Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects;
 using Fenvevo.Device.Services.DeviceConnection;
 using ICSharpCode.Core;
+using Fenvevo.Tests.DeviceInfo;
 using Xunit;
 
 namespace Fenvevo.Tests.DocumentBox
@@ -125,7 +126,7 @@ namespace Fenvevo.Tests.DocumentBox
 		{
 			WorkspaceManager.Instance.Open(workspace);
 			string id = DeviceConnection.Instance.GetDeviceIDByIP(DiscoveredDevice.Address);
-			var copier = new DocumentBoxCopier();
+			var copier = DeviceListProgram.Copier<DocumentBoxCopier>();
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.SetDestinationType(Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName(id));
 			if (!copier.IsSupportedByDestination)

@@ -47,7 +47,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: destination the device (its book replaced), source the file, copy.</summary>
 		public void Import(string id, string file)
 		{
-			AddressBookCopier copier = new AddressBookCopier();
+			AddressBookCopier copier = DeviceListProgram.Copier<AddressBookCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.DeletePreviousSettings = true;

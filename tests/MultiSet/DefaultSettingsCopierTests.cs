@@ -64,7 +64,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
 		public bool Export(string id, string file)
 		{
-			DefaultSettingsCopier copier = new DefaultSettingsCopier();
+			DefaultSettingsCopier copier = DeviceListProgram.Copier<DefaultSettingsCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
@@ -75,7 +75,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>
 		public string[] Import(string id, string file)
 		{
-			DefaultSettingsCopier copier = new DefaultSettingsCopier();
+			DefaultSettingsCopier copier = DeviceListProgram.Copier<DefaultSettingsCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			if (!copier.IsSupportedByDestination)

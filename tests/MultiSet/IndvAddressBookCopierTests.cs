@@ -75,7 +75,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
 		public void Export(string id, string file)
 		{
-			IndvAddressBookCopier copier = new IndvAddressBookCopier();
+			IndvAddressBookCopier copier = DeviceListProgram.Copier<IndvAddressBookCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
@@ -85,7 +85,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device (its books kept), copy.</summary>
 		public void Import(string id, string file)
 		{
-			IndvAddressBookCopier copier = new IndvAddressBookCopier();
+			IndvAddressBookCopier copier = DeviceListProgram.Copier<IndvAddressBookCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			VMBCopierTests.Closing(() => copier.SetSourceFile(file));

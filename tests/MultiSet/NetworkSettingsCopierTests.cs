@@ -49,7 +49,7 @@ namespace Fenvevo.Tests.MultiSet
 		[Fact]
 		public void SourceStepOffersTheDevice()
 		{
-			var step = new SourceDeviceStep { Parameters = new WizardParams { Copier = new NetworkSettingsCopier() } };
+			var step = new SourceDeviceStep { Parameters = new WizardParams { Copier = DeviceListProgram.Copier<NetworkSettingsCopier>() } };
 			Assert.True(step.Controls.Find("rbDevice", true)[0].Enabled);
 		}
 
@@ -84,7 +84,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
 		public void Export(string id, string file)
 		{
-			var copier = new NetworkSettingsCopier();
+			var copier = DeviceListProgram.Copier<NetworkSettingsCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
@@ -94,7 +94,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device, copy.</summary>
 		public void Import(string id, string file)
 		{
-			var copier = new NetworkSettingsCopier();
+			var copier = DeviceListProgram.Copier<NetworkSettingsCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			Closing(() => copier.SetSourceFile(file));

@@ -1,76 +1,104 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Threading;
-using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.DevicePAC;
+using Fenvevo.Device.Applications.MultiSet.Copiers;
 using Fenvevo.Device.Controllers.DevicePACController;
-using Fenvevo.Device.Services.DeviceMultiSetService.Services;
+using Fenvevo.Device.Controllers.DevicePACController.ValueObjects;
+using Fenvevo.Tests.DeviceInfo;
 using Xunit;
 
 namespace Fenvevo.Tests.MultiSet
 {
-	/// <summary>Multi-Set's copy of the device groups (043's PACService, as the wizard runs it) from a file to the discovered stand-in.</summary>
+	/// <summary>Multi-Set's copy of the device groups (042's PACMultiSetCopier from the wizard's copier list) on the discovered stand-in.</summary>
 	[Collection("controllers")]
 	public class PACCopierTests : MarshalByRefObject
 	{
-		/// <summary>In the workspace's domain: the copy's result when a file is given, then the device's groups and group authorization; restore removes the group and turns the authorization off.</summary>
-		public string Run(string workspace, string deviceId, string file, uint restore)
+		/// <summary>
+		/// The stand-in's groups, with group 2426 and the group authorization on, go into a file (the
+		/// wizard's source device and save-to-file); with the group removed and the authorization off,
+		/// the file is copied into the stand-in, which has both back.
+		/// </summary>
+		[Fact]
+		public void GroupsGoToAFileAndFromItBackIntoTheDevice()
 		{
-			new DiscoveredDevice().Open(workspace);
+			string id = DiscoveredDevice.DeviceId, file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "pac.xml");
+			string before = InProgram(t => t.Groups(id));
+			Assert.EndsWith("False", before);
+			before = before.Substring(0, before.Length - "False".Length);
+			try {
+				Assert.Equal(before + "False", InProgram(t => t.Export(id, file)));
+				Assert.Contains("Copied26", File.ReadAllText(file));
+				Assert.Equal(before + "2426=Copied26;True", InProgram(t => t.Import(id, file)));
+			} finally {
+				Assert.Equal(before + "False", InProgram(t => t.Restore(id)));
+			}
+		}
+
+		/// <summary>In the program's domain: group 2426 added and the authorization on, the device copied to the file, both put back.</summary>
+		public string Export(string id, string file)
+		{
+			IPACController controller = ControllerInitializer.GetPACController(id);
+			controller.AddNewGroup(new GroupValue { Id = 2426, Name = "Copied26" });
+			controller.SetGroupAuthorizationOnOff(true);
+			controller.UnlockSecurity();
+			PACMultiSetCopier copier = DeviceListProgram.Copier<PACMultiSetCopier>();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			VMBCopierTests.Closing(copier.Copy);
+			return Restore(id);
+		}
+
+		/// <summary>In the program's domain: the file copied to the device; its groups after.</summary>
+		public string Import(string id, string file)
+		{
+			PACMultiSetCopier copier = DeviceListProgram.Copier<PACMultiSetCopier>();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			copier.SetDestinationDevices(new List<string> { id });
+			VMBCopierTests.Closing(() => copier.SetSourceFile(file));
+			VMBCopierTests.Closing(copier.Copy);
+			return Groups(id);
+		}
+
+		/// <summary>In the program's domain: group 2426 removed and the authorization off; the groups after.</summary>
+		public string Restore(string id)
+		{
+			IPACController controller = ControllerInitializer.GetPACController(id);
+			if (controller.GetGroup(2426) != null)
+				controller.RemoveGroup(controller.GetGroup(2426));
+			controller.SetGroupAuthorizationOnOff(false);
+			controller.UnlockSecurity();
+			return Groups(id);
+		}
+
+		/// <summary>In the program's domain: the device's groups (id=name;) and its group authorization, read afresh.</summary>
+		public string Groups(string id)
+		{
+			IPACController controller = ControllerInitializer.GetPACController(id);
+			controller.Reinitialize();
 			string result = "";
-			if (file != null) {
-				PACService service = new PACService();
-				service.SetDestinationType(DiscoveredDevice.Columns("MODEL_NAME"));
-				object read = Step(p => service.SetSourceFile(file, p));
-				if (!service.IsInitialized)
-					return "read: " + read;
-				service.AddDestinationDevice(deviceId);
-				result = Convert.ToString(Step(service.Copy)) + "|";
-			}
-			IPACController controller = ControllerInitializer.GetPACController(deviceId);
-			if (restore != 0) {
-				controller.RemoveGroup(controller.GetGroup((int)restore));
-				controller.SetGroupAuthorizationOnOff(false);
-				controller.UnlockSecurity();
-			}
 			for (int i = 0; i < controller.GetGroupsCount(); i++)
 				result += controller.GetGroupByIndex(i, false).Id + "=" + controller.GetGroupByIndex(i, false).Name + ";";
 			return result + controller.GetGroupAuthorizationOnOff();
 		}
 
-		private static object Step(Action<UpdateProgressParams> step)
+		private static string InProgram(Func<PACCopierTests, string> step)
 		{
-			ServiceMessageSaver sender = new ServiceMessageSaver();
-			UpdateProgressParams updateParams = new UpdateProgressParams(sender, new ManualResetEvent(false), false);
-			step(updateParams);
-			return updateParams.FinishEvent.WaitOne(60000) ? sender.Result : "timed out";
-		}
-
-		private static string InProgram(string file, uint restore)
-		{
+			string workspace = DiscoveredDevice.Workspace;
 			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
-				var test = (PACCopierTests)domain.CreateInstanceAndUnwrap(typeof(PACCopierTests).Assembly.FullName, typeof(PACCopierTests).FullName);
-				return test.Run(DiscoveredDevice.Workspace, DiscoveredDevice.DeviceId, file, restore);
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(workspace);
+				return step((PACCopierTests)domain.CreateInstanceAndUnwrap(typeof(PACCopierTests).Assembly.FullName, typeof(PACCopierTests).FullName));
 			} finally {
-				Fenvevo.Tests.Domains.Unload(domain);
+				Domains.Unload(domain);
 			}
 		}
 
-		[Fact]
-		public void MultiSetCopiesTheGroupsOfAFileToTheDevice()
+		public override object InitializeLifetimeService()
 		{
-			string before = InProgram(null, 0);
-			Assert.EndsWith("False", before);
-			before = before.Substring(0, before.Length - "False".Length);
-			string file = Path.Combine(Path.GetTempPath(), "pac-" + Guid.NewGuid().ToString("N") + ".xml");
-			File.WriteAllText(file, "<?xml version=\"1.0\"?><PACGroups_v5_2 group-authorization=\"True\"><Group id=\"2426\" name=\"Copied24\" /></PACGroups_v5_2>");
-			try {
-				Assert.Equal("|" + before + "2426=Copied24;True", InProgram(file, 0));
-			} finally {
-				File.Delete(file);
-				Assert.Equal(before + "False", InProgram(null, 2426));
-			}
+			return null;
 		}
 	}
 }

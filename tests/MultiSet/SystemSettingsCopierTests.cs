@@ -70,7 +70,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy; the windows' messages.</summary>
 		public string[] Export(string id, string file)
 		{
-			var copier = new SystemSettingsMultiSetCopier();
+			var copier = DeviceListProgram.Copier<SystemSettingsMultiSetCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			if (!copier.IsSupportedAsSourceDevice(id))
 				return new[] { "Multi-Set does not offer the stand-in as the source" };
@@ -82,7 +82,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device, copy; the windows' messages.</summary>
 		public string[] Import(string id, string file)
 		{
-			var copier = new SystemSettingsMultiSetCopier();
+			var copier = DeviceListProgram.Copier<SystemSettingsMultiSetCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			if (!copier.IsSupportedByDestination)

@@ -61,7 +61,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
 		public void Export(string id, string file)
 		{
-			UserCopier copier = new UserCopier();
+			UserCopier copier = DeviceListProgram.Copier<UserCopier>();
 			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
 			VMBCopierTests.Closing(copier.Copy);
@@ -70,7 +70,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device, copy; the progress windows' messages.</summary>
 		public List<string> Import(string id, string file)
 		{
-			UserCopier copier = new UserCopier();
+			UserCopier copier = DeviceListProgram.Copier<UserCopier>();
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.SetDestinationType(DeviceListProgram.Model);
 			List<string> messages = VMBCopierTests.Closing(() => copier.SetSourceFile(file));

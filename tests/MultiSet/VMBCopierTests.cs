@@ -47,7 +47,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
 		public void Export(string id, string file)
 		{
-			VMBCopier copier = new VMBCopier();
+			VMBCopier copier = DeviceListProgram.Copier<VMBCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
@@ -57,7 +57,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>
 		public string[] Import(string id, string file)
 		{
-			VMBCopier copier = new VMBCopier();
+			VMBCopier copier = DeviceListProgram.Copier<VMBCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			Closing(() => copier.SetSourceFile(file));

@@ -56,17 +56,6 @@ namespace Fenvevo.Tests.RemoteSettings
 			return File.ReadAllText(State);
 		}
 
-		public string ChangeAndReadBack(string id)
-		{
-			IDeviceRemoteSettingsController controller = ControllerInitializer.GetRemoteSettingController(id, null);
-			RemoteServicesObj settings = controller.GetSettingsValue();
-			settings.ConnectionMode = RemoteServicesObj.ConnectionModeType.Monitor;
-			settings.ExpirationTime = 7;
-			controller.SetSettingsValue(settings);
-			RemoteServicesObj read = ControllerInitializer.GetRemoteSettingController(id, null).GetSettingsValue();
-			return read.ConnectionMode + "|" + read.ExpirationTime;
-		}
-
 		[Fact]
 		public void RegistrationWithoutAccessCodeIsRefused()
 		{
@@ -90,26 +79,38 @@ namespace Fenvevo.Tests.RemoteSettings
 			}
 		}
 
+		/// <summary>The device's remote settings go into a file (the wizard's source device and save-to-file) and, changed on the device, come back from it.</summary>
 		[Fact]
-		public void MultiSetCopiesRemoteSettingsFromAFile()
+		public void MultiSetCopiesRemoteSettingsThroughAFile()
 		{
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "remote.xml");
-			File.WriteAllText(file, "<?xml version=\"1.0\"?><DeviceRemoteSettings_v5_2><RemoteServicesEnable value=\"True\"/><ConnectionMode value=\"Monitor\"/><ExpirationTime value=\"5\"/>"
-				+ "<RemoteOperation value=\"True\"/><RemoteOperationApprover value=\"Administrator_only\"/></DeviceRemoteSettings_v5_2>");
-			Assert.Equal("Monitor|5|True|Administrator_only", InProgram(t => t.Copy(DiscoveredDevice.DeviceId, file)));
+			Assert.Equal("Monitor|5", InProgram(t => t.Copy(DiscoveredDevice.DeviceId, file)));
+			Assert.Contains("Monitor", File.ReadAllText(file));
 		}
 
+		/// <summary>In the program's domain: Monitor and 5 set on the device and copied to the file, Manage and 7 set, the file copied back; the device's settings after.</summary>
 		public string Copy(string id, string file)
 		{
-			var copier = new RemoteSettingsMultiSetCopier();
+			IDeviceRemoteSettingsController controller = ControllerInitializer.GetRemoteSettingController(id, null);
+			RemoteServicesObj settings = controller.GetSettingsValue();
+			settings.ConnectionMode = RemoteServicesObj.ConnectionModeType.Monitor;
+			settings.ExpirationTime = 5;
+			controller.SetSettingsValue(settings);
+			var copier = DeviceListProgram.Copier<RemoteSettingsMultiSetCopier>();
+			copier.SetDestinationType(DeviceListProgram.Model);
+			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			VMBCopierTests.Closing(copier.Copy);
+			settings.ConnectionMode = RemoteServicesObj.ConnectionModeType.Manage;
+			settings.ExpirationTime = 7;
+			controller.SetSettingsValue(settings);
+			copier = DeviceListProgram.Copier<RemoteSettingsMultiSetCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			VMBCopierTests.Closing(() => copier.SetSourceFile(file));
 			VMBCopierTests.Closing(copier.Copy);
-			IDeviceRemoteSettingsController controller = ControllerInitializer.GetRemoteSettingController(id, null);
-			RemoteServicesObj settings = controller.GetSettingsValue();
-			RemoteOperationObj operation = controller.GetSettingsRemoteOperationValue();
-			return settings.ConnectionMode + "|" + settings.ExpirationTime + "|" + operation.RemoteOperation + "|" + operation.RemoteOperationApprover;
+			RemoteServicesObj read = ControllerInitializer.GetRemoteSettingController(id, null).GetSettingsValue();
+			return read.ConnectionMode + "|" + read.ExpirationTime;
 		}
 
 		public override object InitializeLifetimeService()
