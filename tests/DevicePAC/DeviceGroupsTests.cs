@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using Fenvevo.Core.Extension;
+using ICSharpCode.Core;
 using Fenvevo.Device.Applications.DevicePAC;
 using Fenvevo.Device.Controllers.DevicePACController;
 using Fenvevo.Device.Controllers.DevicePACController.Exceptions;
@@ -7,7 +11,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.DevicePAC
 {
-	/// <summary>033's groups window's calls on the discovered stand-in, through the PAC controller ControllerInitializer gives.</summary>
+	/// <summary>033's groups window's calls on the discovered stand-in, through the PAC controller ControllerInitializer gives, with 033's activator started.</summary>
 	[Collection("controllers")]
 	public class DeviceGroupsTests : MarshalByRefObject
 	{
@@ -15,6 +19,13 @@ namespace Fenvevo.Tests.DevicePAC
 		public string Groups(string workspace, string deviceId, string add, uint id, bool delete)
 		{
 			new DiscoveredDevice().Open(workspace);
+			// 033's activator, as Main starts it: it registers the strings the window shows
+			AddInTree.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", "033_DevicePAC.addin"));
+			var args = new Dictionary<string, string[]>();
+			foreach (IActivator activator in AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null)) {
+				activator.Initialize(args);
+				activator.Start(args);
+			}
 			Assert.True(SNMPPACController.CheckSupportedModel(Fenvevo.Device.Applications.DeviceInfo.DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId)));
 			IPACController controller = ControllerInitializer.GetPACController(deviceId);
 			try {
@@ -55,7 +66,7 @@ namespace Fenvevo.Tests.DevicePAC
 		public void AGroupWithoutANameIsRefused()
 		{
 			string before = InProgram(null, 0, false);
-			Assert.Equal("refused: pac_cannot_add_group_unexpected", InProgram("", 2425, false));
+			Assert.Equal("refused: The device did not take the group.", InProgram("", 2425, false));
 			Assert.Equal(before, InProgram(null, 0, false));
 		}
 	}
