@@ -64,48 +64,6 @@ namespace Fenvevo.Tests.Reports
 			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId) != null);
 		}
 
-		/// <summary>
-		/// As the user reports the device list on the workbench: all its devices into a custom view
-		/// (toolbar), the view's counter report settings (toolbar) mailing the addresses, OK; then the
-		/// report job the dialog's OK scheduled is run now.
-		/// </summary>
-		public void ReportTheDeviceList(string emailAddresses)
-		{
-			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
-			Fenvevo.Core.Services.Configuration.Configuration.WorkspaceProperty = new Fenvevo.Core.Services.Configuration.WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
-			var workbench = new WorkbenchForm();
-			workbench.InitializeWorkbench();
-			workbench.Show();
-			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
-			Application.DoEvents();
-			workbench.ActiveManagerView.SelectAll();
-			ClickToolbar(workbench, "DeviceInfo_AddManualView");
-			var answer = new Timer { Interval = 300 };
-			answer.Tick += delegate {
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DevicePropertiesReportSettings").ToList()) {
-					answer.Stop();
-					form.Controls.Find("tbEmail", true)[0].Text = emailAddresses;
-					((Button)form.AcceptButton).PerformClick();
-				}
-			};
-			answer.Start();
-			ClickToolbar(workbench, "AddCounterReport");
-			answer.Stop();
-			Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-			foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
-				scheduler.TriggerJob(job).Wait();
-		}
-
-		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
-		static void ClickToolbar(WorkbenchForm workbench, string id)
-		{
-			ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
-			for (int i = 0; i < 30 && !button.Enabled; i++, System.Threading.Thread.Sleep(100))
-				Application.DoEvents();
-			button.PerformClick();
-			Application.DoEvents();
-		}
-
 		public override object InitializeLifetimeService()
 		{
 			return null;

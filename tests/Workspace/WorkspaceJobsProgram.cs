@@ -169,18 +169,40 @@ namespace Fenvevo.Tests.Workspace
 		}
 
 		/// <summary>
-		/// A view of the device list kept as a quick view (toolbar Add auto-created view), its report
-		/// settings saved as the settings dialog saves them, and the report sent now.
+		/// As the user reports the device list on the workbench: all its devices into a custom view
+		/// (toolbar), the view's counter report settings (toolbar) mailing the addresses, OK; then the
+		/// report job the dialog's OK scheduled is run now.
 		/// </summary>
-		public void SendReportOfAView(string emailAddresses)
+		public void ReportTheDeviceList(string emailAddresses)
 		{
 			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
-			workbench.AddQuickView(QuickView.QUICKVIEW_TYPE_DEVICE);
-			string viewId = workbench.SelectedQuickView.ViewID;
-			var report = new Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportSettingsValue(viewId);
-			report.EmailAddresses = emailAddresses;
-			Fenvevo.Device.Applications.DevicePropertiesReport.Data.ReportMemoryDB.SaveReportSettings(report);
-			Fenvevo.Device.Applications.DevicePropertiesReport.ExportData.SendDataByReport(viewId);
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
+			ClickToolbar("DeviceInfo_AddManualView");
+			var answer = new System.Windows.Forms.Timer { Interval = 300 };
+			answer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DevicePropertiesReportSettings").ToList()) {
+					answer.Stop();
+					form.Controls.Find("tbEmail", true)[0].Text = emailAddresses;
+					((Button)form.AcceptButton).PerformClick();
+				}
+			};
+			answer.Start();
+			ClickToolbar("AddCounterReport");
+			answer.Stop();
+			Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
+				scheduler.TriggerJob(job).Wait();
+		}
+
+		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
+		void ClickToolbar(string id)
+		{
+			ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
+			for (int i = 0; i < 30 && !button.Enabled; i++, Thread.Sleep(100))
+				Application.DoEvents();
+			button.PerformClick();
+			Application.DoEvents();
 		}
 
 		public override object InitializeLifetimeService()

@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Workspace;
@@ -9,7 +11,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.Workspace
 {
-	/// <summary>The workspace jobs of the File menu, the migration of an older workspace and the mail settings page, from the program's start.</summary>
+	/// <summary>The workspace jobs of the File menu, the migration of an older workspace, and the mail settings page with the device list report it mails, from the program's start.</summary>
 	[Collection("controllers")]
 	public class WorkspaceJobsTests
 	{
@@ -52,7 +54,7 @@ namespace Fenvevo.Tests.Workspace
 		}
 
 		[Fact]
-		public void MailSettingsSavedOnTheirPageMailAReportSentNow()
+		public void MailSettingsSavedOnTheirPageMailTheDeviceListReport()
 		{
 			using (var sink = new Reports.SmtpSink())
 			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
@@ -60,10 +62,14 @@ namespace Fenvevo.Tests.Workspace
 				Assert.Equal(new List<string> { "Device properties report message mail settings option not configured" },
 					run.Inside.SaveMailSettings("", sink.Port, "fenvevo@localhost"));
 				Assert.Empty(run.Inside.SaveMailSettings("127.0.0.1", sink.Port, "fenvevo@localhost"));
-				run.Inside.SendReportOfAView("boss@example.com");
+				run.Inside.ReportTheDeviceList("boss@example.com");
 				string mail = sink.WaitFor(1, 60000);
 				Assert.NotNull(mail);
 				Assert.Contains("To: boss@example.com", mail);
+				Match attachment = Regex.Match(mail, @"filename=[^\r\n]*\.csv[^\r\n]*\r?\n\r?\n(?<data>[A-Za-z0-9+/=\r\n]+)");
+				Assert.True(attachment.Success, mail);
+				string csv = Encoding.UTF8.GetString(Convert.FromBase64String(attachment.Groups["data"].Value.Replace("\r", "").Replace("\n", "")));
+				Assert.Contains("127.0.0.1", csv);
 			}
 		}
 
