@@ -265,12 +265,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// A multi-set panel of the section's own at the end of its flow (044's logical printers keep it
-        /// last); null, as the multi-set check boxes sit in each property's panel.
-        /// </summary>
-        protected Panel additionalMultiSetPanel;
-
-        /// <summary>
         /// A property can be edited when the device supports it and lets it be written.
         /// </summary>
         public void SetPropertyEnabled(PropertyEntity property)
