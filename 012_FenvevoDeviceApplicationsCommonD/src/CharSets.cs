@@ -90,6 +90,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             A9Font = A1,
             /// <summary>053's file name where the device takes Unicode (U5): any printable character.</summary>
             U5CharsetFullsize = U1,
+            /// <summary>053's message board text: any printable character (UTF-8) and the space.</summary>
+            Utf8AndSpace = U1,
             /// <summary>027's local fax name: Latin-1 and Latin Extended-A.</summary>
             DefaultWC2LocalFaxName = LatinExtendedA0_256,
             /// <summary>027's local fax number: keypad characters and separators.</summary>

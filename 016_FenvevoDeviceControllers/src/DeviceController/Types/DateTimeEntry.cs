@@ -30,5 +30,29 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
         public int Wday { get; private set; }
         public int IsDst { get; private set; }
         public int TimeZone { get; private set; }
+
+        /// <summary>The calendar time as a DateTime (053's message board list shows its date).</summary>
+        public System.DateTime DateTime
+        {
+            get { return new System.DateTime(Year, Month, Day, Hour, Minute, Second); }
+        }
+
+        /// <summary>
+        /// Takes the calendar time of a DateTime (053's message board stamps an edited message with
+        /// the time it was changed): the day of the year from 0, the day of the week from Sunday 0;
+        /// the time zone stays as it was.
+        /// </summary>
+        public void SetDateTimeEntry(System.DateTime time)
+        {
+            Year = time.Year;
+            Month = time.Month;
+            Day = time.Day;
+            Hour = time.Hour;
+            Minute = time.Minute;
+            Second = time.Second;
+            Yday = time.DayOfYear - 1;
+            Wday = (int)time.DayOfWeek;
+            IsDst = time.IsDaylightSavingTime() ? 1 : 0;
+        }
     }
 }
