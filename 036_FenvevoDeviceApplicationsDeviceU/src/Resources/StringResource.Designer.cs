@@ -355,7 +355,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Resources
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Logged User:.
+        ///   Looks up a localized string similar to Login User Name.
         /// </summary>
         internal static string users_login {
             get {
