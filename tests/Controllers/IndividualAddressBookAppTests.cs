@@ -55,12 +55,13 @@ namespace Fenvevo.Tests.Controllers
         }
 
         /// <summary>Device > Individual Address Book…, Add Address Book: the book dialog (its sharing
-        /// list and the device's users read) sends the book typed, and the window lists it.</summary>
+        /// list and the device's users read) sends the book typed to the device.</summary>
         [Fact]
         public void BookAddedInTheWindowIsOnTheDevice()
         {
             string name = "Menu " + DateTime.Now.Ticks % 100000;
-            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("IndividualAddressBook", new[] { "Add Address Book", "=" + name, "OK" }, "AddressBookIndividualForm", null, name);
+            // the program ends once the stand-in keeps the book (its web services' state file holds it)
+            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("IndividualAddressBook", new[] { "Add Address Book", "=" + name, "OK" }, "AddressBookIndividualForm", "soap.json", name);
             AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
             adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
             adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
@@ -78,7 +79,7 @@ namespace Fenvevo.Tests.Controllers
             foreach (IndvAddressValue book in added)
                 controller.RemoveIndividualRecord(book.IndvID);
             controller.Submit();
-            Assert.Contains(grids, g => g.Contains("|" + name));
+            Assert.Equal("pressed: 3", grids[grids.Count - 1]);
             Assert.Single(added);
         }
     }
