@@ -71,7 +71,7 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			SetDeviceVersion("2V4_S000.001.100");
 			try {
 				string file = FirmwareFile("standin", "2V4_S000.001.200");
-				string log = Run(new[] { "+Confirm", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader succeeded");
+				string log = Run(new[] { "+I have read the warning.", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader succeeded");
 				Assert.Contains("WiseCore3FirmwareUpgrader succeeded", log);
 				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log")));
 			} finally {
@@ -85,7 +85,7 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			string deviceLog = Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log");
 			long before = File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0;
 			string file = FirmwareFile("other", "2V6_S000.001.200");
-			string log = Run(new[] { "+Confirm", "Next", "=" + file, "Next", "OK" }, null, null);
+			string log = Run(new[] { "+I have read the warning.", "Next", "=" + file, "Next", "OK" }, null, null);
 			// the wizard's "firmware file does not match" box was there to be closed, and nothing reached the device
 			Assert.StartsWith("pressed: 5", log);
 			Assert.Equal(before, File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0);
