@@ -17,6 +17,16 @@ namespace Fenvevo.Core.Common.Gui
 
 		public List<IPropertiesSection> Sections { get { return sections; } }
 
+		/// <summary>
+		/// Lays out twice: under Mono the scroll range is measured before the docked sections move, so
+		/// after a section grew the range stopped short and the last sections could not be reached.
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			base.OnLayout(levent);
+		}
+
 		/// <summary>Shows the sections (items built from the add-in tree; others are skipped) with owner as their Owner.</summary>
 		public void AddPropertiesSections(object owner, IList items)
 		{
