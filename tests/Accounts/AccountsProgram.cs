@@ -82,15 +82,10 @@ namespace Fenvevo.Tests.Accounts
 		}
 
 		/// <summary>An account counter report of the device saved and its cron job (ExportData.Start)
-		/// run now, with the mail settings pointed at the sink's port.</summary>
+		/// run now, with the mail settings saved on their page pointing at the sink's port.</summary>
 		public void ReportNow(int smtpPort)
 		{
-			var mail = new Properties();
-			mail.Set("Server", "127.0.0.1");
-			mail.Set("Port", smtpPort);
-			mail.Set("SenderAddress", "fenvevo@localhost");
-			mail.Set("SenderName", "Fenvevo");
-			PropertyService.Set("MAIL_SETTINGS_PROPERTY", mail);
+			Reports.ReportsProgram.SaveMailSettings(smtpPort);
 			ReportMemoryDB.SaveReportSettings(new ReportSettingsValue { ReportId = id, ReportName = "Account counters", LastReport = DateTime.Now,
 				ReportMode = CounterReportMode.Daily, Time = DateTime.Now, WeekDay = DayOfWeek.Monday, MonthDay = 1,
 				EmailAddresses = "boss@example.com", EmailSubject = "Account counter report", FileFormat = FileFormat.CSV });

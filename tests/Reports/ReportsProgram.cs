@@ -14,8 +14,8 @@ namespace Fenvevo.Tests.Reports
 {
 	/// <summary>
 	/// One start of the desktop program in its own AppDomain: a new workspace, the mail settings
-	/// pointing at the test's SMTP sink, and the activators of the named .addin files initialized
-	/// and started as Main does.
+	/// pointing at the test's SMTP sink (saved on their page), and the activators of the named .addin
+	/// files initialized and started as Main does.
 	/// </summary>
 	public partial class ReportsProgram : MarshalByRefObject, IDisposable
 	{
@@ -38,12 +38,7 @@ namespace Fenvevo.Tests.Reports
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			this.workspace = workspace;
 			PropertyService.InitializeService(workspace, "Fenvevo");
-			var mail = new Properties();
-			mail.Set("Server", "127.0.0.1");
-			mail.Set("Port", smtpPort);
-			mail.Set("SenderAddress", "fenvevo@localhost");
-			mail.Set("SenderName", "Fenvevo");
-			PropertyService.Set("MAIL_SETTINGS_PROPERTY", mail);
+			SaveMailSettings(smtpPort);
 			WorkspaceManager.Instance.Open(workspace);
 			var args = new Dictionary<string, string[]>();
 			foreach (string addin in addins) {
@@ -54,6 +49,18 @@ namespace Fenvevo.Tests.Reports
 			}
 			foreach (IActivator a in activators) a.Initialize(args);
 			foreach (IActivator a in activators) a.Start(args);
+		}
+
+		/// <summary>The mail settings saved on their Tools > Options page (060's node from its add-in): this machine's server at the port, a sender.</summary>
+		public static void SaveMailSettings(int smtpPort)
+		{
+			AddInTree.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", "060_DevicePropertiesReport.addin"));
+			IOptionNode page = AddInTree.BuildItems<IOptionNode>("/Fenvevo/Workbench/Options", null).OfType<Fenvevo.Device.Applications.DevicePropertiesReport.MailSettingsOptionNode>().Single();
+			Control panel = (Control)page.GetTreeNode().Tag;
+			panel.Controls.Find("tbServer", true)[0].Text = "127.0.0.1";
+			((NumericUpDown)panel.Controls.Find("nudPort", true)[0]).Value = smtpPort;
+			panel.Controls.Find("tbSenderAddress", true)[0].Text = "fenvevo@localhost";
+			if (!page.Save()) throw new InvalidOperationException("the mail settings page refused the settings");
 		}
 
 		/// <summary>Saves a device, or updates it, with the given values (by column name).</summary>
