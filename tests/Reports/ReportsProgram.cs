@@ -13,7 +13,7 @@ using ICSharpCode.Core;
 namespace Fenvevo.Tests.Reports
 {
 	/// <summary>
-	/// One start of the desktop program in its own AppDomain: a new workspace, the mail settings
+	/// One start of the desktop program in its own AppDomain: the workspace, the mail settings
 	/// pointing at the test's SMTP sink (saved on their page), and the activators of the named .addin
 	/// files initialized and started as Main does.
 	/// </summary>
@@ -24,12 +24,13 @@ namespace Fenvevo.Tests.Reports
 		readonly List<IActivator> activators = new List<IActivator>();
 		string workspace;
 
-		public static ReportsProgram Start(int smtpPort, params string[] addins)
+		public static ReportsProgram Start(string workspace, int smtpPort, params string[] addins)
 		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
 			var inside = (ReportsProgram)domain.CreateInstanceAndUnwrap(typeof(ReportsProgram).Assembly.FullName, typeof(ReportsProgram).FullName);
-			inside.Open(Database.WorkspaceProgram.NewWorkspaceFolder(), smtpPort, addins);
+			inside.Open(workspace, smtpPort, addins);
 			return new ReportsProgram { domain = domain, Inside = inside };
 		}
 
@@ -61,14 +62,6 @@ namespace Fenvevo.Tests.Reports
 			((NumericUpDown)panel.Controls.Find("nudPort", true)[0]).Value = smtpPort;
 			panel.Controls.Find("tbSenderAddress", true)[0].Text = "fenvevo@localhost";
 			if (!page.Save()) throw new InvalidOperationException("the mail settings page refused the settings");
-		}
-
-		/// <summary>Saves a device, or updates it, with the given values (by column name).</summary>
-		public void SaveDevice(string deviceId, Dictionary<string, object> properties)
-		{
-			ObjectEntry device = new ObjectEntry(deviceId);
-			foreach (KeyValuePair<string, object> p in properties) device.Properties.Add(DeviceInfoDBConstant.GetPropertyName(p.Key), p.Value);
-			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId) != null);
 		}
 
 		public override object InitializeLifetimeService()
