@@ -2,61 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Fenvevo.Core.Adaptors;
-using Fenvevo.Core.Services.Messaging;
-using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.UserController;
 using Fenvevo.Device.Controllers.UserController.ValueObjects;
 using Fenvevo.Device.Services.DeviceMultiSetService.Services;
-using Fenvevo.Device.Services.MultiSetService.Exceptions;
 using Fenvevo.Tests.Database;
 using Fenvevo.Tests.DeviceInfo;
-using Fenvevo.Tests.DeviceUsers;
 using Xunit;
 
 namespace Fenvevo.Tests.Toolkit
 {
-	/// <summary>043's multi-set services against the stand-in device, and the readers' rules.</summary>
+	/// <summary>The user list's multi-set copy in XML against the stand-in device, and the readers' rules.</summary>
 	[Collection("controllers")]
 	public class MultiSetServiceTests : MarshalByRefObject
 	{
-		/// <summary>Runs one step of a service with a window-less progress sender; its result.</summary>
-		private static object Step(Action<UpdateProgressParams> step)
-		{
-			ServiceMessageSaver sender = new ServiceMessageSaver();
-			UpdateProgressParams updateParams = new UpdateProgressParams(sender, new ManualResetEvent(false), false);
-			step(updateParams);
-			return updateParams.FinishEvent.WaitOne(60000) ? sender.Result : "timed out";
-		}
-
-		/// <summary>In the workspace's domain: the user list read from the device into the file.</summary>
-		public string Export(string deviceId, string file)
-		{
-			UserListService export = new UserListService();
-			object read = Step(p => export.SetSourceDevice(deviceId, p));
-			if (!export.IsInitialized)
-				return "read: " + read;
-			export.SetDestinationFile(file);
-			export.ClearDestinationDevices();
-			return Convert.ToString(Step(export.Copy));
-		}
-
-		/// <summary>In the workspace's domain: the user list written from the file to the device; the copy's result.</summary>
-		public string Import(string deviceId, string file)
-		{
-			object read;
-			UserListService import = new UserListService();
-			read = Step(p => import.SetSourceFile(file, p));
-			if (!import.IsInitialized)
-				return "read: " + read;
-			import.SetDestinationType(DeviceListProgram.Model);
-			import.DeletePreviousSettings = true;
-			import.AddDestinationDevice(deviceId);
-			return Convert.ToString(Step(import.Copy));
-		}
-
-		/// <summary>A user of the stand-in goes into the service's file and, removed from the device, comes back from it.</summary>
+		/// <summary>A user of the stand-in goes into an XML file (008's copier from the wizard's list) and, removed from the device, comes back from it.</summary>
 		[Fact]
 		public void UserListGoesFromTheStandInToAFileAndBack()
 		{
@@ -77,14 +37,13 @@ namespace Fenvevo.Tests.Toolkit
 				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
 				program.Open(workspace);
 				string id = DiscoveredDevice.DeviceId;
-				var test = (MultiSetServiceTests)domain.CreateInstanceAndUnwrap(typeof(MultiSetServiceTests).Assembly.FullName, typeof(MultiSetServiceTests).FullName);
+				var test = (MultiSet.UserCopierTests)domain.CreateInstanceAndUnwrap(typeof(MultiSet.UserCopierTests).Assembly.FullName, typeof(MultiSet.UserCopierTests).FullName);
 
-				Assert.Equal("", test.Export(id, file));
+				test.Export(id, file);
 				Assert.Contains(login, File.ReadAllText(file));
 				controller.RemoveUser(user);
-				string result = test.Import(id, file);
+				test.Import(id, file);
 				Assert.Contains(controller.GetUserList().Users, u => u.UserLogin == login && u.UserName == "Multi Set");
-				Assert.Equal("", result);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
