@@ -8,12 +8,10 @@ namespace Fenvevo.Tests.DeviceInfo
 	/// <summary>The device list's custom views (028), export (029), map (032) and polling options (030), from the workbench's menus.</summary>
 	public class DeviceViewsTests
 	{
+		/// <summary>A copy of the workspace the Add Device wizard's discovery wrote (DiscoveredDevice).</summary>
 		static string WorkspaceWithADevice()
 		{
-			string workspace = WorkspaceProgram.NewWorkspaceFolder();
-			Assert.True(DeviceListProgram.OnWorkspace(workspace, p => p.AddDevice("dev-1", "127.0.0.21",
-				new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } })));
-			return workspace;
+			return Workspace.WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
 		}
 
 		/// <summary>The shown device list takes a device once discovery's polling wrote it, and drops it once it is deleted, with no other view shown.</summary>
@@ -52,14 +50,15 @@ namespace Fenvevo.Tests.DeviceInfo
 				p.CloseWorkbench();
 				return result;
 			});
-			Assert.Equal(new[] { "dev-1", "none" }, devices);
+			Assert.Equal(new[] { DiscoveredDevice.DeviceId, "none" }, devices);
 		}
 
 		[Fact]
 		public void TheWorkbenchTellsTheMakersConnectedDevicesByTheDeviceList()
 		{
-			string workspace = WorkspaceWithADevice();
+			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			bool[][] told = DeviceListProgram.OnWorkspace(workspace, p => {
+				p.AddDevice("dev-1", "127.0.0.21", new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } });
 				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "BRAND_NAME", "Jalrovik" }, { "DEVICE_STATUS", "Ready" } });
 				p.AddDevice("dev-3", "127.0.0.23", new Dictionary<string, string> { { "BRAND_NAME", "JALROVIK Caldaza" }, { "DEVICE_STATUS", "Not Connected" } });
 				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
@@ -82,7 +81,7 @@ namespace Fenvevo.Tests.DeviceInfo
 				return shown;
 			});
 			Assert.NotNull(messages);
-			Assert.Contains("Front office", File.ReadAllText(file));
+			Assert.Contains("STANDIN0000001", File.ReadAllText(file));
 		}
 
 		[Fact]
@@ -102,7 +101,7 @@ namespace Fenvevo.Tests.DeviceInfo
 				p.CloseWorkbench();
 				return ids;
 			});
-			Assert.Equal(new List<string> { "dev-1" }, onMap);
+			Assert.Equal(new List<string> { DiscoveredDevice.DeviceId }, onMap);
 			var saved = new Fenvevo.Core.Services.Configuration.WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
 			Assert.Equal(125, saved.Properties.Get<ICSharpCode.Core.Properties>("DeviceMap", null).Get("MapZoom", 0));
 		}
