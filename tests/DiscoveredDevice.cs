@@ -160,10 +160,10 @@ namespace Fenvevo.Tests
 			}
 		}
 
-		private int answers;
+		private static int answers;
 
-		/// <summary>One answer to the wizard's page on show; false once the wizard is gone (closed after 20 answers).</summary>
-		private bool Answer()
+		/// <summary>One answer to the Add Device wizard's page on show; false once the wizard is gone (closed after 20 answers).</summary>
+		internal static bool Answer()
 		{
 			Form dialog = null;
 			foreach (Form form in Application.OpenForms)

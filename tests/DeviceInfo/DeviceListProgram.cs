@@ -201,19 +201,31 @@ namespace Fenvevo.Tests.DeviceInfo
 			return Fenvevo.Device.Services.DeviceInfoPolling.DevicePolling.Manager.GetPollingRecord(pollingId).CycleDuration;
 		}
 
-		/// <summary>Announces the stand-in as 051's discovery does (063's initial polling writes it), or deletes it from the device table.</summary>
-		public void DiscoverOrDelete(string deviceId, bool discover)
+		/// <summary>Add Device (toolbar), the wizard answered as a user answers it (DiscoveredDevice.Answer); its discovery runs on the workbench.</summary>
+		public void AddDeviceWithTheWizard()
 		{
-			if (!discover) {
-				DeviceInfoMemoryDB.DeleteDeviceInfo(deviceId);
-				return;
-			}
-			var args = new Fenvevo.Core.Services.Messaging.GlobalEventArgs("NEW_DEVICE_DEVENT");
-			args.GetProperties().Add("device-id", deviceId);
-			args.GetProperties().Add("model-name", Model);
-			args.GetProperties().Add("based-model-name", "Stand-in MFP");
-			args.GetProperties().Add("target-info", new Fenvevo.Core.Adaptors.Snmp.SnmpParams("127.0.0.1").ToHashtable());
-			Fenvevo.Core.Services.Messaging.EventManagerFactory.GetEventManager().FireEvent("NEW_DEVICE_DEVENT", this, args);
+			var driver = new Timer { Interval = 300 };
+			driver.Tick += delegate { driver.Stop(); if (DiscoveredDevice.Answer()) driver.Start(); };
+			driver.Start();
+			ClickToolbar("AddDevice");
+			driver.Stop();
+		}
+
+		/// <summary>Device > Delete on the devices selected, its question answered Yes.</summary>
+		public void DeleteSelected()
+		{
+			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+			top.ShowDropDown();
+			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "DeviceInfo_Delete");
+			top.HideDropDown();
+			var yes = new Timer { Interval = 300 };
+			yes.Tick += delegate {
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+					box.DialogResult = DialogResult.Yes;
+			};
+			yes.Start();
+			item.PerformClick();
+			yes.Stop();
 		}
 
 		/// <summary>The rows of the shown device list once it has the count of them (the window's messages handled up to 60 s).</summary>

@@ -14,17 +14,18 @@ namespace Fenvevo.Tests.DeviceInfo
 			return Workspace.WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
 		}
 
-		/// <summary>The shown device list takes a device once discovery's polling wrote it, and drops it once it is deleted, with no other view shown.</summary>
+		/// <summary>The shown device list takes the stand-in once Add Device's discovery and polling wrote it, and drops it once Device > Delete deleted it, with no other view shown.</summary>
 		[Fact]
 		public void TheListFollowsDiscoveryAndDeletion()
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			int[] rows = DeviceListProgram.OnWorkspace(workspace, p => {
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "063_DeviceInfoPolling.addin" });
+				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin", "009_AddDeviceWizard.addin" });
 				int before = p.RowsWhen(0);
-				p.DiscoverOrDelete("dev-found", true);
+				p.AddDeviceWithTheWizard();
 				int found = p.RowsWhen(1);
-				p.DiscoverOrDelete("dev-found", false);
+				p.SelectAll(null);
+				p.DeleteSelected();
 				int[] result = { before, found, p.RowsWhen(0) };
 				p.CloseWorkbench();
 				return result;
