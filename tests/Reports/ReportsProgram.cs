@@ -13,9 +13,9 @@ using ICSharpCode.Core;
 namespace Fenvevo.Tests.Reports
 {
 	/// <summary>
-	/// One start of the desktop program in its own AppDomain: a new workspace, the mail settings
-	/// pointing at the test's SMTP sink, and the activators of the named .addin files initialized
-	/// and started as Main does.
+	/// One start of the desktop program in its own AppDomain: the workspace, the mail settings
+	/// pointing at the test's SMTP sink (saved on their page), and the activators of the named .addin
+	/// files initialized and started as Main does.
 	/// </summary>
 	public partial class ReportsProgram : MarshalByRefObject, IDisposable
 	{
@@ -24,12 +24,13 @@ namespace Fenvevo.Tests.Reports
 		readonly List<IActivator> activators = new List<IActivator>();
 		string workspace;
 
-		public static ReportsProgram Start(int smtpPort, params string[] addins)
+		public static ReportsProgram Start(string workspace, int smtpPort, params string[] addins)
 		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+				new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Fenvevo.exe.config") });
 			var inside = (ReportsProgram)domain.CreateInstanceAndUnwrap(typeof(ReportsProgram).Assembly.FullName, typeof(ReportsProgram).FullName);
-			inside.Open(Database.WorkspaceProgram.NewWorkspaceFolder(), smtpPort, addins);
+			inside.Open(workspace, smtpPort, addins);
 			return new ReportsProgram { domain = domain, Inside = inside };
 		}
 
@@ -38,12 +39,7 @@ namespace Fenvevo.Tests.Reports
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			this.workspace = workspace;
 			PropertyService.InitializeService(workspace, "Fenvevo");
-			var mail = new Properties();
-			mail.Set("Server", "127.0.0.1");
-			mail.Set("Port", smtpPort);
-			mail.Set("SenderAddress", "fenvevo@localhost");
-			mail.Set("SenderName", "Fenvevo");
-			PropertyService.Set("MAIL_SETTINGS_PROPERTY", mail);
+			SaveMailSettings(smtpPort);
 			WorkspaceManager.Instance.Open(workspace);
 			var args = new Dictionary<string, string[]>();
 			foreach (string addin in addins) {
@@ -56,12 +52,16 @@ namespace Fenvevo.Tests.Reports
 			foreach (IActivator a in activators) a.Start(args);
 		}
 
-		/// <summary>Saves a device, or updates it, with the given values (by column name).</summary>
-		public void SaveDevice(string deviceId, Dictionary<string, object> properties)
+		/// <summary>The mail settings saved on their Tools > Options page (060's node from its add-in): this machine's server at the port, a sender.</summary>
+		public static void SaveMailSettings(int smtpPort)
 		{
-			ObjectEntry device = new ObjectEntry(deviceId);
-			foreach (KeyValuePair<string, object> p in properties) device.Properties.Add(DeviceInfoDBConstant.GetPropertyName(p.Key), p.Value);
-			DeviceInfoMemoryDB.SaveDeviceInfoEntry(device, false, DeviceInfoMemoryDB.GetDeviceInfoEntry(deviceId) != null);
+			AddInTree.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", "060_DevicePropertiesReport.addin"));
+			IOptionNode page = AddInTree.BuildItems<IOptionNode>("/Fenvevo/Workbench/Options", null).OfType<Fenvevo.Device.Applications.DevicePropertiesReport.MailSettingsOptionNode>().Single();
+			Control panel = (Control)page.GetTreeNode().Tag;
+			panel.Controls.Find("tbServer", true)[0].Text = "127.0.0.1";
+			((NumericUpDown)panel.Controls.Find("nudPort", true)[0]).Value = smtpPort;
+			panel.Controls.Find("tbSenderAddress", true)[0].Text = "fenvevo@localhost";
+			if (!page.Save()) throw new InvalidOperationException("the mail settings page refused the settings");
 		}
 
 		public override object InitializeLifetimeService()
