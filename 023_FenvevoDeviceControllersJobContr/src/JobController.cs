@@ -11,6 +11,7 @@ using Fenvevo.Device.Controllers.DeviceController.Operators;
 using log4net;
 using ICSharpCode.Core;
 using Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators;
+using Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators;
 
 namespace Fenvevo.Device.Controllers.JobController
 {
@@ -354,6 +355,10 @@ namespace Fenvevo.Device.Controllers.JobController
             // A failed cast yields null here, so each operator must derive from JobOperator.
             InitOperator(typedOperator as JobOperator, parameters);
             typedOperators[JobListTypes.PrintStatus] = typedOperator;
+            // The model table names the lists its devices hand out over the job_management web service.
+            ModelHandling.JobModelGroupHandler jobModels = ModelHandling.ModelHandler.GetModelHandler().JobGroupModelHandler;
+            if (jobModels.IsReadOverWebService(modelName, JobListTypes.PrintStatus))
+                typedOperators[JobListTypes.PrintStatus] = new KmwsPrintJobsStatusOp(adaptorParams, modelName);
 
             // SNMP operator for sending jobs
             typedOperator = new SendingJobsStatusOp(mibDictionary, deviceGeneration, modelName, lockOperator, jobsCountOperator, isRamDiskMode);
@@ -364,11 +369,15 @@ namespace Fenvevo.Device.Controllers.JobController
             typedOperator = new StoringJobsStatusOp(mibDictionary, deviceGeneration, modelName, lockOperator, jobsCountOperator, isRamDiskMode);
             InitOperator(typedOperator as JobOperator, parameters);
             typedOperators[JobListTypes.StorageStatus] = typedOperator;
+            if (jobModels.IsReadOverWebService(modelName, JobListTypes.StorageStatus))
+                typedOperators[JobListTypes.StorageStatus] = new TorlelinStoreJobsStatusOp(adaptorParams, modelName);
 
             // SNMP operator for scheduled jobs
             typedOperator = new ScheduledJobsStatusOp(mibDictionary, deviceGeneration, modelName, lockOperator, jobsCountOperator, isRamDiskMode);
             InitOperator(typedOperator as JobOperator, parameters);
             typedOperators[JobListTypes.TimerStatus] = typedOperator;
+            if (jobModels.IsReadOverWebService(modelName, JobListTypes.TimerStatus))
+                typedOperators[JobListTypes.TimerStatus] = new KmwsScheduledJobsStatusOp(adaptorParams, modelName);
 
             // Then the logs
             if (isKmwsdlSupport)
@@ -402,6 +411,8 @@ namespace Fenvevo.Device.Controllers.JobController
                 InitOperator(typedOperator as JobOperator, parameters);
                 typedOperators[JobListTypes.StorageLog] = typedOperator;
             }
+            if (jobModels.IsReadOverWebService(modelName, JobListTypes.SendLog))
+                typedOperators[JobListTypes.SendLog] = new KmwsSendJobsLogOp(adaptorParams, modelName);
         }
 
         /// <summary>

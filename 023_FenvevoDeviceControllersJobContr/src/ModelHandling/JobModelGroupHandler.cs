@@ -56,12 +56,24 @@ namespace Fenvevo.Device.Controllers.JobController.ModelHandling
             {
                 foreach (XmlAttribute attribute in node.Attributes)
                 {
-                    if (attribute.Name == "list") continue;
-                    typeof(SupportProperties).GetProperty(attribute.Name).SetValue(properties, Convert.ToBoolean(attribute.Value), null);
+                    if (attribute.Name == "list" || attribute.Name == "service") continue;
+                    System.Reflection.PropertyInfo property = typeof(SupportProperties).GetProperty(attribute.Name);
+                    property.SetValue(properties, Convert.ChangeType(attribute.Value, property.PropertyType), null);
                 }
             }
             supportCache[key] = properties;
             return properties;
+        }
+
+        /// <summary>
+        /// Whether the model's list of this type is read over the device's job_management web service
+        /// (its support element's service attribute), not over SNMP.
+        /// </summary>
+        public bool IsReadOverWebService(string modelName, JobController.JobListTypes jobType)
+        {
+            XmlElement family = GetFamily(modelName);
+            XmlElement node = family == null ? null : family.SelectSingleNode(String.Format("support[@list='{0}']", jobType)) as XmlElement;
+            return node != null && node.GetAttribute("service") == "job_management";
         }
 
         public Dictionary<int, string> GetJobTypes(string modelName, JobController.JobListTypes jobType)

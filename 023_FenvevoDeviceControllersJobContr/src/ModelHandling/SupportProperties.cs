@@ -237,6 +237,10 @@ namespace Fenvevo.Device.Controllers.JobController.ModelHandling
 			}
 		}
         /// <summary>
+        /// The most log entries the device hands out in one page (KmwsSendJobsLogOp's enumeration).
+        /// </summary>
+        public string MaximumJobs { get; set; }
+        /// <summary>
         /// Defaults to true, so a newly built instance counts as supported until set otherwise.
         /// </summary>
         public bool IsSupported

@@ -4,6 +4,7 @@ using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.JobController.Exceptions;
 using Fenvevo.Device.Controllers.JobController.Operators.SOAP.JobManagement;
 using Fenvevo.Device.Controllers.JobController.ValueObjects;
+using JobListTypes = Fenvevo.Device.Controllers.JobController.JobController.JobListTypes;
 
 
 namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators

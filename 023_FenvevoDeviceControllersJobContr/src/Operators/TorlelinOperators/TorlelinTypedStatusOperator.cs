@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Web.Services.Protocols;
 using Fenvevo.Core.Adaptors;
+using Soap = Fenvevo.Core.Adaptors.Soap;
+using ModelHandler = Fenvevo.Device.Controllers.JobController.ModelHandling.ModelHandler;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.JobController.Exceptions;
 using Fenvevo.Device.Controllers.JobController.ModelHandling;

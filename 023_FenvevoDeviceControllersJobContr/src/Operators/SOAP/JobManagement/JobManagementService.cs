@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.SOAP.JobManagement 
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Web.Services.WebServiceBindingAttribute(Name = "JobManagementSoapBinding", Namespace = "http://www.printer-vendor.example/ws/km-wsdl/job/job_management")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
-	public class JobManagementService : SoapClientService {
+	public partial class JobManagementService : SoapClientService {
 
 		public const string @namespace = "http://www.printer-vendor.example/ws/km-wsdl/job/job_management";
 		private const string prefix = "ns1";
