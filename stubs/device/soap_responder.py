@@ -31,7 +31,7 @@ USER = os.environ.get("DEVICE_USER", "Admin")
 PASSWORD = os.environ.get("DEVICE_PASSWORD", "Admin")
 ENV = "http://schemas.xmlsoap.org/soap/envelope/"
 # the service's (success, last page) results, where they are not (SUCCESS, E_NO_MORE_OBJECT)
-RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST")}
+RESULTS = {"panel_setting": ("RESULT_OK", "RESULT_OK_LAST"), "job_management": ("SUCCESS", "ALL_GET_COMPLETE")}
 # lists whose last page has a result of its own
 LAST_PAGE = {"power_log_information": "SUCCESS_END_OF_LIST", "print_job_log": "ALL_GET_COMPLETE",
              "send_job_log": "ALL_GET_COMPLETE", "store_job_log": "ALL_GET_COMPLETE",

@@ -15,13 +15,14 @@ using Xunit;
 
 namespace Fenvevo.Tests.Controllers
 {
-    /// <summary>The job controller (023) against the stand-in device: its print job log over SOAP, a cancel over SNMP.</summary>
+    /// <summary>The job controller (023) against the stand-in device: its print job log over SOAP, a cancel over SNMP, the scheduled jobs over job_management.</summary>
     /// <remarks>The SOAP calls go to this checkout's responder on port 9190 (the shared one on 9090 may be another checkout's).</remarks>
     [Collection("controllers")]
     public class JobControllerTests : IDisposable
     {
         private const int SOAP_PORT = 9190;
         private const string LOG_SERVICE = "http://127.0.0.1:9190/ws/km-wsdl/log/log_information";
+        private const string JOB_SERVICE = "http://127.0.0.1:9190/ws/km-wsdl/log/job_management";
         private const string KM_JOB_CANCEL = "1.3.6.1.4.1.1347.99.30.30";
 
         private readonly Process responder;
@@ -57,12 +58,12 @@ namespace Fenvevo.Tests.Controllers
             return JobController.GetController(adaptorParams, ControllersStandIn.Model);
         }
 
-        private static void LogService(string operation, string body)
+        private static void LogService(string operation, string body, string service = LOG_SERVICE)
         {
             using (WebClient client = new WebClient())
             {
                 client.Headers[HttpRequestHeader.ContentType] = "text/xml";
-                client.UploadString(LOG_SERVICE, "<e:Envelope xmlns:e=\"http://schemas.xmlsoap.org/soap/envelope/\"><e:Body><l:" + operation +
+                client.UploadString(service, "<e:Envelope xmlns:e=\"http://schemas.xmlsoap.org/soap/envelope/\"><e:Body><l:" + operation +
                     " xmlns:l=\"http://www.cydalio.com/ws/km-wsdl/log/log_information\">" + body + "</l:" + operation + "></e:Body></e:Envelope>");
             }
         }
@@ -92,6 +93,27 @@ namespace Fenvevo.Tests.Controllers
             JobViewValue printing = new JobViewValue(5, 1, JobController.JobListTypes.PrintStatus) { CancelID = 7 };
             Assert.True(controller.CancelJob(JobController.JobListTypes.PrintStatus, new List<JobViewValue> { printing }));
             Assert.Equal(7, ControllersStandIn.SnmpInteger(KM_JOB_CANCEL));
+        }
+
+        /// <summary>The stand-in model's table reads its scheduled jobs over the job_management service.</summary>
+        [Fact]
+        public void ScheduledJobsAreReadOverTheJobManagementService()
+        {
+            LogService("delete_all_reservation_job_status", "", JOB_SERVICE);
+            LogService("add_reservation_job_status", "<job_status><common><job_number>21</job_number><job_name>night.pdf</job_name><job_kind>PRINTER</job_kind>" +
+                "<user_name>admin</user_name><account_name>sales</account_name><status>RUNNING</status><pages>4</pages>" +
+                "<start_time><year>126</year><month>11</month><day>13</day><hour>22</hour><minute>0</minute><second>0</second></start_time></common></job_status>", JOB_SERVICE);
+
+            IJobController controller = Controller();
+            Assert.True(controller.LockTable(JobController.JobListTypes.TimerStatus));
+            Assert.Equal(1, controller.GetRecordsCount(JobController.JobListTypes.TimerStatus));
+            JobValue job = controller.GetJob(JobController.JobListTypes.TimerStatus, controller.GetViewJob(JobController.JobListTypes.TimerStatus, 1));
+            controller.UnlockTable(JobController.JobListTypes.TimerStatus);
+            Assert.Equal(21, job.Number);
+            Assert.Equal("night.pdf", job.FileName);
+            Assert.Equal("sales", job.AccountName);
+            Assert.Equal(4, job.TotalPages);
+            Assert.Equal(new DateTime(2026, 12, 13, 22, 0, 0).ToString(), job.StartTimeString);
         }
 
         [Fact]
