@@ -116,6 +116,26 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(new DateTime(2026, 12, 13, 22, 0, 0).ToString(), job.StartTimeString);
         }
 
+        /// <summary>The send log over job_management is read by index, as the jobs window reads a log.</summary>
+        [Fact]
+        public void SendLogIsReadOverTheJobManagementService()
+        {
+            LogService("delete_all_send_log", "", JOB_SERVICE);
+            LogService("add_send_log", "<job_log><common><job_number>33</job_number><job_name>scan.pdf</job_name><job_kind>SCAN</job_kind><user_name>admin</user_name>" +
+                "<account_name>sales</account_name><result>0</result><pages>2</pages><start_time>1765000000</start_time><end_time>1765000060</end_time></common>" +
+                "<detail><print_color_mode>FULL_COLOR</print_color_mode><pages_count>2</pages_count><receive_information><destination>ftp://files</destination><port>PORT_1</port></receive_information></detail></job_log>", JOB_SERVICE);
+
+            IJobController controller = Controller();
+            Assert.True(controller.LockTable(JobController.JobListTypes.SendLog));
+            Assert.Equal(1, controller.GetRecordsCount(JobController.JobListTypes.SendLog));
+            JobValue job = controller.GetJobLog(JobController.JobListTypes.SendLog, 1);
+            controller.UnlockTable(JobController.JobListTypes.SendLog);
+            Assert.Equal(33, job.Number);
+            Assert.Equal(1765000060, job.EndTime);
+            Assert.Equal("ftp://files", job.SenderInfo);
+            Assert.Equal("ftp://files", Assert.Single(job.Destinations).Destination);
+        }
+
         [Fact]
         public void AListIsNotReadBeforeItIsLocked()
         {
