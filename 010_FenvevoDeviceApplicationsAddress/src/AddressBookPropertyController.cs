@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Applications.AddressBook
 {
     /// <summary>
     /// Property controller of one contact in EditItemForm: maps the sections' property ids (in
-    /// blocks of 256 a section: name, cover page, e-mail) to the fields of the PersonalAddressValue
+    /// blocks of 256 a section: name, cover page, e-mail, i-FAX: its address alone, the one i-FAX field the controller carries) to the fields of the PersonalAddressValue
     /// and offers a property where the model describes its field.
     /// </summary>
     public class AddressBookPropertyController : PropertyControllerBase
@@ -107,6 +107,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                 case COMPANY_ID: value.SendCorpName = text; break;
                 case DEPARTMENT_ID: value.SendPostName = text; break;
                 case MAIL_ID: value.MailAddress = text; break;
+                case PersonalAddress.Properties.IFaxAddress: value.InetFAXAddr = text; break;
             }
             dataChanged = true;
             UIResultEventArgs result = new UIResultEventArgs();
@@ -130,6 +131,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                 case COMPANY_ID: return value.SendCorpName;
                 case DEPARTMENT_ID: return value.SendPostName;
                 case MAIL_ID: return value.MailAddress;
+                case PersonalAddress.Properties.IFaxAddress: return value.InetFAXAddr;
             }
             return null;
         }
@@ -148,6 +150,7 @@ namespace Fenvevo.Device.Applications.AddressBook
                 case COMPANY_ID: field = personal.Company; break;
                 case DEPARTMENT_ID: field = personal.Department; break;
                 case MAIL_ID: field = personal.Email; break;
+                case PersonalAddress.Properties.IFaxAddress: field = personal.IFaxAddress; break;
             }
             return field == null ? PropertyEntity.PropertyAccess.NotSupported : PropertyEntity.PropertyAccess.ReadWrite;
         }

@@ -7,3 +7,4 @@ namespace Device.Services.DeviceInfoPolling { }
 namespace Device.Controllers.DeviceController { }
 namespace Fenvevo.Device.Services.DeviceSettings.UI { }
 namespace Fenvevo.Device.Services.DeviceSettings.SectionEntities { }
+namespace Fenvevo.Device.Services.DeviceSettings.SpecificSettings.PropertyTranslations { }

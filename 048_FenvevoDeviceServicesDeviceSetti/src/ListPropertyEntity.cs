@@ -56,7 +56,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
         {
             String,
             ZeroBasedInt,
-            OneBasedInt
+            OneBasedInt,
+            Indexes = ZeroBasedInt
         }
 
     }

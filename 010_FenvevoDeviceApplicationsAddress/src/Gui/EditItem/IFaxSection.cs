@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonDeviceProperties.PropertyTranslations;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ModelHandling;
+using AddressBookModel = Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling.AddressBookModel;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SpecificSettings.PropertyTranslations;

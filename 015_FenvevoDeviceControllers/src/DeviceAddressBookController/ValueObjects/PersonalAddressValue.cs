@@ -53,6 +53,31 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects
         public string FaxPassword { get; set; }
         public string InetFAXAddr { get; set; }
 
+        /// <summary>The internet-fax resolutions a contact may be sent in (a bit each).</summary>
+        [Flags]
+        public enum IFaxResolution
+        {
+            NotSet = -1,
+            None = 0,
+            x200_100 = 0x01,
+            x200_200 = 0x02,
+            x200_400 = 0x04,
+            x400_400 = 0x08,
+            x600_600 = 0x10,
+            Default = x200_100 | x200_200,
+        }
+
+        /// <summary>The internet-fax paper sizes a contact may be sent on (a bit each).</summary>
+        [Flags]
+        public enum IFaxPaperSize
+        {
+            NotSet = -1,
+            None = 0,
+            A4 = 0x01,
+            B4 = 0x02,
+            A3 = 0x04,
+        }
+
         public object Clone()
         {
             return MemberwiseClone();
