@@ -7,6 +7,8 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.AddressTypes;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using OneTouchKeyDataSet = Fenvevo.Device.Applications.AddressBookIndividual.OneTouchKeyDataSet;
+using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 
 namespace Fenvevo.Device.Applications.AddressBook
 {

@@ -13,3 +13,4 @@ namespace Fenvevo.Device.Applications.AddressBook.Data
 // Namespaces the sections import and that hold no type of their own.
 namespace Fenvevo.Device.Applications.AddressBook.Data.AddressBookInfo { }
 namespace Fenvevo.Device.Controllers.DeviceAddressBookController.Views { }
+namespace Fenvevo.Device.Controllers.DeviceAddressBookController.AddressTypes { }

@@ -1,3 +1,4 @@
+using OneTouchKeyDataSet = Fenvevo.Device.Applications.AddressBookIndividual.OneTouchKeyDataSet;
 namespace Fenvevo.Device.Applications.AddressBook.Gui
 {
     partial class EditOneTouchKey

@@ -8,6 +8,9 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 
 using log4net;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using OneTouchKeyDataSet = Fenvevo.Device.Applications.AddressBookIndividual.OneTouchKeyDataSet;
+using DataGridFilterHandler = Fenvevo.Device.Applications.AddressBookIndividual.DataGridFilterHandler;
+using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui
 {

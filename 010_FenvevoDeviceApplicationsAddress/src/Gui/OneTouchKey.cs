@@ -18,6 +18,10 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
+using OneTouchKeyDataSet = Fenvevo.Device.Applications.AddressBookIndividual.OneTouchKeyDataSet;
+using DataGridFilterHandler = Fenvevo.Device.Applications.AddressBookIndividual.DataGridFilterHandler;
+using Destination = Fenvevo.Device.Applications.AddressBookIndividual.Destination;
+using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui
 {

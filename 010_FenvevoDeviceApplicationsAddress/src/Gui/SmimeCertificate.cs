@@ -5,13 +5,18 @@ using System.Windows.Forms;
 
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
-using Fenvevo.Device.Applications.AddressBook.Properties;
 using System.Threading;
 using System.Drawing;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
+using X509SmimeCertificateWrapper = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvX509SmimeCertificateWrapper;
+using X509SmimeCertificateHelper = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.X509SmimeCertificateHelper;
+using SmimeCertificateControllerException = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.SmimeCertificateControllerException;
+using Reason = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Reason;
+using ImportSmimeCertificateDlg = Fenvevo.Device.Applications.AddressBookIndividual.Gui.ImportSmimeCertificateDlg;
+using SmimeCertProperties = Fenvevo.Device.Applications.AddressBookIndividual.Gui.SmimeCertProperties;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui
 {
@@ -188,7 +193,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this._deviceId = _deviceId;
             var columns = new List<DataGridViewColumn>();
 
-            var modelName = DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(_deviceId, "MODEL_NAME") as string;
+            var modelName = Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetPropertyByColumnName(_deviceId, "MODEL_NAME") as string;
 
 
             if (isMultiSet)
@@ -907,7 +912,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             // toolStripButtonImportCertificate
             // 
             this.toolStripButtonImportCertificate.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonImportCertificate.Image = Resources.ImportCertificate;
+            this.toolStripButtonImportCertificate.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.ImportCertificate;
             resources.ApplyResources(this.toolStripButtonImportCertificate, "toolStripButtonImportCertificate");
             this.toolStripButtonImportCertificate.Name = "toolStripButtonImportCertificate";
             this.toolStripButtonImportCertificate.Click += new EventHandler(this.toolStripButtonImportCertificate_Click);
@@ -915,7 +920,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             // toolStripButtonDeleteCertificate
             // 
             this.toolStripButtonDeleteCertificate.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonDeleteCertificate.Image = Resources.DeleteCertificate;
+            this.toolStripButtonDeleteCertificate.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.DeleteCertificate;
             resources.ApplyResources(this.toolStripButtonDeleteCertificate, "toolStripButtonDeleteCertificate");
             this.toolStripButtonDeleteCertificate.Name = "toolStripButtonDeleteCertificate";
             this.toolStripButtonDeleteCertificate.Click += new EventHandler(this.toolStripButtonDeleteCertificate_Click);
@@ -930,7 +935,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             // toolStripButtonRefresh
             // 
             this.toolStripButtonRefresh.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonRefresh.Image = Resources.RefreshAB;
+            this.toolStripButtonRefresh.Image = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.RefreshAB;
             resources.ApplyResources(this.toolStripButtonRefresh, "toolStripButtonRefresh");
             this.toolStripButtonRefresh.Name = "toolStripButtonRefresh";
             this.toolStripButtonRefresh.Click += new EventHandler(this.toolStripButtonRefresh_Click);
@@ -1026,7 +1031,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             // 
             resources.ApplyResources(this.panelInfo, "panelInfo");
             this.panelInfo.BackColor = Color.LightSteelBlue;
-            this.panelInfo.BackgroundImage = Resources.Banner;
+            this.panelInfo.BackgroundImage = global::Fenvevo.Device.Applications.AddressBookIndividual.Properties.Resources.Banner;
             this.panelInfo.Controls.Add(this.progress);
             this.panelInfo.Controls.Add(this.lblModelName);
             this.panelInfo.Name = "panelInfo";

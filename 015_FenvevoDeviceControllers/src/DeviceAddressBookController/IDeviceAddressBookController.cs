@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using IndvX509SmimeCertificateWrapper = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvX509SmimeCertificateWrapper;
 
 namespace Fenvevo.Device.Controllers.DeviceAddressBookController
 {
@@ -125,6 +126,12 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         void SubmitOneTouchKeys();
         bool IsFaxSupported();
         bool IsIFaxSupported();
+
+        /// <summary>The S/MIME certificates of the contact numbered id.</summary>
+        List<IndvX509SmimeCertificateWrapper> GetCertificates(int id);
+
+        /// <summary>Replaces the contact's certificates with the list (an empty list removes them all).</summary>
+        Fenvevo.Core.Services.Soap.DeviceSettingManagement.AddressBook.RESULT_CODE_TYPE UpdateCertificate(int id, List<IndvX509SmimeCertificateWrapper> certificates);
 
         /// <summary>The device's address-book lock around a read (SNMP).</summary>
         void LockSecurity();

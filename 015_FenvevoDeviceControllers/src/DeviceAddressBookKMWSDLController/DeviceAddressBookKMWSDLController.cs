@@ -9,6 +9,7 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.Exceptions;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects;
 using Fenvevo.Device.Controllers.LoginController;
 using ICSharpCode.Core;
 using log4net;
@@ -307,6 +308,42 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
         public bool IsFaxSupported() { return false; }
 
         public bool IsIFaxSupported() { return false; }
+
+        /// <summary>The contact's certificates (the general installation area) from get_certificate_information.</summary>
+        public List<IndvX509SmimeCertificateWrapper> GetCertificates(int id)
+        {
+            List<IndvX509SmimeCertificateWrapper> certificates = new List<IndvX509SmimeCertificateWrapper>();
+            Session(() =>
+            {
+                get_certificate_informationResponse response = service.get_certificate_information(
+                    new get_certificate_informationRequest { id = id, installation_area = CERTIFICATE_INSTALLATION_AREA_TYPE.GENERAL });
+                if (response.result != RESULT_CODE_TYPE.OK && response.result != RESULT_CODE_TYPE.OK_ABNORMAL_ENTRY_EXISTS)
+                    throw new AddressBookControllerException(ResourceService.GetString("UNEXPECTED_RESPONSE"));
+                foreach (CERTIFICATE_INFORMATION_ENTRY entry in response.information ?? new CERTIFICATE_INFORMATION_ENTRY[0])
+                {
+                    X509SmimeCertificateHelper helper = new X509SmimeCertificateHelper(entry.data.Value);
+                    certificates.Add(new IndvX509SmimeCertificateWrapper(entry.installation_area) { Certificate = helper.GetX509Certificate(), Content = helper.X64EncodedString });
+                }
+            });
+            return certificates;
+        }
+
+        /// <summary>Sends the contact's whole certificate list with update_certificate_information.</summary>
+        public RESULT_CODE_TYPE UpdateCertificate(int id, List<IndvX509SmimeCertificateWrapper> certificates)
+        {
+            RESULT_CODE_TYPE result = RESULT_CODE_TYPE.NG;
+            Session(() =>
+            {
+                CERTIFICATE_INFORMATION_ENTRY[] entries = (certificates ?? new List<IndvX509SmimeCertificateWrapper>()).Select(c => new CERTIFICATE_INFORMATION_ENTRY
+                {
+                    data = new BINARY_DATA_TYPE { Value = c.Certificate == null ? null : c.Certificate.RawData },
+                    installation_area = c.InstallationArea,
+                    installation_areaSpecified = true,
+                }).ToArray();
+                result = service.update_certificate_information(new update_certificate_informationRequest { id = id, information = entries }).result;
+            });
+            return result;
+        }
 
         #endregion
 

@@ -163,7 +163,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
             FailedToSendDataWithHTTPS=11,
             DeleteDevIssuedCertificateError=12,
             EnhancedWSDoverSSLError=13,
-            InvalidValueError=14
+            InvalidValueError=14,
+            NoFile = FileAccessError
        }
 
 	   public enum Result {

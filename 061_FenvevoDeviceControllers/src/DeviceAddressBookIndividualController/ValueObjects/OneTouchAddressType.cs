@@ -18,6 +18,11 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Value
 		/// A group is a destination kind alongside the transport types, so one key can point to a
 		/// whole group.
 		/// </summary>
-		GROUP = 6
+		GROUP = 6,
+		// The names 010's one-touch keys give the same kinds.
+		Email = EMAIL,
+		Fax = FAX,
+		InterFax = IFAX,
+		Group = GROUP
 	}
 }
