@@ -91,7 +91,9 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
 							.First(i => i.Text == "Network Settings").PerformClick();
 					} else if (step == "loading" && dialog != null) {
-						TextBox group = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup");
+						// the NetBEUI section's workgroup (the SMB server section has a box of the same name)
+						Control netBeui = Controls(dialog).FirstOrDefault(c => c.Name == "pnlNetBEUI");
+						TextBox group = netBeui == null ? null : Controls(netBeui.Parent).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup");
 						RadioButton on = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOn");
 						RadioButton off = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOff");
 						if (group == null || group.Text == "" || !on.Checked && !off.Checked)
