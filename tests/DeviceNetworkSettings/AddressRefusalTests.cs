@@ -14,35 +14,37 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 {
 	/// <summary>
 	/// Device > Network Settings from the program's start on the discovered stand-in: the wireless IPv6
-	/// section shows the stand-in's address, a bad address typed there is refused on OK with its
+	/// and IPv4 sections show the stand-in's address, a bad address typed there is refused on OK with its
 	/// address checker's message, and a good one is then saved to the stand-in (put back after).
 	/// </summary>
 	[Collection("controllers")]
 	public class AddressRefusalTests : MarshalByRefObject
 	{
-		[Fact]
-		public void BadAddressIsRefusedWithTheCheckersMessage()
+		[Theory]
+		[InlineData("IPv6WirelessSection", 10541, "2001:db8::42")]
+		[InlineData("IPv4WirelessSection", 10511, "198.51.100.42")]
+		public void BadAddressIsRefusedWithTheCheckersMessage(string section, int property, string good)
 		{
-			string address = Get();
+			string address = Get(property);
 			string[] seen;
 			try {
-				seen = Run("300.1.2.3", "2001:db8::42");
-				Assert.Equal("2001:db8::42", Get());
+				seen = Run(section, property, "300.1.2.3", good);
+				Assert.Equal(good, Get(property));
 			} finally {
-				Controller().SetProperty(10541, address);
+				Controller().SetProperty(property, address);
 			}
 			Assert.Equal(address, seen[0]);
 			Assert.Equal(LocalizeManager.GetLocalized("SomeFieldsIncorrect"), seen[1]);
-			Assert.Equal(new AddressChecker(Address.IPv6BitMask, true).ValueDescription, seen[2]);
+			Assert.Equal(new AddressChecker(property == 10541 ? Address.IPv6BitMask : Address.Unicast, true).ValueDescription, seen[2]);
 			Assert.Equal(address, seen[3]);
 		}
 
-		static string[] Run(string bad, string good)
+		static string[] Run(string section, int property, string bad, string good)
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var program = (AddressRefusalTests)domain.CreateInstanceAndUnwrap(typeof(AddressRefusalTests).Assembly.FullName, typeof(AddressRefusalTests).FullName);
-				return program.RunProgram(DiscoveredDevice.Workspace, bad, good);
+				return program.RunProgram(DiscoveredDevice.Workspace, section, property, bad, good);
 			} finally {
 				Domains.Unload(domain);
 			}
@@ -55,17 +57,17 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 			return DeviceController.GetController("Stand-in MFP 1000", adaptorParams);
 		}
 
-		static string Get()
+		static string Get(int property)
 		{
 			IDeviceController controller = Controller();
 			controller.ClearCache();
-			return ((RequestResult)controller.GetProperty(10541)).getValue().ToString();
+			return ((RequestResult)controller.GetProperty(property)).getValue().ToString();
 		}
 
-		/// <summary>The program's Main on the workspace: the address shown; after typing the bad one and OK,
-		/// the message box's text, the warning at the box and the stand-in's address then; then the good one
-		/// typed and OK.</summary>
-		public string[] RunProgram(string workspace, string bad, string good)
+		/// <summary>The program's Main on the workspace: the address the section shows; after typing the bad
+		/// one and OK, the message box's text, the warning at the box and the stand-in's address then; then the
+		/// good one typed and OK.</summary>
+		public string[] RunProgram(string workspace, string section, int property, string bad, string good)
 		{
 			var seen = new string[4];
 			string step = "menu";
@@ -94,8 +96,8 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
 							.First(i => i.Text == "Network Settings").PerformClick();
 					} else if (step == "loading" && dialog != null) {
-						TextBox box = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "textBoxIPAddressWireless");
-						if (box == null || box.Text == "")
+						TextBox box = Box(dialog, section);
+						if (box == null || box.Text == "" || !Loaded(dialog))
 							return;
 						seen[0] = box.Text;
 						box.Text = bad;
@@ -105,10 +107,13 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 					} else if (step == "saving" && message != null) {
 						seen[1] = message.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
 							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != message.Text);
-						seen[2] = Marked(dialog, "textBoxIPAddressWireless");
-						seen[3] = Get();
+						seen[2] = Marked(dialog, section);
+						seen[3] = Get(property);
 						message.Close();
-						Controls(dialog).OfType<TextBox>().First(t => t.Name == "textBoxIPAddressWireless").Text = good;
+						Box(dialog, section).Text = good;
+						step = "save";
+					} else if (step == "save" && message == null && dialog != null && dialog.Enabled) {
+						// once the message is gone and the window takes clicks again
 						step = "saved";
 						Button ok = Controls(dialog).OfType<Button>().First(b => b.Text == "OK");
 						dialog.BeginInvoke((Action)ok.PerformClick);
@@ -133,14 +138,35 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 			return seen;
 		}
 
-		/// <summary>The message the section's checkers set at the named box (their error provider's).</summary>
+		static PropSectionControl Section(Form dialog, string name)
+		{
+			object panel = typeof(SectionsDialog).GetField("pnlProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+			return ((System.Collections.IEnumerable)panel.GetType().GetProperty("Sections").GetValue(panel, null))
+				.OfType<PropSectionControl>().First(s => s.GetType().Name == name);
+		}
+
+		/// <summary>Every section the window shows has read the device (a save while others still load is refused).</summary>
+		static bool Loaded(Form dialog)
+		{
+			object panel = typeof(SectionsDialog).GetField("pnlProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+			PropertyInfo loaded = typeof(PropSectionControl).GetProperty("IsDataLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
+			return ((System.Collections.IEnumerable)panel.GetType().GetProperty("Sections").GetValue(panel, null))
+				.OfType<PropSectionControl>().Where(s => s.Visible).All(s => (bool)loaded.GetValue(s, null));
+		}
+
+		/// <summary>The section's address box (both wireless sections name theirs alike; the window holds the
+		/// section's panel).</summary>
+		static TextBox Box(Form dialog, string name)
+		{
+			return Controls(Section(dialog, name).SectionPanel).OfType<TextBox>().FirstOrDefault(t => t.Name == "textBoxIPAddressWireless");
+		}
+
+		/// <summary>The message the section's checkers set at its address box (their error provider's).</summary>
 		static string Marked(Form dialog, string name)
 		{
-			Control box = Controls(dialog).First(c => c.Name == name);
+			Control box = Box(dialog, name);
 			const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-			object panel = typeof(SectionsDialog).GetField("pnlProperties", hidden).GetValue(dialog);
-			PropSectionControl section = ((System.Collections.IEnumerable)panel.GetType().GetProperty("Sections").GetValue(panel, null))
-				.OfType<PropSectionControl>().First(s => s.GetType().Name == "IPv6WirelessSection");
+			PropSectionControl section = Section(dialog, name);
 			var checkers = (IEnumerable<TextBoxValueChecker>)typeof(PropSectionControl).GetField("valueCheckers", hidden).GetValue(section);
 			foreach (TextBoxValueChecker checker in checkers) {
 				var states = (System.Collections.IDictionary)typeof(TextBoxValueChecker).GetField("ctrlsState", hidden).GetValue(checker);
