@@ -99,7 +99,9 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
 							.First(i => i.Text == "Network Settings").PerformClick();
 					} else if (step == "loading" && dialog != null) {
-						TextBox group = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup");
+						// the NetBEUI section's workgroup (the SMB server section names its box alike)
+						TextBox group = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup"
+							&& t.Parent != null && t.Parent.Tag is int && (int)t.Parent.Tag == 10108);
 						RadioButton on = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOn");
 						RadioButton off = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOff");
 						if (group == null || group.Text == "" || !on.Checked && !off.Checked)
