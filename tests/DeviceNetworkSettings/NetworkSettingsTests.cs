@@ -18,6 +18,14 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 	[Collection("controllers")]
 	public class NetworkSettingsTests : MarshalByRefObject
 	{
+		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state.</summary>
+		[Fact]
+		public void WindowShowsTheDeviceValues()
+		{
+			string[] shown = Run(null, null);
+			Assert.Equal(new[] { Get(10108), Get(5077) }, shown);
+		}
+
 		/// <summary>A workgroup and the AppleTalk state changed in two sections and saved (OK) are on the
 		/// stand-in, and a new window reads them back; then put back.</summary>
 		[Fact]
@@ -91,9 +99,9 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
 							.First(i => i.Text == "Network Settings").PerformClick();
 					} else if (step == "loading" && dialog != null) {
-						// the NetBEUI section's workgroup (the SMB server section has a box of the same name)
-						Control netBeui = Controls(dialog).FirstOrDefault(c => c.Name == "pnlNetBEUI");
-						TextBox group = netBeui == null ? null : Controls(netBeui.Parent).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup");
+						// the NetBEUI section's workgroup (the SMB server section names its box alike)
+						TextBox group = Controls(dialog).OfType<TextBox>().FirstOrDefault(t => t.Name == "tbxWorkgroup"
+							&& t.Parent != null && t.Parent.Tag is int && (int)t.Parent.Tag == 10108);
 						RadioButton on = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOn");
 						RadioButton off = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOff");
 						if (group == null || group.Text == "" || !on.Checked && !off.Checked)
