@@ -25,6 +25,8 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
             // the total page counter the polling reads (kmCtlrHardwareTotalSheetOutCounter.1.1)
             Assert.Equal(1801, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PAGECOUNT)).IntegerValue);
+            // the pages printed for faxes (kmMFPCounterItem.1.4), the Properties window's fax counter
+            Assert.Equal(25, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGEFAXCOUNT)).IntegerValue);
         }
     }
 }

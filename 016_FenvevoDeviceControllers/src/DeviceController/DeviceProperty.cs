@@ -60,6 +60,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_MONOCHROMEPAGECOUNT = 5037;
         public const int DEV_PRINTEDPAGECOPIERCOUNT = 7021;
         public const int DEV_PRINTEDPAGEPRINTERCOUNT = 7022;
+        public const int DEV_PRINTEDPAGEFAXCOUNT = 5103;
+        public const int DEV_FULLCOLORPAGECOUNT = 5039;
         public const int DEV_SCANNEDPAGEFAXCOUNT = 7023;
         public const int DEV_PRINTEDPAGECOUNTFULLCOLORHIGH = 7024;
         public const int DEV_PRINTEDPAGECOUNTFULLCOLORMIDDLE = 7025;

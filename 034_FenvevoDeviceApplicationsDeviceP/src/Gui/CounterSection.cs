@@ -23,12 +23,12 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		private const string Dash = "-" ;
 
 		private const int PropGenerationInfo = 2105152;
-		private const int PropTotalCount = 5036;
+		private const int PropTotalCount = DeviceProperty.DEV_PAGECOUNT;
 		private const int PropTotalBlackAndWhiteCount = 5037;
 		private const int PropTotalSingleColorCount = 5038;
 		private const int PropTotalFullColorCount = 5039;
-		private const int PropCopierTotalCount = 5101;
-		private const int PropPrinterTotalCount = 5102;
+		private const int PropCopierTotalCount = DeviceProperty.DEV_PRINTEDPAGECOPIERCOUNT;
+		private const int PropPrinterTotalCount = DeviceProperty.DEV_PRINTEDPAGEPRINTERCOUNT;
 		private const int PropFaxTotalCount = 5103;
 		private const int PropScanTotalCount = 5105;
 		private const int PropScanCopierCount = 5106;
