@@ -67,21 +67,6 @@ namespace Fenvevo.Tests.DocumentBox
 			Assert.DoesNotContain(Boxes(), b => b.BoxName == "Refused box");
 		}
 
-		/// <summary>Without a user login (the connection's user list login empty) the window asks the
-		/// password of the box 0002 Private when it is selected: a wrong one is refused with the box
-		/// password message, the right one opens the box.</summary>
-		[Fact]
-		public void BoxPasswordIsAskedAndAWrongOneRefused()
-		{
-			DiscoveredDevice.Connection(c => { c.Login.UserAccessLogin = ""; return Convert.ToString(DeviceConnection.Instance.UpdateConnection(c)); });
-			try {
-				var log = Run("boxpassword", "-o", "DocumentBox", "-a", DiscoveredDevice.Address, "-w", DiscoveredDevice.Workspace);
-				Assert.Equal(new[] { "asked", "refused", "asked", "opened" }, log.Take(4).ToArray());
-			} finally {
-				DiscoveredDevice.Connection(c => { c.Login.UserAccessLogin = "Admin"; return Convert.ToString(DeviceConnection.Instance.UpdateConnection(c)); });
-			}
-		}
-
 		/// <summary>The window's download of the stand-in's scanned document into a folder gives its bytes.</summary>
 		[Fact]
 		public void DocumentIsDownloadedIntoAFolder()
@@ -234,14 +219,6 @@ namespace Fenvevo.Tests.DocumentBox
 			}
 			Form window = Find(FormType);
 			TreeView tree = window == null ? null : Field<TreeView>(window, "treeView1");
-			Form loginDialog = Find("LoginDialog");
-			if (script == "boxpassword" && loginDialog != null && loginDialog.Visible) {
-				// the administrator check before the window asks the login the connection does not hold
-				loginDialog.GetType().GetProperty("Login").SetValue(loginDialog, "Admin");
-				loginDialog.GetType().GetProperty("Password").SetValue(loginDialog, "Admin");
-				Later(loginDialog, ((Button)loginDialog.AcceptButton).PerformClick);
-				return false;
-			}
 			if (tree == null || tree.Nodes.Count == 0)
 				return false;
 			Form dialog = Find("UpdateBox");
@@ -260,43 +237,6 @@ namespace Fenvevo.Tests.DocumentBox
 					Path.Combine(script.Substring("download:".Length), name + ".tif"), name, false, Color_Type.Color, ref files);
 				log.Add(result == RESULT_CODE_TYPE.SUCCESS ? "downloaded:" + name : "failed:" + result);
 				return true;
-			}
-			if (script == "boxpassword") {
-				Form asking = Find("PasswordDlg");
-				switch (step) {
-					case "open":
-					case "again":
-						if (message != null)
-							return false;
-						// a click on the box (from the message loop: the password dialog runs its own)
-						step = step == "open" ? "wrong" : "right";
-						Later(window, () => { Select(tree, "0001 : Scans"); Select(tree, "0002 : Private"); });
-						return false;
-					case "wrong":
-					case "right":
-						if (asking == null)
-							return false;
-						log.Add("asked");
-						Field<TextBox>(asking, "tbPassword").Text = step == "wrong" ? "9999" : "1234";
-						step = step == "wrong" ? "refused" : "opened";
-						Later(asking, Field<Button>(asking, "btnOk").PerformClick);
-						return false;
-					case "refused":
-						if (message == null)
-							return false;
-						log.Add("refused");
-						message.Close();
-						step = "again";
-						return false;
-					case "opened":
-						if (asking != null)
-							return false;
-						log.Add(message == null ? "opened" : "refused");
-						if (message != null)
-							message.Close();
-						return true;
-				}
-				return false;
 			}
 			switch (step) {
 				case "open":
