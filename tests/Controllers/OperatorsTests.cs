@@ -23,9 +23,12 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("No", ((RequestResult)controller.GetProperty(DeviceProperty.DEV_OPTIONROM)).StringValue);
             // the full colour page counter (kmColorModeCounterItem.1.2)
             Assert.Equal(567, ((RequestResult)controller.GetProperty(5039)).IntegerValue);
-            // the total page counter the polling reads (kmCtlrHardwareTotalSheetOutCounter.1.1)
+            // the total page counter the polling reads (prtMarkerLifeCount.1.1)
             Assert.Equal(1801, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PAGECOUNT)).IntegerValue);
-            // the pages printed for faxes (kmMFPCounterItem.1.4), the Properties window's fax counter
+            // the pages printed by function, the Properties window's copier, printer and fax counters
+            // (kmMFPCounterItem.1.2, the printer controller's sheets out .1.1, kmMFPCounterItem.1.4)
+            Assert.Equal(776, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGECOPIERCOUNT)).IntegerValue);
+            Assert.Equal(1000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGEPRINTERCOUNT)).IntegerValue);
             Assert.Equal(25, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGEFAXCOUNT)).IntegerValue);
         }
     }

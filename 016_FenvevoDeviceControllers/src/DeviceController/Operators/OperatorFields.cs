@@ -101,8 +101,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>the scan resolution (6105)</summary>
         public const int KM_SCAN_RESOLUTION = 6105;
         public const string KM_SCAN_READER_RESOLUTION_KEY = "kmscnReaderResolution";
-        /// <summary>the total page counter (7020, PrintedPagePrinterCountOp: the sheets the controller put out in all)</summary>
-        public const int KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER = DeviceProperty.DEV_PAGECOUNT;
+        /// <summary>the printer's page counter (7022, PrintedPagePrinterCountOp: the sheets the printer controller put out)</summary>
+        public const int KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER = DeviceProperty.DEV_PRINTEDPAGEPRINTERCOUNT;
         public const string KM_CTLRHARDWARE_TOTAL_SHEET_OUT_COUNTER_KEY = "kmCtlrHardwareTotalSheetOutCounter";
         /// <summary>the input tray group mode (TrayGroupModeOp)</summary>
         public const int KM_INPUT_GROUP_MODE = 7194;
