@@ -202,32 +202,28 @@ namespace Fenvevo.Tests.Sellelor.Gui
         [Fact]
         public void PreferencesClearTheHistoryEmptyTheRecycleBinAndSaveTheErrorFolder()
         {
-            // the Run key the dialog updates is always there on Windows; Mono's registry starts empty
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
-            // the boxes take Windows paths (they drop '/'); MONO_IOMAP maps them to /tmp/...
-            string name = "sellelor-" + Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory("/tmp/" + name + "/recycle");
-            File.WriteAllText("/tmp/" + name + "/recycle/old.pdf", "%PDF");
-            string error = @"\tmp\" + name;
-            ServiceFolders folders = new ServiceFolders();
-            new SendFileController().SendScanFile(folders.DropScan("invoice_a", "alice"));
-            Assert.NotEmpty(new DistributionHistoryData().GetDistributionHistoryList());
-            Assert.True(new RecycleBinSettings().SetRecycleBinSettings(new RecycleBinValue { FolderPath = error + @"\recycle", CapacitySize = 100, KeepDeletedFile = true }));
-            using (OptionSettingsDlg dialog = new OptionSettingsDlg())
+            using (ServiceFolders folders = new ServiceFolders())
             {
-                Answer("Yes");
-                Call(dialog, "button_ClearHistory_Click");
-                Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
-                Answer("OK");
-                Call(dialog, "button_removeFile_Click");
-                Assert.Empty(Directory.GetFiles("/tmp/" + name + "/recycle"));
+                File.WriteAllText(Path.Combine(folders.Recycle, "old.pdf"), "%PDF");
+                new SendFileController().SendScanFile(folders.DropScan("invoice_a", "alice"));
+                Assert.NotEmpty(new DistributionHistoryData().GetDistributionHistoryList());
+                // the boxes take Windows paths (they drop '/'); MONO_IOMAP maps them to /tmp/...
+                string error = Path.Combine(folders.Root, "errors").Replace('/', '\\');
+                using (OptionSettingsDlg dialog = new OptionSettingsDlg())
+                {
+                    Answer("Yes");
+                    Call(dialog, "button_ClearHistory_Click");
+                    Assert.Empty(new DistributionHistoryData().GetDistributionHistoryList());
+                    // the recycle bin the dialog saved (ServiceFolders)
+                    Answer("OK");
+                    Call(dialog, "button_removeFile_Click");
+                    Assert.Empty(Directory.GetFiles(folders.Recycle));
 
-                Field<TextBox>(dialog, "textBox_ErrorFolder").Text = error;
-                Call(dialog, "button_OK_Click");
+                    Field<TextBox>(dialog, "textBox_ErrorFolder").Text = error;
+                    Call(dialog, "button_OK_Click");
+                }
+                Assert.Equal(error, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
             }
-            Assert.Equal(error, new ErrorFolderSettings().GetErrorFolderSettings().ErrorFolderPath);
-            Directory.Delete("/tmp/" + name, true);
-            folders.Dispose();
         }
 
         /// <summary>

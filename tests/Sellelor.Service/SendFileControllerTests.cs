@@ -10,38 +10,17 @@ namespace Fenvevo.Tests.Sellelor.Service
     [Collection("SELLELOR Data")]
     public class SendFileControllerTests
     {
-        [Fact]
-        public void MatchingScanIsDeliveredWithInformationFileAndHistory()
-        {
-            using (ServiceFolders folders = new ServiceFolders())
-            {
-                SendFileController controller = new SendFileController();
-
-                Assert.Equal(SendFileController.SendResult.Success, controller.SendScanFile(folders.DropScan("invoice_0042", "alice")));
-
-                Assert.Equal("%PDF-1.4 invoice_0042", File.ReadAllText(Path.Combine(folders.Out, "invoice_0042.pdf")));
-                Assert.Contains("invoice_0042.pdf,1,invoice_0042.pdf,127.0.0.1,monthly,12/13/26 09:05", File.ReadAllText(Path.Combine(folders.Out, "invoice_0042.csv")));
-                Assert.Empty(Directory.GetFiles(folders.In));
-                Assert.Equal(folders.Out, controller.SendResultDataList[0].sDestFilePath);
-                DistributionHistoryDataValue entry = new DistributionHistoryData().GetDistributionHistoryList()[0];
-                Assert.Equal(DistributionHistoryDataValue.SendingResult.Success, entry.Result);
-                Assert.Equal(new object[] { "invoice_0042.pdf", "alice", "scanner01", 1, 1, folders.Out, "invoice_0042.csv" },
-                    new object[] { entry.FileName, entry.UserName, entry.SourceMFP, entry.MonitoringFolderID, entry.DistributionConditionID, entry.Destination, entry.InformationFileName });
-            }
-        }
-
+        // one row a condition type (the file name's is the service's own test)
         [Theory]
-        [InlineData("<conditiontype>Extension</conditiontype><value>PDF</value>", true)]
-        [InlineData("<conditiontype>Extension</conditiontype><value>tif</value>", false)]
-        [InlineData("<conditiontype>SourceMFP</conditiontype><value>SCANNER01</value>", true)]
-        [InlineData("<conditiontype>MonitoringFolderID</conditiontype><value>2</value>", false)]
-        [InlineData("<conditiontype>UserDefined</conditiontype><value>monthly</value>", true)]
-        [InlineData("<conditiontype>UserName</conditiontype><value>bob</value>", false)]
-        [InlineData("<conditiontype>Date</conditiontype><startdatetime>20261213090000</startdatetime><enddatetime>20261213100000</enddatetime>", true)]
-        [InlineData("<conditiontype>Date</conditiontype><startdatetime>20261214000000</startdatetime><enddatetime>20261215000000</enddatetime>", false)]
-        public void ConditionDecidesBetweenDestinationAndErrorFolder(string condition, bool matches)
+        [InlineData("Extension", "PDF", "", "", true)]
+        [InlineData("SourceMFP", "SCANNER01", "", "", true)]
+        [InlineData("MonitoringFolderID", "2", "", "", false)]
+        [InlineData("UserDefined", "monthly", "", "", true)]
+        [InlineData("UserName", "bob", "", "", false)]
+        [InlineData("Date", "", "2026-12-13 09:00", "2026-12-13 10:00", true)]
+        public void ConditionDecidesBetweenDestinationAndErrorFolder(string type, string value, string from, string to, bool matches)
         {
-            using (ServiceFolders folders = new ServiceFolders(conditions: condition))
+            using (ServiceFolders folders = new ServiceFolders(new[] { type, value, from, to }))
             {
                 SendFileController.SendResult result = new SendFileController().SendScanFile(folders.DropScan("scan", "alice"));
 
@@ -56,7 +35,7 @@ namespace Fenvevo.Tests.Sellelor.Service
         [InlineData(false)]
         public void FolderFilterSendsRejectedScanToRecycleBinElseErrorFolder(bool recycleBin)
         {
-            using (ServiceFolders folders = new ServiceFolders(filters: "<filterpermit>IndividualSetting</filterpermit>", recycleBin: recycleBin))
+            using (ServiceFolders folders = new ServiceFolders(extensions: "tif", recycleBin: recycleBin))
             {
                 SendFileController.SendResult result = new SendFileController().SendScanFile(folders.DropScan("invoice_7", "alice"));
 

@@ -1,11 +1,17 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
+using SELLELOR.Applications.DistributionSettings.GUI;
+using SELLELOR.Applications.MonitoringFolder.GUI;
+using SELLELOR.Applications.OptionSettings.GUI;
+using static Fenvevo.Tests.Sellelor.Gui.WindowProgramTests;
 
 namespace Fenvevo.Tests.Sellelor.Service
 {
     /// <summary>
     /// Folders of one delivery run (monitored, destination, error, recycle bin) under the temp
-    /// folder, and the Data\*.xml settings beside the test assembly that point at them.
+    /// folder, and the Data\*.xml settings beside the test assembly that point at them, written by
+    /// the window program's dialogs (monitoring folders, distribution settings, preferences).
     /// </summary>
     public sealed class ServiceFolders : IDisposable
     {
@@ -16,21 +22,40 @@ namespace Fenvevo.Tests.Sellelor.Service
         public string Recycle { get { return Path.Combine(Root, "recycle"); } }
         public static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
 
-        public ServiceFolders(string filters = "<filterpermit>Permit</filterpermit>", string conditions = "<conditiontype>FileName</conditiontype><value>invoice</value>", bool recycleBin = true)
+        /// <summary>condition: the distribution's condition row (type, value, from, to); extensions: the folder's own filter.</summary>
+        public ServiceFolders(string[] condition = null, string extensions = null, bool recycleBin = true, int interval = 2)
         {
             foreach (string dir in new[] { In, Out, Error, Recycle, DataDir })
                 Directory.CreateDirectory(dir);
             foreach (string file in Directory.GetFiles(DataDir))
                 File.Delete(file);
-            Write("MonitoringFolderSettings.xml", "<monitoringfoldersettings><data><folderid>1</folderid><folderpath>" + In + "</folderpath><sharename/><interval>2</interval><filterparam>" + filters + "<filterlist><filtervalue>tif</filtervalue></filterlist></filterparam><hiddenfoler>False</hiddenfoler><popup>False</popup></data></monitoringfoldersettings>");
-            Write("DistributionData.xml", "<distributionsettings><data><id>1</id><name>Invoices</name><infofile>True</infofile><deletefile>False</deletefile><overwrite>False</overwrite><inputcondition>" + conditions + "<onlytime>False</onlytime></inputcondition><outputcondition><destination>" + Out + "</destination><ismapfolder>False</ismapfolder></outputcondition></data></distributionsettings>");
-            Write("ErrorFolderSettings.xml", "<errorfoldersetting><data><errorfolderpath>" + Error + "</errorfolderpath></data></errorfoldersetting>");
-            Write("RecycleBinSettings.xml", "<recyclebinsettings><data><folderpath>" + (recycleBin ? Recycle : "") + "</folderpath><capacitysize>100</capacitysize><keepdeletedfile>True</keepdeletedfile><capacity>False</capacity></data></recyclebinsettings>");
-        }
-
-        private static void Write(string name, string xml)
-        {
-            File.WriteAllText(Path.Combine(DataDir, name), "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml);
+            using (MonitoringFolderDlg dialog = new MonitoringFolderDlg())
+            {
+                Field<TextBox>(dialog, "textPath").Text = In;
+                Field<NumericUpDown>(dialog, "numericInterval").Value = interval;
+                Field<CheckBox>(dialog, "checkFilter").Checked = extensions != null;
+                Field<TextBox>(dialog, "textExtensions").Text = extensions ?? "";
+                Call(dialog, "buttonAdd_Click");
+            }
+            using (DistributionSettingsDlg dialog = new DistributionSettingsDlg())
+            {
+                Field<TextBox>(dialog, "textName").Text = "Invoices";
+                Field<CheckBox>(dialog, "checkInfoFile").Checked = true;
+                string[] c = condition ?? new[] { "FileName", "invoice", "", "" };
+                Field<DataGridView>(dialog, "gridConditions").Rows.Add(c[0], c[1], c[2], c[3], false);
+                Field<DataGridView>(dialog, "gridDestinations").Rows.Add(Out, "", "", "");
+                Call(dialog, "buttonAdd_Click");
+            }
+            // the Run key the dialog's OK updates is always there on Windows; Mono's registry starts empty
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
+            using (OptionSettingsDlg dialog = new OptionSettingsDlg())
+            {
+                // its boxes take Windows paths (they drop '/'); MONO_IOMAP maps them to /tmp/...
+                Field<TextBox>(dialog, "textBox_ErrorFolder").Text = Error.Replace('/', '\\');
+                Field<TextBox>(dialog, "textBox_BinFolder").Text = recycleBin ? Recycle.Replace('/', '\\') : "";
+                Field<CheckBox>(dialog, "checkBox_keepDeleted").Checked = true;
+                Call(dialog, "button_OK_Click");
+            }
         }
 
         /// <summary>
