@@ -2,112 +2,146 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Fenvevo.Account.Applications.AccountInfo.AddRemove;
 using Fenvevo.Account.Applications.CounterReport;
 using Fenvevo.Account.Applications.CounterReport.Data;
-using Fenvevo.Account.Applications.DeviceAccounts;
+using Fenvevo.Account.Applications.DeviceAccounts.Gui;
+using Fenvevo.Core.Extension;
 using ICSharpCode.Core;
-using AccountInfo = Fenvevo.Account.Applications.AccountInfo.AccountInfo;
 
-namespace Fenvevo.Tests.Accounts
+namespace Fenvevo.Tests.Workspace
 {
 	/// <summary>
-	/// The accounts window (066) and the account counter report (001) on the device the add-device
-	/// wizard's discovery found (DiscoveredDevice), in an AppDomain of their own: the window is made
-	/// as DeviceAccountsCommand makes it, from the device's properties AccountInfo reads.
+	/// 066's accounts window as its toolbar command (Device Accounts) opens it on the device selected in the
+	/// device list, and 001's account counter report, in the program as WorkspaceJobsProgram starts it.
 	/// </summary>
-	public class AccountsProgram : MarshalByRefObject
+	public partial class WorkspaceJobsProgram
 	{
-		public static T Run<T>(Func<AccountsProgram, T> work)
+		/// <summary>
+		/// Device Accounts (toolbar) on the listed device; in its window: Add, the id "12ab", OK (the message box
+		/// answered), the id 4711 named Test, OK; the row 4711 selected, Delete, Yes; Close. Comes back: the
+		/// window's rows ("id|name|print|copy|scan|fax", ';' between them) when it opens, the message, the rows
+		/// after the add and after the delete.
+		/// </summary>
+		public List<string> AddAndDeleteAnAccount()
 		{
-			AppDomain domain = AppDomain.CreateDomain("accounts " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var inside = (AccountsProgram)domain.CreateInstanceAndUnwrap(typeof(AccountsProgram).Assembly.FullName, typeof(AccountsProgram).FullName);
-				inside.Open(DiscoveredDevice.Workspace);
-				return work(inside);
-			} finally {
-				Domains.Unload(domain);
+			var seen = new List<string>();
+			Func<Form, string> rows = f => string.Join(";", f.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
+				.Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+			SelectTheListedDevices();
+			Drive(seen, () => ClickToolbar("DeviceAccounts"),
+				f => f is DeviceAccounts && Done(() => { seen.Add(rows(f)); Press(f, "Add"); }),
+				f => f is AddAccountDlg && Done(() => { f.Controls.OfType<TextBox>().First().Text = "12ab"; Press(f, "OK"); }),
+				f => IsMessageBox(f) && Done(() => { seen.Add(MessageOf(f)); f.Close(); }),
+				f => f is AddAccountDlg && Done(() => {
+					f.Controls.OfType<TextBox>().First().Text = "4711";
+					f.Controls.OfType<TextBox>().Last().Text = "Test";
+					Press(f, "OK");
+				}),
+				f => f is DeviceAccounts && Done(() => {
+					seen.Add(rows(f));
+					foreach (ListViewItem item in f.Controls.OfType<ListView>().Single().Items) item.Selected = item.Text == "4711";
+					Press(f, "Delete");
+				}),
+				f => IsMessageBox(f) && Done(() => f.DialogResult = DialogResult.Yes),
+				f => f is DeviceAccounts && Done(() => { seen.Add(rows(f)); Press(f, "Close"); }));
+			return seen;
+		}
+
+		/// <summary>
+		/// An account counter report of the listed device mailing the addresses, saved as 001 keeps it (no window
+		/// of the program writes one), then the workbench's auto-start run as Main runs it once the workbench
+		/// shows (001's schedules the saved reports), and the report's job run now.
+		/// </summary>
+		public void ReportTheAccountCounters(string emailAddresses)
+		{
+			SelectTheListedDevices();
+			ReportMemoryDB.SaveReportSettings(new ReportSettingsValue { ReportId = workbench.ActiveManagerView.SelectedItemIds[0], ReportName = "Account counters",
+				LastReport = DateTime.Now, ReportMode = CounterReportMode.Daily, Time = DateTime.Now, WeekDay = DayOfWeek.Monday, MonthDay = 1,
+				EmailAddresses = emailAddresses, EmailSubject = "Account counter report", FileFormat = FileFormat.CSV });
+			var args = new Dictionary<string, string[]>();
+			foreach (IActivator a in AddInTree.BuildItems<IActivator>("/Fenvevo/Workbench/AutoStart", workbench, false)) {
+				a.Owner = workbench;
+				a.Initialize(args);
+				a.Start(args);
 			}
+			Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
+				if (job.Name.StartsWith("AccountCounterReportSchedule")) scheduler.TriggerJob(job).Wait();
 		}
 
-		string id;
-		UIController controller;
-		Fenvevo.Account.Applications.DeviceAccounts.Gui.DeviceAccounts window;
-
-		public void Open(string workspace)
+		/// <summary>All devices of the device list selected, as the user selects them in its view.</summary>
+		void SelectTheListedDevices()
 		{
-			new DiscoveredDevice().Open(workspace);
-			id = new DiscoveredDevice().IdOf(DiscoveredDevice.Address);
-			var info = AccountInfo.Instance;
-			controller = new UIController(null, new List<DeviceContent> { new DeviceContent(false, id, info.GetPropertyById(id, "DISPLAY_NAME"),
-				info.GetPropertyById(id, "IP_ADDRESS"), info.GetPropertyById(id, "HOST_NAME")) });
-			window = new Fenvevo.Account.Applications.DeviceAccounts.Gui.DeviceAccounts(controller, id, info.GetPropertyById(id, "MODEL_NAME"));
+			ListedDevices(1);
+			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
 		}
 
-		/// <summary>The window's rows ("id|name|print|copy|scan|fax"), read again from the device.</summary>
-		public List<string> Rows()
+		/// <summary>
+		/// Runs the click that opens a window, the steps answering the windows as they show: each step is given
+		/// the innermost shown window (the workbench aside) every 300 ms until it says it is done; a message box
+		/// that no step takes is closed, its text kept in seen as "unexpected: text". Once all are done, or after
+		/// a minute, the windows left are closed, the innermost first.
+		/// </summary>
+		static void Drive(List<string> seen, Action click, params Func<Form, bool>[] steps)
 		{
-			Assert(window.RefreshAccounts());
-			return window.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>()
-				.Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
-		}
-
-		public void Add(string accountId, string name) { controller.AddAccount(id, accountId, name); }
-
-		public void Delete(string accountId) { controller.DeleteAccounts(id, new[] { accountId }); }
-
-		/// <summary>OK in the add-account dialog with the id typed: the message shown (null when
-		/// none) and whether the dialog closed.</summary>
-		public string TypeAccountId(string accountId)
-		{
-			using (var dialog = new Fenvevo.Account.Applications.DeviceAccounts.Gui.AddAccountDlg()) {
-				dialog.Controls.OfType<TextBox>().First().Text = accountId;
-				string message = null;
-				var answer = new Timer { Interval = 200 };
-				answer.Tick += delegate {
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) {
-						answer.Stop();
-						// Mono's message box draws its text, kept in its field msgbox_text
-						message = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
-						box.Close();
+			int step = 0, ticks = 0;
+			var timer = new Timer { Interval = 300 };
+			Func<List<Form>> shown = () => Application.OpenForms.Cast<Form>().Where(f => f != Fenvevo.Core.Workbench.WorkbenchForm.Instance && f.Visible).ToList();
+			timer.Tick += delegate {
+				List<Form> forms = shown();
+				if (step < steps.Length && ++ticks < 200) {
+					if (forms.Count == 0) return;
+					if (steps[step](forms.Last())) step++;
+					else if (IsMessageBox(forms.Last())) {
+						seen.Add("unexpected: " + MessageOf(forms.Last()));
+						forms.Last().Close();
 					}
-				};
-				answer.Start();
-				dialog.Show();
+				} else if (forms.Count > 0) {
+					if (step < steps.Length && ticks++ == 200) seen.Add("left at step " + step + ": " + forms.Last().GetType().Name);
+					forms.Last().Close();
+				}
+			};
+			timer.Start();
+			click();
+			// a window the click shows without waiting for it (modeless) is answered here
+			for (int i = 0; i < 2000 && (step < steps.Length && ticks < 200 || shown().Count > 0); i++, System.Threading.Thread.Sleep(30))
 				Application.DoEvents();
-				dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-				answer.Stop();
-				return message + "|" + dialog.DialogResult;
+			timer.Stop();
+		}
+
+		static bool Done(Action action)
+		{
+			action();
+			return true;
+		}
+
+		/// <summary>Clicks the window's button of that text once the current tick is over.</summary>
+		static void Press(Form form, string text)
+		{
+			Button button = All(form).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text);
+			form.BeginInvoke((Action)button.PerformClick);
+		}
+
+		static IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				yield return c;
+				foreach (Control inner in All(c))
+					yield return inner;
 			}
 		}
 
-		/// <summary>An account counter report of the device saved and its cron job (ExportData.Start)
-		/// run now, with the mail settings saved on their page pointing at the sink's port.</summary>
-		public void ReportNow(int smtpPort)
+		static bool IsMessageBox(Form form)
 		{
-			Reports.ReportsProgram.SaveMailSettings(smtpPort);
-			ReportMemoryDB.SaveReportSettings(new ReportSettingsValue { ReportId = id, ReportName = "Account counters", LastReport = DateTime.Now,
-				ReportMode = CounterReportMode.Daily, Time = DateTime.Now, WeekDay = DayOfWeek.Monday, MonthDay = 1,
-				EmailAddresses = "boss@example.com", EmailSubject = "Account counter report", FileFormat = FileFormat.CSV });
-			var scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager();
-			try {
-				ExportData.Start();
-				foreach (Quartz.JobKey job in scheduler.GetDefaultScheduler().GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
-					scheduler.GetDefaultScheduler().TriggerJob(job).Wait();
-				System.Threading.Thread.Sleep(15000);
-			} finally {
-				scheduler.Shutdown();
-			}
+			return form.GetType().Name == "MessageBoxForm";
 		}
 
-		static void Assert(bool value)
+		/// <summary>Mono's message box draws its text, kept in its field msgbox_text.</summary>
+		static string MessageOf(Form box)
 		{
-			if (!value) throw new InvalidOperationException("the accounts could not be read");
-		}
-
-		public override object InitializeLifetimeService()
-		{
-			return null;
+			return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
 		}
 	}
 }

@@ -4,13 +4,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Extension;
+using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 using Fenvevo.Device.Applications.CertificateSetup;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CertificateSetup.Gui;
 using Fenvevo.Device.Controllers.CertificateSetupController;
+using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 using Fenvevo.Device.Services.DeviceConnection;
 using ICSharpCode.Core;
 
@@ -18,9 +20,9 @@ namespace Fenvevo.Tests.Certificates
 {
 	/// <summary>
 	/// DiscoveredDevice's workspace in an AppDomain of its own with 069's and 073's activators (their .addin),
-	/// and 069's UIController on the discovered device as Device > Edit Device Certificates makes it: its
-	/// certificate controller (073's, chosen by the model) does the work; results come back as "Result Reason",
-	/// a list of certificates as "area|status|subject|issuer" rows.
+	/// and 069's UIController on the discovered device: the rules of its certificate controller (073's, chosen
+	/// by the model) on certificate files; results come back as "Result Reason", a list of certificates as
+	/// "area|status|subject|issuer" rows.
 	/// </summary>
 	public class CertificatesProgram : MarshalByRefObject
 	{
@@ -62,18 +64,6 @@ namespace Fenvevo.Tests.Certificates
 			return Result(Controller.DeleteRootCertificate(area));
 		}
 
-		/// <summary>A signing request for the area with this common name (country JP, 2048 bits), as 069's SCEP window sends it.</summary>
-		public string Enroll(string commonName, DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE area)
-		{
-			return Result(Controller.EnrollCertificate(new Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects.CsrValue {
-				CommonName = commonName, CountryCode = "JP", KeyLength = CREATE_SELF_CERTIFICATE_KEY_LENGTH_TYPE.BIT_2048, InstallationArea = area }));
-		}
-
-		public string DeleteIssued(DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE area)
-		{
-			return Result(Controller.DeleteCAIssuedCertificate(area));
-		}
-
 		public string[] List()
 		{
 			return Controller.GetImportedCertificates().Select(c => string.Join("|",
@@ -92,47 +82,76 @@ namespace Fenvevo.Tests.Certificates
 			return result + " " + reason;
 		}
 
-		/// <summary>069's SCEP window on the area, its common name as given, OK pressed: the message box's text, or
-		/// "closed: " and the window's result when it closed without one.</summary>
-		public string EnrollInWindow(DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE area, string commonName)
-		{
-			string outcome = null;
-			var thread = new Thread(() => {
-				SCEPDlg dialog = null;
-				var timer = new System.Windows.Forms.Timer { Interval = 300 };
-				int ticks = 0;
-				timer.Tick += delegate {
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-					if (box != null) {
-						outcome = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t)));
-						box.Close();
-					} else if (dialog == null || !dialog.Visible) {
-						return;
-					} else if (outcome != null || ++ticks > 300) {
-						timer.Stop();
-						dialog.Close();
-					} else if (ticks == 3) {
-						dialog.Controls.Find("tbCtyCode", true).First().Text = "JP";
-						dialog.Controls.Find("tbCommonName", true).First().Text = commonName;
-						Button ok = (Button)dialog.Controls.Find("buttonOK", true).First();
-						ok.BeginInvoke((Action)ok.PerformClick);
-					}
-				};
-				timer.Start();
-				dialog = new SCEPDlg(ui, area);
-				Application.Run(dialog);
-				outcome = outcome ?? "closed: " + dialog.DialogResult;
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join(120000);
-			return outcome;
-		}
-
 		public override object InitializeLifetimeService()
 		{
 			return null;
+		}
+	}
+}
+
+namespace Fenvevo.Tests.Workspace
+{
+	/// <summary>069's certificate window as Device > Edit Device Certificates opens it, in the program as WorkspaceJobsProgram starts it.</summary>
+	public partial class WorkspaceJobsProgram
+	{
+		/// <summary>
+		/// Device > Edit Device Certificates on the listed device; in its window the first empty device certificate
+		/// area selected and SCEP (its context menu) clicked; in the SCEP window JP and no common name, OK (the message
+		/// box answered), then the common name, OK, and the progress window closed once finished (its header kept); the area's certificate selected, Delete, Yes, the warning
+		/// answered; the window closed. Comes back: whether the menu entry was enabled, the window's rows ("type|status|
+		/// subject|protocols|expiry", ';' between them) when it lists the certificates, the message, the progress
+		/// window's header, the rows with the certificate, and without it.
+		/// </summary>
+		public List<string> EnrollAndDeleteInTheCertificateWindow(string commonName)
+		{
+			var seen = new List<string>();
+			Func<Form, DataGridView> grid = f => All(f).OfType<DataGridView>().Single();
+			Func<Form, string> rows = f => string.Join(";", grid(f).Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)))));
+			Func<X509CertificateWrapper, bool> empty = c => c.Type == CertificateType.DEVICE && c.DeviceInstallationArea != DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.UNKNOWN
+				&& c.Status == CERTIFICATE_STATUS_TYPE.DEFAULT;
+			var area = DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.UNKNOWN;
+			Action<Form> select = f => {
+				foreach (DataGridViewRow row in grid(f).Rows) {
+					var certificate = (X509CertificateWrapper)row.DataBoundItem;
+					if (area == DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.UNKNOWN && empty(certificate)) area = certificate.DeviceInstallationArea;
+					row.Selected = certificate.Type == CertificateType.DEVICE && certificate.DeviceInstallationArea == area;
+				}
+			};
+			Action<Form, string, string> type = (f, name, text) => f.Controls.Find(name, true).First().Text = text;
+			SelectTheListedDevices();
+			Drive(seen, () => {
+					var device = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+					device.ShowDropDown();
+					var item = device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "EditCertificates");
+					device.HideDropDown();
+					seen.Add("enabled: " + item.Enabled);
+					if (item.Enabled) item.PerformClick();
+				},
+				f => f is CertificateSetupDlg && rows(f).Contains("CN=") && Done(() => {
+					seen.Add(rows(f));
+					select(f);
+					// the window's context menu (shown on a right click in the list) holds the SCEP item
+					var scep = (ToolStripItem)typeof(CertificateSetupDlg).GetField("tsSCEPItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+					if (scep.Enabled) f.BeginInvoke((Action)scep.PerformClick);
+					else seen.Add("SCEP disabled");
+				}),
+				f => f is SCEPDlg && Done(() => { type(f, "tbCtyCode", "JP"); type(f, "tbCommonName", ""); Press(f, "OK"); }),
+				f => IsMessageBox(f) && Done(() => { seen.Add(MessageOf(f)); f.Close(); }),
+				f => f is SCEPDlg && Done(() => { type(f, "tbCommonName", commonName); Press(f, "OK"); }),
+				// the progress window of the sending, once it is finished (its button says close)
+				f => f is LoadingWindow && f.Controls.Find("btnStop", true)[0].Text == ResourceService.GetString("close") && Done(() => {
+					seen.Add(f.Controls.Find("lblHeader", true)[0].Text);
+					Press(f, ResourceService.GetString("close"));
+				}),
+				f => f is CertificateSetupDlg && rows(f).Contains(commonName) && Done(() => {
+					seen.Add(rows(f));
+					select(f);
+					f.BeginInvoke((Action)All(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "tsbDelete").PerformClick);
+				}),
+				f => IsMessageBox(f) && Done(() => f.DialogResult = DialogResult.Yes),
+				f => IsMessageBox(f) && Done(() => f.Close()),
+				f => f is CertificateSetupDlg && !rows(f).Contains(commonName) && Done(() => { seen.Add(rows(f)); f.Close(); }));
+			return seen;
 		}
 	}
 }

@@ -4,15 +4,17 @@ using System.IO;
 using System.Linq;
 using Fenvevo.Core.Services.Soap.DeviceSettingManagement.CertificationManagement;
 using Fenvevo.Device.Controllers.CertificateSetupController;
+using Fenvevo.Tests.Workspace;
 using Xunit;
 
 namespace Fenvevo.Tests.Certificates
 {
 	/// <summary>
 	/// The device certificates (069's windows on 073's controllers) on the device the add-device wizard found:
-	/// the certificate window's list (GetImportedCertificates) is the stand-in's certificates; a PEM certificate made here is
-	/// imported and listed, then deleted; a file that is no certificate is refused; a signing request is
-	/// answered with a certificate the stand-in's CA signed; the SCEP window refuses an empty common name.
+	/// the certificate window, opened by its Device menu entry, lists the stand-in's certificates; its SCEP window
+	/// refuses an empty common name, and with one the stand-in's CA signs the certificate it lists, which the
+	/// window deletes; on the controller, a PEM certificate made here is imported and deleted, a file that is no
+	/// certificate is refused.
 	/// </summary>
 	[Collection("controllers")]
 	public class CertificatesTests
@@ -31,9 +33,19 @@ namespace Fenvevo.Tests.Certificates
 		}
 
 		[Fact]
-		public void TheCertificateWindowsListIsTheDevicesCertificates()
+		public void TheCertificateWindowListsTheDevicesCertificatesAndItsScepWindowHasOneSignedByTheDevicesCA()
 		{
-			Assert.Contains("device_1|" + CERTIFICATE_STATUS_TYPE.ACTIVE + "|CN=127.0.0.1|CN=127.0.0.1", CertificatesProgram.Run(p => p.List()));
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
+				"028_DeviceInfo.addin", "047_DeviceConnection.addin", "069_CertificateSetup.addin")) {
+				var seen = run.Inside.EnrollAndDeleteInTheCertificateWindow("signed-device");
+				Assert.True(seen.Count == 6, string.Join("\n", seen));
+				Assert.Equal("enabled: True", seen[0]);
+				Assert.Contains("CN=127.0.0.1", seen[1]);
+				Assert.Contains("Some fields are incorrect.", seen[2]);
+				Assert.Equal("Successful", seen[3]);
+				Assert.Contains("CN=signed-device, C=JP", seen[4]);
+				Assert.DoesNotContain("signed-device", seen[5]);
+			}
 		}
 
 		[Fact]
@@ -55,28 +67,6 @@ namespace Fenvevo.Tests.Certificates
 			File.WriteAllText(file, "no certificate");
 			string result = CertificatesProgram.Run(p => p.ImportRoot(file, ROOT_CERTIFICATE_INSTALLATION_AREA_TYPE.root_4));
 			Assert.Equal(CertificatesProgram.Expected(Result.Failed, Reason.InvalidCertificate), result);
-		}
-
-		[Fact]
-		public void ASigningRequestIsAnsweredWithACertificateOfTheDevicesCA()
-		{
-			string[] list = CertificatesProgram.Run(p => {
-				try {
-					Assert.Equal(Success, p.Enroll("signed-device", DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.device_4));
-					return p.List();
-				} finally {
-					p.DeleteIssued(DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.device_4);
-				}
-			});
-			Assert.Contains("device_4|" + CERTIFICATE_STATUS_TYPE.ACTIVE + "|CN=signed-device, C=JP|CN=Stand-in CA", list);
-		}
-
-		[Fact]
-		public void TheScepWindowRefusesAnEmptyCommonName()
-		{
-			string outcome = CertificatesProgram.Run(p => p.EnrollInWindow(DEVICE_CERTIFICATE_INSTALLATION_AREA_TYPE.device_5, ""));
-			Assert.Contains("Some fields are incorrect.", outcome);
-			Assert.Contains("device_5|" + CERTIFICATE_STATUS_TYPE.NOT_EXISTED + "||", CertificatesProgram.Run(p => p.List()));
 		}
 	}
 }

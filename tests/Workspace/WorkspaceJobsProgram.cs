@@ -19,7 +19,7 @@ namespace Fenvevo.Tests.Workspace
 	/// and workspace, the workbench's add-ins and the ones named with their activators and workspace
 	/// hooks, the workbench shown; its menus clicked as a user clicks them.
 	/// </summary>
-	public class WorkspaceJobsProgram : MarshalByRefObject, IDisposable
+	public partial class WorkspaceJobsProgram : MarshalByRefObject, IDisposable
 	{
 		AppDomain domain;
 		public WorkspaceJobsProgram Inside;
