@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             ResetSourceController();
             sourceFile = null;
             sourceDeviceId = String.IsNullOrEmpty(deviceId) ? null : deviceId;
-            // no source (the wizard's reset before a new one): nothing is read, the window closes
+            // no source (the wizard's reset before a new one): nothing is read
             Run(sourceDeviceId == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
         }
 
@@ -50,7 +50,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             ResetSourceController();
             sourceDeviceId = null;
             sourceFile = String.IsNullOrEmpty(fileName) ? null : fileName;
-            // no source (the wizard's reset before a new one): nothing is read, the window closes
+            // no source (the wizard's reset before a new one): nothing is read
             Run(sourceFile == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
         }
 
@@ -104,13 +104,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 }
                 finally
                 {
+                    // the caller finishes the progress window (013's copier: a copy's stays on its messages)
                     updateParams.FinishEvent.Set();
-                    // The wizard's progress window waits for the routine's end: it closes when the
-                    // routine went well and stays open on its messages otherwise.
-                    if (updateParams.ProgresssSender.Result is Exception)
-                        updateParams.ProgresssSender.ThreadFinished(false);
-                    else
-                        updateParams.ProgresssSender.CloseProgress();
                 }
             });
             thread.Start();

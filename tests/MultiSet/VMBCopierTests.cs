@@ -8,6 +8,7 @@ using Fenvevo.Core.Adaptors.Tcp;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier;
 using Fenvevo.Device.Controllers.DeviceVMBController;
+using Fenvevo.Device.Controllers.DeviceVMBController.ValueObjects;
 using Fenvevo.Tests.DeviceInfo;
 using ICSharpCode.Core;
 using Xunit;
@@ -19,8 +20,9 @@ namespace Fenvevo.Tests.MultiSet
 	public class VMBCopierTests : MarshalByRefObject
 	{
 		/// <summary>
-		/// The stand-in's mailbox goes into a file (the wizard's source device and save-to-file), and
-		/// the file (its checksum and 043's schema checked) is copied into the stand-in, which lists it.
+		/// The stand-in's mailbox Box1 goes into a file (the wizard's source device and save-to-file);
+		/// with Box1 removed from the stand-in, the file (its checksum and 043's schema checked) is
+		/// copied into the stand-in, which holds Box1 again.
 		/// </summary>
 		[Fact]
 		public void MailboxGoesToAFileAndFromItIntoTheStandIn()
@@ -28,6 +30,12 @@ namespace Fenvevo.Tests.MultiSet
 			string workspace = DiscoveredDevice.Workspace;
 			string id = DiscoveredDevice.DeviceId;
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "vmb.xml");
+			IVMBController controller = VMBController.GetController(new SnmpParams(DiscoveredDevice.Address), new TcpParams(DiscoveredDevice.Address), DeviceListProgram.Model, new[] { "Admin", "Admin" });
+			Func<VMBValue> box1 = () => {
+				controller.Reinitialize();
+				return Enumerable.Range(0, controller.GetVMBCount()).Select(controller.GetVMBByIndex).FirstOrDefault(v => v.Name == "Box1");
+			};
+			VMBValue kept = box1();
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
@@ -35,13 +43,15 @@ namespace Fenvevo.Tests.MultiSet
 				var test = (VMBCopierTests)domain.CreateInstanceAndUnwrap(typeof(VMBCopierTests).Assembly.FullName, typeof(VMBCopierTests).FullName);
 				test.Export(id, file);
 				Assert.Contains("Box1", File.ReadAllText(file));
-				Assert.NotEmpty(test.Import(id, file));
+				controller.RemoveVMB(kept);
+				Assert.Null(box1());
+				test.Import(id, file);
+				Assert.NotNull(box1());
 			} finally {
 				Domains.Unload(domain);
+				if (box1() == null)
+					controller.AddVMB(kept);
 			}
-			IVMBController controller = VMBController.GetController(new SnmpParams(DiscoveredDevice.Address), new TcpParams(DiscoveredDevice.Address), DeviceListProgram.Model, new[] { "Admin", "Admin" });
-			controller.Reinitialize();
-			Assert.Contains("Box1", Enumerable.Range(0, controller.GetVMBCount()).Select(i => controller.GetVMBByIndex(i).Name));
 		}
 
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
@@ -54,15 +64,14 @@ namespace Fenvevo.Tests.MultiSet
 			Closing(copier.Copy);
 		}
 
-		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>
-		public string[] Import(string id, string file)
+		/// <summary>In the program's domain: source the file, destination the device, copy.</summary>
+		public void Import(string id, string file)
 		{
 			VMBCopier copier = DeviceListProgram.Copier<VMBCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			Closing(() => copier.SetSourceFile(file));
-			List<string> copied = Closing(copier.Copy);
-			return copied.ToArray();
+			Closing(copier.Copy);
 		}
 
 		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
