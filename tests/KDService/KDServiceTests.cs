@@ -1,13 +1,8 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
-using Fenvevo.Core.Extension;
-using Fenvevo.Core.Workspace;
-using Fenvevo.Device.Applications.Notification;
 using Fenvevo.Device.Data.DeviceInfoData;
-using ICSharpCode.Core;
 using Xunit;
 
 namespace Fenvevo.Tests.KDService
@@ -20,28 +15,19 @@ namespace Fenvevo.Tests.KDService
 	[Collection("controllers")]
 	public class KDServiceTests : MarshalByRefObject
 	{
-		readonly List<IActivator> activators = new List<IActivator>();
+		Workspace.WorkspaceJobsProgram program;
 
 		/// <summary>
-		/// In the program's domain: the workspace opened, the mail settings saved on their page, 045's
-		/// and 068's activators started as Main starts them, and the device's "Not Connected" watched by
-		/// e-mail (2 = e-mail, 128 = "Not Connected") as 045's settings dialog stores it on OK.
+		/// In the program's domain: the workbench on the workspace with 045's and 068's activators started
+		/// as Main starts them, the mail settings saved on their Tools > Options page, and the device's
+		/// "Not Connected" watched by e-mail in Device > Notification Settings (045's dialog).
 		/// </summary>
-		public void Start(string workspace, int smtpPort, string deviceId)
+		public string Start(string workspace, int smtpPort)
 		{
-			PropertyService.InitializeService(workspace, "Fenvevo");
-			WorkspaceManager.Instance.Open(workspace);
-			Reports.ReportsProgram.SaveMailSettings(smtpPort);
-			foreach (string name in new[] { "045_Notification.addin", "068_DeviceKDService.addin" }) {
-				AddIn addin = AddInTree.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", name));
-				foreach (Codon codon in AddInTree.GetTreeNode("/Fenvevo/Activators").Codons)
-					if (codon.AddIn == addin) activators.Add((IActivator)codon.BuildItem(null, new ArrayList()));
-			}
-			var args = new Dictionary<string, string[]>();
-			foreach (IActivator a in activators) a.Initialize(args);
-			foreach (IActivator a in activators) a.Start(args);
-			var watch = new NotificationSettingsDetail { DeviceId = deviceId, NotificationType = 2, Email1 = "admin@example.com", MonitoredErrors = 128 };
-			NotificationController.Instance().SetNotificationSettings(new[] { watch }, false);
+			program = new Workspace.WorkspaceJobsProgram();
+			program.Open(workspace, new[] { "028_DeviceInfo.addin", "045_Notification.addin", "060_DevicePropertiesReport.addin", "068_DeviceKDService.addin" });
+			program.ListedDevices(1);
+			return string.Join("|", program.SaveMailSettings("127.0.0.1", smtpPort, "fenvevo@localhost").Concat(program.SetNotificationEmail("admin@example.com")));
 		}
 
 		public string Status(string deviceId)
@@ -51,7 +37,7 @@ namespace Fenvevo.Tests.KDService
 
 		public void Stop()
 		{
-			for (int i = activators.Count - 1; i >= 0; i--) activators[i].Stop(new Dictionary<string, string[]>());
+			program.Stop();
 		}
 
 		/// <summary>
@@ -68,7 +54,7 @@ namespace Fenvevo.Tests.KDService
 			using (var sink = new Reports.SmtpSink()) {
 				try {
 					var program = (KDServiceTests)domain.CreateInstanceAndUnwrap(typeof(KDServiceTests).Assembly.FullName, typeof(KDServiceTests).FullName);
-					program.Start(workspace, sink.Port, id);
+					Assert.Equal("", program.Start(workspace, sink.Port));
 					Assert.Equal("Ready", program.Status(id));
 					KDServiceSender.Sender.Push("net.tcp://127.0.0.1:8731/KDServiceClient", id, "FALSE", -1);
 					for (int i = 0; i < 100 && program.Status(id) != "Not Connected"; i++) Thread.Sleep(100);

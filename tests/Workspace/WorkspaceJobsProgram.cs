@@ -153,13 +153,31 @@ namespace Fenvevo.Tests.Workspace
 			return view.SelectedItemCount;
 		}
 
-		/// <summary>The notification e-mail address of the device at the address, stored as 045's settings dialog stores it on OK.</summary>
-		public void SetNotificationEmail(string address, string email)
+		/// <summary>
+		/// Device > Notification Settings on all the devices the device list shows, as a user sets it: 045's
+		/// dialog with e-mail ticked (the mail settings must be saved first), the address typed, "Not
+		/// Connected" watched, OK; Cancel when the dialog stays open. The texts of the message boxes.
+		/// </summary>
+		public List<string> SetNotificationEmail(string email)
 		{
-			var detail = new Fenvevo.Device.Applications.Notification.NotificationSettingsDetail {
-				DeviceId = Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.GetDeviceIDByIP(address), NotificationType = 2, Email1 = email, MonitoredErrors = 128
-			};
-			Fenvevo.Device.Applications.Notification.NotificationController.Instance().SetNotificationSettings(new[] { detail }, false);
+			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+			Application.DoEvents();
+			workbench.ActiveManagerView.SelectAll();
+			Application.DoEvents();
+			bool pressed = false;
+			return Click("Device", "NotificationSettings", form => {
+				if (form.GetType().Name != "NotificationSettingsDialog") return false;
+				if (pressed) {
+					((Button)form.Controls.Find("btnCancel", true)[0]).PerformClick();
+					return true;
+				}
+				((CheckBox)form.Controls.Find("ckxEmail", true)[0]).Checked = true;
+				form.Controls.Find("tbxAddress", true)[0].Text = email;
+				((CheckBox)form.Controls.Find("ckxNotConnected", true)[0]).Checked = true;
+				pressed = true;
+				form.BeginInvoke((Action)(() => ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick()));
+				return true;
+			});
 		}
 
 		/// <summary>The notification e-mail address of the device (by its id).</summary>

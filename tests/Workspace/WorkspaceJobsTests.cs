@@ -20,8 +20,11 @@ namespace Fenvevo.Tests.Workspace
 		{
 			string exportFile = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), WorkspaceManager.ExportFileName);
 			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
-				"026_DeviceInfoData.addin", "045_Notification.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
-				run.Inside.SetNotificationEmail(DiscoveredDevice.Address, "admin@example.com");
+				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "045_Notification.addin", "047_DeviceConnection.addin", "060_DevicePropertiesReport.addin", "063_DeviceInfoPolling.addin")) {
+				Assert.Empty(run.Inside.SaveMailSettings("127.0.0.1", 25, "fenvevo@localhost"));
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+				Assert.Empty(run.Inside.SetNotificationEmail("admin@example.com"));
+				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(DiscoveredDevice.DeviceId));
 				Assert.Empty(run.Inside.ClickMenu("File", "ExportWorkspace", exportFile));
 			}
 			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
