@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.Adaptors
 {
-    /// <summary>Starts the stand-in device (stubs/device/start) once for the adaptor tests.</summary>
+    /// <summary>Starts the stand-in device (stubs/device/start); its state folder.</summary>
     public class DeviceStandIn
     {
         public static readonly string StateDir = Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device";
@@ -24,7 +24,4 @@ namespace Fenvevo.Tests.Adaptors
             }
         }
     }
-
-    [CollectionDefinition("device")]
-    public class DeviceCollection : ICollectionFixture<DeviceStandIn> { }
 }

@@ -43,7 +43,7 @@ namespace Fenvevo.Tests.Controllers
             // the stand-in as the add-device wizard's discovery and polling put it into a workspace
             string workspace = DiscoveredDevice.Workspace;
             try {
-                var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, null, "AddressBookIndividualForm");
+                var rows = DeviceJobsProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", workspace }, "AddressBookIndividualForm");
                 // the window lists the device's books, a row each: number and name, the one added among them
                 Assert.Contains(rows, r => r.StartsWith(id + "|" + name));
             } finally {

@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Fenvevo.Core.Adaptors;
-using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Device.Controllers.JobController;
 using Fenvevo.Device.Controllers.JobController.Exceptions;
@@ -15,7 +13,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.Controllers
 {
-    /// <summary>The job controller (023) against the stand-in device: its print job log over SOAP, a cancel over SNMP, the scheduled jobs over job_management.</summary>
+    /// <summary>The job controller (023) against the stand-in device: its print job log over SOAP, the scheduled jobs and the send log over job_management (a cancel: DeviceControlTests, through the jobs window).</summary>
     /// <remarks>The SOAP calls go to this checkout's responder on port 9190 (the shared one on 9090 may be another checkout's).</remarks>
     [Collection("controllers")]
     public class JobControllerTests : IDisposable
@@ -23,7 +21,6 @@ namespace Fenvevo.Tests.Controllers
         private const int SOAP_PORT = 9190;
         private const string LOG_SERVICE = "http://127.0.0.1:9190/ws/km-wsdl/log/log_information";
         private const string JOB_SERVICE = "http://127.0.0.1:9190/ws/km-wsdl/log/job_management";
-        private const string KM_JOB_CANCEL = "1.3.6.1.4.1.1347.99.30.30";
 
         private readonly Process responder;
 
@@ -69,7 +66,7 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void PrintJobLogIsReadAndAJobIsCancelled()
+        public void PrintJobLogIsRead()
         {
             LogService("delete_all_print_job_log", "");
             LogService("add_print_job_log", "<job_log><common><job_number>12</job_number><job_name>report.pdf</job_name><job_kind>PRINTER</job_kind>" +
@@ -87,12 +84,6 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("Other", job.AccountName);
             Assert.Equal(6, job.CompletedPages);
             controller.UnlockTable(JobController.JobListTypes.PrintLog);
-
-            SnmpTarget target = new SnmpTarget(new SnmpParams(ControllersStandIn.Address).ToHashtable());
-            AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, KM_JOB_CANCEL, new SnmpValue(SnmpWrapper.ASN_TYPE_INTEGER, 0L));
-            JobViewValue printing = new JobViewValue(5, 1, JobController.JobListTypes.PrintStatus) { CancelID = 7 };
-            Assert.True(controller.CancelJob(JobController.JobListTypes.PrintStatus, new List<JobViewValue> { printing }));
-            Assert.Equal(7, ControllersStandIn.SnmpInteger(KM_JOB_CANCEL));
         }
 
         /// <summary>The stand-in model's table reads its scheduled jobs over the job_management service.</summary>

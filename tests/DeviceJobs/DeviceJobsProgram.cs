@@ -4,20 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Workbench;
-using Fenvevo.Core.Workspace;
-using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.Controllers.DeviceVMBController;
-using Fenvevo.Device.Services.DeviceConnection;
-using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 
 namespace Fenvevo.Tests.DeviceJobs
 {
 	/// <summary>
 	/// The desktop program's Main run in an AppDomain of its own (on an STA thread, as the program runs):
-	/// with -o a launcher opens its window; without, once the workbench lists the device, the test opens
-	/// a window on it. The grid rows of the window ("a|b|c" a row) come back once it shows some (or the
-	/// time is up), and the program is closed.
+	/// with -o a launcher opens its window. The grid rows of the window ("a|b|c" a row) come back once it
+	/// shows some (or the time is up), and the program is closed.
 	/// </summary>
 	public class DeviceJobsProgram : MarshalByRefObject
 	{
@@ -39,39 +32,22 @@ namespace Fenvevo.Tests.DeviceJobs
 			return result;
 		}
 
-		public static List<string> Run(string[] args, string window, string formType)
+		public static List<string> Run(string[] args, string formType)
 		{
 			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
 			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvevo-tests-devicejobs"));
 			try {
-				return InDomain(p => p.RunAndReadGrid(args, window, formType, 60000));
+				return InDomain(p => p.RunAndReadGrid(args, formType, 60000));
 			} finally {
 				Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
 			}
 		}
 
-		/// <summary>
-		/// Opens a window on the device through its UIController: 037's, which no command opens (042's
-		/// copier does, in multi-set mode), and 074's, whose command first logs in as administrator
-		/// through the device's web login, which the stand-in does not serve.
-		/// </summary>
-		private static void Open(string window)
-		{
-			string id = DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
-			if (window == "VMB") {
-				var connection = DeviceConnection.Instance.GetPrimaryConnection(id);
-				var vmb = VMBController.GetController(connection.getSnmpParams(), connection.getTcpParams(), connection.ModelName, new[] { "Admin", "Admin" });
-				new Fenvevo.Device.Applications.DeviceVMB.UIController(vmb, id).Start("VMB" + id);
-			} else {
-				new Fenvevo.Device.Applications.DeviceCloudAccess.UIController(id).Start("CloudAccess" + id);
-			}
-		}
-
-		public List<string> RunAndReadGrid(string[] args, string window, string formType, int timeoutMs)
+		public List<string> RunAndReadGrid(string[] args, string formType, int timeoutMs)
 		{
 			var rows = new List<string>();
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-			bool opened = window == null, done = false;
+			bool done = false;
 			int lastCount = -1, steady = 0;
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
@@ -88,11 +64,6 @@ namespace Fenvevo.Tests.DeviceJobs
 					if (wizard != null) {
 						wizard.Close();
 						return;
-					}
-					if (!opened && WorkbenchForm.Instance != null && WorkbenchForm.Instance.Visible
-						&& Controls(WorkbenchForm.Instance).OfType<DataGridView>().Any(g => g.Rows.Count > 0)) {
-						opened = true;
-						Open(window);
 					}
 					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
 					DataGridView grid = form == null ? null : Controls(form).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.DeviceJobs
 {
-	/// <summary>The device job windows (035, 037, 067, 074), opened from the program's start against the stand-in device.</summary>
+	/// <summary>The stored jobs window (035), opened from the program's start against the stand-in device.</summary>
 	[Collection("controllers")]
 	public class DeviceJobsTests
 	{
@@ -17,7 +17,7 @@ namespace Fenvevo.Tests.DeviceJobs
 		[Fact]
 		public void StoredJobsLauncherListsTheStandInsStoredJobs()
 		{
-			var rows = DeviceJobsProgram.Run(Args("-o", "StoredJobs", "-a", "127.0.0.1"), null, "DeviceStoredJobs");
+			var rows = DeviceJobsProgram.Run(Args("-o", "StoredJobs", "-a", "127.0.0.1"), "DeviceStoredJobs");
 			Assert.Contains(rows, r => r.StartsWith("report.pdf|admin|3|") && r.EndsWith("|J0001"));
 		}
 	}

@@ -18,26 +18,19 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 	[Collection("controllers")]
 	public class NetworkSettingsTests : MarshalByRefObject
 	{
-		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state.</summary>
-		[Fact]
-		public void WindowShowsTheDeviceValues()
-		{
-			string[] shown = Run(null, null);
-			Assert.Equal(new[] { Get(10108), Get(5077) }, shown);
-		}
-
-		/// <summary>A workgroup and the AppleTalk state changed in two sections and saved (OK) are on the
-		/// stand-in, and a new window reads them back; then put back.</summary>
+		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state; both changed in
+		/// their sections and saved (OK) are on the stand-in, and a new window reads them back; then put back.</summary>
 		[Fact]
 		public void ChangesInTwoSectionsAreSavedToTheDevice()
 		{
 			string workgroup = Get(10108), appleTalk = Get(5077);
-			string other = appleTalk == "On" ? "Off" : "On";
+			string other = appleTalk == "On" ? "Off" : "On", group = workgroup == "NETSET17" ? "NETSET18" : "NETSET17";
 			try {
-				Run("NETSET17", other);
-				Assert.Equal("NETSET17", Get(10108));
+				// the window first shows the stand-in's values
+				Assert.Equal(new[] { workgroup, appleTalk }, Run(group, other));
+				Assert.Equal(group, Get(10108));
 				Assert.Equal(other, Get(5077));
-				Assert.Equal(new[] { "NETSET17", other }, Run(null, null));
+				Assert.Equal(new[] { group, other }, Run(null, null));
 			} finally {
 				Controller().SetProperty(10108, workgroup);
 				Controller().SetProperty(5077, appleTalk);

@@ -32,7 +32,7 @@ namespace Fenvevo.Tests.DeviceUsers
 				() => controller.AddUser(new UserValue("Again", login, "", "", 0, "", "")));
 
 			string workspace = DiscoveredDevice.Workspace;
-			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, null, "DeviceUsers");
+			var rows = DeviceJobsProgram.Run(new[] { "-o", "Users", "-a", "127.0.0.1", "-w", workspace }, "DeviceUsers");
 			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));
 		}
 
