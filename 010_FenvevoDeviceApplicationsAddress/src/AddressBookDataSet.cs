@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using Fenvevo.Device.Controllers.DeviceAddressBookController;
+using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 
 namespace Fenvevo.Device.Applications.AddressBook
 {
@@ -17,6 +19,14 @@ namespace Fenvevo.Device.Applications.AddressBook
             get { return (AddressBookTableDataTable)Tables["AddressBookTable"]; }
         }
 
+        /// <summary>The book the controller holds: its contacts, then its groups.</summary>
+        public static AddressBookDataSet Read(IDeviceAddressBookController controller)
+        {
+            AddressBookDataSet book = new AddressBookDataSet();
+            book.AddressBookTable.Fill(controller);
+            return book;
+        }
+
         public partial class AddressBookTableDataTable : TypedTableBase<AddressBookTableRow>
         {
             public AddressBookTableDataTable()
@@ -30,14 +40,31 @@ namespace Fenvevo.Device.Applications.AddressBook
                 Columns.Add("SMB", typeof(string));
                 Columns.Add("FAX Number", typeof(string));
                 Columns.Add("IsGroup", typeof(bool));
+                Columns.Add("Internet FAX Number", typeof(string));
             }
 
-            public AddressBookTableRow AddAddressBookTableRow(int Number, string Name, string Subname, string _E_mail, string FTP, string SMB, string FAX_Number, bool IsGroup)
+            public AddressBookTableRow AddAddressBookTableRow(int Number, string Name, string Subname, string _E_mail, string FTP, string SMB, string FAX_Number, bool IsGroup, string Internet_FAX_Number = null)
             {
                 AddressBookTableRow row = (AddressBookTableRow)NewRow();
-                row.ItemArray = new object[] { Number, Name, Subname, _E_mail, FTP, SMB, FAX_Number, IsGroup };
+                row.ItemArray = new object[] { Number, Name, Subname, _E_mail, FTP, SMB, FAX_Number, IsGroup, Internet_FAX_Number };
                 Rows.Add(row);
                 return row;
+            }
+
+            /// <summary>Replaces the rows with the controller's contacts, then its groups.</summary>
+            public void Fill(IDeviceAddressBookController controller)
+            {
+                Clear();
+                for (int i = 1; i <= controller.GetPersonalRecordsCount(); i++)
+                {
+                    PersonalAddressValue p = controller.GetPersonalTOCRecord(i);
+                    AddAddressBookTableRow(p.Id, p.DisplayName, p.DisplayNameKana, p.MailAddress, p.FtpHostName, p.SmbHostName, p.FaxNumber, false, p.InetFAXAddr);
+                }
+                for (int i = 1; i <= controller.GetGroupRecordsCount(); i++)
+                {
+                    GroupAddressValue g = controller.GetGroupTOCRecord(i);
+                    AddAddressBookTableRow(g.Id, g.DisplayName, g.DisplayNameKana, null, null, null, null, true);
+                }
             }
 
             protected override Type GetRowType()
@@ -65,9 +92,12 @@ namespace Fenvevo.Device.Applications.AddressBook
             public string FTP { get { return this["FTP"] as string; } }
             public bool IsFTPNull() { return IsNull("FTP"); }
             public string SMB { get { return this["SMB"] as string; } }
+            public bool IsSMBNull() { return IsNull("SMB"); }
             public string FAX_Number { get { return this["FAX Number"] as string; } }
             public bool IsFAX_NumberNull() { return IsNull("FAX Number"); }
             public bool IsGroup { get { return (bool)this["IsGroup"]; } }
+            public string Internet_FAX_Number { get { return this["Internet FAX Number"] as string; } }
+            public bool IsInternet_FAX_NumberNull() { return IsNull("Internet FAX Number"); }
         }
     }
 }

@@ -5,6 +5,7 @@ using Fenvevo.Device.Applications.AddressBook.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 
 namespace Fenvevo.Device.Applications.AddressBook {
     public class DestinationHandler {

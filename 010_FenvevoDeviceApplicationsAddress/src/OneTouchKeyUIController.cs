@@ -215,8 +215,8 @@ namespace Fenvevo.Device.Applications.AddressBook
       {
         loaderSyncObject.Enter();
         view.ClearOneTouchKeys();
-        view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
-        view.Progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
+        view.Progress.SetLoadingStyle(ProgressLoadingStyle.Waiting);
+        view.Progress.SetLoadingStyle(ProgressLoadingStyle.Done);
         log.Debug("OneTouchKeyUIController.LoadAllOneTouchKeys getting cashed contacts count");
 
         // Compare the cached group and personal counts with the device's counts. A mismatch means
@@ -244,7 +244,7 @@ namespace Fenvevo.Device.Applications.AddressBook
         // Reset the counter before the callback starts. HandleLoadOperationResult increments it
         // for each key and moves the progress bar up to oneTouchKeysCount.
         loadedCount = 0;
-        view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+        view.Progress.SetLoadingStyle(ProgressLoadingStyle.LoadingItems);
         view.Progress.SetProgressMax(oneTouchKeysCount);
         view.Progress.SetProgressPosition(loadedCount);
         controller.LoadOneTouchKeyDataViaCallback(new OperationResultDelegate(HandleLoadOperationResult));
@@ -266,7 +266,7 @@ namespace Fenvevo.Device.Applications.AddressBook
           log.Debug("OneTouchKeyUIController.LoadAllOneTouchKeys exception was caught ", ex);
         }
       }
-      view.Progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+      view.Progress.SetLoadingStyle(ProgressLoadingStyle.Waiting);
       view.EnableToolBar.Invoke(true);
     }
 

@@ -184,6 +184,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             GroupSettings,
             EditItemForm,
             OneTouchKey,
+            /// <summary>010's one-touch keys window's name of its page.</summary>
+            OneTouchKeys = OneTouchKey,
             SystemSettingsDlg,
             DefaultPropDlg,
             DeviceNetworkSettingsDlg,

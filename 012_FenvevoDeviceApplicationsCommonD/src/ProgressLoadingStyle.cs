@@ -8,6 +8,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     {
         NoProgress,
         ProgressUndefined,
-        ProgressDefined
+        ProgressDefined,
+        /// <summary>010's one-touch keys' names: idle (nothing loading), loaded, keys counted in.</summary>
+        Waiting = NoProgress,
+        Done = NoProgress,
+        LoadingItems = ProgressDefined
     }
 }

@@ -86,6 +86,12 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
             addOperator = conditionOperator;
         }
 
+        /// <summary>010's copy of the operator (the same two values).</summary>
+        public void SetAddCondition(string condition, Fenvevo.Device.Applications.AddressBook.AdditionalConditionOperator conditionOperator)
+        {
+            SetAddCondition(condition, (AdditionalConditionOperator)(int)conditionOperator);
+        }
+
         /// <summary>Sets the grid's row filter from the text, the column chosen and the additional condition.</summary>
         public void ApplyFilter()
         {

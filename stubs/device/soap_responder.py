@@ -24,6 +24,7 @@ import hypas
 import certificates
 import media_catalog
 import maintenance
+import one_touch_keys
 
 STATE_DIR = os.environ.get("FENVEVO_DEVICE_DIR", "/tmp/fenvevo-device")
 STATE = os.path.join(STATE_DIR, "soap.json")
@@ -43,6 +44,7 @@ accounts.seed(kept)
 authentication_setting.seed(kept)
 maintenance.seed(kept)
 device_setting.seed(kept)
+one_touch_keys.seed(kept)
 
 
 def local(tag):
@@ -168,7 +170,7 @@ def handle(path, data):
         elif op.startswith("get_"):
             inner = "".join(store.get(op[4:], []))
         else:
-            entries = [ET.tostring(c, encoding="unicode") for c in op_el]
+            entries = one_touch_keys.entries(op_el) if op in one_touch_keys.OPS else [ET.tostring(c, encoding="unicode") for c in op_el]
             if op.startswith("set_"):
                 if path == device_setting.PATH and op == "set_system_setting":
                     entries = device_setting.completed(store.get("system_setting", []), entries)

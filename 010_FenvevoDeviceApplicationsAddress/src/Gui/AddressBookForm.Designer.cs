@@ -23,6 +23,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.buttonEdit = new System.Windows.Forms.ToolStripButton();
             this.buttonDelete = new System.Windows.Forms.ToolStripButton();
             this.buttonRefresh = new System.Windows.Forms.ToolStripButton();
+            this.buttonOneTouchKeys = new System.Windows.Forms.ToolStripButton();
             this.grid = new System.Windows.Forms.DataGridView();
             this.numberColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.nameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -40,9 +41,9 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.SuspendLayout();
             // toolStrip
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.buttonAddContact, this.buttonAddGroup, this.buttonEdit, this.buttonDelete, this.buttonRefresh});
+                this.buttonAddContact, this.buttonAddGroup, this.buttonEdit, this.buttonDelete, this.buttonRefresh, this.buttonOneTouchKeys});
             this.toolStrip.Name = "toolStrip";
-            // the buttons: Add contact, Add group, Edit, Delete, Refresh
+            // the buttons: Add contact, Add group, Edit, Delete, Refresh, One-touch keys
             this.buttonAddContact.Name = "buttonAddContact";
             this.buttonAddContact.Text = resources.GetString("buttonAddContact.Text");
             this.buttonAddContact.Click += new System.EventHandler(this.buttonAddContact_Click);
@@ -58,6 +59,9 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.Text = resources.GetString("buttonRefresh.Text");
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
+            this.buttonOneTouchKeys.Name = "buttonOneTouchKeys";
+            this.buttonOneTouchKeys.Text = resources.GetString("buttonOneTouchKeys.Text");
+            this.buttonOneTouchKeys.Click += new System.EventHandler(this.buttonOneTouchKeys_Click);
             // grid: Number, Name, E-mail, FTP, SMB, Fax number, Group
             this.grid.AllowUserToAddRows = false;
             this.grid.AllowUserToDeleteRows = false;
@@ -121,6 +125,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
         private System.Windows.Forms.ToolStripButton buttonEdit;
         private System.Windows.Forms.ToolStripButton buttonDelete;
         private System.Windows.Forms.ToolStripButton buttonRefresh;
+        private System.Windows.Forms.ToolStripButton buttonOneTouchKeys;
         private System.Windows.Forms.DataGridView grid;
         private System.Windows.Forms.DataGridViewTextBoxColumn numberColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn nameColumn;

@@ -18,7 +18,8 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
     /// The device's shared address book: its contacts and groups in one list (number, name,
     /// destinations). A contact is added and edited in EditItemForm, a group in GroupSettings; each
     /// change goes to the device at once (the controller's Submit behind a progress window) and the
-    /// list is read again. One window a device (the window manager's key).
+    /// list is read again. One window a device (the window manager's key). Where the model has
+    /// one-touch keys, its toolbar opens them (OneTouchKey), as 082's fork of this window does.
     /// </summary>
     public partial class AddressBookForm : Form
     {
@@ -37,6 +38,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             InitializeComponent();
             WindowManager.SetFormIcon(this);
             Text = string.Format(Text, DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DISPLAY_NAME") ?? controller.GetIPAddress());
+            buttonOneTouchKeys.Visible = controller.IsSupportOneTouchKey;
             FillGrid();
         }
 
@@ -58,18 +60,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 
         private void FillGrid()
         {
-            AddressBookDataSet.AddressBookTableDataTable table = addressBookDataSet.AddressBookTable;
-            table.Clear();
-            for (int i = 1; i <= controller.GetPersonalRecordsCount(); i++)
-            {
-                PersonalAddressValue p = controller.GetPersonalTOCRecord(i);
-                table.AddAddressBookTableRow(p.Id, p.DisplayName, p.DisplayNameKana, p.MailAddress, p.FtpHostName, p.SmbHostName, p.FaxNumber, false);
-            }
-            for (int i = 1; i <= controller.GetGroupRecordsCount(); i++)
-            {
-                GroupAddressValue g = controller.GetGroupTOCRecord(i);
-                table.AddAddressBookTableRow(g.Id, g.DisplayName, g.DisplayNameKana, null, null, null, null, true);
-            }
+            addressBookDataSet.AddressBookTable.Fill(controller);
             UpdateButtons();
         }
 
@@ -211,6 +202,12 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             };
             LoadingWindow.CreateProgress(caption, true, true, routine, null).ShowDialog(this);
             FillGrid();
+        }
+
+        private void buttonOneTouchKeys_Click(object sender, EventArgs e)
+        {
+            using (OneTouchKey keys = new OneTouchKey(controller, deviceId, false, null) { StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+                keys.ShowDialog(this);
         }
 
         private void grid_SelectionChanged(object sender, EventArgs e)

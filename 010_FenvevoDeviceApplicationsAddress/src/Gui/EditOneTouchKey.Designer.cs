@@ -263,7 +263,6 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             // 
             this.addressesBindingSource.DataMember = "Addresses";
             this.addressesBindingSource.DataSource = this.oneTouchKeyDataSet;
-            this.addressesBindingSource.Sort = "Number ASC";
             // 
             // oneTouchKeyDataSet
             // 
@@ -316,6 +315,8 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAddressContacts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.addressesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.oneTouchKeyDataSet)).EndInit();
+            // sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
+            this.addressesBindingSource.Sort = "Number ASC";
             this.panelControl.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -20,7 +20,6 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ModelHandling;
 using OneTouchKeyDataSet = Fenvevo.Device.Applications.AddressBookIndividual.OneTouchKeyDataSet;
 using DataGridFilterHandler = Fenvevo.Device.Applications.AddressBookIndividual.DataGridFilterHandler;
-using Destination = Fenvevo.Device.Applications.AddressBookIndividual.Destination;
 using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 
 namespace Fenvevo.Device.Applications.AddressBook.Gui
@@ -902,7 +901,6 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			// 
 			this.oneTouchKeyBindingSource.DataMember = "OneTouchKey";
 			this.oneTouchKeyBindingSource.DataSource = this.oneTouchKeyDataSet;
-			this.oneTouchKeyBindingSource.Sort = "Number ASC";
 			// 
 			// oneTouchKeyDataSet
 			// 
@@ -1016,6 +1014,8 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			((System.ComponentModel.ISupportInitialize)(this.gridOneTouchKeys)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.oneTouchKeyBindingSource)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.oneTouchKeyDataSet)).EndInit();
+			// sorted once initialized: Mono checks the sort column against the list, bound only at EndInit
+			this.oneTouchKeyBindingSource.Sort = "Number ASC";
 			this.cmsOneTouchKey.ResumeLayout(false);
 			this.panelFooter.ResumeLayout(false);
 			this.panelFooter.PerformLayout();

@@ -13,14 +13,19 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
     {
         Success,
         Error,
+        /// <summary>010's one-touch-key windows' name of a success.</summary>
+        Done = Success,
     }
 
-    /// <summary>What a Submit sent: contacts, groups or one-touch keys.</summary>
+    /// <summary>What a Submit sent or a load read: contacts, groups or one-touch keys.</summary>
     public enum OperationType
     {
         EditPersonalAddress,
         EditGroupAddress,
         EditOneTouchKey,
+        RemoveGroupRecord,
+        /// <summary>The one-touch keys read by LoadOneTouchKeyDataViaCallback.</summary>
+        GetOneTouchKey,
     }
 
     /// <summary>The result of one contact or group sent by Submit.</summary>
@@ -46,6 +51,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
                     return ((PersonalAddressValue)Param).Id;
                 if (Param is GroupAddressValue)
                     return ((GroupAddressValue)Param).Id;
+                if (Param is OneTouchKeyValue)
+                    return ((OneTouchKeyValue)Param).Id;
                 return Param is int ? (int)Param : -1;
             }
         }
@@ -55,16 +62,26 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
     public class GroupOperationResultDescription
     {
         private readonly List<OperationResultDescription> results = new List<OperationResultDescription>();
+        private readonly OperationType? type;
+
+        public GroupOperationResultDescription()
+        {
+        }
+
+        public GroupOperationResultDescription(OperationType type)
+        {
+            this.type = type;
+        }
 
         public List<OperationResultDescription> Results
         {
             get { return results; }
         }
 
-        /// <summary>Contacts when the first change sent was a contact's, else groups.</summary>
+        /// <summary>The type given, else contacts when the first change sent was a contact's, else groups.</summary>
         public OperationType OperationType
         {
-            get { return results.Count > 0 && results[0].Param is GroupAddressValue ? OperationType.EditGroupAddress : OperationType.EditPersonalAddress; }
+            get { return type ?? (results.Count > 0 && results[0].Param is GroupAddressValue ? OperationType.EditGroupAddress : OperationType.EditPersonalAddress); }
         }
     }
 
@@ -118,11 +135,35 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController
         /// <summary>Removes every contact and group from the device (one Submit).</summary>
         void ClearAddressBook();
 
+        /// <summary>Reads the book again (as LoadAll); each contact and group read goes to the callback, if any.</summary>
+        void LoadDataViaCallBack(OperationResultDelegate callback);
+
+        /// <summary>The one-touch keys (the panel_setting web service), read with the model's support of them.</summary>
         bool IsSupportOneTouchKey { get; }
         void ReInitializeOneTouchKey();
         int GetOneTouchKeysCount();
+        int GetOneTouchKeysCountFromDevice();
         OneTouchKeyValue GetOneTouchKeyRecordByIndex(int index);
+
+        /// <summary>Reads the keys from the device; they go to the callback (GetOneTouchKey), one result a key.</summary>
+        void LoadOneTouchKeyDataViaCallback(OperationResultDelegate callback);
+
+        /// <summary>The key numbers no key holds (1..the model's most).</summary>
+        List<int> GetUnusedNumbersForOneTouchKey();
+
+        /// <summary>Whether a key sends to the contact's (group's) address of the type.</summary>
+        bool IsUsedDestination(int addressId, Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType type);
+
+        /// <summary>The address types of the contact (group) that keys send to.</summary>
+        List<Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType> GetUsedDestinations(int addressId);
+
+        /// <summary>Whether another key already sends to the key's address.</summary>
+        bool IsAlredyExistOneTouchKey(OneTouchKeyValue value);
+
+        /// <summary>Queues a new key (numbered when sent, where its Id is -1), a change, a removal; SubmitOneTouchKeys sends them.</summary>
         void AddOneTouchKeyRecord(OneTouchKeyValue value);
+        void EditOneTouchKeyRecord(OneTouchKeyValue value);
+        void RemoveOneTouchKeyRecord(int number);
         void SubmitOneTouchKeys();
         bool IsFaxSupported();
         bool IsIFaxSupported();

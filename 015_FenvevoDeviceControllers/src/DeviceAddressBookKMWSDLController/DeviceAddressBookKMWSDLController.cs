@@ -13,6 +13,8 @@ using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObje
 using Fenvevo.Device.Controllers.LoginController;
 using ICSharpCode.Core;
 using log4net;
+using Panel = Fenvevo.Device.Controllers.SOAP.PanelSettings;
+using Otk = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings;
 
 namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
 {
@@ -20,7 +22,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
     /// The shared address book over the device's address_book web service: each call logs in
     /// (the connection's login), reads or sends, and logs out. LoadAll reads the contacts and the
     /// groups through enumerations; Add/Edit/Remove queue changes that Submit sends in batches of
-    /// the model's sizes, then reads the book again.
+    /// the model's sizes, then reads the book again. The one-touch keys go the same way over the
+    /// panel_setting web service (016's proxy with 015's enumeration calls).
     /// </summary>
     public class DeviceAddressBookKMWSDLController : IDeviceAddressBookController
     {
@@ -31,6 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
         private readonly string address;
         private readonly ILoginController loginController;
         private readonly AddressBookService service = new AddressBookService();
+        private readonly Panel.PanelSettingService panelService = new Panel.PanelSettingService();
 
         private List<PersonalAddressValue> personals = new List<PersonalAddressValue>();
         private List<GroupAddressValue> groups = new List<GroupAddressValue>();
@@ -46,6 +50,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
             loginController = LoginController.LoginController.GetLoginController(adaptorParams, model.BasedModelName, string.Empty);
             service.Url = service.Url.Replace("http://127.0.0.1:9090", adaptorParams.AdaptorSoapParams.Uri);
             service.Timeout = Math.Max(adaptorParams.AdaptorSoapParams.SoapTimeout, minTimeOut);
+            panelService.Url = panelService.Url.Replace("http://127.0.0.1:9090", adaptorParams.AdaptorSoapParams.Uri);
+            panelService.Timeout = service.Timeout;
             LoadAll();
         }
 
@@ -285,25 +291,217 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
 
         #endregion
 
-        #region One-touch keys (the address_book web service carries none)
+        #region One-touch keys (the panel_setting web service)
 
-        public bool IsSupportOneTouchKey { get { return false; } }
+        private List<OneTouchKeyValue> oneTouchKeys = new List<OneTouchKeyValue>();
+        private readonly List<Action<GroupOperationResultDescription>> pendingKeys = new List<Action<GroupOperationResultDescription>>();
 
-        public void ReInitializeOneTouchKey() { }
+        public void LoadDataViaCallBack(OperationResultDelegate callback)
+        {
+            LoadAll();
+            if (callback == null)
+                return;
+            foreach (IEnumerable<object> records in new[] { personals.Cast<object>(), groups.Cast<object>() })
+            {
+                GroupOperationResultDescription results = new GroupOperationResultDescription();
+                results.Results.AddRange(records.Select(r => new OperationResultDescription(r, OperationResult.Success, string.Empty)));
+                callback(this, results);
+            }
+        }
 
-        public int GetOneTouchKeysCount() { return 0; }
+        public bool IsSupportOneTouchKey { get { return model.KmwsdlModel != null && model.KmwsdlModel.IsSupportOneTouchKey; } }
+
+        public void ReInitializeOneTouchKey()
+        {
+            Session(() => oneTouchKeys = ReadOneTouchKeys().OrderBy(k => k.Id).ToList());
+        }
+
+        private IEnumerable<OneTouchKeyValue> ReadOneTouchKeys()
+        {
+            int enumeration = panelService.create_one_touch_key_enumeration(new Panel.create_one_touch_key_enumerationRequest { number = Batch(m => m.ReadOneTouchKeys) }).enumeration;
+            try
+            {
+                Panel.get_one_touch_key_listResponse page;
+                do
+                {
+                    page = panelService.get_one_touch_key_list(new Panel.get_one_touch_key_listRequest { enumeration = enumeration });
+                    CheckPanelResult(page.result);
+                    foreach (Otk.ONE_TOUCH_KEY_ENTRY entry in page.information ?? new Otk.ONE_TOUCH_KEY_ENTRY[0])
+                        yield return ToValue(entry);
+                } while (page.result == Panel.RESULT_CODE_TYPE.RESULT_OK && page.information != null && page.information.Length > 0);
+            }
+            finally
+            {
+                panelService.destroy_one_touch_key_enumeration(new Panel.destroy_one_touch_key_enumerationRequest { enumeration = enumeration });
+            }
+        }
+
+        public int GetOneTouchKeysCount() { return oneTouchKeys.Count; }
+
+        public int GetOneTouchKeysCountFromDevice()
+        {
+            int count = 0;
+            Session(() =>
+            {
+                Panel.get_one_touch_key_countResponse response = panelService.get_one_touch_key_count(new Panel.get_one_touch_key_countRequest());
+                CheckPanelResult(response.result);
+                count = response.count;
+            });
+            return count;
+        }
 
         public OneTouchKeyValue GetOneTouchKeyRecordByIndex(int index)
         {
-            throw new ArgumentOutOfRangeException("index");
+            if (index <= 0 || index > oneTouchKeys.Count)
+                throw new ArgumentOutOfRangeException("index");
+            return Copy(oneTouchKeys[index - 1]);
+        }
+
+        public void LoadOneTouchKeyDataViaCallback(OperationResultDelegate callback)
+        {
+            ReInitializeOneTouchKey();
+            GroupOperationResultDescription results = new GroupOperationResultDescription(OperationType.GetOneTouchKey);
+            results.Results.AddRange(oneTouchKeys.Select(k => new OperationResultDescription(Copy(k), OperationResult.Success, string.Empty)));
+            callback(this, results);
+        }
+
+        public List<int> GetUnusedNumbersForOneTouchKey()
+        {
+            HashSet<int> used = new HashSet<int>(oneTouchKeys.Select(k => k.Id));
+            return Enumerable.Range(1, Math.Max(0, model.MaxOneTouchKeys)).Where(i => !used.Contains(i)).ToList();
+        }
+
+        public bool IsUsedDestination(int addressId, OneTouchAddressType type)
+        {
+            return oneTouchKeys.Any(k => k.AddressId == addressId && k.AddressType == type);
+        }
+
+        public List<OneTouchAddressType> GetUsedDestinations(int addressId)
+        {
+            return oneTouchKeys.Where(k => k.AddressId == addressId).Select(k => k.AddressType).Distinct().ToList();
+        }
+
+        public bool IsAlredyExistOneTouchKey(OneTouchKeyValue value)
+        {
+            return oneTouchKeys.Any(k => k.Id != value.Id && k.AddressId == value.AddressId && k.AddressType == value.AddressType);
         }
 
         public void AddOneTouchKeyRecord(OneTouchKeyValue value)
         {
-            throw new NotSupportedException("The address_book web service holds no one-touch keys.");
+            OneTouchKeyValue sent = Copy(value);
+            QueueKey(results =>
+            {
+                if (sent.Id <= 0)
+                {
+                    List<int> free = GetUnusedNumbersForOneTouchKey();
+                    if (free.Count == 0)
+                        throw new AddressBookControllerException(string.Format(ResourceService.GetString("otk_maxotkreach"), model.MaxOneTouchKeys));
+                    sent.Id = free[0];
+                }
+                if (ReportKey(results, sent, panelService.add_one_touch_key(new[] { ToEntry(sent) }).result))
+                    oneTouchKeys.Add(sent);
+            });
         }
 
-        public void SubmitOneTouchKeys() { }
+        public void EditOneTouchKeyRecord(OneTouchKeyValue value)
+        {
+            OneTouchKeyValue sent = Copy(value);
+            QueueKey(results => ReportKey(results, sent, panelService.update_one_touch_key(new[] { ToEntry(sent) }).result));
+        }
+
+        public void RemoveOneTouchKeyRecord(int number)
+        {
+            QueueKey(results => ReportKey(results, number, panelService.delete_one_touch_key(new[] { number }).result));
+        }
+
+        /// <summary>Sends the queued keys, one call a key, then reads the keys again; the results go to OperationResultEvent.</summary>
+        public void SubmitOneTouchKeys()
+        {
+            cancel = false;
+            GroupOperationResultDescription results = new GroupOperationResultDescription(OperationType.EditOneTouchKey);
+            List<Action<GroupOperationResultDescription>> operations;
+            lock (pendingKeys)
+            {
+                operations = new List<Action<GroupOperationResultDescription>>(pendingKeys);
+                pendingKeys.Clear();
+            }
+            try
+            {
+                Session(() =>
+                {
+                    foreach (Action<GroupOperationResultDescription> operation in operations)
+                    {
+                        if (cancel)
+                            break;
+                        operation(results);
+                    }
+                    oneTouchKeys = ReadOneTouchKeys().OrderBy(k => k.Id).ToList();
+                });
+            }
+            finally
+            {
+                OperationResultEvent?.Invoke(this, results);
+            }
+        }
+
+        private void QueueKey(Action<GroupOperationResultDescription> operation)
+        {
+            lock (pendingKeys)
+                pendingKeys.Add(operation);
+        }
+
+        private static bool ReportKey(GroupOperationResultDescription results, object param, Panel.RESULT_CODE_TYPE result)
+        {
+            bool ok = result == Panel.RESULT_CODE_TYPE.RESULT_OK || result == Panel.RESULT_CODE_TYPE.SUCCESS;
+            results.Results.Add(new OperationResultDescription(param, ok ? OperationResult.Success : OperationResult.Error, ok ? string.Empty : result.ToString()));
+            return ok;
+        }
+
+        private static void CheckPanelResult(Panel.RESULT_CODE_TYPE result)
+        {
+            if (result != Panel.RESULT_CODE_TYPE.RESULT_OK && result != Panel.RESULT_CODE_TYPE.RESULT_OK_LAST && result != Panel.RESULT_CODE_TYPE.SUCCESS)
+                throw new AddressBookControllerException(result.ToString());
+        }
+
+        private static OneTouchKeyValue Copy(OneTouchKeyValue key)
+        {
+            return new OneTouchKeyValue { Id = key.Id, OldId = key.OldId, DisplayName = key.DisplayName, AddressId = key.AddressId, AddressType = key.AddressType, Detail = key.Detail };
+        }
+
+        /// <summary>The key's address type on the device (none for a group: the service names a group by its id alone).</summary>
+        private static readonly Dictionary<OneTouchAddressType, Otk.ADDRESS_TYPE> KeyTypes = new Dictionary<OneTouchAddressType, Otk.ADDRESS_TYPE>
+        {
+            { OneTouchAddressType.EMAIL, Otk.ADDRESS_TYPE.EMAIL },
+            { OneTouchAddressType.FAX, Otk.ADDRESS_TYPE.FACSIMILE },
+            { OneTouchAddressType.FTP, Otk.ADDRESS_TYPE.FTP_AND_FTPS },
+            { OneTouchAddressType.IFAX, Otk.ADDRESS_TYPE.IF_FAX },
+            { OneTouchAddressType.SMB, Otk.ADDRESS_TYPE.NETWORK_FOLDER },
+        };
+
+        private static Otk.ONE_TOUCH_KEY_ENTRY ToEntry(OneTouchKeyValue key)
+        {
+            Otk.ADDRESS_TYPE type;
+            bool typed = KeyTypes.TryGetValue(key.AddressType, out type);
+            return new Otk.ONE_TOUCH_KEY_ENTRY
+            {
+                id = key.Id,
+                idSpecified = true,
+                name = key.DisplayName,
+                address = new Otk.ONE_TOUCH_KEY_ADDRESS_ENTRY { address_id = key.AddressId, address_type = type, address_typeSpecified = typed },
+            };
+        }
+
+        private static OneTouchKeyValue ToValue(Otk.ONE_TOUCH_KEY_ENTRY entry)
+        {
+            OneTouchKeyValue key = new OneTouchKeyValue { Id = entry.id, DisplayName = entry.name ?? string.Empty, AddressType = OneTouchAddressType.GROUP };
+            if (entry.address != null)
+            {
+                key.AddressId = entry.address.address_id;
+                if (entry.address.address_typeSpecified)
+                    key.AddressType = KeyTypes.First(t => t.Value == entry.address.address_type).Key;
+            }
+            return key;
+        }
 
         public bool IsFaxSupported() { return false; }
 
@@ -359,6 +557,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
             if (login.ResultCode != LoginResult.LoginResultCodeType.Success)
                 throw new AddressBookControllerException(ResourceService.GetString("ab_unknown"));
             service.UserToken = login.UserToken;
+            panelService.UserToken = new Fenvevo.Device.Controllers.SOAP.Authentication.USERTOKEN_ENTRY { token = login.UserToken.token };
             try
             {
                 action();

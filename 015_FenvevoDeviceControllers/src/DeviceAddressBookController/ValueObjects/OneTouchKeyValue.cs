@@ -18,5 +18,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects
         public int AddressId { get; set; }
 
         public OneTouchAddressType AddressType { get; set; }
+
+        /// <summary>The destination as the key window shows it (looked up in the book, not sent).</summary>
+        public string Detail { get; set; }
     }
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
+using ONE_TOUCH_KEY_ENTRY = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_ENTRY;
 
 namespace Fenvevo.Device.Controllers.SOAP.PanelSettings
 {

@@ -1,6 +1,7 @@
 // The PanelSettings contract types that the callers in the build use and that no file in the build
 // declares, written from their use: only the members called (member types and value lists as
-// the other copies of the contract in 016/017 SOAP have them).
+// the other copies of the contract in 016/017 SOAP have them). ONE_TOUCH_KEY_ENTRY is the one
+// the build holds in Fenvevo.Core (its address an entry of id and type), named by alias where used.
 namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
 
     [System.SerializableAttribute()]
@@ -13,13 +14,6 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
     [System.SerializableAttribute()]
     public class HOME_MENU_UTILITY_AREA_ITEM_ENTRY {
         public HOME_MENU_UTILITY_ITEM_TYPE item_type { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    public class ONE_TOUCH_KEY_ENTRY {
-        public int id { get; set; }
-        public string name { get; set; }
-        public string address { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -50,18 +44,26 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
         DEEP_SLEEP_NOW_ERROR,
         PASSWORD_POLICY_ERROR,
         PASSWORD_EXPIRED_ERROR,
+        // the panel_setting service's own results (as its one-touch-key calls answer): success, last page, busy
+        RESULT_OK,
+        RESULT_OK_LAST,
+        RESULT_BUSY,
     }
 
     [System.SerializableAttribute()]
     public class add_one_touch_keyResponse {
+        public RESULT_CODE_TYPE result { get; set; }
     }
 
     [System.SerializableAttribute()]
     public class delete_one_touch_keyResponse {
+        public RESULT_CODE_TYPE result { get; set; }
     }
 
     [System.SerializableAttribute()]
     public class get_one_touch_key_countResponse {
+        public RESULT_CODE_TYPE result { get; set; }
+        public int count { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -87,6 +89,7 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
 
     [System.SerializableAttribute()]
     public class update_one_touch_keyResponse {
+        public RESULT_CODE_TYPE result { get; set; }
     }
 
     [System.SerializableAttribute()]

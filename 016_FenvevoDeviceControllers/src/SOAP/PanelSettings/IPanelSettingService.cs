@@ -2,6 +2,7 @@
 
 namespace Fenvevo.Device.Controllers.SOAP.PanelSettings {
     using System;
+    using ONE_TOUCH_KEY_ENTRY = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_ENTRY;
     
     
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Fenvevo.Core.Adaptors.Soap;
 using Fenvevo.Device.Controllers.SOAP.Authentication;
+using ONE_TOUCH_KEY_ENTRY = Fenvevo.Core.Services.Soap.DeviceSettingManagement.PanelSettings.ONE_TOUCH_KEY_ENTRY;
 namespace Fenvevo.Device.Controllers.SOAP.PanelSettings
 {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]

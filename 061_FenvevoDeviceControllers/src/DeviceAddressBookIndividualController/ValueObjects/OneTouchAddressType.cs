@@ -23,6 +23,13 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Value
 		Email = EMAIL,
 		Fax = FAX,
 		InterFax = IFAX,
-		Group = GROUP
+		Group = GROUP,
+		EMail = EMAIL,
+		Mail = EMAIL,
+		Ftp = FTP,
+		Smb = SMB,
+		InternetFax = IFAX,
+		/// <summary>010's key window shows these bold, as 082's shows its group keys.</summary>
+		MulticastSpecial = GROUP
 	}
 }
