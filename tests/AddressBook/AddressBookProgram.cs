@@ -121,6 +121,8 @@ namespace Fenvevo.Tests.AddressBook
 					return false;
 				case "edit":
 					return Edit(book);
+				case "keys":
+					return Keys(book);
 			}
 			return true;
 		}
@@ -149,6 +151,29 @@ namespace Fenvevo.Tests.AddressBook
 				case 10: step++; Rows(grid); foreach (DataGridViewRow row in grid.Rows) row.Selected = true; Click(book, "buttonDelete"); break;
 				case 11: if (message == null) break; step++; Press(((Button[])message.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message)).First(b => b != null && b.Text.Replace("&", "") == "Yes")); break;
 				case 12: if (grid.Rows.Count > 0 && ++waits < 20) break; Rows(grid); return true; // the delete's answer may come some ticks after the Yes
+			}
+			return false;
+		}
+
+		private int keyRows;
+
+		/// <summary>
+		/// The one-touch keys opened from the window's toolbar; once listed, a key added for the first
+		/// destination the key dialog offers; the keys listed again.
+		/// </summary>
+		private bool Keys(Form book)
+		{
+			if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
+			Form keys = Open("OneTouchKey"), add = Open("PropertiesOneTouchKey");
+			DataGridView grid = keys == null ? null : Controls(keys).OfType<DataGridView>().First();
+			switch (step) {
+				case 0: step++; Click(book, "buttonOneTouchKeys"); break;
+				case 1: if (grid == null || grid.Rows.Count == 0 || !grid.Enabled) break; step++; Rows(grid); keyRows = grid.Rows.Count; Click(keys, "toolStripButtonAddOneTouchKey"); break;
+				case 2:
+					DataGridView offered = add == null ? null : Controls(add).OfType<DataGridView>().First();
+					if (offered == null || offered.Rows.Count == 0) break;
+					step++; Rows(offered); offered.Rows[0].Selected = true; Press((Button)Find(add, "btnOk")); break;
+				case 3: if (grid.Rows.Count <= keyRows && ++waits < 40) break; Rows(grid); return true;
 			}
 			return false;
 		}

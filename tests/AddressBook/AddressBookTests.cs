@@ -3,6 +3,7 @@ using System.Linq;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
+using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
 using Xunit;
 
 namespace Fenvevo.Tests.AddressBook
@@ -76,6 +77,38 @@ namespace Fenvevo.Tests.AddressBook
 			IDeviceAddressBookController book = Book();
 			Assert.Equal(0, book.GetPersonalRecordsCount());
 			Assert.Equal(0, book.GetGroupRecordsCount());
+		}
+
+		/// <summary>
+		/// Device > Address Book's one-touch keys list the stand-in's keys (panel_setting); a key added
+		/// in the key dialog for the contact it offers (the one no key sends to) is held by the stand-in.
+		/// </summary>
+		[Fact]
+		public void OneTouchKeyAddedInTheWindowReachesTheStandIn()
+		{
+			string workspace = DiscoveredDevice.Workspace;
+			IDeviceAddressBookController book = Book();
+			string name = Seed();
+			book.LoadAll();
+			for (int i = 1; i <= book.GetGroupRecordsCount(); i++) book.RemoveGroupRecord(book.GetGroupTOCRecord(i).Id);
+			book.AddPersonalRecord(new PersonalAddressValue { DisplayName = "Erin", MailAddress = "erin@example.com" });
+			book.Submit();
+			int dave = Enumerable.Range(1, book.GetPersonalRecordsCount()).Select(book.GetPersonalTOCRecord).First(p => p.DisplayName == name).Id;
+			int erin = Enumerable.Range(1, book.GetPersonalRecordsCount()).Select(book.GetPersonalTOCRecord).First(p => p.DisplayName == "Erin").Id;
+			book.ReInitializeOneTouchKey();
+			for (int i = 1; i <= book.GetOneTouchKeysCount(); i++) book.RemoveOneTouchKeyRecord(book.GetOneTouchKeyRecordByIndex(i).Id);
+			book.AddOneTouchKeyRecord(new OneTouchKeyValue { Id = -1, DisplayName = "Front desk", AddressId = dave, AddressType = OneTouchAddressType.EMAIL });
+			book.SubmitOneTouchKeys();
+
+			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "keys");
+			var rows = seen.Where(s => s.StartsWith("rows: ")).ToList();
+			Assert.True(rows.Count == 3, string.Join("\n", seen));
+			Assert.Contains("|Front desk|" + dave + "|Email|dave@example.com|", rows[0]);
+			Assert.Contains("|Erin|erin@example.com|", rows[1]);
+			book.ReInitializeOneTouchKey();
+			var keys = Enumerable.Range(1, book.GetOneTouchKeysCount()).Select(book.GetOneTouchKeyRecordByIndex).ToList();
+			Assert.Contains(keys, k => k.AddressId == erin && k.AddressType == OneTouchAddressType.EMAIL && k.DisplayName == "Erin");
+			Assert.Contains("|Erin|" + erin + "|Email|erin@example.com|", rows[2]);
 		}
 
 		/// <summary>A group with no name is refused with the code's message, and nothing reaches the stand-in.</summary>
