@@ -90,6 +90,16 @@ namespace Fenvevo.Tests.DeviceControl
 							// "+text" ticks the check box of that text
 							pressed++;
 							forms.SelectMany(f => Controls(f).OfType<CheckBox>()).First(c => c.Visible && c.Text == step.Substring(1)).Checked = true;
+						} else if (step.StartsWith("+") && forms.SelectMany(f => Controls(f).OfType<RadioButton>()).Any(c => c.Visible && c.Text == step.Substring(1))) {
+							// "+text" checks the radio button of that text
+							pressed++;
+							forms.SelectMany(f => Controls(f).OfType<RadioButton>()).First(c => c.Visible && c.Text == step.Substring(1)).Checked = true;
+						} else if (step.StartsWith("@") && forms.Any(f => f.GetType().Name == "DialogForm")) {
+							// "@path" answers Mono's file dialog (its form DialogForm) with the path
+							pressed++;
+							Form dialog = forms.Last(f => f.GetType().Name == "DialogForm");
+							Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = step.Substring(1);
+							dialog.BeginInvoke((Action)((Button)dialog.AcceptButton).PerformClick);
 						} else if (step.StartsWith("#") && grid != null && grid.Rows.Count > int.Parse(step.Substring(1))) {
 							pressed++;
 							grid.ClearSelection();

@@ -29,22 +29,15 @@ namespace Fenvevo.Tests.DocumentBox
 	{
 		const string FormType = "DocumentBoxForm";
 
-		/// <summary>`-o DocumentBox -a 127.0.0.1` shows the stand-in's boxes under their kinds.</summary>
-		[Fact]
-		public void LauncherListsTheBoxesOfTheDevice()
-		{
-			var log = Run("list", "-o", "DocumentBox", "-a", DiscoveredDevice.Address, "-w", DiscoveredDevice.Workspace);
-			Assert.Contains("0001 : Scans", log);
-			Assert.Contains("0002 : Private", log);
-			Assert.Contains("0001 : Fax", log);
-		}
-
-		/// <summary>Device > Document Box on the device selected in the device list opens the same window.</summary>
+		/// <summary>Device > Document Box on the device selected in the device list shows the stand-in's
+		/// boxes under their kinds (the other tests open the window with its launcher, `-o DocumentBox`).</summary>
 		[Fact]
 		public void DeviceMenuCommandListsTheBoxesOfTheDevice()
 		{
 			var log = Run("menu", "-w", DiscoveredDevice.Workspace);
 			Assert.Contains("0001 : Scans", log);
+			Assert.Contains("0002 : Private", log);
+			Assert.Contains("0001 : Fax", log);
 		}
 
 		/// <summary>A box with a password added in the window with the box dialog is on the device, opened,
@@ -67,7 +60,7 @@ namespace Fenvevo.Tests.DocumentBox
 			Assert.DoesNotContain(Boxes(), b => b.BoxName == "Refused box");
 		}
 
-		/// <summary>The window's download of the stand-in's scanned document into a folder gives its bytes.</summary>
+		/// <summary>The window's Download of the stand-in's scanned document, saved in its save dialog, gives its bytes.</summary>
 		[Fact]
 		public void DocumentIsDownloadedIntoAFolder()
 		{
@@ -77,7 +70,7 @@ namespace Fenvevo.Tests.DocumentBox
 				var log = Run("download:" + folder, "-o", "DocumentBox", "-a", DiscoveredDevice.Address, "-w", DiscoveredDevice.Workspace);
 				string name = log.Single(l => l.StartsWith("downloaded:")).Substring("downloaded:".Length);
 				string stored = Path.Combine(Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device", "document_box", "user_box_0001", name);
-				Assert.Equal(File.ReadAllBytes(stored), File.ReadAllBytes(Path.Combine(folder, name + ".tif")));
+				Assert.Equal(File.ReadAllBytes(stored), File.ReadAllBytes(Path.Combine(folder, "scan.tif")));
 			} finally {
 				Directory.Delete(folder, true);
 			}
@@ -223,20 +216,27 @@ namespace Fenvevo.Tests.DocumentBox
 				return false;
 			Form dialog = Find("UpdateBox");
 			Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-			if (script == "list" || script == "menu")
+			if (script == "menu")
 				return true;
 			if (script.StartsWith("download:")) {
+				// the document selected in the box, the window's Download button, its save dialog answered
+				// with a file in the folder; through once the download's progress window has closed
 				Select(tree, "0001 : Scans");
-				var documents = Field<DocumentListValue>(window, "docList");
-				if (documents.Documents.Count == 0)
-					return false;
-				// the window's download worker's call, into the file the save dialog names
-				string name = documents.Documents[0].DocumentName;
-				var files = new DownloadFileListValue();
-				var result = Field<UIController>(window, "uiController").DownloadDocuments(BoxKind.user_box, 1, string.Empty, DocumentFormat.Default,
-					Path.Combine(script.Substring("download:".Length), name + ".tif"), name, false, Color_Type.Color, ref files);
-				log.Add(result == RESULT_CODE_TYPE.SUCCESS ? "downloaded:" + name : "failed:" + result);
-				return true;
+				DataGridView documents = Field<DataGridView>(window, "dataGridView1");
+				Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+				if (step == "open" && documents.Rows.Count > 0) {
+					documents.Rows[0].Selected = true;
+					step = "download";
+					Later(window, Field<ToolStripButton>(window, "toolStripButton5").PerformClick);
+				} else if (step == "download" && save != null) {
+					Controls(save).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(script.Substring("download:".Length), "scan.tif");
+					step = "saved";
+					Later(save, ((Button)save.AcceptButton).PerformClick);
+				} else if (step == "saved" && save == null && Find("LoadingWindow") == null) {
+					log.Add("downloaded:" + Field<DocumentListValue>(window, "docList").Documents[0].DocumentName);
+					return true;
+				}
+				return false;
 			}
 			switch (step) {
 				case "open":

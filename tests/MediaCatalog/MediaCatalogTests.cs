@@ -100,44 +100,33 @@ namespace Fenvevo.Tests.MediaCatalog
 			});
 			Assert.Equal("Plain 80;Thick 160;A4 210 297;Letter 215.9 279.4", result);
 		}
-			/// <summary>
-		/// The wizard's confirm step saves both profile kinds of the device to a ZIP file; with the
-		/// device's profiles cleared, the file step reads the ZIP and the wizard copies it to the device.
+
+		/// <summary>
+		/// Device > Manage Media Profiles on the device selected in the list: both kinds from the device (a custom size added),
+		/// saved to a ZIP file with the confirm step's Save to file; with the device's profiles cleared,
+		/// the wizard again, the ZIP chosen as its source file, and Finish copies them back to the device.
 		/// </summary>
 		[Fact]
 		public void WizardExportsTheProfilesToAZipAndImportsItAfterTheDeviceIsCleared()
 		{
-			File.Delete(File_("profiles.zip"));
+			string zip = File_("profiles.zip");
+			File.Delete(zip);
+			// a custom size on the device (the standard ones are not copied)
 			File.WriteAllText(File_("size1.csv"), SizeHeader + "\"Banner\",\"210\",\"900\",\"MILLI\",\"8000\"\n");
-			string result = DiscoveredDevice.Connection(c => {
-				var run = new WizardRun();
-				var device = new UIController(c.DeviceId);
-				Assert.True(device.DeserializeSizeProfiles(File_("size1.csv")));
-				device.ImportSizeProfiles();
-				var export = new WizardParams { Wizard = run, Action = ActionType.BothProfile, Specify = SpecifyType.FromDevice,
-					SourceDeviceID = c.DeviceId, UiCtrl = new UIController(c.DeviceId), FilePath = File_("profiles.zip") };
-				export.UiCtrl.LoadMediaValues();
-				export.UiCtrl.LoadValues();
-				export.MediaToCopy = export.UiCtrl.MediaGroupListObject.Count;
-				export.SizeToCopy = export.UiCtrl.SizeProfileListObject.Count;
-				var confirm = new Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.WizardSteps.ConfirmStep { WizardParams = export };
-				confirm.GetType().GetField("targetFilePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(confirm, export.FilePath);
-				run.Routine(confirm, "StartCopy", run.ThreadData());
-				Assert.True(File.Exists(File_("profiles.zip")));
-
-				File.WriteAllText(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"), "{\"media\": [], \"size\": []}");
-				Assert.Equal("", Profiles(new UIController(c.DeviceId)));
-
-				var import = new WizardParams { Wizard = run, Action = ActionType.BothProfile, Specify = SpecifyType.FromFile,
-					FilePathSource = File_("profiles.zip"), FirstWizardStepType = typeof(Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.WizardSteps.SourceActionStep) };
-				import.TargetDevices.Add(new InnerDevice { DeviceID = c.DeviceId });
-				var file = new Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.WizardSteps.SelectSourceFileStep { WizardParams = import };
-				Assert.True(file.NextButtonClick());
-				var wizard = new Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.ManageProfilesWizardDlg(import);
-				run.Routine(wizard, "CopyThreadMethod", run, new object[0]);
-				return Profiles(new UIController(c.DeviceId)) + "|" + string.Join(";", run.Rows);
+			DiscoveredDevice.Connection(c => {
+				var ui = new UIController(c.DeviceId);
+				Assert.True(ui.DeserializeSizeProfiles(File_("size1.csv")));
+				ui.ImportSizeProfiles();
+				return null;
 			});
-			Assert.StartsWith("Plain 80;Thick 160;Banner 210 900|", result);
+			// the export is through once the ZIP's end record (signature "PK" 5 6) is written
+			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "+From a device", "Next", "Next", "#0", "Next", "Save to file", "@" + zip },
+				"ManageProfilesWizardDlg", zip, "PK\u0005\u0006");
+			Assert.True(File.Exists(zip));
+			File.WriteAllText(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"), "{\"media\": [], \"size\": []}");
+			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "Next", "Browse", "@" + zip, "Next", "Finish" },
+				"*", "media_catalog.json", "Banner");
+			Assert.Equal("Plain 80;Thick 160;Banner 210 900", DiscoveredDevice.Connection(c => Profiles(new UIController(c.DeviceId))));
 		}
 	}
 }
