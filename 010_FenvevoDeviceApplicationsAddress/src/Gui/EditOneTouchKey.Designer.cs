@@ -220,7 +220,8 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             rowsCellStyle.BackColor = System.Drawing.Color.AliceBlue;
             rowsCellStyle.Padding = new System.Windows.Forms.Padding(2, 1, 2, 2);
             this.dataGridViewAddressContacts.RowsDefaultCellStyle = rowsCellStyle;
-            this.dataGridViewAddressContacts.RowTemplate.Height = 21;
+            // 23 as the key list's rows: under Mono a 9-point cell text with this padding is not drawn in 21
+            this.dataGridViewAddressContacts.RowTemplate.Height = 23;
             this.dataGridViewAddressContacts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewAddressContacts.ShowCellErrors = false;
             this.dataGridViewAddressContacts.ShowEditingIcon = false;
