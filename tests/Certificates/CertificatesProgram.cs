@@ -96,11 +96,12 @@ namespace Fenvevo.Tests.Workspace
 	{
 		/// <summary>
 		/// Device > Edit Device Certificates on the listed device; in its window the first empty device certificate
-		/// area selected and SCEP (its context menu) clicked; in the SCEP window JP and no common name, OK (the message
-		/// box answered), then the common name, OK, and the progress window closed once finished (its header kept); the area's certificate selected, Delete, Yes, the warning
-		/// answered; the window closed. Comes back: whether the menu entry was enabled, the window's rows ("type|status|
-		/// subject|protocols|expiry", ';' between them) when it lists the certificates, the message, the progress
-		/// window's header, the rows with the certificate, and without it.
+		/// area selected and SCEP (its context menu) clicked; in the SCEP window JP and no common name, OK (the
+		/// message box answered), then the common name, OK, and the progress window closed once it is finished; the
+		/// area's certificate selected, Delete (tool bar), Yes, the warning answered; the window closed. Comes back:
+		/// whether the menu entry was enabled, the window's rows ("type|status|subject|protocols|expiry", ';' between
+		/// them) when it lists the certificates, the message, the progress window's header, the rows with the
+		/// certificate, and without it.
 		/// </summary>
 		public List<string> EnrollAndDeleteInTheCertificateWindow(string commonName)
 		{
