@@ -95,46 +95,6 @@ namespace Fenvevo.Tests.HyPAS
 			return message;
 		}
 
-		/// <summary>The wizard, as StartHyPASWizardCommand opens it for the device, through its steps
-		/// (Uninstall, from the device's list, the application of that id), then its progress
-		/// dialog until the device is processed: the progress row ("name|...|action|result|reason").</summary>
-		public string UninstallWithWizard(string id)
-		{
-			var info = Fenvevo.Device.Applications.DeviceInfo.DeviceInfo.Instance;
-			string device = controller.DeviceID;
-			var wizParams = new Fenvevo.Device.Applications.HyPAS.Gui.WizardParams { FirstWizardStepType = typeof(Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps.SelectActionStep) };
-			wizParams.DestDevices.Add(new Fenvevo.Device.Applications.HyPAS.Gui.InnerDevice { DeviceID = device,
-				Model = info.GetDevicePropertyByDeviceId(device, "MODEL_NAME"), DisplayName = info.GetDevicePropertyByDeviceId(device, "DISPLAY_NAME"),
-				IpAddress = info.GetDevicePropertyByDeviceId(device, "IP_ADDRESS"), HostName = info.GetDevicePropertyByDeviceId(device, "HOST_NAME"),
-				SerialNumber = info.GetDevicePropertyByDeviceId(device, "SERIAL_NUMBER") });
-			var steps = new Timer { Interval = 300 };
-			steps.Tick += delegate {
-				Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "HyPASWizardDlg");
-				if (wizard == null) return;
-				RadioButton uninstall = Controls(wizard).OfType<RadioButton>().FirstOrDefault(r => r.Tag is Fenvevo.Device.Applications.HyPAS.Gui.ActionType && (Fenvevo.Device.Applications.HyPAS.Gui.ActionType)r.Tag == Fenvevo.Device.Applications.HyPAS.Gui.ActionType.Uninstall);
-				if (uninstall != null) uninstall.Checked = true;
-				ListBox list = Controls(wizard).OfType<ListBox>().FirstOrDefault();
-				if (list != null && list.SelectedIndex < 0)
-					list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(id));
-				Button next = Controls(wizard).OfType<Button>().FirstOrDefault(b => b.Enabled && (b.Text == "Next" || b.Text == "Finish"));
-				if (next != null) next.PerformClick();
-			};
-			steps.Start();
-			new Fenvevo.Device.Applications.HyPAS.Gui.HyPASWizardDlg(wizParams).ShowDialog();
-			steps.Stop();
-			if (!wizParams.IsConfirmed)
-				return "not confirmed";
-			var progress = new Fenvevo.Device.Applications.HyPAS.Gui.HyPASProgressDlg(wizParams);
-			progress.Show();
-			DataGridView grid = Controls(progress).OfType<DataGridView>().Single();
-			for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end && wizParams.DestDevices[0].Result <= Fenvevo.Device.Applications.HyPAS.Gui.ResultType.Processing; )
-				Application.DoEvents();
-			grid.Refresh();
-			string row = string.Join("|", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)));
-			progress.Close();
-			return row;
-		}
-
 		static string Text(HyPasResult result)
 		{
 			return result.Result + "/" + result.Reason;

@@ -6,11 +6,12 @@ namespace Fenvevo.Tests.HyPAS
 	[Collection("controllers")]
 	public class HyPASTests
 	{
+		/// <summary>Device > HyPAS Applications on the device selected in the list.</summary>
 		[Fact]
 		public void WindowListsTheStandInsApplications()
 		{
-			var rows = HyPASProgram.Run(p => p.Rows());
-			Assert.Contains(rows, r => r.StartsWith("HS0001|Stand-in Scan|1.00|"));
+			var grids = DeviceControl.DeviceMenuProgram.Run("HyPAS", new string[0], "HyPASDlg", null, "HS0001|Stand-in Scan|1.00|");
+			Assert.Contains(grids, g => g.StartsWith("HS0001|Stand-in Scan|1.00|"));
 		}
 
 		/// <summary>A package that needs no key: installed unlicensed, activated without a key,
@@ -50,17 +51,21 @@ namespace Fenvevo.Tests.HyPAS
 			Assert.Equal("HS0001|1.00|Official", result[1]);
 		}
 	
-		/// <summary>The wizard uninstalls an application chosen from the device's own list, and its
-		/// progress dialog reports it.</summary>
+		/// <summary>Device > HyPAS Wizard... on the device selected in the list: Uninstall, an application
+		/// installed on a device, the device, the application installed before (the second of the device's
+		/// list), Finish: the progress dialog reports it done and the device no longer has it.</summary>
 		[Fact]
 		public void WizardUninstallsAnApplicationChosenFromTheDevice()
 		{
 			string file = HyPASProgram.Package("HW0001", "Wizard App", "1.0", false);
-			var result = HyPASProgram.Run(p => new[] { p.Install(file), p.UninstallWithWizard("HW0001"), string.Join(";", p.Applications()) });
-			Assert.Equal("0/0", result[0]);
-			Assert.EndsWith("|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_result_success") + "|", result[1]);
-			Assert.Contains("HS0001|", result[2]);
-			Assert.DoesNotContain("HW0001", result[2]);
+			Assert.Equal("0/0", HyPASProgram.Run(p => p.Install(file)));
+			string success = "|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_result_success") + "|";
+			var grids = DeviceControl.DeviceMenuProgram.Run("HyPASWizard", new[] { "+Uninstall", "Next", "+An application installed on a device", "Next", "Next", "#1", "Next", "Finish" },
+				"HyPASProgressDlg", null, success);
+			Assert.Contains(grids, g => g.Contains(success));
+			string apps = System.IO.File.ReadAllText(System.IO.Path.Combine(DeviceControl.DeviceMenuProgram.StandInDir, "hypas.json"));
+			Assert.Contains("HS0001", apps);
+			Assert.DoesNotContain("HW0001", apps);
 		}
 	}
 }
