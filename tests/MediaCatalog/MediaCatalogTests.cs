@@ -11,8 +11,9 @@ namespace Fenvevo.Tests.MediaCatalog
 	/// 075's media catalog on 065's MediaCatalogController, on the device the add-device wizard found:
 	/// Device > Media Profiles lists the stand-in's profiles; a profile file imported through the
 	/// windows' UIController adds and changes media profiles and custom sizes on the stand-in; a size
-	/// outside the stand-in's range is refused. Each test starts from and leaves the stand-in's first
-	/// profiles (stubs/device/media_catalog.py: Plain 80, Thick 160; A4, Letter).
+	/// outside the stand-in's range is refused; the Manage Media Profiles wizard copies them through a
+	/// ZIP file. Each test starts from and leaves the stand-in's first profiles
+	/// (stubs/device/media_catalog.py: Plain 80, Thick 160; A4, Letter).
 	/// </summary>
 	[Collection("controllers")]
 	public class MediaCatalogTests : IDisposable
@@ -69,23 +70,6 @@ namespace Fenvevo.Tests.MediaCatalog
 			Assert.StartsWith("Thick 160;Plain 90;Glossy 120;", result);
 		}
 
-		/// <summary>A custom size imported, then changed with a second one added.</summary>
-		[Fact]
-		public void ImportedCustomSizesAreAddedAndChangedOnTheDevice()
-		{
-			File.WriteAllText(File_("size1.csv"), SizeHeader + "\"Banner\",\"210\",\"900\",\"MILLI\",\"8000\"\n");
-			File.WriteAllText(File_("size2.csv"), SizeHeader + "\"Banner\",\"297\",\"1200\",\"MILLI\",\"8000\"\n\"Postcard\",\"100\",\"148\",\"MILLI\",\"8001\"\n");
-			string result = DiscoveredDevice.Connection(c => {
-				var ui = new UIController(c.DeviceId);
-				foreach (string name in new[] { "size1.csv", "size2.csv" }) {
-					Assert.True(ui.DeserializeSizeProfiles(File_(name)));
-					ui.ImportSizeProfiles();
-				}
-				return Profiles(new UIController(c.DeviceId));
-			});
-			Assert.EndsWith(";A4 210 297;Letter 215.9 279.4;Banner 297 1200;Postcard 100 148", result);
-		}
-
 		/// <summary>A size of 2000 mm is refused by the device: the import throws the code's message and nothing changes.</summary>
 		[Fact]
 		public void ASizeOutsideTheDevicesRangeIsRefused()
@@ -102,31 +86,35 @@ namespace Fenvevo.Tests.MediaCatalog
 		}
 
 		/// <summary>
-		/// Device > Manage Media Profiles on the device selected in the list: both kinds from the device (a custom size added),
-		/// saved to a ZIP file with the confirm step's Save to file; with the device's profiles cleared,
-		/// the wizard again, the ZIP chosen as its source file, and Finish copies them back to the device.
+		/// A custom size imported, then changed with a second one added. Then Device > Manage Media Profiles
+		/// on the device selected in the list: both kinds from the device, saved to a ZIP file with the
+		/// confirm step's Save to file; with the device's profiles cleared, the wizard again, the ZIP chosen
+		/// as its source file, and Finish copies them back to the device (the standard sizes are not copied).
 		/// </summary>
 		[Fact]
-		public void WizardExportsTheProfilesToAZipAndImportsItAfterTheDeviceIsCleared()
+		public void ImportedCustomSizesAreAddedAndChangedAndTheWizardCopiesTheProfilesThroughAZip()
 		{
 			string zip = File_("profiles.zip");
 			File.Delete(zip);
-			// a custom size on the device (the standard ones are not copied)
 			File.WriteAllText(File_("size1.csv"), SizeHeader + "\"Banner\",\"210\",\"900\",\"MILLI\",\"8000\"\n");
-			DiscoveredDevice.Connection(c => {
+			File.WriteAllText(File_("size2.csv"), SizeHeader + "\"Banner\",\"297\",\"1200\",\"MILLI\",\"8000\"\n\"Postcard\",\"100\",\"148\",\"MILLI\",\"8001\"\n");
+			string result = DiscoveredDevice.Connection(c => {
 				var ui = new UIController(c.DeviceId);
-				Assert.True(ui.DeserializeSizeProfiles(File_("size1.csv")));
-				ui.ImportSizeProfiles();
-				return null;
+				foreach (string name in new[] { "size1.csv", "size2.csv" }) {
+					Assert.True(ui.DeserializeSizeProfiles(File_(name)));
+					ui.ImportSizeProfiles();
+				}
+				return Profiles(new UIController(c.DeviceId));
 			});
+			Assert.EndsWith(";A4 210 297;Letter 215.9 279.4;Banner 297 1200;Postcard 100 148", result);
 			// the export is through once the ZIP's end record (signature "PK" 5 6) is written
 			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "+From a device", "Next", "Next", "#0", "Next", "Save to file", "@" + zip },
 				"ManageProfilesWizardDlg", zip, "PK\u0005\u0006");
 			Assert.True(File.Exists(zip));
 			File.WriteAllText(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"), "{\"media\": [], \"size\": []}");
 			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "Next", "Browse", "@" + zip, "Next", "Finish" },
-				"*", "media_catalog.json", "Banner");
-			Assert.Equal("Plain 80;Thick 160;Banner 210 900", DiscoveredDevice.Connection(c => Profiles(new UIController(c.DeviceId))));
+				"*", "media_catalog.json", "Postcard");
+			Assert.Equal("Plain 80;Thick 160;Banner 297 1200;Postcard 100 148", DiscoveredDevice.Connection(c => Profiles(new UIController(c.DeviceId))));
 		}
 	}
 }
