@@ -22,7 +22,7 @@ namespace Fenvevo.Tests.CommSettings
 		public static Dictionary<string, string> Run(string[] args, string formType, string waitFor, string[] read,
 			Dictionary<string, string> edits, string button)
 		{
-			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, button, 60000));
+			return InDomain(p => p.RunDialog(args, formType, waitFor, read, edits, new[] { button }, 60000));
 		}
 
 		/// <summary>
@@ -31,7 +31,17 @@ namespace Fenvevo.Tests.CommSettings
 		/// </summary>
 		public static Dictionary<string, string> RunSections(string[] args, string formType, string[] read, string button)
 		{
-			return InDomain(p => p.RunDialog(args, formType, null, read, new Dictionary<string, string>(), button, 60000));
+			return InDomain(p => p.RunDialog(args, formType, null, read, new Dictionary<string, string>(), new[] { button }, 60000));
+		}
+
+		/// <summary>
+		/// As Run, with steps done one a tick in the innermost window once the launcher's window shows:
+		/// "name=text" types into the control of that name (a radio button of that name is checked),
+		/// "name" clicks the button of that name. Ends once the launcher's window is closed.
+		/// </summary>
+		public static Dictionary<string, string> RunSteps(string[] args, string formType, params string[] steps)
+		{
+			return InDomain(p => p.RunDialog(args, formType, null, new string[0], new Dictionary<string, string>(), steps, 60000));
 		}
 
 		/// <summary>The SNMP read community of the device's primary connection, as the workspace keeps it.</summary>
@@ -61,11 +71,12 @@ namespace Fenvevo.Tests.CommSettings
 		}
 
 		public Dictionary<string, string> RunDialog(string[] args, string formType, string waitFor, string[] read,
-			Dictionary<string, string> edits, string button, int timeoutMs)
+			Dictionary<string, string> edits, string[] steps, int timeoutMs)
 		{
 			var values = new Dictionary<string, string>();
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
 			bool pressed = false;
+			int done = 0;
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
 				timer.Tick += delegate {
@@ -86,19 +97,29 @@ namespace Fenvevo.Tests.CommSettings
 								if (c is CollapsiblePanel) ((CollapsiblePanel)c).Collapsed = false;
 						if (read.Any(name => Find(form, name).Text.Length == 0)) return;
 					}
-					if (pressed || (waitFor != null && Find(form, waitFor).Text.Length == 0) || (ok != null && !ok.Enabled)) return;
-					foreach (string name in read) values[name] = Find(form, name).Text;
-					foreach (KeyValuePair<string, string> edit in edits) Find(form, edit.Key).Text = edit.Value;
-					pressed = true;
-					((Button)Find(form, button)).PerformClick();
+					if (pressed || done == 0 && ((waitFor != null && Find(form, waitFor).Text.Length == 0) || (ok != null && !ok.Enabled))) return;
+					if (done == 0) {
+						foreach (string name in read) values[name] = Find(form, name).Text;
+						foreach (KeyValuePair<string, string> edit in edits) Find(form, edit.Key).Text = edit.Value;
+					}
+					string[] step = steps[done].Split(new[] { '=' }, 2);
+					Control control = Application.OpenForms.Cast<Form>().SkipWhile(f => f != form).Last().Controls.Find(step[0], true).FirstOrDefault();
+					if (control == null) return;
+					pressed = ++done == steps.Length;
+					if (step.Length == 2 && control is RadioButton) ((RadioButton)control).Checked = true;
+					else if (step.Length == 2) control.Text = step[1];
+					else if (pressed) ((Button)control).PerformClick();
+					else control.BeginInvoke((Action)((Button)control).PerformClick);
 				};
 				timer.Start();
 				Type program = Assembly.Load("Fenvevo").GetType("Fenvevo.Program");
 				program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
 			});
 			main.SetApartmentState(ApartmentState.STA);
+			main.IsBackground = true;
 			main.Start();
-			main.Join();
+			if (!main.Join(timeoutMs + 60000))
+				throw new TimeoutException("The program did not end.");
 			return values;
 		}
 

@@ -13,35 +13,20 @@ using Xunit;
 
 namespace Fenvevo.Tests.DevicePAC
 {
-	/// <summary>033's authentication settings saved on the stand-in as the dialog's OK saves them (the controller ControllerInitializer gives).</summary>
+	/// <summary>033's authentication settings window (its launcher, its dialogs) and Multi-Set's copy of the settings, on the discovered stand-in.</summary>
 	[Collection("controllers")]
 	public class AuthenticationSettingsTests : MarshalByRefObject
 	{
-		/// <summary>In the workspace's domain: the settings the device holds, then (when given) the login mode and server name written to it.</summary>
+		/// <summary>In the workspace's domain: the device's login mode, server name, LDAP server and function login guest name (033's controller), then (when given) the login mode and server name written to it.</summary>
 		public string ReadAndSave(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
 			new DiscoveredDevice().Open(workspace);
 			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
 			SecurityValue value = controller.GetSettingsValue();
-			string read = value.AuthenticationType + "|" + value.ServerName;
+			string read = value.AuthenticationType + "|" + value.ServerName + "|" + value.LDAPServerName + "|" + value.FunctionLoginValue.DefaultUserName;
 			if (mode.HasValue) {
 				value.AuthenticationType = mode;
 				value.ServerName = serverName;
-				Assert.True(controller.SetSettingsValue(value));
-			}
-			return read;
-		}
-
-		/// <summary>In the workspace's domain: the LDAP server and the function login's guest name the device holds, then (when given) those written as the advanced and function login dialogs give them to the window's OK.</summary>
-		public string ReadAndSaveFurther(string workspace, string deviceId, string ldapServer, string guestName)
-		{
-			new DiscoveredDevice().Open(workspace);
-			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
-			SecurityValue value = controller.GetSettingsValue();
-			string read = value.LDAPServerName + "|" + value.FunctionLoginValue.DefaultUserName;
-			if (ldapServer != null) {
-				value.LDAPServerName = ldapServer;
-				value.FunctionLoginValue.DefaultUserName = guestName;
 				Assert.True(controller.SetSettingsValue(value));
 			}
 			return read;
@@ -74,31 +59,21 @@ namespace Fenvevo.Tests.DevicePAC
 			}
 		}
 
+		/// <summary>
+		/// `-o AuthenticationSettings`: the other login mode and a server name chosen in the window, an
+		/// LDAP server in its Advanced dialog and a guest name in its Function login dialog, OK: the
+		/// device holds all four.
+		/// </summary>
 		[Fact]
-		public void TheLoginModeAndServerNameAreSavedOnTheDevice()
+		public void TheWindowAndItsDialogsSaveTheirSettingsOnTheDevice()
 		{
-			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
-			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Network, "auth24.example");
-			Assert.Equal("Network|auth24.example", InProgram(workspace, id, null, null));
-			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "auth24.example");
-			Assert.Equal("Local|auth24.example", InProgram(workspace, id, null, null));
-		}
-	
-		[Fact]
-		public void TheAdvancedAndFunctionLoginSettingsAreSavedOnTheDevice()
-		{
-			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
-			Func<string, string, string> run = (ldap, guest) => {
-				AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-				try {
-					var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-					return test.ReadAndSaveFurther(workspace, id, ldap, guest);
-				} finally {
-					Fenvevo.Tests.Domains.Unload(domain);
-				}
-			};
-			run("ldap39.example", "Guest39");
-			Assert.Equal("ldap39.example|Guest39", run(null, null));
+			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId, tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			string mode = InProgram(workspace, id, null, null).StartsWith("Network") ? "Local" : "Network";
+			var shown = CommSettings.DialogProgram.RunSteps(new[] { "-o", "AuthenticationSettings", "-a", DiscoveredDevice.Address, "-w", workspace }, "AuthenticationSettingsDlg",
+				"radioButton" + mode + "=", "textBoxServerName=s" + tag, "buttonAdvanced", "textBoxLDAPServerName=l" + tag, "buttonOK",
+				"buttonFunctionLogin", "tbDefUserName=g" + tag, "btnOk", "buttonOK");
+			Assert.False(shown.ContainsKey("timeout"));
+			Assert.Equal(mode + "|s" + tag + "|l" + tag + "|g" + tag, InProgram(workspace, id, null, null));
 		}
 
 		/// <summary>The device's settings go into a file (the wizard's source device and save-to-file) and, changed on the device, come back from it.</summary>
@@ -120,7 +95,7 @@ namespace Fenvevo.Tests.DevicePAC
 			Assert.Contains("multiset24.example", File.ReadAllText(file));
 			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "other24.example");
 			copy(false);
-			Assert.Equal("Network|multiset24.example", InProgram(workspace, id, null, null));
+			Assert.StartsWith("Network|multiset24.example|", InProgram(workspace, id, null, null));
 		}
 	}
 }
