@@ -33,7 +33,15 @@ namespace Fenvevo.Tests.DeviceInfo
 			{
 				var program = new DeviceListProgram();
 				program.Open(workspace);
-				program.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "011_AdvancedSearch.addin" });
+				program.StartWorkbench(workspace);
+				// the search window is answered on the workbench's thread, where the toolbar opens it
+				int[] listed = program.OnWorkbench(() => Searched(program, models));
+				program.CloseWorkbench();
+				return listed;
+			}
+
+			int[] Searched(DeviceListProgram program, string[] models)
+			{
 				program.SelectAll("Device|DeviceInfo_MV_General");
 				var listed = new List<int>();
 				foreach (string model in models) {
@@ -56,7 +64,6 @@ namespace Fenvevo.Tests.DeviceInfo
 					answer.Stop();
 					listed.Add(program.SelectAll(null));
 				}
-				program.CloseWorkbench();
 				return listed.ToArray();
 			}
 

@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ICSharpCode.Core;
-using Fenvevo.Core.Extension;
-using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
@@ -92,40 +90,74 @@ namespace Fenvevo.Tests.DeviceInfo
 		}
 
 		WorkbenchForm workbench;
+		System.Threading.Thread main;
 
-		/// <summary>
-		/// The workbench on the workspace as Main starts it: the workbench's add-in and the ones named,
-		/// their activators initialized and started, the window shown.
-		/// </summary>
+		/// <summary>The workbench on the workspace as Main starts it (StartWorkbench(workspace)); the add-ins named are among the ones Main loads.</summary>
 		public void StartWorkbench(string workspace, string[] addins)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
-			Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
-			var activators = new List<IActivator>();
-			foreach (string addin in new[] { "000_Workbench.addin" }.Concat(addins)) {
-				AddIn a = AddInTree.LoadFile(Path.Combine(dir, "AddIns", addin));
-				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
-				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons.Cast<Codon>().Where(c => c.AddIn == a))
-					activators.Add((IActivator)codon.BuildItem(null, new System.Collections.ArrayList()));
-			}
-			var args = new Dictionary<string, string[]>();
-			foreach (IActivator a in activators) a.Initialize(args);
-			foreach (IActivator a in activators) a.Start(args);
-			workbench = new WorkbenchForm();
-			workbench.InitializeWorkbench();
-			workbench.Show();
-			Application.DoEvents();
+			StartWorkbench(workspace);
+		}
+
+		/// <summary>
+		/// The desktop program's Main on the workspace (`Fenvevo.exe -w workspace`), on an STA thread of its own
+		/// as the program runs: all its add-ins loaded, their activators and workspace hooks started, the
+		/// workbench shown and its auto-start run; the Add Device wizard the auto-start opens at every start is
+		/// cancelled, as a user does. The workbench's calls below run on the program's thread; the program
+		/// ends with CloseWorkbench, or when its domain is unloaded.
+		/// </summary>
+		public void StartWorkbench(string workspace)
+		{
+			string config = Environment.GetEnvironmentVariable("FENVEVO_CONFIG_DIR");
+			// the program's settings and log in the workspace's folder
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", workspace);
+			var shown = new System.Threading.ManualResetEvent(false);
+			main = new System.Threading.Thread(() => {
+				var timer = new Timer { Interval = 100 };
+				int quiet = 0;
+				timer.Tick += delegate {
+					WorkbenchForm wb = WorkbenchForm.Instance;
+					if (wb == null || !wb.Visible) return;
+					List<Form> others = Application.OpenForms.Cast<Form>().Where(f => f != wb && f.Visible).ToList();
+					others.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => f.Close());
+					// shown once the auto-start is done and no other window is left
+					quiet = others.Count == 0 ? quiet + 1 : 0;
+					if (quiet < 2) return;
+					timer.Stop();
+					workbench = wb;
+					shown.Set();
+				};
+				timer.Start();
+				Type program = System.Reflection.Assembly.Load("Fenvevo").GetType("Fenvevo.Program");
+				program.GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "-w", workspace } });
+				timer.Dispose();
+			});
+			main.SetApartmentState(System.Threading.ApartmentState.STA);
+			main.IsBackground = true;
+			main.Start();
+			bool started = shown.WaitOne(120000);
+			Environment.SetEnvironmentVariable("FENVEVO_CONFIG_DIR", config);
+			if (!started) throw new TimeoutException("The workbench did not show.");
+			// a program left running holds its domain's unload (Domains.Unload gives up after 15 s)
+			AppDomain.CurrentDomain.DomainUnload += delegate { CloseWorkbench(); };
+		}
+
+		/// <summary>Runs the work on the workbench's thread (at once when there is no workbench or the caller is on it).</summary>
+		public T OnWorkbench<T>(Func<T> work)
+		{
+			if (workbench == null || !workbench.InvokeRequired) return work();
+			return (T)workbench.Invoke(work);
 		}
 
 		/// <summary>Shows the manager view (null: the one shown) and selects all its items.</summary>
 		public int SelectAll(string viewId)
 		{
-			if (viewId != null) workbench.SelectManagerView(viewId);
-			Application.DoEvents();
-			workbench.ActiveManagerView.SelectAll();
-			Application.DoEvents();
-			return workbench.ActiveManagerView.SelectedItemCount;
+			return OnWorkbench(() => {
+				if (viewId != null) workbench.SelectManagerView(viewId);
+				Application.DoEvents();
+				workbench.ActiveManagerView.SelectAll();
+				Application.DoEvents();
+				return workbench.ActiveManagerView.SelectedItemCount;
+			});
 		}
 
 		/// <summary>
@@ -136,64 +168,68 @@ namespace Fenvevo.Tests.DeviceInfo
 		/// </summary>
 		public List<string> ClickMenu(string menu, string id, string path, string box, string value)
 		{
-			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
-			top.ShowDropDown();
-			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
-			top.HideDropDown();
-			if (!item.Enabled) return null;
-			var messages = new List<string>();
-			var answer = new Timer { Interval = 300 };
-			answer.Tick += delegate {
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
-					Control[] named = box == null ? new Control[0] : form.Controls.Find(box, true);
-					if (form.GetType().Name == "DialogForm") {
-						form.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
-						((Button)form.AcceptButton).PerformClick();
-					} else if (named.Length > 0) {
-						if (named[0] is NumericUpDown) ((NumericUpDown)named[0]).Value = decimal.Parse(value);
-						else named[0].Text = value;
-						((Button)form.AcceptButton).PerformClick();
-					} else if (form.GetType().Name == "MessageBoxForm") {
-						messages.Add(form.Text);
-						form.Close();
+			return OnWorkbench(() => {
+				var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
+				top.ShowDropDown();
+				var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+				top.HideDropDown();
+				if (!item.Enabled) return null;
+				var messages = new List<string>();
+				var answer = new Timer { Interval = 300 };
+				answer.Tick += delegate {
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
+						Control[] named = box == null ? new Control[0] : form.Controls.Find(box, true);
+						if (form.GetType().Name == "DialogForm") {
+							form.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+							((Button)form.AcceptButton).PerformClick();
+						} else if (named.Length > 0) {
+							if (named[0] is NumericUpDown) ((NumericUpDown)named[0]).Value = decimal.Parse(value);
+							else named[0].Text = value;
+							((Button)form.AcceptButton).PerformClick();
+						} else if (form.GetType().Name == "MessageBoxForm") {
+							messages.Add(form.Text);
+							form.Close();
+						}
 					}
-				}
-			};
-			answer.Start();
-			item.PerformClick();
-			answer.Stop();
-			return messages;
+				};
+				answer.Start();
+				item.PerformClick();
+				answer.Stop();
+				return messages;
+			});
 		}
 
 		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
 		public bool ClickToolbar(string id)
 		{
-			ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
-			for (int i = 0; i < 30 && !button.Enabled; i++) {
-				System.Threading.Thread.Sleep(100);
+			return OnWorkbench(() => {
+				ToolbarButton button = workbench.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolbarButton>()).Single(b => b.ID == id);
+				for (int i = 0; i < 30 && !button.Enabled; i++) {
+					System.Threading.Thread.Sleep(100);
+					Application.DoEvents();
+				}
+				if (!button.Enabled) return false;
+				button.PerformClick();
 				Application.DoEvents();
-			}
-			if (!button.Enabled) return false;
-			button.PerformClick();
-			Application.DoEvents();
-			return true;
+				return true;
+			});
 		}
 
 		/// <summary>The devices listed by the selected quick view.</summary>
 		public string QuickViewDevices()
 		{
-			return workbench.SelectedQuickView.Properties["Devices"];
+			return OnWorkbench(() => workbench.SelectedQuickView.Properties["Devices"]);
 		}
 
 		/// <summary>What the workbench's evaluators tell of the device: whether it is the maker's, whether it is connected.</summary>
 		public bool[] JalrovikAndConnected(string deviceId)
 		{
-			return new[] { new JalrovikPrinterConditionEvaluator().IsJalrovik(deviceId), new ConnectedDeviceConditionEvaluator().IsConnected(deviceId) };
+			return OnWorkbench(() => new[] { new JalrovikPrinterConditionEvaluator().IsJalrovik(deviceId), new ConnectedDeviceConditionEvaluator().IsConnected(deviceId) });
 		}
 
 		public List<string> MapDeviceIds()
 		{
-			return Fenvevo.Device.Applications.DeviceMap.Gui.DeviceMap.Instance.AllDeviceIds;
+			return OnWorkbench(() => Fenvevo.Device.Applications.DeviceMap.Gui.DeviceMap.Instance.AllDeviceIds);
 		}
 
 		public int PollingInterval(string pollingId)
@@ -204,40 +240,48 @@ namespace Fenvevo.Tests.DeviceInfo
 		/// <summary>Add Device (toolbar), the wizard answered as a user answers it (DiscoveredDevice.Answer); its discovery runs on the workbench.</summary>
 		public void AddDeviceWithTheWizard()
 		{
-			var driver = new Timer { Interval = 300 };
-			driver.Tick += delegate { driver.Stop(); if (DiscoveredDevice.Answer()) driver.Start(); };
-			driver.Start();
-			ClickToolbar("AddDevice");
-			driver.Stop();
+			OnWorkbench(() => {
+				var driver = new Timer { Interval = 300 };
+				driver.Tick += delegate { driver.Stop(); if (DiscoveredDevice.Answer()) driver.Start(); };
+				driver.Start();
+				ClickToolbar("AddDevice");
+				driver.Stop();
+				return 0;
+			});
 		}
 
 		/// <summary>Device > Delete on the devices selected, its question answered Yes.</summary>
 		public void DeleteSelected()
 		{
-			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
-			top.ShowDropDown();
-			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "DeviceInfo_Delete");
-			top.HideDropDown();
-			var yes = new Timer { Interval = 300 };
-			yes.Tick += delegate {
-				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-					box.DialogResult = DialogResult.Yes;
-			};
-			yes.Start();
-			item.PerformClick();
-			yes.Stop();
+			OnWorkbench(() => {
+				var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+				top.ShowDropDown();
+				var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "DeviceInfo_Delete");
+				top.HideDropDown();
+				var yes = new Timer { Interval = 300 };
+				yes.Tick += delegate {
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+						box.DialogResult = DialogResult.Yes;
+				};
+				yes.Start();
+				item.PerformClick();
+				yes.Stop();
+				return 0;
+			});
 		}
 
 		/// <summary>The rows of the shown device list once it has the count of them (the window's messages handled up to 60 s).</summary>
 		public int RowsWhen(int count)
 		{
-			DataGridView grid = null;
-			for (int i = 0; i < 600 && (grid == null || grid.Rows.Count != count); i++) {
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(100);
-				grid = Grids(workbench).FirstOrDefault();
-			}
-			return grid == null ? -1 : grid.Rows.Count;
+			return OnWorkbench(() => {
+				DataGridView grid = null;
+				for (int i = 0; i < 600 && (grid == null || grid.Rows.Count != count); i++) {
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(100);
+					grid = Grids(workbench).FirstOrDefault();
+				}
+				return grid == null ? -1 : grid.Rows.Count;
+			});
 		}
 
 		private static IEnumerable<DataGridView> Grids(Control parent)
@@ -247,9 +291,13 @@ namespace Fenvevo.Tests.DeviceInfo
 					yield return g;
 		}
 
+		/// <summary>Closes the workbench; the program's Main ends (its activators stopped, its settings saved).</summary>
 		public void CloseWorkbench()
 		{
-			workbench.Dispose();
+			if (main == null) return;
+			OnWorkbench(() => { workbench.Close(); return 0; });
+			main.Join(60000);
+			main = null;
 		}
 
 		public override object InitializeLifetimeService()

@@ -20,7 +20,7 @@ namespace Fenvevo.Tests.DeviceInfo
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			int[] rows = DeviceListProgram.OnWorkspace(workspace, p => {
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "047_DeviceConnection.addin", "051_SnmpDiscovery.addin", "063_DeviceInfoPolling.addin", "009_AddDeviceWizard.addin" });
+				p.StartWorkbench(workspace);
 				int before = p.RowsWhen(0);
 				p.AddDeviceWithTheWizard();
 				int found = p.RowsWhen(1);
@@ -38,7 +38,7 @@ namespace Fenvevo.Tests.DeviceInfo
 		{
 			string workspace = WorkspaceWithADevice();
 			string[] devices = DeviceListProgram.OnWorkspace(workspace, p => {
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				p.StartWorkbench(workspace);
 				Assert.Equal(1, p.SelectAll("Device|DeviceInfo_MV_General"));
 				// Removing needs a custom view.
 				p.ClickMenu("Device", "DeviceInfo_RemoveFromView", null, null, null);
@@ -62,7 +62,7 @@ namespace Fenvevo.Tests.DeviceInfo
 				p.AddDevice("dev-1", "127.0.0.21", new Dictionary<string, string> { { "DISPLAY_NAME", "Front office" } });
 				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "BRAND_NAME", "Jalrovik" }, { "DEVICE_STATUS", "Ready" } });
 				p.AddDevice("dev-3", "127.0.0.23", new Dictionary<string, string> { { "BRAND_NAME", "JALROVIK Caldaza" }, { "DEVICE_STATUS", "Not Connected" } });
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin" });
+				p.StartWorkbench(workspace);
 				bool[][] result = { p.JalrovikAndConnected("dev-1"), p.JalrovikAndConnected("dev-2"), p.JalrovikAndConnected("dev-3"), p.JalrovikAndConnected("no-such-device") };
 				p.CloseWorkbench();
 				return result;
@@ -77,7 +77,7 @@ namespace Fenvevo.Tests.DeviceInfo
 			string file = Path.Combine(workspace, "devices.xml");
 			List<string> messages = DeviceListProgram.OnWorkspace(workspace, p => {
 				p.AddDevice("dev-2", "127.0.0.22", new Dictionary<string, string> { { "DISPLAY_NAME", "Copy & Print" } });
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "029_DeviceInfoExport.addin" });
+				p.StartWorkbench(workspace);
 				List<string> shown = p.ClickMenu("File", "DeviceInfoExport_Devices", file, null, null);
 				p.CloseWorkbench();
 				return shown;
@@ -97,7 +97,7 @@ namespace Fenvevo.Tests.DeviceInfo
 			string picture = Path.Combine(workspace, "floor.bmp");
 			using (var floor = new System.Drawing.Bitmap(400, 300)) floor.Save(picture, System.Drawing.Imaging.ImageFormat.Bmp);
 			List<string> onMap = DeviceListProgram.OnWorkspace(workspace, p => {
-				p.StartWorkbench(workspace, new[] { "028_DeviceInfo.addin", "032_DeviceMap.addin" });
+				p.StartWorkbench(workspace);
 				p.SelectAll("Device|DeviceMap_MV_Map");
 				// Zooming waits for a background.
 				Assert.Null(p.ClickMenu("View", "DeviceMap_ZoomIn", null, null, null));
@@ -117,7 +117,7 @@ namespace Fenvevo.Tests.DeviceInfo
 		{
 			string workspace = WorkspaceWithADevice();
 			DeviceListProgram.OnWorkspace(workspace, p => {
-				p.StartWorkbench(workspace, new[] { "063_DeviceInfoPolling.addin", "030_DeviceInfoPollingSettings.addin" });
+				p.StartWorkbench(workspace);
 				p.ClickMenu("Tools", "Options", null, "nStatusInterval", "10");
 				p.CloseWorkbench();
 				return 0;

@@ -1,29 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Extension;
-using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
-using ICSharpCode.Core;
 
 namespace Fenvevo.Tests.Workspace
 {
 	/// <summary>
-	/// The desktop program on a workspace in an AppDomain of its own, as Main starts it: its settings
-	/// and workspace, the workbench's add-ins and the ones named with their activators and workspace
-	/// hooks, the workbench shown; its menus clicked as a user clicks them.
+	/// The desktop program on a workspace in an AppDomain of its own, its Main run as the program starts
+	/// (DeviceListProgram.StartWorkbench); its menus clicked as a user clicks them, on the workbench's thread.
 	/// </summary>
 	public class WorkspaceJobsProgram : MarshalByRefObject, IDisposable
 	{
 		AppDomain domain;
 		public WorkspaceJobsProgram Inside;
-		readonly List<IActivator> activators = new List<IActivator>();
+		DeviceInfo.DeviceListProgram program;
 		WorkbenchForm workbench;
 
 		public static WorkspaceJobsProgram Start(string workspace, params string[] addins)
@@ -51,27 +46,12 @@ namespace Fenvevo.Tests.Workspace
 			return folder;
 		}
 
+		/// <summary>Main on the workspace; the add-ins named are among the ones it loads.</summary>
 		public void Open(string workspace, string[] addins)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			PropertyService.InitializeService(workspace, "Fenvevo");
-			ResourceService.RegisterNeutralStrings(Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager);
-			Configuration.WorkspaceProperty = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
-			WorkspaceManager.Instance.Open(workspace);
-			foreach (string name in new[] { "000_Workbench.addin", "000_Workspace.addin" }.Concat(addins)) {
-				AddIn addin = AddInTree.LoadFile(Path.Combine(dir, "AddIns", name));
-				AddInTreeNode node = AddInTree.GetTreeNode("/Fenvevo/Activators", false);
-				foreach (Codon codon in node == null ? new List<Codon>() : node.Codons.Where(c => c.AddIn == addin))
-					activators.Add((IActivator)codon.BuildItem(null, new ArrayList()));
-			}
-			var args = new Dictionary<string, string[]>();
-			foreach (IActivator a in activators) a.Initialize(args);
-			foreach (IActivator a in activators) a.Start(args);
-			foreach (IWSLoadUnload hook in AddInTree.BuildItems<IWSLoadUnload>("/Fenvevo/Workspace/LoadUnload", null, false)) hook.OnLoaded();
-			workbench = new WorkbenchForm();
-			workbench.InitializeWorkbench();
-			workbench.Show();
-			Application.DoEvents();
+			program = new DeviceInfo.DeviceListProgram();
+			program.StartWorkbench(workspace);
+			workbench = WorkbenchForm.Instance;
 		}
 
 		/// <summary>
@@ -115,42 +95,46 @@ namespace Fenvevo.Tests.Workspace
 
 		List<string> Click(string menu, string id, Func<Form, bool> answer)
 		{
-			var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
-			top.ShowDropDown();
-			var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
-			top.HideDropDown();
-			var messages = new List<string>();
-			var timer = new System.Windows.Forms.Timer { Interval = 300 };
-			timer.Tick += delegate {
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
-					if (form.GetType().Name == "MessageBoxForm") {
-						// Mono's message box draws its text (field msgbox_text) rather than showing it in a control
-						messages.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
-						form.Close();
-					} else {
-						answer(form);
+			return program.OnWorkbench(() => {
+				var top = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == menu);
+				top.ShowDropDown();
+				var item = top.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+				top.HideDropDown();
+				var messages = new List<string>();
+				var timer = new System.Windows.Forms.Timer { Interval = 300 };
+				timer.Tick += delegate {
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != workbench && f.Visible).ToList()) {
+						if (form.GetType().Name == "MessageBoxForm") {
+							// Mono's message box draws its text (field msgbox_text) rather than showing it in a control
+							messages.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
+							form.Close();
+						} else {
+							answer(form);
+						}
 					}
-				}
-			};
-			timer.Start();
-			item.PerformClick();
-			timer.Stop();
-			return messages;
+				};
+				timer.Start();
+				item.PerformClick();
+				timer.Stop();
+				return messages;
+			});
 		}
 
 		/// <summary>The devices the device list shows, once it holds at least the count (waiting up to three minutes).</summary>
 		public int ListedDevices(int count)
 		{
-			IManagerView view = workbench.GetManagerView("Device|DeviceInfo_MV_General");
-			var waited = System.Diagnostics.Stopwatch.StartNew();
-			do {
-				view.Select(null);
-				Application.DoEvents();
-				view.SelectAll();
-				if (view.SelectedItemCount >= count) break;
-				Thread.Sleep(500);
-			} while (waited.Elapsed.TotalMinutes < 3);
-			return view.SelectedItemCount;
+			return program.OnWorkbench(() => {
+				IManagerView view = workbench.GetManagerView("Device|DeviceInfo_MV_General");
+				var waited = System.Diagnostics.Stopwatch.StartNew();
+				do {
+					view.Select(null);
+					Application.DoEvents();
+					view.SelectAll();
+					if (view.SelectedItemCount >= count) break;
+					Thread.Sleep(500);
+				} while (waited.Elapsed.TotalMinutes < 3);
+				return view.SelectedItemCount;
+			});
 		}
 
 		/// <summary>
@@ -160,10 +144,12 @@ namespace Fenvevo.Tests.Workspace
 		/// </summary>
 		public List<string> SetNotificationEmail(string email)
 		{
-			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
-			Application.DoEvents();
-			workbench.ActiveManagerView.SelectAll();
-			Application.DoEvents();
+			program.OnWorkbench(() => {
+				workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+				Application.DoEvents();
+				workbench.ActiveManagerView.SelectAll();
+				return 0;
+			});
 			bool pressed = false;
 			return Click("Device", "NotificationSettings", form => {
 				if (form.GetType().Name != "NotificationSettingsDialog") return false;
@@ -183,7 +169,7 @@ namespace Fenvevo.Tests.Workspace
 		/// <summary>The notification e-mail address of the device (by its id).</summary>
 		public string NotificationEmail(string deviceId)
 		{
-			return Fenvevo.Device.Applications.Notification.NotificationController.Instance().GetNotificationSettings(new[] { deviceId })[0].Email1;
+			return program.OnWorkbench(() => Fenvevo.Device.Applications.Notification.NotificationController.Instance().GetNotificationSettings(new[] { deviceId })[0].Email1);
 		}
 
 		/// <summary>
@@ -193,24 +179,27 @@ namespace Fenvevo.Tests.Workspace
 		/// </summary>
 		public void ReportTheDeviceList(string emailAddresses)
 		{
-			workbench.SelectManagerView("Device|DeviceInfo_MV_General");
-			Application.DoEvents();
-			workbench.ActiveManagerView.SelectAll();
-			ClickToolbar("DeviceInfo_AddManualView");
-			var answer = new System.Windows.Forms.Timer { Interval = 300 };
-			answer.Tick += delegate {
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DevicePropertiesReportSettings").ToList()) {
-					answer.Stop();
-					form.Controls.Find("tbEmail", true)[0].Text = emailAddresses;
-					((Button)form.AcceptButton).PerformClick();
-				}
-			};
-			answer.Start();
-			ClickToolbar("AddCounterReport");
-			answer.Stop();
-			Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-			foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
-				scheduler.TriggerJob(job).Wait();
+			program.OnWorkbench(() => {
+				workbench.SelectManagerView("Device|DeviceInfo_MV_General");
+				Application.DoEvents();
+				workbench.ActiveManagerView.SelectAll();
+				ClickToolbar("DeviceInfo_AddManualView");
+				var answer = new System.Windows.Forms.Timer { Interval = 300 };
+				answer.Tick += delegate {
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DevicePropertiesReportSettings").ToList()) {
+						answer.Stop();
+						form.Controls.Find("tbEmail", true)[0].Text = emailAddresses;
+						((Button)form.AcceptButton).PerformClick();
+					}
+				};
+				answer.Start();
+				ClickToolbar("AddCounterReport");
+				answer.Stop();
+				Quartz.IScheduler scheduler = Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+				foreach (Quartz.JobKey job in scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<Quartz.JobKey>.AnyGroup()).Result)
+					scheduler.TriggerJob(job).Wait();
+				return 0;
+			});
 		}
 
 		/// <summary>Clicks the toolbar button once the workbench has enabled it (it follows its conditions every second).</summary>
@@ -228,12 +217,10 @@ namespace Fenvevo.Tests.Workspace
 			return null;
 		}
 
-		/// <summary>Stops the activators and the job scheduler, as the program's exit does.</summary>
+		/// <summary>Closes the workbench: Main stops the activators and the job scheduler, as the program's exit does.</summary>
 		public void Stop()
 		{
-			for (int i = activators.Count - 1; i >= 0; i--) activators[i].Stop(new Dictionary<string, string[]>());
-			Fenvevo.Core.Services.Scheduler.SchedulerManagerFactory.GetSchedulerManager().Shutdown();
-			if (workbench != null) workbench.Dispose();
+			if (program != null) program.CloseWorkbench();
 		}
 
 		public void Dispose()
