@@ -22,8 +22,10 @@ namespace Fenvevo.Tests.Controllers
             adaptorParams.AdaptorSoapParams.Password = "Admin";
 
             DeviceController controller = (DeviceController)DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
-            // the second slot without the total printed pages first (the stand-in keeps what a run before set)
+            // both slots on other values first (the stand-in keeps what a run before set, and its first slot starts as the job name)
+            Assert.False(((RequestResult)controller.SetProperty(PRINTING_JOBS_ITEM_1, new ArrayList { "User name" })).isError());
             Assert.False(((RequestResult)controller.SetProperty(PRINTING_JOBS_ITEM_1 + 1, new ArrayList { "", "User name" })).isError());
+            Assert.Equal(new ArrayList { "User name" }, ((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(PRINTING_JOBS_ITEM_1)).getValue());
             Assert.DoesNotContain("print_job_status_display_item>PRINT_OUT_COUNT<", File.ReadAllText(Path.Combine(ControllersStandIn.StateDir, "soap.json")));
             foreach (object result in controller.SetProperties(new Dictionary<int, object> {
                 { PRINTING_JOBS_ITEM_1, new ArrayList { "Job name" } },
