@@ -94,8 +94,8 @@ namespace Fenvevo.Tests.DeviceControl
 							// "+text" checks the radio button of that text
 							pressed++;
 							forms.SelectMany(f => Controls(f).OfType<RadioButton>()).First(c => c.Visible && c.Text == step.Substring(1)).Checked = true;
-						} else if (step.StartsWith("#") && forms.SelectMany(f => Controls(f).OfType<ListBox>()).Any(l => l.Visible && l.Items.Count > int.Parse(step.Substring(1)))) {
-							// "#n" selects item n of a list box where the window has no grid
+						} else if (step.StartsWith("~") && forms.SelectMany(f => Controls(f).OfType<ListBox>()).Any(l => l.Visible && l.Items.Count > int.Parse(step.Substring(1)))) {
+							// "~n" selects item n of a list box
 							pressed++;
 							forms.SelectMany(f => Controls(f).OfType<ListBox>()).First(l => l.Visible && l.Items.Count > int.Parse(step.Substring(1))).SelectedIndex = int.Parse(step.Substring(1));
 						} else if (step.StartsWith("@") && forms.Any(f => f.GetType().Name == "DialogForm")) {

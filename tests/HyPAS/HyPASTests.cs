@@ -60,7 +60,7 @@ namespace Fenvevo.Tests.HyPAS
 			string file = HyPASProgram.Package("HW0001", "Wizard App", "1.0", false);
 			Assert.Equal("0/0", HyPASProgram.Run(p => p.Install(file)));
 			string success = "|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("hypas_result_success") + "|";
-			var grids = DeviceControl.DeviceMenuProgram.Run("HyPASWizard", new[] { "+Uninstall", "Next", "+An application installed on a device", "Next", "Next", "#1", "Next", "Finish" },
+			var grids = DeviceControl.DeviceMenuProgram.Run("HyPASWizard", new[] { "+Uninstall", "Next", "+An application installed on a device", "Next", "Next", "~1", "Next", "Finish" },
 				"HyPASProgressDlg", null, success);
 			Assert.Contains(grids, g => g.Contains(success));
 			string apps = System.IO.File.ReadAllText(System.IO.Path.Combine(DeviceControl.DeviceMenuProgram.StandInDir, "hypas.json"));
