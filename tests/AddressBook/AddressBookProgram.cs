@@ -159,7 +159,9 @@ namespace Fenvevo.Tests.AddressBook
 
 		/// <summary>
 		/// The one-touch keys opened from the window's toolbar; once listed, a key added for the first
-		/// destination the key dialog offers; the keys listed again.
+		/// destination the key dialog offers; the keys listed again; the first key clicked (twice, as a
+		/// user clicks the selected row again), renamed in its dialog from the Edit button; the keys
+		/// listed again.
 		/// </summary>
 		private bool Keys(Form book)
 		{
@@ -173,9 +175,29 @@ namespace Fenvevo.Tests.AddressBook
 					DataGridView offered = add == null ? null : Controls(add).OfType<DataGridView>().First();
 					if (offered == null || offered.Rows.Count == 0) break;
 					step++; Rows(offered); offered.Rows[0].Selected = true; Press((Button)Find(add, "btnOk")); break;
-				case 3: if (grid.Rows.Count <= keyRows && ++waits < 40) break; Rows(grid); return true;
+				case 3: if ((grid.Rows.Count <= keyRows || !grid.Enabled) && ++waits < 40) break; step++; Rows(grid); keyRows = grid.Rows.Count; ClickRow(grid, "Front desk"); ClickRow(grid, "Front desk"); break;
+				case 4:
+					ToolStripItem edit = Controls(keys).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Name == "toolStripButtonEditOneTouchKey");
+					seen.Add("edit enabled: " + edit.Enabled);
+					if (!edit.Enabled) return true;
+					step++; waits = 0; Click(keys, edit.Name); break;
+				case 5: if (add == null) break; step++; Find(add, "txtOneTouchKeyName").Text = "Front office"; Press((Button)Find(add, "btnOk")); break;
+				case 6:
+					bool renamed = grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[1].Value) == "Front office");
+					if ((!renamed || grid.Rows.Count < keyRows || !grid.Enabled) && ++waits < 40) break;
+					Rows(grid); return true;
 			}
 			return false;
+		}
+
+		/// <summary>A left click on the name cell of the row of that name, as the mouse gives it to the grid.</summary>
+		private static void ClickRow(DataGridView grid, string name)
+		{
+			int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == name).Index;
+			System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, row, false);
+			var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+			foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
 		}
 
 		private void Rows(DataGridView grid)

@@ -81,7 +81,8 @@ namespace Fenvevo.Tests.AddressBook
 
 		/// <summary>
 		/// Device > Address Book's one-touch keys list the stand-in's keys (panel_setting); a key added
-		/// in the key dialog for the contact it offers (the one no key sends to) is held by the stand-in.
+		/// in the key dialog for the contact it offers (the one no key sends to) is held by the stand-in;
+		/// a key clicked is edited from the Edit button, renamed, and listed and held under its new name.
 		/// </summary>
 		[Fact]
 		public void OneTouchKeyAddedInTheWindowReachesTheStandIn()
@@ -102,13 +103,17 @@ namespace Fenvevo.Tests.AddressBook
 
 			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "keys");
 			var rows = seen.Where(s => s.StartsWith("rows: ")).ToList();
-			Assert.True(rows.Count == 3, string.Join("\n", seen));
+			Assert.True(rows.Count == 4 && seen.Contains("edit enabled: True"), string.Join("\n", seen));
 			Assert.Contains("|Front desk|" + dave + "|Email|dave@example.com|", rows[0]);
 			Assert.Contains("|Erin|erin@example.com|", rows[1]);
 			book.ReInitializeOneTouchKey();
 			var keys = Enumerable.Range(1, book.GetOneTouchKeysCount()).Select(book.GetOneTouchKeyRecordByIndex).ToList();
 			Assert.Contains(keys, k => k.AddressId == erin && k.AddressType == OneTouchAddressType.EMAIL && k.DisplayName == "Erin");
 			Assert.Contains("|Erin|" + erin + "|Email|erin@example.com|", rows[2]);
+			Assert.Contains("|Front office|" + dave + "|Email|dave@example.com|", rows[3]);
+			Assert.Contains("|Erin|" + erin + "|", rows[3]);
+			book.ReInitializeOneTouchKey();
+			Assert.Contains(Enumerable.Range(1, book.GetOneTouchKeysCount()).Select(book.GetOneTouchKeyRecordByIndex), k => k.AddressId == dave && k.DisplayName == "Front office");
 		}
 
 		/// <summary>A group with no name is refused with the code's message, and nothing reaches the stand-in.</summary>

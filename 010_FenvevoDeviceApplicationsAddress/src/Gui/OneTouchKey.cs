@@ -213,7 +213,11 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			UpdateButtonsState();
 		}
 			
-		private void gridOneTouchKeys_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+		/// <summary>
+		/// Also on SelectionChanged: Mono raises RowStateChanged before it counts the clicked row in
+		/// SelectedRows (the key read "0 of 2 selected", Edit disabled), SelectionChanged after.
+		/// </summary>
+		private void gridOneTouchKeys_RowStateChanged(object sender, EventArgs e)
 		{
 			ShowSelected();
 			UpdateButtonsState();
@@ -833,6 +837,9 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			this.gridOneTouchKeys.DefaultCellStyle = dataGridViewCellStyle3;
 			resources.ApplyResources(this.gridOneTouchKeys, "gridOneTouchKeys");
 			this.gridOneTouchKeys.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+			// read-only too: Mono opens a cell's editor on a click into the current cell whatever the EditMode,
+			// and the list reloaded under that editor after a key's edit was left unpainted
+			this.gridOneTouchKeys.ReadOnly = true;
 			this.gridOneTouchKeys.GridColor = System.Drawing.Color.LightGray;
 			this.gridOneTouchKeys.Name = "gridOneTouchKeys";
 			dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -859,6 +866,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			this.gridOneTouchKeys.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gridOneTouchKeys_MouseUp);
 			this.gridOneTouchKeys.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gridOneTouchKeys_CellMouseDoubleClick);
 			this.gridOneTouchKeys.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.gridOneTouchKeys_RowStateChanged);
+			this.gridOneTouchKeys.SelectionChanged += new System.EventHandler(this.gridOneTouchKeys_RowStateChanged);
 			// 
 			// numberDataGridViewTextBoxColumn
 			// 
