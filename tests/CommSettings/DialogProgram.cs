@@ -5,8 +5,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Services.DeviceConnection;
+using ICSharpCode.Core;
 
 namespace Fenvevo.Tests.CommSettings
 {
@@ -36,8 +38,9 @@ namespace Fenvevo.Tests.CommSettings
 
 		/// <summary>
 		/// As Run, with steps done one a tick in the innermost window once the launcher's window shows:
-		/// "name=text" types into the control of that name (a radio button of that name is checked),
-		/// "name" clicks the button of that name. Ends once the launcher's window is closed.
+		/// "name=text" types into the control of that name (a radio button of that name is checked, a
+		/// list's item chosen), "name" clicks the button of that name; a finished progress window is
+		/// closed. Ends once the launcher's window is closed.
 		/// </summary>
 		public static Dictionary<string, string> RunSteps(string[] args, string formType, params string[] steps)
 		{
@@ -84,6 +87,10 @@ namespace Fenvevo.Tests.CommSettings
 						values["message"] = string.Join(" ", Controls(box).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
 						box.Close();
 					}
+					// a progress window that has finished is closed, as a user does
+					foreach (Form progress in Application.OpenForms.OfType<LoadingWindow>().ToList())
+						foreach (Button stop in progress.Controls.Find("btnStop", true).OfType<Button>().Where(b => b.Enabled && b.Text == ResourceService.GetString("close")))
+							stop.PerformClick();
 					Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType);
 					if (form == null) {
 						if (DateTime.Now > end || pressed) { timer.Stop(); Application.ExitThread(); }
@@ -107,8 +114,9 @@ namespace Fenvevo.Tests.CommSettings
 					if (control == null) return;
 					pressed = ++done == steps.Length;
 					if (step.Length == 2 && control is RadioButton) ((RadioButton)control).Checked = true;
+					else if (step.Length == 2 && control is ComboBox) ((ComboBox)control).SelectedItem = step[1];
+					else if (step.Length == 2 && control is PasswordTextBox) ((PasswordTextBox)control).Text = step[1];
 					else if (step.Length == 2) control.Text = step[1];
-					else if (pressed) ((Button)control).PerformClick();
 					else control.BeginInvoke((Action)((Button)control).PerformClick);
 				};
 				timer.Start();

@@ -69,6 +69,14 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings.Gui
             buttonCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
+            checkRemoteServices.Name = "checkRemoteServices";
+            comboConnectionMode.Name = "comboConnectionMode";
+            checkExpiration.Name = "checkExpiration";
+            numExpirationTime.Name = "numExpirationTime";
+            checkRemoteOperation.Name = "checkRemoteOperation";
+            comboApprover.Name = "comboApprover";
+            buttonOK.Name = "buttonOK";
+            buttonCancel.Name = "buttonCancel";
             Controls.AddRange(new Control[] { checkRemoteServices, comboConnectionMode, checkExpiration, numExpirationTime, checkRemoteOperation, comboApprover, buttonOK, buttonCancel });
             // the launcher shows the window without Read: the values are shown on load
             Load += (s, e) => { Read(); if (toCenterWith != null) WindowManager.Instance().CenterFormTo(this, toCenterWith); };
