@@ -26,7 +26,6 @@ namespace Fenvevo.Tests.MultiSet
 		[Fact]
 		public void UsersGoToACsvFileAndAFileOfTwoComesBack()
 		{
-			string workspace = DiscoveredDevice.Workspace;
 			string id = DiscoveredDevice.DeviceId;
 			string login = "x" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams(DiscoveredDevice.Address), DeviceListProgram.Model);
@@ -38,11 +37,7 @@ namespace Fenvevo.Tests.MultiSet
 				"i" + login + ",,Imported,secret,i@example.com,,User,",
 				"b" + login + ",,Refused,secret,b@example.com,,Boss," });
 
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				var test = (UserCopierTests)domain.CreateInstanceAndUnwrap(typeof(UserCopierTests).Assembly.FullName, typeof(UserCopierTests).FullName);
+			InProgram(test => {
 				test.Export(id, exported);
 				string[] lines = File.ReadAllLines(exported);
 				Assert.StartsWith("Login user name,Subname,User name,Password,E-mail address,Account ID,Access level,ID card information", lines[0]);
@@ -50,9 +45,38 @@ namespace Fenvevo.Tests.MultiSet
 
 				List<string> messages = test.Import(id, imported);
 				Assert.Contains(messages, m => m.Contains(LocalizeManager.GetLocalized("informationNotImported")));
-				List<string> logins = controller.GetUserList().Users.Select(u => u.UserLogin).ToList();
-				Assert.Contains("i" + login, logins);
-				Assert.DoesNotContain("b" + login, logins);
+			});
+			List<string> logins = controller.GetUserList().Users.Select(u => u.UserLogin).ToList();
+			Assert.Contains("i" + login, logins);
+			Assert.DoesNotContain("b" + login, logins);
+		}
+
+		/// <summary>A user of the stand-in goes into an XML file (the wizard's source device and save-to-file) and, removed from the device, comes back from it.</summary>
+		[Fact]
+		public void AUserGoesToAnXmlFileAndBack()
+		{
+			string id = DiscoveredDevice.DeviceId, login = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "users.xml");
+			IUserController controller = UserController.GetController(new UserValue("Admin", "Admin"), new AdaptorParams(DiscoveredDevice.Address), DeviceListProgram.Model);
+			UserValue user = new UserValue("Multi Set", login, "secret", "m@example.com", 0, "", "");
+			controller.AddUser(user);
+			InProgram(test => {
+				test.Export(id, file);
+				Assert.Contains(login, File.ReadAllText(file));
+				controller.RemoveUser(user);
+				test.Import(id, file);
+			});
+			Assert.Contains(controller.GetUserList().Users, u => u.UserLogin == login && u.UserName == "Multi Set");
+		}
+
+		/// <summary>Runs the steps on this class in a program domain on the discovered workspace.</summary>
+		private static void InProgram(Action<UserCopierTests> steps)
+		{
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
+				program.Open(DiscoveredDevice.Workspace);
+				steps((UserCopierTests)domain.CreateInstanceAndUnwrap(typeof(UserCopierTests).Assembly.FullName, typeof(UserCopierTests).FullName));
 			} finally {
 				Domains.Unload(domain);
 			}
