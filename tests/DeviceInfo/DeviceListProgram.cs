@@ -291,12 +291,27 @@ namespace Fenvevo.Tests.DeviceInfo
 					yield return g;
 		}
 
-		/// <summary>Closes the workbench; the program's Main ends (its activators stopped, its settings saved).</summary>
+		/// <summary>
+		/// Closes the program's windows, the innermost first (a modal one ends before its owner), then the
+		/// workbench: Main ends (its activators stopped, its settings saved). Waits up to a minute.
+		/// </summary>
 		public void CloseWorkbench()
 		{
 			if (main == null) return;
-			OnWorkbench(() => { workbench.Close(); return 0; });
-			main.Join(60000);
+			var waited = System.Diagnostics.Stopwatch.StartNew();
+			while (main.IsAlive && waited.ElapsedMilliseconds < 60000) {
+				try {
+					OnWorkbench(() => {
+						Form inner = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != workbench);
+						if (inner != null) inner.Close();
+						else workbench.Close();
+						return 0;
+					});
+				} catch (Exception e) when (e is ObjectDisposedException || e is InvalidOperationException) {
+					// the workbench is gone: Main is ending
+				}
+				main.Join(1000);
+			}
 			main = null;
 		}
 
