@@ -55,7 +55,9 @@ namespace Fenvevo.Tests.Sellelor.Gui
 
                 WorkflowSettingsValue detail = soap.GetWorkflowDetailData(b, "1234");
                 Assert.Equal("scans", detail.ShareFolder);
-                Assert.ThrowsAny<System.Exception>(() => soap.DeleteWorkflowData(b, "wrong"));
+                // refused on the device's answer to the wrong workflow password, not on a communication failure
+                System.Exception wrong = Assert.ThrowsAny<System.Exception>(() => soap.DeleteWorkflowData(b, "wrong"));
+                Assert.Equal("SoapControllerException", wrong.GetType().Name);
 
                 // renamed, its index items in the other order
                 WorkflowSettingsValue renamed = Workflow("Post", "1234");
