@@ -113,14 +113,16 @@ namespace Fenvevo.Tests.DeviceInfo
 			var shown = new System.Threading.ManualResetEvent(false);
 			main = new System.Threading.Thread(() => {
 				var timer = new Timer { Interval = 100 };
-				int quiet = 0;
+				int quiet = 0, ticks = 0;
+				bool wizardClosed = false;
 				timer.Tick += delegate {
 					WorkbenchForm wb = WorkbenchForm.Instance;
 					if (wb == null || !wb.Visible) return;
 					List<Form> others = Application.OpenForms.Cast<Form>().Where(f => f != wb && f.Visible).ToList();
-					others.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => f.Close());
-					// shown once the auto-start is done and no other window is left
-					quiet = others.Count == 0 ? quiet + 1 : 0;
+					others.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => { f.Close(); wizardClosed = true; });
+					// shown once the auto-start's wizard is closed (on a loaded machine it shows late; at most 60 s
+					// are waited for it) and no other window is left
+					quiet = others.Count == 0 && (wizardClosed || ++ticks > 600) ? quiet + 1 : 0;
 					if (quiet < 2) return;
 					timer.Stop();
 					workbench = wb;
