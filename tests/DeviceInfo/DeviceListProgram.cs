@@ -91,6 +91,7 @@ namespace Fenvevo.Tests.DeviceInfo
 
 		WorkbenchForm workbench;
 		System.Threading.Thread main;
+		bool drivingWizard;
 
 		/// <summary>The workbench on the workspace as Main starts it (StartWorkbench(workspace)); the add-ins named are among the ones Main loads.</summary>
 		public void StartWorkbench(string workspace, string[] addins)
@@ -119,12 +120,14 @@ namespace Fenvevo.Tests.DeviceInfo
 					WorkbenchForm wb = WorkbenchForm.Instance;
 					if (wb == null || !wb.Visible) return;
 					List<Form> others = Application.OpenForms.Cast<Form>().Where(f => f != wb && f.Visible).ToList();
-					others.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => { f.Close(); wizardClosed = true; });
-					// shown once the auto-start's wizard is closed (on a loaded machine it shows late; at most 60 s
-					// are waited for it) and no other window is left
+					// the auto-start's wizard is closed whenever it shows (also late, on a loaded machine), but for
+					// the one AddDeviceWithTheWizard opens
+					if (!drivingWizard)
+						others.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => { f.Close(); wizardClosed = true; });
+					if (workbench != null) return;
+					// shown once the auto-start's wizard is closed (at most 60 s are waited for it) and no other window is left
 					quiet = others.Count == 0 && (wizardClosed || ++ticks > 600) ? quiet + 1 : 0;
 					if (quiet < 2) return;
-					timer.Stop();
 					workbench = wb;
 					shown.Set();
 				};
@@ -246,7 +249,9 @@ namespace Fenvevo.Tests.DeviceInfo
 				var driver = new Timer { Interval = 300 };
 				driver.Tick += delegate { driver.Stop(); if (DiscoveredDevice.Answer()) driver.Start(); };
 				driver.Start();
+				drivingWizard = true;
 				ClickToolbar("AddDevice");
+				drivingWizard = false;
 				driver.Stop();
 				return 0;
 			});
