@@ -71,6 +71,8 @@ namespace Fenvevo.Tests.DeviceControl
 						wb.BeginInvoke((Action)item.PerformClick);
 						return;
 					}
+					// the start's add-device wizard, where it shows only after the menu was clicked (a loaded machine)
+					forms.Where(f => f.GetType().Name == "BaseDiscoverDlg").ToList().ForEach(f => { f.Close(); forms.Remove(f); });
 					Form window = forms.LastOrDefault(f => (formType == "*" || f.GetType().Name == formType) && Controls(f).OfType<DataGridView>().Any());
 					DataGridView grid = window == null ? null : Controls(window).OfType<DataGridView>().FirstOrDefault();
 					if (grid != null) {
