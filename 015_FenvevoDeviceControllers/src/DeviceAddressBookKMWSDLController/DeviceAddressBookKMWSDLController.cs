@@ -208,13 +208,22 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
 
         public void Submit()
         {
-            cancel = false;
-            GroupOperationResultDescription results = new GroupOperationResultDescription();
-            List<Action<GroupOperationResultDescription>> operations;
-            lock (pending)
+            RunQueued(pending, new GroupOperationResultDescription(), () =>
             {
-                operations = new List<Action<GroupOperationResultDescription>>(pending);
-                pending.Clear();
+                personals = ReadPersonals().OrderBy(p => p.Id).ToList();
+                groups = ReadGroups().OrderBy(g => g.Id).ToList();
+            });
+        }
+
+        /// <summary>Sends the queued operations in one session (until cancelled), then reads again; the results go to OperationResultEvent.</summary>
+        private void RunQueued(List<Action<GroupOperationResultDescription>> queue, GroupOperationResultDescription results, Action readAgain)
+        {
+            cancel = false;
+            List<Action<GroupOperationResultDescription>> operations;
+            lock (queue)
+            {
+                operations = new List<Action<GroupOperationResultDescription>>(queue);
+                queue.Clear();
             }
             try
             {
@@ -226,8 +235,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
                             break;
                         operation(results);
                     }
-                    personals = ReadPersonals().OrderBy(p => p.Id).ToList();
-                    groups = ReadGroups().OrderBy(g => g.Id).ToList();
+                    readAgain();
                 });
             }
             finally
@@ -417,31 +425,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookKMWSDLController
         /// <summary>Sends the queued keys, one call a key, then reads the keys again; the results go to OperationResultEvent.</summary>
         public void SubmitOneTouchKeys()
         {
-            cancel = false;
-            GroupOperationResultDescription results = new GroupOperationResultDescription(OperationType.EditOneTouchKey);
-            List<Action<GroupOperationResultDescription>> operations;
-            lock (pendingKeys)
-            {
-                operations = new List<Action<GroupOperationResultDescription>>(pendingKeys);
-                pendingKeys.Clear();
-            }
-            try
-            {
-                Session(() =>
-                {
-                    foreach (Action<GroupOperationResultDescription> operation in operations)
-                    {
-                        if (cancel)
-                            break;
-                        operation(results);
-                    }
-                    oneTouchKeys = ReadOneTouchKeys().OrderBy(k => k.Id).ToList();
-                });
-            }
-            finally
-            {
-                OperationResultEvent?.Invoke(this, results);
-            }
+            RunQueued(pendingKeys, new GroupOperationResultDescription(OperationType.EditOneTouchKey), () => oneTouchKeys = ReadOneTouchKeys().OrderBy(k => k.Id).ToList());
         }
 
         private void QueueKey(Action<GroupOperationResultDescription> operation)
