@@ -17,29 +17,30 @@ namespace Fenvevo.Tests.SystemSettings
 	public class SystemSettingsSectionsTests
 	{
 		/// <summary>
-		/// `Fenvevo.exe -o SystemSettings -a 127.0.0.1`: the timer section's interrupt copy timer
-		/// (5060, SNMP) changed in its box and saved with OK is what a new window shows; put back through the facade.
+		/// `Fenvevo.exe -o SystemSettings -a 127.0.0.1`: the timer section shows the interrupt copy timer
+		/// (5060, SNMP) the stand-in holds; changed in its box and saved with OK, it is what a new window
+		/// shows; put back through the facade.
 		/// </summary>
 		[Fact]
 		public void InterruptCopyTimerIsSavedAndReadBack()
 		{
 			string[] args = { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", SystemSettingsProgram.NewWorkspace() };
-			string was = SectionProgram.Run(args, null);
-			Assert.False(String.IsNullOrEmpty(was));
-			string other = was == "45" ? "60" : "45";
-			Assert.Equal(was, SectionProgram.Run(args, other));
+			IMultiSetStatefulDeviceController device = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+			int was = ((RequestResult)device.GetProperty(5060)).IntegerValue;
+			string other = was == 45 ? "60" : "45";
 			try {
+				Assert.Equal(was.ToString(), SectionProgram.Run(args, other));
 				Assert.Equal(other, SectionProgram.Run(args, null));
 			} finally {
-				AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-				DeviceController.GetController(ControllersStandIn.Model, adaptorParams).SetProperty(5060, int.Parse(was));
+				device.SetProperty(5060, was);
 			}
 		}
 	}
 
 	/// <summary>
 	/// The program's Main in an AppDomain of its own: once the timer section shows its interrupt copy
-	/// timer, returns it; with a new value, puts it into the box and presses OK.
+	/// timer, returns it; with a new value, puts it into the box and presses OK (the restart notice
+	/// after the save closed), and ends once the click is through.
 	/// </summary>
 	public class SectionProgram : MarshalByRefObject
 	{
@@ -58,6 +59,7 @@ namespace Fenvevo.Tests.SystemSettings
 		public string Shown(string[] args, string newValue, int timeoutMs)
 		{
 			string shown = null;
+			bool clicked = false;
 			DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
 			var main = new Thread(() => {
 				var timer = new System.Windows.Forms.Timer { Interval = 500 };
@@ -69,11 +71,14 @@ namespace Fenvevo.Tests.SystemSettings
 						shown = box.Value.ToString();
 						if (newValue != null) {
 							box.Value = decimal.Parse(newValue);
-							Descendants(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-							end = DateTime.Now.AddSeconds(10);
+							Button ok = Descendants(dialog).OfType<Button>().First(b => b.Text == "OK");
+							dialog.BeginInvoke((MethodInvoker)delegate { ok.PerformClick(); clicked = true; });
 						} else
 							end = DateTime.Now;
-					}
+					} else if (clicked)
+						end = DateTime.Now; // a save that failed leaves the dialog open
+					foreach (Form notice in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+						notice.Close(); // the restart notice after the save
 					if (DateTime.Now >= end) {
 						timer.Stop();
 						if (dialog != null && !dialog.IsDisposed) dialog.Close(); else Application.ExitThread();
