@@ -35,12 +35,14 @@ namespace Fenvevo.Tests.CommSettings
 				for (int i = 0; i < 60 && Connected(workspace) == null; i++) System.Threading.Thread.Sleep(1000);
 			}
 
+			// the community saved is the stand-in's other one: the device's polling, which the program's exit waits
+			// for, then ends at once (a community the device does not answer waits for the SNMP timeout)
 			var shown = DialogProgram.Run(new[] { "-o", "CommunicationSettings", "-a", "127.0.0.1", "-w", workspace },
 				"DeviceCommunicationSettingsDlg", "tbxReadCommunity", new[] { "tbxReadCommunity" },
-				new Dictionary<string, string> { { "tbxReadCommunity", "office" } }, "btnOk");
+				new Dictionary<string, string> { { "tbxReadCommunity", "private" } }, "btnOk");
 
 			Assert.Equal("public", shown["tbxReadCommunity"]);
-			Assert.Equal("office", DialogProgram.ReadCommunity(workspace, "PD_KYKV3DEV1"));
+			Assert.Equal("private", DialogProgram.ReadCommunity(workspace, "PD_KYKV3DEV1"));
 		}
 
 		static string Connected(string workspace)
