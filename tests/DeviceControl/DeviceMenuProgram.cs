@@ -123,8 +123,12 @@ namespace Fenvevo.Tests.DeviceControl
 							tool.Owner.BeginInvoke((Action)tool.PerformClick);
 						}
 					} else if (!done) {
-						done = log != null ? File.Exists(log) && File.ReadAllText(log).Contains(logText)
-							: logText != null ? grids.Count > 0 && grids[grids.Count - 1].Contains(logText) : !messageBox;
+						// a log the program itself still writes is refused to a reader (Mono: sharing violation): read at a later tick
+						try {
+							done = log != null ? File.Exists(log) && File.ReadAllText(log).Contains(logText)
+								: logText != null ? grids.Count > 0 && grids[grids.Count - 1].Contains(logText) : !messageBox;
+						} catch (IOException) {
+						}
 					}
 					if (!done && DateTime.Now < end)
 						return;

@@ -107,13 +107,15 @@ namespace Fenvevo.Tests.MediaCatalog
 				return Profiles(new UIController(c.DeviceId));
 			});
 			Assert.EndsWith(";A4 210 297;Letter 215.9 279.4;Banner 297 1200;Postcard 100 148", result);
-			// the export is through once the ZIP's end record (signature "PK" 5 6) is written
-			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "+From a device", "Next", "Next", "#0", "Next", "Save to file", "@" + zip },
+			// the export is through once the ZIP's end record (signature "PK" 5 6) is written; "pressed: N" tells a step that stuck
+			var export = DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "+From a device", "Next", "Next", "#0", "Next", "Save to file", "@" + zip },
 				"ManageProfilesWizardDlg", zip, "PK\u0005\u0006");
+			Assert.Equal("pressed: 10", export.Last());
 			Assert.True(File.Exists(zip));
 			File.WriteAllText(Path.Combine(DeviceMenuProgram.StandInDir, "media_catalog.json"), "{\"media\": [], \"size\": []}");
-			DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "Next", "Browse", "@" + zip, "Next", "Finish" },
+			var import = DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "+Media Profiles", "+Size Profiles", "Next", "Next", "Browse", "@" + zip, "Next", "Finish" },
 				"*", "media_catalog.json", "Postcard");
+			Assert.Equal("pressed: 8", import.Last());
 			Assert.Equal("Plain 80;Thick 160;Banner 297 1200;Postcard 100 148", DiscoveredDevice.Connection(c => Profiles(new UIController(c.DeviceId))));
 		}
 	}

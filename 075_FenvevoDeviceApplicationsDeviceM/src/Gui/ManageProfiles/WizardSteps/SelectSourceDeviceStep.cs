@@ -300,6 +300,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 		/// </summary>
 		private void ReadThreadMethod(IProgressSender progSender, Object[] manageProfilesModelObj)
 		{
+			bool loaded = false;
 			try
 			{
 				// Makes localized lookups on this thread follow the thread's CurrentCulture.
@@ -338,7 +339,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 
 				Thread.Sleep(2000);
 
-				progSender.CloseProgress();
+				loaded = true;
 
 			}
 			catch (DeviceControllerAuthenticationException)
@@ -363,6 +364,9 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 				currentManageProfilesModelObj.SizeProfileListObj = wizardParams.UiCtrl.SizeProfileListObject;
 
 				wizardParams._ManageProfilesModelObj = currentManageProfilesModelObj;
+				// Closed only once the lists are handed on: NextButtonClick reads them as soon as the window closes.
+				if (loaded)
+					progSender.CloseProgress();
 			}
           
 		}
