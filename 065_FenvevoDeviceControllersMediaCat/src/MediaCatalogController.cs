@@ -1505,7 +1505,9 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                 {
                     getData = GetMediaProfile(enumeration);
                     if (getData != null) result = getData.result;
-                    Thread.Sleep(1000);
+                    // waits only before asking again (it waited also after the completed answer)
+                    if (result != RESULT_CODE_TYPE.ERROR_OBJECT_COMPLETED)
+                        Thread.Sleep(1000);
 
                     ++retries;
 
@@ -1605,7 +1607,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                     result = getData.result;
 
                     ++retries;
-                    Thread.Sleep(1000);
+                    if (result != RESULT_CODE_TYPE.NO_ERROR && result != RESULT_CODE_TYPE.ERROR_OBJECT_COMPLETED)
+                        Thread.Sleep(1000);
 
                     if (retries == 10)
                     {
