@@ -347,6 +347,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 				// An authentication failure prompts for a login and retries the load inside
 				// GUILogin.
 				GUILogin(progSender, wizardParams.SourceDeviceID, uIController, LocalizeManager.GetLocalized("manage_profile_copy_from_device"), wizardParams);
+				loaded = !wizardParams.ReadError;
 			}
 			catch (Exception ex)
 			{
@@ -432,8 +433,8 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 					{
 						wizardParams.UiCtrl.LoadValues();
 					}
+					// the caller closes the window once the lists are handed on
 					wizardParams.ReadError = false;
-					progSender.CloseProgress();
 	
 				}
 				catch (DeviceControllerAuthenticationException)
