@@ -46,7 +46,7 @@ def restart():
         os.kill(pid, 15)
     except (OSError, ValueError):
         pass
-    time.sleep(6)
+    time.sleep(8)
     subprocess.call(["bash", os.path.join(HERE, "start")], stdout=subprocess.DEVNULL, stderr=subprocess.DEVNULL)
 
 
@@ -76,6 +76,8 @@ def received(data):
     """Called by tcp_sink with what a connection sent: starts an upgrade the data asks for."""
     m = COMMAND.search(data)
     if m:
+        # a result an earlier upgrade left untold is not this upgrade's
+        del result[:]
         threading.Thread(target=upgrade, args=tuple(g.decode() for g in m.groups()), daemon=True).start()
 
 

@@ -18,9 +18,8 @@ namespace Fenvevo.Tests.DevicePAC
 	public class AuthenticationSettingsTests : MarshalByRefObject
 	{
 		/// <summary>In the workspace's domain: the device's login mode, server name, LDAP server and function login guest name (033's controller), then (when given) the login mode and server name written to it.</summary>
-		public string ReadAndSave(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
+		public string ReadAndSave(string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
 		{
-			new DiscoveredDevice().Open(workspace);
 			IAuthSettingsController controller = ControllerInitializer.GetControllerAuth(deviceId);
 			SecurityValue value = controller.GetSettingsValue();
 			string read = value.AuthenticationType + "|" + value.ServerName + "|" + value.LDAPServerName + "|" + value.FunctionLoginValue.DefaultUserName;
@@ -33,9 +32,8 @@ namespace Fenvevo.Tests.DevicePAC
 		}
 
 		/// <summary>In the workspace's domain: Multi-Set's copy (the copier on the wizard's list) of the device to the file, or of the file to the device.</summary>
-		public void Copy(string workspace, string deviceId, string file, bool toFile)
+		public void Copy(string deviceId, string file, bool toFile)
 		{
-			new DiscoveredDevice().Open(workspace);
 			AuthSettingsMultiSetCopier copier = DeviceListProgram.Copier<AuthSettingsMultiSetCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			if (toFile) {
@@ -48,15 +46,25 @@ namespace Fenvevo.Tests.DevicePAC
 			VMBCopierTests.Closing(copier.Copy);
 		}
 
-		private static string InProgram(string workspace, string deviceId, SecurityValue.AuthenticationTypes? mode, string serverName)
+		/// <summary>
+		/// The test's steps in one domain of their own on the workspace: each read and each copy makes its
+		/// own controller, which reads the device (a new domain a step would only build the SOAP clients again).
+		/// </summary>
+		private static void InProgram(string workspace, Action<AuthenticationSettingsTests> steps)
 		{
 			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				return test.ReadAndSave(workspace, deviceId, mode, serverName);
+				test.Open(workspace);
+				steps(test);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
+		}
+
+		public void Open(string workspace)
+		{
+			new DiscoveredDevice().Open(workspace);
 		}
 
 		/// <summary>
@@ -68,12 +76,14 @@ namespace Fenvevo.Tests.DevicePAC
 		public void TheWindowAndItsDialogsSaveTheirSettingsOnTheDevice()
 		{
 			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId, tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-			string mode = InProgram(workspace, id, null, null).StartsWith("Network") ? "Local" : "Network";
-			var shown = CommSettings.DialogProgram.RunSteps(new[] { "-o", "AuthenticationSettings", "-a", DiscoveredDevice.Address, "-w", workspace }, "AuthenticationSettingsDlg",
-				"radioButton" + mode + "=", "textBoxServerName=s" + tag, "buttonAdvanced", "textBoxLDAPServerName=l" + tag, "buttonOK",
-				"buttonFunctionLogin", "tbDefUserName=g" + tag, "btnOk", "buttonOK");
-			Assert.False(shown.ContainsKey("timeout"));
-			Assert.Equal(mode + "|s" + tag + "|l" + tag + "|g" + tag, InProgram(workspace, id, null, null));
+			InProgram(workspace, test => {
+				string mode = test.ReadAndSave(id, null, null).StartsWith("Network") ? "Local" : "Network";
+				var shown = CommSettings.DialogProgram.RunSteps(new[] { "-o", "AuthenticationSettings", "-a", DiscoveredDevice.Address, "-w", workspace }, "AuthenticationSettingsDlg",
+					"radioButton" + mode + "=", "textBoxServerName=s" + tag, "buttonAdvanced", "textBoxLDAPServerName=l" + tag, "buttonOK",
+					"buttonFunctionLogin", "tbDefUserName=g" + tag, "btnOk", "buttonOK");
+				Assert.False(shown.ContainsKey("timeout"));
+				Assert.Equal(mode + "|s" + tag + "|l" + tag + "|g" + tag, test.ReadAndSave(id, null, null));
+			});
 		}
 
 		/// <summary>The device's settings go into a file (the wizard's source device and save-to-file) and, changed on the device, come back from it.</summary>
@@ -82,20 +92,14 @@ namespace Fenvevo.Tests.DevicePAC
 		{
 			string workspace = DiscoveredDevice.Workspace, id = DiscoveredDevice.DeviceId;
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "auth.xml");
-			Action<bool> copy = toFile => {
-				AppDomain domain = AppDomain.CreateDomain("multiset " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-				try {
-					((AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName)).Copy(workspace, id, file, toFile);
-				} finally {
-					Fenvevo.Tests.Domains.Unload(domain);
-				}
-			};
-			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Network, "multiset24.example");
-			copy(true);
-			Assert.Contains("multiset24.example", File.ReadAllText(file));
-			InProgram(workspace, id, SecurityValue.AuthenticationTypes.Local, "other24.example");
-			copy(false);
-			Assert.StartsWith("Network|multiset24.example|", InProgram(workspace, id, null, null));
+			InProgram(workspace, test => {
+				test.ReadAndSave(id, SecurityValue.AuthenticationTypes.Network, "multiset24.example");
+				test.Copy(id, file, true);
+				Assert.Contains("multiset24.example", File.ReadAllText(file));
+				test.ReadAndSave(id, SecurityValue.AuthenticationTypes.Local, "other24.example");
+				test.Copy(id, file, false);
+				Assert.StartsWith("Network|multiset24.example|", test.ReadAndSave(id, null, null));
+			});
 		}
 	}
 }

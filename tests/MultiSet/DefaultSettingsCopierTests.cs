@@ -19,8 +19,8 @@ namespace Fenvevo.Tests.MultiSet
 	public class DefaultSettingsCopierTests : MarshalByRefObject
 	{
 		/// <summary>
-		/// The stand-in's default settings go into a file (source device, save to file); the file's eco
-		/// print (5022) is changed and the file copied into the stand-in, which then holds the changed value.
+		/// In one program session, the stand-in's default settings go into a file (source device, save to file);
+		/// the file's eco print (5022) is changed and the file copied into the stand-in, which then holds the changed value.
 		/// </summary>
 		[Fact]
 		public void DefaultSettingsGoFromAFileIntoTheStandIn()
@@ -31,23 +31,27 @@ namespace Fenvevo.Tests.MultiSet
 			IDeviceController controller = DeviceController.GetController(DeviceListProgram.Model, new AdaptorParams(DiscoveredDevice.Address));
 			string was = ((RequestResult)controller.GetProperty(5022)).getValue().ToString();
 			try {
-				InProgram(workspace, test => test.Export(id, file));
-				XmlDocument document = new XmlDocument();
-				document.Load(file);
-				XmlElement ecoPrint = (XmlElement)document.SelectSingleNode("//Property[@id='5022']");
-				Assert.NotNull(ecoPrint);
-				Assert.Equal(was, ecoPrint.GetAttribute("value"));
 				string other = was == "On" ? "Off" : "On";
-				ecoPrint.SetAttribute("value", other);
-				document.Save(file);
-				string[] messages = InProgram(workspace, test => test.Import(id, file));
+				string[] messages = InProgram(workspace, test => {
+					test.Export(id, file);
+					XmlDocument document = new XmlDocument();
+					document.Load(file);
+					XmlElement ecoPrint = (XmlElement)document.SelectSingleNode("//Property[@id='5022']");
+					Assert.NotNull(ecoPrint);
+					Assert.Equal(was, ecoPrint.GetAttribute("value"));
+					ecoPrint.SetAttribute("value", other);
+					document.Save(file);
+					return test.Import(id, file);
+				});
+				// past the controller's cache, which may still hold the value read first
+				controller.ClearCache();
 				Assert.True(other == ((RequestResult)controller.GetProperty(5022)).getValue().ToString(), string.Join("\n", messages));
 			} finally {
 				controller.SetProperty(5022, was);
 			}
 		}
 
-		/// <summary>A step in a program of its own on the workspace (the default settings' sections loaded).</summary>
+		/// <summary>The steps in one program session on the workspace (the default settings' sections loaded).</summary>
 		private static T InProgram<T>(string workspace, Func<DefaultSettingsCopierTests, T> step)
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });

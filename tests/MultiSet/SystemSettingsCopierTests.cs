@@ -16,7 +16,7 @@ namespace Fenvevo.Tests.MultiSet
 	public class SystemSettingsCopierTests : MarshalByRefObject
 	{
 		/// <summary>
-		/// The stand-in's system settings go into a file (source the device, save to file); the file's
+		/// In one program session, the stand-in's system settings go into a file (source the device, save to file); the file's
 		/// maximum number of job log records (30503) is changed and the file copied into the stand-in,
 		/// which then holds the changed value.
 		/// </summary>
@@ -31,17 +31,19 @@ namespace Fenvevo.Tests.MultiSet
 			IDeviceController controller = DeviceController.GetController(DeviceListProgram.Model, adaptorParams);
 			string was = Value(controller);
 			try {
-				string[] messages = InProgram(workspace, test => test.Export(id, file));
-				Assert.True(File.Exists(file), string.Join("\n", messages));
-				XmlDocument document = new XmlDocument();
-				document.Load(file);
-				XmlElement records = (XmlElement)document.SelectSingleNode("/DeviceSystemSettings_v5_2/Property[@id='30503']");
-				Assert.True(records != null, File.ReadAllText(file) + string.Join("\n", messages));
-				Assert.Equal(was, records.GetAttribute("value"));
 				string other = was == "900" ? "800" : "900";
-				records.SetAttribute("value", other);
-				document.Save(file);
-				messages = InProgram(workspace, test => test.Import(id, file));
+				string[] messages = InProgram(workspace, test => {
+					string[] exported = test.Export(id, file);
+					Assert.True(File.Exists(file), string.Join("\n", exported));
+					XmlDocument document = new XmlDocument();
+					document.Load(file);
+					XmlElement records = (XmlElement)document.SelectSingleNode("/DeviceSystemSettings_v5_2/Property[@id='30503']");
+					Assert.True(records != null, File.ReadAllText(file) + string.Join("\n", exported));
+					Assert.Equal(was, records.GetAttribute("value"));
+					records.SetAttribute("value", other);
+					document.Save(file);
+					return test.Import(id, file);
+				});
 				// read through a new controller: the first one's cache keeps the value it read for some seconds
 				Assert.True(other == Value(DeviceController.GetController(DeviceListProgram.Model, adaptorParams)), string.Join("\n", messages));
 			} finally {
@@ -54,6 +56,7 @@ namespace Fenvevo.Tests.MultiSet
 			return ((RequestResult)controller.GetProperty(30503)).getValue().ToString();
 		}
 
+		/// <summary>The steps in one program session on the workspace.</summary>
 		private static T InProgram<T>(string workspace, Func<SystemSettingsCopierTests, T> step)
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });

@@ -19,19 +19,21 @@ namespace Fenvevo.Tests.Workspace
 		public void AnExportedWorkspaceImportsIntoANewWorkspace()
 		{
 			string exportFile = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), WorkspaceManager.ExportFileName);
+			// read once: each read opens the fixture's workspace in a domain of its own
+			string id = DiscoveredDevice.DeviceId;
 			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
 				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "045_Notification.addin", "047_DeviceConnection.addin", "060_DevicePropertiesReport.addin", "063_DeviceInfoPolling.addin")) {
 				Assert.Empty(run.Inside.SaveMailSettings("127.0.0.1", 25, "fenvevo@localhost"));
 				Assert.Equal(1, run.Inside.ListedDevices(1));
 				Assert.Empty(run.Inside.SetNotificationEmail("admin@example.com"));
-				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(DiscoveredDevice.DeviceId));
+				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(id));
 				Assert.Empty(run.Inside.ClickMenu("File", "ExportWorkspace", exportFile));
 			}
 			using (var run = WorkspaceJobsProgram.Start(Database.WorkspaceProgram.NewWorkspaceFolder(),
 				"026_DeviceInfoData.addin", "028_DeviceInfo.addin", "045_Notification.addin", "047_DeviceConnection.addin", "063_DeviceInfoPolling.addin")) {
 				Assert.Empty(run.Inside.ClickMenu("File", "ImportWorkspace", exportFile));
 				Assert.Equal(1, run.Inside.ListedDevices(1));
-				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(DiscoveredDevice.DeviceId));
+				Assert.Equal("admin@example.com", run.Inside.NotificationEmail(id));
 			}
 		}
 
