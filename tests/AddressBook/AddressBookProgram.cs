@@ -4,10 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Common.Gui;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Tests.DeviceNetworkSettings;
 
 namespace Fenvevo.Tests.AddressBook
 {
@@ -140,13 +140,13 @@ namespace Fenvevo.Tests.AddressBook
 			DataGridView grid = Controls(book).OfType<DataGridView>().First();
 			switch (step) {
 				case 0: step++; Click(book, "buttonAddContact"); break;
-				case 1: if (item == null || !Loaded(item)) break; step++; Find(item, "textBoxName").Text = "Carol"; Find(item, "textBoxMail").Text = "carol@example.com"; Ok(item); break;
+				case 1: if (item == null || !AddressRefusalTests.Loaded(item)) break; step++; Find(item, "textBoxName").Text = "Carol"; Find(item, "textBoxMail").Text = "carol@example.com"; Ok(item); break;
 				case 2: step++; Rows(grid); Click(book, "buttonAddGroup"); break;
 				case 3: if (group == null) break; step++; Find(group, "txtName").Text = "Crew"; Click(group, "toolStripButton_Add"); break;
 				case 4: if (pick == null) break; step++; DataGridView members = Controls(pick).OfType<DataGridView>().First(); members.Rows[0].Selected = true; Ok(pick); break;
 				case 5: if (group == null || pick != null) break; step++; Press((Button)Find(group, "btnOk")); break;
 				case 6: step++; Rows(grid); Select(grid, "Carol"); Click(book, "buttonEdit"); break;
-				case 7: if (item == null || !Loaded(item)) break; step++; Find(item, "textBoxName").Text = "Caroline"; Ok(item); break;
+				case 7: if (item == null || !AddressRefusalTests.Loaded(item)) break; step++; Find(item, "textBoxName").Text = "Caroline"; Ok(item); break;
 				case 8: step++; Select(grid, "Crew"); Click(book, "buttonEdit"); break;
 				case 9: if (group == null) break; step++; Find(group, "txtName").Text = "Crew 2"; Press((Button)Find(group, "btnOk")); break;
 				case 10: step++; Rows(grid); foreach (DataGridViewRow row in grid.Rows) row.Selected = true; Click(book, "buttonDelete"); break;
@@ -247,17 +247,6 @@ namespace Fenvevo.Tests.AddressBook
 		{
 			if (WorkbenchForm.Instance == null || !WorkbenchForm.Instance.Visible) return null;
 			return Controls(WorkbenchForm.Instance).OfType<DataGridView>().FirstOrDefault();
-		}
-
-		/// <summary>
-		/// Whether each section of the contact dialog has shown what its load read: the load runs on a
-		/// thread of its own, and what is typed before it ends is overwritten (an empty contact is saved).
-		/// </summary>
-		private static bool Loaded(Form dialog)
-		{
-			PropertiesPanel panel = (PropertiesPanel)typeof(SectionsDialog).GetField("pnlProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-			PropertyInfo loaded = typeof(PropSectionControl).GetProperty("IsDataLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
-			return panel.Sections.OfType<PropSectionControl>().All(s => (bool)loaded.GetValue(s, null));
 		}
 
 		private static Form Open(string type)

@@ -145,8 +145,9 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 				.OfType<PropSectionControl>().First(s => s.GetType().Name == name);
 		}
 
-		/// <summary>Every section the window shows has read the device (a save while others still load is refused).</summary>
-		static bool Loaded(Form dialog)
+		/// <summary>Every section the window shows has read the device (a save while others still load is refused; what is
+		/// typed before a section has loaded is overwritten: AddressBook's contact dialog).</summary>
+		internal static bool Loaded(Form dialog)
 		{
 			object panel = typeof(SectionsDialog).GetField("pnlProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
 			PropertyInfo loaded = typeof(PropSectionControl).GetProperty("IsDataLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
