@@ -36,6 +36,18 @@ namespace Fenvevo.Tests.DeviceInfo
 			}
 		}
 
+		/// <summary>As OnWorkspace, the steps given the program and a TTest made in its domain (a class of the tests whose methods run in the program).</summary>
+		public static TResult OnWorkspace<TTest, TResult>(string workspace, Func<DeviceListProgram, TTest, TResult> steps)
+		{
+			return OnWorkspace(workspace, program => steps(program, (TTest)program.Make(typeof(TTest))));
+		}
+
+		/// <summary>An object of the type, made in this program's domain.</summary>
+		public object Make(Type type)
+		{
+			return Activator.CreateInstance(type);
+		}
+
 		/// <summary>Runs Fenvevo.exe with the arguments on the workspace's folder; its exit code.</summary>
 		public static int Run(string arguments)
 		{

@@ -52,19 +52,7 @@ namespace Fenvevo.Tests.DevicePAC
 		/// </summary>
 		private static void InProgram(string workspace, Action<AuthenticationSettingsTests> steps)
 		{
-			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var test = (AuthenticationSettingsTests)domain.CreateInstanceAndUnwrap(typeof(AuthenticationSettingsTests).Assembly.FullName, typeof(AuthenticationSettingsTests).FullName);
-				test.Open(workspace);
-				steps(test);
-			} finally {
-				Fenvevo.Tests.Domains.Unload(domain);
-			}
-		}
-
-		public void Open(string workspace)
-		{
-			new DiscoveredDevice().Open(workspace);
+			DeviceListProgram.OnWorkspace<AuthenticationSettingsTests, bool>(workspace, (program, test) => { steps(test); return true; });
 		}
 
 		/// <summary>

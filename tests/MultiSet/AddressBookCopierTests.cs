@@ -25,15 +25,7 @@ namespace Fenvevo.Tests.MultiSet
 			string id = DiscoveredDevice.DeviceId;
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "two.csv");
 			File.WriteAllText(file, "Name,E-Mail,FTPHost Name,SMBHost Name,FAX No.\r\n'Ann Copy,'ann@example.com,',','\r\n'Ben Copy,'ben@example.com,',','\r\n");
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				var test = (AddressBookCopierTests)domain.CreateInstanceAndUnwrap(typeof(AddressBookCopierTests).Assembly.FullName, typeof(AddressBookCopierTests).FullName);
-				test.Import(id, file);
-			} finally {
-				Domains.Unload(domain);
-			}
+			DeviceListProgram.OnWorkspace<AddressBookCopierTests, bool>(workspace, (program, test) => { test.Import(id, file); return true; });
 			AdaptorParams adaptorParams = new AdaptorParams(DiscoveredDevice.Address);
 			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
 			IDeviceAddressBookController book = DeviceAddressBookController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceListProgram.Model, new[] { "Admin", "Admin" });

@@ -54,15 +54,10 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>The steps in one program session on the workspace (the default settings' sections loaded).</summary>
 		private static T InProgram<T>(string workspace, Func<DefaultSettingsCopierTests, T> step)
 		{
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
+			return DeviceListProgram.OnWorkspace<DefaultSettingsCopierTests, T>(workspace, (program, test) => {
 				program.StartWorkbench(workspace, new[] { "027_DeviceDefaultProperties.addin" });
-				return step((DefaultSettingsCopierTests)domain.CreateInstanceAndUnwrap(typeof(DefaultSettingsCopierTests).Assembly.FullName, typeof(DefaultSettingsCopierTests).FullName));
-			} finally {
-				Domains.Unload(domain);
-			}
+				return step(test);
+			});
 		}
 
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>

@@ -48,20 +48,15 @@ namespace Fenvevo.Tests.MultiSet
 			string workspace = DiscoveredDevice.Workspace;
 			string device = DiscoveredDevice.DeviceId;
 			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "books.xml");
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				var test = (IndvAddressBookCopierTests)domain.CreateInstanceAndUnwrap(typeof(IndvAddressBookCopierTests).Assembly.FullName, typeof(IndvAddressBookCopierTests).FullName);
+			DeviceListProgram.OnWorkspace<IndvAddressBookCopierTests, bool>(workspace, (program, test) => {
 				test.Export(device, file);
 				Assert.Contains(name, File.ReadAllText(file));
 				books = Books();
 				books.RemoveIndividualRecord(id);
 				books.Submit();
 				test.Import(device, file);
-			} finally {
-				Domains.Unload(domain);
-			}
+				return true;
+			});
 			books = Books();
 			IndvAddressValue copied = null;
 			for (int i = 1; i <= books.GetModel().MaxIndivAddress && copied == null; i++)

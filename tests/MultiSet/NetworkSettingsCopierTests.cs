@@ -62,18 +62,12 @@ namespace Fenvevo.Tests.MultiSet
 
 		static void InProgram(Action<NetworkSettingsCopierTests> step)
 		{
-			string workspace = DiscoveredDevice.Workspace;
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				var test = (NetworkSettingsCopierTests)domain.CreateInstanceAndUnwrap(typeof(NetworkSettingsCopierTests).Assembly.FullName, typeof(NetworkSettingsCopierTests).FullName);
+			DeviceListProgram.OnWorkspace<NetworkSettingsCopierTests, bool>(DiscoveredDevice.Workspace, (program, test) => {
 				// the window's sections, as the program loads them
 				test.LoadAddIns();
 				step(test);
-			} finally {
-				Domains.Unload(domain);
-			}
+				return true;
+			});
 		}
 
 		public void LoadAddIns()

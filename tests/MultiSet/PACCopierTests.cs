@@ -85,15 +85,7 @@ namespace Fenvevo.Tests.MultiSet
 
 		private static string InProgram(Func<PACCopierTests, string> step)
 		{
-			string workspace = DiscoveredDevice.Workspace;
-			AppDomain domain = AppDomain.CreateDomain("pac " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				return step((PACCopierTests)domain.CreateInstanceAndUnwrap(typeof(PACCopierTests).Assembly.FullName, typeof(PACCopierTests).FullName));
-			} finally {
-				Domains.Unload(domain);
-			}
+			return DeviceListProgram.OnWorkspace<PACCopierTests, string>(DiscoveredDevice.Workspace, (program, test) => step(test));
 		}
 
 		public override object InitializeLifetimeService()

@@ -59,15 +59,10 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>The steps in one program session on the workspace.</summary>
 		private static T InProgram<T>(string workspace, Func<SystemSettingsCopierTests, T> step)
 		{
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
+			return DeviceListProgram.OnWorkspace<SystemSettingsCopierTests, T>(workspace, (program, test) => {
 				program.StartWorkbench(workspace, new[] { "042_MultiSet.addin" });
-				return step((SystemSettingsCopierTests)domain.CreateInstanceAndUnwrap(typeof(SystemSettingsCopierTests).Assembly.FullName, typeof(SystemSettingsCopierTests).FullName));
-			} finally {
-				Domains.Unload(domain);
-			}
+				return step(test);
+			});
 		}
 
 		/// <summary>In the program's domain: source the device, destination the file, copy; the windows' messages.</summary>

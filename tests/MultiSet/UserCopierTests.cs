@@ -72,14 +72,7 @@ namespace Fenvevo.Tests.MultiSet
 		/// <summary>Runs the steps on this class in a program domain on the discovered workspace.</summary>
 		private static void InProgram(Action<UserCopierTests> steps)
 		{
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(DiscoveredDevice.Workspace);
-				steps((UserCopierTests)domain.CreateInstanceAndUnwrap(typeof(UserCopierTests).Assembly.FullName, typeof(UserCopierTests).FullName));
-			} finally {
-				Domains.Unload(domain);
-			}
+			DeviceListProgram.OnWorkspace<UserCopierTests, bool>(DiscoveredDevice.Workspace, (program, test) => { steps(test); return true; });
 		}
 
 		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>

@@ -36,19 +36,17 @@ namespace Fenvevo.Tests.MultiSet
 				return Enumerable.Range(0, controller.GetVMBCount()).Select(controller.GetVMBByIndex).FirstOrDefault(v => v.Name == "Box1");
 			};
 			VMBValue kept = box1();
-			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
-				var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-				program.Open(workspace);
-				var test = (VMBCopierTests)domain.CreateInstanceAndUnwrap(typeof(VMBCopierTests).Assembly.FullName, typeof(VMBCopierTests).FullName);
-				test.Export(id, file);
-				Assert.Contains("Box1", File.ReadAllText(file));
-				controller.RemoveVMB(kept);
-				Assert.Null(box1());
-				test.Import(id, file);
-				Assert.NotNull(box1());
+				DeviceListProgram.OnWorkspace<VMBCopierTests, bool>(workspace, (program, test) => {
+					test.Export(id, file);
+					Assert.Contains("Box1", File.ReadAllText(file));
+					controller.RemoveVMB(kept);
+					Assert.Null(box1());
+					test.Import(id, file);
+					Assert.NotNull(box1());
+					return true;
+				});
 			} finally {
-				Domains.Unload(domain);
 				if (box1() == null)
 					controller.AddVMB(kept);
 			}

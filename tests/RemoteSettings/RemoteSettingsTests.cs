@@ -64,14 +64,7 @@ namespace Fenvevo.Tests.RemoteSettings
 			string id = DiscoveredDevice.DeviceId;
 			Assert.Equal("Monitor|5", Kept(() => {
 				DialogProgram.RunSteps(Launcher("RemoteSettings"), "RemoteServices", "comboConnectionMode=Monitor", "numExpirationTime=5", "buttonOK");
-				AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-				try {
-					var program = (DeviceListProgram)domain.CreateInstanceAndUnwrap(typeof(DeviceListProgram).Assembly.FullName, typeof(DeviceListProgram).FullName);
-					program.Open(DiscoveredDevice.Workspace);
-					return ((RemoteSettingsTests)domain.CreateInstanceAndUnwrap(typeof(RemoteSettingsTests).Assembly.FullName, typeof(RemoteSettingsTests).FullName)).Copy(id, file);
-				} finally {
-					Domains.Unload(domain);
-				}
+				return DeviceListProgram.OnWorkspace<RemoteSettingsTests, string>(DiscoveredDevice.Workspace, (program, test) => test.Copy(id, file));
 			}));
 			Assert.Contains("Monitor", File.ReadAllText(file));
 		}
