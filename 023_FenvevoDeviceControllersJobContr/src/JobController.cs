@@ -296,6 +296,10 @@ namespace Fenvevo.Device.Controllers.JobController
         public bool CancelJob(JobListTypes jobType, List<JobViewValue> cancelJobs)
         {
             logger.Debug("JobControle: JobController: CancelJob(): CancelJob is called");
+            // A list read over the job_management service cancels its jobs through that service.
+            ICancelJobOp listOperator = typedOperators[jobType] as ICancelJobOp;
+            if (listOperator != null)
+                return listOperator.CancelJob(jobType, cancelJobs);
             // The cancel operator is created on first use and then reused.
             if (cancelOperator == null)
             {

@@ -9,7 +9,8 @@
 # answers with the elements set_X kept. Lists: add_X keeps its entries, update_X replaces and delete_X drops the
 # entries whose first element (the id) matches, delete_all_X empties the list, get_X_count counts
 # it; create_X_enumeration hands out an enumeration and get_X_list answers all entries at once
-# with the list's or the service's last-page result. Every other call answers the service's success result
+# with the list's or the service's last-page result. job_management's cancel_job drops the job of that
+# job_number from the *_job_status lists (NOT_EXIST_ERROR where none holds it). Every other call answers the service's success result
 # (SUCCESS; RESULT_OK for panel_setting).
 import base64, hashlib, json, os, ssl, sys, threading, uuid
 import xml.etree.ElementTree as ET
@@ -179,6 +180,14 @@ def handle(path, data):
                 store.setdefault(op[4:], []).extend(accounts.counted(e) if op == "add_account" else e for e in entries)
             elif op.startswith("delete_all_"):
                 store[op[11:]] = []
+            elif op == "cancel_job":
+                # job_management: the job of that number leaves the job status lists
+                job = params["job_id"].text
+                lists = [n for n in store if n.endswith("_job_status")]
+                held = sum(len(store[n]) for n in lists)
+                for n in lists:
+                    store[n] = [e for e in store[n] if next((c.text for c in ET.fromstring(e).iter() if local(c.tag) == "job_number"), None) != job]
+                result = result if held > sum(len(store[n]) for n in lists) else "NOT_EXIST_ERROR"
             elif op.startswith(("update_", "delete_")):
                 name = op.split("_", 1)[1]
                 ids = [ident(e) for e in entries] if op.startswith("update_") else [c.text for c in op_el]

@@ -46,7 +46,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 					
 					if (enumeration.result != RESULT_CODE_TYPE.SUCCESS)
 					{
-						throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs") +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"), enumeration.result.ToString()));
+						throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
 					}
 				}
 				
@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				}
 				
 				if (getListResult.result != RESULT_CODE_TYPE.SUCCESS && getListResult.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE)
-					throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs") +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"), getListResult.result.ToString()));
+					throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
 				
 				ToCache(getListResult.job_log);
                 
@@ -81,7 +81,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs") +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
+					throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
 			}
 			finally
 			{
@@ -104,7 +104,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs") +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
+					throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
 			}
 		}
 		
@@ -120,7 +120,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs") +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
+					throw new JobOperatorException(string.Format(ICSharpCode.Core.ResourceService.GetString("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) +" "+ ICSharpCode.Core.ResourceService.GetString("exc_unexpected"));
 			}
 		}
 

@@ -23,7 +23,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
     /// unlock map to login and logout, and job records are served from jobsCache, which subclasses
     /// fill.
     /// </summary>
-    internal abstract class TorlelinTypedStatusOperator : ITypedJobOperator
+    internal abstract class TorlelinTypedStatusOperator : ITypedJobOperator, ICancelJobOp
     {
         protected static ILog logger = LogManager.GetLogger("fenvevo.log");
         protected readonly AdaptorParams adaptorParams;
@@ -137,6 +137,26 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
         public abstract int GetRecordsCount();
 
         public abstract int GetAvailableRecordsCount();
+
+        /// <summary>
+        /// Cancels the jobs through the job management service (cancel_job with the job's number).
+        /// True only when every cancel succeeded.
+        /// </summary>
+        public bool CancelJob(JobController.JobListTypes type, List<JobViewValue> cancelJobs)
+        {
+            bool result = true;
+            try
+            {
+                Login();
+                foreach (JobViewValue job in cancelJobs)
+                    result &= service.cancel_job(new cancel_jobRequest { job_id = job.Number }).result == RESULT_CODE_TYPE.SUCCESS;
+            }
+            finally
+            {
+                Logout();
+            }
+            return result;
+        }
 
         /// <summary>
         /// Nothing needs resetting for SOAP-backed tables, so this always reports success.
