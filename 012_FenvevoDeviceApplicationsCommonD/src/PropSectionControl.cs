@@ -353,6 +353,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     check.Checked = value != null && Convert.ToBoolean(value);
                 else if (numeric != null)
                 {
+                    // a track bar's range, where its limit property gave one
+                    TrackBarPropertyEntity range = property as TrackBarPropertyEntity;
+                    if (range != null && range.MinValue != Int32.MinValue && range.MaxValue != Int32.MaxValue)
+                    {
+                        numeric.Minimum = range.MinValue;
+                        numeric.Maximum = range.MaxValue;
+                    }
                     // a list (the custom sizes' four entries) is shown by the section's own boxes
                     if (value is IConvertible)
                         numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));

@@ -19,7 +19,7 @@ namespace Fenvevo.Tests.SystemSettings
 		/// <summary>
 		/// `Fenvevo.exe -o SystemSettings -a 127.0.0.1` on the discovered stand-in: the printing jobs' first status
 		/// column (job display section, 30402) and the job log's number of records (log history section, 30503)
-		/// changed and applied; a new window shows both. The stand-in's values are put back.
+		/// changed and applied (the records above the box's own maximum of 100, in the range the model gives); a new window shows both. The stand-in's values are put back.
 		/// </summary>
 		[Fact]
 		public void AppliedJobDisplayColumnAndJobLogRecordsAreReadBackByANewWindow()
@@ -32,9 +32,9 @@ namespace Fenvevo.Tests.SystemSettings
 			string column = (string)((ArrayList)((RequestResult)device.GetProperty(30402)).getValue())[0];
 			int records = ((RequestResult)device.GetProperty(30503)).IntegerValue;
 			string newColumn = column == "Total printed pages" ? "Color/Black & White" : "Total printed pages";
-			int newRecords = records == 42 ? 43 : 42;
+			int newRecords = records == 500 ? 501 : 500;
 			try {
-				Assert.Equal(column + "|" + Math.Min(records, 100), Run(args, newColumn, newRecords));
+				Assert.Equal(column + "|" + records, Run(args, newColumn, newRecords));
 				Assert.Equal(newColumn + "|" + newRecords, Run(args, null, 0));
 			} finally {
 				device.SetProperty(30402, new ArrayList { column });
