@@ -144,6 +144,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
             using (MonitoringFolderDlg dialog = new MonitoringFolderDlg())
             {
                 Field<TextBox>(dialog, "textPath").Text = "/tmp/sellelor/in";
+                Field<NumericUpDown>(dialog, "numericInterval").Text = "7";
                 Field<CheckBox>(dialog, "checkFilter").Checked = true;
                 Field<TextBox>(dialog, "textExtensions").Text = "pdf, tif";
                 Field<CheckBox>(dialog, "checkPopup").Checked = true;
@@ -151,6 +152,7 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
             MonitoringFolderValue folder = new MonitoringFolderSettings().GetMonitoringFolderList()[0];
             Assert.Equal("/tmp/sellelor/in", folder.FolderPath);
+            Assert.Equal(7, folder.IntervalValue);
             Assert.Equal(MonitoringFolderValue.FilterType.IndividualSetting, folder.FilterInfo.filterType);
             Assert.Equal(new[] { "pdf", "tif" }, folder.FilterInfo.sFilterList);
             Assert.True(folder.DisplayPopup);

@@ -77,6 +77,11 @@ namespace SELLELOR.Applications.MonitoringFolder.GUI
             f.FolderID = id;
             f.FolderPath = textPath.Text.Trim();
             f.ShareName = textShare.Text.Trim();
+            // Mono does not take the typed text into Value before a button's click (its first edit of the
+            // box is not counted as one): the text is taken here, kept in range as the box keeps it
+            decimal typed;
+            if (decimal.TryParse(numericInterval.Text, out typed))
+                numericInterval.Value = Math.Max(numericInterval.Minimum, Math.Min(numericInterval.Maximum, typed));
             f.IntervalValue = (int)numericInterval.Value;
             f.FilterInfo = new MonitoringFolderValue.FilterParam();
             f.FilterInfo.filterType = checkFilter.Checked ? MonitoringFolderValue.FilterType.IndividualSetting : MonitoringFolderValue.FilterType.Permit;
