@@ -29,7 +29,7 @@ namespace Fenvevo.Tests.CommSettings
 
 		/// <summary>
 		/// As Run, but first expands the collapsed sections that hold the controls named, and reads
-		/// them once each has a text (the sections load when they are expanded).
+		/// them once each has a text and shows (the sections load when they are expanded).
 		/// </summary>
 		public static Dictionary<string, string> RunSections(string[] args, string formType, string[] read, string button)
 		{
@@ -102,7 +102,7 @@ namespace Fenvevo.Tests.CommSettings
 						foreach (string name in read)
 							for (Control c = Find(form, name); c != null; c = c.Parent)
 								if (c is CollapsiblePanel) ((CollapsiblePanel)c).Collapsed = false;
-						if (read.Any(name => Find(form, name).Text.Length == 0)) return;
+						if (read.Any(name => Find(form, name).Text.Length == 0 || !Find(form, name).Visible)) return;
 					}
 					if (pressed || done == 0 && ((waitFor != null && Find(form, waitFor).Text.Length == 0) || (ok != null && !ok.Enabled))) return;
 					if (done == 0) {

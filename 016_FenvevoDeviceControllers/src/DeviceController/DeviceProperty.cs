@@ -88,7 +88,13 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_PAPERSIZEBASEPRINTEDPAGECOLORCOVERAGELOWCOUNT = 7046;
 
         // the device record's other columns (DeviceInfoDBConstant's names), with their operators' own ids
+        public const int DEV_PRINTSPEED = 5005;
         public const int DEV_COLORMONO = 5006;
+        public const int DEV_STAPLER = 5007;
+        public const int DEV_PUNCH = 5008;
+        public const int DEV_DUPLEXER = 5009;
+        public const int DEV_FAXBOARD = 5095;
+        public const int DEV_SCANNER = 5096;
         public const int DEV_HARDDISK = 5011;
         public const int DEV_ENGINEFIRMWARE = 5015;
         public const int DEV_FAXSYSTEMFIRMWARE = 5020;

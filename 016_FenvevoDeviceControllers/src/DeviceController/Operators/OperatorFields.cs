@@ -45,7 +45,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// <summary>Property ids of operators that name theirs.</summary>
     public enum OperatorTypes
     {
-        DUPLEXER = 5009,
+        DUPLEXER = DeviceProperty.DEV_DUPLEXER,
         ECOPRINT = 5022,
         RAMDISKMODE = 5085,
         AUTO_CLEAR_PANEL = 5089,
@@ -56,7 +56,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         FAX_FORWARD_FAXBOX_ENABLE = 6192,
         FAX_FORWARD_SMB_PSW = 6198,
         CUSTOM_YSIZE = 5406,
-        PRINT_SPEED = 7192,
+        PRINT_SPEED = DeviceProperty.DEV_PRINTSPEED,
         SCAN_DENSITY = 7195,
     }
 }
