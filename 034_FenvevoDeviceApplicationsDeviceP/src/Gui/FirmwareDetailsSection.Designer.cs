@@ -44,6 +44,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		private Label lblPanelFirmware;
 		private Label lblHomeApp;
 		private Label lblExternalPrintApp;
+		private Label label10;
+		private Label label11;
+		private Label label15;
+		private Label label17;
+		private Label label18;
 
 		/// <summary>
 		/// Disposes resources used by the control.
@@ -101,6 +106,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			this.label16 = new Label();
 			this.lblPrintAppFirmware = new Label();
 			this.lblCopyAppFirmware = new Label();
+			this.label10 = new Label();
+			this.label11 = new Label();
+			this.label15 = new Label();
+			this.label17 = new Label();
+			this.label18 = new Label();
 			this.lblBottom = new Label();
 			this.cpnlSection.SuspendLayout();
 			this.pnlContent.SuspendLayout();
@@ -156,6 +166,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			this.pnlContent.Controls.Add(this.label16);
 			this.pnlContent.Controls.Add(this.lblPrintAppFirmware);
 			this.pnlContent.Controls.Add(this.lblCopyAppFirmware);
+			this.pnlContent.Controls.Add(this.label10);
+			this.pnlContent.Controls.Add(this.label11);
+			this.pnlContent.Controls.Add(this.label15);
+			this.pnlContent.Controls.Add(this.label17);
+			this.pnlContent.Controls.Add(this.label18);
 			this.pnlContent.Controls.Add(this.lblBottom);
 			this.pnlContent.Name = "pnlContent";
 			// 
@@ -323,6 +338,31 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			// 
 			resources.ApplyResources(this.lblCopyAppFirmware, "lblCopyAppFirmware");
 			this.lblCopyAppFirmware.Name = "lblCopyAppFirmware";
+			// 
+			// label10
+			// 
+			resources.ApplyResources(this.label10, "label10");
+			this.label10.Name = "label10";
+			// 
+			// label11
+			// 
+			resources.ApplyResources(this.label11, "label11");
+			this.label11.Name = "label11";
+			// 
+			// label15
+			// 
+			resources.ApplyResources(this.label15, "label15");
+			this.label15.Name = "label15";
+			// 
+			// label17
+			// 
+			resources.ApplyResources(this.label17, "label17");
+			this.label17.Name = "label17";
+			// 
+			// label18
+			// 
+			resources.ApplyResources(this.label18, "label18");
+			this.label18.Name = "label18";
 			// 
 			// lblBottom
 			// 
