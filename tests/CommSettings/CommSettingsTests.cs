@@ -8,13 +8,15 @@ namespace Fenvevo.Tests.CommSettings
 	[Collection("controllers")]
 	public class CommSettingsTests
 	{
-		/// <summary>The dialog opens on the device the add-device wizard added (its SNMP v3 method and privacy as the wizard stored them), with its read community.</summary>
+		/// <summary>The dialog opens on the device the add-device wizard added (its SNMP v3 method and privacy as the wizard stored them: MD5, DES), with its read community.</summary>
 		[Fact]
 		public void TheDialogOpensOnADeviceTheWizardAdded()
 		{
 			var shown = DialogProgram.Run(new[] { "-o", "CommunicationSettings", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace },
-				"DeviceCommunicationSettingsDlg", "tbxReadCommunity", new[] { "tbxReadCommunity" }, new Dictionary<string, string>(), "btnCancel");
+				"DeviceCommunicationSettingsDlg", "tbxReadCommunity", new[] { "tbxReadCommunity", "cmbMethod", "cmbType" }, new Dictionary<string, string>(), "btnCancel");
 			Assert.Equal("public", shown["tbxReadCommunity"]);
+			Assert.Equal("MD5", shown["cmbMethod"]);
+			Assert.Equal("DES", shown["cmbType"]);
 		}
 
 		/// <summary>
