@@ -154,5 +154,35 @@ namespace Fenvevo.Tests.Workspace
 				f => f is CertificateSetupDlg && !rows(f).Contains(commonName) && Done(() => { seen.Add(rows(f)); f.Close(); }));
 			return seen;
 		}
+
+		/// <summary>
+		/// Device > Setup Certificate on the listed device: Import, Root certificate, the file chosen in the file
+		/// window (its name typed, Open), Next; comes back with the confirmation page's text, and the wizard is closed.
+		/// </summary>
+		public List<string> RootImportConfirmation(string file)
+		{
+			var seen = new List<string>();
+			Func<Form, string, Control> find = (f, name) => f.Controls.Find(name, true).FirstOrDefault(c => c.Visible);
+			Action<Form, string> click = (f, name) => f.BeginInvoke((Action)((Button)f.Controls.Find(name, true)[0]).PerformClick);
+			SelectTheListedDevices();
+			Drive(seen, () => {
+					var device = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+					device.ShowDropDown();
+					var item = device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "CertificateSetup");
+					device.HideDropDown();
+					item.PerformClick();
+				},
+				f => f is CertificateSetupWizardDlg && find(f, "rbnImport") != null && Done(() => click(f, "btnNext")),
+				f => f is CertificateSetupWizardDlg && find(f, "rbnRoot") != null && Done(() => { ((RadioButton)find(f, "rbnRoot")).Checked = true; click(f, "btnNext"); }),
+				f => f is CertificateSetupWizardDlg && find(f, "btnCertificate") != null && Done(() => click(f, "btnCertificate")),
+				// the file window: its file name box is the one list that takes typing
+				f => !(f is CertificateSetupWizardDlg) && Done(() => {
+					All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+					Press(f, "Open");
+				}),
+				f => f is CertificateSetupWizardDlg && find(f, "tbCertificate") != null && find(f, "btnNext").Enabled && Done(() => click(f, "btnNext")),
+				f => f is CertificateSetupWizardDlg && find(f, "textBoxSettings") != null && Done(() => { seen.Add(find(f, "textBoxSettings").Text); f.Close(); }));
+			return seen;
+		}
 	}
 }

@@ -48,6 +48,22 @@ namespace Fenvevo.Tests.Certificates
 			}
 		}
 
+		/// <summary>The Setup Certificate wizard's confirmation of a root certificate's import names the action with its certificate type (no "{0}").</summary>
+		[Fact]
+		public void TheSetupWizardConfirmsARootCertificatesImport()
+		{
+			string pem = MadeCertificate("wizard-root");
+			string cer = Path.ChangeExtension(pem, ".cer");
+			File.Move(pem, cer);
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(),
+				"028_DeviceInfo.addin", "047_DeviceConnection.addin", "069_CertificateSetup.addin")) {
+				var seen = run.Inside.RootImportConfirmation(cer);
+				Assert.True(seen.Count == 1, string.Join("\n", seen));
+				Assert.Contains("Import the certification file into the target devices.: Root Certificate", seen[0]);
+				Assert.Contains(cer, seen[0]);
+			}
+		}
+
 		[Fact]
 		public void ADeletedCertificateLeavesTheList()
 		{

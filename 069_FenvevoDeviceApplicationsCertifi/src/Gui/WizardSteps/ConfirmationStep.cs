@@ -179,10 +179,10 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps
 			string certTypeLoc = this.WizardParams.GetCertificateTypeLocalized();
 
 			sb.AppendLine(LocalizeManager.GetLocalized("cert_confirm_info_action"));
-			sb.AppendFormat("        {0}\n", actionLoc);
+			sb.AppendFormat("        {0}\n", string.Format(actionLoc, certTypeLoc));
 			if (this.WizardParams.AssignCertAfterImport)
 			{
-				sb.AppendFormat("        {0}\n", LocalizeManager.GetLocalized("cert_confirm_info_action_assign"));
+				sb.AppendFormat("        {0}\n", string.Format(LocalizeManager.GetLocalized("cert_confirm_info_action_assign"), certTypeLoc));
 			}
 			sb.Append("\n");
 			sb.AppendLine(LocalizeManager.GetLocalized("cert_confirm_info_type"));
