@@ -36,7 +36,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 Invoke(new Action<ProgressLoadingStyle>(SetLoadingStyle), style);
                 return;
             }
-            progressBar.Visible = style != ProgressLoadingStyle.NoProgress;
+            // no progress: the bar and its Cancel go (Cancel stayed once a list was read)
+            progressBar.Visible = btnCancel.Visible = style != ProgressLoadingStyle.NoProgress;
             progressBar.Style = style == ProgressLoadingStyle.ProgressUndefined ? ProgressBarStyle.Marquee : ProgressBarStyle.Continuous;
         }
 

@@ -402,7 +402,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                 // Runs even after a caught load error, so the toolbar and grid are always enabled
                 // again.
-                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 EnableToolBar(true);
 
             }
@@ -1515,7 +1515,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             UpdateButtonsState();
         }
 
-        private void DataGridViewAddressBookRowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        /// <summary>
+        /// Also on SelectionChanged: Mono raises RowStateChanged before it counts the clicked row in
+        /// SelectedRows (the row read "Selected: 0", Edit did nothing), SelectionChanged after.
+        /// </summary>
+        private void DataGridViewAddressBookRowStateChanged(object sender, EventArgs e)
         {
             ShowSelected();
             UpdateButtonsState();
@@ -2698,6 +2702,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridViewAddressBook.DefaultCellStyle = dataGridViewCellStyle3;
             this.dataGridViewAddressBook.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            // read-only too: Mono opens a cell's editor on a click into the current cell whatever the EditMode
+            this.dataGridViewAddressBook.ReadOnly = true;
             this.dataGridViewAddressBook.GridColor = System.Drawing.Color.LightGray;
             this.dataGridViewAddressBook.Name = "dataGridViewAddressBook";
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -2727,6 +2733,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.dataGridViewAddressBook.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GataGridViewAddressBookColumnHeaderMouseClick);
             this.dataGridViewAddressBook.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DataGridViewAddressBookRowsAdded);
             this.dataGridViewAddressBook.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.DataGridViewAddressBookRowStateChanged);
+            this.dataGridViewAddressBook.SelectionChanged += new System.EventHandler(this.DataGridViewAddressBookRowStateChanged);
             this.dataGridViewAddressBook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DataGridViewAddressBookMouseClick);
             // 
             // numberDataGridViewTextBoxColumn

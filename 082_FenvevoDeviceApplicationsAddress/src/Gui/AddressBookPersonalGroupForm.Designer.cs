@@ -337,6 +337,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             defaultCellStyle.WrapMode = DataGridViewTriState.False;
             this.dataGridViewAddressBook.DefaultCellStyle = defaultCellStyle;
             this.dataGridViewAddressBook.EditMode = DataGridViewEditMode.EditProgrammatically;
+            // read-only too: Mono opens a cell's editor on a click into the current cell whatever the EditMode
+            this.dataGridViewAddressBook.ReadOnly = true;
             this.dataGridViewAddressBook.GridColor = Color.LightGray;
             this.dataGridViewAddressBook.Name = "dataGridViewAddressBook";
             rowHeadersCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -366,6 +368,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.dataGridViewAddressBook.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.GataGridViewAddressBookColumnHeaderMouseClick);
             this.dataGridViewAddressBook.RowsAdded += new DataGridViewRowsAddedEventHandler(this.DataGridViewAddressBookRowsAdded);
             this.dataGridViewAddressBook.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.DataGridViewAddressBookRowStateChanged);
+            this.dataGridViewAddressBook.SelectionChanged += new System.EventHandler(this.DataGridViewAddressBookRowStateChanged);
             this.dataGridViewAddressBook.MouseClick += new MouseEventHandler(this.DataGridViewAddressBookMouseClick);
             // 
             // typeDataGridViewTextBoxColumn

@@ -471,7 +471,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                 }
 
-                progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
+                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
                 EnableToolBar(true);
             }
             catch (Exception exc)
@@ -1854,7 +1854,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             UpdateButtonsState();
         }
 
-        private void DataGridViewAddressBookRowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        /// <summary>
+        /// Also on SelectionChanged: Mono raises RowStateChanged before it counts the clicked row in
+        /// SelectedRows (the row read "Selected: 0", Edit did nothing), SelectionChanged after.
+        /// </summary>
+        private void DataGridViewAddressBookRowStateChanged(object sender, EventArgs e)
         {
             ShowSelected();
             UpdateButtonsState();
