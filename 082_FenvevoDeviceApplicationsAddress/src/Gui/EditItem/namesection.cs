@@ -191,8 +191,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     property.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle;
 
                 // Filling and selecting here is not a user edit, so the property must not count as
-                // changed afterwards.
+                // changed afterwards; a number the user picks then does (the default renderer's
+                // rendered mark and change watch, which this branch bypasses: the number was dropped)
                 GetPropertyById(259).IsChanged = false;
+                property.IsPropertyRendered = true;
+                AddChangeEventHandler(cmbxNumber, 259);
             }
             else
                 base.RenderPropertyValue(property);
