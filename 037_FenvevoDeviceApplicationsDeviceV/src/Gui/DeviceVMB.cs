@@ -71,6 +71,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			set
 			{
 				labelModelName.Text = value;
+				ShowSelected();
 			}
 		}
 		#endregion
@@ -316,12 +317,12 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 
 			if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
 			{
-				if (MessageBox.Show(StringResource.vmb_delete_confirm, StringResource.vmb_delete_confirm_header, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+				if (MessageBox.Show(string.Format(StringResource.vmb_delete_confirm, vmbList[0].Name, vmbList[0].ID), StringResource.vmb_delete_confirm_header, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
 					MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) return; // nothing to do
 			}
 			else
 			{
-				if (MessageBox.Show(StringResource.vmb_delete_confirm, StringResource.vmb_delete_confirm_header, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return; // nothing to do
+				if (MessageBox.Show(string.Format(StringResource.vmb_delete_confirm, vmbList[0].Name, vmbList[0].ID), StringResource.vmb_delete_confirm_header, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return; // nothing to do
 			}
 			List<VMBValue> vmbs = new List<VMBValue>();
 			foreach (DeviceVMBDataSet.VMBsRow row in vmbList)
@@ -1121,9 +1122,8 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 		private void ShowSelected()
 		{
 			List<DeviceVMBDataSet.VMBsRow> rows = GetSelectedRows();
-			labelGroupsSelected.Text = string.Format(
-				StringResource.vmb_device_selected, rows.Count.ToString("N0", Thread.CurrentThread.CurrentUICulture),
-				dataGridViewVMBs.Rows.Count.ToString("N0", Thread.CurrentThread.CurrentUICulture));
+			// the text names the device (its model and address, as the window's DeviceInfo gives them), not the counts
+			labelGroupsSelected.Text = string.Format(StringResource.vmb_device_selected, labelModelName.Text);
 		}
 
 		/// <summary>
