@@ -122,7 +122,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to VMB ({0}) with mailbox number ({1})will be permanently deleted. Are you sure?.
+        ///   Looks up a localized string similar to VMB ({0}) with mailbox number ({1}) will be permanently deleted. Are you sure?.
         /// </summary>
         internal static string vmb_delete_confirm {
             get {
