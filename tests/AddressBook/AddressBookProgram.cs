@@ -129,7 +129,7 @@ namespace Fenvevo.Tests.AddressBook
 		}
 
 		/// <summary>
-		/// Adds a contact (name and e-mail) and a group holding it, renames both, then deletes both,
+		/// Adds a contact (number 5 picked, name and e-mail) and a group holding it, renames both, then deletes both,
 		/// each change through the window's buttons and dialogs; after each the grid's rows.
 		/// </summary>
 		private bool Edit(Form book)
@@ -140,7 +140,7 @@ namespace Fenvevo.Tests.AddressBook
 			DataGridView grid = Controls(book).OfType<DataGridView>().First();
 			switch (step) {
 				case 0: step++; Click(book, "buttonAddContact"); break;
-				case 1: if (item == null || !AddressRefusalTests.Loaded(item)) break; step++; Find(item, "textBoxName").Text = "Carol"; Find(item, "textBoxMail").Text = "carol@example.com"; Ok(item); break;
+				case 1: if (item == null || !AddressRefusalTests.Loaded(item)) break; step++; ((ComboBox)Find(item, "cmbxNumber")).SelectedItem = "5"; Find(item, "textBoxName").Text = "Carol"; Find(item, "textBoxMail").Text = "carol@example.com"; Ok(item); break;
 				case 2: step++; Rows(grid); Click(book, "buttonAddGroup"); break;
 				case 3: if (group == null) break; step++; Find(group, "txtName").Text = "Crew"; Click(group, "toolStripButton_Add"); break;
 				case 4: if (pick == null) break; step++; DataGridView members = Controls(pick).OfType<DataGridView>().First(); members.Rows[0].Selected = true; Ok(pick); break;

@@ -58,8 +58,8 @@ namespace Fenvevo.Tests.AddressBook
 		}
 
 		/// <summary>
-		/// In the window a contact and a group (with the contact as member) are added, renamed and
-		/// deleted; the stand-in holds each change.
+		/// In the window a contact (the number 5 picked) and a group (with the contact as member) are
+		/// added, renamed and deleted; the stand-in holds each change (the contact listed as read back: No. 5).
 		/// </summary>
 		[Fact]
 		public void ContactsAndGroupsChangedInTheWindowReachTheStandIn()
@@ -69,7 +69,7 @@ namespace Fenvevo.Tests.AddressBook
 			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", workspace }, "edit");
 			var rows = seen.Where(s => s.StartsWith("rows: ")).ToList();
 			Assert.True(rows.Count == 4, string.Join("\n", seen));
-			Assert.Contains("|Carol|carol@example.com|", rows[0]);
+			Assert.Contains("5|Carol|carol@example.com|", rows[0]);
 			Assert.Contains("|Crew|", rows[1]);
 			Assert.Contains("|Caroline|", rows[2]);
 			Assert.Contains("|Crew 2|", rows[2]);

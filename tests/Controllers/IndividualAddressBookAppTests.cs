@@ -55,13 +55,14 @@ namespace Fenvevo.Tests.Controllers
         }
 
         /// <summary>Device > Individual Address Book…, Add Address Book: the book dialog (its sharing
-        /// list and the device's users read) sends the book typed to the device.</summary>
+        /// list and the device's users read) sends the book typed to the device; the book clicked in the
+        /// list, Edit renames it on the device (under Mono the click was not counted: Edit did nothing).</summary>
         [Fact]
         public void BookAddedInTheWindowIsOnTheDevice()
         {
             string name = "Menu " + DateTime.Now.Ticks % 100000;
-            // the program ends once the stand-in keeps the book (its web services' state file holds it)
-            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("IndividualAddressBook", new[] { "Add Address Book", "=" + name, "OK" }, "AddressBookIndividualForm", "soap.json", name);
+            // the program ends once the stand-in keeps the book renamed (its web services' state file holds it)
+            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("IndividualAddressBook", new[] { "Add Address Book", "=" + name, "OK", "!" + name, "Edit", "=" + name + " 2", "OK" }, "AddressBookIndividualForm", "soap.json", name + " 2");
             AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
             adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
             adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
@@ -73,14 +74,14 @@ namespace Fenvevo.Tests.Controllers
             var unused = controller.GetUnusedIndvIndexes(true);
             for (int id = 1; id <= controller.GetModel().MaxIndivAddress; id++) {
                 IndvAddressValue book = unused.Contains(id) ? null : controller.GetIndvMainRecord(id);
-                if (book != null && book.DisplayName == name)
+                if (book != null && (book.DisplayName == name || book.DisplayName == name + " 2"))
                     added.Add(book);
             }
             foreach (IndvAddressValue book in added)
                 controller.RemoveIndividualRecord(book.IndvID);
             controller.Submit();
-            Assert.Equal("pressed: 3", grids[grids.Count - 1]);
-            Assert.Single(added);
+            Assert.Equal("pressed: 7", grids[grids.Count - 1]);
+            Assert.Equal(name + " 2", Assert.Single(added).DisplayName);
         }
     }
 }

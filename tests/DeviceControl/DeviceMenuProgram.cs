@@ -82,7 +82,7 @@ namespace Fenvevo.Tests.DeviceControl
 					}
 					bool messageBox = forms.Any(f => f.GetType().Name == "MessageBoxForm");
 					if (!done && pressed < buttons.Length) {
-						// the innermost window's button (or tool button) first; "=text" types into its text box, "#n" selects its grid's row n, "+text" ticks a check box
+						// the innermost window's button (or tool button) first; "=text" types into its text box, "#n" selects its grid's row n, "!text" clicks the row holding text, "+text" ticks a check box
 						string step = buttons[pressed];
 						TextBox box = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<TextBox>()).FirstOrDefault(b => b.Visible && b.Enabled);
 						if (step.StartsWith("=") && box != null) {
@@ -110,6 +110,20 @@ namespace Fenvevo.Tests.DeviceControl
 							pressed++;
 							grid.ClearSelection();
 							grid.Rows[int.Parse(step.Substring(1))].Selected = true;
+						} else if (step.StartsWith("!") && grid != null && grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == step.Substring(1)))) {
+							// "!text" clicks the grid's row holding that text, as the mouse gives the click to the grid
+							pressed++;
+							grid.ClearSelection();
+							DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Convert.ToString(c.Value) == step.Substring(1));
+							System.Drawing.Rectangle at = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+							var click = new MouseEventArgs(MouseButtons.Left, 1, at.X + 5, at.Y + 5, 0);
+							foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+								typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+						} else if (step.StartsWith("?") && messageBox) {
+							// "?button" notes the message box's text (Mono draws it: field msgbox_text), then presses its button
+							Form message = forms.Last(f => f.GetType().Name == "MessageBoxForm");
+							grids.Add("message: " + message.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message));
+							step = buttons[pressed] = step.Substring(1);
 						}
 						Button button = forms.AsEnumerable().Reverse().SelectMany(f => Controls(f).OfType<Button>())
 							.FirstOrDefault(b => b.Visible && b.Enabled && b.Text.Replace("&", "") == step);
