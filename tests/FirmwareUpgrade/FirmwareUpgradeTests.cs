@@ -75,6 +75,8 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 				int mark = File.Exists(deviceLog) ? File.ReadAllText(deviceLog).Length : 0;
 				string log = Run(new[] { "+I have read the warning.", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader succeeded");
 				Assert.Contains("WiseCore3FirmwareUpgrader succeeded", log);
+				// the program lives on after the upgrade (012's handler logs what ends it)
+				Assert.DoesNotContain("Unhandled exception", log);
 				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(deviceLog).Substring(mark));
 			} finally {
 				SetDeviceVersion("2V4_S000.001.100");

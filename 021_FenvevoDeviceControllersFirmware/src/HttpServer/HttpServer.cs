@@ -195,7 +195,9 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
                 {
                     IPAddress address = IPAddress.Parse(parameters.Address);
                     IPEndPoint bindPoint = new IPEndPoint(address, parameters.Port);
-                    BindSocket(bindPoint);
+                    // as above: a server not bound does not run (the port may still be held by one just stopped, until its Run polls again)
+                    if (!BindSocket(bindPoint))
+                        shutdown = true;
                 }
                 #endregion
             }
