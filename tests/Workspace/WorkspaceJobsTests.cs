@@ -59,6 +59,22 @@ namespace Fenvevo.Tests.Workspace
 		}
 
 		[Fact]
+		public void RefreshWorkspaceReadsTheClearedDetailsAgainFromTheDevice()
+		{
+			string workspace = WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
+			using (var run = WorkspaceJobsProgram.Start(workspace, "028_DeviceInfo.addin", "047_DeviceConnection.addin", "055_WorkspaceMigration.addin", "063_DeviceInfoPolling.addin")) {
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+				Assert.Empty(run.Inside.ClickMenu("File", "RefreshWorkspace", null));
+			}
+			// 055 cleared the toner level out of the database, 028's refresh read it again from the stand-in and saved it
+			var database = new FbConnectionStringBuilder(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))) { Enlist = false };
+			using (var connection = new FbConnection(database.ConnectionString)) {
+				connection.Open();
+				Assert.Equal("75", Convert.ToString(new FbCommand("SELECT TONER_LEVEL_BLACK FROM DEV_DEVICE_INFO", connection).ExecuteScalar()));
+			}
+		}
+
+		[Fact]
 		public void MailSettingsSavedOnTheirPageMailTheDeviceListReport()
 		{
 			using (var sink = new Reports.SmtpSink())

@@ -3,6 +3,7 @@ using System;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
+using Fenvevo.Device.Data.DeviceInfoData;
 
 namespace Fenvevo.Device.Data.WorkspaceMigration
 {
@@ -81,8 +82,16 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 			                      };
 			try
 			{
-				UpdateDatabase updateDatabase = new UpdateDatabase();
-				updateDatabase.RunSQL( deleteSQLs );
+				// 026's cache is read again from what the statements left: kept as it was, the next
+				// save of a device updated the row it cached, which the database no longer held
+				// (DB concurrency violation), and every save after it failed the same way.
+				lock ( DeviceInfoMemoryDB.datasetLock )
+				{
+					UpdateDatabase updateDatabase = new UpdateDatabase();
+					updateDatabase.RunSQL( deleteSQLs );
+					DeviceInfoMemoryDB.CacheDataSet.Tables["DEV_OPTION_UNIT"].Clear();
+					DeviceInfoMemoryDB.FillDataSetFromDB();
+				}
 			}
 			catch ( Exception e )
 			{
