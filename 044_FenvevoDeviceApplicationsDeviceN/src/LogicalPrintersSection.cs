@@ -189,6 +189,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 if (this.MultiSetStyle && (this.additionalMultiSetPanel != null))
                     if (flowPanel.Controls.Contains(additionalMultiSetPanel)) flowPanel.Controls.SetChildIndex(additionalMultiSetPanel, flowPanel.Controls.Count - 1);
                 this.logicalPrinterControls[number] = control;
+                NormalizeSize();
                 return;
             }
             control = this.logicalPrinterControls[number];
