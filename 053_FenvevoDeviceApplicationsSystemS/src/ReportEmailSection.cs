@@ -42,6 +42,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // Creates all three controls up front so that StartLoading and GetReportEmailSettings
             // can index _dictionary by 1..3 without a key check.
             InitializeReportEmailControls();
+            NormalizeSize();
             cpnlSection.PanelExpanding += cpnlSection_OnPanelExpanding;
         }
 
