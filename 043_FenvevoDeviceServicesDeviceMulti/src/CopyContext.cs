@@ -51,7 +51,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
         /// <summary>
         /// Errors set isError, which is never cleared, and use the error icon. AddExtendedMessage
-        /// posts the same kind of entry with a warning icon and leaves isError unchanged.
+        /// posts the same kind of entry (a success) with the success icon and leaves isError unchanged.
         /// </summary>
         public void AddExtendedError(string device, string action, string message, string reason, bool isFile)
         {
@@ -75,11 +75,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             if (isFile)
             {
-                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error);
+                CoperUtilites.AddExtendedFileMessage(progressSender, device, action, message, reason, ProgressSenderIconList.successfully);
             }
             else
             {
-                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.error, isFile);
+                CoperUtilites.AddExtendedMessage(progressSender, device, action, message, reason, ProgressSenderIconList.successfully, isFile);
             }
         }
 

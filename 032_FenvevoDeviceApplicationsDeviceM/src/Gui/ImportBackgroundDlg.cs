@@ -73,8 +73,7 @@ namespace Fenvevo.Device.Applications.DeviceMap.Gui
                     ofd.Title = ResourceService.GetString("select_map_bg_title");
                     ofd.CheckFileExists = true;
                     ofd.Multiselect = false;
-                    // The resource is a whole filter (description|patterns pairs).
-                    ofd.Filter = ResourceService.GetString("image_file_filter");
+                    ofd.Filter = ResourceService.GetString("image_file_filter") + "|*.BMP;*.JPG;";
                     // A FilterIndex of 0 falls back to the first filter, so the image filter is
                     // the one selected.
                     ofd.FilterIndex = 0;

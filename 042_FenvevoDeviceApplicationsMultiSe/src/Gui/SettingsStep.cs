@@ -160,12 +160,18 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
         private void PlaceRadioButtons()
         {
             // Buttons are stacked down from the same offset used for x, with a 7-pixel gap.
-            // Example: heights of 17 give y = 11, 35, 59.
-            int yPoint = xButtonsOffset;
+            // Example: heights of 17 give y = 11, 35, 59. A button that would pass the panel's
+            // bottom starts a second column at the panel's middle.
+            int yPoint = xButtonsOffset, xPoint = xButtonsOffset;
 
             foreach (RadioButton rbn in rbnsSetting)
             {
-                rbn.Location = new System.Drawing.Point(xButtonsOffset, yPoint);
+                if (yPoint + rbn.Height > pnlSection.ClientSize.Height)
+                {
+                    xPoint += pnlSection.ClientSize.Width / 2;
+                    yPoint = xButtonsOffset;
+                }
+                rbn.Location = new System.Drawing.Point(xPoint, yPoint);
                 yPoint += (rbn.Height + 7);
             }
         }
