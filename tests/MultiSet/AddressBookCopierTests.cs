@@ -36,14 +36,14 @@ namespace Fenvevo.Tests.MultiSet
 			book.Submit();
 		}
 
-		/// <summary>In the program's domain: destination the device (its book replaced), source the file, copy.</summary>
+		/// <summary>In the program's domain: destination the device (its book replaced), source the file (picked by the source file step's Browse), copy.</summary>
 		public void Import(string id, string file)
 		{
 			AddressBookCopier copier = DeviceListProgram.Copier<AddressBookCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.DeletePreviousSettings = true;
-			VMBCopierTests.Closing(() => copier.SetSourceFile(file));
+			VMBCopierTests.PickedByBrowse(copier, file);
 			VMBCopierTests.Closing(copier.Copy);
 		}
 

@@ -33,7 +33,10 @@ namespace Fenvevo.Tests.MultiSet
 			try {
 				string other = was == "On" ? "Off" : "On";
 				string[] messages = InProgram(workspace, test => {
-					test.Export(id, file);
+					// the copy to the file alone ends with its count, as the system settings' does
+					string[] exported = test.Export(id, file);
+					string copied = LocalizeManager.GetLocalized("MsSnmpCopyDone");
+					Assert.True(exported.Any(m => m.StartsWith(copied.Substring(0, copied.IndexOf('{')))), string.Join("\n", exported));
 					XmlDocument document = new XmlDocument();
 					document.Load(file);
 					XmlElement ecoPrint = (XmlElement)document.SelectSingleNode("//Property[@id='5022']");
@@ -46,6 +49,10 @@ namespace Fenvevo.Tests.MultiSet
 				// past the controller's cache, which may still hold the value read first
 				controller.ClearCache();
 				Assert.True(other == ((RequestResult)controller.GetProperty(5022)).getValue().ToString(), string.Join("\n", messages));
+				// each property's row names it (the action's text) and a success shows the success icon
+				Assert.Contains(messages, m => m.Split('|').Contains("Success"));
+				Assert.All(messages.Where(m => m.Split('|').Contains("Success")), m => Assert.StartsWith(ProgressSenderIconList.successfully + "|", m));
+				Assert.DoesNotContain(messages, m => m.Contains("msPropertySet"));
 			} finally {
 				controller.SetProperty(5022, was);
 			}
@@ -60,15 +67,14 @@ namespace Fenvevo.Tests.MultiSet
 			});
 		}
 
-		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
-		public bool Export(string id, string file)
+		/// <summary>In the program's domain: source the device, destination the file, copy; the copy window's messages.</summary>
+		public string[] Export(string id, string file)
 		{
 			DefaultSettingsCopier copier = DeviceListProgram.Copier<DefaultSettingsCopier>();
 			copier.SetDestinationType(DeviceListProgram.Model);
 			VMBCopierTests.Closing(() => copier.SetSourceDevice(id));
 			copier.SetDestinationFile(file);
-			VMBCopierTests.Closing(copier.Copy);
-			return true;
+			return VMBCopierTests.Closing(copier.Copy).ToArray();
 		}
 
 		/// <summary>In the program's domain: source the file, destination the device, copy; the copy window's messages.</summary>

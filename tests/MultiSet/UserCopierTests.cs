@@ -84,13 +84,13 @@ namespace Fenvevo.Tests.MultiSet
 			VMBCopierTests.Closing(copier.Copy);
 		}
 
-		/// <summary>In the program's domain: source the file, destination the device, copy; the progress windows' messages.</summary>
+		/// <summary>In the program's domain: source the file (picked by the source file step's Browse), destination the device, copy; the progress windows' messages.</summary>
 		public List<string> Import(string id, string file)
 		{
 			UserCopier copier = DeviceListProgram.Copier<UserCopier>();
 			copier.SetDestinationDevices(new List<string> { id });
 			copier.SetDestinationType(DeviceListProgram.Model);
-			List<string> messages = VMBCopierTests.Closing(() => copier.SetSourceFile(file));
+			List<string> messages = VMBCopierTests.PickedByBrowse(copier, file);
 			VMBCopierTests.Closing(copier.Copy);
 			return messages;
 		}

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Core.Adaptors.Tcp;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.CommonMultiSet;
+using Fenvevo.Device.Applications.CommonMultiSet.Gui;
 using Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier;
 using Fenvevo.Device.Controllers.DeviceVMBController;
 using Fenvevo.Device.Controllers.DeviceVMBController.ValueObjects;
@@ -72,7 +76,10 @@ namespace Fenvevo.Tests.MultiSet
 			Closing(copier.Copy);
 		}
 
-		/// <summary>Runs a step that shows a progress window and closes the window once it is finished.</summary>
+		/// <summary>
+		/// Runs a step that shows a progress window and closes the window once it is finished; the
+		/// windows' headers and rows (a row's icon by its ProgressSenderIconList name).
+		/// </summary>
 		internal static List<string> Closing(Action step)
 		{
 			var messages = new List<string>();
@@ -82,9 +89,11 @@ namespace Fenvevo.Tests.MultiSet
 				foreach (LoadingWindow window in Application.OpenForms.OfType<LoadingWindow>().ToList()) {
 					Control[] stop = window.Controls.Find("btnStop", true);
 					if (stop.Length > 0 && stop[0].Enabled && stop[0].Text == ResourceService.GetString("close") || DateTime.Now - started > TimeSpan.FromSeconds(60)) {
+						messages.AddRange(window.Controls.Find("lblHeader", true).Select(header => header.Text));
+						var icons = (ImageList)typeof(LoadingWindow).GetField("iconList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
 						foreach (DataGridView list in window.Controls.Find("listEvents", true).OfType<DataGridView>())
 							foreach (DataGridViewRow row in list.Rows)
-								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+								messages.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value is Image ? IconName(icons, (Image)c.Value) : Convert.ToString(c.Value))));
 						window.Close();
 					}
 				}
@@ -97,6 +106,53 @@ namespace Fenvevo.Tests.MultiSet
 				closer.Dispose();
 			}
 			return messages;
+		}
+
+		/// <summary>The name of the window's icon the row shows (its pixels; the list hands out copies).</summary>
+		static string IconName(ImageList icons, Image shown)
+		{
+			for (int i = 0; i < icons.Images.Count; i++)
+				using (Bitmap icon = new Bitmap(icons.Images[i]), row = new Bitmap(shown))
+					if (icon.Size == row.Size && Enumerable.Range(0, icon.Width * icon.Height).All(p => icon.GetPixel(p % icon.Width, p / icon.Width) == row.GetPixel(p % icon.Width, p / icon.Width)))
+						return ((ProgressSenderIconList)i).ToString();
+			return "?";
+		}
+
+		/// <summary>
+		/// The wizard's source file step (042) on the copier: the file picked by Browse in its file
+		/// dialog, then Next, which hands it to the copier; the progress windows' messages.
+		/// </summary>
+		internal static List<string> PickedByBrowse(Fenvevo.Device.Applications.CommonMultiSet.Copiers.IMultiSetCopier copier, string file)
+		{
+			var step = new SelectSourceFileStep { Parameters = new WizardParams { Copier = copier, SourceFilePath = "" } };
+			using (Form host = new Form()) {
+				host.Controls.Add(step);
+				host.Show();
+				Timer picker = new Timer { Interval = 300 };
+				picker.Tick += delegate {
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != host && f.Visible && f.AcceptButton is Button && f.GetType().Namespace == typeof(Form).Namespace).ToList()) {
+						foreach (ComboBox name in Descendants(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+							name.Text = file;
+						((Button)dialog.AcceptButton).PerformClick();
+					}
+				};
+				picker.Start();
+				try {
+					((Button)step.Controls.Find("btnBrowse", true)[0]).PerformClick();
+				} finally {
+					picker.Stop();
+					picker.Dispose();
+				}
+				string picked = step.Controls.Find("tbxFilePath", true)[0].Text;
+				if (picked != file)
+					throw new InvalidOperationException("Browse picked '" + picked + "', not " + file);
+				return Closing(() => step.ParentFormNextClick());
+			}
+		}
+
+		static IEnumerable<Control> Descendants(Control control)
+		{
+			return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 		}
 
 		public override object InitializeLifetimeService()

@@ -537,7 +537,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         /// <summary>
         /// Runs on the copy progress window's worker. Each target device, plus the optional file,
         /// gets its own thread-pool task sharing one CopyContext; when all have finished, the
-        /// window is told so (and closed after a file-only copy without errors).
+        /// window is told so (it stays with the copy's end message).
         /// </summary>
         private void CopyMainRoutine(IProgressSender progress)
         {
@@ -595,8 +595,6 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 CoperUtilites.WaitAll(finished.ToArray());
                 progress.ThreadFinished(false);
                 progress.SetWindowCaption(LocalizeManager.GetLocalized("tool_multiset_prop"));
-                if (fileOnlyCopy && progress.Result == null)
-                    progress.CloseProgress();
             }
             else
             {
