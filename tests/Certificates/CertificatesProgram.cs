@@ -121,10 +121,7 @@ namespace Fenvevo.Tests.Workspace
 			Action<Form, string, string> type = (f, name, text) => f.Controls.Find(name, true).First().Text = text;
 			SelectTheListedDevices();
 			Drive(seen, () => {
-					var device = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
-					device.ShowDropDown();
-					var item = device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "EditCertificates");
-					device.HideDropDown();
+					var item = DeviceMenuItem("EditCertificates");
 					seen.Add("enabled: " + item.Enabled);
 					if (item.Enabled) item.PerformClick();
 				},
@@ -155,6 +152,16 @@ namespace Fenvevo.Tests.Workspace
 			return seen;
 		}
 
+		/// <summary>The Device menu's item of that id, its drop-down opened and closed first.</summary>
+		private KMMenuItem DeviceMenuItem(string id)
+		{
+			var device = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+			device.ShowDropDown();
+			var item = device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == id);
+			device.HideDropDown();
+			return item;
+		}
+
 		/// <summary>
 		/// Device > Setup Certificate on the listed device: Import, Root certificate, the file chosen in the file
 		/// window (its name typed, Open), Next; comes back with the confirmation page's text, and the wizard is closed.
@@ -166,10 +173,7 @@ namespace Fenvevo.Tests.Workspace
 			Action<Form, string> click = (f, name) => f.BeginInvoke((Action)((Button)f.Controls.Find(name, true)[0]).PerformClick);
 			SelectTheListedDevices();
 			Drive(seen, () => {
-					var device = workbench.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
-					device.ShowDropDown();
-					var item = device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "CertificateSetup");
-					device.HideDropDown();
+					var item = DeviceMenuItem("CertificateSetup");
 					item.PerformClick();
 				},
 				f => f is CertificateSetupWizardDlg && find(f, "rbnImport") != null && Done(() => click(f, "btnNext")),
