@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 					if (enumeration.result != RESULT_CODE_TYPE.SUCCESS)
 					{
 						enumeration = null;
-						throw new JobOperatorException(string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) + " " + GetLocalized("exc_unexpected"));
+						throw new JobOperatorException(CannotGetJobs() + " " + GetLocalized("exc_unexpected"));
 					}
 				}
 				
@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				
 				if (result.result != RESULT_CODE_TYPE.SUCCESS && result.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE)
 				{
-					throw new JobOperatorException(string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) + " " + GetLocalized("exc_unexpected"));
+					throw new JobOperatorException(CannotGetJobs() + " " + GetLocalized("exc_unexpected"));
 				}
 				ToCache(result.job_status);
 				
@@ -87,7 +87,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) + " " + GetLocalized("exc_unexpected"));
+					throw new JobOperatorException(CannotGetJobs() + " " + GetLocalized("exc_unexpected"));
 			}
 			finally
 			{
@@ -111,7 +111,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) + " " + GetLocalized("exc_unexpected"));
+					throw new JobOperatorException(CannotGetJobs() + " " + GetLocalized("exc_unexpected"));
 			}
 		}
 		
@@ -127,7 +127,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if(exc is JobControllerException)
 					throw exc;
 				else
-					throw new JobOperatorException(string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address) + " " + GetLocalized("exc_unexpected"));
+					throw new JobOperatorException(CannotGetJobs() + " " + GetLocalized("exc_unexpected"));
 			}
 		}
 		

@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
                         enumeration = null;
                         throw new JobOperatorException(
                             string.Format("{0} {1}",
-                                string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address),
+                                CannotGetJobs(),
                                 GetLocalized("exc_unexpected")));
                     }
                 }
@@ -86,7 +86,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
                 }
                 else throw new JobOperatorException(
                         string.Format("{0} {1}",
-                            string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address),
+                            CannotGetJobs(),
                             GetLocalized("exc_unexpected")));
 
                 // ALL_GET_COMPLETE means the last batch was returned, so the enumeration is
@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 
                 throw new JobOperatorException(
                     string.Format("{0} {1}",
-                        string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address),
+                        CannotGetJobs(),
                         GetLocalized("exc_unexpected")));
             }
             finally
@@ -138,7 +138,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
                 
                 throw new JobOperatorException(
                     string.Format("{0} {1}",
-                        string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address),
+                        CannotGetJobs(),
                         GetLocalized("exc_unexpected")));
             }
         }
@@ -157,7 +157,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 
                 throw new JobOperatorException(
                     string.Format("{0} {1}",
-                        string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address),
+                        CannotGetJobs(),
                         GetLocalized("exc_unexpected")));
             }
         }

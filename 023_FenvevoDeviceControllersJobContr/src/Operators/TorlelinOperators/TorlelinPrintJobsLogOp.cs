@@ -47,7 +47,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 					}
 
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 				}
 
 
@@ -75,7 +75,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				// not reach ALL_GET_COMPLETE.
 				if (get_list_resp.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE && jobsCache.Count < 100)
 					throw new JobOperatorException(string.Format("{0} {1}",
-					string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+					CannotGetJobs(), GetLocalized("exc_unexpected")));
 				// The completing response can carry the last entries, so it is cached as well.
 				if (get_list_resp.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE)
 					ToCache(get_list_resp.job_log);
@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				// the generic localized message.
 				if (ex is JobControllerException) throw ex;
 				throw new JobOperatorException(string.Format("{0} {1}",
-				string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+				CannotGetJobs(), GetLocalized("exc_unexpected")));
 			}
 			finally
 			{
@@ -194,7 +194,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				create_print_job_log_enumerationResponse create_enum_resp = service.create_print_job_log_enumeration(create_enum_req);
 				if (create_enum_resp.result != RESULT_CODE_TYPE.SUCCESS)
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 
 
 				//read information about all printing jobs
@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 
 				if (get_list_resp.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE)
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 				ToCache(get_list_resp.job_log);
 
 				//destroy printing jobs enumeration
@@ -230,7 +230,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 			{
 				if (ex is JobControllerException) throw ex;
 				throw new JobOperatorException(string.Format("{0} {1}",
-					string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+					CannotGetJobs(), GetLocalized("exc_unexpected")));
 			}
 			finally
 			{

@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 
                     }
                     else
-                        throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                        throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
                 }
 
                 {
@@ -77,7 +77,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 
                     // Stopping at the 100 cut-off counts as success even without ALL_GET_COMPLETE.
                     if (response1.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE && jobsCache.Count < 100)
-                        throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                        throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
 
                     // The final page carries entries too.
                     if (response1.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE)
@@ -95,7 +95,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
             {
                 if (ex is JobControllerException)
                     throw ex;
-                else throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                else throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
             }
             finally
             {
@@ -220,7 +220,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                 create_send_job_log_enumerationResponse response2 = service.create_send_job_log_enumeration(request2);
 
                 if (response2.result != RESULT_CODE_TYPE.SUCCESS)
-                    throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                    throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
                 {
                     get_send_job_log_listRequest request = new get_send_job_log_listRequest();
                     request.enumeration = response2.enumeration;
@@ -240,7 +240,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 
                     // Any ending result other than ALL_GET_COMPLETE fails the whole read.
                     if (response1.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE)
-                        throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                        throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
 
                     // The last page's entries are cached before the enumeration is destroyed.
                     ToCache(response1.job_log);
@@ -256,7 +256,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
             {
                 if (ex is JobControllerException)
                     throw ex;
-                else throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                else throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
             }
             finally
             {

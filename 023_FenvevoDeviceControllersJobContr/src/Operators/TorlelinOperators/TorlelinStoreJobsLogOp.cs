@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 					}
 
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 				}
 
 
@@ -76,7 +76,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				// not reach ALL_GET_COMPLETE.
 				if (get_list_resp.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE && jobsCache.Count < 100)
 					throw new JobOperatorException(string.Format("{0} {1}",
-					string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+					CannotGetJobs(), GetLocalized("exc_unexpected")));
 				// The completing response can carry the last entries, so it is cached as well.
 				if (get_list_resp.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE)
 					ToCache(get_list_resp.job_log);
@@ -93,7 +93,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				// the generic localized message.
 				if (ex is JobControllerException) throw ex;
 				throw new JobOperatorException(string.Format("{0} {1}",
-				string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+				CannotGetJobs(), GetLocalized("exc_unexpected")));
 			}
 			finally
 			{
@@ -162,7 +162,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				create_store_job_log_enumerationResponse create_enum_resp = service.create_store_job_log_enumeration(create_enum_req);
 				if (create_enum_resp.result != RESULT_CODE_TYPE.SUCCESS)
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 
 
 				//read information about all storing jobs
@@ -185,7 +185,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 
 				if (get_list_resp.result != RESULT_CODE_TYPE.ALL_GET_COMPLETE)
 					throw new JobOperatorException(string.Format("{0} {1}",
-						string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+						CannotGetJobs(), GetLocalized("exc_unexpected")));
 				ToCache(get_list_resp.job_log);
 
 				//destroy storing jobs enumeration
@@ -198,7 +198,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 			{
 				if (ex is JobControllerException) throw ex;
 				throw new JobOperatorException(string.Format("{0} {1}",
-					string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+					CannotGetJobs(), GetLocalized("exc_unexpected")));
 			}
 			finally
 			{

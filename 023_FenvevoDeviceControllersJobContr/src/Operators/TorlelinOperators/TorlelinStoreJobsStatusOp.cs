@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                     {
                         enumeration = null;
 
-                        throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                        throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
                     }
 
                 }
@@ -87,7 +87,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                     ToCache(response.job_status);
                 }
                 else
-                    throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                    throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
 
                 // The enumeration is destroyed only after the last page. After SUCCESS it stays
                 // open for the next index.
@@ -106,7 +106,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                 // generic localized error.
                 if (ex is JobControllerException)
                     throw ex;
-                else throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                else throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
             }
             finally
             {
@@ -130,7 +130,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
             {
                 if (ex is JobControllerException)
                     throw ex;
-                else throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                else throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
             }
         }
 
@@ -150,7 +150,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
             {
                 if (ex is JobControllerException)
                     throw ex;
-                else throw new JobOperatorException(string.Format("{0} {1}", string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address), GetLocalized("exc_unexpected")));
+                else throw new JobOperatorException(string.Format("{0} {1}", CannotGetJobs(), GetLocalized("exc_unexpected")));
             }
         }
 

@@ -216,6 +216,14 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
         }
 
         /// <summary>
+        /// The localized "cannot read the jobs" text with its {0} filled with the device's address.
+        /// </summary>
+        protected string CannotGetJobs()
+        {
+            return string.Format(GetLocalized("exc_cannot_get_jobs"), adaptorParams.AdaptorSnmpParams.Address);
+        }
+
+        /// <summary>
         /// The UI culture is set from the current culture so resources match the user's regional
         /// setting. This changes the calling thread's UI culture as a side effect. On any lookup
         /// failure the resource key itself is returned, so callers always get a non-null string.
