@@ -55,7 +55,7 @@ namespace Fenvevo.Tests.Controllers
             return JobController.GetController(adaptorParams, ControllersStandIn.Model);
         }
 
-        private static void LogService(string operation, string body, string service = LOG_SERVICE)
+        internal static void LogService(string operation, string body, string service = LOG_SERVICE)
         {
             using (WebClient client = new WebClient())
             {

@@ -28,14 +28,7 @@ namespace Fenvevo.Tests.DeviceControl
 				start.WaitForExit();
 		}
 
-		private static void JobService(string operation, string body)
-		{
-			using (var client = new System.Net.WebClient()) {
-				client.Headers[System.Net.HttpRequestHeader.ContentType] = "text/xml";
-				client.UploadString("http://127.0.0.1:9090/ws/km-wsdl/log/job_management", "<e:Envelope xmlns:e=\"http://schemas.xmlsoap.org/soap/envelope/\"><e:Body><j:" + operation +
-					" xmlns:j=\"http://www.printer-vendor.example/ws/km-wsdl/job/job_management\">" + body + "</j:" + operation + "></e:Body></e:Envelope>");
-			}
-		}
+		private const string JOB_SERVICE = "http://127.0.0.1:9090/ws/km-wsdl/log/job_management";
 
 		[Fact]
 		public void DeviceJobsListsTheRunningJobAndCancelsIt()
@@ -44,9 +37,9 @@ namespace Fenvevo.Tests.DeviceControl
 			string jobsLog = Path.Combine(DeviceMenuProgram.StandInDir, "jobs.log");
 			int mark = File.Exists(jobsLog) ? File.ReadAllText(jobsLog).Length : 0;
 			// a stored job on the stand-in's job_management (the store jobs list, read over it, is the third)
-			JobService("delete_all_store_job_status", "");
-			JobService("add_store_job_status", "<job_status><common><job_number>41</job_number><job_name>stored-scan.pdf</job_name><job_kind>BOX</job_kind><user_name>Admin</user_name>" +
-				"<account_name>Sales</account_name><status>WAITING</status><pages>2</pages><start_time><year>126</year><month>11</month><day>14</day><hour>9</hour><minute>0</minute><second>0</second></start_time></common></job_status>");
+			Controllers.JobControllerTests.LogService("delete_all_store_job_status", "", JOB_SERVICE);
+			Controllers.JobControllerTests.LogService("add_store_job_status", "<job_status><common><job_number>41</job_number><job_name>stored-scan.pdf</job_name><job_kind>BOX</job_kind><user_name>Admin</user_name>" +
+				"<account_name>Sales</account_name><status>WAITING</status><pages>2</pages><start_time><year>126</year><month>11</month><day>14</day><hour>9</hour><minute>0</minute><second>0</second></start_time></common></job_status>", JOB_SERVICE);
 			var grids = DeviceMenuProgram.Run("DeviceJobs", new[] { "Cancel job", "Yes", "OK", "~2", "#0", "Cancel job", "Yes", "OK" }, "DeviceJobs", null, null);
 			Assert.Contains(grids, g => g.StartsWith("21|Printing|Printer|quarterly-report.pdf|Admin|Sales|"));
 			Assert.Contains("cancel job (cancel id 7021", File.ReadAllText(jobsLog).Substring(mark));

@@ -67,11 +67,8 @@ namespace Fenvevo.Tests.Workspace
 				Assert.Empty(run.Inside.ClickMenu("File", "RefreshWorkspace", null));
 			}
 			// 055 cleared the toner level out of the database, 028's refresh read it again from the stand-in and saved it
-			var database = new FbConnectionStringBuilder(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))) { Enlist = false };
-			using (var connection = new FbConnection(database.ConnectionString)) {
-				connection.Open();
-				Assert.Equal("75", Convert.ToString(new FbCommand("SELECT TONER_LEVEL_BLACK FROM DEV_DEVICE_INFO", connection).ExecuteScalar()));
-			}
+			string deviceId = DiscoveredDevice.DeviceId;
+			Assert.Equal("75", DeviceInfo.DeviceListProgram.OnWorkspace(workspace, p => p.Get(deviceId, "TONER_LEVEL_BLACK")));
 		}
 
 		[Fact]
