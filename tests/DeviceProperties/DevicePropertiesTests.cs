@@ -28,20 +28,22 @@ namespace Fenvevo.Tests.DeviceProperties
 		}
 
 		/// <summary>
-		/// The window's Identification, Firmware and Capabilities sections, expanded, show the serial number,
-		/// the firmware versions and the print speed, duplexer, stapler, punch, fax and scanner the stand-in
-		/// reports (polled into the device record and read back from it; a capability shows once it is read).
+		/// The window's Identification, Firmware, Firmware details and Capabilities sections, expanded, show the
+		/// serial number, the firmware versions (the panel browser's in Firmware details) and the print speed,
+		/// duplexer, stapler, punch, fax and scanner the stand-in reports (polled into the device record and read
+		/// back from it; a capability shows once it is read).
 		/// </summary>
 		[Fact]
 		public void TheIdentificationFirmwareAndCapabilitiesSectionsShowTheStandInsValues()
 		{
 			var shown = DialogProgram.RunSections(new[] { "-o", "Properties", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace },
 				"SingleDevicePropDlg", new[] { "lblSerialNumber1", "lblEngineFirmware1", "lblNicFirmware1",
-					"lblPrintSpeed", "lblDuplexer", "lblStapler", "lblPunch", "lblFax", "lblScanner" }, "btnCancel");
+					"lblBrowserFirmware", "lblPrintSpeed", "lblDuplexer", "lblStapler", "lblPunch", "lblFax", "lblScanner" }, "btnCancel");
 
 			Assert.Equal("STANDIN0000001", shown["lblSerialNumber1"]);
 			Assert.Equal("2V4_E000.001.010", shown["lblEngineFirmware1"]);
 			Assert.Equal("SEH 1.2.3", shown["lblNicFirmware1"]);
+			Assert.Equal("2V4_B000.001.005", shown["lblBrowserFirmware"]);
 			Assert.Equal("50 ppm", shown["lblPrintSpeed"]);
 			Assert.Equal("Duplexer", shown["lblDuplexer"]);
 		}

@@ -101,6 +101,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         public const int DEV_SCANNERFIRMWARE = 5048;
         public const int DEV_PANELFIRMWARE = 5049;
         public const int DEV_FAXPORT2FIRMWARE = 7009;
+        public const int DEV_PANELWEBBROWSERFIRMWARE = 5317;
         public const int DEV_DEVICEFUNCTIONTYPE = 5114;
         // stored jobs and virtual mailboxes are kept on the hard disk: read by HardDiskOp
         public const int DEV_STOREDJOBS = 7050;
