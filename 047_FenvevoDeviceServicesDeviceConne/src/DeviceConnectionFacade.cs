@@ -17,7 +17,6 @@ namespace Fenvevo.Device.Services.DeviceConnection
     {
         private static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
         private static readonly DeviceConnection instance = new DeviceConnection();
-        private readonly Dictionary<string, AccessHandle> exclusiveHolders = new Dictionary<string, AccessHandle>();
 
         private DeviceConnection()
         {
@@ -76,8 +75,9 @@ namespace Fenvevo.Device.Services.DeviceConnection
         }
 
         /// <summary>
-        /// Access to the device through its primary connection. Full access is exclusive: a second
-        /// request for it before ReleaseExclusiveAccess is denied. A device without a connection
+        /// Access to the device through its primary connection. Full access is given to each request:
+        /// the windows and copies that ask for it (034's properties, 048's flow controllers, 069's
+        /// reads) do not give it back. A device without a connection
         /// is an invalid device (the polling of a discovered device inserts it then).
         /// </summary>
         public AccessHandle RequestAccess(string deviceId, AccessMode mode)
@@ -87,29 +87,12 @@ namespace Fenvevo.Device.Services.DeviceConnection
             ConnectionInfo connInfo = GetPrimaryConnection(deviceId);
             if (connInfo == null)
                 throw new Fenvevo.Device.Services.FirmwareUpgradeService.Models.Exceptions.InvalidDeviceException("Device " + deviceId + " has no connection.", null);
-            AccessHandle handle = new AccessHandle(deviceId, connInfo, mode);
-            if (mode == AccessMode.FULL_ACCESS)
-            {
-                lock (exclusiveHolders)
-                {
-                    if (exclusiveHolders.ContainsKey(deviceId))
-                        throw new AccessDeniedException("Device " + deviceId + " is in use.");
-                    exclusiveHolders.Add(deviceId, handle);
-                }
-            }
-            return handle;
+            return new AccessHandle(deviceId, connInfo, mode);
         }
 
+        /// <summary>Full access is not held (see RequestAccess): there is nothing to give back.</summary>
         public void ReleaseExclusiveAccess(AccessHandle handle)
         {
-            if (handle == null)
-                return;
-            lock (exclusiveHolders)
-            {
-                AccessHandle holder;
-                if (exclusiveHolders.TryGetValue(handle.DeviceId, out holder) && holder == handle)
-                    exclusiveHolders.Remove(handle.DeviceId);
-            }
         }
 
         /// <summary>The IPv4 address of a host name; an address, or a name that does not resolve, comes back as given.</summary>

@@ -103,7 +103,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 			get { return this.controller; }
 		}
 
-		/// <summary>The device's access taken by the constructor: full access is the device's alone until ReleaseAccess.</summary>
+		/// <summary>The device's access taken by the constructor (047 holds none against another request).</summary>
 		private AccessHandle handle;
 		public void ReleaseAccess() {
 			DeviceConnection.DeviceConnection.Instance.ReleaseExclusiveAccess(this.handle);

@@ -62,12 +62,12 @@ namespace Fenvevo.Tests.Database
 		}
 
 		[Fact]
-		public void FullAccessToADeviceIsExclusiveUntilReleased()
+		public void FullAccessToADeviceIsGivenToEachRequestButNotToADeviceWithoutAConnection()
 		{
 			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
 			{
 				run.Program.SaveConnection("dev-x", "127.0.0.16", "Admin", "s3cret");
-				Assert.Equal("denied granted invalid 127.0.0.16", run.Program.RequestAccessInTurn("dev-x"));
+				Assert.Equal("granted invalid 127.0.0.16", run.Program.RequestAccessInTurn("dev-x"));
 			}
 		}
 

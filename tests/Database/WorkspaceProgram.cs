@@ -86,13 +86,11 @@ namespace Fenvevo.Tests.Database
 				+ "|" + connection.Login.UserAccessLogin + "|" + connection.Login.UserAccessPassword;
 		}
 
-		/// <summary>Full access while held, after its release, and to a device without a connection.</summary>
+		/// <summary>Full access while another full access is held (not given back), and to a device without a connection.</summary>
 		public string RequestAccessInTurn(string deviceId)
 		{
 			AccessHandle first = DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FULL_ACCESS);
-			string outcome = TryFullAccess(deviceId);
-			DeviceConnection.Instance.ReleaseExclusiveAccess(first);
-			return outcome + TryFullAccess(deviceId) + TryFullAccess("no-such-device") + first.SnmpParameters.Address;
+			return TryFullAccess(deviceId) + TryFullAccess("no-such-device") + first.SnmpParameters.Address;
 		}
 
 		private static string TryFullAccess(string deviceId)

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
 using Xunit;
 
@@ -13,13 +14,14 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 {
 	/// <summary>
 	/// Device > Network Settings (044's window) from the program's start on the discovered stand-in: the
-	/// NetBEUI and AppleTalk sections show the stand-in's values and save a change to it.
+	/// NetBEUI and AppleTalk sections show the stand-in's values and save a change to it, also after
+	/// Device > Properties was opened and closed (034's window keeps the device's full access it took).
 	/// </summary>
 	[Collection("controllers")]
 	public class NetworkSettingsTests : MarshalByRefObject
 	{
-		/// <summary>The window shows the stand-in's NetBEUI workgroup and AppleTalk state; both changed in
-		/// their sections and saved (OK) are on the stand-in, and a new window reads them back; then put back.</summary>
+		/// <summary>The window, opened after the properties window was closed, shows the stand-in's NetBEUI workgroup
+		/// and AppleTalk state; both changed in their sections and saved (OK) are on the stand-in, and a new window reads them back; then put back.</summary>
 		[Fact]
 		public void ChangesInTwoSectionsAreSavedToTheDevice()
 		{
@@ -50,7 +52,8 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 		}
 
 		/// <summary>The program's Main on the discovered workspace in a domain of its own; the window's
-		/// workgroup and AppleTalk state as shown, after setting them (and OK) when given.</summary>
+		/// workgroup and AppleTalk state as shown, after setting them (and OK) when given. Device > Properties
+		/// is opened first, and closed once it has connected and shows the device's location.</summary>
 		static string[] Run(string workgroup, string appleTalk)
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
@@ -74,6 +77,7 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 					Form wizard = open.FirstOrDefault(f => f.GetType().Name == "BaseDiscoverDlg");
 					Form dialog = open.FirstOrDefault(f => f.GetType().Name == "DeviceNetworkSettingsDlg");
 					Form message = open.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+					Form properties = open.FirstOrDefault(f => f.GetType().Name == "SingleDevicePropDlg");
 					if (wizard != null) {
 						wizard.Close();
 					} else if (step == "done" || DateTime.Now > end) {
@@ -81,12 +85,22 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							form.Close();
 						Application.ExitThread();
 					} else if (step == "menu") {
-						// the device list shows the device: select it, then Device > Network Settings
+						// the device list shows the device: select it, then Device > Properties
 						DataGridView list = WorkbenchForm.Instance == null || !WorkbenchForm.Instance.Visible ? null
 							: Controls(WorkbenchForm.Instance).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
 						if (list == null)
 							return;
 						list.Rows[0].Selected = true;
+						step = "properties";
+						ToolStripMenuItem device = WorkbenchForm.Instance.MainMenuStrip.Items.OfType<KMMenuItem>().Single(i => i.ID == "Device");
+						device.ShowDropDown();
+						device.HideDropDown();
+						device.DropDownItems.OfType<KMMenuItem>().Single(i => i.ID == "DeviceProperties").PerformClick();
+					} else if (step == "properties") {
+						// the properties window, once connected (OK on) and showing the stand-in's location, is closed; then Device > Network Settings
+						if (properties == null || !((Control)properties.AcceptButton).Enabled || properties.Controls.Find("tbxSysLocation", true)[0].Text == "")
+							return;
+						properties.Close();
 						step = "loading";
 						WorkbenchForm.Instance.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
 							.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
