@@ -46,12 +46,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             this.multiSetStyle = multiSet;
             this.flowController = controller;
             if (flowController == null && deviceIds != null && deviceIds.Count == 1)
-            {
-                FlowController own = new FlowController(deviceIds[0]);
-                flowController = own;
-                // the window's own flow controller gives the device's full access back when it closes
-                FormClosed += delegate { own.ReleaseAccess(); };
-            }
+                flowController = new FlowController(deviceIds[0]);
             InitializeComponent();
         }
 

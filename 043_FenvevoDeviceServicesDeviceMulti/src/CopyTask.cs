@@ -56,7 +56,6 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             int errosCount = -1;
 
             SnmpPropFile propFile = null;
-            FlowController destFlowController = null;
             bool isForbidden = false;
             // Despite the name, this stays true unless WakeUp throws. While it is true, the save
             // is attempted.
@@ -108,7 +107,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             return;
                         }
 
-                        destFlowController = new FlowController(device, realLoginLevel);
+                        FlowController destFlowController = new FlowController(device, realLoginLevel);
                         destFlowController.DeviceController.MultiSetMode = true;
 
                         // Third-generation Alphard devices treat an access-denied connection as
@@ -445,9 +444,6 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             }
             finally
             {
-                // the destination device's full access goes back once its copy has ended
-                if (destFlowController != null)
-                    destFlowController.ReleaseAccess();
                 finishEvent.Set();
             }
         }

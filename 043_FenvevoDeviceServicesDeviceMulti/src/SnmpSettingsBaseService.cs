@@ -444,9 +444,6 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 ps.Result = new SourceCommunicationException();
 			}
 
-			// The read is done: the source device's full access goes back (a copy to it asks for it).
-			if (sourceController is FlowController)
-				((FlowController)sourceController).ReleaseAccess();
 			CoperUtilites.WriteDebugLog("SnmpSettingsBaseCopier.CreateFlowController propsSuccess: " + propsSuccess.ToString());
 			if (propsSuccess == 0)
 			{

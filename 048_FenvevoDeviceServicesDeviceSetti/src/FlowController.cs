@@ -51,6 +51,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 					this.nicFirmware = conn.NicFirmware;
 				}
 			}
+			AccessHandle handle = null;
 			try {
 				handle = DeviceConnection.DeviceConnection.Instance.RequestAccess(deviceId, AccessMode.FullAccess);
 				this.connectionStatus = FlowControllerConnectionStatus.FullAccess;
@@ -101,12 +102,6 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 		public IMultiSetStatefulDeviceController DeviceController {
 			get { return this.controller; }
-		}
-
-		/// <summary>The device's access taken by the constructor (047 holds none against another request).</summary>
-		private AccessHandle handle;
-		public void ReleaseAccess() {
-			DeviceConnection.DeviceConnection.Instance.ReleaseExclusiveAccess(this.handle);
 		}
 
 		private FlowControllerConnectionStatus connectionStatus = FlowControllerConnectionStatus.NoConnection;

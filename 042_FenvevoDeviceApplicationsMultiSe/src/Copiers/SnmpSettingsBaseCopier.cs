@@ -457,9 +457,6 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             }
             finally
             {
-                // The read is done: the source device's full access goes back (a copy to it asks for it).
-                if (sourceController is FlowController)
-                    ((FlowController)sourceController).ReleaseAccess();
             	// The dialog is disposed through InvokeMethod so it happens on the thread that
             	// owns the UI rather than the worker thread.
             	ps.InvokeMethod(new DisposeSectionsDialogDelegate(DisposeSectionsDialog), new object[] { dlg });
