@@ -66,9 +66,9 @@ namespace Fenvevo.Tests.Workspace
 				Assert.Equal(1, run.Inside.ListedDevices(1));
 				Assert.Empty(run.Inside.ClickMenu("File", "RefreshWorkspace", null));
 			}
-			// 055 cleared the toner level out of the database, 028's refresh read it again from the stand-in and saved it
+			// 055 cleared the toner level and the address book's support (the Address Book command's condition) out of the database, 028's refresh read them again from the stand-in and saved them
 			string deviceId = DiscoveredDevice.DeviceId;
-			Assert.Equal("75", DeviceInfo.DeviceListProgram.OnWorkspace(workspace, p => p.Get(deviceId, "TONER_LEVEL_BLACK")));
+			Assert.Equal("75|Yes", DeviceInfo.DeviceListProgram.OnWorkspace(workspace, p => p.Get(deviceId, "TONER_LEVEL_BLACK") + "|" + p.Get(deviceId, "SUPPORT_ADDRESS_BOOK")));
 		}
 
 		[Fact]
