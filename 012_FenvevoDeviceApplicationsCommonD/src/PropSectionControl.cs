@@ -622,14 +622,16 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         /// <summary>
         /// The properties to write: shown, changed by the user and enabled, with the values of
-        /// their controls.
+        /// their controls. A property without a panel of its own, which its section shows and
+        /// gathers itself (053's weekly timer days, 30000), is written when changed and writable.
         /// </summary>
         public virtual SectionEntity GetSaveSection()
         {
             SectionEntity save = new SectionEntity();
             foreach (PropertyEntity property in GetSectionEntity().Properties)
             {
-                if (property.IsPropertyRendered && (property.IsChanged || MultiSetStyle) && IsPropertyEnabled(property))
+                if (property.IsPropertyRendered && (property.IsChanged || MultiSetStyle) && (IsPropertyEnabled(property) || property.IsChanged
+                    && FindPanel(property.PropertyID) == null && (property.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle)))
                 {
                     property.Value = GetPropertyValue(property);
                     if (MultiSetStyle && SkipEmptyValueInMultiSet && (property.Value == null || property.Value as string == String.Empty))

@@ -2,7 +2,7 @@
 # seed() gives a new state the values the settings windows read through Conf/property-map.xml (the job
 # log's maximum records, the job status display's columns, the priority feeder's automatic change, the
 # offset of each job, the custom original and paper sizes with their ranges, the length unit, the maintenance
-# report's mail) and the network settings 044's wireless IPv6 and IPv4 sections read (get_network_setting: a
+# report's mail, the weekly timer's days) and the network settings 044's wireless IPv6 and IPv4 sections read (get_network_setting: a
 # wireless LAN card, its IPv6 manual address and its IPv4 address); the responder keeps and merges what set_X sends, a set_system_setting after completed(): a job
 # status display list is kept by position (the program sends a column as its position in the list, earlier
 # positions empty), and a list of the job display section not sent is kept.
@@ -47,6 +47,14 @@ def seed(kept):
                      + "<interval_for_week><mail_sending_date>MONDAY</mail_sending_date><mail_sending_time>9"
                      + "</mail_sending_time></interval_for_week></mail_sending_interval></maintenance_mail_setting>"
                      + "</ns0:report_setting>" + system[0][end:])
+    # the weekly timer's seven days (053's 30000, EnergySavingTimerConvertor): power on (sleep out) and off (sleep in), all off
+    if not any("energy_saving_timer" in e for e in system):
+        end = system[0].rindex("</")
+        system[0] = (system[0][:end] + "".join(
+            "<ns0:energy_saving_timer><ns0:day_of_the_week>%s</ns0:day_of_the_week><ns0:sleep_out_timer_enable>OFF"
+            "</ns0:sleep_out_timer_enable><ns0:sleep_out_timer>2000-01-01T08:00:00</ns0:sleep_out_timer><ns0:sleep_in_timer_enable>"
+            "OFF</ns0:sleep_in_timer_enable><ns0:sleep_in_timer>2000-01-01T20:00:00</ns0:sleep_in_timer></ns0:energy_saving_timer>" % day
+            for day in ("SUNDAY", "MONDAY", "TUESDAY", "WEDNESDAY", "THURSDAY", "FRIDAY", "SATURDAY")) + system[0][end:])
     # the wireless LAN card and its IPv6 address join the network settings kept (maintenance.py's proxy)
     net = kept[PATH].setdefault("network_setting", ["<information></information>"])
     if not any("wireless_lan" in e for e in net):

@@ -7,12 +7,13 @@ using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.SystemSettings.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Tests.Controllers;
 using Xunit;
 
 namespace Fenvevo.Tests.SystemSettings
 {
-	/// <summary>The system settings dialog (053) from the program's start: values changed in two sections, applied, read back.</summary>
+	/// <summary>The system settings dialog (053) from the program's start: values changed, applied, read back.</summary>
 	[Collection("controllers")]
 	public class SystemSettingsSaveTests : MarshalByRefObject
 	{
@@ -34,29 +35,55 @@ namespace Fenvevo.Tests.SystemSettings
 			string newColumn = column == "Total printed pages" ? "Color/Black & White" : "Total printed pages";
 			int newRecords = records == 500 ? 501 : 500;
 			try {
-				Assert.Equal(column + "|" + records, Run(args, newColumn, newRecords));
-				Assert.Equal(newColumn + "|" + newRecords, Run(args, null, 0));
+				Assert.Equal(column + "|" + records, Run(args, newColumn, newRecords, null));
+				Assert.Equal(newColumn + "|" + newRecords, Run(args, null, 0, null));
 			} finally {
 				device.SetProperty(30402, new ArrayList { column });
 				device.SetProperty(30503, records);
 			}
 		}
 
-		/// <summary>The program run in an AppDomain of its own: what the dialog shows once loaded, then (column given) the two values changed and applied.</summary>
-		private static string Run(string[] args, string column, int records)
+		/// <summary>
+		/// The weekly timer section (30000, device_setting's system_setting TIMER): Monday's power on switched
+		/// On at a new time and applied; the stand-in holds it. The stand-in's days are put back.
+		/// </summary>
+		[Fact]
+		public void AppliedWeeklyTimerDayIsHeldByTheStandIn()
+		{
+			string[] args = { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", SystemSettingsProgram.NewWorkspace() };
+			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
+			adaptorParams.AdaptorSoapParams.User = "Admin";
+			adaptorParams.AdaptorSoapParams.Password = "Admin";
+			IMultiSetStatefulDeviceController device = DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+			IList days = (IList)((RequestResult)device.GetProperty(30000)).getValue();
+			EnergySavingTimer monday = days.Cast<EnergySavingTimer>().First(d => d.DayOfTheWeek == "MONDAY");
+			string time = monday.OnTimerTime == "7:30" ? "6:45" : "7:30";
+			try {
+				Run(args, null, 0, time);
+				// read through a new controller: the first one's cache keeps the value it read for some seconds
+				IList held = (IList)((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(30000)).getValue();
+				monday = held.Cast<EnergySavingTimer>().First(d => d.DayOfTheWeek == "MONDAY");
+				Assert.Equal("True " + time, monday.OnTimerEnabled + " " + monday.OnTimerTime);
+			} finally {
+				device.SetProperty(30000, days);
+			}
+		}
+
+		/// <summary>The program run in an AppDomain of its own: what the dialog shows once loaded, then (column given) the two values changed and applied, or (onTime given) Monday's power on.</summary>
+		private static string Run(string[] args, string column, int records, string onTime)
 		{
 			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null,
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var program = (SystemSettingsSaveTests)domain.CreateInstanceAndUnwrap(
 					typeof(SystemSettingsSaveTests).Assembly.FullName, typeof(SystemSettingsSaveTests).FullName);
-				return program.Shown(args, column, records);
+				return program.Shown(args, column, records, onTime);
 			} finally {
 				Fenvevo.Tests.Domains.Unload(domain);
 			}
 		}
 
-		public string Shown(string[] args, string column, int records)
+		public string Shown(string[] args, string column, int records, string onTime)
 		{
 			string shown = null;
 			bool applied = false;
@@ -70,7 +97,15 @@ namespace Fenvevo.Tests.SystemSettings
 					PropertiesPanel panel = dialog == null ? null : Find<PropertiesPanel>(dialog).First();
 					JobDisplaySettings display = panel == null ? null : panel.Sections.OfType<JobDisplaySettings>().FirstOrDefault();
 					ReportSection log = panel == null ? null : panel.Sections.OfType<ReportSection>().FirstOrDefault();
-					if (shown == null && display != null && log != null && display.GetPropertyById(30402).IsPropertyRendered && log.GetPropertyById(30503).IsPropertyRendered) {
+					WeeklyTimerSettingsSection weekly = panel == null ? null : panel.Sections.OfType<WeeklyTimerSettingsSection>().FirstOrDefault();
+					if (shown == null && onTime != null && weekly != null && weekly.GetPropertyById(30000).IsPropertyRendered) {
+						Control day = dialog.Controls.Find("weeklyTimerControlMonday", true)[0];
+						((RadioButton)day.Controls.Find("radioButtonPowerOnOn", true)[0]).Checked = true;
+						((DateTimePicker)day.Controls.Find("dateTimePickerOnTimer", true)[0]).Value = DateTime.Today.Add(TimeSpan.Parse(onTime));
+						shown = onTime;
+						Button apply = Find<Button>(dialog).First(b => b.Text == "Apply");
+						dialog.BeginInvoke((MethodInvoker)delegate { apply.PerformClick(); applied = true; });
+					} else if (shown == null && onTime == null && display != null && log != null && display.GetPropertyById(30402).IsPropertyRendered && log.GetPropertyById(30503).IsPropertyRendered) {
 						ComboBox combo = (ComboBox)dialog.Controls.Find("comboBoxPrintingJobsColumn1", true)[0];
 						NumericUpDown number = (NumericUpDown)dialog.Controls.Find("numericUpDownJobLogHistoryNumberOfRecords", true)[0];
 						shown = combo.Text + "|" + number.Value;

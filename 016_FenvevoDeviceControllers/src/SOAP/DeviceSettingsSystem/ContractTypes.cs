@@ -233,6 +233,9 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         public Fenvevo.Device.Controllers.SOAP.DeviceSettings.CENTI_INCH_SWITCH_SETTING_ENTRY centi_inch_switch_setting { get; set; }
         // the maintenance report's mail (053 MaintenanceReportSection, 31550-31553)
         public REPORT_SETTING_ENTRY report_setting { get; set; }
+        // the weekly timer's days (053 WeeklyTimerSettingsSection, 30000; EnergySavingTimerConvertor)
+        [System.Xml.Serialization.XmlElementAttribute("energy_saving_timer")]
+        public ENERGY_SAVING_TIMER_ENTRY[] energy_saving_timer { get; set; }
     }
 
     [System.SerializableAttribute()]
