@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.SystemSettings.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Tests.Controllers;
 using Xunit;
 
 namespace Fenvevo.Tests.SystemSettings
@@ -24,17 +22,14 @@ namespace Fenvevo.Tests.SystemSettings
 		public void AppliedMaintenanceMailRecipientIsHeldAndReadBackByANewWindow()
 		{
 			string[] args = { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", SystemSettingsProgram.NewWorkspace() };
-			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-			adaptorParams.AdaptorSoapParams.User = "Admin";
-			adaptorParams.AdaptorSoapParams.Password = "Admin";
-			IMultiSetStatefulDeviceController device = DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+			IMultiSetStatefulDeviceController device = SystemSettingsProgram.StandIn();
 			string id = ((RequestResult)device.GetProperty(31550)).getValue() as string;
 			string recipient = ((RequestResult)device.GetProperty(31551)).getValue() as string;
 			string newRecipient = recipient == "maintenance@example.com" ? "service@example.com" : "maintenance@example.com";
 			try {
 				Assert.Equal(id + "|" + recipient, Run(args, newRecipient));
 				// read through a new controller: the first one's cache keeps the value it read for some seconds
-				Assert.Equal(newRecipient, ((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(31551)).getValue());
+				Assert.Equal(newRecipient, ((RequestResult)SystemSettingsProgram.StandIn().GetProperty(31551)).getValue());
 				Assert.Equal(id + "|" + newRecipient, Run(args, null));
 			} finally {
 				device.SetProperty(31551, recipient);

@@ -44,6 +44,15 @@ namespace Fenvevo.Tests.SystemSettings
 			return DiscoveredDevice.Workspace;
 		}
 
+		/// <summary>A controller of the stand-in with the wizard's login, to read and put back its values.</summary>
+		public static Fenvevo.Device.Controllers.DeviceController.IMultiSetStatefulDeviceController StandIn()
+		{
+			var adaptorParams = new Fenvevo.Core.Adaptors.AdaptorParams(Fenvevo.Tests.Controllers.ControllersStandIn.Address);
+			adaptorParams.AdaptorSoapParams.User = "Admin";
+			adaptorParams.AdaptorSoapParams.Password = "Admin";
+			return Fenvevo.Device.Controllers.DeviceController.DeviceController.GetController(Fenvevo.Tests.Controllers.ControllersStandIn.Model, adaptorParams);
+		}
+
 		public string Shown(string[] args, int timeoutMs)
 		{
 			string shown = null;

@@ -3,12 +3,10 @@ using System.Collections;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Common.Gui;
 using Fenvevo.Device.Applications.SystemSettings.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Types;
-using Fenvevo.Tests.Controllers;
 using Xunit;
 
 namespace Fenvevo.Tests.SystemSettings
@@ -26,10 +24,7 @@ namespace Fenvevo.Tests.SystemSettings
 		public void AppliedJobDisplayColumnAndJobLogRecordsAreReadBackByANewWindow()
 		{
 			string[] args = { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", SystemSettingsProgram.NewWorkspace() };
-			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-			adaptorParams.AdaptorSoapParams.User = "Admin";
-			adaptorParams.AdaptorSoapParams.Password = "Admin";
-			IMultiSetStatefulDeviceController device = DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+			IMultiSetStatefulDeviceController device = SystemSettingsProgram.StandIn();
 			string column = (string)((ArrayList)((RequestResult)device.GetProperty(30402)).getValue())[0];
 			int records = ((RequestResult)device.GetProperty(30503)).IntegerValue;
 			string newColumn = column == "Total printed pages" ? "Color/Black & White" : "Total printed pages";
@@ -51,17 +46,14 @@ namespace Fenvevo.Tests.SystemSettings
 		public void AppliedWeeklyTimerDayIsHeldByTheStandIn()
 		{
 			string[] args = { "-o", "SystemSettings", "-a", "127.0.0.1", "-w", SystemSettingsProgram.NewWorkspace() };
-			AdaptorParams adaptorParams = new AdaptorParams(ControllersStandIn.Address);
-			adaptorParams.AdaptorSoapParams.User = "Admin";
-			adaptorParams.AdaptorSoapParams.Password = "Admin";
-			IMultiSetStatefulDeviceController device = DeviceController.GetController(ControllersStandIn.Model, adaptorParams);
+			IMultiSetStatefulDeviceController device = SystemSettingsProgram.StandIn();
 			IList days = (IList)((RequestResult)device.GetProperty(30000)).getValue();
 			EnergySavingTimer monday = days.Cast<EnergySavingTimer>().First(d => d.DayOfTheWeek == "MONDAY");
 			string time = monday.OnTimerTime == "7:30" ? "6:45" : "7:30";
 			try {
 				Run(args, null, 0, time);
 				// read through a new controller: the first one's cache keeps the value it read for some seconds
-				IList held = (IList)((RequestResult)DeviceController.GetController(ControllersStandIn.Model, adaptorParams).GetProperty(30000)).getValue();
+				IList held = (IList)((RequestResult)SystemSettingsProgram.StandIn().GetProperty(30000)).getValue();
 				monday = held.Cast<EnergySavingTimer>().First(d => d.DayOfTheWeek == "MONDAY");
 				Assert.Equal("True " + time, monday.OnTimerEnabled + " " + monday.OnTimerTime);
 			} finally {
