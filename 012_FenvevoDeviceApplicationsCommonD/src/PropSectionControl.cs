@@ -630,8 +630,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             SectionEntity save = new SectionEntity();
             foreach (PropertyEntity property in GetSectionEntity().Properties)
             {
-                if (property.IsPropertyRendered && (property.IsChanged || MultiSetStyle) && (IsPropertyEnabled(property) || property.IsChanged
-                    && FindPanel(property.PropertyID) == null && (property.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle)))
+                if (!property.IsPropertyRendered || !(property.IsChanged || MultiSetStyle))
+                    continue;
+                Control panel = FindPanel(property.PropertyID);
+                if (panel == null ? property.IsChanged && (property.Access == PropertyEntity.PropertyAccess.ReadWrite || MultiSetStyle) : IsPropertyEnabled(panel))
                 {
                     property.Value = GetPropertyValue(property);
                     if (MultiSetStyle && SkipEmptyValueInMultiSet && (property.Value == null || property.Value as string == String.Empty))
