@@ -5,6 +5,8 @@
 # names (adds) a mailbox, VMPW id,old,new sets its password (lock on when it is not 0; refused
 # when old does not match), JOBD 9,id[,password] deletes one, JOBD 15,0,0 deletes all. Each change
 # counts up kcprtMailBoxStateCounter, which the operator waits for. Passwords are kept in vmb.json.
+# Likewise 018's StoredJobsTcpOperator: JOBD 1,"id" (2,"id") deletes the temporary (permanent) stored
+# job of that id from the table that 018's StoredJobsSnmpOperator reads.
 import json, os, re
 import device_mib
 
@@ -13,6 +15,8 @@ PASSWORDS = os.path.join(STATE_DIR, "vmb.json")
 COUNTER, USED = ".1.3.6.1.4.1.1347.43.22.1.1.3.1", ".1.3.6.1.4.1.1347.43.22.1.1.4.1"
 # mailbox columns: used flag, label, lock, documents, pages, occupied size, shared size
 COLUMNS = {2: "integer", 3: "string", 4: "integer", 5: "integer", 6: "integer", 7: "integer", 8: "integer"}
+# stored jobs columns: id, name, owner, time, pages, size, storage (1 temporary, 2 permanent)
+SJOB = ".1.3.6.1.4.1.1347.43.20.11.1.%d.1.%d"
 COMMAND = re.compile(r'(VMAL|VMPW|JOBD)\s*([^;]*);')
 
 
@@ -25,7 +29,7 @@ def args(text):
 
 
 def received(data):
-    """Called by tcp_sink with what a connection sent: applies its mailbox commands."""
+    """Called by tcp_sink with what a connection sent: applies its mailbox and stored-job commands."""
     commands = COMMAND.findall(data.decode("latin-1"))
     if not commands:
         return
@@ -58,6 +62,11 @@ def received(data):
         elif name == "JOBD" and a and a[0] == "9" and len(a) >= 2 and used(int(a[1])):
             if passwords.get(a[1], "0") in ("0", a[2] if len(a) > 2 else "0"):
                 remove(int(a[1]))
+        elif name == "JOBD" and len(a) == 2 and a[0] in ("1", "2"):
+            for k in [k for k in values if k[:-1] == device_mib.key(SJOB % (2, 0))[:-1] and values[k][1] == a[1]
+                      and values.get(device_mib.key(SJOB % (8, k[-1])), ("", ""))[1] == a[0]]:
+                for col in range(2, 9):
+                    values.pop(device_mib.key(SJOB % (col, k[-1])), None)
         elif name == "JOBD" and a and a[0] == "15":
             for k in [k for k in values if k[:-1] == column(2, 0)[:-1]]:
                 remove(k[-1])

@@ -94,7 +94,7 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
-        public void StoredJobsCommandsReachPort9100()
+        public void StoredJobsCommandsReachPort9100AndADeletedJobIsGone()
         {
             IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "Admin", "Admin" });
             controller.Reinitialize();
@@ -107,6 +107,10 @@ namespace Fenvevo.Tests.Controllers
             mark = ControllersStandIn.SinkMark();
             controller.DeleteStoredJobs(new List<StoredJobsValue> { job });
             Assert.True(ControllersStandIn.SinkReceived("!R! JOBD 1,\"J0001\";EXIT;", mark));
+            controller.Reinitialize();
+            int count = controller.GetStoredJobsCount();
+            new ControllersStandIn(); // its start puts J0001 back for the other tests
+            Assert.Equal(0, count); // J0001 was the only one
         }
 
         [Fact]
