@@ -40,12 +40,14 @@ namespace Fenvevo.Tests.DocumentBox
 			Assert.Contains("0001 : Fax", log);
 		}
 
-		/// <summary>A box with a password added in the window with the box dialog is on the device, opened,
-		/// renamed, then deleted (the administrator's login reaches it without its password).</summary>
+		/// <summary>A box with a password added in the window with the box dialog (its password boxes hide
+		/// what is typed) is on the device, opened, renamed, then deleted (the administrator's login
+		/// reaches it without its password).</summary>
 		[Fact]
 		public void BoxIsAddedRenamedAndDeletedOnTheDevice()
 		{
 			var log = Run("edit", "-o", "DocumentBox", "-a", DiscoveredDevice.Address, "-w", DiscoveredDevice.Workspace);
+			Assert.DoesNotContain("password shown", log);
 			Assert.Equal(new[] { "added:Added box", "renamed:Renamed box", "deleted" }, log.Take(3).ToArray());
 			Assert.DoesNotContain(Boxes(), b => b.BoxName == "Renamed box" || b.BoxName == "Added box");
 		}
@@ -248,6 +250,8 @@ namespace Fenvevo.Tests.DocumentBox
 				case "add":
 					if (dialog == null)
 						return false;
+					if (Field<TextBox>(dialog, "tbNewPassword").PasswordChar == '\0' || Field<TextBox>(dialog, "tbConfirmPassword").PasswordChar == '\0')
+						log.Add("password shown");
 					Field<TextBox>(dialog, "tbName").Text = script == "password" ? "Refused box" : "Added box";
 					// a shared box has a password (for "password" one that is not printable ASCII)
 					Field<CheckBox>(dialog, "chckShared").Checked = true;
