@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,28 +15,31 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 {
 	/// <summary>
 	/// Device > Network Settings (044's window) from the program's start on the discovered stand-in: the
-	/// NetBEUI and AppleTalk sections show the stand-in's values and save a change to it, also after
+	/// NetBEUI, AppleTalk and SNMPv3 sections show the stand-in's values and save a change to it, also after
 	/// Device > Properties was opened and closed (034's window keeps the device's full access it took).
 	/// </summary>
 	[Collection("controllers")]
 	public class NetworkSettingsTests : MarshalByRefObject
 	{
-		/// <summary>The window, opened after the properties window was closed, shows the stand-in's NetBEUI workgroup
-		/// and AppleTalk state; both changed in their sections and saved (OK) are on the stand-in, and a new window reads them back; then put back.</summary>
+		/// <summary>The window, opened after the properties window was closed, shows the stand-in's NetBEUI workgroup,
+		/// AppleTalk and SNMPv3 state; all changed in their sections and saved (OK) are on the stand-in (SNMPv3 Off:
+		/// kmGrowthModelSNMPv3enable 4), and a new window reads them back; then put back.</summary>
 		[Fact]
-		public void ChangesInTwoSectionsAreSavedToTheDevice()
+		public void ChangesInThreeSectionsAreSavedToTheDevice()
 		{
 			string workgroup = Get(10108), appleTalk = Get(5077);
 			string other = appleTalk == "On" ? "Off" : "On", group = workgroup == "NETSET17" ? "NETSET18" : "NETSET17";
 			try {
 				// the window first shows the stand-in's values
-				Assert.Equal(new[] { workgroup, appleTalk }, Run(group, other));
+				Assert.Equal(new[] { workgroup, appleTalk, "On" }, Run(group, other));
 				Assert.Equal(group, Get(10108));
 				Assert.Equal(other, Get(5077));
-				Assert.Equal(new[] { group, other }, Run(null, null));
+				Assert.Contains(".1.3.6.1.4.1.1347.99.35.7.1 integer 4", File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device", "device-mib.state")));
+				Assert.Equal(new[] { group, other, "Off" }, Run(null, null));
 			} finally {
 				Controller().SetProperty(10108, workgroup);
 				Controller().SetProperty(5077, appleTalk);
+				Controller().SetProperty(10150, 3);
 			}
 		}
 
@@ -52,7 +56,7 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 		}
 
 		/// <summary>The program's Main on the discovered workspace in a domain of its own; the window's
-		/// workgroup and AppleTalk state as shown, after setting them (and OK) when given. Device > Properties
+		/// workgroup, AppleTalk and SNMPv3 state as shown, after setting them and SNMPv3 Off (and OK) when given. Device > Properties
 		/// is opened first, and closed once it has connected and shows the device's location.</summary>
 		static string[] Run(string workgroup, string appleTalk)
 		{
@@ -111,15 +115,17 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 							&& t.Parent != null && t.Parent.Tag is int && (int)t.Parent.Tag == 10108);
 						RadioButton on = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOn");
 						RadioButton off = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name == "radioAppleTalkOff");
-						if (group == null || group.Text == "" || !on.Checked && !off.Checked)
+						RadioButton v3 = Controls(dialog).OfType<RadioButton>().FirstOrDefault(r => r.Name.StartsWith("radioSnmpV3O") && r.Checked);
+						if (group == null || group.Text == "" || !on.Checked && !off.Checked || v3 == null)
 							return;
-						shown = new[] { group.Text, on.Checked ? "On" : "Off" };
+						shown = new[] { group.Text, on.Checked ? "On" : "Off", v3.Name.Substring(11) };
 						if (workgroup == null) {
 							step = "done";
 							return;
 						}
 						group.Text = workgroup;
 						(appleTalk == "On" ? on : off).Checked = true;
+						Controls(dialog).OfType<RadioButton>().First(r => r.Name == "radioSnmpV3Off").Checked = true;
 						step = "saving";
 						Button ok = Controls(dialog).OfType<Button>().First(b => b.Text == "OK");
 						dialog.BeginInvoke((Action)ok.PerformClick);

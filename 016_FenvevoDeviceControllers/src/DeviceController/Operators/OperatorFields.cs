@@ -304,7 +304,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public enum IFaxTtiPosition { Outside = 1, Inside = 2 }
     public enum OutputCollate { Off = 0, Collate = 1 }
     public enum OutputOffset { Off = 0, On = 1 }
-    public enum SnmpV3Enable { On = 3, Off = 4 }
+    public enum SnmpV3Enable { ON = 3, OFF = 4 }
 }
 
 namespace Fenvevo.Device.Snmp
