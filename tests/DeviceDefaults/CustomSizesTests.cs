@@ -17,7 +17,8 @@ namespace Fenvevo.Tests.DeviceDefaults
 	/// <summary>
 	/// The default settings window's custom paper and original sizes (027, issue 18), run from the
 	/// program's start (`-o DefaultSettings -a 127.0.0.1`) on the discovered stand-in: their sizes
-	/// and ranges go over the device_setting web service (property-map.xml, CustomSizeConvertor).
+	/// and ranges go over the device_setting web service (property-map.xml, CustomSizeConvertor); so does
+	/// the Output section's offset documents per job (20300, MapEnumConvertor).
 	/// </summary>
 	[Collection("controllers")]
 	public class CustomSizesTests : MarshalByRefObject
@@ -45,6 +46,24 @@ namespace Fenvevo.Tests.DeviceDefaults
 				Controller().SetProperty(60330, paper);
 				Controller().SetProperty(60332, original);
 			}
+		}
+
+		/// <summary>Offset documents per job switched in the window and applied: the stand-in holds it; put back after.</summary>
+		[Fact]
+		public void OffsetDocumentsPerJobIsSaved()
+		{
+			string was = Offset(), other = was == "Off" ? "On" : "Off";
+			try {
+				Run("offset " + other);
+				Assert.Equal(other, Offset());
+			} finally {
+				Controller().SetProperty(20300, was);
+			}
+		}
+
+		static string Offset()
+		{
+			return ((RequestResult)Controller().GetProperty(20300)).getValue().ToString();
 		}
 
 		static IDeviceController Controller()
@@ -95,6 +114,14 @@ namespace Fenvevo.Tests.DeviceDefaults
 						foreach (Form form in open.Reverse())
 							form.Close();
 						Application.ExitThread();
+					} else if (step == "loading" && job.StartsWith("offset")) {
+						Output output = sections.OfType<Output>().FirstOrDefault();
+						if (output != null && !loading && output.GetPropertyById(20300).IsPropertyRendered) {
+							((RadioButton)dialog.Controls.Find("radioButton_offsetdocumentsperJob" + job.Substring(7).ToUpper(), true)[0]).Checked = true;
+							step = "saving";
+							Button apply = Controls(dialog).OfType<Button>().First(b => b.Text == "Apply");
+							dialog.BeginInvoke((Action)apply.PerformClick);
+						}
 					} else if (step == "loading" && paper != null && !loading && box(paper, "numericPaperSizeEntryX1").Enabled
 						&& box(paper, "numericPaperSizeEntryX1").Minimum > 0 && box(original, "numericOrigSizeEntryX1").Minimum > 0) {
 						// the sections' ranges are set as their sizes are shown
