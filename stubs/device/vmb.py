@@ -24,6 +24,10 @@ def column(col, box):
     return device_mib.key(".1.3.6.1.4.1.1347.43.22.2.1.%d.1.1.%d" % (col, box))
 
 
+def job(col, n):
+    return device_mib.key(SJOB % (col, n))
+
+
 def args(text):
     return [a.strip().strip('"') for a in re.findall(r'"[^"]*"|[^,]+', text)]
 
@@ -63,10 +67,10 @@ def received(data):
             if passwords.get(a[1], "0") in ("0", a[2] if len(a) > 2 else "0"):
                 remove(int(a[1]))
         elif name == "JOBD" and len(a) == 2 and a[0] in ("1", "2"):
-            for k in [k for k in values if k[:-1] == device_mib.key(SJOB % (2, 0))[:-1] and values[k][1] == a[1]
-                      and values.get(device_mib.key(SJOB % (8, k[-1])), ("", ""))[1] == a[0]]:
+            for k in [k for k in values if k[:-1] == job(2, 0)[:-1] and values[k][1] == a[1]
+                      and values.get(job(8, k[-1]), ("", ""))[1] == a[0]]:
                 for col in range(2, 9):
-                    values.pop(device_mib.key(SJOB % (col, k[-1])), None)
+                    values.pop(job(col, k[-1]), None)
         elif name == "JOBD" and a and a[0] == "15":
             for k in [k for k in values if k[:-1] == column(2, 0)[:-1]]:
                 remove(k[-1])
