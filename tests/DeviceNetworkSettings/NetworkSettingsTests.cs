@@ -9,6 +9,7 @@ using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
+using Fenvevo.Tests.Controllers;
 using Xunit;
 
 namespace Fenvevo.Tests.DeviceNetworkSettings
@@ -34,7 +35,7 @@ namespace Fenvevo.Tests.DeviceNetworkSettings
 				Assert.Equal(new[] { workgroup, appleTalk, "On" }, Run(group, other));
 				Assert.Equal(group, Get(10108));
 				Assert.Equal(other, Get(5077));
-				Assert.Contains(".1.3.6.1.4.1.1347.99.35.7.1 integer 4", File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("FENVEVO_DEVICE_DIR") ?? "/tmp/fenvevo-device", "device-mib.state")));
+				Assert.Contains(".1.3.6.1.4.1.1347.99.35.7.1 integer 4", File.ReadAllLines(Path.Combine(ControllersStandIn.StateDir, "device-mib.state")));
 				Assert.Equal(new[] { group, other, "Off" }, Run(null, null));
 			} finally {
 				Controller().SetProperty(10108, workgroup);
