@@ -91,21 +91,6 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     ? null 
                     : (string)counterRows[0]["ACCOUNT_STATUS"];
 
-                // Set of statuses here for testing only
-                int rehashHashCode = Math.Abs(accountId.GetHashCode()) % 3;
-                if (rehashHashCode == 0)
-                {
-                    status = "Ready";
-                }
-                else if (rehashHashCode == 1)
-                {
-                    status = "Limit Warning";
-                }
-                else if (rehashHashCode == 2)
-                {
-                    status = "Limit Exceeded";
-                }
-
                 return status;
             }
             catch (Exception ex)
@@ -1001,6 +986,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
 
         public static void ResetCounters(List<string> deviceIDs)
         {
+            bool isReset = false;
             lock (datasetLock)
             {
                 try
@@ -1024,24 +1010,29 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     }
 
                     SubmitToDB();
+                    isReset = true;
                 }
                 catch (Exception ex)
                 {
                     logger.Error("AccountInfoMemoryDB:ResetCounters by device IDs: " + ex.Message);
                     logger.Error("AccountInfoMemoryDB:ResetCounters by device IDs: " + ex.StackTrace);
+                    throw;
                 }
                 finally
                 {
                     EndConnection();
 
-                    // Events are sent for every requested device even when the reset failed and
-                    // was only logged.
-                    foreach (string deviceID in deviceIDs)
+                    // Events are sent for every requested device only when the reset was
+                    // committed.
+                    if (isReset)
                     {
-                        // Send event about the update account operation.
-                        GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
-                        e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { deviceID });
-                        EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
+                        foreach (string deviceID in deviceIDs)
+                        {
+                            // Send event about the update account operation.
+                            GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
+                            e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { deviceID });
+                            EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
+                        }
                     }
                 }
             }
@@ -1049,6 +1040,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
 
         public static void ResetCounters(Dictionary<string, List<string>> accountsToReset)
         {
+            bool isReset = false;
             lock (datasetLock)
             {
                 try
@@ -1076,22 +1068,27 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     }
                     
                     SubmitToDB();
+                    isReset = true;
                 }
                 catch (Exception ex)
                 {
                     logger.Error("AccountInfoMemoryDB:ResetCounters by accounts: " + ex.Message);
                     logger.Error("AccountInfoMemoryDB:ResetCounters by accounts: " + ex.StackTrace);
+                    throw;
                 }
                 finally
                 {
                     EndConnection();
 
-                    foreach (KeyValuePair<string, List<string>> keyValue in accountsToReset)
+                    if (isReset)
                     {
-                        // Send event about the update account operation.
-                        GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
-                        e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { keyValue.Key });
-                        EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
+                        foreach (KeyValuePair<string, List<string>> keyValue in accountsToReset)
+                        {
+                            // Send event about the update account operation.
+                            GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
+                            e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { keyValue.Key });
+                            EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
+                        }
                     }
                 }
             }
@@ -1290,7 +1287,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         {
                             accountingRow[propName] = System.DBNull.Value;
                         }
-                        break;
+                        continue;
                     }
 
                     // Values are written only when they differ, so an unchanged property does not
@@ -2640,10 +2637,11 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         adaptorAccountCounters.ClearBeforeFill = true;
                         EndConnection();
                     }
+
+                    // The returned table is a copy of ACC_COUNTERS of the shared cache, holding the
+                    // rows of all requested devices.
+                    resultTable = CacheDataSet.Tables["ACC_COUNTERS"].Copy();
                 }
-                // The returned table is ACC_COUNTERS of the shared cache itself, holding the rows
-                // of all requested devices, not a copy.
-                resultTable = CacheDataSet.Tables["ACC_COUNTERS"];
             }
             catch (Exception ex)
             {
