@@ -78,9 +78,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
 				}
 
 				var prop = currentExecutiveContext[result.DeviceID];
-				// Removes the finished flags by subtraction. Running 7 with 3 finishing leaves 4
+				// Clears the finished flags from the running ones. Running 7 with 3 finishing leaves 4
 				// still pending, so no notification yet.
-				var newer = (int) prop - (int) properties;
+				var newer = (int) prop & ~(int) properties;
 
 				if (newer <= 0)
 				{
