@@ -263,6 +263,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 			} catch (Exception ex) {
 				logger.Error("CommunicationSettingsDlg : SetCommunicationData(): IPAddress = " + m_deviceValue.IPAddress + "ModelName = " + m_deviceValue.ModelName + "ex.message = " + ex.Message);
 				MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				this.button_OK.DialogResult = DialogResult.None;
 
 			}
 
@@ -289,7 +290,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 			
 			SetCommunicationData();
 
-			DialogResult = DialogResult.OK;
+			DialogResult = this.button_OK.DialogResult;
 		}
 
 		private void textBox_UserName_Validated(object sender, System.EventArgs e) {
