@@ -96,6 +96,11 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
         string modelName = "";
 
         /// <summary>
+        /// Defines the sendToDeviceFailed
+        /// </summary>
+        private bool sendToDeviceFailed = false;
+
+        /// <summary>
         /// Defines the parentform
         /// </summary>
         private Form parentform = new Form();
@@ -257,7 +262,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
                     CoperUtilites.WriteDebugLog("MultiSet: UserListCopier: Write to file ends");
                 }
 
-                if (updateProgressParams.UpdateProgressSenderHeader)
+                if (updateProgressParams.UpdateProgressSenderHeader && !sendToDeviceFailed)
                 {
                     updateProgressParams.ProgresssSender.SetHeaderText("User list read from a file");
                 }
@@ -356,6 +361,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
             UpdateProgressParams updateProgressParams = (UpdateProgressParams)((Hashtable)threadData)["updateProgressParams"];
             IProgressSender ps = (IProgressSender)((Hashtable)threadData)["progress-sender"];
             bool IsCorrectCsvFormate = false;
+            sendToDeviceFailed = false;
             try
             {
                 userService.SetDestinationType(modelName);
@@ -414,9 +420,13 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
                     ps.ResetProgress();
                     InvokeProgressDelegate invoker = new InvokeProgressDelegate(ShowMappingWindow);
                     object[] arg ={ userService, _filepath };
-                    // If the user cancels the dialog, the service passed in comes back unchanged,
-                    // and the import still goes on below.
-                    userService = (UserListService)ps.InvokeMethod(invoker, arg);
+                    // If the user cancels the dialog, null comes back and the import stops here.
+                    UserListService mappedService = (UserListService)ps.InvokeMethod(invoker, arg);
+                    if (mappedService == null)
+                    {
+                        return;
+                    }
+                    userService = mappedService;
 
                 }
                 catch (Exception e)
@@ -437,6 +447,8 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
             }
             catch (Exception e)
             {
+                sendToDeviceFailed = true;
+                logger.Debug("Exception occured during User inofrmation Import in singleset" + e.Message + "   " + e.StackTrace);
             }
         }
 
@@ -458,12 +470,16 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
         private UserListService ShowMappingWindow(UserListService userService, string _filepath)
         {
             MappingWindow mw = new MappingWindow(ref userService, _filepath);
-            // The mapping service is used only when the dialog returns OK; any other result keeps
-            // the original service.
+            // The mapping service is used only when the dialog returns OK; any other result returns
+            // null.
             DialogResult result = mw.ShowDialog(this.Parentform);
             if (result == DialogResult.OK)
             {
                 userService = mw.GetCurrentService as UserListService;
+            }
+            else
+            {
+                return null;
             }
             return userService;
         }
