@@ -165,7 +165,11 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 
         private void CommunicationSettingsControl_CustomButtonClick(object sender, EventArgs e)
         {
-            this.FillParameters();
+            // The same password and character-set checks as the Next step apply before saving.
+            NextClickEventArgs args = new NextClickEventArgs();
+            this.CommunicationSettingsDlg_NextClick(sender, args);
+            if (!args.AllowProceed)
+                return;
             // Saves the values and closes the wizard with OK.
             this.ParentForm.DialogResult = DialogResult.OK;
             this.ParentForm.Close();
