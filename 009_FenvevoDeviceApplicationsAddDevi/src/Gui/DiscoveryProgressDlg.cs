@@ -87,12 +87,9 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
 
         public void startDiscover()
         {
-            // Runs the Shown steps, then the start step, with a completed result that carries no
-            // error.
+            // Runs the Shown steps; the prepare worker's completion starts the jobs once the
+            // targets are built.
             DiscoveryProgress_Shown(this, new EventArgs());
-            backgroundWorkerPrepare_RunWorkerCompleted(backgroundWorkerPrepare,
-                new RunWorkerCompletedEventArgs(backgroundWorkerPrepare,
-                null, false));
         }
 
         /// <summary>
@@ -425,8 +422,14 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
         private void backgroundWorkerPrepare_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Text = StringResource.PLEASE_WAIT_UNTIL_DISCOVERY_DONE;
-            // Registered before any job starts so devices reported by a quick job are not missed.
-            EventManagerFactory.GetEventManager().AddHandler("NEW_DEVICE_DEVENT", new GlobalEventHandler(HandleNewDeviceEvent));
+            lock (this)
+            {
+                if (isCancelled)
+                    return;
+
+                // Registered before any job starts so devices reported by a quick job are not missed.
+                EventManagerFactory.GetEventManager().AddHandler("NEW_DEVICE_DEVENT", new GlobalEventHandler(HandleNewDeviceEvent));
+            }
 
             discovery = new SnmpDiscovery();
 
