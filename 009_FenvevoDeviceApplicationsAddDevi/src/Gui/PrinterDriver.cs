@@ -30,7 +30,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
                 }
             }
 
-            return name;
+            return string.Empty;
         }
 
         public bool CheckTWAINDriverInstalled()
