@@ -150,9 +150,9 @@ namespace Fenvevo.Device.Applications.AddressBook {
                     continue;
                 }
                 
-                // Routes back through GetDestinations, which checks the id against the groups
-                // first.
-                result.AddRange(GetDestinations(person.Id));
+                // Reads the person record directly, so an id shared with a group still yields the
+                // person's destinations.
+                result.AddRange(GetPersonDestinations(person.Id));
             }
             
             return result;
