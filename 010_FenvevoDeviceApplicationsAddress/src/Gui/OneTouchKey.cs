@@ -599,15 +599,15 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 
 		#region Override methods
 		/// <summary>
-		/// The shared progress control is disposed before the submit is cancelled. This runs on
-		/// every close attempt, even one the FormClosing warning later cancels.
+		/// The shared progress control is disposed before the submit is cancelled. This runs only
+		/// once the window closes, not on a close the FormClosing warning cancels.
 		/// </summary>
-		protected override void OnClosing(CancelEventArgs e)
+		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			this.progress.Dispose();
 			CancelDataLoading();
 			
-			base.OnClosing(e);
+			base.OnFormClosed(e);
 		}
 		#endregion
 		/// <summary>
@@ -1012,6 +1012,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
 			this.ShowInTaskbar = false;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
 			this.Shown += new System.EventHandler(this.OneTouchKey_Shown);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OneTouchKey_FormClosing_1);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OneTouchKey_HelpRequested);
 			this.panelInfo.ResumeLayout(false);
 			this.panelInfo.PerformLayout();
