@@ -122,8 +122,7 @@ namespace Fenvevo.Device.Applications.AddressBook
         loaderSyncObject.Enter();
         view.EnableToolBar.Invoke(false);
         // Start as success; HandleEditOperationResult clears this flag when any result is not
-        // Done. If an exception is thrown before a result arrives, the flag stays true and the
-        // window closes.
+        // Done. If an exception is thrown, the catch clears it too and the window stays open.
         resultEditOneTouchKey = true;
         controller.OperationResultEvent += this.HandleEditOperationResult;
         progressSender.SetHeaderText(LocalizeManager.GetLocalized("StoreABToDevice"));
@@ -137,6 +136,8 @@ namespace Fenvevo.Device.Applications.AddressBook
       catch (Exception ex)
       {
         log.Debug("OneTouchKeyUIController.EditOneTouchKeyItem exception was caught ", ex);
+        resultEditOneTouchKey = false;
+        progressSender.SendMessage(ex.Message, ProgressSenderIconList.error);
       }
       finally
       {
@@ -179,6 +180,8 @@ namespace Fenvevo.Device.Applications.AddressBook
       catch (Exception ex)
       {
         log.Debug("OneTouchKeyUIController.EditOneTouchKeyItem exception was caught ", ex);
+        resultEditOneTouchKey = false;
+        progressSender.SendMessage(ex.Message, ProgressSenderIconList.error);
       }
       finally
       {
