@@ -302,6 +302,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                 else
                     numberChecker.UnregisterControl(comboBox_value);
 
+                comboBox_condition.Enabled = criteria.IsConditionEnable;
                 if (criteria.IsConditionEnable)
                 {
                     comboBox_condition.Enabled = true;
@@ -311,6 +312,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                         comboBox_condition.SelectedIndex = 0;
                     }
                 }
+                comboBox_value.Enabled = criteria.IsValueEnable;
                 if (criteria.IsValueEnable)
                 {
                     comboBox_value.Enabled = true;
