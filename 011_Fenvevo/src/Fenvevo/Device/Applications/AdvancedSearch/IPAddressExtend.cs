@@ -86,6 +86,16 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                     while(sanjiemaohao >= 0 && strAddr.Length > sanjiemaohao + 2 && strAddr[sanjiemaohao + 2] == ':') 
                         strAddr = strAddr.Remove(sanjiemaohao + 2,1);//删除最后一个:
 
+                    int shuangmaohao = strAddr.IndexOf("::");
+                    if(shuangmaohao >= 0)
+                    {
+                        string tail = strAddr.Substring(shuangmaohao + 2);
+                        while(tail.Contains("::")) tail = tail.Replace("::", ":0:");
+                        strAddr = strAddr.Substring(0, shuangmaohao + 2) + tail;
+                    }
+                    if(strAddr.StartsWith(":") && !strAddr.StartsWith("::")) strAddr = "0" + strAddr;
+                    if(strAddr.EndsWith(":") && !strAddr.EndsWith("::")) strAddr += "0";
+
                     //完成
                     return strAddr;
             }
