@@ -233,7 +233,8 @@ namespace ViewFilter
 					// the filter still selects the same rows. The trailer is the XML, a colon, the
 					// XML length as five digits, then a quote. For example, a 120-character XML
 					// ends in ":00120'".
-					_row_filter = string.Format("({0}) AND '0'<>'{1}:{2:00000}'", _row_filter, doc.InnerXml, doc.InnerXml.Length);
+					string xml_text = doc.InnerXml.Replace("'", "&apos;");
+					_row_filter = string.Format("({0}) AND '0'<>'{1}:{2:00000}'", _row_filter, xml_text, xml_text.Length);
 					// The last entry in the criterion list is the complete row filter, trailer
 					// included.
 					_criterionValues.Add(_row_filter);
@@ -369,7 +370,7 @@ namespace ViewFilter
 			{
 				case "equals":
 					if (Value.ToLower() == "no")
-						new_filter = string.Format("{0}='No' OR {0} IS NULL", Field);
+						new_filter = string.Format("({0}='No' OR {0} IS NULL)", Field);
 					break;
 				case "does not equal":
 				case "does not contain":
@@ -516,7 +517,7 @@ namespace ViewFilter
                                 // Fields that the criteria data does not know are skipped, and
                                 // that row stays empty.
                                 CCriteriaViewData cd = CriteriaControl.FindCriteria(field_name);
-                                if (cd != null)
+                                if (cd != null && icontrol >= 0 && icontrol < _criteria_controls.Length)
                                 {
                                     // The number from ctrl_N is used directly as the row index.
                                     CriteriaControl cc = _criteria_controls[icontrol];
