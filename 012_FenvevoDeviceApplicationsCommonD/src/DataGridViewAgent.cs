@@ -423,8 +423,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public void ClearAll()
         {
             // A new instance is created rather than the fields being reset. This drops the
-            // outline, but previousChar and currentCount stay as they were.
+            // outline and restarts the match count, but previousChar stays as it was.
             previousCell = new CellIndexes();
+            this.currentCount = -1;
             DataView.Invalidate();
         }
     }
