@@ -155,8 +155,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
         }
 
         /// <summary>
-        /// Produces exactly four lines (title, version, two blank) so that, together with the
-        /// column line written next, the file matches HeaderLinesCount of five.
+        /// Produces exactly five lines (title, version, three blank) so that the column line
+        /// written next follows HeaderLinesCount header lines.
         /// </summary>
         public static string CreateHeader()
         {
@@ -175,6 +175,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
             else
                 ver += ((AssemblyInformationalVersionAttribute)obj[0]).InformationalVersion + ",";
             header.AppendLine(ver);
+            header.AppendLine();
             header.AppendLine();
             header.AppendLine();
             return header.ToString();
