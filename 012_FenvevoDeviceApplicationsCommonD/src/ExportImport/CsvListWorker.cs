@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                         {
                             // Every field is quoted and inner quotes are doubled. For example, the
                             // value a"b is written as "a""b". Embedded line breaks are written as
-                            // they are, but ReadAllLines splits on them when reading.
+                            // they are, and ReadAllLines joins such lines back when reading.
                             sb.Append(Quat);
                             sb.Append(parameteValue.Replace("\"", "\"\""));
                             sb.Append(Quat);
@@ -176,9 +176,22 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
 
             try
             {
+                // A line with an odd number of quotes ends inside a quoted field, so it is joined
+                // with the following line.
+                string pending = null;
                 foreach (string line in linesOnFile)
                 {
-                    List<string> parameterValues = ParseLine(line);
+                    pending = (pending == null) ? line : pending + Environment.NewLine + line;
+                    if (pending.Count(c => c == Quat) % 2 != 0)
+                    {
+                        if (_progressSender != null)
+                        {
+                            _progressSender.IncrementProgress();
+                        }
+                        continue;
+                    }
+                    List<string> parameterValues = ParseLine(pending);
+                    pending = null;
                     if (parameterValues == null)
                     {
                         return null;
@@ -189,6 +202,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                     {
                         _progressSender.IncrementProgress();
                     }
+                }
+                if (pending != null)
+                {
+                    result.Add(ParseLine(pending));
                 }
             }
             catch (Exception e)
