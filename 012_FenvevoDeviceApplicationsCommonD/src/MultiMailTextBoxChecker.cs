@@ -15,7 +15,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
       return s.Length <= 0 || mailRegEx.Match( s.ToLower() ).Success;
     }
 
-    private static String mail = @"^([0-9a-zA-Z]([+-_\.\w]*[0-9a-zA-Z])@([0-9a-zA-Z][-_\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9}(\s*;\s*|\s*$)*)$";
+    private static String mail = @"^([0-9a-zA-Z]([-+_\.\w]*[0-9a-zA-Z])@([0-9a-zA-Z][-_\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9}(\s*;\s*|\s*$)+)+$";
     private static Regex mailRegEx = new Regex( mail );
   }
 }
