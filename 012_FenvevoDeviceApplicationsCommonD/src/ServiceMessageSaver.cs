@@ -291,11 +291,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             }
             catch (Exception ex)
             {
-                log.Debug("LoadingWindow.UserWorkItem Catch exception ", ex);
+                log.Error("LoadingWindow.UserWorkItem Catch exception ", ex);
                 log.Debug("LoadingWindow.UserWorkItem Environment.StackTrace = " + Environment.StackTrace);
                 // Only the delegate path releases the wait on an exception. Result keeps whatever
                 // was set before the exception.
                 _lock.Set();
+                throw;
             }
         }
 
