@@ -76,13 +76,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueChecker
 
 
         /// <summary>
-        /// Accepts exactly when the text has four or more characters; MinLengthValue and
-        /// MaxLengthValue play no part, so "abc" fails and "abcd" passes whatever limits were
-        /// given. A null string throws here rather than returning false.
+        /// Accepts exactly when the text length lies between MinLengthValue and
+        /// MaxLengthValue, both inclusive.
+        /// A null string throws here rather than returning false.
         /// </summary>
         public override bool CheckValue(string s)
         {
-            if (s.Length < 4)
+            if (s.Length < minLengthValue || s.Length > maxLengthValue)
             {
                 return false;
             }
