@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueCheckers
 {
     /// <summary>
-    /// Fails when the combo box has no selected item. The text argument is ignored, so typed text
+    /// Fails when the combo box has no selected item, unless the optional guard control is disabled. The text argument is ignored, so typed text
     /// with no selection still fails.
     /// </summary>
     public class ComboBoxdownValueNotEmptyChecker : TextBoxValueChecker
@@ -44,6 +44,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueChecker
 
         public override bool CheckValue(string s)
         {
+            if (controlToCheckIfEnable != null && !controlToCheckIfEnable.Enabled)
+            {
+                return true;
+            }
             if (comboBox.SelectedIndex == -1)
             {
                 return false;
