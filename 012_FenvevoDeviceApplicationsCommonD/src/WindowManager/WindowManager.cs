@@ -262,6 +262,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager
         public void ShowDialog(Form f)
         {
             System.Threading.Thread newWindowThread = new System.Threading.Thread(new System.Threading.ThreadStart(new WindowHelper(f).Run));
+            newWindowThread.Start();
         }
 
         public static void SetFormIcon(Form f)
