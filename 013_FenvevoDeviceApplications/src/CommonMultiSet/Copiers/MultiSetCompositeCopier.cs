@@ -32,7 +32,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
 
         /// <summary>
         /// Builds one group for file output with no target devices. Its key is the base model name,
-        /// or null when that name is empty.
+        /// or an empty string when that name is empty.
         /// </summary>
         public void SetEmptyGroupsAndCopiers(string baseModelName, List<IMultiSetCopier> selectedCopiers)
         {
@@ -56,7 +56,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                     if (copier2.IsSupportedByDestination)
                         cpoiersForLoad.Add(copier2);
             }
-            groupsCopiers.Add(valueStr, cpoiersForLoad);
+            groupsCopiers.Add(valueStr ?? String.Empty, cpoiersForLoad);
 
             (MultiSetService as CompositeSettingsService).SetDeviceGroupsAndCopiers( 
                 GetServicesFromCopiers(groupsCopiers));
