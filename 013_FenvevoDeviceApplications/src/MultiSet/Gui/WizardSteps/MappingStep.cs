@@ -713,9 +713,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
             lblCustom2.Text = Copier.CustomTitle2;
             SetDestinationDataSource(Copier);
 
-            // The temp file keeps the source file's name inside the system temp folder. Two
-            // sources with the same name share one temp file.
+            // The temp file keeps the source file's name inside the system temp folder, unless
+            // the source itself lies there. Two sources with the same name share one temp file.
             tempFilePath = Path.GetTempPath() + Path.GetFileName(parameters.SourceFilePath);
+            if (string.Equals(Path.GetFullPath(tempFilePath), Path.GetFullPath(parameters.SourceFilePath), StringComparison.OrdinalIgnoreCase))
+                tempFilePath = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(tempFilePath) + "_" + Guid.NewGuid().ToString("N") + Path.GetExtension(tempFilePath));
             cbHasHeaders.Checked = parameters.BHeader;
             if (parameters.MappedData != null)
                 SetMappedData();
@@ -812,8 +814,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
                 List<string> mapped_list = new List<string>();
                 string currentKeyProp = (dgMapped.CurrentRow.DataBoundItem as DataBoundItem).ColumnKey;
                 mapped_list = ((dgMapped.Columns["MappedData"] as DataGridViewComboBoxColumn).DataSource as List<MappedBoundItem>)[selVal].MappedValue;
-                // A rejected column is cleared from the row before returning, so MValue keeps its
-                // previous value while MappedObj is null.
+                // A rejected column is cleared from the row before returning, so MValue and
+                // MappedObj both show it as unmapped.
                 if (!CheckMappedColumn(currentKeyProp, mapped_list))
                 {
                     if(System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
@@ -828,6 +830,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
                     }
                     (sender as ComboBox).SelectedIndex = 0;
                     (dgMapped.CurrentRow.DataBoundItem as DataBoundItem).MappedObj = null;
+                    (dgMapped.CurrentRow.DataBoundItem as DataBoundItem).BoundItem.MValue = 0;
                     return;
                 }
                 (dgMapped.CurrentRow.DataBoundItem as DataBoundItem).MappedObj = mapped_list;
