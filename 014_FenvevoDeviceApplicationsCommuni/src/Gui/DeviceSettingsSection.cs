@@ -338,8 +338,9 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 				// SelectedIndex raises SelectedIndexChanged, which rebinds the controls to that
 				// card.
 				if (conn.EnableNetwork) {
-					this.currentSettings = conn;
+					this.currentSettings = null;
 					this.cmbNetwordCard.SelectedIndex = this.deviceSettings.IndexOf(conn);
+					this.currentSettings = conn;
 				}
 			}
 		}
