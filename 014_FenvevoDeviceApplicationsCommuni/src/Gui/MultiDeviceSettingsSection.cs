@@ -520,8 +520,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 
         /// <summary>
         /// Sets or clears the error mark on each checked field and returns false if any check
-        /// fails. An empty port field is accepted. The port range 1024 to 65535 is enforced only
-        /// when all devices share a port.
+        /// fails. An empty port field is accepted. The port range 1024 to 65535 is enforced
+        /// whenever a port will be written.
         /// </summary>
         private bool ValidateControl()
         {
@@ -537,7 +537,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
                 else
                 {
                     int.TryParse(tbxTcpIpPort.Text, out result);
-                    if (!(result >= 1024 && result <= 65535) && isPropertyEquals("TcpIpPort"))
+                    if (!(result >= 1024 && result <= 65535))
                     {
                         errorProvider.SetError(tbxTcpIpPort, ResourceService.GetString("incorrectPort"));
                         isValid = false;
