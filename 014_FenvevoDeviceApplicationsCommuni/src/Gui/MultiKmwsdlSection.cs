@@ -292,6 +292,9 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             NumericUpDown nud = sender as NumericUpDown;
             if (nud != null)
             {
+                // An empty box stands for mixed values and is left as it is.
+                if (string.IsNullOrEmpty(nud.Text))
+                    return;
                 try
                 {
                     decimal numValue = decimal.Parse(nud.Text);
@@ -304,8 +307,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
                 {
                 }
 
-                // Puts the last accepted Value back, so an emptied mixed box becomes a concrete
-                // number again.
+                // Puts the last accepted Value back.
                 nud.Text = nud.Value.ToString();
             }
             else
