@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using log4net;
 using System.Net;
 using Fenvevo.Device.Controllers.DeviceController;
@@ -197,8 +198,9 @@ namespace Fenvevo.Device.Controllers.CO2LogsController
                 //Get the power log list for the number of pages
                 get_power_log_information_listRequest evtgReq;
                 get_power_log_information_listResponse evtgResponse;
-                // Keeps requesting pages until SUCCESS_END_OF_LIST; only the last response is
-                // kept, so only the last page is returned.
+                // Keeps requesting pages until SUCCESS_END_OF_LIST; the entries of every page are
+                // collected and returned together.
+                List<POWER_LOG_ENTRY> allEntries = new List<POWER_LOG_ENTRY>();
                 do
                 {
 
@@ -222,10 +224,21 @@ namespace Fenvevo.Device.Controllers.CO2LogsController
                     {
                         evtgResponse = _deviceControlService.get_power_log_information_list(evtgReq);
                     }
+
+                    if (evtgResponse.result != RESULT_CODE_TYPE.SUCCESS && evtgResponse.result != RESULT_CODE_TYPE.SUCCESS_END_OF_LIST)
+                    {
+                        Log.Error("CO2LogsController.GetCO2EmissionsLogData() get_power_log_information_listRequest : Returned ERROR result: " + evtgResponse.result);
+                        throw new DeviceControllerException("UNEXPECTED_RESPONSE");
+                    }
+
+                    if (evtgResponse.power_log_information != null)
+                    {
+                        allEntries.AddRange(evtgResponse.power_log_information);
+                    }
                 }
                 while (evtgResponse.result != RESULT_CODE_TYPE.SUCCESS_END_OF_LIST);
 
-                emissionsList = evtgResponse.power_log_information;
+                emissionsList = allEntries.ToArray();
 
                 destroy_power_log_information_enumerationRequest destroyATR = new destroy_power_log_information_enumerationRequest();
                 destroyATR.enumeration = evtgReq.enumeration;
