@@ -45,9 +45,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             // Matching relies on the enum members being written fully in capitals; a mixed-case
             // member name never matches.
             String str = value.ToString().ToUpper();
-            // The type is searched only in the executing assembly, so the enum named by
-            // PropertyTypeName has to be defined there.
+            // The type is searched first in the executing assembly, then in the other loaded
+            // assemblies; a type that cannot be found rejects the value with null.
             Type type = Assembly.GetExecutingAssembly().GetType(kmwsProperty.PropertyTypeName);
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (type != null) break;
+                type = assembly.GetType(kmwsProperty.PropertyTypeName);
+            }
+            if (type == null) return null;
             
             FieldInfo[] properties = type.GetFields(BindingFlags.Public | BindingFlags.Static);
 
