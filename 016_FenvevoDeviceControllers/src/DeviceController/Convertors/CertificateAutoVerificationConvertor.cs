@@ -59,6 +59,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
 
                         case voLevel0:
+                        case "NONE":
                             uiReturnt = uiNONE;
                             break;
                         case voLevel1:
