@@ -109,13 +109,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 string string15 = entry.string15.mode.ToString();
                 string string16 = entry.string16.mode.ToString();
                 // The string_ai entries may be absent from the received object, so each one is
-                // read only when present. When an entry is null, its holder field is not
-                // reassigned in this call.
-                if (entry.string_ai1 != null) str17 = entry.string_ai1.mode.ToString();
-                if (entry.string_ai2 != null) str18 = entry.string_ai2.mode.ToString();
-                if (entry.string_ai3 != null) str19 = entry.string_ai3.mode.ToString();
-                if (entry.string_ai4 != null) str20 = entry.string_ai4.mode.ToString();
-                if (entry.string_ai5 != null) str21 = entry.string_ai5.mode.ToString();
+                // read only when present. When an entry is null, its holder field is set to null
+                // in this call.
+                str17 = entry.string_ai1 != null ? entry.string_ai1.mode.ToString() : null;
+                str18 = entry.string_ai2 != null ? entry.string_ai2.mode.ToString() : null;
+                str19 = entry.string_ai3 != null ? entry.string_ai3.mode.ToString() : null;
+                str20 = entry.string_ai4 != null ? entry.string_ai4.mode.ToString() : null;
+                str21 = entry.string_ai5 != null ? entry.string_ai5.mode.ToString() : null;
                 // Iterating strnames keeps the output in the fixed order. For example, with
                 // string3 and string_ai2 on, the result is ["Keyword 3", "Keyword 18"].
                 foreach (string str in strnames)
