@@ -107,9 +107,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                             break;
                     }
 
-                    // default_address_bookSpecified is never set on this branch, so only the
-                    // external book field is flagged as present.
+                    // Both the book type and the external book field are flagged as present.
                     vo.default_address_book = DEFAULT_ADDRESS_BOOK_TYPE.EXTERNAL_ADDRESS_BOOK;
+                    vo.default_address_bookSpecified = true;
                     vo.default_external_address_bookSpecified = true;
                 }
                 result = vo;
