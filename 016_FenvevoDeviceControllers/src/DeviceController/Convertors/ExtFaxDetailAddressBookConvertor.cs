@@ -171,14 +171,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                         {
 
                             object tempListValue = GetPropertyValue(tempArray[i], kv.Value);
-                            if (tempListValue != null)
+                            ArrayList newTempArray = tempListValue as ArrayList;
+                            if (newTempArray != null && newTempArray.Count > 0 && newTempArray[0] != null)
                             {
-                                ArrayList newTempArray = tempListValue as ArrayList;
-                                // Only the first detail of each slot is taken, and a null first
-                                // detail throws here.
+                                // Only the first detail of each slot is taken.
                                 convertedValue.Add(newTempArray[0].ToString());
                                 Add = true;
                             }
+                            else
+                                convertedValue.Add(null);
         
                         }
                         
