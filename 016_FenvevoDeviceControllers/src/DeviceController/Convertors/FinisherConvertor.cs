@@ -68,15 +68,16 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 				uiValue = "No";
 				foreach (var bin in ((OUTPUT_BIN_INFORMATION_ENTRY[]) value))
 				{
-					// TryGetValue sets uiValue to null on a miss, so a last bin with an unmapped
-					// type makes the result null, not "No". Only an exact, ordinal "Yes" stops the
-					// scan.
+					// TryGetValue sets uiValue to null on a miss; that is reset to "No" after the
+					// scan. Only an exact, ordinal "Yes" stops the scan.
 					if (_vo2UI.TryGetValue(bin.type.ToString(), out uiValue) && string.CompareOrdinal(uiValue, "Yes") == 0)
 					{
 						break;
 					}
 
 				}
+				if (uiValue == null)
+					uiValue = "No";
 			}
 			return uiValue;
 		}
