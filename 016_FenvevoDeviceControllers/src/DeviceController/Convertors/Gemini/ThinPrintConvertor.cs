@@ -65,6 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini {
 					// A non-numeric or out-of-range port makes int.Parse throw, and the catch
 					// below turns that into null.
 					thinPrint.port_number = int.Parse(value.ToString());
+					thinPrint.port_numberSpecified = true;
 					return thinPrint;
 				}
 				else if(kmwsProperty.ID == 10232) {
