@@ -82,8 +82,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 }
                 // When called from the multi-set flow and the device reports both inserter trays
                 // but no CASSETTE_5, one slot is inserted so later values line up with the
-                // screen's tray positions. The shift uses fixed indexes 5 to 7 and so assumes
-                // exactly seven entries before the append; e.g. [a,b,c,d,e,W5,W6] becomes
+                // screen's tray positions. The shift is indexed from the end, so it moves the
+                // last three slots whatever the list length is; e.g. [a,b,c,d,e,W5,W6] becomes
                 // [a,b,c,d,e,0,W5,W6].
                 if (isMultisetFromDevice(stacktrace) &&  
                     !cassettetype.Contains("CASSETTE_5") &&
@@ -93,11 +93,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                     //Append a new width value
                     sizeTypeList.Add("0");
                     //Shift cassette 6 width value in cassette 7 CUSTOM PAPER TRAY 2
-                    sizeTypeList[7] = sizeTypeList[6];
+                    sizeTypeList[sizeTypeList.Count - 1] = sizeTypeList[sizeTypeList.Count - 2];
                     //Shift cassette 5 width value in cassette 6 CUSTOM PAPER TRAY 1
-                    sizeTypeList[6] = sizeTypeList[5];
+                    sizeTypeList[sizeTypeList.Count - 2] = sizeTypeList[sizeTypeList.Count - 3];
                     //Clear cassette 5 width value CUSTOM PAPER TRAY
-                    sizeTypeList[5] = "0";
+                    sizeTypeList[sizeTypeList.Count - 3] = "0";
                      
                 }
             }
