@@ -670,8 +670,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         }
 
         /// <summary>
-        /// Maps a device media-type name to its UI label. A name without a case is returned as
-        /// given, and null returns null.
+        /// Maps a device media-type name to its UI label. A name without a case is retried without
+        /// one leading underscore; a name still unmatched is returned, and null returns null.
         /// </summary>
         public string convertMediaTypeToUI(string inputMediaType)
         {
@@ -733,8 +733,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                     return "Custom 8";
                 case "INDEX_TAB_DIVIDERS":
                     return "Index tab dividers";
-                // "Inkjet", "Inkjet matte" and "Thin" are produced here, but only "Thin" has a
-                // case in convertMediaType. The other two go back as _NO_SETTING.
+                // "Inkjet", "Inkjet matte" and "Thin" are produced here, and each has a matching
+                // case in convertMediaType.
                 case "INKJET_PAPER":
                     return "Inkjet";
                 case "INKJET_MATTE_PAPER":
@@ -742,7 +742,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 case "THIN_PAPER":
                     return "Thin";
                 default:
-                    return inputMediaType;
+                    return inputMediaType != null && inputMediaType.StartsWith("_") ? convertMediaTypeToUI(inputMediaType.Substring(1)) : inputMediaType;
             }
         }
         
@@ -811,6 +811,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 // in convertMediaTypeToUI.
                 case "Thin":
                     return MEDIA_TYPE._THIN_PAPER;
+                case "Inkjet":
+                    return MEDIA_TYPE._INKJET_PAPER;
+                case "Inkjet matte":
+                    return MEDIA_TYPE._INKJET_MATTE_PAPER;
                 default:
                     return MEDIA_TYPE._NO_SETTING;
             }
