@@ -137,11 +137,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 switch (reportInterval)
                 {
                     case "Monthly":
-                        if (mailSendingInterval.interval_for_month.mail_sending_timeSpecified == true)
+                        if (mailSendingInterval.interval_for_month != null && mailSendingInterval.interval_for_month.mail_sending_timeSpecified == true)
                             time = (uint)mailSendingInterval.interval_for_month.mail_sending_time;
                         break;
                     case "Weekly":
-                        if (mailSendingInterval.interval_for_week.mail_sending_timeSpecified == true)
+                        if (mailSendingInterval.interval_for_week != null && mailSendingInterval.interval_for_week.mail_sending_timeSpecified == true)
                             time = (uint)mailSendingInterval.interval_for_week.mail_sending_time;
                         break;
                     case "Daily":
