@@ -34,15 +34,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 if (value is string)
                 {
                     StringBuilder builder = new StringBuilder();
-                    // Splitting on '\n' leaves any '\r' at the end of each piece, and AppendLine
-                    // then adds Environment.NewLine after it.
+                    // Splitting on '\n' leaves any '\r' at the end of each piece; that '\r' is
+                    // dropped and a single '\n' is added after each piece but the last.
                     string[] lines = ((string)value).Split('\n');
 
                     for (int i = 0; i < lines.Length; i++)
                     {
                         // The last piece gets no line break, so a trailing newline in the input is
                         // not doubled and an input without '\n' comes back unchanged.
-                        if (i + 1 < lines.Length) builder.AppendLine(lines[i]);
+                        if (i + 1 < lines.Length) builder.Append(lines[i].EndsWith("\r", StringComparison.Ordinal) ? lines[i].Substring(0, lines[i].Length - 1) : lines[i]).Append('\n');
                         else builder.Append(lines[i]);
                     }
 
