@@ -58,7 +58,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
         public object Vo2Ui(object value)
         {
-            var data = value as OPTION_KIT_INFORMATION_ENTRY[];
+            var data = value as OPTION_KIT_INFORMATION_ENTRY[] ?? new OPTION_KIT_INFORMATION_ENTRY[0];
             // With no searchable PDF kit entry, FirstOrDefault yields the status type's default
             // value, so a text is still returned.
             return data.Where(x => x.type.Equals(OPTION_KIT_TYPE.SEARCHABLE_PDF_KIT)).Select(x => x.status).FirstOrDefault().ToString();
