@@ -58,8 +58,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                                 {
                                     value1 = kmwsProp.GetValue(pop3CertificateAuthenticationEntry, null);
                                     // Enum values reach the UI as their enum member names, e.g.
-                                    // "No_1" or "CRL_OCSP", and not as the "LEVEL_1" or "CRL &
-                                    // OCSP" strings that Ui2Vo accepts.
+                                    // "No_1" or "CRL_OCSP"; Ui2Vo accepts these as well as the
+                                    // "LEVEL_1" or "CRL & OCSP" strings.
                                     kmwsFilerProp.SetValue(pop3CertificateAutoVerification, value1.ToString(), null);
                                 }
                                 if (kmwsProp.PropertyType == typeof(SERVER_CERTIFICATION_TYPE))
@@ -147,18 +147,23 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                             switch (pop3CertificateAutoVerification.CertificateVerification)
                             {
                                 case "LEVEL_1":
+                                case "No_1":
                                     pop3CertificateAuthenticationEntry.certificate_verification = SERVER_CERTIFICATION_TYPE.No_1;
                                     break;
                                 case "LEVEL_2":
+                                case "No_2":
                                     pop3CertificateAuthenticationEntry.certificate_verification = SERVER_CERTIFICATION_TYPE.No_2;
                                     break;
                                 case "LEVEL_3":
+                                case "No_3":
                                     pop3CertificateAuthenticationEntry.certificate_verification = SERVER_CERTIFICATION_TYPE.No_3;
                                     break;
                                 case "LEVEL_4":
+                                case "No_4":
                                     pop3CertificateAuthenticationEntry.certificate_verification = SERVER_CERTIFICATION_TYPE.No_4;
                                     break;
                                 case "LEVEL_0":
+                                case "No_0":
                                     pop3CertificateAuthenticationEntry.certificate_verification = SERVER_CERTIFICATION_TYPE.No_0;
                                     break;
                             }
@@ -174,6 +179,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                                     pop3CertificateAuthenticationEntry.user_revocation_mode = REVOCATION_TYPE.CRL;
                                     break;
                                 case "CRL & OCSP":
+                                case "CRL_OCSP":
                                     pop3CertificateAuthenticationEntry.user_revocation_mode = REVOCATION_TYPE.CRL_OCSP;
                                     break;
                             }
