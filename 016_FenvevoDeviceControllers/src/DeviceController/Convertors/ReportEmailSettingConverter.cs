@@ -275,14 +275,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 switch (reportInterval)
                 {
                     case "Monthly":
-                        // A null interval_for_month or interval_for_week would throw here. The
+                        // A null interval_for_month or interval_for_week leaves the time at 0. The
                         // caller sets the interval name only when mail_sending_interval is
                         // present.
-                        if (mailSendingInterval.interval_for_month.mail_sending_timeSpecified)
+                        if (mailSendingInterval.interval_for_month != null && mailSendingInterval.interval_for_month.mail_sending_timeSpecified)
                             reportIntervalTime = (uint)mailSendingInterval.interval_for_month.mail_sending_time;
                         break;
                     case "Weekly":
-                        if (mailSendingInterval.interval_for_week.mail_sending_timeSpecified)
+                        if (mailSendingInterval.interval_for_week != null && mailSendingInterval.interval_for_week.mail_sending_timeSpecified)
                             reportIntervalTime = (uint)mailSendingInterval.interval_for_week.mail_sending_time;
                         break;
                     case "Daily":
