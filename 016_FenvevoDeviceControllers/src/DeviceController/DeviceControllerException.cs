@@ -15,8 +15,10 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 		public DeviceControllerException():base() {
 		}
 		public DeviceControllerException(string message):base(message) {
+			this.message = message ?? string.Empty;
 		}
 		public DeviceControllerException(string message,Exception cause):base(message,cause) {
+			this.message = message ?? string.Empty;
 		}
 
 		public string IpAddress {
@@ -32,8 +34,8 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 			set { this.cause = value; }
 		}
 		/// <summary>
-		/// This property hides Exception.Message; text passed to the constructors is only on the
-		/// base property.
+		/// This property hides Exception.Message; text passed to the constructors is copied here
+		/// as well as to the base property.
 		/// </summary>
 		public string Message {
 			get { return this.message; }
