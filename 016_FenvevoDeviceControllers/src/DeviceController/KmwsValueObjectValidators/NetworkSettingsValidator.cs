@@ -367,10 +367,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators
                 {
                     foreach (var filter in networkSetting.ipv4_filter)
                     {
-                        if (filter != null)
+                        if (filter != null && filter.protocol != null)
                         {
-                            // filter.protocol is read without a null check; a null array throws
-                            // and the catch ends the loop early.
+                            // A filter sent without a protocol list has nothing to trim and is
+                            // skipped.
                             var upd = new List<IPV4_FILTER_PROTOCOL_TYPE>(filter.protocol);
                             if (upd.Contains(IPV4_FILTER_PROTOCOL_TYPE.THINPRINT))
                             {
@@ -405,7 +405,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators
                 {
                     foreach (var filter in networkSetting.ipv6_filter)
                     {
-                        if (filter != null)
+                        if (filter != null && filter.protocol != null)
                         {
                             var upd = new List<IPV6_FILTER_PROTOCOL_TYPE>(filter.protocol);
                             if (upd.Contains(IPV6_FILTER_PROTOCOL_TYPE.THINPRINT))
