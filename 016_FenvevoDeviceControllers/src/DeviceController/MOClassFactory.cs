@@ -164,6 +164,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				
 				if (list != null)
 				{
+					lock (list.SyncRoot)
 					if (list.Count != 0)
 					{
 						// キャッシュから取り出す
@@ -369,13 +370,13 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				
 				// もし、オブジェクトキャッシュテーブルに、キャッシュされていたら、削除
 				tmpCache = null;
-				keys = moCacheTable.Keys.GetEnumerator();
+				keys = new System.Collections.ArrayList(moCacheTable.Keys).GetEnumerator();
 				while (keys.MoveNext())
 				{
 					key = (System.String) keys.Current;  // MOID
 					tmpCache = (MOClassFactory.MOClassCache) moCacheTable[key];
-					// Caches are matched by comparing motype against MOID, not MOType.
-					if (motype.Equals(tmpCache.MOID))
+					// Caches are matched by comparing motype against MOType.
+					if (motype.Equals(tmpCache.MOType))
 					{
 						moCacheTable.Remove(key);
 						tmpCache.clear();
@@ -417,8 +418,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			
 			if (ctrlr != null)
 			{
-				// freeController does nothing, so the controller taken just above is simply
-				// dropped.
+				// freeController only takes the controller taken just above out of the in-use table.
 				freeController(ctrlr);
 				
 				MOClassCache tmpMOCache = getMOCache(moid);
@@ -531,6 +531,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
 		/// <param name="controller">SnmpDeviceController</param>
 		public virtual void freeController(IDeviceController controller)
 		{
+			if (controller == null)
+				return ;
+			controllerInUse.Remove(controller);
 		}
 		//===============================================================
 		//===============================================================
