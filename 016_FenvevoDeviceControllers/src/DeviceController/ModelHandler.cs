@@ -481,7 +481,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			public override void EndElement(XmlTextReader reader)
 			{
 				String element = reader.Name;
-				if (s.Equals(""))
+				if ("".Equals(s))
 				{
 					s = null;
 				}
@@ -513,6 +513,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			public override void StartElement(XmlTextReader reader)
 			{
 				String nodeName = reader.Name;
+				s = "";
 				if (nodeName.Equals(ELEMENT_MODEL))
 				{
 					modelName = reader.GetAttribute(ATTRIB_MODELNAME);
