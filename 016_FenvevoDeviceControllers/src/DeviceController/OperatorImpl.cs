@@ -25,7 +25,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// <summary>
         /// badValue index error.
         /// </summary>
-        public const int SNMP_BAD_VALUE = 0x2034003;
+        public const int SNMP_BAD_VALUE = 0x2030003;
         /// <summary>
         /// readOnly index error.
         /// </summary>
@@ -222,6 +222,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
             this.adaptor = null;
             this.target = null;
             this.context = null;
+            this.isWritable = false;
         }
 
         /// <summary>
