@@ -328,8 +328,8 @@ namespace Operators
         {
             // The device table is read at index 4 for the photo density entry.
             setSnmpIndex(4);            
-            // Both calls set the maximum, so the second one leaves 3 as the maximum.
-            setMax(-3);
+            // The photo density runs from -3 to 3.
+            setMin(-3);
             setMax(3);
         }
     }
