@@ -117,12 +117,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				return rr;
 			}
 
-			// Sets existsLocation to true on success but never resets it to false, so after one
-			// successful read a later location failure is not covered by the 0 fallback.
+			// Sets existsLocation from this call's location read, so a location failure is
+			// covered by the 0 fallback.
 			rr = sendMessage(INDEX_LOCATION, (Hashtable)idparam, target);
-			if (rr == null) {
-				existsLocation = true;
-			}
+			existsLocation = (rr == null);
 
 			rr = sendMessage(INDEX_DESCRIPTION, (Hashtable)idparam, target);
 			if (rr != null) {
