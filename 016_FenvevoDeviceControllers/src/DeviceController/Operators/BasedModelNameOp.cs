@@ -29,8 +29,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			get
 			{
                 int validIndex = -1;
-                // The first key wins whenever its response was stored, even if the fallback was
-                // also queried.
+                // The first key wins whenever its response was stored; a failed first response is
+                // cleared before the fallback is queried.
                 if (this.cxDataArray[0] != null)
                     validIndex = INDEX_BASEDMODELNAME;
                 else if (this.cxDataArray[1] != null)
@@ -57,6 +57,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     requestResult = sendMessage(INDEX_BASEDMODELNAME, (System.Collections.Hashtable)idparam, target);
 					if(requestResult != null)
 					{
+						this.cxDataArray[INDEX_BASEDMODELNAME] = null;
 						requestResult = sendMessage(INDEX_RICOHBASEDMODELNAME, (System.Collections.Hashtable)idparam, target);
 						if(requestResult != null)
 							return requestResult;
