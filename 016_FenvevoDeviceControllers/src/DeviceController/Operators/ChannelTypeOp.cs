@@ -77,6 +77,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 								channelType = OPT_NETWORK;
 								break;
 							case 3:
+								optionType = (int)cxData.getSubAt(index);
 								if(4.Equals(optionType)){
 									channelType = OPT_NETWORK;
 								}
