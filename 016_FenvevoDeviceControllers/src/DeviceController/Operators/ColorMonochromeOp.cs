@@ -52,12 +52,18 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             String result = null;
 
-            // More than one colourant entry always means colour. The read at position 1 discards
-            // its result.
+            // With several colourant entries, any entry above 1 means colour; otherwise it is
+            // mono.
             if (cxData.Count > 1)
             {
-                cxData.getIntegerAt(1);
-                result = COLOR;
+                result = MONO;
+                for (int i = 0; i < cxData.Count; i++)
+                {
+                    if (cxData.getIntegerAt(i).CompareTo(NUM_MONO) > 0)
+                    {
+                        result = COLOR;
+                    }
+                }
             }
             else if (cxData.Count == 1)
             {
