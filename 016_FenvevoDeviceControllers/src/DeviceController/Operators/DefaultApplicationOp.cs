@@ -86,11 +86,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             if (!retval.isError())
                             {
                                 var temp = retval.StringValue;
-                                // The stored ID must be in the map of installed applications in
-                                // state 1 or 2. Otherwise the lookup throws KeyNotFoundException.
+                                // The stored ID is looked up in the map of installed applications
+                                // in state 1 or 2. An ID not in the map is reported like no ID.
                                 // An empty ID maps to "None".
-                                if (temp != null)
-                                    retval = new RequestResult(this.values[temp]);
+                                string name;
+                                if (temp != null && this.values.TryGetValue(temp, out name))
+                                    retval = new RequestResult(name);
                                 else
                                 {
                                     // This local values is the supported-values list from 2104340,
@@ -127,8 +128,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             if (!retval.isError())
                             {
                                 var temp = retval.StringValue;
-                                if (temp != null)
-                                    retval = new RequestResult(this.values[temp]);
+                                string name;
+                                if (temp != null && this.values.TryGetValue(temp, out name))
+                                    retval = new RequestResult(name);
                                 else
                                 {
                                     if (values != null && values.Contains(DEFAULT_VALUE))
@@ -199,7 +201,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             if (retval3 == null)
             {
                 ArrayList al3 = cxData.StringList;
-                for (int i = 0; i < al3.Count; i++)
+                for (int i = 0; i < al3.Count && i < al1.Count && i < al2.Count; i++)
                 {
                     if ((al2[i].ToString().Equals("1") || al2[i].ToString().Equals("2")))
                     {
@@ -276,7 +278,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 {
                     var temp = rt.StringValue;
                     if (temp != null)
-                        orgValue = this.values[temp];
+                        this.values.TryGetValue(temp, out orgValue);
                 }
             }
 
