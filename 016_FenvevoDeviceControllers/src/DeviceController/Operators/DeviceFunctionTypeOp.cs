@@ -65,6 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 						msg.Key = key;
 						msg.setType(1);
 						msg.addIndex(hrCopierIndex);
+						msg.setParameter((Hashtable)idparam);
 						cxData = context.sendMessage(adaptor, target, msg);
 						err = context.getError(); 
 						// A failed copier read is not an error; the device is then reported as a
