@@ -127,9 +127,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 return null;
             }
 
-            // The type is taken from StringList and cast to int; a non-int entry there makes this
-            // cast throw.
-            int value = (int)cxDataArray[INDEX_VALUES].StringList[dsirIndex];                // Get the value (ex. duplex mode)
+            // The type is taken from IntegerList at the matching row.
+            int value = (int)cxDataArray[INDEX_VALUES].IntegerList[dsirIndex];                // Get the value (ex. duplex mode)
             string mode;
             if (!duplexModes.TryGetValue(value, out mode))
             {
