@@ -196,7 +196,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             foreach (string data in dataList)
             {
                 // A string without "=" leaves only the channel part, and such an item is skipped.
-                // A channel name that is not an enum name throws from Enum.Parse.
+                // A channel name that is not an enum name is rejected as an invalid parameter.
                 String[] sData = data.Split(new string[] { ("="), }, StringSplitOptions.RemoveEmptyEntries);
                 int optionNetIndex = -1; // out index when optional network only
                 int stringIndex = sData[0].IndexOf(':');
@@ -213,7 +213,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     }
                     sData[0] = sData[0].Substring(0, stringIndex);
                 }
-                EmulationOp.ChannelTypes channelType = (EmulationOp.ChannelTypes)Enum.Parse(typeof(EmulationOp.ChannelTypes), sData[0]);
+                EmulationOp.ChannelTypes channelType;
+                try
+                {
+                    channelType = (EmulationOp.ChannelTypes)Enum.Parse(typeof(EmulationOp.ChannelTypes), sData[0]);
+                }
+                catch (ArgumentException)
+                {
+                    return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
+                }
                 String emulationString = sData.Length > 1 ? sData[1] : null;
                 if (!string.IsNullOrEmpty(emulationString))
                 {
@@ -392,8 +400,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             channelName = EmulationOp.ChannelTypes.ChannelOptionalNetwork.ToString();
                             break;
                         case LogicType.LogicType3:
-                            // optionalNetwork is assigned only in the LogicType1 branch, so it
-                            // stays -1 here and this branch never sets a name.
+                            // Only the network row whose sub-index is 4 is shown as an optional
+                            // network.
+                            optionalNetwork = (int)cdata.getSubAt(i);
                             if (4.Equals(optionalNetwork))
                             {
                                 channelName = EmulationOp.ChannelTypes.ChannelOptionalNetwork.ToString();
