@@ -122,7 +122,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             else if (valueToSet is System.String)
             {
-                toSet = Convert.ToInt32(valueToSet);
+                if (!int.TryParse((string)valueToSet, out toSet)) toSet = -2;
             }
             else
             {
