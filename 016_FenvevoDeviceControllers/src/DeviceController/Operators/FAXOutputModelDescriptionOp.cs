@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				if (wok != null)
 				{
 					foreach (var item in wok)
-						usableValues.Add(item.ToString().Replace(" ", "").Replace("(", "").Replace(")", "").Replace("-", "").ToUpper());
+						usableValues.Add(item.ToString().Replace(" ", "").Replace("(", "").Replace(")", "").Replace("-", "").Replace("[", "").Replace("]", "").ToUpper());
 				}
 			}
 		}
