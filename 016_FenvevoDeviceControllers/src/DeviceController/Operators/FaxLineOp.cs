@@ -114,7 +114,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                         {
                             if(i==2)
                             {
-                                result.Add(error);//IDPを書き換えない
+                                if (error != null)
+                                    result.Add(error);//IDPを書き換えない
                                 continue;
                             }
                         }
