@@ -119,6 +119,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 					if (list != null)
 					{
 						Dictionary<int, string> fnames = new Dictionary<int, string>();
+						fnames.Add(0,"All Media Type");
 						for (int i = 0; i < list.Count; i++)
 							fnames[i + 1] = OperatorUtils.MakeFirsUpperNexLower((string)list[i]);
 						setValuesTable(fnames);
