@@ -61,12 +61,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 result = sendMessage(hrDeviceIndex, (Hashtable)idparam, target);
                 if (result != null)
                 {
-                    // Only a timeout stops the loop; other errors fall through and the value is
-                    // still read from the context data.
-                    if (result.getError() == Operator_Fields.OP_TIMEOUT)
-                    {
-                        return result;
-                    }
+                    // A timeout or any other error stops the loop; the value is not read from the
+                    // context data.
+                    return result;
                 }
                 // Reads the value the last sendMessage stored in cxData, so this must stay after
                 // that call.
