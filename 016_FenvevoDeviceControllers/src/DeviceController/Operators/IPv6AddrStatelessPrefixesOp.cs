@@ -79,10 +79,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{	
 			AdaptorMessage msg = AdaptorMessage.create(adaptor);
 			msg.Key = this.key;
-			// A read sets no index, so the prefix index only picks the slot the reply is stored
-			// in.
+			// A read sets the network and prefix indexes, and the prefix index also picks the slot
+			// the reply is stored in.
 			if (value == null)
 			{ 
+				msg.addIndex(kmNetworkIndex);
+				msg.addIndex(index);
 				msg.setType(DataType.Enum.READ);
 				msg.setParameter(idparam);
 			}
