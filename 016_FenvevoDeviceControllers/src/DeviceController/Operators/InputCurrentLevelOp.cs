@@ -125,6 +125,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             cxDataArray = new ContextData[keyArray.Length];
 
             RequestResult errResult = null;
+            containsIndex = false;
             if (idparam != null)
             {
                 // idparam must be a Hashtable when it is not null.
