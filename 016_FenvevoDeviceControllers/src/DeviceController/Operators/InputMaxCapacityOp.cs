@@ -63,6 +63,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		}
 
 		cxDataArray = new ContextData[2] ;
+		containsIndex = false ;
 		RequestResult result = null ;
 		
 		if( idparam != null ) { 
