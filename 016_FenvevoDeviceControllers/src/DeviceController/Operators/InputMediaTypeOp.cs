@@ -254,6 +254,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     inputModelName.SetAdaptor(adaptor);
                     inputModelName.SetTarget(target);
                     RequestResult modelNames = inputModelName.GetProperty(idparam);
+                    if (modelNames == null) return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
+                    if (modelNames.isError()) return modelNames;
+                    if (modelNames.VectorValue == null) return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
                     
                     // Verify the supported media in equipament
                     bool isSupported = IsSupportedMediaTypeForSet(modelNames.VectorValue, value);
