@@ -295,6 +295,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     inputModelName.SetTarget(target);
                     
                     RequestResult modelNames = inputModelName.GetProperty(idparam);
+                    if (modelNames == null || modelNames.VectorValue == null)
+                    {
+                        return (modelNames != null && modelNames.isError()) ? modelNames : new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
+                    }
                     
                     bool isSupportedMediaType = IsSupportedMediaTypeForSet(modelNames.VectorValue, value);
                     OperatorImpl.Log.DebugFormat("InputMediaTypeOp.IsSupportedMediaTypeForSet(): {0}", isSupportedMediaType);
