@@ -43,6 +43,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		}
 		cxDataArray = new ContextData[keyArray.Length];
 		RequestResult result = null ;
+		containsIndex = false ;
 		
 		if( idparam != null ) { 
 			// With an "index" key each query is limited to hrDeviceIndex 1.
