@@ -535,8 +535,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     }
                     break;
                 case 4:
-                    // Logic type 4 writes the raw value, not the code from SetPaperSize.
-                    errorResult = SendMessage(INDEX_PAPERSIZE_SPSZ, parameters, target, value);
+                    // Logic type 4 writes the code from SetPaperSize.
+                    errorResult = SendMessage(INDEX_PAPERSIZE_SPSZ, parameters, target, mediaSizeIndex);
                     if (errorResult != null)
                     {
                         return errorResult;
