@@ -152,10 +152,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private RequestResult sendMessage(sbyte type, string key, int index, object idparam, out ContextData cxData, object value)
         {
             cxData = null;
-            // When the operator is invalid this returns null with cxData null, so the callers
-            // carry on and ToRequestResult throws on context.Count.
+            // When the operator is invalid this returns an error with cxData null, so the callers
+            // stop before ToRequestResult.
             if (!IsValid())
-                return null;
+                return new ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
             message.setType(type);
