@@ -215,7 +215,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
                 // Standard names go into matrixList first, with duplicates dropped, and names not
                 // in the standard table go into customList.
-                if (isMediaTypeValuesAvailable)
+                if (isMediaTypeValuesAvailable && reqResultValues != null && !(reqResultValues is ErrorResult) && reqResultValues.VectorValue != null)
                 {
                     //first indexes are matrixList
                     matrixList = new ArrayList();
@@ -317,7 +317,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
                     // The machine names are given the slot layout of the matrix; see
                     // SortIndexesNewStyle.
-                    ArrayList sortedMatrixList = SortIndexesNewStyle(machineValue, matrixList);
+                    ArrayList sortedMatrixList = SortIndexesNewStyle(machineValue, map(valNums, new IntToStrConverter()));
 
 
                     ArrayList mergedIndices = new ArrayList();
@@ -359,9 +359,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     outArr.Add(sortedMatrixList);
                     outArr.Add(mergedIndices);
 
-                    // indexes shares the list with mergedIndices, so the Clear below also empties
-                    // mergedIndices, which is already in outArr.
-                    indexes = mergedIndices;
+                    // indexes starts as a copy of mergedIndices, so the Clear below leaves
+                    // mergedIndices, which is already in outArr, intact.
+                    indexes = new ArrayList(mergedIndices);
 
                     // Media type values the device really supports; position i+1 is reported for
                     // each one that is in the matrix.
@@ -383,7 +383,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             }
                         }
 
-                        ArrayList lst = new ArrayList(valNums);
+                        ArrayList lst = new ArrayList(mergedIndices);
                         // shift counts removals so i-shift keeps pointing at the same element in
                         // the shrinking lists.
                         int shift = 0;
@@ -594,9 +594,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             int j = names.Count - 1;
             int border = i;
 
-            // Copies exactly eight entries from the end; either list having fewer than eight items
-            // gives an index out of range.
-            while (i > border - 8)
+            // Copies up to eight entries from the end, stopping when either list runs out.
+            while (i > border - 8 && i >= 0 && j >= 0)
             {
                 try
                 {
