@@ -78,11 +78,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                         {
                             // Sizes arrive in allocation units, so they are turned into bytes
                             // before the subtraction. With unit 4096, total 1000 and used 400:
-                            // (4096000 - 1638400) / 1024 = 2400 KB. Multiplying before dividing
-                            // can overflow int when the figures are large.
-                            totalValue = totalValue * storageUnit;
-                            usedValue = usedValue * storageUnit;
-                            memAvailableData = (totalValue - usedValue) / 1024;
+                            // (4096000 - 1638400) / 1024 = 2400 KB. The byte figures are kept
+                            // in long so large figures fit.
+                            long totalBytes = (long)totalValue * storageUnit;
+                            long usedBytes = (long)usedValue * storageUnit;
+                            memAvailableData = (int)((totalBytes - usedBytes) / 1024);
                             indexList = cxDataArray[INDEX_UNIT].SubList;
                         }
                         break;
