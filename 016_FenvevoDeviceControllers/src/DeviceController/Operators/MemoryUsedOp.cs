@@ -50,7 +50,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                         {
                             // Blocks times unit bytes, divided by 1024. For example 2000 used
                             // blocks of 4096 bytes gives 8000.
-                            ret = (ret * medSize / 1024);
+                            ret = (int?)((long?)ret * medSize / 1024);
                             this.indexList = this.cxDataArray[INDEX_UNIT].SubList;
                         }
                         break;
