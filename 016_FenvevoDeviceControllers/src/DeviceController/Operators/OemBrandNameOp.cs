@@ -125,6 +125,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				adMsg.Key = key;
 				adMsg.setType(1);
 				adMsg.addIndex(hrDeviceIndex);
+				adMsg.addIndex(hrDeviceIndex);
 				adMsg.setParameter((Hashtable) idparam);
 				cxData = this.context.sendMessage(adaptor, target, adMsg);
 				ErrorObject error = this.context.getError();
