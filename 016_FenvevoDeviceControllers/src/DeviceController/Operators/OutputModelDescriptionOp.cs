@@ -20,8 +20,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private ContextData[] cxDataArray = null;
 
         /// <summary>
-        /// Once a request carries "index", this stays true for every later call on the same
-        /// instance, since nothing resets it.
+        /// True when the current request carries "index"; it is reset at the start of every
+        /// GetProperty call.
         /// </summary>
         private bool containsIndex = false;
 
@@ -64,6 +64,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             RequestResult errorResult = null;
 
             // Recupera o parametro com o index do dispositivo
+            containsIndex = false;
             if (idparam != null)
             {
                 Hashtable paramTable = (Hashtable)idparam;
