@@ -52,6 +52,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
 
             cxDataArray = new ContextData[keyArray.Length];
+            prtLocalizationIndex = INDEX_CONSOLELOCALIZATION;
             RequestResult res = null;
 
             // step 0
