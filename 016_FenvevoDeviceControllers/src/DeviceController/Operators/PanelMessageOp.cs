@@ -106,7 +106,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
                         msg = System.Text.Encoding.GetEncoding(charset).GetString(SupportClass.ToByteArray(bmsg));
                         ar.Debug("PanelMessageOp:PanelMessage: Trying to convert message. msg is " + msg);
                     }
-                    catch (System.IO.IOException ioe)
+                    catch (System.SystemException ioe)
                     {
                         ar.Debug("PanelMessageOp:PanelMessage: Trying to convert message. Exception caught: ", ioe);
                         msg = new String(SupportClass.ToCharArray(SupportClass.ToByteArray(bmsg)));
