@@ -27,7 +27,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override int init(string modelName, int propID)
         {
-            formatOp.init(modelName, propID);
+            formatOp.init(modelName, 6106);
             return base.init(modelName, propID);
         }
 
