@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 	 	public ScanImageAutoDensityOp() : base(6107, "kmscnImageTypeDensity", 3) {
 		 // Fixes the SNMP index for kmscnImageTypeDensity at 1 for this operator.
 		 setSnmpIndex(1);
-		 setMax(-3) ;
+		 setMin(-3) ;
 		 setMax(3) ;
 	 }
 
