@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         public ScanImageDensityOp()
             : base((int)OperatorTypes.SCAN_DENSITY, "kmscnImageTypeDensity", 3)
         {
-            setMax(-3);
+            setMin(-3);
             setMax(3);
         }
     }
