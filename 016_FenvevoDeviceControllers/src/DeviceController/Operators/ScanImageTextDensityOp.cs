@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             //snmp index
             setSnmpIndex(2);
             // 다른 GOLD 프로파일의 범위는 -4~4이지만, 3.33버전 tcp 프로파일은 범위가 -3~3
-            setMax(-3);
+            setMin(-3);
             setMax(3);
         }
     }
