@@ -61,7 +61,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         /// <summary>
         /// When the device reports an empty name for the first or second entry, it is shown as
-        /// "Custom 1" or "Custom 2". This code assumes the list has at least two entries.
+        /// "Custom 1" or "Custom 2". A list with fewer than two entries is an unexpected response.
         /// </summary>
         protected override RequestResult toRequestResult(bool isSetOperation)
         {
@@ -69,6 +69,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             ArrayList indexes = at.SubList;
             ArrayList valueList = at.StringList;
+            if (valueList == null || valueList.Count < 2)
+            {
+                return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
+            }
 
             if (valueList[0] is string)
             {
