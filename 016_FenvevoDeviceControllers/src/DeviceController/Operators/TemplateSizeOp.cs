@@ -104,7 +104,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (value == maximumValue)
             {
-                value = (int)Math.Round((value * InchToMm) / 1000.0);
+                value = (int)Math.Floor((value * InchToMm) / 1000.0);
                 value = (int)((value * 1000.0) / InchToMm);
             }
             return value;
