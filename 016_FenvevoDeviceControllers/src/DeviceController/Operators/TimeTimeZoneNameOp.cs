@@ -115,8 +115,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				return ret;  //"Error: Invalid Parameter."
 			}
 
-			// A key that is not found gives index 0, which is then written to the device like any
-			// other index.
+			// A key that is not found in the table is rejected before anything is written to the
+			// device.
+			if (!HasTimezoneKey(timezoneKey))
+			{
+				return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
+			}
 			int timezoneIndex = GetTimezoneIndex(timezoneKey);
 			logger.DebugFormat("TimeTimeZoneNameOp.TimezoneIndex(Value to SET): {0}", timezoneIndex);
 
@@ -176,6 +180,23 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			}
 
 			return timeZoneIndex;
+		}
+
+		/// <summary>
+		/// Returns true when the timezone key has an entry in the lookup table.
+		/// </summary>
+		private bool HasTimezoneKey(string timezoneKey)
+		{
+			IEnumerator listResult = ModelHandler.getModelHandler().getTable(31201).GetEnumerator();
+			while (listResult.MoveNext())
+			{
+				System.Collections.DictionaryEntry entry = (System.Collections.DictionaryEntry)listResult.Current;
+				if (entry.Value.Equals(timezoneKey))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>
