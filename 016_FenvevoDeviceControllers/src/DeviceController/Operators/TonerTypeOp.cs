@@ -29,8 +29,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private ContextData[] cxDataArray=null;
         private int hrDeviceIndex = 1;
         /// <summary>
-        /// Once set by an "index" key in idparam this flag stays true for later calls on the same
-        /// instance.
+        /// Set on each call from whether idparam holds an "index" key.
         /// </summary>
         private bool containsIndex = false;
 
@@ -48,6 +47,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // an earlier request.
             cxDataArray = new ContextData[keyArray.Length];
             RequestResult ret = null;
+            containsIndex = false;
 
             if (idparam != null)
             {
