@@ -90,12 +90,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     if (ParamPositionDictionary.ContainsKey(SupportedParamListItem))
                     {
                         // The slot already exists, either as a stub or as an item, and it is
-                        // overwritten; an item that was already there is lost.
+                        // overwritten; an item that was already there moves to the end.
                         if (ParamPositionDictionary[SupportedParamListItem] <= SupportedParamListWithCorrectIndexes.Count)
                         {
                             // Position 0 or below gives index -1 or less, so the indexer throws
                             // and the whole reorder is abandoned.
+                            object displacedItem = SupportedParamListWithCorrectIndexes[ParamPositionDictionary[SupportedParamListItem] - 1];
                             SupportedParamListWithCorrectIndexes[ParamPositionDictionary[SupportedParamListItem] - 1] = SupportedParamListItem;
+                            if (!"[[STUB]]".Equals(displacedItem))
+                                SupportedParamListWithCorrectIndexes.Add(displacedItem);
                             continue;
                         }
 
