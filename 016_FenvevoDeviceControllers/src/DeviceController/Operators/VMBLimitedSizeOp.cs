@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             cxDataArray = new ContextData[keyArray.Length];
             // Index 1 is INDEX_UNIT, so the unit is read first. The size is then written as
-            // received; value is not converted using the unit.
+            // value multiplied by the unit.
             requestResult = sendMessage(1, (Hashtable)idparam, target);
             // get result for unit
 
@@ -142,7 +142,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             adaptorMessage.addIndex(hrDeviceIndex);
             adaptorMessage.addIndex(kcprtMailBoxIndex);
             adaptorMessage.setParameter((Hashtable)idparam);
-            adaptorMessage.Value = value;
+            adaptorMessage.Value = (int)value * cxDataArray[INDEX_UNIT].getIntegerAt(0);
             cxDataArray[INDEX_SIZE] = context.sendMessage(adaptor, target, adaptorMessage);
 
              ErrorObject err = context.getError();
