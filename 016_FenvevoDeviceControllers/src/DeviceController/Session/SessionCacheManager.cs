@@ -43,8 +43,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         private readonly Dictionary<string, SessionRecord> _sessions = new Dictionary<string, SessionRecord>();
 
         /// <summary>
-        /// Guards only the writes to _sessions; lookups such as SessionExists and GetSession read
-        /// the dictionary without taking this lock.
+        /// Guards the reads and writes of _sessions.
         /// </summary>
         private readonly object _sync = new object();
 
@@ -58,10 +57,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         /// </summary>
         public SessionRecord CreateSession(string address, string token, EncodingType encode, uint retries = 2)
         {            
-            var session = SessionExists(address)
-                        ? AssignNewSessionValue(address, token, encode, retries)
-                        : CreateNewSession(address, token, encode, null, retries);
-            return session;
+            lock (_sync)
+            {
+                var session = SessionExists(address)
+                            ? AssignNewSessionValue(address, token, encode, retries)
+                            : CreateNewSession(address, token, encode, null, retries);
+                return session;
+            }
         }
 
         /// <summary>
@@ -107,9 +109,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
             var openedSession = SessionRecord.Empty;
             try
             {
-                if (SessionExists(address))
+                lock (_sync)
                 {
-                    openedSession = _sessions[address];
+                    if (SessionExists(address))
+                    {
+                        openedSession = _sessions[address];
+                    }
                 }
             }
             catch (Exception e)
@@ -157,7 +162,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         {
             // Keys are copied first because DestroySession removes entries, and removing from a
             // dictionary while enumerating it throws.
-            List<string> keys = _sessions.Keys.ToList();
+            List<string> keys;
+            lock (_sync)
+                keys = _sessions.Keys.ToList();
 
             foreach(string key in keys)
             {
@@ -179,7 +186,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
 
         public bool SessionExists(string address)
         {
-            return _sessions.ContainsKey(address);
+            lock (_sync)
+                return _sessions.ContainsKey(address);
         }
 
         /// <summary>
@@ -212,7 +220,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         {
             // Copied for the same reason as in DestroyExpiredSessions; Empty marks a key that has
             // disappeared since the copy.
-            List<string> keys = _sessions.Keys.ToList();
+            List<string> keys;
+            lock (_sync)
+                keys = _sessions.Keys.ToList();
 
             foreach(var key in keys)
             {
@@ -233,7 +243,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         /// </summary>
         public void RefreshSessionStates()
         {
-            List<string> keys = _sessions.Keys.ToList();
+            List<string> keys;
+            lock (_sync)
+                keys = _sessions.Keys.ToList();
 
             foreach (var key in keys)
             {
