@@ -240,9 +240,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
             if (op == null)
                 return createErrorResult(lastError, string.Format("Cannot create operator {0}.", opName));
 
-            // The target here is built from initparam alone; additionalParams does not reach the
-            // operator on the set path.
-            if (!initOperator(op, initparam))
+            // additionalParams are merged over initparam for this call's target; on a key clash the
+            // per-call value wins.
+            if (!initOperator(op, additionalParams))
             {
                 DeviceControllerSystemErrorException ex = new DeviceControllerSystemErrorException();
                 ex.IpAddress = GetIPAddress();
@@ -353,7 +353,10 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 resEvent.ProperyID = item.Key;
                 try
                 {
-                    object result = this.SetProperty(item.Key, item.Value);
+                    Hashtable itemParams = null;
+                    if (additionalParams != null)
+                        additionalParams.TryGetValue(item.Key, out itemParams);
+                    object result = this.SetProperty(item.Key, item.Value, itemParams);
                     // The cast assumes SetProperty returned a RequestResult.
                     RequestResult res = (RequestResult)result;
                     resEvent.IsExtendedResult = res.IsExtendedResult;
@@ -436,14 +439,15 @@ namespace Fenvevo.Device.Controllers.DeviceController
                     // support.
                     bool isLanDriverMonitoringSupported = (result != null) && (result.getError() == 0) && (result.VectorValue != null) && (result.VectorValue.Count > 0);
 
-                    this.wakeupOperator = new WakeupOperator(isSnmpAgentWakeupSupported, isLanDriverMonitoringSupported);
+                    WakeupOperator newOperator = new WakeupOperator(isSnmpAgentWakeupSupported, isLanDriverMonitoringSupported);
                     // AllParams must already be set; its TCP and SNMP parameters feed the wakeup
                     // target.
-                    this.wakeupOperator.TcpParams = AllParams.AdaptorTcpParams;
+                    newOperator.TcpParams = AllParams.AdaptorTcpParams;
                     Hashtable snmpParams = AllParams.AdaptorSnmpParams.ToHashtable();
                     AdaptorFactory factory = AdaptorFactory.Instance;
                     string adaptorType = AdaptorFactory.ADAPTOR_TYPES.SNMP.ToString();
-                    this.wakeupOperator.Target = factory.GetTarget(adaptorType, snmpParams);
+                    newOperator.Target = factory.GetTarget(adaptorType, snmpParams);
+                    this.wakeupOperator = newOperator;
                 }
                 this.wakeupOperator.Wakeup();
             } 
