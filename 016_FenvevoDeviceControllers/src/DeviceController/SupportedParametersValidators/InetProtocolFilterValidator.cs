@@ -92,9 +92,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.SupportedParametersValidat
 				var xjmfAllowed = SupportedIPFilters.Contains(XJMF);
 				var xjmfTlsAllowed = SupportedIPFilters.Contains(XJMF_TLS);
 
-				// The list itself is cast to IPv4Filter, so a plain list of filters takes neither
-				// branch and is reported as valid.
-				var v4Filter = filter as IPv4Filter;
+				// The first entry decides whether the list holds IPv4 or IPv6 filters; an empty list
+				// takes neither branch and is reported as valid.
+				var v4Filter = filter.Count > 0 ? filter[0] as IPv4Filter : null;
 				if (null != v4Filter)
 				{
 					foreach (IPv4Filter ipv4Filter in filter)
@@ -135,7 +135,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SupportedParametersValidat
 				{
 					// IPv6 entries are checked against the same allow flags; what differs is the
 					// property ID each subclass gives.
-					var v6Filter = filter as IPv6Filter;
+					var v6Filter = filter.Count > 0 ? filter[0] as IPv6Filter : null;
 					if (null != v6Filter)
 					{
 						foreach (IPv6Filter ipv6Filter in filter)
