@@ -408,11 +408,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                     && (faxServerExtAddressBook.LdapsProtocolMode == LdapsProtocolMode || String.IsNullOrEmpty(LdapsProtocolMode))
                     && (faxServerExtAddressBook.DisplayMode == DisplayMode || String.IsNullOrEmpty(DisplayMode))
                     && (faxServerExtAddressBook.AuthenticationMode == AuthenticationMode || String.IsNullOrEmpty(AuthenticationMode))
-                    && (faxServerExtAddressBook.searchCriteriaDisplayName == searchCriteriaDisplayName || String.IsNullOrEmpty(SearchBase))
-                    && (faxServerExtAddressBook.searchCriteriaLDAPAttribute == searchCriteriaLDAPAttribute || String.IsNullOrEmpty(LdapsProtocolMode))
-                    && (faxServerExtAddressBook.returnValueLDAPattribute == returnValueLDAPattribute || String.IsNullOrEmpty(DisplayMode))
-                    && (faxServerExtAddressBook.optionalReturnValueDisplayName == optionalReturnValueDisplayName || String.IsNullOrEmpty(AuthenticationMode))
-                    && (faxServerExtAddressBook.optionalReturnValueLDAPAttribute == optionalReturnValueLDAPAttribute || String.IsNullOrEmpty(AuthenticationMode));
+                    && (faxServerExtAddressBook.searchCriteriaDisplayName == searchCriteriaDisplayName || String.IsNullOrEmpty(searchCriteriaDisplayName))
+                    && (faxServerExtAddressBook.searchCriteriaLDAPAttribute == searchCriteriaLDAPAttribute || String.IsNullOrEmpty(searchCriteriaLDAPAttribute))
+                    && (faxServerExtAddressBook.returnValueLDAPattribute == returnValueLDAPattribute || String.IsNullOrEmpty(returnValueLDAPattribute))
+                    && (faxServerExtAddressBook.optionalReturnValueDisplayName == optionalReturnValueDisplayName || String.IsNullOrEmpty(optionalReturnValueDisplayName))
+                    && (faxServerExtAddressBook.optionalReturnValueLDAPAttribute == optionalReturnValueLDAPAttribute || String.IsNullOrEmpty(optionalReturnValueLDAPAttribute));
             }
 
             return result;
