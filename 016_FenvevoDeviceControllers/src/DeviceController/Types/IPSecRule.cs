@@ -289,7 +289,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                 char[] separator = { ':' };
                 string[] array1 = dv_ipv6.Split(separator);
                 string[] array2 = tr.Split(separator);
-                if (array1.Length == 8)
+                if (array1.Length == 8 && dv_ipv6.ToLower() == tr)
                 {
                     if (dv_ipv6.ToLower() == tr)
                     {
@@ -308,12 +308,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                         if (array2[i] == "" && !firstEmpty)
                         {
                             int array2EmptyCnt = 0, array1EmptyCnt = 0;
-                            while (array1[j] == "" || array1[j] == "0")
+                            while (j < array1.Length && (array1[j] == "" || array1[j] == "0"))
                             {
                                 array1EmptyCnt++;
                                 j++;
                             }
-                            while (array2[i] == "")
+                            while (i < array2.Length && array2[i] == "")
                             {
                                 array2EmptyCnt++;
                                 i++;
@@ -343,6 +343,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                             j++;
                         }
                     }
+                    if (j < array1.Length)
+                        return false;
 
                 }
 
