@@ -97,11 +97,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
 
         protected override void Init()
         {
-            savePropertiesNames.Add("MaintenanceKitInfoUtilization");
-            savePropertiesNames.Add("MaintenanceKitInfoName");
-            savePropertiesNames.Add("MaintenanceKitInfoType");
-            savePropertiesNames.Add("MaintenanceKitInfoPresetCounter");
-            savePropertiesNames.Add("MaintenanceKitInfoCurrentCounter");
+            savePropertiesNames.Add("MkKitInfoUtlization");
+            savePropertiesNames.Add("MkKitInfoName");
+            savePropertiesNames.Add("MkKitInfoType");
+            savePropertiesNames.Add("MkKitInfoPresetCounter");
+            savePropertiesNames.Add("MkKitInfoCurrentCounter");
         }       
     }
 }
