@@ -355,7 +355,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
         {
             int hashCode = 0;
 
-            // A null reference adds nothing to the hash, while the uint fields always contribute.
+            // A null reference adds nothing to the hash, while the uint fields always contribute,
+            // except ScheduledTime, which counts only for Monthly, Weekly and Daily intervals.
             if (RecipientEmailAddress != null) hashCode ^= RecipientEmailAddress.GetHashCode();
             if (Subject != null) hashCode ^= Subject.GetHashCode();
             if (EventReportItems != null) hashCode ^= EventReportItems.GetHashCode();
@@ -365,7 +366,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
             if (ScheduledMonths != null) hashCode ^= ScheduledMonths.GetHashCode();
             hashCode ^= ScheduledDayOfMonth.GetHashCode();
             if (ScheduledDayOfWeek != null) hashCode ^= ScheduledDayOfWeek.GetHashCode();
-            hashCode ^= ScheduledTime.GetHashCode();
+            if ((ScheduledReportInterval != null) &&
+                (ScheduledReportIntervalHelper.IsMonth(ScheduledReportInterval) ||
+                 ScheduledReportIntervalHelper.IsWeek(ScheduledReportInterval) ||
+                 ScheduledReportIntervalHelper.IsDay(ScheduledReportInterval)))
+            {
+                hashCode ^= ScheduledTime.GetHashCode();
+            }
             hashCode ^= ScheduledEveryHour.GetHashCode();
 
             return hashCode;
