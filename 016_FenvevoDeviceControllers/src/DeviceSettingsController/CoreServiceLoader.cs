@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
                 }
                 else
                 {
-                    subType = CoreServiceAssembly.GetType(subProperty.PropertyType.FullName);
+                    subType = CoreServiceAssembly.GetType(subProperty.PropertyType.FullName) ?? Type.GetType(subProperty.PropertyType.FullName);
                 }
             }
 
