@@ -1222,9 +1222,13 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                                 properties[ propId ] = new KmwsProperty( propId , sectionName , getPath , setPath , methodName , type , methodLoginLevel , defaultValue, allowNull, checkOrder );
                                 properties[ propId ].Convertor = GetConvertor( propertyNodesList[ d ], properties[ propId ] );
                                 properties[propId].SyncId = sincId;
-                                // The assignment here also stores null when the property node is
-                                // null or its validator cannot be resolved.
-                                properties[propId] = LoadSupportedParametersValidator(propertyNodesList[d], properties[propId]);
+                                // The entry is removed when the property node is null or its
+                                // validator cannot be resolved.
+                                var loadedProperty = LoadSupportedParametersValidator(propertyNodesList[d], properties[propId]);
+                                if (loadedProperty != null)
+                                    properties[propId] = loadedProperty;
+                                else
+                                    properties.Remove(propId);
                             }
                         }
                     }
@@ -1379,7 +1383,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
 
             int c = 0;
             foreach (object o in props.Values) {
-                log.Debug(string.Format("Props[{0}] hashCode={1}", c++, o.GetHashCode()));
+                log.Debug(string.Format("Props[{0}] hashCode={1}", c++, o != null ? o.GetHashCode() : 0));
             }
             string methodName = "set_" + method;
 
@@ -1786,11 +1790,10 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                                             }
                                         }
                                     } else {
-                                        // The return value of HashConvertor.Compare is not used,
-                                        // so equalsResult stays true for hash-converted
-                                        // properties.
+                                        // Hash-converted properties are compared with
+                                        // HashConvertor.Compare.
                                         if (properties[prop1.ID].Convertor is HashConvertor)
-                                            HashConvertor.Compare(deviceValue, value2Set);
+                                            equalsResult = HashConvertor.Compare(deviceValue, value2Set);
                                         else
                                            equalsResult = deviceValue.Equals(value2Set);
                                     }
