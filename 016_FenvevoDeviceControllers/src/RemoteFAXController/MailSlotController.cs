@@ -184,9 +184,11 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
             {
                 int Start, End;
                 Start = strSource.IndexOf(strStart, 0) + strStart.Length;
-                // The end marker is searched only after the start, so an earlier TYPE does not
-                // give a negative length.
+                // The end marker is searched only after the start, so an earlier TYPE alone is
+                // treated as missing.
                 End = strSource.IndexOf(strEnd, Start);
+                if (End < 0)
+                    return "none";
                 return strSource.Substring(Start, End - Start);
             }
             return "none";
@@ -250,7 +252,7 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
             // busy waiting.
             do
             {
-            } while (!taskThread.IsAlive);
+            } while (taskThread.ThreadState == ThreadState.Unstarted);
             Thread.Sleep(1);
             taskThread.Join();
             logger.Info("GetDeviceStatus() Method >> End Thread");
