@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
 		public string SnmpGetStatus()
         {
             string status;
-            sbyte detectedErrorState = -1;
+            int detectedErrorState = -1;
             sbyte printerStatus = -1;
             sbyte deviceStatus = -1;
             SnmpTarget target = this._target;
@@ -184,11 +184,11 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
 					if (data.OpStatus == SnmpWrapper.OperationStatus.snmpOpSucceeded)
 					{
 						SnmpValue value3 = data.ToValue(0);
-						// Only the first octet of the bit string is used. Its conversion to sbyte
-						// throws above 127, so the catch returns null.
+						// Only the first octet of the bit string is used. It is kept as an
+						// unsigned value from 0 to 255.
 						if (value3.Octet.Length != 0)
 						{
-							detectedErrorState = Convert.ToSByte(value3.Octet[0]);
+							detectedErrorState = Convert.ToInt32(value3.Octet[0]);
 						}
 					}
 					else
