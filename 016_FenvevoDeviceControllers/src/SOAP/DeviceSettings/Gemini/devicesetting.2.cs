@@ -104,7 +104,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="DeviceSettingService.@namespace")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class MIFARE_READ_SETTING_ENTRY {
         
         private string sector_numberField;
