@@ -41,6 +41,16 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         }
         
         /// <remarks/>
+        public ON_OFF_TYPE override_a4_letter {
+            get {
+                return this.override_a4_letterField;
+            }
+            set {
+                this.override_a4_letterField = value;
+            }
+        }
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool override_a4_letterSpecified {
             get {
