@@ -106,7 +106,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettingsSystem {
         [return: System.Xml.Serialization.XmlElementAttribute("get_print_setting_capabilityResponse", Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
         public get_print_setting_capabilityResponse get_print_setting_capability([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")] get_print_setting_capabilityRequest get_print_setting_capabilityRequest) {
             SoapRequest soapReq = new
-                SoapRequest(prefix, "get_print_setting_capabilityResponse", @namespace, UserToken.token);
+                SoapRequest(prefix, "get_print_setting_capability", @namespace, UserToken.token);
             soapReq.addParam(prefix, @namespace, "type", get_print_setting_capabilityRequest.type);
             object obj = Invoke(soapReq,typeof(get_print_setting_capabilityResponse)); 
             return ((get_print_setting_capabilityResponse)(obj));
