@@ -161,7 +161,7 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings
 		[return: System.Xml.Serialization.XmlElementAttribute("update_panel_programResponse", Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/panel_setting")]
 		public update_panel_programResponse update_panel_program([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/panel_setting")] update_panel_programRequest update_panel_programRequest) {
 			SoapRequest __req = new SoapRequest(prefix, "update_panel_program", @namespace, UserToken.token);
-			__req.addParam(prefix, @namespace, "update_panel_program", update_panel_programRequest.information);
+			__req.addParam(prefix, @namespace, "information", update_panel_programRequest.information);
 			object __result = Invoke(__req, typeof(update_panel_programResponse));
 			return ((update_panel_programResponse)(__result));
 		}
@@ -322,8 +322,8 @@ namespace Fenvevo.Device.Controllers.SOAP.PanelSettings
 		public delete_workflow_informationResponse delete_workflow_information([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/panel_setting"), System.Xml.Serialization.XmlArrayItemAttribute("identification_information", IsNullable=false)] WORKFLOW_IDENTIFICATION_INFORMATION_ENTRY[] delete_workflow_informationRequest) {
 			SoapRequest __req = new SoapRequest(prefix, "delete_workflow_information", @namespace, UserToken.token);
 			foreach (WORKFLOW_IDENTIFICATION_INFORMATION_ENTRY arrayElementValue in delete_workflow_informationRequest) {
-				__req.addParam(prefix, @namespace, "identification", arrayElementValue.id);
-				__req.addParam(prefix, @namespace, "information", arrayElementValue.password);
+				__req.addParam(prefix, @namespace, "id", arrayElementValue.id);
+				__req.addParam(prefix, @namespace, "password", arrayElementValue.password);
 			}
 			object __result = Invoke(__req, typeof(delete_workflow_informationResponse));
 			return ((delete_workflow_informationResponse)(__result));
