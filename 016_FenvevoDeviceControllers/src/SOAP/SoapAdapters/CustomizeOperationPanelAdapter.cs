@@ -205,12 +205,12 @@ namespace Fenvevo.Device.Controllers.SOAP.SoapAdapters
         /// <param name="functionButtons">Workflow collection</param>
         private void FillWorkflowNameById(IEnumerable<HomeMenuMainFunctionalityAreaItem> functionButtons)
         {
-            //Get a copy of only Workflows and Programs
-            HomeMenuMainFunctionalityAreaItem[] workflows = functionButtons.Where(x => x.Type == HomeMenuMainFunctionalityAreaItemType.WIZARD || x.Type == HomeMenuMainFunctionalityAreaItemType.PROGRAM).ToArray();
+            //Get a copy of only Workflows
+            HomeMenuMainFunctionalityAreaItem[] workflows = functionButtons.Where(x => x.Type == HomeMenuMainFunctionalityAreaItemType.WIZARD).ToArray();
             //If there are no Workflows after filtering - skip this step
             if (!workflows.Any())
             {
-                _logger.DebugFormat("CustomizeOperationPanelAdapter.FillWorkflowNameById: No items with WIZARD or PROGRAM type. Searching panel workflow name by ID is skipped");
+                _logger.DebugFormat("CustomizeOperationPanelAdapter.FillWorkflowNameById: No items with WIZARD type. Searching panel workflow name by ID is skipped");
                 return;
             }
 
