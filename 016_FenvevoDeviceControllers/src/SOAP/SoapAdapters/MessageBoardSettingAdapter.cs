@@ -229,8 +229,8 @@ namespace Fenvevo.Device.Controllers.SOAP.SoapAdapters
         }
 
         /// <summary>
-        /// Entries the convertor returns as null are dropped silently. The add result code is only
-        /// logged, never checked.
+        /// Entries the convertor returns as null are dropped silently. Any add result code other
+        /// than SUCCESS raises an exception.
         /// </summary>
         private void AppendMessageBoards(IPanelSettingService service, IEnumerable<DeviceController.Types.MessageBoard> messageBoards)
         {
@@ -251,6 +251,10 @@ namespace Fenvevo.Device.Controllers.SOAP.SoapAdapters
 
                 add_digital_noteResponse addResponse = service.add_digital_note(noteItems.ToArray());
                 _logger.DebugFormat("Add message boards. addResponse.Result == {0}", addResponse.result);
+                if (addResponse.result != RESULT_CODE_TYPE.SUCCESS)
+                {
+                    throw new DeviceControllerException("UNEXPECTED_RESPONSE");
+                }
             }
             catch (Exception ex)
             {
