@@ -225,6 +225,11 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
             System.Text.UTF8Encoding encoder = new System.Text.UTF8Encoding();
 
             SnmpData data = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+            if (data.OpStatus == SnmpWrapper.OperationStatus.SNMP_OPSTATUS_TIMEOUT)
+            {
+                throw new PACControllerException(ResourceService.GetString("pac_timeout"));
+            }
+
             if (data.ErrorStatus == (int)SnmpWrapper.Retvals.SNMP_RETVAL_SUCCESS)
             {
                 SnmpValue value = data.ToValue(0);
@@ -377,6 +382,11 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
             byte[] retVal = null;
             System.Text.UTF8Encoding encoder = new System.Text.UTF8Encoding();
             SnmpData data = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+            if (data.OpStatus == SnmpWrapper.OperationStatus.SNMP_OPSTATUS_TIMEOUT)
+            {
+                throw new PACControllerException(ResourceService.GetString("pac_timeout"));
+            }
+
             if (data.ErrorStatus == (int)SnmpWrapper.Retvals.SNMP_RETVAL_SUCCESS)
             {
                 SnmpValue value = data.ToValue(0);
