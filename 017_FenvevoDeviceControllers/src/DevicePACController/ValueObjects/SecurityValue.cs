@@ -395,8 +395,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
             foreach ( XmlNode childNote in node.ChildNodes )
             {
                 // Every child node, whatever its name, is read through GetXmlElementValue, which
-                // indexes Attributes directly; text and comment nodes have a null Attributes
-                // collection.
+                // returns null for text and comment nodes, whose Attributes collection is null.
                 string attributeValue = GetXmlElementValue( childNote );
                 // Child nodes without a "value" attribute are skipped, so elements such as
                 // comments or text nodes leave the current property values untouched.
@@ -553,7 +552,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
         {
             // Returns null both when the attribute is missing and when the node has no attributes
             // collection; an empty string is returned as is and still counts as a value.
-            XmlAttribute attribute = node.Attributes[ATTRIBUTE_VALUE];
+            XmlAttribute attribute = node.Attributes == null ? null : node.Attributes[ATTRIBUTE_VALUE];
             if ( attribute == null )
                 return null;
             return attribute.Value;
