@@ -227,28 +227,39 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
 
                 socket.Send(httpReqBytes);
                 int readLength;
-                int total = 0;
+                int total = -1;
                 int dataSoFar = 0;
                 bool ranHeaderCode = false;
                 byte[] readBytes = new byte[100000];
+                System.IO.MemoryStream headerStream = new System.IO.MemoryStream();
                 while ((readLength = socket.Receive(readBytes)) != 0)
                 {
                     int startOfPayload = 0;
+                    byte[] data = readBytes;
                     if (!ranHeaderCode)
                     {
-                        string result = System.Text.Encoding.UTF8.GetString(readBytes, 0, readLength);
+                        headerStream.Write(readBytes, 0, readLength);
+                        byte[] headerBytes = headerStream.ToArray();
+                        string result = System.Text.Encoding.UTF8.GetString(headerBytes, 0, headerBytes.Length);
+
+                        if (result.IndexOf("\r\n\r\n") == -1)
+                            continue;
 
                         if (result.IndexOf("\r\n\r\n") != -1)
                         {
+                            data = headerBytes;
                             startOfPayload = result.IndexOf("\r\n\r\n") + 4;
-                            readLength -= startOfPayload;
+                            readLength = headerBytes.Length - startOfPayload;
 
 
                             /* Parse Content-Length header */
-                            int contentLengthIndexStart = result.IndexOf(CONTENT_LENGTH);
-                            int contentLengthIndexEnd = result.IndexOf("\r\n", contentLengthIndexStart);
-                            string contentLengthString = result.Substring(contentLengthIndexStart + CONTENT_LENGTH.Length, contentLengthIndexEnd - contentLengthIndexStart - CONTENT_LENGTH.Length);
-                            total = int.Parse(contentLengthString);
+                            int contentLengthIndexStart = result.IndexOf(CONTENT_LENGTH, System.StringComparison.OrdinalIgnoreCase);
+                            if (contentLengthIndexStart != -1)
+                            {
+                                int contentLengthIndexEnd = result.IndexOf("\r\n", contentLengthIndexStart);
+                                string contentLengthString = result.Substring(contentLengthIndexStart + CONTENT_LENGTH.Length, contentLengthIndexEnd - contentLengthIndexStart - CONTENT_LENGTH.Length);
+                                total = int.Parse(contentLengthString);
+                            }
 
 
                             ranHeaderCode = true;
@@ -256,7 +267,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
                     }
 
 
-                    socketStream.Write(readBytes, startOfPayload, readLength);
+                    socketStream.Write(data, startOfPayload, readLength);
                     dataSoFar += readLength;
                     if (total == dataSoFar)
                         break;
