@@ -351,13 +351,13 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		/// <summary>
 		/// Reads the detected error state first, then the printer status. Returns null as soon as
 		/// either reply arrives with a non-success status, or when any step throws. A null reply is
-		/// skipped, so its value stays at -1.
+		/// skipped, so its value stays at its default.
 		/// </summary>
 		public string SnmpGetStatus(SnmpParams parameters)
 		{
 			string status;
-			// -1 marks "not read". GetStatusString treats it as no error and as not printing.
-			sbyte detectedErrorState = -1;
+			// 0 and -1 mark "not read". GetStatusString treats them as no error and as not printing.
+			sbyte detectedErrorState = 0;
 			sbyte printerStatus = -1;
 
 			Dictionary<string, string> dictionary = ModelHandler.Instance.OidsDictionary;
@@ -378,7 +378,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 						{
 							// Only the first octet of the error state is used, so only bits 1 to
 							// 128 take part in the status.
-							detectedErrorState = Convert.ToSByte(value.Octet[0]);
+							detectedErrorState = unchecked((sbyte)value.Octet[0]);
 						}
 					}
 					else { return null; }
@@ -775,10 +775,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		#region private methods
 
 		/// <summary>
-		/// Maps the two raw SNMP readings to one display string. Any positive error state wins over
+		/// Maps the two raw SNMP readings to one display string. Any nonzero error state wins over
 		/// the printer status, and the error bits are tested from most to least severe, so only the
 		/// first matching bit is reported. For example, a state of 4 | 32 = 36 (paper jam plus low
-		/// toner) yields "Paper Jam". A state of 0, or the -1 default when nothing was read, falls
+		/// toner) yields "Paper Jam". A state of 0, the default when nothing was read, falls
 		/// through to the printer status.
 		/// </summary>
 		private static string GetStatusString(sbyte detectedErrorState, sbyte printerStatus)
@@ -788,10 +788,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 			// versus "printing"
 
 			string status;
-			// Zero or negative means no error bit is usable, so the printer status decides between
+			// Zero means no error bit is set, so the printer status decides between
 			// "Printing" and "Ready". Any value other than 4, including the -1 default, reads as
 			// "Ready".
-			if (detectedErrorState > 0)
+			if (detectedErrorState != 0)
 			{
 				if ((detectedErrorState & ERR_STATE_PAPER_JAM) > 0)
 				{
