@@ -137,9 +137,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController
                                 using (CryptoStream bodyDecryptor = new CryptoStream(zipFileStream, decryptor, CryptoStreamMode.Write))
                                 {
                                     byte[] FileWriteBuff = new byte[4096];
-                                    while (FileReadStream.Read(FileWriteBuff, 0, FileWriteBuff.Length) > 0)
+                                    int bytesRead;
+                                    while ((bytesRead = FileReadStream.Read(FileWriteBuff, 0, FileWriteBuff.Length)) > 0)
                                     {
-                                        bodyDecryptor.Write(FileWriteBuff, 0, FileWriteBuff.Length);
+                                        bodyDecryptor.Write(FileWriteBuff, 0, bytesRead);
                                     }
                                 }
                                 zipFileArray = zipFileStream.ToArray();
@@ -165,9 +166,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController
                                 using (CryptoStream bodyDecryptor = new CryptoStream(zipFileStream, decryptor, CryptoStreamMode.Write))
                                 {
                                     byte[] FileWriteBuff = new byte[4096];
-                                    while (FileReadStream.Read(FileWriteBuff, 0, FileWriteBuff.Length) > 0)
+                                    int bytesRead;
+                                    while ((bytesRead = FileReadStream.Read(FileWriteBuff, 0, FileWriteBuff.Length)) > 0)
                                     {
-                                        bodyDecryptor.Write(FileWriteBuff, 0, FileWriteBuff.Length);
+                                        bodyDecryptor.Write(FileWriteBuff, 0, bytesRead);
                                     }
                                 }
                                 zipFileArray = zipFileStream.ToArray();
