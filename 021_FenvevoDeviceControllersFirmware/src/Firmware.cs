@@ -585,7 +585,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 
 								firmware.model = firmware.model + ", " + add.Model;
 								firmware.category = firmware.category + ":" + add.category;
-								firmware.version = firmware.version + ":" + version2.Substring(0, 16).Trim();
+								firmware.version = version1.Substring(0, 16).Trim() + ":" + version2.Substring(0, 16).Trim();
 								firmware.status = FirmwareStatus.Ok;
 								return firmware;
 							}
