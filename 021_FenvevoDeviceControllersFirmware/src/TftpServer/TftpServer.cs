@@ -107,6 +107,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
 
         private TftpServerBindingParams parameters = null;
         private Dictionary<IPEndPoint, ClientContext> clients = null;
+        private readonly object clientsLock = new object();
 
 		  /// <summary>
 		  /// Initializes a new instance of <see cref="T:Fenvevo.Device.Controllers.FirmwareController.TftpServer.TftpServer"/> instance.
@@ -218,9 +219,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                         IPAddress[] addressList = Dns.GetHostAddresses(Dns.GetHostName());
                         foreach (IPAddress ip in addressList)
                         {
-                            // The result is unused, but this lookup can throw, which aborts the
-                            // whole Init through the outer catch.
-                            IPHostEntry entry = Dns.GetHostEntry(ip);
+                            // The result is unused, and a failed lookup is ignored so the address
+                            // can still be bound.
+                            IPHostEntry entry = null;
+                            try { entry = Dns.GetHostEntry(ip); } catch (Exception) { }
                             if (ip != null && !ip.ToString().Equals("::1") && !ip.ToString().Equals("127.0.0.1"))
                             {
                                 IPEndPoint ipEndPoint = new IPEndPoint(ip, parameters.Port);
@@ -327,9 +329,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                 
                 // A second request from an endpoint that is already being served is dropped
                 // silently, which protects that endpoint's transfer.
-                if (clients.ContainsKey(client.clientEndpoint))
+                lock (clientsLock)
                 {
-                    return;
+                    if (clients.ContainsKey(client.clientEndpoint))
+                    {
+                        return;
+                    }
                 }
 
                 String operation = Encoding.ASCII.GetString(client.data, 2, client.data.Length - 2);
@@ -380,7 +385,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                     }
                     // The client is registered only after the file is read, so read errors leave
                     // no entry behind.
-                    clients[client.clientEndpoint] = client;
+                    lock (clientsLock)
+                    {
+                        if (clients.ContainsKey(client.clientEndpoint))
+                            return;
+                        clients[client.clientEndpoint] = client;
+                    }
                     log.Debug("TftpServer.ProcessReadRequest() Start sending file " + filename + " to client " + client.clientEndpoint + " using " + transferMode + "");
                     ProcessDataTransmission(client);
                 }
@@ -405,6 +415,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
             // Each transfer uses its own ephemeral socket in the bound address family, giving it a
             // separate transfer ID, as TFTP expects.
             Socket socket = new Socket(((IPEndPoint)udpServer.Client.LocalEndPoint).Address.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
+            try
+            {
 
             // Set timeout as 5 sec.
             socket.ReceiveTimeout = 5000;
@@ -425,7 +437,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                         log.Debug("TftpServer.ProcessReadRequest() retry = " + retry + ". Send error to client " + client.clientEndpoint + " and stop processing it.");
                         data = GetErrorPacket(ErrorCode.Not_defined, "Timeout expired.");
                         socket.SendTo(data, SocketFlags.None, client.clientEndpoint);
-                        clients.Remove(client.clientEndpoint);
+                        RemoveClient(client.clientEndpoint);
                         return;
                     }
                     if (retry > 0)
@@ -454,7 +466,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                             ErrorCode errorCode = (ErrorCode)((buffer[3] + buffer[2] * 256));
                             String message = Encoding.ASCII.GetString(buffer, 4, length - 4);
                             log.Debug("TftpServer.ProcessReadRequest() Client " + client.clientEndpoint + " returned error code " + (int)errorCode + " with message \"" + message + "\". Stop processing it.");
-                            clients.Remove(client.clientEndpoint);
+                            RemoveClient(client.clientEndpoint);
                             return;
                         }
 
@@ -484,7 +496,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
                     // Error 0: Not Defined.
                     data = GetErrorPacket(ErrorCode.Not_defined, "Server shutdown.");
                     socket.SendTo(data, SocketFlags.None, client.clientEndpoint);
-                    clients.Remove(client.clientEndpoint);
+                    RemoveClient(client.clientEndpoint);
                     return;
                 }
 
@@ -492,7 +504,20 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
             }
 
             log.Debug("TftpServer.ProcessReadRequest() Client " + client.clientEndpoint + " was successfully processeed.");
-            clients.Remove(client.clientEndpoint);
+            RemoveClient(client.clientEndpoint);
+            }
+            finally
+            {
+                socket.Close();
+            }
+        }
+
+        private void RemoveClient(IPEndPoint endpoint)
+        {
+            lock (clientsLock)
+            {
+                clients.Remove(endpoint);
+            }
         }
 
         private Byte[] GetErrorPacket(ErrorCode errorCode, String message)
