@@ -87,10 +87,11 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 
                     string targetURL = agent.GetServerUrl();
                     string targetPath = agent.GetServerFilePath(firmware.FirmwareFileInfo.FullName);
-                    // The server URL is split on ':' into a host and a port. This expects
-                    // "host:port" with no scheme and no IPv6 colons, because otherwise the parse
-                    // or the indexing throws and the catch below reports UnknownErr.
-                    string[] targetUrlStr = targetURL.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                    // The server URL is split at its last ':' into a host and a port. This expects
+                    // "host:port" with no scheme, because otherwise the parse or the substring
+                    // throws and the catch below reports UnknownErr.
+                    int portSeparator = targetURL.LastIndexOf(':');
+                    string[] targetUrlStr = new string[] { targetURL.Substring(0, portSeparator), targetURL.Substring(portSeparator + 1) };
 
                     param = ElatecSoapFirmwareUpdateParams3.Create(targetUrlStr[0], int.Parse(targetUrlStr[1]), targetPath, srcFileName);
                 }
