@@ -450,15 +450,14 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                         resStruct.Id = getSendUpdateStatus.id;
                         resStruct.Result2 = getSendUpdateStatus.result;
                     }
-                    else if (getSendUpdateStatus.ToString() ==
-                             Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade.RESULT_CODE_TYPE.resp_fatal_internal_error
-                                 .ToString())
+                    else if (getSendUpdateStatus.result ==
+                             Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade.RESULT_CODE_TYPE.resp_fatal_internal_error)
                         resStruct.Result2 =
                             Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade.RESULT_CODE_TYPE
                                 .resp_fatal_internal_error;
-                    else if (getSendUpdateStatus.ToString() ==
+                    else if (getSendUpdateStatus.result ==
                              Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade.RESULT_CODE_TYPE
-                                 .resp_parameter_error.ToString())
+                                 .resp_parameter_error)
                         resStruct.Result2 =
                             Fenvevo.Core.Services.Soap.FeatureExtention.FirmwareUpgrade.RESULT_CODE_TYPE
                                 .resp_parameter_error;
