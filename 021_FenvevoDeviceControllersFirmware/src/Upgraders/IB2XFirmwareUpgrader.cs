@@ -107,13 +107,14 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                        1);
 
                 }
-                // Set only after a successful transfer; an exception above leaves it false, so the
-                // polling loop is skipped.
+                // Set only after a successful transfer; an exception above ends the upgrade with
+                // its message.
                 ok = true;
             }
             catch (Exception e)
             {
                 WriteLog(target, "Caught exception:" + StringResources.Reason + e.Message, false);
+                return Finish(target, StringResources.Reason + e.Message, 1);
             }
 
             WriteLog(target, "FTP transfer of the firmware file completed. " +
@@ -166,9 +167,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                 {
                     String buffer = newVersion;
                     // Takes the text from "IB-2" onward, then everything after "Ver ". For example
-                    // "... IB-21E Ver 1.5" gives "1.5". A reply with either marker missing makes
-                    // Substring throw, and that exception is not caught here.
-                    String comp = buffer.Substring(buffer.IndexOf("IB-2"));
+                    // "... IB-21E Ver 1.5" gives "1.5". A reply without "IB-2" is reported as an
+                    // unknown error.
+                    Int32 markerPos = buffer.IndexOf("IB-2");
+                    if (markerPos < 0)
+                        return Finish(target, StringResources.UnknownErr, 1);
+                    String comp = buffer.Substring(markerPos);
                     comp = comp.Substring(comp.IndexOf("Ver ") + 4,
                         comp.Length - (comp.IndexOf("Ver ") + 4));
 
