@@ -178,8 +178,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                     }
                     else
                     {
-                        // Only null answers count toward the limit; exceptions are logged and
-                        // retried without limit.
+                        // Null answers count toward the limit; exceptions are logged and
+                        // counted toward the same limit.
                         if (++number > 60)
                         {
                             return Finish(target, StringResources.NoResponse, 1);
@@ -189,6 +189,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                 catch (Exception e)
                 {
                     WriteLog(target, "Caught exception:" + StringResources.Reason + e.Message, false );
+                    if (++number > 60)
+                    {
+                        return Finish(target, StringResources.NoResponse, 1);
+                    }
                 }
             }
             return Finish(target, StringResources.UnknownErr, 1);
