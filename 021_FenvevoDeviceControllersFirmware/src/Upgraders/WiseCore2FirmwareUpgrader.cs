@@ -164,9 +164,9 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
               answer = answer.Substring(begin + 1, end - (begin + 1));
               end = answer.Length;
             }
-            // result is already true here; an error found in the reply is handled after the try
-            // block, where its description is passed to Finish.
-            if (errorDescription.Length == 0) result = true;
+            // result is already true here; an error found in the reply sets it to false and is
+            // handled after the try block, where its description is passed to Finish.
+            result = (errorDescription.Length == 0);
 						Thread.Sleep(800);
         
 						WriteLog(target, StringResources.Upgrading___, 30);
