@@ -109,12 +109,11 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                     
                     /** Get Server Url **/
 					string url = httpServerAgent.GetServerUrl();
-					// The server URL is split on ':' and split[1] is read as the port, so the URL
-					// is expected as "host:port". An IPv6 host containing colons would put the
-					// wrong piece in the port slot.
+					// The text after the last ':' in the server URL is read as the port, so the URL
+					// is expected as "host:port". An IPv6 host may itself contain colons.
 					string path = httpServerAgent.GetServerFilePath(firmware.FirmwareFileInfo.FullName);
-					string[] split = url.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-					soapParams = SoapFirmwareUpdateParams.Create(split[0], int.Parse(split[1]), path, masterFileName);
+					int portSeparator = url.TrimEnd(':').LastIndexOf(':');
+					soapParams = SoapFirmwareUpdateParams.Create(url.Substring(0, portSeparator), int.Parse(url.Substring(portSeparator + 1).TrimEnd(':')), path, masterFileName);
 				}
 				catch (HttpServer.HttpServerException e)
 				{
