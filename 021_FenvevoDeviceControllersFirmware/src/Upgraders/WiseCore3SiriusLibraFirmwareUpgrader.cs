@@ -555,17 +555,18 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                             Thread.Sleep(60000);
                         }
 
+                        int versionIndex = index2;
                         if (firmwareTypes[i].Equals("Optional Language") && index1 == -1)
                         {
                             index1 = index2;
                         }
                         else if (firmwareTypes[i].Equals("Optional Language") && index1 >= 0)
                         {
-                            index2 = index1;
+                            versionIndex = index1;
                         }
 
 
-                        var result1 = checkResult(target.SnmpParams, firmwareTypes[i], typesVersions[index2], target);
+                        var result1 = checkResult(target.SnmpParams, firmwareTypes[i], typesVersions[versionIndex], target);
 
                         if (result1.Result != 0)
                         {
@@ -621,7 +622,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                                 WriteLog(target, StringResources.UpgradeFailed + StringResources.Reason + firmwareTypes[i] + StringResources.VersionCheckFailed, false);
                             }
                         }
-                        index2++;
+                        if (versionIndex == index2)
+                        {
+                            index2++;
+                        }
                     }
                 }
 
