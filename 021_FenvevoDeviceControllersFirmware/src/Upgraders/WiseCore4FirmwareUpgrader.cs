@@ -234,15 +234,25 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                 // Wait until the device leaves normal mode.
                 bool isDeviceNormalMode = true;
                 WriteLog(target, "isDeviceNormalMode = true", false);
-                // This loop keeps polling SNMP with no sleep and no limit until the System Package
-                // firmware query returns empty, which is read as the device having left normal
-                // mode.
+                // This loop polls SNMP every 0.5 s until the System Package firmware query returns
+                // empty, which is read as the device having left normal mode, or until the same
+                // 360-iteration cap as the reboot wait is passed.
+                int normalModeCount = 0;
                 while (isDeviceNormalMode)
                 {
                     WriteLog(target, "Device is in normal mode.. ", false);
                     if (!isDeviceAlive(sysUpTimeParams, target))
                     {
                         isDeviceNormalMode = false;
+                    }
+                    else if (++normalModeCount > 360) // 360 * 0.5sec = 180sec = 3 min
+                    {
+                        WriteLog(target, "Device stayed in normal mode during 3 minutes. Proceeding...", false);
+                        break;
+                    }
+                    else
+                    {
+                        Thread.Sleep(500);
                     }
                 }
                 WriteLog(target, "Device has entered FW update mode", false);
