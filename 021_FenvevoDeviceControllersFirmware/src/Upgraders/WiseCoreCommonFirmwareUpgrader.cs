@@ -234,15 +234,27 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 
                 bool isDeviceNormalMode = true;
                 WriteLog(target, "isDeviceNormalMode = true", false);
-                // Polls with no delay until the system-firmware OID stops answering, which is
-                // taken as entry into firmware update mode. It never ends if the device keeps
-                // answering.
+                // Polls every 500 ms until the system-firmware OID stops answering, which is
+                // taken as entry into firmware update mode, or for 3 minutes at most. A cancel
+                // through isFinished stops it early.
+                int normalModeCounter = 0;
                 while (isDeviceNormalMode == true)
                 {
+                    lock (this)
+                        if (isFinished) break;
                     WriteLog(target, "Device is in normal mode.. ", false);
                     if (isDeviceAlive(snmpParams, target) == false)
                     {
                         isDeviceNormalMode = false;
+                    }
+                    else if (++normalModeCounter > 360) // do 3 minutes
+                    {
+                        WriteLog(target, "Device stayed in normal mode during 3 minutes. Proceeding...", false);
+                        break;
+                    }
+                    else
+                    {
+                        Thread.Sleep(500);
                     }
                 }
 
@@ -451,15 +463,16 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                         // Every "Optional Language" category points back to the single merged
                         // language entry, so all of them are checked against the same version
                         // string.
+                        int checkIdx = VerIdx;
                         if (firmwareTypes[i].Equals("Optional Language") && lanIdx == -1)
                         {
                             lanIdx = VerIdx;
                         }
                         else if (firmwareTypes[i].Equals("Optional Language") && lanIdx != -1)
                         {
-                            VerIdx = lanIdx;
+                            checkIdx = lanIdx;
                         }
-                        upgradeResult = checkResult(target.SnmpParams, firmwareTypes[i], versionStrings[VerIdx], target);
+                        upgradeResult = checkResult(target.SnmpParams, firmwareTypes[i], versionStrings[checkIdx], target);
 
                         // A failed check is retried for the same component after 10 s by stepping
                         // i back. The six retries are shared across all components, not counted
@@ -501,7 +514,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                                 WriteLog(target, StringResources.UpgradeFailed + StringResources.Reason + firmwareTypes[i] 
                                     + StringResources.VersionCheckFailed ,false);
                             }
-                            VerIdx = ++VerIdx;
+                            if (checkIdx == VerIdx)
+                                VerIdx = ++VerIdx;
                         }
                     }
                 }
