@@ -109,6 +109,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                         {
                             int tagBegin = retstr.IndexOf("<CODE>");
                             tagEnd = retstr.IndexOf("</CODE>");
+                            if (tagBegin < 0 || tagEnd < tagBegin + 6)
+                                break;
                             string errCode = retstr.Substring(tagBegin + 6, tagEnd - tagBegin - 6);
                             // An empty message means the code is not a known error, so scanning
                             // continues.
@@ -121,8 +123,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                             j = retstr.Length;
                         }
 
-                        if (errMsg.Length == 0)
-                            isSucceeded = true;
+                        isSucceeded = errMsg.Length == 0;
                     }
                 }
             }
