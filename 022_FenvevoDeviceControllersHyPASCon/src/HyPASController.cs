@@ -78,6 +78,11 @@ namespace Fenvevo.Device.Controllers.HyPASController
                         result.Result = HyPasResult.FAIL;
                         result.Reason = HyPasResult.REASON_AUTH_FAIL;
                     }
+                    else if (!bIsPkgValid)
+                    {
+                        result.Result = HyPasResult.FAIL;
+                        result.Reason = HyPasResult.REASON_FILE_ERROR;
+                    }
                     Log.DebugFormat("SNMP HyPASController bIsAuth={0}, bIsPkgValid={1}", bIsAuth, bIsPkgValid);
 
                     if (bIsAuth && bIsPkgValid)
