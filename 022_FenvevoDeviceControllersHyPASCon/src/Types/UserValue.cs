@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.Types
         /// Only objects of exactly this type can match, and only UserLogin is compared, so the
         /// password is ignored. A null o throws NullReferenceException at GetType.
         /// </summary>
-        public bool Equals(object o)
+        public override bool Equals(object o)
         {
             if (o.GetType().Equals(this.GetType()))
             {
@@ -75,6 +75,11 @@ namespace Fenvevo.Device.Controllers.HyPASController.Types
             {
                 return false;
             }
+        }
+
+        public override int GetHashCode()
+        {
+            return _userLogin == null ? 0 : _userLogin.GetHashCode();
         }
 
         #endregion
