@@ -215,6 +215,18 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
             ManagementService.UserToken = null;
         }
 
+        private void LogoutQuietly()
+        {
+            try
+            {
+                Logout();
+            }
+            catch (Exception e)
+            {
+                _logger.Error("SoapHyPASController.LogoutQuietly: logout failed. ", e);
+            }
+        }
+
 
         /// <summary>
         /// Maps a low-level failure to a controller exception message. Controller exceptions pass
@@ -334,8 +346,8 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                 return result;
             }
 
-            // Install checks cancellation only after logging in, so a cancel returns without
-            // logging out. Activate, Deactivate and Uninstall check cancellation before Login
+            // Install checks cancellation only after logging in, so a cancel logs out before
+            // returning. Activate, Deactivate and Uninstall check cancellation before Login
             // instead.
             if (IsCancelationPending)
             {
@@ -343,15 +355,17 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
 
                 result.Result = CheckHyPasResult.CANCEL;
                 result.Reason = CheckHyPasReason.CMDCANCEL;
+                LogoutQuietly();
                 return result;
             }
 
-            // Login has already succeeded by this point, so an invalid package returns ERROR/OK
-            // without ever logging out.
+            // Login has already succeeded by this point, so an invalid package logs out and
+            // returns ERROR/OK.
             bool isPackageValid = IsPackageValid(packagePath);
             if (!isPackageValid)
             {
                 _logger.Error("Install of hyPAS application failed. Package is invalid");
+                LogoutQuietly();
                 return result;
             }
             
@@ -362,6 +376,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                 _logger.Error("Install of hyPAS application failed. Can't retrieve package information");
                 result.Result = CheckHyPasResult.AN_ERROR_OCCURED;
                 result.Reason = CheckHyPasReason.DATATYPEFAILURE;
+                LogoutQuietly();
                 return result;
             }
 
@@ -369,13 +384,14 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                                 packageInfo.ApplicationID, packageInfo.ApplicationName, packageInfo.ApplicationVersion, packageInfo.IsActivationRequired);
 
             // As in Activate, this check sits outside the try/finally, so an early return here
-            // skips Logout and leaves the session open.
+            // logs out explicitly.
             string deviceStatus = GetDeviceStatus();
             if (!IsInstallableStatus(deviceStatus))
             {
                 _logger.ErrorFormat("Install of hyPAS application failed. {0} device status is NOT installable", deviceStatus);
                 result.Result = CheckHyPasResult.AN_ERROR_OCCURED;
                 result.Reason = CheckHyPasReason.INVALIDDEVICEFAILURE;
+                LogoutQuietly();
                 return result;
             }
 
@@ -456,7 +472,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
             }
             finally
             {
-                Logout();
+                LogoutQuietly();
             }
 
             _logger.Debug("Install of hyPAS application. Execution finished");
@@ -492,13 +508,14 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
             }
 
             // This check runs after Login but outside the try/finally, so an early return here
-            // skips Logout and leaves the session open. Deactivate has the same pattern.
+            // logs out explicitly. Deactivate has the same pattern.
             string deviceStatus = GetDeviceStatus();
             if (!IsInstallableStatus(deviceStatus))
             {
                 _logger.ErrorFormat("Activate of hyPAS application failed. {0} device status is NOT installable", deviceStatus);
                 result.Result = CheckHyPasResult.AN_ERROR_OCCURED;
                 result.Reason = CheckHyPasReason.INVALIDDEVICEFAILURE;
+                LogoutQuietly();
                 return result;
             }
 
@@ -557,7 +574,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
             }
             finally
             {
-                Logout();
+                LogoutQuietly();
             }
 
             _logger.Debug("Activate of hyPAS application. Execution finished");
@@ -598,6 +615,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                 _logger.ErrorFormat("Deactivate of hyPAS application failed. {0} device status is NOT installable", deviceStatus);
                 result.Result = CheckHyPasResult.AN_ERROR_OCCURED;
                 result.Reason = CheckHyPasReason.INVALIDDEVICEFAILURE;
+                LogoutQuietly();
                 return result;
             }
 
@@ -632,7 +650,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
             }
             finally
             {
-                Logout();
+                LogoutQuietly();
             }
 
              _logger.Debug("Deactivate of hyPAS application. Execution finished");
@@ -666,8 +684,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                 return result;
             }
 
-            // This operation has no finally with Logout, so the session obtained by Login is not
-            // logged out on any path.
+            // The finally below logs out the session obtained by Login on every path.
             try
             {
                 // Device status:
@@ -740,6 +757,10 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                 _logger.Error("Uninstall of hyPAS application failed. Exception details: ", ex);
                 result = ExceptionHandler(ex);
             }
+            finally
+            {
+                LogoutQuietly();
+            }
 
             _logger.Debug("Uninstall of hyPAS application. Execution finished");
 
@@ -785,8 +806,12 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
                             // This reads response.result before the null check below, so a null
                             // response throws here and never reaches that check. The loop ends
                             // only when the device reports ALL_GET_COMPLETE. Any other non-success
-                            // result keeps it asking for more.
+                            // result is treated as a failure.
                             allApplicationsGot = response.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE;
+                            if (!allApplicationsGot && response.result != RESULT_CODE_TYPE.SUCCESS)
+                            {
+                                throw new HyPASControllerException("exc_unexpected");
+                            }
 
                             if (response != null && 
                                 (response.result == RESULT_CODE_TYPE.SUCCESS || response.result == RESULT_CODE_TYPE.ALL_GET_COMPLETE) &&
