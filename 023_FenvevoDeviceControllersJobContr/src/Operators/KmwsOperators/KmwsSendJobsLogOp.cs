@@ -21,11 +21,12 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 		public override JobViewValue GetJobView(int index)
 		{
 			JobViewValue value;
-			// The cache result is discarded and the device is queried even on a hit; the value is
+			// A cached value is returned directly; on a miss the device is queried and the value is
 			// read again after caching.
 			try
 			{
 				value = base.GetJobView(index);
+				return value;
 			}
 			catch(JobOperatorException)
 			{}
