@@ -560,7 +560,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                             httpWebRequest = (HttpWebRequest) WebRequest.Create(new Uri(http + this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                         httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                        ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                        httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                         devGen = DeviceController.DeviceController.GetDeviceGeneration(modelName);
 
@@ -580,7 +580,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                         if ("WC3" != devGen)
                             postData = "okhtmfile=%2Fbasic%2FBasicApply.htm&failhtmfile=%2Fbasic%2FBasicError.htm&func=setAccount&arg01=";
 
-                        postData += password + "&arg02=" + newPassword + "&arg03=" + newPassword + "&submit001=Submit";
+                        postData += System.Web.HttpUtility.UrlEncode(password) + "&arg02=" + System.Web.HttpUtility.UrlEncode(newPassword) + "&arg03=" + System.Web.HttpUtility.UrlEncode(newPassword) + "&submit001=Submit";
                         UTF8Encoding encoding = new UTF8Encoding();
                         byte[] data = encoding.GetBytes(postData);
                         httpWebRequest.ContentLength = data.Length;
@@ -722,7 +722,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                         httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(http + this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                     httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                    ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                    httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                     httpWebRequest.KeepAlive = false;
                     httpWebRequest.Method = "POST";
@@ -750,7 +750,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                         httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(http + this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                     httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                    ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                    httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                     httpWebRequest.KeepAlive = false;
                     httpWebRequest.Method = "POST";
@@ -841,7 +841,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                             httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(http +this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                         httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                        ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                        httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                         httpWebRequest.Credentials = new NetworkCredential(this.adaptorParams.AdaptorFtpParams.User, this.adaptorParams.AdaptorFtpParams.Pass);
                         httpWebRequest.KeepAlive = false;
@@ -1760,7 +1760,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                         httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(http + this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                     httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                    ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                    httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                     httpWebRequest.Credentials = new NetworkCredential(this.adaptorParams.AdaptorFtpParams.User, this.adaptorParams.AdaptorFtpParams.Pass);
                     httpWebRequest.KeepAlive = true;
@@ -1768,7 +1768,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                     httpWebRequest.ContentType = "application/x-www-form-urlencoded";
 
                     string postData = "CTX1802__0000=" +
-                        password + "&NEWPASS=" + newPassword + "&PASSWORD=" + newPassword + "&CTX180B__0000=1";
+                        System.Web.HttpUtility.UrlEncode(password) + "&NEWPASS=" + System.Web.HttpUtility.UrlEncode(newPassword) + "&PASSWORD=" + System.Web.HttpUtility.UrlEncode(newPassword) + "&CTX180B__0000=1";
                     UTF8Encoding encoding = new UTF8Encoding();
                     byte[] data = encoding.GetBytes(postData);
                     httpWebRequest.ContentLength = data.Length;
@@ -1795,7 +1795,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                         httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(http + this.adaptorParams.AdaptorSoapParams.Address + port + url));
 
                     httpWebRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                    ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
+                    httpWebRequest.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                     httpWebRequest.KeepAlive = true;
                     httpWebRequest.Method = "GET";
