@@ -69,7 +69,7 @@ namespace Fenvevo.Device.Controllers.RestartDeviceController.Authentication
         [return: System.Xml.Serialization.XmlElementAttribute("get_user_informationResponse", Namespace = "http://www.cydalio.com/ws/km-wsdl/security/authentication_authorization")]
         public get_user_informationResponse get_user_information([System.Xml.Serialization.XmlElementAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/security/authentication_authorization")] get_user_informationRequest get_user_informationRequest)
         {
-            SoapRequest request = new SoapRequest(prefix, "get_user_informationResponse", @namespace, null);
+            SoapRequest request = new SoapRequest(prefix, "get_user_information", @namespace, null);
             request.addParam(prefix, @namespace, "usertoken", get_user_informationRequest.usertoken);
             object results = this.Invoke(request, typeof(get_user_informationResponse));
             return ((get_user_informationResponse)(results));
