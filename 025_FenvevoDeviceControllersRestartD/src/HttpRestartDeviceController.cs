@@ -134,7 +134,7 @@ namespace Fenvevo.Device.Controllers.RestartDeviceController
                       httpRequest = (HttpWebRequest)WebRequest.Create(
                           new System.Uri(
                               protocol +
-                              "[" + adaptorParams.AdaptorSoapParams.Address.Replace("%" + ip.ScopeId, "") + "]" + port) + url);
+                              "[" + adaptorParams.AdaptorSoapParams.Address.Replace("%" + ip.ScopeId, "") + "]" + port + "/basic/set.cgi"));
                   }
                   else
                   {
@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Controllers.RestartDeviceController
 
                   httpRequest.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
              
-                  System.Net.ServicePointManager.ServerCertificateValidationCallback =
+                  httpRequest.ServerCertificateValidationCallback =
                   new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                   httpRequest.Credentials = GetCredential();
