@@ -164,7 +164,8 @@ namespace Fenvevo.Device.Data.DeviceInfoData
 				}
 				catch (Exception e)
 				{
-					transaction.Rollback();
+					if (transaction != null)
+						transaction.Rollback();
 					// RejectChanges undoes every pending change in the whole dataset, including
 					// changes made for other devices since the last save.
 					CacheDataSet.RejectChanges();
@@ -625,8 +626,8 @@ namespace Fenvevo.Device.Data.DeviceInfoData
 			deviceInfoObject.TotalMemory = (long)deviceInfoRow["TOTAL_MEMORY"];
 			deviceInfoObject.DeviceFunctionType = (string)deviceInfoRow["FUNCTION_TYPE"];
 			deviceInfoObject.SupportDuplexer = (string)deviceInfoRow["SUPPORT_DUPLEXER"];
-			deviceInfoObject.SupportScanner = (string)deviceInfoRow["SUPPORT_FAX"];
-			deviceInfoObject.SupportFax = (string)deviceInfoRow["SUPPORT_SCANNER"];
+			deviceInfoObject.SupportScanner = (string)deviceInfoRow["SUPPORT_SCANNER"];
+			deviceInfoObject.SupportFax = (string)deviceInfoRow["SUPPORT_FAX"];
 			deviceInfoObject.SupportStaple = (string)deviceInfoRow["SUPPORT_STAPLE"];
 			deviceInfoObject.SupportPunch = (string)deviceInfoRow["SUPPORT_PUNCH"];
 			deviceInfoObject.SupportAddressBook = (string)deviceInfoRow["SUPPORT_ADDRESS_BOOK"];
@@ -807,12 +808,12 @@ namespace Fenvevo.Device.Data.DeviceInfoData
 					deviceInfoRow["SUPPORT_DUPLEXER"] = device.SupportDuplexer;
 
 				if (Convert.IsDBNull(deviceInfoRow["SUPPORT_FAX"]) ||
-					device.SupportScanner != (string)deviceInfoRow["SUPPORT_FAX"])
-					deviceInfoRow["SUPPORT_FAX"] = device.SupportScanner;
+					device.SupportFax != (string)deviceInfoRow["SUPPORT_FAX"])
+					deviceInfoRow["SUPPORT_FAX"] = device.SupportFax;
 
 				if (Convert.IsDBNull(deviceInfoRow["SUPPORT_SCANNER"]) ||
-					device.SupportFax != (string)deviceInfoRow["SUPPORT_SCANNER"])
-					deviceInfoRow["SUPPORT_SCANNER"] = device.SupportFax;
+					device.SupportScanner != (string)deviceInfoRow["SUPPORT_SCANNER"])
+					deviceInfoRow["SUPPORT_SCANNER"] = device.SupportScanner;
 
 				if (Convert.IsDBNull(deviceInfoRow["SUPPORT_STAPLE"]) ||
 					device.SupportStaple != (string)deviceInfoRow["SUPPORT_STAPLE"])
@@ -1474,7 +1475,7 @@ namespace Fenvevo.Device.Data.DeviceInfoData
 							{
 								// Values below -3 are ignored and leave the stored level as it
 								// was. Values from -3 upward are stored.
-								if (arrPropTL[0] >= -3 &&
+								if (arrPropTL.Length > 0 && arrPropTL[0] >= -3 &&
 									(Convert.IsDBNull(deviceInfoRow["TONER_LEVEL_BLACK"]) ||
 									(int)deviceInfoRow["TONER_LEVEL_BLACK"] != arrPropTL[0]))
 									deviceInfoRow["TONER_LEVEL_BLACK"] = arrPropTL[0];
