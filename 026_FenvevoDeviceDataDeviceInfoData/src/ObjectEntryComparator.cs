@@ -144,17 +144,17 @@ namespace Fenvevo.Device.Data.DeviceInfoData
             {
                 result = true;
 
-                for (int i = 0; i < newList.Count; i++)
+                foreach (Object key in newList.Keys)
                 {
-                    if (newList[i] == null && oldList[i] == null)
+                    if (newList[key] == null && oldList[key] == null)
                         continue;
-                    if (newList[i] == null || oldList[i] == null)
+                    if (newList[key] == null || oldList[key] == null)
                     {
                         result = false;
                         break;
                     }
 
-                    if (!(newList[i].Equals(oldList[i])))
+                    if (!(newList[key].Equals(oldList[key])))
                     {
                         result = false;
                         break;
