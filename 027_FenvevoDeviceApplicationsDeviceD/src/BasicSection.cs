@@ -854,7 +854,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                         if (resolutionProperty != null) resolutionProperty.IsChanged = initialResolutionIsChanged;
                                     }
                                     else if (resolutions.Count > 0 && (!MultiSetStyle || initialItem != null)) cmbResolution.SelectedIndexExt = 0;
-                                    else if(selectedItem == null) cmbResolution.SelectedIndexExt = 0;
+                                    else if(selectedItem == null && (!MultiSetStyle || initialItem != null)) cmbResolution.SelectedIndexExt = 0;
                                     // This is stored only after a list has been applied. An
                                     // unknown type leaves copyArray null, so the old value stays
                                     // and the next call tries again.
