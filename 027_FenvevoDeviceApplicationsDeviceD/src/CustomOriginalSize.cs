@@ -768,7 +768,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 else
                 {
-                    nud.Text = nud.Value.ToString(CultureInfo.InvariantCulture);
+                    nud.Text = nud.Value.ToString(CultureInfo.CurrentCulture);
                     ShowMessageNudInvalidValue(nud.Minimum, nud.Maximum, this.Text, Owner);
                 }
             }
