@@ -846,9 +846,9 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     else
                     {
                         // On the UI thread the box is reset to its last accepted Value before the
-                        // message shows. The invariant-culture text uses a period as the decimal
-                        // separator.
-                        nud.Text = nud.Value.ToString(CultureInfo.InvariantCulture);
+                        // message shows. The text uses the current culture, matching the parse
+                        // above.
+                        nud.Text = nud.Value.ToString();
                         ShowMessageNudInvalidValue(nud.Minimum, nud.Maximum, this.Text, this.Owner);
                     }
                 }
