@@ -466,7 +466,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// <returns></returns>
         private string getText(DateTimePicker time)
         {
-            return time.Value.ToString("HH:mm");
+            return time.Value.ToString("HH:mm", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
