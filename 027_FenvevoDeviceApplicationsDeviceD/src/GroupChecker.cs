@@ -30,6 +30,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 					if (ep != null) ep.SetError(groupPanels[index].lblGroup, LocalizeManager.GetLocalized("messageTwoOrMoreCassetes"));
 					result = false;
 				}
+				else
+				{
+					var okEp = groupPanels[index].lblGroup.Tag as ErrorProvider;
+					if (okEp != null) okEp.SetError(groupPanels[index].lblGroup, "");
+				}
 
 				index++;
 			}
