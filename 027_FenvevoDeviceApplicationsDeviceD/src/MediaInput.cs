@@ -869,8 +869,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
                 if (!this.pnlGroups.Enabled)
                 {
-                    input.groupCheckBox.Enabled = !isEnabled;
-                    input.groupCheckBox.Visible = !isgroupModeChecked;
+                    input.groupCheckBox.Enabled = isEnabled;
+                    input.groupCheckBox.Visible = isgroupModeChecked;
                     input.groupCheckBox.CheckState = membercheck;
                 }
             }
