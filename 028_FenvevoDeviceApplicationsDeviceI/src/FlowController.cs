@@ -629,6 +629,10 @@ namespace Fenvevo.Device.Applications.DeviceInfo
             }
             catch (Exception exp1)
             {
+                lock (this.sBusyDeviceId)
+                {
+                    this.sBusyDeviceId = string.Empty;
+                }
                 DeviceInfo.logger.Error("DeviceInfo.FlowController.bgwRefresh_DoWork(" + sDeviceId + ", PID_REFRESH)", exp1);
                 return false;
             }
