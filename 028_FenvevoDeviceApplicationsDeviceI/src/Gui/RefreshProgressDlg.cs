@@ -9,7 +9,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
     {
         /// <summary>
         /// Refreshes the given devices one at a time on the background worker and closes itself
-        /// with OK when done.
+        /// with OK when done, or Abort when a refresh throws.
         /// </summary>
         private readonly List<string> devices;
         private readonly string messagePattern;
@@ -26,6 +26,13 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
             // The maximum is the device count rather than 100, because progress values here are
             // counts of finished devices, for example 7 of 12.
             this.pbImport.Maximum = devices.Count;
+            this.FormClosing += (s, ev) =>
+            {
+                if (this.backgroundWorker.IsBusy)
+                {
+                    this.backgroundWorker.CancelAsync();
+                }
+            };
         }
 
         private void backgroundWorker_DoWork(object sender,
@@ -34,6 +41,11 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
             int i = 0;
             foreach (string device in devices)
             {
+                if (backgroundWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 DeviceInfo.Instance.RefreshDevice(device);
                 // ProgressPercentage carries the count done, which matches pbImport.Maximum.
                 backgroundWorker.ReportProgress(++i);
@@ -48,7 +60,11 @@ namespace Fenvevo.Device.Applications.DeviceInfo.Gui
         private void backgroundWorker_RunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs e)
         {
-            DialogResult = DialogResult.OK;
+            if (e.Cancelled)
+            {
+                return;
+            }
+            DialogResult = e.Error != null ? DialogResult.Abort : DialogResult.OK;
             Close();
         }
 
