@@ -431,7 +431,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoPollingSettings
             // its last value stays in place.
             if (interval == -1)
                 this.nStatusInterval.Text = string.Empty;
-            else
+            else if (interval != -999)
                 this.nStatusInterval.Value = interval;
 
             this.lbStatusInterval.Enabled = this.cbStatus.Checked;
@@ -447,7 +447,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoPollingSettings
 
             if (interval == -1)
                 this.nCounterInterval.Text = string.Empty;
-            else
+            else if (interval != -999)
                 this.nCounterInterval.Value = interval;
 
             this.lbCounterInterval.Enabled = this.cbCounter.Checked;
@@ -463,7 +463,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoPollingSettings
 
             if (interval == -1)
                 this.nTonerLevelInterval.Text = string.Empty;
-            else
+            else if (interval != -999)
                 this.nTonerLevelInterval.Value = interval;
 
             this.lbTonerLevelInterval.Enabled = this.cbToner.Checked;
