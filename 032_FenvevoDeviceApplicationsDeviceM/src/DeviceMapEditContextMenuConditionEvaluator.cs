@@ -20,9 +20,14 @@ namespace Fenvevo.Device.Applications.DeviceMap
                 return false;
             }
 
-            // The first selected id is read before the single-selection check and before any count
-            // check, so an empty selection reaches this line. EditToolConditionEvaluator checks
-            // the count first.
+            // The first selected id is read only after checking that exactly one item is selected,
+            // as EditToolConditionEvaluator does.
+            if (WorkbenchForm.Instance.ActiveManagerView.SelectedItemCount != 1)
+            {
+                condition.Action = ConditionFailedAction.Disable;
+                return false;
+            }
+
             string deviceId = WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds[0];
 
             ConnectedDeviceConditionEvaluator connectedDeviceConditionEvaluator = new ConnectedDeviceConditionEvaluator();
