@@ -347,13 +347,9 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 		{
 			bool valid = true;
 
-            // When the e-mail box holds exactly "mail", every checker is skipped and the input
-            // counts as valid.
-            if (textBoxEMailAddress.Text.Equals("mail"))
-                return valid;
-
+			// "mail", the device's default attribute for the e-mail address, passes the mail check only.
 			foreach(TextBoxValueChecker checker in valCheckers)
-				if (!checker.CheckAllAndAlarm(false))
+				if (!(checker is MailTextBoxCheker && textBoxEMailAddress.Text.Equals("mail")) && !checker.CheckAllAndAlarm(false))
 					valid = false;
 
 			return valid;
