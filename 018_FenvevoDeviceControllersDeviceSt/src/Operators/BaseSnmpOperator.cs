@@ -150,8 +150,7 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
         }
 
         /// <summary>
-        /// Unlike most helpers, a timeout is not checked here; any failure just yields an empty
-        /// string.
+        /// A timeout throws; any other failure just yields an empty string.
         /// </summary>
         protected string SendGetMessage(string oid)
         {
@@ -159,6 +158,11 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
             UTF8Encoding encoder = new UTF8Encoding();
 
             SnmpData snmpData = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+
+            if (snmpData.OpStatus == SnmpWrapper.OperationStatus.TIMEOUT)
+            {
+                throw new StoredJobsControllerException(ResourceService.GetString("stored_jobsc_timeout"));
+            }
 
             if (snmpData.ErrorStatus == 0)
             {
@@ -300,7 +304,7 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
 
 
         /// <summary>
-        /// Returns null rather than empty on any failure, and a timeout is not checked here.
+        /// Returns null rather than empty on any failure other than a timeout, which throws.
         /// </summary>
         protected byte[] SendGetBytesMessage(string oid)
         {
@@ -309,6 +313,11 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
 
 
             SnmpData snmpData = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+
+            if (snmpData.OpStatus == SnmpWrapper.OperationStatus.TIMEOUT)
+            {
+                throw new StoredJobsControllerException(ResourceService.GetString("stored_jobsc_timeout"));
+            }
 
             if (snmpData.ErrorStatus == 0)
             {
