@@ -183,6 +183,10 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.Operators
             System.Text.UTF8Encoding enc = new System.Text.UTF8Encoding();
 
             SnmpData data = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+            if (data.OpStatus == SnmpWrapper.OperationStatus.OPERATION_TIMEOUT)
+            {
+                throw new Exceptions.VMBControllerException(ResourceService.GetString("vmbc_timeout"));
+            }
 	        if (data.ErrorStatus == (int)SnmpWrapper.ErrorStatuses.NO_ERROR)
 	        {                
 		        SnmpValue val = data.ToValue(0);
@@ -302,6 +306,10 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.Operators
             System.Text.UTF8Encoding enc = new System.Text.UTF8Encoding();
 
             SnmpData data = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
+            if (data.OpStatus == SnmpWrapper.OperationStatus.OPERATION_TIMEOUT)
+            {
+                throw new Exceptions.VMBControllerException(ResourceService.GetString("vmbc_timeout"));
+            }
             if (data.ErrorStatus == (int)SnmpWrapper.ErrorStatuses.NO_ERROR)
             {
                 SnmpValue val = data.ToValue(0);
