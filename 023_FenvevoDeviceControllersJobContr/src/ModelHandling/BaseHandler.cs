@@ -44,9 +44,10 @@ namespace Fenvevo.Device.Controllers.JobController.ModelHandling
                 throw new FileNotFoundException(String.Format(ResourceService.GetString("exc_job_file_not_found"), configFile.FullName));
             }
             
-            document = new XmlDocument();
+            XmlDocument loaded = new XmlDocument();
             // A file that is not well-formed XML makes Load throw, and document stays null.
-            document.Load(configFile.FullName);
+            loaded.Load(configFile.FullName);
+            document = loaded;
             return true;
         }
         
