@@ -41,10 +41,11 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.ModelHandling
                 					 (ResourceService.GetString("vmbc_exc_file_not_found"), xmlConfig.FullName)
                 					);
             	}
-            	document = new XmlDocument();
+            	XmlDocument loaded = new XmlDocument();
             	// With no resolver, external resources such as DTDs are not fetched while loading.
-            	document.XmlResolver = null;
-            	document.Load(xmlConfig.FullName);
+            	loaded.XmlResolver = null;
+            	loaded.Load(xmlConfig.FullName);
+            	document = loaded;
 			              
             	return true;
 			}
