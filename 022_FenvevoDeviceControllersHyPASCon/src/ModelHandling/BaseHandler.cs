@@ -39,11 +39,12 @@ namespace Fenvevo.Device.Controllers.HyPASController.ModelHandling
                     throw new FileNotFoundException("exc_user_file_not_found", userHandlerFile.FullName);
                 }
 
-                document = new XmlDocument();
+                XmlDocument loaded = new XmlDocument();
                 // With no resolver, external resources referenced by the file are not fetched
                 // during load.
-                document.XmlResolver = null;
-                document.Load(userHandlerFile.FullName);
+                loaded.XmlResolver = null;
+                loaded.Load(userHandlerFile.FullName);
+                document = loaded;
                 returnValue = true;
             }
             else
