@@ -29,8 +29,9 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Model
 				{
 					throw new FileNotFoundException(string.Format(ResourceService.GetString("ab_models_file_not_found"), handlerFile.FullName));
 				}
-				document = new XmlDocument();
-				document.Load(handlerFile.FullName);
+				XmlDocument loaded = new XmlDocument();
+				loaded.Load(handlerFile.FullName);
+				document = loaded;
 				retVal = true;
 			}
 			else
