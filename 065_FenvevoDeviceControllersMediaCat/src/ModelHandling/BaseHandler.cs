@@ -37,8 +37,9 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController.ModelHandling
                     throw new FileNotFoundException(string.Format(ResourceService.GetString("vmbc_exc_file_not_found"), xmlModelLocation.FullName));
                 }
                 //Creates xml document from a given filename
-                document = new XmlDocument();
-                document.Load(xmlModelLocation.FullName);
+                XmlDocument loaded = new XmlDocument();
+                loaded.Load(xmlModelLocation.FullName);
+                document = loaded;
                 result = true;
             }
             else
