@@ -29,8 +29,9 @@ namespace Fenvevo.Device.Controllers.CloudAccessController.ModelHandling
 				{
 					throw new FileNotFoundException(String.Format(ResourceService.GetString("vmbc_exc_file_not_found"), fi.FullName));
 				}
-				document = new XmlDocument();
-				document.Load(fi.FullName);
+				XmlDocument loaded = new XmlDocument();
+				loaded.Load(fi.FullName);
+				document = loaded;
 				retVal = true;
 			}
 			else
