@@ -35,8 +35,9 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController.ModelHandling
                 {
                     throw new FileNotFoundException(string.Format(ResourceService.GetString("vmbc_exc_file_not_found"), targetFile.FullName));
                 }
-                this.document = new XmlDocument();
-                this.document.Load(targetFile.FullName);
+                XmlDocument loaded = new XmlDocument();
+                loaded.Load(targetFile.FullName);
+                this.document = loaded;
 
                 ok = true;
             }
