@@ -39,9 +39,16 @@ namespace Fenvevo.Tests.Database
 		{
 			string workspace = WorkspaceProgram.NewWorkspaceFolder();
 			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+			{
 				run.Program.SaveAccount("dev-acc", "0001", "Sales", 42);
+				// a property without a value before the others: the others are saved too
+				run.Program.SaveAccount("dev-acc", "0002", "Support", 7, true);
+			}
 			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(workspace))
+			{
 				Assert.Equal("Sales 42", run.Program.GetAccount("dev-acc", "0001"));
+				Assert.Equal("Support 7", run.Program.GetAccount("dev-acc", "0002"));
+			}
 		}
 
 		[Fact]

@@ -137,11 +137,13 @@ namespace Fenvevo.Tests.Database
 			new DeviceInfoDataImportExport().ProcessImportData(data, dir);
 		}
 
-		public void SaveAccount(string deviceId, string accountId, string accountName, int printTotal)
+		public void SaveAccount(string deviceId, string accountId, string accountName, int printTotal, bool noStatus = false)
 		{
 			ObjectE device = new ObjectE(new object[] { deviceId }) { TableName = "ACC_DEVICE" };
 			device.Properties.Add("MANAGE", 1);
 			ObjectE counters = new ObjectE(new object[] { deviceId, accountId }) { TableName = "ACC_COUNTERS" };
+			if (noStatus)
+				counters.Properties.Add("ACCOUNT_STATUS", null);
 			counters.Properties.Add("ACCOUNT_NAME", accountName);
 			counters.Properties.Add("PRINT_TOTAL", printTotal);
 			device.InnerObjects.Add(counters);
