@@ -79,7 +79,12 @@ namespace Fenvevo.Account.Applications.CounterReport
             {
                 AccountInfoMemoryDB.ResetCounters(new Dictionary<string, List<string>> { { record.ReportId, reportedAccounts } });
             }
-            catch (Exception ex) { logger.Error("ReportHelper.ResetCounters: report " + record.ReportId, ex); }
+            catch (Exception ex)
+            {
+                logger.Error("ReportHelper.ResetCounters: report " + record.ReportId, ex);
+                if (!IsErrors) ResultMessage.AppendLine(LocalizeManager.GetLocalized("Failed"));
+                IsErrors = true;
+            }
         }
 
         public void NotifyEventLog()
