@@ -40,6 +40,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 
 		string _filepath = "";
 		string modelName = "";
+		bool sendToDeviceFailed = false;
 
 		Form parentform = new Form();
 
@@ -156,7 +157,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 					CoperUtilites.WriteDebugLog("MultiSet: UserListCopier: Write to file ends");
 				}
 
-				if (updateProgressParams.UpdateProgressSenderHeader) {
+				if (updateProgressParams.UpdateProgressSenderHeader && !sendToDeviceFailed) {
 					updateProgressParams.ProgresssSender.SetHeaderText(
 						LocalizeManager.GetLocalized("user_list_saved"));
 				}
@@ -308,6 +309,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 			UpdateProgressParams param = (UpdateProgressParams)((Hashtable)threadData)["updateProgressParams"];
 			IProgressSender progressSender = (IProgressSender)((Hashtable)threadData)["progress-sender"];
 			bool hasCosumedFile = false;
+			sendToDeviceFailed = false;
 			try {
 				this.userService.SetDestinationType(this.modelName);
 				this.userService.SetSourceFile(this._filepath, param);
@@ -361,7 +363,9 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 				this._fakeusercontroller = this.userService.FakeUserController;
 				progressSender.InvokeMethod(new SendingDataToDevice(this.DataToDevice), new object[] { threadData });
 			}
-			catch (Exception) {
+			catch (Exception ex) {
+				sendToDeviceFailed = true;
+				logger.Debug("Exception occured during User inofrmation Import in singleset" + ex.Message + "   " + ex.StackTrace);
 			}
 		}
 
