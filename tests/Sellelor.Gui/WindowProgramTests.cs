@@ -136,6 +136,14 @@ namespace Fenvevo.Tests.Sellelor.Gui
             DeviceSettingsValue.CommunicationSettings saved = new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData;
             Assert.Equal("scan", saved.strUserName);
             Assert.Equal(DeviceSettingsValue.AUTHENTICATION_TYPE.Network, saved.authtype);
+            using (CommunicationSettingsDlg dialog = new CommunicationSettingsDlg(value))
+            {
+                // a save that fails (the data file gone) keeps the dialog open
+                File.Delete(Path.Combine(DataDir, "DeviceInfoData.xml"));
+                Answer("OK");
+                Call(dialog, "button_OK_Click");
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
         }
 
         [Fact]
