@@ -157,7 +157,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                     new OperationResultDelegate(HandleEditOperationResult);
                 progressSender.SetHeaderText(LocalizeManager.GetLocalized("StoreABToDevice"));
                 // A wrong parameter type gives null here and the add is attempted with null,
-                // ending in the catch with the result still true.
+                // ending in the catch, which clears the result.
                 IndvOneTouchKeyValue editedOTK = parameters[0] as IndvOneTouchKeyValue;
                 progressEditItems = progressSender;
                     
@@ -169,6 +169,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
             catch (Exception ex)
             {
                 log.Debug("OneTouchKeyUIController.EditOneTouchKeyItem exception was caught ", ex);
+                resultEditOneTouchKey = false;
+                progressSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             }
             finally
             {
@@ -179,8 +181,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
                 progressEditItems = null;
 
             }
-            // An exception caught above does not clear resultEditOneTouchKey, so the dialog can
-            // close as if the store succeeded.
+            // An exception caught above clears resultEditOneTouchKey, so the dialog stays open.
             if (resultEditOneTouchKey == true)
                 progressSender.CloseProgress();
             else
@@ -216,6 +217,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
             catch (Exception ex)
             {
                 log.Debug("OneTouchKeyUIController.EditOneTouchKeyItem exception was caught ", ex);
+                resultEditOneTouchKey = false;
+                progressSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             }
             finally
             {
