@@ -602,7 +602,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
 				// After a cancel that waits for the routine, the window closes by itself.
 				// btnStop_Click now sees isFinished and takes the close branch.
-				if (isWaitAfterCancel && isCloseOnCancel)
+				if (isCanceled && isWaitAfterCancel && isCloseOnCancel)
 				{
 					btnStop_Click(btnStop, new EventArgs());
 				}
@@ -638,7 +638,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 				btnStop.Text = ResourceService.GetString("close");
 				btnStop.Enabled = true;
 
-				if (isWaitAfterCancel && isCloseOnCancel)
+				if (isCanceled && isWaitAfterCancel && isCloseOnCancel)
 				{
 					btnStop_Click(btnStop, new EventArgs());
 				}
@@ -996,9 +996,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 		{			
 			try
 			{
-				// Exceptions from the routine are logged and swallowed here, and nothing here
-				// calls ThreadFinished or CloseProgress. The routine must call one of them itself,
-				// or the window stays open with its Cancel button.
+				// Exceptions from the routine are logged, shown in the details list and end the
+				// run through ThreadFinished. Otherwise the routine must call ThreadFinished or
+				// CloseProgress itself, or the window stays open with its Cancel button.
 				ProgressRoutineDelegate processDelegate = this.processDelegate as ProgressRoutineDelegate;
 				if (processDelegate != null)
 				{
@@ -1017,8 +1017,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 			}
             catch(Exception e)
 			{            
-                log.Debug("LoadingWindow.UserWorkItem Catch exception ", e);
+                log.Error("LoadingWindow.UserWorkItem Catch exception ", e);
                 log.Debug("LoadingWindow.UserWorkItem Environment.StackTrace = " + Environment.StackTrace);
+                SendMessage(e.Message, ProgressSenderIconList.error);
+                ThreadFinished();
 			}			
 		}
 
