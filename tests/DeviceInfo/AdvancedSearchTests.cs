@@ -19,8 +19,9 @@ namespace Fenvevo.Tests.DeviceInfo
 				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
 			try {
 				var inside = (Search)domain.CreateInstanceAndUnwrap(typeof(Search).Assembly.FullName, typeof(Search).FullName);
-				// the shared workspace is left searched for the device's model
-				Assert.Equal(new[] { 0, 1 }, inside.ListedAfterSearches(workspace, "No such model", model));
+				// a value with an apostrophe searches as any other; the shared workspace is left
+				// searched for the device's model
+				Assert.Equal(new[] { 0, 1, 0, 1 }, inside.ListedAfterSearches(workspace, "No such model", model, "It's no model", model));
 			} finally {
 				Domains.Unload(domain);
 			}
