@@ -56,6 +56,8 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => shutdown.ShutdownDevice())).Message);
             CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, adaptorParams);
             Assert.Equal("auth_fail", ((System.Exception)Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections())).Message);
+            // the text also reaches a handler that reads it through the controllers' exception type
+            Assert.Equal("auth_fail", Assert.Throws<DeviceControllerAuthenticationException>(() => cloud.GetCloudAccessConnections()).Message);
         }
 
         private static AdaptorParams DeviceUser()
