@@ -94,13 +94,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             cxDataArray = new ContextData[keyArray.Length];
             RequestResult result = null;
 
+            containsIndex = false;
             if (idparam != null)
             {
                 Hashtable paramHash = (Hashtable)idparam;
                 if (paramHash.ContainsKey(PARAM_INDEX))
                 {
-                    // containsIndex is never reset to false, so after one call with "index" every
-                    // later call on this instance also adds hrDeviceIndex.
                     containsIndex = true;
                 }
             }
