@@ -108,12 +108,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             cxDataArray = new ContextData[keyArray.Length];
             RequestResult result = null;
 
+            containsIndex = false;
             if (idparam != null)
             {
                 if (((Hashtable)idparam).ContainsKey(PARAM_INDEX))
                 {
-                    // The flag is never reset, so once any call passes "index", every later call
-                    // on this instance also sends hrDeviceIndex.
                     containsIndex = true;
                 }
             }
