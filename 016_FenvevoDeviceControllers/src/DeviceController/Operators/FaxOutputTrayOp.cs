@@ -126,7 +126,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (usableValues != null)
                 {
                     foreach (object usableValue in usableValues)
-                        this.usableValues.Add(usableValue.ToString().Replace(" ", "").Replace("(", "").Replace(")", "").Replace("-", "").ToUpper());
+                        this.usableValues.Add(usableValue.ToString().Replace(" ", "").Replace("(", "").Replace(")", "").Replace("-", "").Replace("[", "").Replace("]", "").ToUpper());
                 }
             }
         }        
