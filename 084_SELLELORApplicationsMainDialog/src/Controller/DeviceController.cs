@@ -400,7 +400,7 @@ namespace SELLELOR.Applications.MainDialog.Controller
         {
             string result;
 
-            sbyte detectedErrorState = -1;
+            int detectedErrorState = -1;
             sbyte printerStatus = -1;
 
             SnmpTarget target;
@@ -425,7 +425,7 @@ namespace SELLELOR.Applications.MainDialog.Controller
                         // Only the first octet of the error-state bit string is used; an empty
                         // octet string leaves the -1 default, which counts as no error.
                         if (psnmpValueError.Octet.Length > 0)
-                            detectedErrorState = System.Convert.ToSByte(psnmpValueError.Octet[0]);
+                            detectedErrorState = System.Convert.ToInt32(psnmpValueError.Octet[0]);
                     }
                     else
                     {
@@ -466,7 +466,7 @@ namespace SELLELOR.Applications.MainDialog.Controller
         /// error value enters this branch; zero or the -1 default falls through to the printer
         /// status.
         /// </summary>
-        private static string GetStatusString(sbyte detectedErrorState, sbyte printerStatus)
+        private static string GetStatusString(int detectedErrorState, sbyte printerStatus)
         {
             string result;
 
