@@ -34,13 +34,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
             return isEquals;
         }
 
-        /// <summary>
-        /// The second saved name differs in case from the property Paperconfirmation.
-        /// </summary>
         protected override void Init()
         {
             savePropertiesNames.Add("Cassette");
-            savePropertiesNames.Add("PaperConfirmation");
+            savePropertiesNames.Add("Paperconfirmation");
         }
     }
 }
