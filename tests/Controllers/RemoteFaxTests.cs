@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Threading;
 using Fenvevo.Core.Common;
 using Fenvevo.Core.Services.MailSlot;
@@ -19,6 +21,19 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("Stand-in MFP", model);
             Assert.True(ModelHandler.Instance.isDeviceQST(model));
             Assert.Equal("Ready", controller.GetDeviceStatus(ControllersStandIn.Address));
+
+            // the first error octet with its top bit set (low paper) is a device error, not no status
+            string state = Path.Combine(ControllersStandIn.StateDir, "device-mib.state");
+            string[] kept = File.ReadAllLines(state);
+            File.WriteAllLines(state, kept.Where(l => !l.StartsWith(".1.3.6.1.2.1.25.3.5.1.2.1 ")).Concat(new[] { ".1.3.6.1.2.1.25.3.5.1.2.1 octet 80" }).ToArray());
+            try
+            {
+                Assert.Equal("Device error", controller.GetDeviceStatus(ControllersStandIn.Address));
+            }
+            finally
+            {
+                File.WriteAllLines(state, kept);
+            }
         }
 
         [Fact]
