@@ -470,19 +470,19 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                     }
                     else
                     {
+                        int versionIdx = optLangIndex;
                         if (firmwareTypes[i].Equals("Optional Language") && optLanguageStart == -1)
                         {
                             optLanguageStart = optLangIndex;
                         }
                         else if (firmwareTypes[i].Equals("Optional Language") && optLanguageStart >= 0)
                         {
-                            optLangIndex = optLanguageStart;
+                            versionIdx = optLanguageStart;
                         }
 
-                        // optLangIndex advances once per type. The merged version list is shorter
-                        // than firmwareTypes, so this index can run past the end of
-                        // firmwareVersions.
-                        UpgradeResult upgradeResult = checkResult(target.SnmpParams, firmwareTypes[i], firmwareVersions[optLangIndex], target);
+                        // optLangIndex advances once per type, except for a later Optional Language,
+                        // which is checked against the merged language entry.
+                        UpgradeResult upgradeResult = checkResult(target.SnmpParams, firmwareTypes[i], firmwareVersions[versionIdx], target);
 
                         WriteLog(target, "Adding to results: target.Address = " + target.Address + "; firmwareTypes[i] = " + firmwareTypes[i] + "; upgradeResult.Message = " + upgradeResult.Message, false);
 
@@ -516,7 +516,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                                 WriteLog(target, StringResources.UpgradeFailed + StringResources.Reason + firmwareTypes[i] + StringResources.VersionCheckFailed, false);
                             }
                         }
-                        optLangIndex++;
+                        if (versionIdx == optLangIndex)
+                            optLangIndex++;
                     }
                 }
 
