@@ -94,10 +94,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                     var serverUrl = server.GetServerUrl();
                     var serverFilePath = server.GetServerFilePath(firmware.FirmwareFileInfo.FullName);
 
-                    // The server URL is split on ':' and read as host and port. An IPv6 literal
-                    // URL or a URL with a scheme would split into more parts and give the wrong
-                    // host and port.
-                    var splittedUrl = serverUrl.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                    // The server URL is split at its last ':' into host and port. A URL with a
+                    // scheme would give the wrong host.
+                    int portSeparator = serverUrl.LastIndexOf(':');
+                    var splittedUrl = new[] { serverUrl.Substring(0, portSeparator), serverUrl.Substring(portSeparator + 1) };
                     soapParams = SoapFirmwareUpdateParams2.Create(
                         splittedUrl[0],
                         int.Parse(splittedUrl[1]),
