@@ -31,9 +31,14 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 		/// <summary>The stand-in's system firmware (its SNMP state), set.</summary>
 		private static void SetDeviceVersion(string version)
 		{
+			SetDeviceValue(VersionOid, "string " + version);
+		}
+
+		private static void SetDeviceValue(string oid, string value)
+		{
 			string state = Path.Combine(DeviceMenuProgram.StandInDir, "device-mib.state");
-			File.WriteAllLines(state, File.ReadAllLines(state).Where(l => !l.StartsWith(VersionOid + " "))
-				.Concat(new[] { VersionOid + " string " + version }).ToArray());
+			File.WriteAllLines(state, File.ReadAllLines(state).Where(l => !l.StartsWith(oid + " "))
+				.Concat(new[] { oid + " " + value }).ToArray());
 		}
 
 		/// <summary>DeviceMenuProgram's click-through; comes back its last line and the program's log.</summary>
@@ -80,6 +85,24 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 				Assert.Contains("system firmware 2V4_S000.001.100 -> 2V4_S000.001.200", File.ReadAllText(deviceLog).Substring(mark));
 			} finally {
 				SetDeviceVersion("2V4_S000.001.100");
+			}
+		}
+
+		/// <summary>hrPrinterDetectedErrorState's first octet 0x84: a paper jam (0x04) with low paper (0x80).</summary>
+		[Fact]
+		public void ADeviceWithAPaperJamAndLowPaperIsNotUpgraded()
+		{
+			const string errorStateOid = ".1.3.6.1.2.1.25.3.5.1.2.1";
+			string deviceLog = Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log");
+			long before = File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0;
+			SetDeviceValue(errorStateOid, "octet 84");
+			try {
+				string file = FirmwareFile("jammed", "2V4_S000.001.200");
+				string log = Run(new[] { "+I have read the warning.", "Next", "=" + file, "Next", "Upgrade" }, "fenvevo.log", "WiseCore3FirmwareUpgrader failed");
+				Assert.Contains("does not allow an upgrade: Paper Jam", log);
+				Assert.Equal(before, File.Exists(deviceLog) ? new FileInfo(deviceLog).Length : 0);
+			} finally {
+				SetDeviceValue(errorStateOid, "octet 00");
 			}
 		}
 
