@@ -91,7 +91,7 @@ namespace Fenvevo.Device.Applications.TcpSendData
 				request = (HttpWebRequest)WebRequest.Create(new System.Uri("https://" + host + url));
 			request.ContentType = "application/ipp";
 			request.Method = "POST";
-			ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
+			request.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
 
 			Stream dataStream = request.GetRequestStream();
 			WriteIppMessage(dataStream);
