@@ -27,5 +27,22 @@ namespace Fenvevo.Tests.DeviceDefaults
 			Assert.Equal(other, ((RequestResult)controller.GetProperty(6183)).getValue().ToString());
 			controller.SetProperty(6183, was);
 		}
+
+		/// <summary>The section gives the forward start time back as "HH:mm" (the operator's form) in a culture whose time separator is a dot.</summary>
+		[Fact]
+		public void ForwardStartTimeIsGivenBackWithAColonInAnyCulture()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fi-FI");
+			try {
+				var section = new Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.ForwardSettings();
+				var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				var picker = (System.Windows.Forms.DateTimePicker)section.GetType().GetField("dtpickerForwardStartTime", flags).GetValue(section);
+				picker.Value = new System.DateTime(2026, 1, 1, 9, 30, 0);
+				Assert.Equal("09:30", section.GetType().GetMethod("getText", flags).Invoke(section, new object[] { picker }));
+			} finally {
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
 	}
 }
