@@ -986,7 +986,6 @@ namespace Fenvevo.Account.Data.AccountInfoData
 
         public static void ResetCounters(List<string> deviceIDs)
         {
-            bool isReset = false;
             lock (datasetLock)
             {
                 try
@@ -1010,7 +1009,6 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     }
 
                     SubmitToDB();
-                    isReset = true;
                 }
                 catch (Exception ex)
                 {
@@ -1021,26 +1019,22 @@ namespace Fenvevo.Account.Data.AccountInfoData
                 finally
                 {
                     EndConnection();
+                }
 
-                    // Events are sent for every requested device only when the reset was
-                    // committed.
-                    if (isReset)
-                    {
-                        foreach (string deviceID in deviceIDs)
-                        {
-                            // Send event about the update account operation.
-                            GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
-                            e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { deviceID });
-                            EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
-                        }
-                    }
+                // Events are sent for every requested device only when the reset was committed:
+                // a failed reset has left through the throw above.
+                foreach (string deviceID in deviceIDs)
+                {
+                    // Send event about the update account operation.
+                    GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
+                    e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { deviceID });
+                    EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
                 }
             }
         }
 
         public static void ResetCounters(Dictionary<string, List<string>> accountsToReset)
         {
-            bool isReset = false;
             lock (datasetLock)
             {
                 try
@@ -1068,7 +1062,6 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     }
                     
                     SubmitToDB();
-                    isReset = true;
                 }
                 catch (Exception ex)
                 {
@@ -1079,17 +1072,14 @@ namespace Fenvevo.Account.Data.AccountInfoData
                 finally
                 {
                     EndConnection();
+                }
 
-                    if (isReset)
-                    {
-                        foreach (KeyValuePair<string, List<string>> keyValue in accountsToReset)
-                        {
-                            // Send event about the update account operation.
-                            GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
-                            e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { keyValue.Key });
-                            EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
-                        }
-                    }
+                foreach (KeyValuePair<string, List<string>> keyValue in accountsToReset)
+                {
+                    // Send event about the update account operation.
+                    GlobalEventArgs e = new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS");
+                    e["DeviceAccountingDataNewValue"] = new ObjectE(new object[] { keyValue.Key });
+                    EventManagerFactory.GetEventManager().FireAsynchronizedEvent(e.EventType, null, e);
                 }
             }
         }
