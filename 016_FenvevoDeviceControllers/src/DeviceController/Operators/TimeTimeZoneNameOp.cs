@@ -117,7 +117,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
 			// A key that is not found in the table is rejected before anything is written to the
 			// device.
-			if (!HasTimezoneKey(timezoneKey))
+			if (!ModelHandler.getModelHandler().getTable(31201).ContainsValue(timezoneKey))
 			{
 				return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
 			}
@@ -180,23 +180,6 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			}
 
 			return timeZoneIndex;
-		}
-
-		/// <summary>
-		/// Returns true when the timezone key has an entry in the lookup table.
-		/// </summary>
-		private bool HasTimezoneKey(string timezoneKey)
-		{
-			IEnumerator listResult = ModelHandler.getModelHandler().getTable(31201).GetEnumerator();
-			while (listResult.MoveNext())
-			{
-				System.Collections.DictionaryEntry entry = (System.Collections.DictionaryEntry)listResult.Current;
-				if (entry.Value.Equals(timezoneKey))
-				{
-					return true;
-				}
-			}
-			return false;
 		}
 
 		/// <summary>
