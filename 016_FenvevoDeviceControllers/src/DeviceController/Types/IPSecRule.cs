@@ -291,10 +291,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                 string[] array2 = tr.Split(separator);
                 if (array1.Length == 8 && dv_ipv6.ToLower() == tr)
                 {
-                    if (dv_ipv6.ToLower() == tr)
-                    {
-                        return true;
-                    }
+                    return true;
                 }
                 else
                 {
