@@ -242,9 +242,6 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
                         byte[] headerBytes = headerStream.ToArray();
                         string result = System.Text.Encoding.UTF8.GetString(headerBytes, 0, headerBytes.Length);
 
-                        if (result.IndexOf("\r\n\r\n") == -1)
-                            continue;
-
                         if (result.IndexOf("\r\n\r\n") != -1)
                         {
                             data = headerBytes;
@@ -264,6 +261,8 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
 
                             ranHeaderCode = true;
                         }
+                        else
+                            continue;
                     }
 
 
