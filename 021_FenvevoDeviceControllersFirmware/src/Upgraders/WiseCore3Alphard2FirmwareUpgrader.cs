@@ -112,8 +112,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 					// The text after the last ':' in the server URL is read as the port, so the URL
 					// is expected as "host:port". An IPv6 host may itself contain colons.
 					string path = httpServerAgent.GetServerFilePath(firmware.FirmwareFileInfo.FullName);
-					int portSeparator = url.TrimEnd(':').LastIndexOf(':');
-					soapParams = SoapFirmwareUpdateParams.Create(url.Substring(0, portSeparator), int.Parse(url.Substring(portSeparator + 1).TrimEnd(':')), path, masterFileName);
+					int portSeparator = url.LastIndexOf(':');
+					soapParams = SoapFirmwareUpdateParams.Create(url.Substring(0, portSeparator), int.Parse(url.Substring(portSeparator + 1)), path, masterFileName);
 				}
 				catch (HttpServer.HttpServerException e)
 				{
