@@ -22,19 +22,15 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 			{
 				// A group with no cassettes (zero) is skipped; one set bit means a single
 				// cassette, which fails.
+				// Panels are matched to groups by position, so the panel list must be at least
+				// as long as the group list.
+				var ep = groupPanels[index].lblGroup.Tag as ErrorProvider;
 				if (cassets != 0 && CommonDeviceProperties.Bit.OnCount(cassets) < 2)
 				{
-					// Panels are matched to groups by position, so the panel list must be at least
-					// as long as the group list.
-					var ep = groupPanels[index].lblGroup.Tag as ErrorProvider;
 					if (ep != null) ep.SetError(groupPanels[index].lblGroup, LocalizeManager.GetLocalized("messageTwoOrMoreCassetes"));
 					result = false;
 				}
-				else
-				{
-					var okEp = groupPanels[index].lblGroup.Tag as ErrorProvider;
-					if (okEp != null) okEp.SetError(groupPanels[index].lblGroup, "");
-				}
+				else if (ep != null) ep.SetError(groupPanels[index].lblGroup, "");
 
 				index++;
 			}
