@@ -88,8 +88,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
             {
                 if (ctrl == null) continue;
                 // Matching is on the exact runtime type name, so a subclass of these control types
-                // gets no handler. Only the controls in the given collection are visited; their
-                // own child collections are not walked here.
+                // gets no handler. Each control's own child collection is walked as well.
                 switch (ctrl.GetType().ToString())
                 {
                     case "System.Windows.Forms.TextBox":
@@ -150,6 +149,8 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 
                         break;
                 }
+
+                setEventsToControls(ctrl.Controls);
             }
         }
 
