@@ -171,6 +171,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
             // Both buttons share this handler, and it re-reads both of them, so the state is
             // correct after the last event of a switch.
             UpdateProperties();
+            _isCheckedChanged = true;
         }
 
     }
