@@ -306,9 +306,9 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
             restrictionControlDuplex.IsValueNonEmpty = isNonEmtryValue && Model.SupportCopyDuplex;
             restrictionControlEcoPrint.IsValueNonEmpty = isNonEmtryValue && Model.SupportCopyEcoPrint;
 
-            // Duplex support alone chooses the branch for all three combo boxes. On a model
-            // without duplex, even Prohibit All sets combination and EcoPrint to index 0 as well.
-            if (NonModelSupported(value, Model.SupportCopyDuplex)) // permit all -> '0'
+            // Permit All sets all three combo boxes to index 0. Prohibit All leaves a feature the
+            // model lacks at index 0.
+            if (value) // permit all -> '0'
             {
                 this.restrictionControlDuplex.Value = this.restrictionComboBoxControl1.Value = this.restrictionControlEcoPrint.Value = 0;
             }
@@ -316,8 +316,9 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
             {
                 // Index 1 is the restrictive choice for duplex and EcoPrint. For combination, the
                 // most restrictive choice is index 2 ("Permit 4 in 1 only").
-                this.restrictionControlDuplex.Value = this.restrictionControlEcoPrint.Value = 1;
-                this.restrictionComboBoxControl1.Value = 2;
+                this.restrictionControlDuplex.Value = NonModelSupported(value, Model.SupportCopyDuplex) ? 0 : 1;
+                this.restrictionControlEcoPrint.Value = NonModelSupported(value, Model.SupportCopyEcoPrint) ? 0 : 1;
+                this.restrictionComboBoxControl1.Value = NonModelSupported(value, Model.SupportCopyCombination) ? 0 : 2;
             }
         }
 
