@@ -107,8 +107,8 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
                 return;
             }
 
-            // Only the direct children of the collection passed in are visited, and the method
-            // does not recurse. Controls nested inside panels are not reached through this call.
+            // Each control of the collection passed in is visited, and the method recurses into
+            // its children, so controls nested inside panels are reached as well.
             foreach (Control widget in val) {
                 if (widget != null) {
 
@@ -146,6 +146,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
                             } catch (Exception) { }
                             break;
                     }
+                    setEventsToControls(widget.Controls);
                 }
             }
         }
