@@ -183,7 +183,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
             {
                 AuthenticationSettingsDlg.DomainNameItem item = (AuthenticationSettingsDlg.DomainNameItem)lbDomainNames.Items[i];
                 // Check duplicated domain name
-                if ((lbDomainNames.SelectedIndex != i) &&
+                if ((isNew || lbDomainNames.SelectedIndex != i) &&
                     (uiController.ControllerAuth.GetModel().AllowDomainServerConf))
                 {
                     // Case-insensitive, so "Corp" and "CORP" clash.
