@@ -181,7 +181,20 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
         private void GetPropsByPollingCallback(IAsyncResult async)
         {
-            Hashtable htData = this.dpPollingDelegate.EndInvoke(async);
+            Hashtable htData = null;
+            try
+            {
+                htData = this.dpPollingDelegate.EndInvoke(async);
+            }
+            catch (Exception ex)
+            {
+                if (!this.frmDeviceProp.IsDisposed)
+                    this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
+
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.AssetSection.GetPropsByPollingCallback()", ex);
+                return;
+            }
             if (htData!=null)
             {
                 try
