@@ -735,7 +735,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                         // "sys_location_full:dev;description:db;". This first id is assigned
                         // rather than appended, since the string was emptied at the start.
                         sErrorStringId = "msg_invalid_inputs;";
-                        if (cpnlSection.Collapsed) cpnlSection.Collapsed = false;
+                        cpnlSection.Invoke(new MethodInvoker(ExpandSection));
                     }
                 }
                 catch (Exception e) {
@@ -745,7 +745,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                         new SetErrorMsgDelegate(SetErrorMsg),
                             new object[] { tbxSysLocation, String.Empty });
                     sErrorStringId = "msg_invalid_inputs;";
-                    if (cpnlSection.Collapsed) cpnlSection.Collapsed = false;
+                    cpnlSection.Invoke(new MethodInvoker(ExpandSection));
                 }
                 // An invalid or unreadable location ends Save here. Name and description edits are
                 // not written in this call and keep their flags.
@@ -829,7 +829,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     tmp = false;
                     sErrorStringId += "display_name:db;";
                     SingleDevicePropDlg.logger.Error("DeviceProp.BasicSettingSection.Save()", e);
-                    if (cpnlSection.Collapsed) cpnlSection.Collapsed = false;
+                    cpnlSection.Invoke(new MethodInvoker(ExpandSection));
                 }
             } else {
                 if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save() Name is not changed");
@@ -861,7 +861,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     tmp = false;
                     sErrorStringId += "description:db;";
                     SingleDevicePropDlg.logger.Error("DeviceProp.BasicSettingSection.Save()", e);
-                    if (cpnlSection.Collapsed) cpnlSection.Collapsed = false;
+                    cpnlSection.Invoke(new MethodInvoker(ExpandSection));
                 }
             } else {
                 if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save() Description is not changed");
@@ -967,7 +967,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                         // and the colour labels are cleared.
                         if (containerNames.Count <= 2)
                         {
-                            if (containerNames[0] != null)
+                            if (containerNames.Count > 0 && containerNames[0] != null)
                                 UpdateTonerContainer(containerNames[0], lblBlackContainer);
                             else 
                                 UpdateTonerContainer("", lblBlackContainer);
@@ -987,7 +987,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
                             foreach (Label containerLbl in containerLblArray)
                             {
-                                UpdateTonerContainer(containerNames[i], containerLbl);
+                                UpdateTonerContainer(i < containerNames.Count ? containerNames[i] : null, containerLbl);
                                 i++;
                             }
                              
@@ -1387,7 +1387,23 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             Console.WriteLine("DeviceProp.BasicSettingSection.GetPropsByDCCallback(" + frmDeviceProp.DeviceId + ") ----- ");
             // EndInvoke returns GetPropsByDC's table or rethrows any exception GetPropsByDC
             // raised.
-            Hashtable lstHasTable = dcControllerDelegate.EndInvoke(async);
+            Hashtable lstHasTable = null;
+            try {
+                lstHasTable = dcControllerDelegate.EndInvoke(async);
+            }
+            catch (Exception e) {
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback()", e);
+                try {
+                    if (!frmDeviceProp.IsDisposed)
+                        frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+                }
+                catch (Exception ex) {
+                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                        SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback() inner", ex);
+                }
+                return;
+            }
             if (lstHasTable != null) {
                 try {
                     GlobalEventArgs ge = new GlobalEventArgs(@"DevicePropBasicSetting");
@@ -1492,6 +1508,13 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             }
             catch (Exception e) {
                 SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByPollingCallback() 2", e);
+                try {
+                    if (!frmDeviceProp.IsDisposed)
+                        frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+                }
+                catch (Exception ex) {
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByPollingCallback() 3", ex);
+                }
             }
         }
         #endregion
@@ -1677,7 +1700,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
         /// <summary>
         /// Replaces picDevice3D with a new PictureBox at the same place, so the control also gets a
-        /// new window handle. The old control is only removed from the panel, and its image is not
+        /// new window handle. The old control is removed from the panel and disposed, and its image is not
         /// carried over.
         /// </summary>
         private void CreatePicDeviceControl() {
@@ -1686,6 +1709,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             // position. The copy keeps the position the old box had.
             Point locationPoint = new Point(picDevice3D.Location.X, picDevice3D.Location.Y);
             pnlContent.Controls.Remove(picDevice3D);
+            picDevice3D.Dispose();
             picDevice3D = new System.Windows.Forms.PictureBox();
             pnlContent.Controls.Add(picDevice3D);
             ((System.ComponentModel.ISupportInitialize)(this.picDevice3D)).BeginInit();
@@ -1848,6 +1872,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
         private void SetErrorMsg(Control ctrl, String sErrorMsg) {
             errorProvider1.SetError(ctrl, sErrorMsg);
+        }
+
+        private void ExpandSection() {
+            if (cpnlSection.Collapsed) cpnlSection.Collapsed = false;
         }
 
         internal bool ValidateSection()
