@@ -612,7 +612,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			populatePeriodTickerFrom(cumulativeUnitResult);
 
 			// Redraw
-			drawChart(true);
+			drawChart(ht["isLoggedIn"] is bool loggedIn && loggedIn);
 		}
 
 		/// <summary>
@@ -690,7 +690,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		/// </summary>
 		private void drawChart(bool status)
 		{
-			// When status is false nothing is drawn, and the chart keeps its previous contents.
+			// When status is false no data is drawn, and the series points are cleared.
 			if (status)
 			{
 				// Defensive: ensure a ChartArea exists and normalize inner plot
@@ -976,6 +976,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				// Redraw once the TLP has real sizes so the Y‑title can be placed using TLP measurements
 				chartCO2Emissions.Invalidate();
 				chartCO2Emissions.Update();
+			}
+			else
+			{
+				chartCO2Emissions.Series.FindByName(_seriesName)?.Points.Clear();
+				chartCO2Emissions.Invalidate();
 			}
 		}
 
