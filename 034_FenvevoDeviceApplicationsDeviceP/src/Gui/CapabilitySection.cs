@@ -280,7 +280,28 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         private void GetPropsByPollingCallback(IAsyncResult async)
         {
             // EndInvoke runs on the pool thread and returns the table built by GetPropsByPolling.
-            Hashtable ht = dpPollingDelegate.EndInvoke(async);
+            Hashtable ht = null;
+            try
+            {
+                ht = dpPollingDelegate.EndInvoke(async);
+            }
+            catch (Exception ex)
+            {
+                // If the poll fails, the refresh is still finished on the UI thread, unless the
+                // dialog is already disposed.
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.CapabilitySection.GetPropsByPollingCallback()", ex);
+                try
+                {
+                    if (!frmDeviceProp.IsDisposed) frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+                }
+                catch (Exception exFinish)
+                {
+                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                        SingleDevicePropDlg.logger.Debug("DeviceProp.CapabilitySection.GetPropsByPollingCallback()", exFinish);
+                }
+                return;
+            }
 
             if (ht != null)
             {
