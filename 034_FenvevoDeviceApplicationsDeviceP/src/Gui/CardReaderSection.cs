@@ -246,33 +246,41 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         /// </summary>
         private void GetPropsByPollingCallback(IAsyncResult async)
         {
-            Hashtable data = dpPollingDelegate.EndInvoke(async);
-            if (data != null)
+            Hashtable data = null;
+            try
             {
-                try
+                data = dpPollingDelegate.EndInvoke(async);
+            }
+            catch (Exception ex)
+            {
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
                 {
-                    GlobalEventArgs ge = new GlobalEventArgs("DevicePropCardReader");
-                    ge["DataHashtable"] = data;
-                    frmDeviceProp.Invoke(new GlobalEventHandler(CardReaderSection_UpdateByPolling), new object[2] { this, ge });
-                }
-                catch (Exception ex)
-                {
-                    // Invoke throws once the dialog is disposed, so the refresh is finished only
-                    // while it still exists.
-                    if (!this.frmDeviceProp.IsDisposed)
-                    {
-                        this.frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-                    }
-
-                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                    {
-                        SingleDevicePropDlg.logger.Debug("DeviceProp.CardReaderSection.GetPropsByPollingCallback()", ex);
-                    }
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.CardReaderSection.GetPropsByPollingCallback()", ex);
                 }
             }
-            else
+            if (data == null)
             {
                 System.Console.WriteLine("DevicePropCardReader : Hashtable data null");
+            }
+            try
+            {
+                GlobalEventArgs ge = new GlobalEventArgs("DevicePropCardReader");
+                ge["DataHashtable"] = data;
+                frmDeviceProp.Invoke(new GlobalEventHandler(CardReaderSection_UpdateByPolling), new object[2] { this, ge });
+            }
+            catch (Exception ex)
+            {
+                // Invoke throws once the dialog is disposed, so the refresh is finished only
+                // while it still exists.
+                if (!this.frmDeviceProp.IsDisposed)
+                {
+                    this.frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+                }
+
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                {
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.CardReaderSection.GetPropsByPollingCallback()", ex);
+                }
             }
         }
         #endregion
