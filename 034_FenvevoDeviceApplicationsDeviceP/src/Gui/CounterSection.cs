@@ -528,24 +528,23 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                 if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNTTOTAL))
                 {
                     List<string> lstStr = new List<string>();
-                    // lstStr only grows for values that are present and not null. If any of the
-                    // three is missing, lstStr[index] below runs past the end, throws, and the
-                    // rest of the table is not built. The outer catch only logs it.
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT1SIDED))
-                    {
-                        if (e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED]).ToString("N0", culture));
-                    }
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT2SIDED))
-                    {
-                        if (e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED]).ToString("N0", culture));
-                    }
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNTTOTAL))
-                    {
-                        if (e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL]).ToString("N0", culture));
-                    }
+                    // A value that is missing or null adds a dash, so lstStr always has one
+                    // entry for each of the three duplex rows.
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT1SIDED)
+                        && e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT2SIDED)
+                        && e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNTTOTAL)
+                        && e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
 
                     ListViewGroup paperSizeHeader = new ListViewGroup("PaperSizeHeader", ResourceService.GetString("duplex_group_title"));
                     lvCounters.Groups.Add(paperSizeHeader);
@@ -576,26 +575,26 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                 if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTTOTAL))
                 {
                     List<string> lstStr = new List<string>();
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTNONE))
-                    {
-                        if (e[""+DeviceProperty.DEV_COMBINECOUNTNONE] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTNONE]).ToString("N0", culture));
-                    }
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT2IN1))
-                    {
-                        if (e[""+DeviceProperty.DEV_COMBINECOUNT2IN1] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT2IN1]).ToString("N0", culture));
-                    }
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT4IN1))
-                    {
-                        if (e[""+DeviceProperty.DEV_COMBINECOUNT4IN1] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT4IN1]).ToString("N0", culture));
-                    }
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTTOTAL))
-                    {
-                        if (e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL]).ToString("N0", culture));
-                    }
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTNONE)
+                        && e[""+DeviceProperty.DEV_COMBINECOUNTNONE] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTNONE]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT2IN1)
+                        && e[""+DeviceProperty.DEV_COMBINECOUNT2IN1] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT2IN1]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT4IN1)
+                        && e[""+DeviceProperty.DEV_COMBINECOUNT4IN1] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT4IN1]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
+                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTTOTAL)
+                        && e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL] != null)
+                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL]).ToString("N0", culture));
+                    else
+                        lstStr.Add("-");
 
                     ListViewGroup paperSizeHeader = new ListViewGroup("PaperSizeHeader", ResourceService.GetString("combine_group_title"));
                     lvCounters.Groups.Add(paperSizeHeader);
@@ -626,8 +625,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                 #region Scan
                 // The scan group depends on the polling hashtable and not on the device
                 // controller. Every missing scan value adds a dash, so lstStr lines up with the
-                // four scanRowHeaders. The one exception is a fax count that is present but null,
-                // which adds nothing.
+                // four scanRowHeaders. A fax count that is present but null also adds a dash.
                 if (render_ht.Contains(PropScanTotalCount))
                 {
                     List<string> lstStr = new List<string>();
@@ -641,6 +639,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     {
                         if (e[""+DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT] != null)
                             lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT]).ToString("N0", culture));
+                        else
+                            lstStr.Add("-");
                     }
                     else
                         lstStr.Add("-");
@@ -1177,7 +1177,18 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
         private void GetPropsByPollingCallback(IAsyncResult async)
         {
-            Hashtable htb = dpPollingDelegate.EndInvoke(async);
+            Hashtable htb;
+            try
+            {
+                htb = dpPollingDelegate.EndInvoke(async);
+            }
+            catch (Exception err)
+            {
+                if (!frmDeviceProp.IsDisposed)
+                    frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+                SingleDevicePropDlg.logger.Debug("DeviceProp.CounterSection.GetPropsByPolling()", err);
+                return;
+            }
             if (null != htb)
             {
                 try
