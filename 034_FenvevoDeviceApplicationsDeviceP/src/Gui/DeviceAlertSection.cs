@@ -219,7 +219,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				UpdateAlertText();
 			}
 
-			if(!frmDeviceProp.Device3DData.bNewModule)
+			if(frmDeviceProp == null || frmDeviceProp.Device3DData == null || !frmDeviceProp.Device3DData.bNewModule)
 			{
 				if(frmDeviceProp != null && frmDeviceProp.Device3DData != null && frmDeviceProp.Device3DData.lstAlertTables != null && frmDeviceProp.Device3DData.lstAlertTables.Count > 0)
 				{
@@ -405,7 +405,22 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		/// </summary>
 		void GetPropsByDCCallback(IAsyncResult async)
 		{
-			Hashtable nResultTable = dcControllerDelegate.EndInvoke(async);
+			Hashtable nResultTable = null;
+			try
+			{
+				nResultTable = dcControllerDelegate.EndInvoke(async);
+			}
+			catch(Exception ex)
+			{
+				if(!frmDeviceProp.IsDisposed)
+				{
+					frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+				}
+				if(SingleDevicePropDlg.logger.IsDebugEnabled)
+				{
+					SingleDevicePropDlg.logger.Debug("DeviceProp.DeviceAlertSection.GetPropsByDCCallback()", ex);
+				}
+			}
 			if(nResultTable != null)
 			{
 				try
@@ -443,7 +458,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		{
 			String		strResult;
 			
-			if(!frmDeviceProp.Device3DData.bNewModule)
+			if(frmDeviceProp.Device3DData == null || !frmDeviceProp.Device3DData.bNewModule)
 			{
 				if(frmDeviceProp.Device3DData == null || frmDeviceProp.Device3DData.lstAlertTables == null || frmDeviceProp.Device3DData.lstAlertTables.Count <= 0)
 				{
