@@ -295,7 +295,24 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         {
 			// EndInvoke has to be called on the same delegate instance that called BeginInvoke;
 			// this is why the delegate is kept in a field.
-			Hashtable htData = dpPollingDelegate.EndInvoke(async);
+			Hashtable htData = null;
+			try
+			{
+				htData = dpPollingDelegate.EndInvoke(async);
+			}
+			catch(Exception ex)
+			{
+				if( !frmDeviceProp.IsDisposed )
+				{
+					frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
+				}
+
+				if(SingleDevicePropDlg.logger.IsDebugEnabled)
+				{
+					SingleDevicePropDlg.logger.Debug("DeviceProp.FirmwareSection.GetPropsByPollingCallback()", ex);
+				}
+				return;
+			}
 			if(htData != null)
 			{
 				try
