@@ -200,9 +200,22 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
         private void GetPropsByPollingCallback(IAsyncResult async)
         {
-            // EndInvoke rethrows any exception from GetPropsByPolling, and this call sits outside
-            // the try.
-            Hashtable htData = this.dpPollingDelegate.EndInvoke(async);
+            // EndInvoke rethrows any exception from GetPropsByPolling. That case closes the
+            // refresh here, but only while the dialog is alive.
+            Hashtable htData;
+            try
+            {
+                htData = this.dpPollingDelegate.EndInvoke(async);
+            }
+            catch (Exception ex)
+            {
+                if (!frmDeviceProp.IsDisposed)
+                    this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
+
+                if (SingleDevicePropDlg.logger.IsDebugEnabled)
+                    SingleDevicePropDlg.logger.Debug("DeviceProp.FirmwareSection.GetPropsByPollingCallback()", ex);
+                return;
+            }
             if (htData!=null)
             {
                 try
