@@ -330,6 +330,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 							System.Console.WriteLine("DeviceController RequestResult.VectorValue for DeviceProperty.DEV_INPUTMODELNAME is null");
 							SingleDevicePropDlg.logger.Debug("DeviceController RequestResult.VectorValue for DeviceProperty.DEV_INPUTMODELNAME is null");
 							frmDeviceProp.Invoke(new GlobalEventHandler(MediaInputSection_UpdateSectionName), new object[] {this, null});
+							frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
 							return;
 						}
 						// One tray per entry of property 5400. The other vectors are read by the
@@ -370,8 +371,9 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 							
 							// Property 5500 holds two parallel lists: media keys at index 0,
 							// display names at index 1.
-							ArrayList mediaKeys = rMediaNames.VectorValue[0] as ArrayList;
-							ArrayList mediaNames = rMediaNames.VectorValue[1] as ArrayList;
+							ArrayList mediaKeys = (rMediaNames == null || rMediaNames.VectorValue == null) ? null : rMediaNames.VectorValue[0] as ArrayList;
+							ArrayList mediaNames = (rMediaNames == null || rMediaNames.VectorValue == null) ? null : rMediaNames.VectorValue[1] as ArrayList;
+							if(mediaKeys == null || mediaNames == null) { mediaKeys = new ArrayList(); mediaNames = new ArrayList(); }
 							
 							foreach(var key in mediaKeys){
 								logger.DebugFormat("MediaInputSection.GetPropsByDCCallback() mediaKeys: {0}",key);	
@@ -381,10 +383,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 								logger.DebugFormat("MediaInputSection.GetPropsByDCCallback() mediaNames: {0}",name);
 							}
 							
-							MediaInput	mIn = new MediaInput(frmDeviceProp, "input" + i, rCustomLvNum.isError() ? null : (string)rCustomLvNum.VectorValue[i], strLvThreshold, GetMediaType(mediaKeys,mediaNames,strMediaLvSizeNames), strMediaLvNames, strMediaLvNameCusts, isCustomType);
+							MediaInput	mIn = new MediaInput(frmDeviceProp, "input" + i, (rCustomLvNum == null || rCustomLvNum.isError() || rCustomLvNum.VectorValue == null || i >= rCustomLvNum.VectorValue.Count) ? null : (string)rCustomLvNum.VectorValue[i], strLvThreshold, GetMediaType(mediaKeys,mediaNames,strMediaLvSizeNames), strMediaLvNames, strMediaLvNameCusts, isCustomType);
 							
 							lstMediaInputs.Add(mIn);
-							} catch {
+							} catch(Exception ex) {
+								logger.Debug("MediaInputSection.GetPropsByDCCallback()", ex);
 							}
 						}
 						frmDeviceProp.Invoke(new GlobalEventHandler(MediaInputSection_UpdateByDC), new object[] {this, e});
@@ -452,7 +455,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 							"color_paper" : this.lstMediaInputs[i].Type.ToLower().Replace(' ', '_');
 							sLocalizeString = LocalizeManager.GetLocalized(sType);
 							if(string.IsNullOrEmpty(sLocalizeString))	sLocalizeString = this.lstMediaInputs[i].Type;
-					    vItem.SubItems.Add(LocalizeManager.GetLocalized(sLocalizeString));
+					    vItem.SubItems.Add(sLocalizeString);
 					    } else
 							vItem.SubItems.Add(this.lstMediaInputs[i].Type);
 					vItem.SubItems.Add(this.lstMediaInputs[i].Max);
