@@ -760,7 +760,18 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
 		private void GetPropsByPollingCallback(IAsyncResult async)
 		{
-			Hashtable returnValue = this.dpPollingDelegate.EndInvoke(async);
+			Hashtable returnValue = null;
+			try
+			{
+				returnValue = this.dpPollingDelegate.EndInvoke(async);
+			}
+			catch(Exception ex)
+			{
+				if( !this.frmDeviceProp.IsDisposed )
+					this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
+				SingleDevicePropDlg.logger.Debug("DeviceProp.MemoryResourceSection.GetPropsByPollingCallback()", ex);
+				return;
+			}
 			if( returnValue != null )
 			{
 				try 
