@@ -608,6 +608,11 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                 else
                     sErrorMessageId = "msg_save_error";
                 
+                // The progress window belongs to the UI thread, so it is updated there.
+                Invoke((MethodInvoker)delegate
+                {
+                if (saveProgressDlg == null || saveProgressDlg.IsDisposed)
+                    return;
                 if (sErrorMessageId.Equals("msg_save_error"))
                 {
                     saveProgressDlg.SetHeaderText(ResourceService.GetString("msg_save_error"));
@@ -652,6 +657,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     saveProgressDlg.EnableDetails();
                     saveProgressDlg.OpenDetails();
                 }
+                });
                 #endregion 
             }
 
@@ -699,7 +705,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     btnRefresh.Enabled = true;
                     btnOK.Enabled = true;
                     logger.Debug("SingleDevicePropDlg.bgwSave_RunWorkerCompleted()" + e.Error);
-                    saveProgressDlg.SetHeaderText(ResourceService.GetString("msg_save_error"));
+                    if (saveProgressDlg != null && !saveProgressDlg.IsDisposed)
+                        saveProgressDlg.SetHeaderText(ResourceService.GetString("msg_save_error"));
+                    else
+                        MessageBox.Show(this, ResourceService.GetString("msg_save_error"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     btnRefresh.Enabled = true;
                     btnOK.Enabled = true;
                 }
@@ -722,6 +731,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                         String sMessage = null;
                         if (sErrorMessage.Equals("msg_invalid_inputs"))
                         {
+                            sMessage = LocalizeManager.GetLocalized("SomeFieldsIncorrect");
                             // Right-to-left UI cultures need RightAlign and RtlReading for the
                             // message box text to read correctly.
                             if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
