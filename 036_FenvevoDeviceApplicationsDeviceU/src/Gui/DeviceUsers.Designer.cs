@@ -426,7 +426,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 			foreach(DataRow row in table.Rows) {
 				DeviceUsersDataSet.UsersRow usersRow = ((DeviceUsersDataSet.UsersRow)(row));
 				UserValue user = new UserValue(usersRow.UserID, usersRow.UserLogin, usersRow.UserPassword, usersRow.UserEmail,
-						usersRow.UserDomainName, usersRow.UserAuthType, Convert.ToInt32(usersRow.UserGroupID == string.Empty ? "0" : usersRow.UserGroupID), Convert.ToInt32(usersRow.UserAuthority),
+						usersRow.UserDomainName, usersRow.UserAuthTypeDuplicate, Convert.ToInt32(usersRow.UserGroupID == string.Empty ? "0" : usersRow.UserGroupID), Convert.ToInt32(usersRow.UserAuthority),
 						usersRow.UserAccountCode, usersRow.UserNameKana, Convert.ToInt32(usersRow.IsLDAPEnabled == string.Empty ? "0" : usersRow.IsLDAPEnabled),
 						usersRow.UserAuthTypeDuplicate);
 				user.IsDefaultAdmin = usersRow.IsDefaultAdmin;
@@ -437,13 +437,13 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 				user.UserDefaultSystemUserSetting = usersRow.UserDefaultSystemUserSetting;
 				user.UserSendDefaultOperation = usersRow.UserSendDefaultOperation;
 				user.UserIdCardInformation = usersRow.IsUserIdCardInformationNull() ? null : usersRow.UserIdCardInformation;
-				user.UserShortCut = usersRow.UserShortCut;
-				user.UserCardType = usersRow.UserCardType;
+				user.UserShortCut = usersRow.IsUserShortCutNull() ? null : usersRow.UserShortCut;
+				user.UserCardType = usersRow.IsUserCardTypeNull() ? null : usersRow.UserCardType;
 				user.UserIdNumberLength = usersRow.UserIdNumberLength;
 				user.UserCompanyCodeLength = usersRow.UserCompanyCodeLength;
-				user.UserCompanyCode = usersRow.UserCompanyCode;
+				user.UserCompanyCode = usersRow.IsUserCompanyCodeNull() ? null : usersRow.UserCompanyCode;
 				user.UserEmployeeCodeLength = usersRow.UserEmployeeCodeLength;
-				user.UserEmployeeCode = usersRow.UserEmployeeCode;
+				user.UserEmployeeCode = usersRow.IsUserEmployeeCodeNull() ? null : usersRow.UserEmployeeCode;
 				user.RestrPrintBlackAndWhite = usersRow.RestrPrintBlackAndWhite;
 				user.RestrPrintFullColor = usersRow.RestrPrintFullColor;
 				user.RestrCopyBlackAndWhite = usersRow.RestrCopyBlackAndWhite;
@@ -453,6 +453,10 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui {
 				user.RestrSend = usersRow.RestrSend;
 				user.RestrStoreInBox = usersRow.RestrStoreInBox;
 				user.RestrStoringInMemory = usersRow.RestrStoringInMemory;
+				user.RestrDuplex = usersRow.RestrDuplex;
+				user.RestrCombine = usersRow.RestrCombine;
+				user.RestrEcoPrint = usersRow.RestrEcoPrint;
+				user.UserDefaultApplication = usersRow.UserDefaultApplication;
 				user.RestPowerUserPaperSetting = usersRow.PowerUserPaperSetting;
 				user.RestPowerUserAddressBook = usersRow.PowerUserAddressBook;
 				user.RestPowerUserAuthJobAccDocBox = usersRow.PowerUserAuthJobAccDocBox;
