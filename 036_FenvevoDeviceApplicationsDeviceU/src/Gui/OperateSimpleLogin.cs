@@ -252,6 +252,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
                 txbLoginPassword.Enabled = false;
 
                 txbLoginUserName.Text = this.localLoginUserName = pSimpleLoginValue.LoginUserName;
+                this.localLoginUserID = pSimpleLoginValue.LoginUserNameId;
                 txbLoginUserName.Enabled = false;
                 txbLoginUserName.ReadOnly = true;
 
