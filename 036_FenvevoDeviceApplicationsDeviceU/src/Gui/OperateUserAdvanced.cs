@@ -735,10 +735,11 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
             if (model.UserEmployeeCode != null)
                 user.UserEmployeeCode = txbEmployeeCode.Text;
 
-            // Written on every save, whatever the operation, from the combo's Text rather than its
-            // selection. A name kept outside the list during population is saved as it stands, and
-            // a cleared combo saves an empty string.
-            user.UserDefaultApplication = cmbDefaultApplication.Text;
+            // Written only when the model supports it and the combo is enabled, from the combo's
+            // Text rather than its selection. A name kept outside the list during population is
+            // saved as it stands.
+            if (model.UserDefaultApplication != null && cmbDefaultApplication.Enabled)
+                user.UserDefaultApplication = cmbDefaultApplication.Text;
 
             if (model.SupportPrintBlackAndWhite)
                 user.RestrPrintBlackAndWhite = rstPrint.Value;
@@ -759,22 +760,22 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
             if (model.SupportStoringInMemory)
                 user.RestrStoringInMemory = rstStoringInMemory.Value;
 
-            if (model.SupportPowerUserPaperSetting)
+            if (model.SupportPowerUserPaperSetting && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserPaperSetting = rstPowerUserPaperSetting.Value;
 
-            if (model.SupportPowerUserAddressBook)
+            if (model.SupportPowerUserAddressBook && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserAddressBook = rstPowerUserAddressBook.Value;
 
-            if (model.SupportPowerUserAuthJobAccDocBox)
+            if (model.SupportPowerUserAuthJobAccDocBox && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserAuthJobAccDocBox = rstPowerUserAuthJobAccDocBox.Value;
 
-            if (model.SupportPowerUserNetworkSetting)
+            if (model.SupportPowerUserNetworkSetting && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserNetworkSetting = rstPowerUserNetworkSetting.Value;
 
-            if (model.SupportPowerUserBasicSetting)
+            if (model.SupportPowerUserBasicSetting && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserBasicSetting = rstPowerUserBasicSetting.Value;
 
-            if (model.SupportPowerUserAdvanceSetting)
+            if (model.SupportPowerUserAdvanceSetting && user.UserAuthority == UserValue.Authority.UserAdmin)
                 user.RestPowerUserAdvanceSetting = rstPowerAdvanceSetting.Value;
 
             if (model.SupportDuplex != null && cmbCopyPrintRestrictionDuplex.SelectedItem is LocalizedString)
@@ -864,8 +865,8 @@ namespace Fenvevo.Device.Applications.DeviceUsers.Gui
         {
             int count;
             // Only UserAdmin users get the power-user controls populated. For other users the
-            // controls are only disabled and keep the designer value true, which save still copies
-            // for every setting the model supports.
+            // controls are only disabled and keep the designer value true, which save does not
+            // copy for them.
             if (user.UserAuthority != UserValue.Authority.UserAdmin)
                 count = 0;
             else
