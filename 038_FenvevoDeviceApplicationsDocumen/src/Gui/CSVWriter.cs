@@ -52,7 +52,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
 		#endregion 
 		
 		/// <summary>
-		/// Returns false if any step throws; otherwise returns the errors flag. With no boxes
+		/// Returns false if any step throws; otherwise returns true unless the errors flag is set. With no boxes
 		/// nothing is written and no file is created.
 		/// </summary>
 		public bool SaveAll()
@@ -187,7 +187,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
 				errors = true;
 				return false;
 			}
-			return errors;
+			return !errors;
 		}
 		
 		/// <summary>
