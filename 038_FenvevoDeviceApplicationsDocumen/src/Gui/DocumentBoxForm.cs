@@ -339,23 +339,29 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
             {
                 // A 1x1 bitmap is needed only to get a Graphics object for measuring. It is then
                 // replaced by a bitmap of the measured size.
+                if (b != null) b.Dispose();
                 b = new Bitmap(1, 1);
                 Graphics graphics = Graphics.FromImage(b);
                 Font font = new Font(this.Font.FontFamily, 11, FontStyle.Regular, GraphicsUnit.Pixel);
                 int width = (int)graphics.MeasureString(displayName, font).Width + 2;
                 int height = (int)graphics.MeasureString(displayName, font).Height + 2;
 
-                b = new Bitmap(b, width, height);
+                Bitmap scratch = b;
+                b = new Bitmap(scratch, width, height);
+                graphics.Dispose();
+                scratch.Dispose();
                 graphics = Graphics.FromImage(b);
 
                 if (selected)
                 {
-                    graphics.DrawString(displayName, font, new SolidBrush(Color.White), new Point(1, 1));
+                    graphics.DrawString(displayName, font, Brushes.White, new Point(1, 1));
                 }
                 else
                 {
-                    graphics.DrawString(displayName, font, new SolidBrush(Color.Black), new Point(1, 1));
+                    graphics.DrawString(displayName, font, Brushes.Black, new Point(1, 1));
                 }
+                graphics.Dispose();
+                font.Dispose();
             };
 
             action(name);
