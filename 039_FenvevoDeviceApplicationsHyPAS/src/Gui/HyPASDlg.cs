@@ -130,6 +130,12 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 		/// </summary>
 		private void RefreshList()
 		{
+		    // The job threads call this method, so the UI work is moved to the UI thread.
+		    if (InvokeRequired)
+		    {
+		        Invoke(new Action(RefreshList));
+		        return;
+		    }
 		    UpdateButtonsAndStatus();
 			// The flag is reset before queueing the load. Otherwise a cancel from an earlier load
 			// would make AddApplicationToGrid drop every row of this one.
