@@ -309,10 +309,14 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                 {
                     threads.Remove(Thread.CurrentThread);
 
-                    // Skipped devices are left out here because the cancel handler already added
-                    // them to processedNumber when it cleared the queue; counting them again would
-                    // push processedNumber past totalNumber.
+                    // Skipped devices had already left the queue when the cancel handler counted
+                    // the queued ones, so they are counted here as well.
                     if (!cancelledBeforeProcessing)
+                    {
+                        processedNumber++;
+                        processingNumber--;
+                    }
+                    else
                     {
                         processedNumber++;
                         processingNumber--;
@@ -416,9 +420,9 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
                     foreach (DataGridViewRow row in grdDevices.Rows)
                     {
-                        // Data rows start at column 1, while the header row starts at column 0, so
-                        // the display name column appears in the header but not in the rows.
-                        for (int i = 1; i < grdDevices.Columns.Count; i++)
+                        // Data rows start at column 0, like the header row, so each value sits
+                        // under its own heading.
+                        for (int i = 0; i < grdDevices.Columns.Count; i++)
                         {
                             if (grdDevices.Columns[i].Visible == false)
                                 continue;
@@ -537,15 +541,15 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
                 foreach (DataGridViewRow row in grdDevices.Rows)
                 {
                     str.Append("<Row ss:AutoFitHeight=\"1\" >\n");
-                    for (int i = 1; i < grdDevices.Columns.Count; i++)
+                    for (int i = 0; i < grdDevices.Columns.Count; i++)
                     {
                         if (grdDevices.Columns[i].Visible == false)
                             continue;
 
-                        // Values are inserted into the XML without escaping, so text containing
-                        // characters like < or & would give an invalid workbook.
+                        // Values are escaped before they are inserted into the XML, so text
+                        // containing characters like < or & keeps the workbook valid.
                         string val = (row.Cells[i].Value == null) ? string.Empty : (string)row.Cells[i].Value;
-                        str.AppendFormat(sf, val);
+                        str.AppendFormat(sf, System.Security.SecurityElement.Escape(val));
                     }
                     str.Append("</Row>\n");
                 }
