@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Security;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Text;
@@ -612,7 +613,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
           foreach (DataGridViewRow row in this.grdDevices.Rows)
           {
-            for (int iCol = 1; iCol < this.grdDevices.Columns.Count; ++iCol)
+            for (int iCol = 0; iCol < this.grdDevices.Columns.Count; ++iCol)
             {
               if (this.grdDevices.Columns[iCol].Visible)
               {
@@ -691,7 +692,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
           foreach (DataGridViewRow row in this.grdDevices.Rows)
           {
-            for (int iCol = 1; iCol < this.grdDevices.Columns.Count; ++iCol)
+            for (int iCol = 0; iCol < this.grdDevices.Columns.Count; ++iCol)
             {
               if (this.grdDevices.Columns[iCol].Visible)
               {
@@ -823,12 +824,12 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
         foreach (DataGridViewRow row in this.grdDevices.Rows)
         {
           xmlDoc.Append("<Row ss:AutoFitHeight=\"1\" >\n");
-          for (int iCol = 1; iCol < this.grdDevices.Columns.Count; ++iCol)
+          for (int iCol = 0; iCol < this.grdDevices.Columns.Count; ++iCol)
           {
             if (this.grdDevices.Columns[iCol].Visible)
             {
               string strValue = row.Cells[iCol].Value == null ? string.Empty : (string)row.Cells[iCol].Value;
-              xmlDoc.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", strValue);
+              xmlDoc.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", SecurityElement.Escape(strValue));
             }
           }
           xmlDoc.Append("</Row>\n");
@@ -917,16 +918,16 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
         lock (this)// ReSharper disable InconsistentlySynchronizedField
         // ReSharper restore InconsistentlySynchronizedField
         {
-          // Devices no worker has taken are counted as processed right away. With 12 devices, 5
+          // Devices no worker has started are counted as processed right away. With 12 devices, 5
           // running and 7 queued, processedNumber gains 7 now and the running workers add the
           // other 5.
-          this.processedNumber += this.notProccessedDevices.Count;
           this.notProccessedDevices.Clear();
           foreach (InnerDevice dev in this.devices)
           {
             if (dev.Result == ResultType.Waiting)
             {
               dev.SetResultNonSafe(ResultType.Cancelled, "");
+              ++this.processedNumber;
               --this.waitingNumber;
               ++this.processingNumber;
             }
