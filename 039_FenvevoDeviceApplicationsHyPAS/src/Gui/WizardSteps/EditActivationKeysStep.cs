@@ -351,8 +351,8 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui.WizardSteps
 		
 		void TextBoxKeyTextChanged(object sender, EventArgs e)
 		{
-			bool isValidTextCntrl = ValidateTextBoxKey();
-			wizardParams.Wizard.NextButtonEnable = ValidateControls(isValidTextCntrl);
+			ValidateTextBoxKey();
+			wizardParams.Wizard.NextButtonEnable = ValidateControls(false);
 		}
 		
 		bool ValidateTextBoxKey()
