@@ -56,11 +56,13 @@ namespace Fenvevo.Device.Applications.Kv3Import
 		/// <returns>A boolean, file process successfully or not.</returns>
 		public bool load(string filename)
 		{
-			FileStream fs = File.OpenRead(filename);
-			if ( fs != null)
-				return load(fs);
-			else
-				return false;
+			using (FileStream fs = File.OpenRead(filename))
+			{
+				if ( fs != null)
+					return load(fs);
+				else
+					return false;
+			}
 		}
 
 		/// <summary>
