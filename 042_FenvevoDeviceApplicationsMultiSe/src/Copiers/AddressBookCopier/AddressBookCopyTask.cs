@@ -161,6 +161,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         catch (Exception exc)
                         {
                             ex = exc;
+                            hasError = true;
                             respMsg = "Unable to clear address book, deviceID {0}, error{1}";
                             respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
                             CoperUtilites.WriteLog(respMsg, ex);
@@ -188,9 +189,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         respMsg = "msContactCopy";
                         respMsg = LocalizeManager.GetLocalized(respMsg);
 
+                        PersonalAddressValue temp = null;
                         try
                         {
-                            PersonalAddressValue temp = this.source.GetPersonalTOCRecord(i);
+                            temp = this.source.GetPersonalTOCRecord(i);
                             // The TOC entry gives only the id; the full record is loaded for the
                             // copy.
                             temp = this.source.GetPersonalRecord(temp.Id);
@@ -208,6 +210,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         catch (Exception exc)
                         {
                             ex = exc;
+                            hasError = true;
+                            if (temp != null) this.contactsThatWasnotSet.Add(temp.Id);
+                            CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
+                                respMsg, "Failed", exc is AddressBookControllerException ? exc.Message : "UnknownError",
+                                ProgressSenderIconList.error, false);
+                            progSender.IncrementProgress();
                             respMsg = "Unable to add address book contact, deviceID {0}, contact index {1}, error{2}";
                             respMsg = String.Format(respMsg, this.destinationDeviceId, i, ex.Message);
                             CoperUtilites.WriteLog(respMsg, ex);
@@ -223,6 +231,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     catch (Exception exc)
                     {
                         ex = exc;
+                        hasError = true;
                         respMsg = "Unable to submit address book contacts, deviceID {0}, error {1}";
                         respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(respMsg, ex);
@@ -232,6 +241,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     {
                         if (progSender.IsCanceled)
                         {
+                            isCanceled = true;
                             break;
                         }
                         respMsg = "msGroupCopy";
@@ -258,6 +268,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         catch (Exception exc)
                         {
                             ex = exc;
+                            hasError = true;
+                            CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
+                                respMsg, "Failed", exc is AddressBookControllerException ? exc.Message : "UnknownError",
+                                ProgressSenderIconList.error, false);
+                            progSender.IncrementProgress();
                             respMsg = "Unable to add address book group, deviceID {0}, contact index {1}, error{2}";
                             respMsg = String.Format(respMsg, this.destinationDeviceId, i, ex.Message);
                             CoperUtilites.WriteLog(respMsg, ex);
@@ -271,6 +286,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     catch (Exception exc)
                     {
                         ex = exc;
+                        hasError = true;
                         respMsg = "Unable to submit address book groups, deviceID {0}, error {1}";
                         respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(respMsg, ex);
@@ -290,6 +306,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         {
                             if (progSender.IsCanceled)
                             {
+                                isCanceled = true;
                                 break;
                             }
                             respMsg = "msOneTouchKeyCopy";
@@ -322,6 +339,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         catch (Exception exc)
                         {
                             ex = exc;
+                            hasError = true;
                             respMsg = "Unable to submit one touch keys, deviceID {0}, error {1}";
                             respMsg = String.Format(respMsg, this.destinationDeviceId, ex.Message);
                             CoperUtilites.WriteLog(respMsg, ex);
@@ -334,6 +352,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                 catch (Exception exc)
                 {
                     ex = exc;
+                    hasError = true;
                     respMsg = ex is AddressBookControllerException ? exc.Message : "UnknownError";
 
                     CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
