@@ -133,6 +133,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AuthSettingsCopier
 							hasErrors = true;
 						}
 					}
+					else
+					{
+						isCanceled = true;
+					}
 
 					progSender.IncrementProgress();
 				}
