@@ -236,6 +236,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers {
                                 // Real Save
                                 destController.SaveProperties(propertiesToSave);
                         } catch (Exception exc) {
+                            errosCount++;
                             CoperUtilites.WriteErrorLog("CopyTask: Run: Exception.Message " + exc.Message);
                             CoperUtilites.WriteErrorLog("CopyTask: Run: Exception.StackTrace " + exc.StackTrace);
                         } finally {
@@ -348,6 +349,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers {
         /// </summary>
         private bool IsPropertySupported(int id) {
             SectionEntity section = this.sourceController.GetPropertySection(id);
+            if (section == null)
+                return false;
             if (!this.sectionAvalableCache.ContainsKey(section)) {
                 if (section != null) {
                     // Locking on the section object serializes CheckSection calls from any other
