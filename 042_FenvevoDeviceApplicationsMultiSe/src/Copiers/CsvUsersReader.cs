@@ -218,10 +218,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
             {
                 log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", ex);
                 // If the direct read fails, the file is copied to a temp file and read again. The
-                // temp file is not deleted here.
+                // temp file is deleted after the read.
+                string tempFilePath = null;
                 try
                 {
-                    string tempFilePath = Path.GetTempFileName();
+                    tempFilePath = Path.GetTempFileName();
                     System.IO.File.Copy(this.filePath, tempFilePath, true);
                     lines = System.IO.File.ReadAllLines(tempFilePath, Encoding.Default);
                 }
@@ -229,6 +230,14 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 {
                     log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", ex2);
                     throw_exception = true;
+                }
+                finally
+                {
+                    if (null != tempFilePath)
+                    {
+                        try { System.IO.File.Delete(tempFilePath); }
+                        catch (Exception ex3) { log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", ex3); }
+                    }
                 }
             }
             if (throw_exception)
