@@ -259,11 +259,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.FAXSettingsCopiers
         /// </summary>
         private void WriteToXml()
         {
-            //Откроем файл xml 
-            CreateDocument();
-
             try     //to Save XmlDocument
             {
+                //Откроем файл xml 
+                CreateDocument();
                 //Сохраняем в целевой файл
                 document.Save(targetFilePath);
                 CoperUtilites.AddChecksum(targetFilePath);
@@ -275,6 +274,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.FAXSettingsCopiers
                 CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + ex.StackTrace);
             }
             catch (IOException ex)
+            {
+                CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
+                CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + ex.Message);
+                CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + ex.StackTrace);
+            }
+            catch (Exception ex)
             {
                 CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
                 CoperUtilites.WriteErrorLog("MultiSet: FAXSettingsCopier: " + ex.Message);
@@ -369,12 +374,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.FAXSettingsCopiers
                 AddElement(XML_DIALINGMODE_PORT1, faxDevice.LineSettingPort1String, element);
                 AddElement(XML_DIALINGMODE_PORT2, faxDevice.LineSettingPort2String, element);
                 AddElement(XML_RECEPTION_PATTERN, faxDevice.ReceptionPattern.ToString(), element);
-                // Only one of the two reception setting strings is written. "pattern1" selects the
-                // first set; any other pattern, including empty, selects ReceptionSettingString2.
+                // Only one of the two reception setting strings is written. "pattern2" selects the
+                // second set; any other pattern, including empty, selects ReceptionSettingString.
                 // This must stay in step with the read side, which picks the second set only for
                 // "pattern2".
-                string rxSettings = faxDevice.ReceptionPattern.Equals("pattern1") ?
-                faxDevice.ReceptionSettingString : faxDevice.ReceptionSettingString2;
+                string rxSettings = "pattern2".Equals(faxDevice.ReceptionPattern) ?
+                faxDevice.ReceptionSettingString2 : faxDevice.ReceptionSettingString;
                 AddElement(XML_RX_SETTINGS, rxSettings, element);
                 AddElement(XML_RING_AUTO, faxDevice.RingsAutoNormal.ToString(), element);
                 AddElement(XML_RING_TAD, faxDevice.RingsAutoTAD.ToString(), element);
