@@ -233,7 +233,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 				catch (Exception ex)
 				{
 					// Reached when creating the controller or a step outside the inner try fails;
-					// the task is then reported as failed only if no earlier step set success.
+					// the task is then reported as failed.
+					writeError = true;
 					string result = ex is VMBControllerException ? ex.Message : "UnknownError";
 					CoperUtilites.AddExtendedMessage(ps, destinationDeviceId, "msConnectDestVMB",
 					"Failed", result, ProgressSenderIconList.error, false);
