@@ -236,7 +236,8 @@ namespace Fenvevo.Device.Applications.MultiSet
             foreach (BoxValue item in boxes.Boxes)
             {
                 if (boxDest.BoxNumber != 0 && boxDest.BoxNumber == item.BoxNumber &&
-                    boxDest.BoxType == item.BoxType && boxSrc.BoxNumber != item.BoxNumber)
+                    boxDest.BoxType == item.BoxType &&
+                    !(boxSrc.BoxNumber == item.BoxNumber && boxSrc.BoxType == item.BoxType))
                 {
                     return false;
                 }
