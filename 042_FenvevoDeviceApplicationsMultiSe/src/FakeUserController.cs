@@ -253,12 +253,11 @@ namespace Fenvevo.Device.Applications.MultiSet
 		}
 
 		/// <summary>
-		/// The getter reads the UserModel, but the setter only writes the private field, so a value
-		/// assigned here is not returned by the getter.
+		/// The getter and setter use the private field, which the UserModel setter also fills.
 		/// </summary>
 		public List<string> AllLanguages {
 			get {
-				return userModel.AllLanguages;
+				return allLanguages;
 			}
 			set {
 				allLanguages = value;
@@ -267,7 +266,7 @@ namespace Fenvevo.Device.Applications.MultiSet
 
 		public List<string> AllOperations {
 			get {
-				return userModel.AllOperations;
+				return allOperations;
 			}
 			set {
 				allOperations = value;
