@@ -593,6 +593,11 @@ namespace Fenvevo.Device.Applications.MultiSet.FileExportImport {
 					if (value is IEnumerable) {
 
 						attribute.Value = ListValueType;
+						for (int i = element.ChildNodes.Count - 1; i >= 0; i--) {
+							XmlElement oldItem = element.ChildNodes[i] as XmlElement;
+							if (oldItem != null && oldItem.Name == ListItemElementName)
+								element.RemoveChild(oldItem);
+						}
 						foreach (object obj in value as IEnumerable) {
 							XmlElement childElement
 									= element.OwnerDocument.CreateElement(ListItemElementName);
