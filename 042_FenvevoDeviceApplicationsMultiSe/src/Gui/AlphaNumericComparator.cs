@@ -57,8 +57,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
             // starts from 
             // http://www.codeproject.com/Tips/57906/Alphanumeric-Sorting-with-IComparer-and-Generic-Li.aspx
             // with some modifications 
-            if (strX == null) { return 0; }
-            if (strY == null) { return 0; }
+            if (strX == null) { return strY == null ? 0 : -this.sortOrderModifier; }
+            if (strY == null) { return this.sortOrderModifier; }
 
             int lenX = strX.Length, lenY = strY.Length;
             int indexX = 0, indexY = 0;
