@@ -94,6 +94,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
 				try {
 					// wait until the main UI is aleady shown 
 					while ( !operationForm.InvokeRequired) {
+						if (operationForm.IsDisposed) {
+							return;
+						}
 						Thread.Sleep(100);
 					}
 				
@@ -539,6 +542,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
             accCodes.Clear();
             Populator pop = new Populator(this, accCodes, uiController);
             Thread t = new Thread(new ThreadStart(pop.Run));
+            t.IsBackground = true;
             t.Start();
         }
 
@@ -687,15 +691,15 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui {
             string selectedAccountID = other;
             selectedAccountID = string.IsNullOrEmpty(textBoxAccountID.Text) ? other : textBoxAccountID.Text;
 
-            // At least one account box is empty here. With both empty the code becomes an empty
-            // string and overrides the fallback above. With only the ID, the ID is the code. With
+            // At least one account box is empty here. With both empty the code becomes the internal
+            // "Other" code and overrides the fallback above. With only the ID, the ID is the code. With
             // only a name, the code is "a" plus the name, e.g. "Sales" gives "aSales". With both
             // filled, the ID chosen above is kept.
             if (string.IsNullOrEmpty(textBoxAccountID.Text) || string.IsNullOrEmpty(textBoxAccountName.Text)) {
                 List<AccountValue> accountCodes = uiController.GetAccountCodes();
                 AccountValue value = new AccountValue();
                 if (string.IsNullOrEmpty(textBoxAccountID.Text) && string.IsNullOrEmpty(textBoxAccountName.Text)) {
-                    value.Code = textBoxAccountName.Text;
+                    value.Code = OTHER_ACCOUNT_CODE;
                 } else if (!string.IsNullOrEmpty(textBoxAccountID.Text)) {
                     value.Code = textBoxAccountID.Text;
                     value.Name = String.Empty;
