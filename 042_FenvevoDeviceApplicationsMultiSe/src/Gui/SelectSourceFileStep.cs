@@ -72,6 +72,12 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Gui
             // throws and Next is refused.
             parameters.SourceFilePath = tbxFilePath.Text;            
 
+            Encoding selectedEncoding = cmbEncoding.SelectedItem as Encoding;
+            if (selectedEncoding != null)
+            {
+                encoding = selectedEncoding;
+            }
+
             try
             {
                 // The copier always receives null before the path, on every Next, including when
