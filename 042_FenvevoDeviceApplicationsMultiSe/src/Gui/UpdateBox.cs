@@ -215,7 +215,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
                 // "off", and a free-text owner selects item 2 when local authentication exists (2
                 // is then network) or item 1 otherwise. Setting SelectedIndex raises
                 // cmbOwnerSetting_SelectedIndexChanged, which rebuilds the owner list.
-                if (foundMatchUser)
+                if (foundMatchUser && cmbOwnerSetting.Items.Count > 1)
                 {
                     this.cmbOwnerSetting.SelectedIndex = 1;
                 }
@@ -223,10 +223,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
                 {
                     this.cmbOwnerSetting.SelectedIndex = 0;
                 }
-                else
+                else if (authType != null)
                 {
-                    // authType is not null-checked here. This branch is reached only when an owner
-                    // name exists but matched no user.
+                    // This branch is reached only when an owner name exists but no local-user
+                    // item could be selected for it.
                     if (authType.Contains("Local authentication"))
                     {
                         this.cmbOwnerSetting.SelectedIndex = 2;
@@ -841,7 +841,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
                     break;
                 case 1: // ローカルユーザ.
                     // With local authentication, the list is rebuilt from the user list and
-                    // matched by login. The first user is selected when none matches.
+                    // matched by user ID, or by login for a network-owned box. The first user is
+                    // selected when none matches.
                     if (authType.Contains("Local authentication"))
                     {
                         cmbOwner.DropDownStyle = ComboBoxStyle.DropDown;
@@ -865,7 +866,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
                             }
                             SettingCount++;
 
-                            if (boxOriginalInfo.BoxOwner.Equals(user.UserLogin))
+                            if (boxOriginalInfo.BoxOwnerType == OWNER_TYPE.USER_LOGIN
+                                ? boxOriginalInfo.BoxOwner.Equals(user.UserLogin)
+                                : boxOriginalInfo.BoxOwner.Equals(user.UserID))
                             {
                                 this.cmbOwner.SelectedIndex = index;
                                 foundMatchUser = true;
