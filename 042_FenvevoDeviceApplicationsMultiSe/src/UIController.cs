@@ -240,7 +240,11 @@ namespace Fenvevo.Device.Applications.MultiSet
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                foreach (UserValue user in usersList.Users)
+                if (operation == UserOperations.Refresh)
+                {
+                    usersList = this.userController.GetUserList();
+                }
+                else foreach (UserValue user in usersList.Users)
                 {
                     switch (operation)
                     {
