@@ -360,6 +360,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         string log = "Unable to create address book controller, deviceID {0}, error{1}";
                         log = string.Format(log, destinationDeviceId, ex.Message);
                         CoperUtilites.WriteLog(log, ex);
+                        hasError = true;
                     }
                 }
 
