@@ -328,8 +328,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
         /// <summary>
         /// A missing source leaves nothing to copy, and the thread just signals completion.
-        /// Exceptions from InitSourceController are not caught here and end this thread after
-        /// FinishEvent is set.
+        /// Exceptions from InitSourceController are reported to the progress sender as a source
+        /// communication problem before FinishEvent is set.
         /// </summary>
         private void CopyRoutine(object threadData)
         {
@@ -360,6 +360,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     AddressBookCopyTaskManager manager = new AddressBookCopyTaskManager(tasks, this, updateParams);
                     manager.Copy();
                 }
+            }
+            catch
+            {
+                updateParams.ProgresssSender.Result = new SourceCommunicationException();
             }
             finally
             {
