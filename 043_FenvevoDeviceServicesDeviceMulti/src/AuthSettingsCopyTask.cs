@@ -174,6 +174,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
                             }
                         }
+                        else
+                        {
+                            canceled = true;
+                        }
                         progress.IncrementProgress();
                     }
                     catch (Exception ex)
