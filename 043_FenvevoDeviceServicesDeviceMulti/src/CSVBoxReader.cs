@@ -291,7 +291,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 										{
 											// If mandatory property is empty
 											if (mandatoryColumns.Contains(property.Name) &&
-													string.IsNullOrEmpty(splitted[index].Trim()))
+													(splitted.Count <= index || string.IsNullOrEmpty(splitted[index].Trim())))
 											{
 												errors = true;
 												if (ismappingDone)
