@@ -347,6 +347,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             {
                                 CoperUtilites.WriteErrorLog("CopyTask: Run: Exception.Message " + ex.Message);
                                 CoperUtilites.WriteErrorLog("CopyTask: Run: Exception.StackTrace " + ex.StackTrace);
+                                errosCount++;
                             }
                             finally
                             {
@@ -450,11 +451,14 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
         /// <summary>
         /// Section availability is checked on the destination once per section and then cached. If
-        /// the section lookup returns null, there is no cache entry to read on the return line.
+        /// the section lookup returns null, the property is reported as not supported.
         /// </summary>
         private bool IsPropertySupported(int id)
         {
             SectionEntity sectionEntity = sourceController.GetPropertySection(id);
+
+            if (sectionEntity == null)
+                return false;
 
             if (!sectionAvalableCache.ContainsKey(sectionEntity))
             {
