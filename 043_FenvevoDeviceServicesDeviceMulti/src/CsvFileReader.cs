@@ -19,8 +19,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		const int SUBNAME = 1;
 		/// <summary>
 		/// RECIPIENT shares index 1 with SUBNAME. In the old layout without a subname column, index
-		/// 1 is therefore caught by the first switch in SetPropertyValue and stored as
-		/// DisplayNameKana.
+		/// 1 is therefore passed on to the second switch in SetPropertyValue and stored as
+		/// SendAddrName.
 		/// </summary>
 		const int RECIPIENT = 1;
 		const int COMPANY = 2;
@@ -208,6 +208,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					contact.DisplayName = value;
 					return;
 				case SUBNAME:
+					if (!isSubname)
+						break;
 					contact.DisplayNameKana = value;
 					return;
 			}
