@@ -555,8 +555,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 							{
 								if (boxValue.BoxPasswordRequired == PasswordRequired.Yes)
 								{
-									// Only boxes with a password are re-read with it, so the
+									// Boxes with a password are re-read with it, so the
 									// returned attributes carry that password into the copy.
+									BoxValue boxAttribute = controller.getBoxAttribute(boxValue.BoxType, boxValue.BoxNumber.ToString(), boxValue.BoxPassword);
+									boxList.Addbox( boxAttribute );
+								}
+								else
+								{
 									BoxValue boxAttribute = controller.getBoxAttribute(boxValue.BoxType, boxValue.BoxNumber.ToString(), boxValue.BoxPassword);
 									boxList.Addbox( boxAttribute );
 								}
@@ -630,8 +635,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				}
 				
 				// Only boxes whose attributes were read back, plus the polling pseudo-box, are
-				// kept. A box without a required password never reaches boxList and so is not
-				// copied.
+				// kept. A box whose attributes could not be read never reaches boxList and so is
+				// not copied.
 				fakeBoxController.Boxes = boxList;
 			} catch ( Exception ) {
 				// threadData is never null once the lists are being read, so any exception here
@@ -839,9 +844,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				CallBack cBack;
 				cBack = new CallBack(this.ForceRemoveCallBack);
 				// the fax polling box is not removed from the target
-				foreach ( BoxValue removeFixupValue in fakeBoxController.Boxes.Boxes ) {
+				foreach ( BoxValue removeFixupValue in BoxController.Boxes.Boxes ) {
 					if (removeFixupValue.BoxType == BoxKind.FAX_POLLING_BOX) {
-						fakeBoxController.Boxes.Removebox (removeFixupValue);
+						BoxController.Boxes.Removebox (removeFixupValue);
 						break;
 					}
 				}
@@ -927,7 +932,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			}
 			else
 			{
-				currentBoxListValue = controller.getBoxList();
+				try {
+					currentBoxListValue = controller.getBoxList();
+				}
+				catch (SoapClientException)
+				{
+					Debug.WriteLine("Get box list is failed");
+				}
 			}
 			
 			
@@ -1441,7 +1452,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				
 				currentChild = document.CreateElement(XML_BOX_VALUE);
 				if(box.BoxType == BoxKind.FAX_POLLING_BOX) {
-					AddElement(XML_BOX_TYPE, box.BoxType.ToString(), currentChild);
+					AddElement(XML_BOX_TYPE, "fax_polling_box", currentChild);
 					// The polling box is always written as number 1 with only its two flags. It
 					// adds no progress step, unlike the other boxes.
 					AddElement(XML_BOX_NUMBER, "1", currentChild);
@@ -1450,13 +1461,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					AddElement(XML_BOX_POLLING_BOX_OVERWRITE_SETTING, BoxController.FaxPollingBoxOverwrite.ToString(), currentChild);
 					bList.AppendChild(currentChild);
 				} else {
-					AddElement(XML_BOX_TYPE, box.BoxType.ToString(), currentChild);
+					AddElement(XML_BOX_TYPE, box.BoxType == BoxKind.USER_BOX ? "user_box" : box.BoxType == BoxKind.FAX_BOX ? "fax_box" : box.BoxType.ToString(), currentChild);
 					AddElement(XML_BOX_NUMBER, box.BoxNumber.ToString(), currentChild);
 					AddElement(XML_BOX_NAME, box.BoxName, currentChild);
 					AddElement(XML_BOX_OWNER, box.BoxOwner, currentChild);
 					AddElement(XML_BOX_OWNER_SETTING, box.BoxOwnerType.ToString(), currentChild);
 					AddElement(XML_BOX_DOMAIN_SETTING, box.NWDomain, currentChild);
-					AddElement(XML_BOX_PERMISSION, box.BoxPermission.ToString(), currentChild);
+					AddElement(XML_BOX_PERMISSION, box.BoxPermission == BoxSecurity.PUBLIC ? "public" : "private", currentChild);
 					AddElement(XML_BOX_CAPACITY, box.BoxCapacity.ToString(), currentChild);
 					AddElement(XML_BOX_FILE_DELETE, box.BoxFileDeletion.ToString(), currentChild);
 					
