@@ -246,7 +246,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services {
             foreach (BoxValue i in boxes.Boxes) {
                 if (boxDest.BoxNumber != 0) {
                     if ((boxDest.BoxNumber == i.BoxNumber) && (boxDest.BoxType == i.BoxType)
-                        && (boxSrc.BoxNumber != i.BoxNumber)) {
+                        && (boxSrc.BoxNumber != i.BoxNumber || boxSrc.BoxType != i.BoxType)) {
                         return false;
                     }
                 }
