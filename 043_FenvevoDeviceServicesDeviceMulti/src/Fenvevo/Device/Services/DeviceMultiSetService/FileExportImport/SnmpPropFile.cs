@@ -5,6 +5,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.MultiSetService;
@@ -513,6 +514,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
                         {
                             try
                             {
+                                decimal parsed;
+                                if (Decimal.TryParse(valueAttribute.Value, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out parsed))
+                                    return parsed;
                                 return Decimal.Parse(valueAttribute.Value);
                             }
                             catch (FormatException)
@@ -615,7 +619,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.FileExportImport
                         strType = DecimalValueType;
                     else if (isBool)
                         strType = BooleanValueType;
-                    string strValue = value.ToString();
+                    string strValue = isDecimal ? ((decimal)value).ToString(CultureInfo.InvariantCulture) : value.ToString();
                     XmlAttribute valueAttribute = GetAttribute(element, ValueAttrinute, true);
                     typeAttribute.Value = strType;
                     valueAttribute.Value = strValue;
