@@ -208,16 +208,16 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services {
 				Parse(stream, out list_v103, out list_v102, out list_v101, out list_v100);
 
 				if (version == 100) {
-					TryParse_v100(list_v100, out contacts, out groups);
+					if (!TryParse_v100(list_v100, out contacts, out groups)) return false;
 				}
 				else if (version == 101) {
-					TryParse_v101(list_v101, out contacts, out groups);
+					if (!TryParse_v101(list_v101, out contacts, out groups)) return false;
 				}
 				else if (version == 102) {
-					TryParse_v102(list_v102, out contacts, out groups);
+					if (!TryParse_v102(list_v102, out contacts, out groups)) return false;
 				}
 				else if (version == 103) {
-					TryParse_v103(list_v103, out contacts, out groups);
+					if (!TryParse_v103(list_v103, out contacts, out groups)) return false;
 				}
 				else {
 					// This cannot be reached with a version other than 100–103, because Parse
