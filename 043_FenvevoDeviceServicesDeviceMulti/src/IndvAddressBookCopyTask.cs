@@ -395,6 +395,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         string message = ex is IndvAddressBookControllerException ? ex.Message : "UnknownError";
                         CoperUtilites.AddExtendedMessage(progSender, destinationDeviceId, "msConnectDestAB", "Failed", message, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(String.Format("Unable to create departmental address book controller, deviceID {0}, error{1}", destinationDeviceId, ex.Message), ex);
+                        hasError = true;
                     }
                 }
                 //signal finishEvent (that all operations are done)
