@@ -566,6 +566,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
           manager.Copy();
         }
       }
+      catch (Exception ex)
+      {
+        ps.ProgresssSender.Result = ex;
+      }
       finally
       {
         // FinishEvent is set whether copying succeeded or threw, so the waiting caller is
