@@ -93,6 +93,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
     {
       switch (col)
       {
+        case "DisplayName":
         case "Name":
           contact.DisplayName = value;
           break;
