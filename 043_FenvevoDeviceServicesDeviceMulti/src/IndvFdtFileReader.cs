@@ -298,7 +298,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             // Each match yields one field: an empty field between commas, a quoted field whose
             // doubled quotes are kept as-is, or a plain run of characters; the trailing comma is
             // consumed by the match.
-            foreach (Match match in Regex.Matches(line, @"(((?<x>(?=[,\r\n]+))|""(?<x>([^""]|"""")+)""|(?<x>[^,\r\n]+)),?)", RegexOptions.ExplicitCapture))
+            foreach (Match match in Regex.Matches(line, @"(((?<x>(?=[,\r\n]+|(?<=,)$))|""(?<x>([^""]|"""")+)""|(?<x>[^,\r\n]+)),?)", RegexOptions.ExplicitCapture))
             {
                 values.Add(match.Groups[1].Value);
             }
