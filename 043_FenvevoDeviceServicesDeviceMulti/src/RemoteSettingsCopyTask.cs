@@ -131,8 +131,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 
                 sender.IncrementProgress();
                 
-                // Here a cancel before initializing marks the task cancelled. Unlike the PAC copy,
-                // cancel is not checked again after this point.
+                // Here a cancel before initializing marks the task cancelled. A cancel before the
+                // copy step marks it cancelled too.
                 if (!sender.IsCanceled)
                 {
                     try
@@ -208,6 +208,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         error = true;
                         sender.Result = new CopySettingsException();
                     }
+                }
+                else
+                {
+                    canceled = true;
                 }
                 // Progress is incremented even when the step was skipped by cancel, so the total
                 // stays at 3.
