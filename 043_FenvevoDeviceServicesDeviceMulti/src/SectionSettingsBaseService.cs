@@ -184,6 +184,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     try
                     {
                         CreateFlowController(updateParams.ProgresssSender, updateParams.UpdateProgressSenderHeader);
+                        if (updateParams.ProgresssSender.Result is SourceCommunicationException)
+                        {
+                            sourceDeviceId = null;
+                            sourceFile = null;
+                        }
                     }
                     catch (SourceCommunicationException)
                     {
