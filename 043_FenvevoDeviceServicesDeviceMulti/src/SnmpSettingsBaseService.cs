@@ -320,13 +320,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				else if (sourceFile != null)
 				{
 					// The file is opened before the settings name check, and sourceController is
-					// set first, so a file with the wrong settings name stays cached even though
-					// FileInvalidException is thrown.
+					// set only after the check passes, so a file with the wrong settings name is
+					// not cached when FileInvalidException is thrown.
 					SnmpPropFile file = new SnmpPropFile(sourceFile, originSourceFilePath, Name);
 					file.OpenExisting();
-					this.sourceController = file;
 					if (!file.IsCorrectSettingsName(ps))
 						throw new FileInvalidException();
+					this.sourceController = file;
 				}
 			}
 			return this.sourceController;
@@ -347,6 +347,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				try
 				{
 					CreateFlowController(updateParams.ProgresssSender, updateParams.UpdateProgressSenderHeader);
+					if (updateParams.ProgresssSender.Result is SourceCommunicationException)
+						throw new SourceCommunicationException();
 				}
 				catch (SourceCommunicationException)
 				{
@@ -568,6 +570,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     if (updateProgressHeader)
                         progressSender.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 				}
+			}
+			catch (Exception ex)
+			{
+				CoperUtilites.WriteErrorLog("SnmpSettingsBaseCopier.CopyMainRoutine Exception.Message: " + ex.Message);
+				progressSender.Result = new SourceCommunicationException();
 			}
 			finally
 			{
