@@ -1735,7 +1735,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			bool success				= false;
 			// Without thread data nothing is read, and the method returns quietly.
 			if (threadData == null) return;
-			IProgressSender progressSender	= (IProgressSender)((Hashtable)threadData)["progress-sender"];
+			IProgressSender progressSender	= (((Hashtable)threadData)["updateProgressParams"] as UpdateProgressParams).ProgresssSender;
 			XmlReader reader = null;
 
             CoperUtilites.WriteDebugLog("MultiSet: UserListCopier: ReadFromXml: Create " + sourceFilePath);
@@ -2455,6 +2455,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			{
 				// Unexpected errors during the check are logged with their stack trace and end in
 				// a SourceCommunicationException. The progress unit in finally is still added.
+				fakeUserController = null;
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: File " + sourceFilePath + " unknown exeption");
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.Message);
 				CoperUtilites.WriteErrorLog("MultiSet: UserListCopier: " + ex.StackTrace);
