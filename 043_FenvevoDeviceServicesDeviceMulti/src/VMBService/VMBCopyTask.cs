@@ -213,11 +213,12 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                             }
 
                             string message = LocalizeManager.GetLocalized("msVMBmailboxCopy");
+                            VMBValue value = null;
                             try
                             {
                                 // Each mailbox is added independently, so one failure is logged
                                 // and the loop goes on to the next index.
-                                VMBValue value = this.source.GetVMBByIndex(i);
+                                value = this.source.GetVMBByIndex(i);
                                 message = String.Format(message, value.ID, value.Name);
                                 result.AddVMB(value);
                                 CoperUtilites.AddExtendedMessage(progressSender, this.destinationDeviceId, message, "Success", string.Empty, ProgressSenderIconList.successfully, false);
@@ -229,7 +230,16 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                                 string logMessage = "Unable to add VMB mailbox, deviceID {0}, group index {1}, error{2}";
                                 logMessage = String.Format(logMessage, this.destinationDeviceId, i, e.Message);
                                 CoperUtilites.WriteLog(logMessage);
-                                failed = true;
+                                // A mailbox that was read is retried under another ID below, which
+                                // reports its own failure.
+                                if (value != null)
+                                {
+                                    incorrectValues.Add(value);
+                                }
+                                else
+                                {
+                                    failed = true;
+                                }
                             }
                             progressSender.IncrementProgress();
                         }
@@ -293,6 +303,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services.VMBService
                         string logMessage = "Unable to create VMB controller, deviceID {0}, error{1}";
                         logMessage = String.Format(logMessage, this.destinationDeviceId, e.Message);
                         CoperUtilites.WriteLog(logMessage);
+                        failed = true;
                         progressSender.Result = new CopySettingsException();
                     }
                 }
