@@ -170,7 +170,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 				ListViewItem item;
 
 				if (this.MultiSetStyle || (authMethodValue != null && authMethodValue.Count == 2 &&
-					(authMethodValue[0] != null || authMethodValue[1] != null) &&
+					(authMethodValue[0] != null && authMethodValue[1] != null) &&
 					(string.Equals(authMethodValue[0].ToString(), this.KERBEROS) &&
 					 string.Equals(authMethodValue[1].ToString(), this.NETWORK_AUTHENTICATION))))
 				{
