@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             // A pending auto-IP value stored while data was not loaded is turned into a real
             // change here, once loading is over, and then dropped so it is applied only once.
             PropertyEntity airprintProp = GetPropertyById(10524);
-            if (airprintProp.LazyValue != null)
+            if (airprintProp != null && airprintProp.LazyValue != null)
             {
                 airprintProp.IsChanged = true;
                 airprintProp.LazyValue = null;
@@ -352,6 +352,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
         private void UpdateControlStates(bool doNotSetIsChanged)
         {
+            if (GetPropertyById(10511) == null)
+                return;
             List<bool> lastPropVisibility = new List<bool>();
             SectionEntity section = null;
             // When called after loading, rendered flags are saved and cleared so the enable
