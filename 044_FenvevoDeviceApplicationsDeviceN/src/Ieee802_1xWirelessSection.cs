@@ -179,14 +179,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 				if (propWirelessSecurity.Value != null)
 				{
 					// It only makes sense to enable 802.1x controls for WPA-based encryption methods.
-					// Therefore, check if the list value is any of the four options that use WPA encryption with "enterprise" authentication:
-					// WPA2/WPA-EAP, WPA2-EAP, WPA3/WPA2-Enterprise, WPA3-Enterprise
+					// Therefore, check if the list value is any of the five options that use WPA encryption with "enterprise" authentication:
+					// WPA2/WPA-EAP, WPA2-EAP, WPA3/WPA2-Enterprise, WPA3-Enterprise, WPA3-EAP-192BIT
 					string securityValue = propWirelessSecurity.Value.ToString();
 					bool setEnabled = securityValue.Equals("WPA2/WPA-EAP") || securityValue.Equals("WPA2-EAP") ||
-						securityValue.Equals("WPA3/WPA2-Enterprise") || securityValue.Equals("WPA3-Enterprise");
-					// WPA3-EAP-192BIT is not in the enterprise list, so setEnabled is false
-					// whenever this flag is true. The authentication type is therefore always
-					// disabled in this mode and then forced to EAP-TLS below.
+						securityValue.Equals("WPA3/WPA2-Enterprise") || securityValue.Equals("WPA3-Enterprise") ||
+						securityValue.Equals("WPA3-EAP-192BIT");
+					// The authentication type is always disabled in WPA3-EAP-192BIT mode and
+					// then forced to EAP-TLS below.
 					bool isEeap192 = securityValue.Equals("WPA3-EAP-192BIT");
 
 					SetPropertyEnabled(10601, setEnabled && !isEeap192);
@@ -269,11 +269,12 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		public override void FinishLoading()
 		{
 			// UpdateControlStates touches controls, so it has to run on the UI thread. The
-			// marshalled call re-enters FinishLoading there, so base.FinishLoading runs once on
-			// the UI thread and once more on this thread.
+			// marshalled call re-enters FinishLoading there, so base.FinishLoading runs only on
+			// the UI thread.
 			if (InvokeRequired)
 			{
 				Invoke(new UpdateControlsDelegate(FinishLoading));
+				return;
 			}
 			else
 			{
