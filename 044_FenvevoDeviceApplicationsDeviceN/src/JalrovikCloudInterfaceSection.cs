@@ -861,14 +861,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             // 
             resources.ApplyResources(this.rdbEditAccessRightsProhibit, "rdbEditAccessRightsProhibit");
             this.rdbEditAccessRightsProhibit.Name = "rdbEditAccessRightsProhibit";
-            this.rdbEditAccessRightsProhibit.Tag = "Permit";
+            this.rdbEditAccessRightsProhibit.Tag = "Prohibit";
             this.rdbEditAccessRightsProhibit.UseVisualStyleBackColor = true;
             // 
             // rdbEditAccessRightsPermit
             // 
             resources.ApplyResources(this.rdbEditAccessRightsPermit, "rdbEditAccessRightsPermit");
             this.rdbEditAccessRightsPermit.Name = "rdbEditAccessRightsPermit";
-            this.rdbEditAccessRightsPermit.Tag = "Prohibit";
+            this.rdbEditAccessRightsPermit.Tag = "Permit";
             this.rdbEditAccessRightsPermit.UseVisualStyleBackColor = true;
             // 
             // lblInterface
