@@ -300,13 +300,13 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             SetPropertyEnabled(ipv6DhcpProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && IsPropertyEnabled(ipv6DhcpProperty));
             SetPropertyEnabled(ipv6IpAddressProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && IsPropertyEnabled(ipv6IpAddressProperty));
             SetPropertyEnabled(ipv6IpAddressLinkLocalProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && IsPropertyEnabled(ipv6IpAddressLinkLocalProperty));
-            // The stateful address row depends only on the IPv6 DHCP Off button and the property's
+            // The stateful address row also depends on the IPv6 DHCP Off button and the property's
             // own enabled state.
-            SetPropertyEnabled(ipv6IpAddressStatefulProperty.PropertyID, !ipv6pdhcpbtnOff.Checked && IsPropertyEnabled(ipv6IpAddressStatefulProperty));
+            SetPropertyEnabled(ipv6IpAddressStatefulProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && !ipv6pdhcpbtnOff.Checked && IsPropertyEnabled(ipv6IpAddressStatefulProperty));
             SetPropertyEnabled(ipv6PrefixLengthProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && IsPropertyEnabled(ipv6PrefixLengthProperty));
-            // The IPv6 default gateway row depends only on the RA On button and the property's own
+            // The IPv6 default gateway row also depends on the RA On button and the property's own
             // enabled state.
-            SetPropertyEnabled(ipv6DefaultGatewayProperty.PropertyID, !ipv6rabtnOn.Checked && IsPropertyEnabled(ipv6DefaultGatewayProperty)); 
+            SetPropertyEnabled(ipv6DefaultGatewayProperty.PropertyID, !wiredtcpipbtnOff.Checked && !ipv6protocolmodebtnOff.Checked && !ipv6rabtnOn.Checked && IsPropertyEnabled(ipv6DefaultGatewayProperty)); 
             
             // Bonjour follows the TCP/IP switch only in single-set style with an MFM_7 or KM_7
             // interface attached. Otherwise only its own enabled state counts.
