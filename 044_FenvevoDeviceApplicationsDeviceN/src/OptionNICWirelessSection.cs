@@ -146,14 +146,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
         /// <summary>
         /// Marshals to the UI thread, because the control states read and write WinForms controls.
-        /// The base call runs on whichever thread called, and it runs again after the marshalled
-        /// call has already run it once.
+        /// The base call runs once, on the UI thread.
         /// </summary>
         public override void FinishLoading()
         {
             if (InvokeRequired)
             {
                 Invoke(new UpdateControlStatesDelegate(this.FinishLoading));
+                return;
             }
             else
             {
@@ -292,6 +292,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             RegisterWEPValCheckers();
             RegisterEmptyValueCheckers();
 
+            AddValueChecker(a1ValueChecker);
             AddValueChecker(a4ValueChecker);
             AddValueChecker(wepChecker);
             AddValueChecker(presharedChecker);
@@ -396,8 +397,11 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
             UpdateControlStates();
             SectionsDialog owner = Owner as SectionsDialog;
-            owner.IsAnyProprtyChanged = true;
-            owner.EnableEnableApplyButton = true;
+            if (owner != null)
+            {
+                owner.IsAnyProprtyChanged = true;
+                owner.EnableEnableApplyButton = true;
+            }
         }
 
         private void CheckNetworkAuth()
@@ -602,8 +606,11 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             UpdateControlStates();
             RegisterPresharedValCheckers();
             SectionsDialog owner = Owner as SectionsDialog;
-            owner.IsAnyProprtyChanged = true;
-            owner.EnableEnableApplyButton = true;
+            if (owner != null)
+            {
+                owner.IsAnyProprtyChanged = true;
+                owner.EnableEnableApplyButton = true;
+            }
         }
 
         private void CheckEncryptionType()
@@ -736,8 +743,11 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             UpdateControlStates();
             RegisterPresharedValCheckers();
             SectionsDialog owner = Owner as SectionsDialog;
-            owner.IsAnyProprtyChanged = true;
-            owner.EnableEnableApplyButton = true;
+            if (owner != null)
+            {
+                owner.IsAnyProprtyChanged = true;
+                owner.EnableEnableApplyButton = true;
+            }
         }
        
 
@@ -748,6 +758,12 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         private void WifidirectmodebtnOff_CheckedChanged(object sender, EventArgs e)
         {
             UpdateControlStates();
+            SectionsDialog owner = Owner as SectionsDialog;
+            if (owner != null)
+            {
+                owner.IsAnyProprtyChanged = true;
+                owner.EnableEnableApplyButton = true;
+            }
         }
 
         private void txtwirelessWepkey_TextChanged(object sender, EventArgs e)
