@@ -228,10 +228,11 @@ namespace Fenvevo.Device.Applications.Notification
 					dAdapter.UpdateCommand.Transaction = trans;
 					dAdapter.DeleteCommand.Transaction = trans;
 					
-					// The table is emptied before the load, but the cleared rows are not marked as
-					// deleted, so Update sends no DELETE for them. Devices missing from the file
-					// keep their database rows until the next restart.
-					settingsTable.Rows.Clear();
+					// The current rows are marked as deleted before the load, so Update sends a
+					// DELETE for each of them and a rollback can restore them. The file then
+					// replaces the stored settings.
+					foreach(DataRow oldRow in settingsTable.Select())
+						oldRow.Delete();
 					settingsDataSet.ReadXml(xmlName);
 					
 					dAdapter.Update(settingsTable);
