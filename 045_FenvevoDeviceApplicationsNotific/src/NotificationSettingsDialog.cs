@@ -17,6 +17,7 @@ namespace Fenvevo.Device.Applications.Notification
 	{
 		private string[] _selectedDeviceIds = null;
 		private NotificationSettingsDetail[] settings = null;
+		private bool _addressesDiffer = false;
 
         private System.Windows.Forms.CheckBox ckxAddToner;
         private System.Windows.Forms.CheckBox ckxAddPaper;
@@ -319,6 +320,7 @@ namespace Fenvevo.Device.Applications.Notification
 			// The address field is filled only when every device has the same list and mail is on.
 			// An undecided mail box also counts as on here.
 			tbxAddress.Text = (!tbxAddress_Indeterminate && ckxEmail.Checked)  ? emailAdd : String.Empty;
+			_addressesDiffer = tbxAddress_Indeterminate;
 
 			if (ckxAddToner_Indeterminate)
 				ckxAddToner.CheckState = CheckState.Indeterminate;
@@ -639,7 +641,7 @@ namespace Fenvevo.Device.Applications.Notification
 			string[] addresses = GetAddresses();
 			if (addresses == null)
 			{
-				if (ckxEmail.Checked)
+				if (ckxEmail.CheckState == CheckState.Checked && tbxAddress.Enabled && !_addressesDiffer)
 				{
 					message = ResourceService.GetString("enter_addresses_msg");
 					messageIcon = MessageBoxIcon.Information;
