@@ -811,7 +811,7 @@ namespace Fenvevo.Device.Services.DeviceConnection
         /// </summary>
         internal static void RemoveLoginByDeviceId(string deviceId)
         {
-            lock (connLoginAdaptor)
+            lock (connInfoAdaptor)
             {
                 try
                 {
