@@ -654,9 +654,13 @@ namespace Fenvevo.Device.Services.DeviceConnection.ValueObjects
             {
                 bool b;
                 int value;
+                bool readNext = true;
 
-                while (reader.Read())
+                while (!readNext || reader.Read())
                 {
+                    XmlNodeType startType = reader.NodeType;
+                    string startName = reader.LocalName;
+                    int startDepth = reader.Depth;
                     if (reader.NodeType == XmlNodeType.Element && enableNetworkElm.Equals(reader.LocalName))
                     {
                         if (bool.TryParse(reader.ReadElementString(), out b))
@@ -754,6 +758,8 @@ namespace Fenvevo.Device.Services.DeviceConnection.ValueObjects
                         if (bool.TryParse(reader.ReadElementString(), out b))
                             results.Wsdl.UseSSL = b;
                     }
+                    // ReadElementString already moved to the next node, so only advance when nothing was consumed.
+                    readNext = reader.NodeType == startType && reader.LocalName == startName && reader.Depth == startDepth;
                 }
 
             }
