@@ -24,9 +24,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
             if (!MultiSetStyle)
             {
                 SectionCondition conditionSecurity = new SectionCondition(10351);
-                // This sets IsNotNull on the AirPrint condition, not on conditionSecurity, which
-                // is added with its defaults.
-                conditionAirPrint.IsNotNull = true;
+                // The security condition only requires the setting to be present.
+                conditionSecurity.IsNotNull = true;
                 sectionEntity.AddCondition(conditionSecurity);
             }
 
