@@ -21,7 +21,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
             this.InitDependencyProperties(secEnt, MultiSetStyle);
 
             ListPropertyEntity ent60329 = new ListPropertyEntity(60329);
-            ent60329.PropertyAccessID = 1108904;
+            ent60329.PropertyAccessID = 1108905;
             ent60329.ValuesPropertyId = 2157481;
 
             TrackBarPropertyEntity ent60332 = new TrackBarPropertyEntity(60332);
