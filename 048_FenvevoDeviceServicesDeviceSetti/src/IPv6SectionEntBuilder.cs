@@ -30,7 +30,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
             ListPropertyEntity IPv6ManualLinkLocalOption = new ListPropertyEntity(10025);
             IPv6ManualLinkLocalOption.PropertyAccessID = 1058601;
-            IPv6ManualLinkLocalOption.ValuesPropertyId = 2107163;
+            IPv6ManualLinkLocalOption.ValuesPropertyId = 2107177;
 
             // 10028 and 10029 are in MultiSet's unique list, so those two addresses are never
             // offered there.
