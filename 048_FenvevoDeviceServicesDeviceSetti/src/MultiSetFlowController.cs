@@ -299,11 +299,6 @@ namespace Fenvevo.Device.Services.DeviceSettings {
                                 }
                             }
 
-                            // The source is asked again for every ID, so a source value can
-                            // replace a value just read from the destination.
-                            if (this.sourceDeviceController != null)
-                                this.sourceDeviceController.LoadSinglePropertyBaseOnly(property);
-
                             // Access always comes from the destination, since that is the device
                             // the value will be written to.
                             ReadAccess(this.destinationController, property);
