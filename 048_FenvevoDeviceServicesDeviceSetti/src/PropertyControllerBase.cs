@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
                                     int maxValue = Convert.ToInt32(result.VectorValue[1]);
                                     trackBarPropertyEntity.MinValue = minValue;
                                     trackBarPropertyEntity.MaxValue = maxValue;
-                                } catch (FormatException) {
+                                } catch (Exception) {
                                     // range not given or in a wrong format
                                 }
                             }
