@@ -206,7 +206,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			}
 			set
 			{
-				readOnlyAvailableInMultiSet = true;	
+				readOnlyAvailableInMultiSet = value;	
 			}
 		}
 		
