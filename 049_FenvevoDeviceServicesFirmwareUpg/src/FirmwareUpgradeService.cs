@@ -67,6 +67,11 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
         private readonly Dictionary<FirmwareUpgradeModel, UpgradeTarget> upgradingDevices = new Dictionary<FirmwareUpgradeModel, UpgradeTarget>();
 
         /// <summary>
+        /// Whether every device of the running batch has been started or finished. Guarded by upgradingDevices.
+        /// </summary>
+        private bool allDevicesStarted = false;
+
+        /// <summary>
         /// Collection of alternative addresses for upgrading devices.
         /// </summary>
         private readonly Dictionary<string, string> alternativeAddresses = new Dictionary<string, string>();
@@ -1123,7 +1128,7 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
 
         private void UpgradeFinish(UpgradeEventArgs e)
         {
-            this.UpgradeFinish(e, true);
+            this.UpgradeFinish(e, this.allDevicesStarted);
         }
 
         private void UpgradeFinish(UpgradeEventArgs e, bool clearRepository)
@@ -1149,7 +1154,18 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
             // The repository is emptied and isActive cleared only when the caller allows it and no
             // upgrade is still registered. Otherwise files another device is still downloading
             // would be removed.
-            if (clearRepository && this.upgradingDevices.Count == 0)
+            bool clearNow;
+            lock (this.upgradingDevices)
+            {
+                if (clearRepository)
+                {
+                    this.allDevicesStarted = true;
+                }
+
+                clearNow = clearRepository && this.upgradingDevices.Count == 0;
+            }
+
+            if (clearNow)
             {
                 lock (this)
                 {
@@ -1251,6 +1267,11 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
                 this.isCancelling = false;
             }
 
+            lock (this.upgradingDevices)
+            {
+                this.allDevicesStarted = false;
+            }
+
             try
             {
                 // Lets messages built on this pool thread use the same culture as formatting.
@@ -1343,7 +1364,7 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
                 Logger.Log.Debug("#region Run upgrade for each device");
 
                 // We need to send true flag to UpgradeFinish() for last data upgraded...
-                FirmwareUpgradeModel lastDevice = param.Devices.Last();
+                FirmwareUpgradeModel lastDevice = param.Devices.LastOrDefault();
 
                 foreach (FirmwareUpgradeModel device in param.Devices)
                 {
@@ -1582,9 +1603,6 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
                             {
                                 Logger.Log.DebugFormat("Access granted for {0}. Starting upgrade...", prevDevice.DeviceId);
 
-                                // Start asynchronous upgrade...
-                                fwController.Upgrade(firmware, new UpgradeTarget[] { target });
-
                                 Logger.Log.Debug("Upgrade():  before lock (upgradingDevices)");
 
                                 lock (this.upgradingDevices)
@@ -1592,6 +1610,26 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
                                     Logger.Log.Debug("Upgrade():  inside lock (upgradingDevices)");
 
                                     this.upgradingDevices.Add(prevDevice, target);
+
+                                    if (clearRepository)
+                                    {
+                                        this.allDevicesStarted = true;
+                                    }
+                                }
+
+                                try
+                                {
+                                    // Start asynchronous upgrade...
+                                    fwController.Upgrade(firmware, new UpgradeTarget[] { target });
+                                }
+                                catch
+                                {
+                                    lock (this.upgradingDevices)
+                                    {
+                                        this.upgradingDevices.Remove(prevDevice);
+                                    }
+
+                                    throw;
                                 }
                             }
                             else
@@ -1649,20 +1687,22 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService
             }
             finally
             {
-                // Both locks are taken in the order this, then upgradingDevices. isActive stays
+                // Both locks are taken in the order upgradingDevices, then this. isActive stays
                 // true while asynchronous upgrades are still registered, and cancelling is cleared
                 // so that the next batch starts uncancelled.
-                lock (this)
+                lock (this.upgradingDevices)
                 {
-                    lock (this.upgradingDevices)
+                    lock (this)
                     {
                         if (this.upgradingDevices.Count == 0)
                         {
                             this.isActive = false;
                         }
+
+                        this.isCancelling = false;
                     }
 
-                    this.isCancelling = false;
+                    this.allDevicesStarted = true;
                 }
             }
         }
