@@ -83,7 +83,7 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService.Models
                 model.DiscoveryParams.UseSsl ? 9091 : 9090, 300 * 1000, model.DiscoveryParams.DeviceLogin,
                 model.DiscoveryParams.DevicePass, uuid, signal, true);
             var nicVersion = (RequestResult)controller.GetProperty(5019);
-            soapParams.IsIB5xInstalled = isIB5xInstalled(model.AbsoluteModelName, nicVersion.StringValue);
+            soapParams.IsIB5xInstalled = isIB5xInstalled(model.AbsoluteModelName, nicVersion != null ? nicVersion.StringValue : null);
             // For local USB devices the nickname is used as the serial number.
             if (model.AbsoluteModelName != null && model.AbsoluteModelName.Contains("LOCALUSBDEVICE"))
             {
@@ -95,49 +95,49 @@ namespace Fenvevo.Device.Services.FirmwareUpgradeService.Models
             if (soapParams.IsUseSoap)
             {
                 result = (RequestResult)controller.GetProperty(2108152);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_SCAN, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108153);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_EMAIL, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108154);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_FAX, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108155);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_SMB, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108156);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_ADDRESS, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108157);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_FTP, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108158);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_FILTERING, (string)result.VectorValue[0]);
                 }
 
                 result = (RequestResult)controller.GetProperty(2108159);
-                if (result.VectorValue != null && result.VectorValue.Count > 0)
+                if (result != null && result.VectorValue != null && result.VectorValue.Count > 0)
                 {
                     soapParams.SetRequestVersion(SoapParams.FeatureList.FEATURE_PROXY, (string)result.VectorValue[0]);
                 }
