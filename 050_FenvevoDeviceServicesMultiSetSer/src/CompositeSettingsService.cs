@@ -503,6 +503,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 			else
 			{			
 				List<String> originFiles = new List<string>();
+				bool unzipErrorHappened = false;
 				
 				if (IsZipFile(fileName))
 				{					
@@ -539,8 +540,10 @@ namespace Fenvevo.Device.Services.MultiSetService
 							zipEntry = zipInput.GetNextEntry();
 						}
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						log.Debug("SetSourceFile(): unzip exception", ex);
+						unzipErrorHappened = true;
 					}
 					finally
 					{
@@ -570,7 +573,7 @@ namespace Fenvevo.Device.Services.MultiSetService
 
 				int copiersRan = 0;
 				bool validationOrUnzipingErrorHappened = false;
-				bool signalErrorHappened = false;
+				bool signalErrorHappened = unzipErrorHappened;
 				updateParams.ProgresssSender.SetHeaderText(LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"));
 
 				if (IsSingleCopier()) 
