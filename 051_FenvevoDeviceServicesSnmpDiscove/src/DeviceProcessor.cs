@@ -292,6 +292,11 @@ logger.Debug("DeviceProcessor:collector_CandidateFound(): locking (candidates)..
                         lock (candidates)
                         {
 logger.Debug("DeviceProcessor:collector_CandidateFound(): locking (candidates)...LOCKED");
+                            lock (submittedAddresses)
+                            {
+                                if (submittedAddresses.Contains(c))
+                                    return;
+                            }
                             foreach (CandidateFoundEventArgs c_ in candidates)
                             {
                                 string d = c_.Target.GetAddress().Address.ToString();
@@ -313,6 +318,11 @@ logger.Debug("Candidate found: " + e.Target.GetAddress().Address);
 
                             SnmpDiscoveryData doc = new DeviceIdentifier().IdentifyDevice(e);
                             if (doc == null) return;
+
+                            lock (submittedAddresses)
+                            {
+                                submittedAddresses.Add(c);
+                            }
 
                             // With isIpv6Local, IPv4 targets are submitted at once. Every other
                             // address family is queued in ipv6data until DoProcessing finishes.
