@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
 
       netMaskBytes = getNetMaskBytes();
 
-      address = IPAddress.Parse(ip).GetAddressBytes();
+      address = ip == null ? null : IPAddress.Parse(ip).GetAddressBytes();
       ret = address;
 
       // address aliases ret, so the loop below modifies the parsed bytes in place.
@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
 
       netMaskBytes = getNetMaskBytes();
 
-      address = IPAddress.Parse(ip).GetAddressBytes();
+      address = ip == null ? null : IPAddress.Parse(ip).GetAddressBytes();
       ret = address;
 
       if (netMaskBytes == null || address == null)
@@ -266,6 +266,8 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
       };
       // j is the first byte not fully inside the prefix; k is the host bit count. For /68: j=8,
       // k=60, byte 8 becomes 0xF0 and later bytes 0.
+      if (bitsNetMask == -1)
+        return netMask;
       int j = bitsNetMask / 8;
       int k = 128 - bitsNetMask;
 
