@@ -65,7 +65,9 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
             requestInterval = BasicUtil.IntValue(param["snmp-discovery:collector:unicast:request-interval"], requestInterval);
             requestRetry = BasicUtil.IntValue(param["snmp-discovery:snmp-retry"], requestRetry);
             // The timeout is configured in seconds and stored in milliseconds.
-            requestTimeout = BasicUtil.IntValue(param["snmp-discovery:snmp-timeout"], requestTimeout) * 1000;
+            int timeout = BasicUtil.IntValue(param["snmp-discovery:snmp-timeout"], Int32.MinValue);
+            if (timeout != Int32.MinValue)
+                requestTimeout = timeout * 1000;
             // These two casts are unconditional, so a missing key resets the range to null, and
             // DoCollection then falls back to the network address and netmask.
             rangeStart = (string)param["snmp-discovery:range-start"];
@@ -427,13 +429,20 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
                     // reply, on an exception, or when the collector is killed.
                     for (int i = 0; i <= unicollector.requestRetry; i++)
                     {
-                        lock (unicollector)
+                        try
                         {
-                            if (unicollector.killCollector)
+                            lock (unicollector)
                             {
-                                logger.DebugFormat("UnicastThread.run(): IP: {0} collector killed", ip);
-                                break;
+                                if (unicollector.killCollector)
+                                {
+                                    logger.DebugFormat("UnicastThread.run(): IP: {0} collector killed", ip);
+                                    break;
+                                }
                             }
+                        }
+                        catch (ThreadInterruptedException)
+                        {
+                            break;
                         }
                         try
                         {
