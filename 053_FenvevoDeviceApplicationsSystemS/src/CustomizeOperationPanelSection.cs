@@ -479,8 +479,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // The order text stays with its row position while the buttons trade places. For
             // example, swapping rows "2" and "3" leaves the orders reading 2, 3 while the two
             // function buttons change rows.
-            first = FunctionButtonToListViewItem(firstFunctionButton, firstOrder);
-            second = FunctionButtonToListViewItem(secondFunctionButton, secondOrder);
+            first = FunctionButtonToListViewItem(firstFunctionButton, secondOrder);
+            second = FunctionButtonToListViewItem(secondFunctionButton, firstOrder);
 
             // The two rows are adjacent, so replacing the first index and then the second index
             // swaps them without disturbing any other row.
@@ -541,13 +541,15 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         private void RadioButtonUtilityButtonCheckedChanged(object sender, EventArgs e)
         {
-            // A utility toggle marks the function name property, not the toggled utility property
-            // itself.
+            // A utility toggle marks the function name property and all utility properties, which
+            // share one combined value.
             NotifyAboutPropertyChanged((int)DssPropertyID.PanelCustomizeFunctionName);
+            NotifyAboutPropertyChanged(_utilityButtonIDs);
         }
 
         private void ComboBoxWallpaperSelectedValueChanged(object sender, EventArgs e)
         {
+            NotifyAboutPropertyChanged((int)DssPropertyID.Wallpaper);
             NotifyAboutPropertyChanged((int)DssPropertyID.PanelCustomizeFunctionName);
             NotifyAboutPropertyChanged(_utilityButtonIDs);
         }
