@@ -192,6 +192,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             {
                 // Re-enters on the UI thread, because control state may only be touched there.
                 Invoke(new UpdateControlsDelegate(FinishLoading));
+                return;
             }
             else
             {
