@@ -36,8 +36,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui.Dialogs
 
 
         /// <summary>
-        /// A null list disables its combo box in Init, and so UpdateModel must not run while that
-        /// combo has no selection.
+        /// A null list disables its combo box in Init, and UpdateModel then keeps the model value
+        /// of any combo that has no selection.
         /// </summary>
         public MessageBoardDialogPresenter(IMessageBoardDialogView view, MessageBoard model, List<string> displaySetting, List<string> targetScreen, List<string> type)
         {
@@ -174,10 +174,16 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui.Dialogs
         {
             Model.Title = View.TextBoxTitle.Text;
             // Stores the untranslated value, so the model never holds localized text. With no
-            // selection, the cast result is null and reading Original throws.
-            Model.DeviceToShow = ((LocalizedString)View.ComboBoxDeviceToShow.SelectedItem).Original;
-            Model.PlaceToShow = ((LocalizedString)View.ComboBoxPlaceToShow.SelectedItem).Original;
-            Model.Type = ((LocalizedString)View.ComboBoxType.SelectedItem).Original;
+            // selection, the model value is kept.
+            var device = View.ComboBoxDeviceToShow.SelectedItem as LocalizedString;
+            if (device != null)
+                Model.DeviceToShow = device.Original;
+            var place = View.ComboBoxPlaceToShow.SelectedItem as LocalizedString;
+            if (place != null)
+                Model.PlaceToShow = place.Original;
+            var type = View.ComboBoxType.SelectedItem as LocalizedString;
+            if (type != null)
+                Model.Type = type.Original;
             Model.Body = View.TextBoxBody.Text;
             Model.PriorityShow = View.RadioButtonPriorityShowOn.Checked;
         }
