@@ -439,7 +439,14 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             }
             // After loading, the detect-level panel is brought into line with the loaded On/Off
             // radio state.
-            RadioMaintenanceTimeAlertChanged(null, null);
+            if (InvokeRequired)
+            {
+                Invoke(new EventHandler(RadioMaintenanceTimeAlertChanged), null, null);
+            }
+            else
+            {
+                RadioMaintenanceTimeAlertChanged(null, null);
+            }
         }
         private ScheduledMonths GetScheduledMonths()
         {
