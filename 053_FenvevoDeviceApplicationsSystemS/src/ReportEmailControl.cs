@@ -468,6 +468,11 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         /// </summary>
         private string GetScheduledDayOfWeek()
         {
+            if (comboBoxDayOfWeek.SelectedItem == null)
+            {
+                // With nothing selected the stored weekday is kept as it was.
+                return _reportEmailSetting?.ScheduledDayOfWeek;
+            }
             return ((LocalizedString)comboBoxDayOfWeek.SelectedItem).Original;
         }
 
