@@ -107,11 +107,15 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             else
             {
                 uint number = 1;
-                // Settings fill slots in list order starting at 1. Slots beyond the list keep
-                // their previous contents, and more than three items would create extra controls.
+                // Settings fill slots in list order starting at 1. Slots beyond the list are reset
+                // to empty, and more than three items would create extra controls.
                 foreach (ReportEmailSetting reportEmailSetting in settings)
                 {
                     DisplayReportEmailSettingControl(number++, reportEmailSetting, property.Values);
+                }
+                for (; number <= REPORT_EMAIL_SETTING_MAXIMUM_COUNT; number++)
+                {
+                    DisplayReportEmailSettingControl(number, null, property.Values);
                 }
             }
 
