@@ -222,10 +222,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			base.FinishLoading();
 			
 			// Both calls are marshalled to the UI thread. When FinishLoading already runs on that
-			// thread, neither one runs here.
+			// thread, both run directly.
 			if (base.InvokeRequired) {
 				base.Invoke(new DEmpty(UpdateControlsState));
 				base.Invoke( new DEmpty( RemoveEmailChecker ) );
+			} else {
+				UpdateControlsState();
+				RemoveEmailChecker();
 			}
 			
 			// Handlers are attached only after loading, so filling the combo boxes does not run
