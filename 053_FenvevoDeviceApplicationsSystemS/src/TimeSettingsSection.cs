@@ -189,7 +189,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     // Matches on the untranslated zone name, so the list from the device must use
                     // the same names as the combo box's Original text.
                     SetPropertyEnabled(31203,
-                        _timeZonesWithSummerTime.Contains(((LocalizedString) (cmbTimeZone.SelectedItem)).Original));
+                        cmbTimeZone.SelectedItem is LocalizedString selectedZone &&
+                        _timeZonesWithSummerTime.Contains(selectedZone.Original));
                 }
                 else
                 {
