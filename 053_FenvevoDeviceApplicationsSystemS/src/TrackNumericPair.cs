@@ -76,14 +76,15 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             int value = track.Value;
 
-            // Snaps to the nearest multiple of SmallChange; with SmallChange 10, 17 becomes 20 and
+            // Snaps to the nearest multiple of SmallChange, rounding down where rounding up would
+            // pass Maximum; with SmallChange 10, 17 becomes 20 and
             // 15 becomes 10. A SmallChange of zero throws, and negative values are never snapped.
             int mod = value % small;
             if (mod > 0)
             {
                 // Setting Value raises ValueChanged again, and the already snapped value then
                 // passes through unchanged.
-                if (mod > small2)
+                if (mod > small2 && value + (small - mod) <= track.Maximum)
                     track.Value = value + (small - mod); //次の大きい値に移動
                 else
                     track.Value = value - mod; //次の小さい値に移動
