@@ -165,9 +165,11 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     // In multiset mode a group whose radio buttons are both unchecked (preset) and
                     // already touched by the user keeps its edit; otherwise the entry overwrites
                     // it. A null Enabled flag leaves that group's buttons and time untouched.
-                    if ((!isPowerOnStatePreset  || !isChanged))
+                    bool updateOnGroup = !isPowerOnStatePreset || !isChanged;
+                    bool updateOffGroup = !isPowerOffStatePreset || !isChanged;
+                    if (updateOnGroup || updateOffGroup)
                     {
-                        if (entry.OnTimerEnabled.HasValue)
+                        if (updateOnGroup && entry.OnTimerEnabled.HasValue)
                         {
                             this.radioButtonPowerOnOn.Checked = castTimerStateToBool(entry.OnTimerEnabled);
                             this.radioButtonPowerOnOff.Checked = !(castTimerStateToBool(entry.OnTimerEnabled));
@@ -176,7 +178,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                             // time. The date part becomes today.
                             dateTimePickerOnTimer.Value = DateTime.ParseExact(entry.OnTimerTime, UIdateFormat, new CultureInfo("en"));
                         }
-                        if (entry.OffTimerEnabled.HasValue)
+                        if (updateOffGroup && entry.OffTimerEnabled.HasValue)
                         {
                             this.radioButtonPowerOffOn.Checked = castTimerStateToBool(entry.OffTimerEnabled);
                             this.radioButtonPowerOffOff.Checked = !(castTimerStateToBool(entry.OffTimerEnabled));
