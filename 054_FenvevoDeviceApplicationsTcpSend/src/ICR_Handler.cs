@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Applications.TcpSendData
             {
                 DirectorySecurity directorySecurity = Icrdir.GetAccessControl();
                 // Add the FileSystemAccessRule to the security settings.
-                directorySecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                directorySecurity.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                 // Set the new access settings.
                 Icrdir.SetAccessControl(directorySecurity);
                 File.Copy(path, DestDir + "\\" + Path.GetFileName(path), true);
