@@ -36,9 +36,9 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
                                                 TIME_OF_LAST_SENDING  TIMESTAMP NOT NULL
                     );" );
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_ALERT ADD CONSTRAINT PK_DEV_NOTIFICATION_ALERT PRIMARY KEY (DEVICE_ID, ALERT);" );
-					// The NOT NULL column has no default, so adding it may fail if
-					// DEV_NOTIFICATION_SETTINGS already holds rows.
-					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD SUPPRESSING_TIME_TICKS BIGINT NOT NULL;" );
+					// The NOT NULL column has a default, so existing rows in
+					// DEV_NOTIFICATION_SETTINGS receive a value when it is added.
+					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD SUPPRESSING_TIME_TICKS BIGINT DEFAULT 0 NOT NULL;" );
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD ENABLED_SUPPRESSING_TIME SMALLINT DEFAULT 1 NOT NULL;" );
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD TONNER_LEVEL SMALLINT;" );
 					break;
