@@ -86,6 +86,11 @@ namespace SELLELOR.Data.DeviceInfoData
                     List<DeviceSettingsValue> datas = GetDeviceInfoListFromFile(sFileName);
                     if (datas == null)
                     {
+                        if (new FileInfo(sFileName).Length > 0)
+                        {
+                            logger.Error("DeviceInfoData AddDeviceInfo(): failed to read existing file:" + sFileName);
+                            return false;
+                        }
                         datas = new List<DeviceSettingsValue>();
                     }
 
