@@ -244,7 +244,22 @@ namespace SELLELOR.Applications.DistributionHistory.GUI
                 // The backup is the XML file as stored on disk, not the grid contents. Overwrite
                 // is allowed because the dialog has already asked the user to confirm replacing an
                 // existing file.
-                System.IO.File.Copy(sFileName, objSaveFileDailog.FileName ,true);
+                try
+                {
+                    System.IO.File.Copy(sFileName, objSaveFileDailog.FileName ,true);
+                }
+                catch (Exception ex)
+                {
+                    logger.Error("DistributionHistoryDlg : toolStripButton_BackUp_Click(): ex = " + ex.Message);
+
+                    // Message was shown.
+                    MessageBox.Show(
+                            this,
+                            resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"),
+                            this.Text,
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Error);
+                }
             }
         }
 
