@@ -107,11 +107,17 @@ namespace SELLELOR.Data.DistributionHistoryData
                     }
 
                     // A null here also comes from an unreadable or malformed file. In that case
-                    // the stored history is replaced by only the new entry.
+                    // the stored file is left untouched and the add fails.
                     olddata = GetDistributionHistoryDataFromFile(sDistributionHistoryDataFile);
 
                     if (olddata == null)
                     {
+                        if (new FileInfo(sDistributionHistoryDataFile).Length != 0)
+                        {
+                            logger.Debug("DistributionHistoryData AddDistributionHistory(): failed GetDistributionHistoryDataFromFile()");
+
+                            return false;
+                        }
                         olddata = new List<DistributionHistoryDataValue>();
                     }
                     else if (olddata.Count == nMaxHistroryCount)
