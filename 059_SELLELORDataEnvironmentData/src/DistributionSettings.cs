@@ -85,6 +85,11 @@ namespace SELLELOR.Data.EnvironmentData
                     List<DistributionSettingsValue> dataList = GetDistributionSettingsFromFile(sDistributionFile);
                     if (dataList == null)
                     {
+                        if (new FileInfo(sDistributionFile).Length != 0)
+                        {
+                            logger.Error("EnvironmentData AddDistributionSettings(): failed GetDistributionSettingsFromFile()");
+                            return false;
+                        }
                         dataList = new List<DistributionSettingsValue>();
                     }
 
@@ -478,10 +483,11 @@ namespace SELLELOR.Data.EnvironmentData
             }
 
             XmlTextWriter writer = null;
+            string sTempPath = sFilePath + ".tmp";
             
             try
             {
-                writer = new XmlTextWriter(sFilePath, Encoding.UTF8);
+                writer = new XmlTextWriter(sTempPath, Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument();
                 writer.WriteStartElement(XML_TAG_DISTRIBUTIONSETTINGS);
@@ -535,6 +541,9 @@ namespace SELLELOR.Data.EnvironmentData
 
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
+                writer.Close();
+                writer = null;
+                File.Replace(sTempPath, sFilePath, null);
             }
             catch (Exception ex)
             {
