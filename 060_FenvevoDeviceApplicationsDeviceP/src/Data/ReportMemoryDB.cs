@@ -36,7 +36,15 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport.Data
 				if (reportDataSet == null)
 				{
 					reportDataSet = new ReportDataSet();
-					FillDataSetFromDB();
+					try
+					{
+						FillDataSetFromDB();
+					}
+					catch
+					{
+						reportDataSet = null;
+						throw;
+					}
 				}
 				return reportDataSet;
 			}
