@@ -395,8 +395,11 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                         row.Cells[1].Value = null;
                         row.Cells[2].Value = null;
                         row.Cells[3].Value = null;
+                        row.Tag = null;
                     }
                 }
+
+                UpdateControls();
             }
             catch (Exception ex)
             {
