@@ -36,7 +36,8 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
             if (string.IsNullOrEmpty(s)) return false;
 
             // Else if the value is a Int32 value.
-            return patternMonth.Match(s).Success && ( int.Parse(s))<29;
+            int value;
+            return patternMonth.Match(s).Success && int.TryParse(s, out value) && value < 29;
         }
     }
 }
