@@ -158,7 +158,11 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                 dataView = new DataView() { Table = DeviceInfoMemoryDB.CacheDataSet.Tables["DEV_DEVICE_INFO"] };
 
                 if (string.IsNullOrEmpty(rowFilter) && myView != null && myView.Properties["Criteria"] != null)
+                {
                     rowFilter = GetCriteriaFilter(dataView.Table.Select(myView.Properties["Criteria"]));
+                    if (string.IsNullOrEmpty(rowFilter))
+                        rowFilter = "1 = 0";
+                }
 
                 string sortColumn = GetSortColumn();
                 // String columns are sorted naturally, so "dev2" comes before "dev10". The sorted
@@ -188,7 +192,7 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                     columns.Remove("IP_ADDRESS_FOR_SORTING");
                     columns.Insert(indexIPAddress, "IP_ADDRESS");
                 }
-                if (!columns.Contains(fldStatus))
+                if (columns.Count > 0 && !columns.Contains(fldStatus))
                     columns.Insert(1, fldStatus);
                 ExportData.logger.DebugFormat("ReportHelper.GetDataForReport: End get data for reportID-{0}", record.ReportId);
                 return dataView.ToTable(dataView.Table.TableName, false, columns.ToArray());
@@ -300,10 +304,10 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
         #region Logging Support Methods
         public void NotifyEventLog()
         {
-            // "Success" is added only when no failure text was written before. The view name is
-            // always added last.
+            // "Success" is added only when no failure text was written before. The view name,
+            // when the view is known, is added last.
             if (!IsErrors) ResultMessage.AppendLine(LocalizeManager.GetLocalized("Success"));
-            ResultMessage.AppendLine(myView.ViewName.TrimEnd());
+            if (myView != null) ResultMessage.AppendLine(myView.ViewName.TrimEnd());
             EventLog.WriteEntry("JALROVIK Net Viewer", ResultMessage.ToString(), EventLogEntryType.Information, 1);
         }
         #endregion
