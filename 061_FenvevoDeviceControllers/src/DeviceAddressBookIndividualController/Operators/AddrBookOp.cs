@@ -444,10 +444,12 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 int err_count = 0;
                 for (int i = 1; i <= num_records; i++)
                 {
-                    int index = recalculateContactIndex(i);
-                    if (!SendSetMessage(OID_kmAddrFTPLoginPasswd(i), "1"))
+                    int index = i;
+                    if (Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.WC1)
+                        index = recalculateContactIndex(i);
+                    if (!SendSetMessage(OID_kmAddrFTPLoginPasswd(index), "1"))
                         err_count++;
-                    if (!SendSetMessage(OID_kmAddrSMBLoginPasswd(i), "1"))
+                    if (!SendSetMessage(OID_kmAddrSMBLoginPasswd(index), "1"))
                         err_count++;
                     if (err_count > 0) break;
                 }
