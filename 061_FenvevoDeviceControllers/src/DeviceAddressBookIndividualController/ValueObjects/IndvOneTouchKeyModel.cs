@@ -26,7 +26,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Value
             // The end of the list returns null, not an empty array, and rewinds the cursor. A
             // caller therefore reads pages until it gets null. With 6 entries and a page size of
             // 4, the calls return 4 entries, then 2, then null.
-            if(_currentEnumIndex == _entries.Count)
+            if(_currentEnumIndex >= _entries.Count)
             {
                 _currentEnumIndex = 0;
                 return null;
