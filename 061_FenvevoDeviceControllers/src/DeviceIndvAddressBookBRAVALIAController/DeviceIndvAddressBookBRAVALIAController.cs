@@ -532,9 +532,24 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                                 pers.Id = _unusedIndexes[_curentUnusedIndex++];
                             }
 
-                            // A conversion failure here has no per-entry handling, so it fails the
-                            // whole batch through the catch below.
-                            var entry = GetPERSONAL_ADDRESS_ENTRYByPersonalAddressValue(pers, false);
+                            PERSONAL_ADDRESS_ENTRY entry;
+                            try
+                            {
+                                // A contact that cannot be converted gets its own error result
+                                // right away and is left out of the batch and of addPersonResult.
+                                entry = GetPERSONAL_ADDRESS_ENTRYByPersonalAddressValue(pers, false);
+                            }
+                            catch (Exception e)
+                            {
+                                Log.Error("DeviceAddressBookBRAVALIAController.SubmitCasheAddPersons(): Exception caught:", e);
+                                OperationResultDescription exResult = new OperationResultDescription(
+                                    pers.IdOld,
+                                    OperationResult.Error,
+                                    "");
+                                exResult.SetException(e);
+                                OnResultCompleted(new GroupOperationResultDescription(OperationType.AddIndvContact, exResult));
+                                continue;
+                            }
 
                             if (entry.name_information.id < 0)
                             {
