@@ -54,19 +54,26 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheEditGroups, editGroups, maxEditGroupsAtATime);
 
-                        List<GROUP_ADDRESS_ENTRY> groups = new List<GROUP_ADDRESS_ENTRY>();
+                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editGroups.Count);
                         foreach (IndvGroupAddressValue editGroup in editGroups)
                         {
-                            GROUP_ADDRESS_ENTRY g = GetGROUP_ADDRESS_ENTRYByGroupAddressValue(editGroup);
-                            groups.Add(g);
-
                             OperationResultDescription r = new OperationResultDescription(editGroup.Id,
                                 OperationResult.OK, "");
 
                             results.Results.Add(r);
+                            batchResults.Add(r);
+                        }
+
+                        List<GROUP_ADDRESS_ENTRY> groups = new List<GROUP_ADDRESS_ENTRY>();
+                        for (int i = 0; i < editGroups.Count; i++)
+                        {
+                            IndvGroupAddressValue editGroup = editGroups[i];
+                            GROUP_ADDRESS_ENTRY g = GetGROUP_ADDRESS_ENTRYByGroupAddressValue(editGroup);
+                            groups.Add(g);
+
                             // Dictionary.Add throws on a repeated Id. The inner catch then marks
                             // the whole batch as failed and nothing of it is sent.
-                            resID2Result.Add(editGroup.Id, r);
+                            resID2Result.Add(editGroup.Id, batchResults[i]);
                         }
 
                         // The session is refreshed before every batch and the token set on the
@@ -164,18 +171,25 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheEditPersons, editPersons, maxEditContactsAtATime);
 
-                        List<PERSONAL_ADDRESS_ENTRY> persons = new List<PERSONAL_ADDRESS_ENTRY>();
+                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editPersons.Count);
                         foreach (IndvPersonalAddressValue editPerson in editPersons)
                         {
+                            OperationResultDescription r = new OperationResultDescription(editPerson.Id, OperationResult.OK, "");
+
+                            results.Results.Add(r);
+                            batchResults.Add(r);
+                        }
+
+                        List<PERSONAL_ADDRESS_ENTRY> persons = new List<PERSONAL_ADDRESS_ENTRY>();
+                        for (int i = 0; i < editPersons.Count; i++)
+                        {
+                            IndvPersonalAddressValue editPerson = editPersons[i];
                             // The false argument is passed through to the converter unchanged. The
                             // edit path always uses false.
                             PERSONAL_ADDRESS_ENTRY p = GetPERSONAL_ADDRESS_ENTRYByPersonalAddressValue(editPerson, false);
                             persons.Add(p);
 
-                            OperationResultDescription r = new OperationResultDescription(editPerson.Id, OperationResult.OK, "");
-
-                            results.Results.Add(r);
-                            resID2Result.Add(editPerson.Id, r);
+                            resID2Result.Add(editPerson.Id, batchResults[i]);
                         }
 
                         Relogin();
@@ -260,12 +274,18 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheRemoveGroups, editGroups, maxRemoveGroupsAtATime);
 
+                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editGroups.Count);
                         foreach (int editGroup in editGroups)
                         {
                             OperationResultDescription r = new OperationResultDescription(editGroup, OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            resID2Result.Add(editGroup, r);
+                            batchResults.Add(r);
+                        }
+
+                        for (int i = 0; i < editGroups.Count; i++)
+                        {
+                            resID2Result.Add(editGroups[i], batchResults[i]);
                         }
 
                         Relogin();
