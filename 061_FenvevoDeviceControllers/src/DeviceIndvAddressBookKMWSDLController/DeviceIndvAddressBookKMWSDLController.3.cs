@@ -385,11 +385,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                 IndvPersonalAddressValue person = null;
                 PERSONAL_ADDRESS_ENTRY entry = GetPersonalAddressEntryFromLocal(id);
 
-                // The fallback scans the individual queue _casheAddIndvPersons, not
-                // _casheAddPersons.
+                // The fallback scans the shared queue _casheAddPersons, not
+                // _casheAddIndvPersons.
                 if (entry == null)
                 {
-                    foreach (var item in _casheAddIndvPersons)
+                    foreach (var item in _casheAddPersons)
                     {
                         if (item.Id == id)
                         {
@@ -587,12 +587,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
         }
 
         /// <summary>
-        /// This counts the individual personal book and its queues, while the log line reports the
-        /// shared contact counters.
+        /// This counts the shared contact book and its queues, which the log line also reports.
         /// </summary>
         public int GetPersonalRecordsCount()
         {
-            int count = _indivPersonalAddBook.Length + _casheAddIndvPersons.Count - _casheRemoveIndvPersons.Count;
+            int count = _contacts.Length + _casheAddPersons.Count - _casheRemovePersons.Count;
 
             Log.Debug("DeviceIndvAddressBookKMWSDLController.GetPersonalRecordsCount(): Started");
             Log.InfoFormat("DeviceIndvAddressBookKMWSDLController.GetPersonalRecordsCount(): contacts.Length = {0}, casheAddPersons.Count = {1}, casheRemovePersons.Count = {2}, GetPersonalRecordsCount() = {3}", _contacts.Length, _casheAddPersons.Count, _casheRemovePersons.Count, count);
