@@ -568,8 +568,8 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
             foreach (var oneTouchKey in _oneTouchKeys)
             {
-                // Here addressId is compared to the stored value as given, without ConvertID.
-                if (oneTouchKey.address.address_id == addressId)
+                // Stored address ids are in converted form, so addressId is converted with INDV_ID first.
+                if (oneTouchKey.address.address_id == ConvertID(INDV_ID, addressId))
                 {
                     // For GROUP any key on this address counts, whatever its type.
                     if (((oneTouchKey.address.address_typeSpecified && oneTouchKey.address.address_type == a) ||
