@@ -185,7 +185,7 @@ namespace FunctionManagement.Presentation.Command
                     null)
                     .GetProperty(propertyId) as RequestResult;
 
-            if (queryResult.IsSuccess())
+            if (queryResult != null && queryResult.IsSuccess())
             {
                 return RequestResultHelper.GetVector(queryResult);
             }
