@@ -103,7 +103,7 @@ namespace FunctionManagement.Presentation.UI.Wizard.Model
 
 		public bool HasNextStep()
 		{
-			return CurrentStepIndex < WizardPresenterSteps.Count;
+			return CurrentStepIndex + 1 < WizardPresenterSteps.Count;
 		}
 
 		public void Cancel() { }
