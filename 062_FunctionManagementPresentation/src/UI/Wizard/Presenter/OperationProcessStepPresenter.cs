@@ -92,15 +92,15 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
           while (_operationStatistics.Processing >= CONCURRENT_UPGRADE_LIMIT)
             Thread.Sleep(TimeSpan.FromSeconds(CONCURRENT_CHECK_SLEEP_TIME));
 
-          // Start the upgrade process
-          Task.Factory.StartNew(ActivationOperation, device);
-
           // Change UI display value
           _operationStatistics.ProcessingSateChanged();
-          // The device is marked Processing after its task is started, so a fast task could record
-          // its result before this line overwrites it.
+          // The device is marked Processing before its task is started, so the task's result is
+          // not overwritten.
           device.OperationResult = OperationResult.Processing;
           _wizardStep.UpdateDevice(device);
+
+          // Start the upgrade process
+          Task.Factory.StartNew(ActivationOperation, device);
         }
       });
     }
@@ -327,8 +327,11 @@ namespace FunctionManagement.Presentation.UI.Wizard.Presenter
         else if (innerDevice.OperationResult == OperationResult.Cancelled)
           _operationStatistics.CanceledStateChanged();
 
-        // Called from worker threads, so several tasks may update these controls concurrently.
-        _wizardStep.ProgressBar.Value++; // Fill out the progress bar
+        // Called from worker threads, so the progress bar is changed on the UI thread.
+        if (_wizardStep.ProgressBar.InvokeRequired)
+          _wizardStep.ProgressBar.Invoke((Action)(() => _wizardStep.ProgressBar.Value++)); // Fill out the progress bar
+        else
+          _wizardStep.ProgressBar.Value++; // Fill out the progress bar
         _wizardStep.UpdateDevice(innerDevice);
         _wizardStep.UpdateProgressInfo(_operationStatistics);
 
