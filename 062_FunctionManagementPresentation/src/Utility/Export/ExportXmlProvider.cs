@@ -2,6 +2,7 @@ using FunctionManagement.Presentation.UI.Wizard.Model;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Text;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using FunctionManagement.Presentation.Utility.Converter;
@@ -93,9 +94,9 @@ namespace FunctionManagement.Presentation.Utility.Export
             foreach (IInnerDevice device in WizardParams.DestinationDevices)
             {
                 sb.Append("<Row ss:AutoFitHeight=\"1\" >\n");
-                sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", device.ModelName);
+                sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", SecurityElement.Escape(device.ModelName));
                 sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", device.IpAddress);
-                sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", device.HostName);
+                sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", SecurityElement.Escape(device.HostName));
                 // Throws if the device's result has no entry in the result converter's table.
                 sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n",ConverterHelper.OperationResultToStringConverter.GetString(device.OperationResult));
                 sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", ClassUtility.GetLocalizedStringReasonByCode(device.Reason, device.DeviceStatus));
