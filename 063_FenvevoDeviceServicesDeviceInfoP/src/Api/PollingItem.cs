@@ -98,7 +98,8 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 				scheduleMaxIndex = -1;
 			}
 			
-			scheduleMaxIndex++;
+			if (pev.ScheduleIndex > scheduleMaxIndex)
+				scheduleMaxIndex = pev.ScheduleIndex;
 			// The row's own index is the key, and Hashtable.Add throws on an index that is already
 			// present.
 			scheduleMap.Add(pev.ScheduleIndex, sked);
@@ -240,8 +241,11 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 			if (scheduleMap == null)
 				return prop;
 			
-			foreach(DictionaryEntry entry in scheduleMap) {
-				ItemSchedule sked = (ItemSchedule) entry.Value;
+			int[] keys = new int[scheduleMap.Count];
+			scheduleMap.Keys.CopyTo(keys, 0);
+			Array.Sort(keys);
+			for (int n=0; n<keys.Length; n++) {
+				ItemSchedule sked = (ItemSchedule) scheduleMap[keys[n]];
 				Properties schedProp = new Properties();
 				// A cron schedule saves only its expression. Otherwise it saves start, an optional
 				// end, duration and unit.
@@ -256,8 +260,8 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling.Api
 				} else
 					schedProp.Set("CronExpression", sked.CronExpression);
 				
-				// Each schedule is stored under its index as a string, e.g. key 2 becomes "2".
-				prop.Set( ((int)entry.Key).ToString(), schedProp);
+				// Schedules are stored in index order under "0", "1", ... with no gaps.
+				prop.Set(n.ToString(), schedProp);
 			}
 			
 			return prop;
