@@ -50,6 +50,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
       string file = wsData.Get<string>("AddInData", pollingExportFile);
 
       ICSharpCode.Core.Properties addin_data = ICSharpCode.Core.Properties.Load(Path.Combine(importDir, file));
+      if (addin_data == null) return;
 
       foreach (string id in addin_data.Elements) {
         ICSharpCode.Core.Properties pt = addin_data.Get<ICSharpCode.Core.Properties>(id, null);
