@@ -641,6 +641,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
                 PollingRecord record = (PollingRecord)defaultRecords[PollingRecord.PID_INIT];
                 if (record != null) {
                     ObjectEntry device = this.doPolling(ddata.DeviceId, record.Properties, controller);
+					if (device == null) device = new ObjectEntry(ddata.DeviceId);
 					//ALOM-4701 we need to add the ip address of the device
 					device.Properties.Add(DeviceProperty.GetPropertyName(DeviceProperty.DEVICE_IP_ADDRESS), ddata.TargetInfo["address"]);
 
