@@ -32,20 +32,23 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 		private static PollingDataSet pollingDataSet;
 
 		/// <summary>
-		/// Creates and fills the dataset on first access. The null check is outside the lock, so
-		/// two threads arriving together may each build and fill a dataset.
+		/// Creates and fills the dataset on first access. The null check and the fill run under
+		/// the lock, so only one dataset is built and it is filled before others can read it.
 		/// </summary>
 		public static DataSet PollingDataSet
 		{
 			get
 			{
-				if (pollingDataSet == null)
+				lock (PollingDataSetLock)
 				{
-					pollingDataSet = new PollingDataSet();
-					FillDataSetFromAllTables();
-				}
+					if (pollingDataSet == null)
+					{
+						pollingDataSet = new PollingDataSet();
+						FillDataSetFromAllTables();
+					}
 
-				return pollingDataSet;
+					return pollingDataSet;
+				}
 			}
 		}
 
@@ -69,6 +72,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 
 			// Fills also reach the dataset through the field, so it must already exist. Going
 			// through the PollingDataSet property first makes sure of that.
+			DataSet current = PollingDataSet;
 			lock (PollingDataSetLock)
 			{
 				using (FbConnection myConnection = (FbConnection)controller.CreateConnection())
@@ -148,8 +152,9 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 				catch (Exception ex)
 				{
 					// On any failure every pending change in the dataset is rolled back, and the
-					// exception is not rethrown. Callers cannot tell that the save failed.
+					// exception is rethrown so callers can tell that the save failed.
 					pollingDataSet.RejectChanges();
+					throw;
 				}
 				finally
 				{
@@ -199,18 +204,21 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 					filter.Append("DEVICE_ID='" + EscapeFilterValue(deviceId) + "'");
 				}
 			}
-			// Reads without taking PollingDataSetLock, so it can run while a save or delete is in
+			// Reads under PollingDataSetLock, so it cannot run while a save or delete is in
 			// progress.
-			DataRow[] rows = PollingDataSet.Tables["DEV_POLLING_ENTRY"].Select(filter.ToString());
-			if (rows == null) return null;
-
-			ArrayList list = new ArrayList();
-			for (int i = 0; i < rows.Length; i++)
+			lock (PollingDataSetLock)
 			{
-				PollingEntryValue val = new PollingEntryValue(rows[i]);
-				list.Add(val);
+				DataRow[] rows = PollingDataSet.Tables["DEV_POLLING_ENTRY"].Select(filter.ToString());
+				if (rows == null) return null;
+
+				ArrayList list = new ArrayList();
+				for (int i = 0; i < rows.Length; i++)
+				{
+					PollingEntryValue val = new PollingEntryValue(rows[i]);
+					list.Add(val);
+				}
+				return list;
 			}
-			return list;
 		}
 
 
@@ -297,12 +305,15 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 		{
 			if (pollingId == null) return null;
 
-			// Finds the row by primary key. POLLING_ID is the only key column of DEV_POLLING_DATA.
-			DataRow dataRow = PollingDataSet.Tables["DEV_POLLING_DATA"].Rows.Find(pollingId);
-			if (dataRow == null) return null;
+			lock (PollingDataSetLock)
+			{
+				// Finds the row by primary key. POLLING_ID is the only key column of DEV_POLLING_DATA.
+				DataRow dataRow = PollingDataSet.Tables["DEV_POLLING_DATA"].Rows.Find(pollingId);
+				if (dataRow == null) return null;
 
-			PollingDataValue val = new PollingDataValue(dataRow);
-			return val;
+				PollingDataValue val = new PollingDataValue(dataRow);
+				return val;
+			}
 		}
 
 		/// <summary>
@@ -337,16 +348,19 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 		/// <returns>Array list</returns>
 		public static ArrayList GetPollingData()
 		{
-			DataRowCollection rows = PollingDataSet.Tables["DEV_POLLING_DATA"].Rows;
-			if (rows == null) return null;
-
-			ArrayList list = new ArrayList();
-			for (int i = 0; i < rows.Count; i++)
+			lock (PollingDataSetLock)
 			{
-				PollingDataValue val = new PollingDataValue(rows[i]);
-				list.Add(val);
+				DataRowCollection rows = PollingDataSet.Tables["DEV_POLLING_DATA"].Rows;
+				if (rows == null) return null;
+
+				ArrayList list = new ArrayList();
+				for (int i = 0; i < rows.Count; i++)
+				{
+					PollingDataValue val = new PollingDataValue(rows[i]);
+					list.Add(val);
+				}
+				return list;
 			}
-			return list;
 		}
 
 		/// <summary>
@@ -356,27 +370,30 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 		/// <returns>Polling property values</returns>
 		public static ArrayList GetPollingProperties(String pollingId)
 		{
-			DataRow[] rows = null;
-			if (pollingId == null)
+			lock (PollingDataSetLock)
 			{
-				// A null polling id returns the properties of all rules, copied into an array so
-				// they can be read the same way as Select results.
-				int rowCount = PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Rows.Count;
-				rows = new DataRow[rowCount];
-				PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Rows.CopyTo(rows, 0);
-			}
-			else
-				rows = PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Select("POLLING_ID='" + EscapeFilterValue(pollingId) + "'");
+				DataRow[] rows = null;
+				if (pollingId == null)
+				{
+					// A null polling id returns the properties of all rules, copied into an array so
+					// they can be read the same way as Select results.
+					int rowCount = PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Rows.Count;
+					rows = new DataRow[rowCount];
+					PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Rows.CopyTo(rows, 0);
+				}
+				else
+					rows = PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Select("POLLING_ID='" + EscapeFilterValue(pollingId) + "'");
 
-			if (rows == null) return null;
+				if (rows == null) return null;
 
-			ArrayList list = new ArrayList();
-			for (int i = 0; i < rows.Length; i++)
-			{
-				PollingPropertyValue val = new PollingPropertyValue(rows[i]);
-				list.Add(val);
+				ArrayList list = new ArrayList();
+				for (int i = 0; i < rows.Length; i++)
+				{
+					PollingPropertyValue val = new PollingPropertyValue(rows[i]);
+					list.Add(val);
+				}
+				return list;
 			}
-			return list;
 		}
 
 		/// <summary>
@@ -422,7 +439,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 				if (rows == null) return;
 
 				for (int i = 0; i < rows.Length; i++)
-					PollingDataSet.Tables["DEV_POLLING_PROPERTY"].Rows.Remove(rows[i]);
+					rows[i].Delete();
 
 				if (PollingDataSet.HasChanges())
 					SaveDataSetToTable(new string[] { "DEV_POLLING_PROPERTY" });
