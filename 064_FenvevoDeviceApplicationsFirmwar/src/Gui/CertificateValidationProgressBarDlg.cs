@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
             byte[] data;
             try
             {
-                using (FileStream sourceStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream sourceStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     long sourceLength = sourceStream.Length;
                     data = new byte[sourceLength];
@@ -199,7 +199,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
             }
             catch (OutOfMemoryException ex)
             {
-                throw new CertificateVerificationException(ex.Message);
+                throw new CertificateVerificationException(ex.Message, ex);
             }
         }
 
@@ -424,10 +424,14 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
                     Close();
                 }
             }
-            catch (CertificateVerificationException)
+            catch (CertificateVerificationException ex)
             {
                 Close();
-                insufficientMemory = true;
+                insufficientMemory = ex.InnerException is OutOfMemoryException;
+                if (!insufficientMemory)
+                {
+                    digitalSignatureValidationResult = false;
+                }
             }
             catch (Exception ex)
             {
