@@ -161,6 +161,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
 						{
 							MessageBox.Show(String.Format(StringResource.FIRMWARE_FILE_IS_NOT_VALID),this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						}
+						return;
 					}
 					
 					if(progressBarDlg.insufficientMemory)
