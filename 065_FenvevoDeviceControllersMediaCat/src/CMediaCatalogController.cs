@@ -5,6 +5,7 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 	using Fenvevo.Core;
 	using Fenvevo.Core.Utils;
 	using System;
+	using System.Globalization;
 	using System.Xml;
 	using Fenvevo.Core.Services.Soap;
 	using Fenvevo.Core.Services.Soap.DeviceInformationManagement;
@@ -66,8 +67,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			// The id comes from this object, not from SizeProfileAttribute.SizeProfileId, so the
 			// two ids can differ and only this one is saved.
 			SetXmlAttributeValue(node,"SizeProfileId",sizeProfileId);
-			SetXmlAttributeValue(node,"Dimension_x",sizeProfileAttribute.Dimension_x.ToString());
-			SetXmlAttributeValue(node,"Dimension_y",sizeProfileAttribute.Dimension_y.ToString());
+			SetXmlAttributeValue(node,"Dimension_x",sizeProfileAttribute.Dimension_x.ToString(CultureInfo.InvariantCulture));
+			SetXmlAttributeValue(node,"Dimension_y",sizeProfileAttribute.Dimension_y.ToString(CultureInfo.InvariantCulture));
 			SetXmlAttributeValue(node,"Dimension_unit",sizeProfileAttribute.Dimension_unit.ToString());
 		}
 
@@ -96,14 +97,14 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			this.sizeProfileAttribute = new SizeProfileAttribute();
 			this.sizeProfileAttribute.Size_list = node.Attributes["Size_list"].Value;
 			this.sizeProfileId = node.Attributes["SizeProfileId"].Value;
-			// Double.Parse uses the current culture, as does ToString in Serialize, so a saved
-			// value reads back only under a culture with the same decimal separator (for example
-			// "210.5" versus "210,5").
-			this.sizeProfileAttribute.Dimension_x = Double.Parse(node.Attributes["Dimension_x"].Value);
+			// Read with the invariant culture, as ToString in Serialize writes, so a saved value
+			// reads back the same whatever the current culture's decimal separator is; a file saved
+			// before under the current culture (for example "210,5") still reads.
+			this.sizeProfileAttribute.Dimension_x = ParseDimension(node.Attributes["Dimension_x"].Value);
 			// A value read from XML is marked supported, so a deserialized profile reports all
 			// three dimensions as available.
 			this.sizeProfileAttribute.Dimension_xSupported = true;
-			this.sizeProfileAttribute.Dimension_y = Double.Parse(node.Attributes["Dimension_y"].Value);
+			this.sizeProfileAttribute.Dimension_y = ParseDimension(node.Attributes["Dimension_y"].Value);
 			this.sizeProfileAttribute.Dimension_ySupported = true;
 			// The parse ignores case, so "MM" and "mm" give the same member; numeric text is also
 			// accepted by Enum.Parse.
@@ -111,6 +112,16 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 																				node.Attributes["Dimension_unit"].Value,true);
 			this.sizeProfileAttribute.Dimension_unitSupported = true;
 	
+		}
+
+		private static double ParseDimension(string value)
+		{
+			double result;
+			if (Double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
+			{
+				return result;
+			}
+			return Double.Parse(value);
 		}
 	}
 	/// <summary>
