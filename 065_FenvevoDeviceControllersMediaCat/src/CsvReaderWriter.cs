@@ -186,10 +186,9 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                         //create media group object for each line in csv file
                         while (!sr.EndOfStream)
                         {
-                            // Rows are split on every comma with no regard to quoting. A value
-                            // that itself contains a comma therefore shifts all later columns on
-                            // that line. This also covers joined int arrays.
-                            string[] readFields = sr.ReadLine().Split(',');
+                            // Rows are split only on commas outside double quotes, so a quoted
+                            // value that itself contains a comma stays in one column.
+                            string[] readFields = SplitQuotedLine(sr.ReadLine());
                             // The four sub-objects are created up front so that every branch below
                             // can assign into them. A row with no values still produces a group
                             // with empty sub-objects.
@@ -792,6 +791,14 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                                             recoardMediaGroupObj.EngineAttribute.Head_distanceSupported = true;
                                         }
                                     }
+                                    else if (headers[i].Contains("EngineAttributeDecalDuplex"))
+                                    {
+                                        if (!string.IsNullOrEmpty(readField))
+                                        {
+                                            recoardMediaGroupObj.EngineAttribute.Decal_duplex = int.Parse(readField);
+                                            recoardMediaGroupObj.EngineAttribute.Decal_duplexSupported = true;
+                                        }
+                                    }
                                     else if (headers[i].Contains("EngineAttributeDecalSimplex"))
                                     {
                                         if (!string.IsNullOrEmpty(readField))
@@ -878,6 +885,46 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Splits a CSV line on commas that are outside double quotes. A quote opens a field only at
+        /// its start and closes it only before a comma or the line's end, so a quote the writer
+        /// left unescaped inside a value (such as 9") does not swallow later columns. Quotes are
+        /// kept in the returned fields.
+        /// </summary>
+        private static string[] SplitQuotedLine(string line)
+        {
+            List<string> fields = new List<string>();
+            StringBuilder current = new StringBuilder();
+            bool inQuotes = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (c == '"')
+                {
+                    if (current.Length == 0)
+                    {
+                        inQuotes = true;
+                    }
+                    else if (inQuotes && (i + 1 == line.Length || line[i + 1] == ','))
+                    {
+                        inQuotes = false;
+                    }
+                    current.Append(c);
+                }
+                else if (c == ',' && !inQuotes)
+                {
+                    fields.Add(current.ToString());
+                    current.Length = 0;
+                }
+                else
+                {
+                    current.Append(c);
+                }
+            }
+            fields.Add(current.ToString());
+            return fields.ToArray();
         }
 
         /// <summary>
@@ -1568,8 +1615,7 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                             value_arr.Add(null);
                         }
                         // Engine values follow the EngineAttribute header order. That includes
-                        // DecalDuplex before DecalSimplex, even though the reader never consumes
-                        // DecalDuplex.
+                        // DecalDuplex before DecalSimplex.
                         EngineAttribute engineAttributeObj = mediaGroupObj.EngineAttribute;
                         if (engineAttributeObj.Front_adjust_1Supported)
                         {
