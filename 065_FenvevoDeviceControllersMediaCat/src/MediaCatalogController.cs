@@ -623,6 +623,12 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                 groupInformation.Back_gloss_value = groupEntry.attribute.back_gloss_value;
             }
 
+            groupInformation.Cie_lab_color_lSupported = groupEntry.attribute.cie_lab_color_lSpecified;
+            if (groupInformation.Cie_lab_color_lSupported)
+            {
+                groupInformation.Cie_lab_color_l = groupEntry.attribute.cie_lab_color_l;
+            }
+
             groupInformation.Cie_lab_color_aSupported = groupEntry.attribute.cie_lab_color_aSpecified;
             if (groupInformation.Cie_lab_color_aSupported)
             {
