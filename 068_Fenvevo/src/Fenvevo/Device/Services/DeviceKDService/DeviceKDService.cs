@@ -104,6 +104,12 @@ namespace Fenvevo.Device.Services.DeviceKDService
 
             try
             {
+                if (host != null && (host.State == CommunicationState.Closed || host.State == CommunicationState.Faulted))
+                {
+                    host.Abort();
+                    host = null;
+                }
+
                 if (host == null)
                 {
                     // ServiceHost builds instances of KDServiceClient itself, which is why that
