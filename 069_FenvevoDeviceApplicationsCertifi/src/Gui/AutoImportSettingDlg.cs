@@ -1074,6 +1074,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                 }
                 else
                 {
+                    result = new OperationResult(Result.FAILED, Reason.NONE);
                     reason = LocalizeManager.GetLocalized("cert_reason_unknown_error");
                 }
             }
