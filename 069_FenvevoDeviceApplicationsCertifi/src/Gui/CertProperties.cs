@@ -130,7 +130,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
             if (exponent != null)
             {
-                sb.AppendFormat("              Exponent: {0}", "655370x" + BitConverter.ToString(exponent).Replace("-", string.Empty)).AppendLine();
+                sb.AppendFormat("              Exponent: {0}", "0x" + BitConverter.ToString(exponent).Replace("-", string.Empty)).AppendLine();
             }
             // Extensions are read by position, not by OID. Index 0 is treated as Basic
             // Constraints, 1 as Key Usage, 2 as Subject Key Identifier and 3 as Extended Key
@@ -138,22 +138,31 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             if (certificate.Extensions != null && certificate.Extensions.Count > 0) 
             {
                 sb.AppendLine("      X509v3 extensions:");
-                sb.AppendFormat("          X509v3 Basic Constraints: {0}", certificate.Extensions[0].Critical ? "critical" : string.Empty).AppendLine();
-                sb.AppendFormat("              CA:{0}", (certificate.Extensions[0] as X509BasicConstraintsExtension).CertificateAuthority.ToString().ToUpper()).AppendLine();
-                if (certificate.Extensions.Count > 1)
+                if (certificate.Extensions[0] is X509BasicConstraintsExtension)
+                {
+                    sb.AppendFormat("          X509v3 Basic Constraints: {0}", certificate.Extensions[0].Critical ? "critical" : string.Empty).AppendLine();
+                    sb.AppendFormat("              CA:{0}", (certificate.Extensions[0] as X509BasicConstraintsExtension).CertificateAuthority.ToString().ToUpper()).AppendLine();
+                }
+                if (certificate.Extensions.Count > 1 && certificate.Extensions[1] is X509KeyUsageExtension)
                 {
                     sb.AppendFormat("          X509v3 Key Usage: {0}", certificate.Extensions[1].Critical ? "critical" : string.Empty).AppendLine();
                     sb.AppendFormat("              {0}", (certificate.Extensions[1] as X509KeyUsageExtension).KeyUsages.ToString()).AppendLine();
                 }
-                if (certificate.Extensions.Count > 2)
+                if (certificate.Extensions.Count > 2 && certificate.Extensions[2] is X509SubjectKeyIdentifierExtension)
                 {
                     sb.AppendLine("          X509v3 Subject Key Identifier:");
                     sb.AppendFormat("             {0}", (certificate.Extensions[2] as X509SubjectKeyIdentifierExtension).SubjectKeyIdentifier.ToUpperInvariant()).AppendLine();
                 }
-                if (certificate.Extensions.Count > 3)
+                if (certificate.Extensions.Count > 3 && certificate.Extensions[3] is X509EnhancedKeyUsageExtension)
                 {
                     sb.AppendLine("          X509v3 Extended Key Usage:");
-                    sb.AppendFormat("             {0}", (certificate.Extensions[3] as X509EnhancedKeyUsageExtension).EnhancedKeyUsages[0].FriendlyName + "," + (certificate.Extensions[3] as X509EnhancedKeyUsageExtension).EnhancedKeyUsages[1].FriendlyName).AppendLine();
+                    System.Security.Cryptography.OidCollection usages = (certificate.Extensions[3] as X509EnhancedKeyUsageExtension).EnhancedKeyUsages;
+                    string[] usageNames = new string[usages.Count];
+                    for (int i = 0; i < usages.Count; i++)
+                    {
+                        usageNames[i] = usages[i].FriendlyName;
+                    }
+                    sb.AppendFormat("             {0}", string.Join(",", usageNames)).AppendLine();
                 }
             }
             sb.AppendFormat("  Signature Algorithm: {0}", certificate.SignatureAlgorithm.FriendlyName).AppendLine();
