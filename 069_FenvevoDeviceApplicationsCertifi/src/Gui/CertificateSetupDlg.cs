@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 
 		private void LoadData(object attemptNumber) {
 
-			isCanceled = false;
+			if ((int) attemptNumber == 0) isCanceled = false;
 			#region debug
 			UIController.Log.Debug("CertificateSetupDlg->LoadData() Started ");
 			#endregion debug
@@ -114,7 +114,8 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				// if canceled, no retry and no message
 				if(isCanceled) {
 					// A cancel from the progress control ends the load with no retry and no
-					// message. isCanceled is reset to false at the start of every attempt.
+					// message. isCanceled is reset to false only when a load starts (attempt 0),
+					// not on a retry.
 					return;
 				}
 
@@ -125,6 +126,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				if ((int) attemptNumber < 120)
 				{
 					Thread.Sleep(500);
+					if (isCanceled) return;
 					// The retry runs as a nested call inside this catch. The nested attempt enters
 					// and exits the sync object and re-enables the UI in its own finally, and then
 					// this frame's finally runs as well.
@@ -153,7 +155,8 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				{
 					uiController.SyncObject.Exit();
 					SetEnableDisable(true);
-					UpdateButtonsAndStatus();
+					if (InvokeRequired) this.Invoke((Action)UpdateButtonsAndStatus);
+					else UpdateButtonsAndStatus();
 				} catch(Exception) { }
 			}
 			#region debug
