@@ -250,15 +250,16 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
                             try
                             {
-                                // Root certificate files are opened with the password, and device
-                                // certificate files without one. Only the subject is sent, since
+                                // Root and device certificate files are both opened with the
+                                // password. Only the subject is sent, since
                                 // the device deletes by subject.
                                 X509Certificate2 certificate =
                                     (wizardParams.Type == CertType.Root) ?
                                         new X509Certificate2(
                                             wizardParams.CertificateFilePath,
                                             wizardParams.CertificatePassword) :
-                                        new X509Certificate2(wizardParams.CertificateFilePath);
+                                        new X509Certificate2(wizardParams.CertificateFilePath,
+                                            wizardParams.CertificatePassword);
 
                                 parms[2] = certificate.Subject;
                             }
@@ -401,7 +402,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
 					string detailText = string.Format(
 						LocalizeManager.GetLocalized("cert_confirm_info_action_set_scep"), 
-						LocalizeManager.GetLocalized(prms[0].ToString ().ToLower()));
+						LocalizeManager.GetLocalized("cert_" + prms[1].ToString ().ToLower()));
 
 					// Cancel is checked once per device, before any call to it. Devices that
 					// remain after a cancel still get a failed "cancelled on the way" row, and
@@ -555,7 +556,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
 					string detailText = string.Format(
 						LocalizeManager.GetLocalized("cert_confirm_info_action_deletion"), 
-						LocalizeManager.GetLocalized(prms[0].ToString ().ToLower()));
+						LocalizeManager.GetLocalized("cert_" + prms[1].ToString ().ToLower()));
 
 					// Cancel is checked once per device. The remaining devices are each listed as
 					// cancelled, and the sync object is released on this branch as well.
@@ -687,7 +688,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
 					string detailText = string.Format(
 						LocalizeManager.GetLocalized("cert_confirm_info_action_assign"), 
-						LocalizeManager.GetLocalized(prms[0].ToString ().ToLower()));
+						LocalizeManager.GetLocalized("cert_" + prms[1].ToString ().ToLower()));
 
 					if (progSender.IsCanceled)
 					{
@@ -812,7 +813,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 					string reason = string.Empty;
 
 					string detailText = string.Format(LocalizeManager.GetLocalized("cert_confirm_info_action_import"), 
-						LocalizeManager.GetLocalized(prms[0].ToString().ToLower()));
+						LocalizeManager.GetLocalized("cert_" + prms[1].ToString().ToLower()));
 
 					if (progSender.IsCanceled)
 					{
@@ -940,7 +941,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
 					string detailText = string.Format(
 						LocalizeManager.GetLocalized("cert_confirm_info_action_import"), 
-						LocalizeManager.GetLocalized(prms[0].ToString ().ToLower()));
+						LocalizeManager.GetLocalized("cert_" + prms[1].ToString ().ToLower()));
 
 					if (progSender.IsCanceled)
 					{
@@ -1032,7 +1033,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
 					        string assignDetailText = string.Format(
 						        LocalizeManager.GetLocalized("cert_confirm_info_action_assign"),
-						        LocalizeManager.GetLocalized(prms[0].ToString ().ToLower()));
+						        LocalizeManager.GetLocalized("cert_" + prms[1].ToString ().ToLower()));
 
                             try
 						    {
