@@ -131,7 +131,10 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                 // Binding the type list triggers the selection handler, which fills the
                 // installation-area list.
                 this.cnbCertificateType.DataSource = lstObjects;
-                this.cnbCertificateType.SelectedIndex = 0;
+                if (lstObjects.Count > 0)
+                {
+                    this.cnbCertificateType.SelectedIndex = 0;
+                }
             }
         }
 
