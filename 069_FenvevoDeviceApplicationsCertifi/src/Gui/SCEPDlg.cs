@@ -432,7 +432,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
                 RequestResult reqRes = ((IDeviceController)devCon.Controller).GetProperty(5011) as RequestResult;
                 // The HDD check is case-insensitive, so "yes" or "Yes" also count.
-                bool foundHdd = reqRes != null && reqRes.StringValue.ToUpper().Equals("YES");
+                bool foundHdd = reqRes != null && reqRes.StringValue != null && reqRes.StringValue.ToUpper().Equals("YES");
 
                 reqRes = ((IDeviceController)devCon.Controller).GetProperty(5085) as RequestResult;
                 // Any non-empty string counts as optional memory being present.
