@@ -199,9 +199,9 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps
                         e.Cancel = true;
                         return;
                     }
-                    // CsvFilePath still holds the previous CSV at this point. A failed parse is
-                    // therefore reported valid if a CSV had already been chosen.
-                    wizardParams.IsValidData = (ValidateAndSetConfiguration(PackPath) || !string.IsNullOrEmpty(wizardParams.CsvFilePath));
+                    // CsvFilePath still holds the previous CSV at this point. A failed parse, or a
+                    // CSV with no items, is reported invalid whatever was chosen before.
+                    wizardParams.IsValidData = ValidateAndSetConfiguration(PackPath);
                     pnlZip.Enabled = true;
                     wizardParams.CsvFilePath = PackPath;
                     wizardParams.Wizard.NextButtonEnable = !string.IsNullOrEmpty(wizardParams.ZipFilePath);
