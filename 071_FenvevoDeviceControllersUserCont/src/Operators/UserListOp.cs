@@ -271,7 +271,10 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 
 			if (tableIndex != currentInnerIndex)
 			{
-				SendSetMessage(USER_LIST_START_INDEX, tableIndex);
+				if (!SendSetMessage(USER_LIST_START_INDEX, tableIndex))
+				{
+					throw new InvalidOperationException();
+				}
 				currentInnerIndex = tableIndex;
 			}
 
