@@ -260,7 +260,10 @@ namespace Fenvevo.Device.Controllers.UserController.SNMP.Operators
 			this.currentInnerIndex = SendGetIntMessage(USER_LIST_START_INDEX);
 			if (requiredUserIndex != this.currentInnerIndex) // Current table index and a new one not equals
 			{
-				SendSetMessage(USER_LIST_START_INDEX, requiredUserIndex);
+				if (!SendSetMessage(USER_LIST_START_INDEX, requiredUserIndex))
+				{
+					throw new InvalidOperationException();
+				}
 				this.currentInnerIndex = requiredUserIndex;
 			}
 			index = index - requiredUserIndex + 1;
