@@ -351,8 +351,8 @@ namespace Fenvevo.Device.Controllers.UserController.SNMP.Operators
 		}
 
 		/// <summary>
-		/// Values that are null, or that have no octets, are skipped. The result can then be
-		/// shorter than keys, and positions no longer line up with keys. A device error gives an
+		/// Values that are null, or that have no octets, are returned as empty strings, so
+		/// positions line up with keys. A device error gives an
 		/// empty array.
 		/// </summary>
 		protected string[] SendGetMessage(List<string> keys, int index)
@@ -393,7 +393,15 @@ namespace Fenvevo.Device.Controllers.UserController.SNMP.Operators
                 					text = string.Empty;
                 				results.Add(text);
                 			}
+                			else
+                			{
+                				results.Add(string.Empty);
+                			}
                 		}
+                	}
+                	else
+                	{
+                		results.Add(string.Empty);
                 	}
                 }
             }
