@@ -14,6 +14,7 @@ using Fenvevo.Device.Controllers.DeviceController;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Sockets;
+using System.Net.Security;
 using Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects;
 
 namespace Fenvevo.Device.Controllers.CertificateSetupController
@@ -25,6 +26,25 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
     {
         private static readonly ILog Log = LogManager.GetLogger("fenvevo.log");
 
+        private static readonly HashSet<string> DeviceHosts = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        private static bool ValidateDeviceCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            if (sslPolicyErrors == SslPolicyErrors.None)
+            {
+                return true;
+            }
+            HttpWebRequest request = sender as HttpWebRequest;
+            if (request == null || request.RequestUri == null)
+            {
+                return false;
+            }
+            lock (DeviceHosts)
+            {
+                return DeviceHosts.Contains(request.RequestUri.Host);
+            }
+        }
+
         #region constructor-------------
 
         internal CertificateController(CommunicationSettings communicationSettings)
@@ -32,7 +52,11 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
         {
             Log.Debug("CertificateController.CertificateController(): Started");
             Log.InfoFormat("CertificateController.CertificateController(): IpAddress = {0}, UseHttps = {1}, IsCCRX = {2}",  communicationSettings.IpAddress,  communicationSettings.UseHttps, communicationSettings.IsCCRX);
-            ServicePointManager.CertificatePolicy = new TrustAllCertificatePolicy();
+            lock (DeviceHosts)
+            {
+                DeviceHosts.Add(Convert.ToString(communicationSettings.IpAddress));
+            }
+            ServicePointManager.ServerCertificateValidationCallback = ValidateDeviceCertificate;
             ServicePointManager.Expect100Continue = false;
             Log.Debug("CertificateController.CertificateController(): Finished");
         }
