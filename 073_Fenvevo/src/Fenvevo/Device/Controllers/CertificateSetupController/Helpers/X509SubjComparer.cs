@@ -130,8 +130,8 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.Helpers
         /// <returns>List of strings</returns>
         private static Dictionary<string, string> SplitSubject(string subject)
         {
-            // Splitting on commas cuts any value that contains a comma.
-            var result = subject.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).Select(p => (p.Trim())).ToList();
+            // Commas inside a quoted value do not split the subject.
+            var result = SplitOutsideQuotes(subject).Where(p => p.Length > 0).Select(p => (p.Trim())).ToList();
             var sourceString=subject;
             Dictionary<string, string> descrDictionary = new Dictionary<string, string>();
             if (result.Count() > 0)
@@ -149,11 +149,51 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.Helpers
                     string elem = result.Where(el => el.StartsWith(atr.ToString().Trim() + "=", true, System.Globalization.CultureInfo.CurrentCulture)).FirstOrDefault();
                     if (!string.IsNullOrEmpty(elem) && elem.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries).Count() > 1)
                     {
-                        descrDictionary.Add(atr.ToString(), elem.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries)[1].Trim());
+                        descrDictionary.Add(atr.ToString(), Unquote(elem.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries)[1].Trim()));
                     }
                 }
             }
             return descrDictionary;
+        }
+
+        /// <summary>
+        /// Splits the subject on commas that are not inside double quotes
+        /// </summary>
+        private static List<string> SplitOutsideQuotes(string subject)
+        {
+            var parts = new List<string>();
+            var current = new System.Text.StringBuilder();
+            bool inQuotes = false;
+            foreach (char ch in subject)
+            {
+                if (ch == '"')
+                {
+                    inQuotes = !inQuotes;
+                }
+                if (ch == ',' && !inQuotes)
+                {
+                    parts.Add(current.ToString());
+                    current.Clear();
+                }
+                else
+                {
+                    current.Append(ch);
+                }
+            }
+            parts.Add(current.ToString());
+            return parts;
+        }
+
+        /// <summary>
+        /// Removes surrounding double quotes from a value and restores doubled inner quotes
+        /// </summary>
+        private static string Unquote(string value)
+        {
+            if (value.Length >= 2 && value.StartsWith("\"") && value.EndsWith("\""))
+            {
+                return value.Substring(1, value.Length - 2).Replace("\"\"", "\"");
+            }
+            return value;
         }
 
         /// <summary>
