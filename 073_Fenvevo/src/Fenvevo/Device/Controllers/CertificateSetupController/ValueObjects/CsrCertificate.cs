@@ -78,7 +78,8 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects
                 {
                     certificationRequest.AppendFormat("          X509v3 Extended Key Usage:", requestObject.X509Extensions[2].Critical ? "critical" : string.Empty).AppendLine();
                     certificationRequest.AppendFormat("              {0}", (requestObject.X509Extensions[2] as CERTENROLLLib.CX509ExtensionEnhancedKeyUsage).EnhancedKeyUsage[0].FriendlyName).AppendLine();
-                    certificationRequest.AppendFormat("              {0}", (requestObject.X509Extensions[2] as CERTENROLLLib.CX509ExtensionEnhancedKeyUsage).EnhancedKeyUsage[1].FriendlyName).AppendLine();
+                    if ((requestObject.X509Extensions[2] as CERTENROLLLib.CX509ExtensionEnhancedKeyUsage).EnhancedKeyUsage.Count > 1)
+                        certificationRequest.AppendFormat("              {0}", (requestObject.X509Extensions[2] as CERTENROLLLib.CX509ExtensionEnhancedKeyUsage).EnhancedKeyUsage[1].FriendlyName).AppendLine();
                 }
             }
 
