@@ -1,3 +1,7 @@
+using System;
+using System.Reflection;
+using Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem;
+using Fenvevo.Device.Controllers.DevicePACController.ModelHandling;
 using Fenvevo.Tests.Workspace;
 using Xunit;
 
@@ -18,6 +22,18 @@ namespace Fenvevo.Tests.DevicePAC
 				Assert.Contains("The device did not take the group.", seen[1]);
 				Assert.Equal((before == "" ? "" : before + ";") + "2424|Test24", seen[2]);
 				Assert.Equal(before, seen[3]);
+			}
+		}
+
+		/// <summary>A group's Prohibit All on a model with EcoPrint and combination but no duplex restricts both.</summary>
+		[Fact]
+		public void ProhibitAllRestrictsEcoPrintAndCombineOnAModelWithoutDuplex()
+		{
+			using (var section = new RestrictionsSection { Model = new PACModel { SupportCopyEcoPrint = true, SupportCopyCombination = true } }) {
+				typeof(RestrictionsSection).GetMethod("buttonProhibitAll_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(section, new object[] { null, EventArgs.Empty });
+				Assert.Equal(1, ((RestrictionComboBoxControl)section.Controls.Find("restrictionControlEcoPrint", true)[0]).Value);
+				Assert.Equal(2, ((RestrictionComboBoxControl)section.Controls.Find("restrictionComboBoxControl1", true)[0]).Value);
 			}
 		}
 	}
