@@ -1483,13 +1483,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					AddElement(XML_BOX_PASSWORD, encryptedPassword, currentChild);
 					
 					if (box.BoxType == BoxKind.USER_BOX){
-						AddElement(XML_BOX_OVERWRITE_SETTING, box.OverWrite.ToString(), currentChild);
+						AddElement(XML_BOX_OVERWRITE_SETTING, box.OverWrite == ON_OFF_TYPE.ON ? "ON" : "OFF", currentChild);
 					}
 					if (box.BoxType == BoxKind.FAX_BOX && !string.IsNullOrEmpty(box.SubAddress)){
 						AddElement(XML_BOX_SUBADDRESS, box.SubAddress.ToString(), currentChild);
 					}
 					if (box.BoxDeleteAfterPrintSpecified)
-					    AddElement(XML_BOX_DELETE_AFTER_PRINT, box.BoxDeleteAfterPrint.ToString(), currentChild);
+					    AddElement(XML_BOX_DELETE_AFTER_PRINT, box.BoxDeleteAfterPrint == ON_OFF_TYPE.ON ? "ON" : "OFF", currentChild);
 					
 					bList.AppendChild(currentChild);
 					progressSender.IncrementProgress();
