@@ -261,7 +261,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 			// field with "" escapes, and a bare field. The quotes are stripped but the "" pairs
 			// are left for normalizeValues to handle.
 			Regex regex = new Regex(
-			"(((?<x>(?=[,\\r\\n]+))|\"(?<x>([^\"]|\"\")+)\"|(?<x>[^,\\r\\n]+)),?)",
+			"(((?<x>(?=[,\\r\\n]+|(?<=,)$))|\"(?<x>([^\"]|\"\")+)\"|(?<x>[^,\\r\\n]+)),?)",
 			RegexOptions.ExplicitCapture);
 
 			foreach (Match m in regex.Matches(line))
