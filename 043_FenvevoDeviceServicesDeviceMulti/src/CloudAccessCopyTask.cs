@@ -166,6 +166,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 }
                             }
                         }
+                        else
+                        {
+                            canceled = true;
+                        }
                         sender.IncrementProgress();
                     }
                     catch (Exception ex)
@@ -183,8 +187,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                     }
                 }
 
-                // canceled is never set to true here, so cancellation is not passed to the manager
-                // on this path.
+                // A cancel before the copy step marks the task cancelled.
                 tp.ThreadFinished(destinationDeviceId, success && !failed, canceled, isDeviceFile);
             }
             finally
