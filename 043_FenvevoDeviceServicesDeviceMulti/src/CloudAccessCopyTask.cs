@@ -180,10 +180,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             errMessage, ProgressSenderIconList.error, false);
                         CoperUtilites.WriteLog(String.Format("Unable to create cloud access controller, deviceID {0}, error{1}", 
                             destinationDeviceId, ex.Message));
-                        // A connection or controller failure sets the result, but ThreadFinished
-                        // still runs below. Because success stays false, the device is reported as
-                        // failed.
+                        // A connection, controller or later step failure sets the result, and
+                        // ThreadFinished still runs below with the device reported as failed.
                         sender.Result = new CopySettingsException();
+                        failed = true;
                     }
                 }
 
