@@ -102,6 +102,37 @@ namespace Fenvevo.Tests.DocumentBox
 			Controller().removeBox(remove);
 		}
 
+		/// <summary>The multi-set box copier (source the device, destination a file) writes the stand-in's
+		/// public box without a password and its fax polling box, as the file's reader reads them.</summary>
+		[Fact]
+		public void MultiSetWritesTheBoxesOfTheDeviceToAFile()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "boxes-" + Guid.NewGuid().ToString("N") + ".xml");
+			AppDomain domain = AppDomain.CreateDomain("program " + Guid.NewGuid(), null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+			try {
+				var program = (DocumentBoxTests)domain.CreateInstanceAndUnwrap(typeof(DocumentBoxTests).Assembly.FullName, typeof(DocumentBoxTests).FullName);
+				program.ExportBoxes(DiscoveredDevice.Workspace, file);
+				string xml = File.ReadAllText(file);
+				Assert.Contains("<BoxPermission>public</BoxPermission>", xml.Split(new[] { "</BoxValue>" }, StringSplitOptions.None).Single(b => b.Contains("<BoxName>Scans</BoxName>")));
+				Assert.Contains("<BoxType>fax_polling_box</BoxType>", xml);
+			} finally {
+				Fenvevo.Tests.Domains.Unload(domain);
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>In the program's domain: source the device, destination the file, copy.</summary>
+		public void ExportBoxes(string workspace, string file)
+		{
+			WorkspaceManager.Instance.Open(workspace);
+			string id = DeviceConnection.Instance.GetDeviceIDByIP(DiscoveredDevice.Address);
+			var copier = DeviceListProgram.Copier<DocumentBoxCopier>();
+			copier.SetDestinationType(Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB.GetCorrectModelName(id));
+			WithProgressClosedWhenFinished(() => copier.SetSourceDevice(id));
+			copier.SetDestinationFile(file);
+			WithProgressClosedWhenFinished(copier.Copy);
+		}
+
 		/// <summary>The stand-in's boxes, read through 020's controller as the device user.</summary>
 		static List<BoxValue> Boxes()
 		{
