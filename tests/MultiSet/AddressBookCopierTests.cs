@@ -36,6 +36,23 @@ namespace Fenvevo.Tests.MultiSet
 			book.Submit();
 		}
 
+		/// <summary>A CSV file in the old layout by column (no subname column outside Japanese, Chinese and
+		/// Korean locales) gives its second column as the contact's recipient on the stand-in.</summary>
+		[Fact]
+		public void OldLayoutCsvFileGivesTheRecipient()
+		{
+			string file = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "old.csv");
+			File.WriteAllText(file, string.Join(",", Enumerable.Range(0, 17).Select(i => "C" + i)) + "\r\n'Old Copy,'Old Recipient,',','old@example.com" + string.Concat(Enumerable.Repeat(",'", 12)) + "\r\n");
+			DeviceListProgram.OnWorkspace<AddressBookCopierTests, bool>(DiscoveredDevice.Workspace, (program, test) => { test.Import(DiscoveredDevice.DeviceId, file); return true; });
+			AdaptorParams adaptorParams = new AdaptorParams(DiscoveredDevice.Address);
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+			IDeviceAddressBookController book = DeviceAddressBookController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, DeviceListProgram.Model, new[] { "Admin", "Admin" });
+			var contacts = Enumerable.Range(1, book.GetPersonalRecordsCount()).Select(i => book.GetPersonalRecord(book.GetPersonalTOCRecord(i).Id)).ToList();
+			contacts.ForEach(c => book.RemovePersonalRecord(c.Id));
+			book.Submit();
+			Assert.Equal("Old Recipient", contacts.Single(c => c.DisplayName == "Old Copy").SendAddrName);
+		}
+
 		/// <summary>In the program's domain: destination the device (its book replaced), source the file (picked by the source file step's Browse), copy.</summary>
 		public void Import(string id, string file)
 		{
