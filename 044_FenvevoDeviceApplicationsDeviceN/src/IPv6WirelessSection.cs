@@ -256,6 +256,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         private void
             UpdateControlStates(bool doNotSetIsChanged)
 		{
+            if (GetPropertyById(10533) == null)
+                return;
             List<bool> renderingStates = new List<bool>();
 
             SectionEntity section = null;
