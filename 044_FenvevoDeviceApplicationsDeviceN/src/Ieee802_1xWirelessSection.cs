@@ -136,6 +136,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		/// </summary>
 		private void UpdateControlStates()
 		{
+			if (GetPropertyById(10603) == null)
+				return;
 			// Check if three EAP item based authentication types are being used 
 			// which means we need to update the state of user name and password
 			bool isPropertyRequired = false;
