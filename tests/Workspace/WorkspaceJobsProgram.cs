@@ -166,6 +166,19 @@ namespace Fenvevo.Tests.Workspace
 			});
 		}
 
+		/// <summary>The notification settings written to a file and read back from it, as 045's workspace export and import do; then the device's e-mail address.</summary>
+		public string NotificationEmailReadBack(string deviceId)
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			program.OnWorkbench(() => {
+				var settings = Fenvevo.Device.Applications.Notification.NotificationController.Instance().DataSet;
+				settings.WriteXml(file);
+				settings.ReadXml(file);
+				return 0;
+			});
+			return NotificationEmail(deviceId);
+		}
+
 		/// <summary>The notification e-mail address of the device (by its id).</summary>
 		public string NotificationEmail(string deviceId)
 		{

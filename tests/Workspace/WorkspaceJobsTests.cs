@@ -37,6 +37,19 @@ namespace Fenvevo.Tests.Workspace
 			}
 		}
 
+		/// <summary>Notification settings read from a file replace the stored ones, also those of a device already stored.</summary>
+		[Fact]
+		public void NotificationSettingsReadFromAFileReplaceTheStoredOnes()
+		{
+			string id = DiscoveredDevice.DeviceId;
+			using (var run = WorkspaceJobsProgram.Start(WorkspaceJobsProgram.CopyOfDiscoveredWorkspace(), "045_Notification.addin")) {
+				Assert.Empty(run.Inside.SaveMailSettings("127.0.0.1", 25, "fenvevo@localhost"));
+				Assert.Equal(1, run.Inside.ListedDevices(1));
+				Assert.Empty(run.Inside.SetNotificationEmail("admin@example.com"));
+				Assert.Equal("admin@example.com", run.Inside.NotificationEmailReadBack(id));
+			}
+		}
+
 		[Fact]
 		public void AWorkspaceOfVersion16IsMigratedWhenTheProgramOpensIt()
 		{
