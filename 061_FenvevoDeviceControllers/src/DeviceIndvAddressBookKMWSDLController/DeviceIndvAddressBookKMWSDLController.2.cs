@@ -370,12 +370,18 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheRemovePersons, editPersons, maxRemoveContactsAtATime);
 
+                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editPersons.Count);
                         foreach (int editPerson in editPersons)
                         {
                             OperationResultDescription r = new OperationResultDescription(editPerson, OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            resID2Result.Add(editPerson, r);
+                            batchResults.Add(r);
+                        }
+
+                        for (int i = 0; i < editPersons.Count; i++)
+                        {
+                            resID2Result.Add(editPersons[i], batchResults[i]);
                         }
 
                         Relogin();
