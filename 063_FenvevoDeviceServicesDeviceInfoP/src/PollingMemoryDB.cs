@@ -44,7 +44,15 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 					if (pollingDataSet == null)
 					{
 						pollingDataSet = new PollingDataSet();
-						FillDataSetFromAllTables();
+						try
+						{
+							FillDataSetFromAllTables();
+						}
+						catch
+						{
+							pollingDataSet = null;
+							throw;
+						}
 					}
 
 					return pollingDataSet;
