@@ -26,27 +26,30 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport.Data
 			new ReportDataSetTableAdapters.DEV_REPORT_SETTINGSTableAdapter();
 		
 		/// <summary>
-		/// Loads the table on first access; this check is not locked, so concurrent first calls may
-		/// each create and fill a set.
+		/// Loads the table on first access; the check and the fill run under datasetLock, so only
+		/// one set is created and it is filled before others can read it.
 		/// </summary>
 		public static DataSet ReportDataSet
 		{
 			get
 			{
-				if (reportDataSet == null)
+				lock (datasetLock)
 				{
-					reportDataSet = new ReportDataSet();
-					try
+					if (reportDataSet == null)
 					{
-						FillDataSetFromDB();
+						reportDataSet = new ReportDataSet();
+						try
+						{
+							FillDataSetFromDB();
+						}
+						catch
+						{
+							reportDataSet = null;
+							throw;
+						}
 					}
-					catch
-					{
-						reportDataSet = null;
-						throw;
-					}
+					return reportDataSet;
 				}
-				return reportDataSet;
 			}
 		}
 		internal static void FillDataSetFromDB()
