@@ -50,6 +50,19 @@ namespace Fenvevo.Tests.Workspace
 			}
 		}
 
+		/// <summary>A polling item's schedules as the workspace export writes and the import reads them: one removed from the middle leaves the others.</summary>
+		[Fact]
+		public void PollingSchedulesAfterARemovedOneAreExportedAndImported()
+		{
+			var item = new Fenvevo.Device.Services.DeviceInfoPolling.Api.PollingItem("dev", "PID_STATUS");
+			foreach (string cron in new[] { "0 0 * * * ?", "0 15 * * * ?", "0 30 * * * ?" })
+				item.AddSchedule(new Fenvevo.Device.Services.DeviceInfoPolling.Api.ItemSchedule(cron));
+			item.RemoveSchedule(1);
+			var imported = new Fenvevo.Device.Services.DeviceInfoPolling.Api.PollingItem(item.ToProperties());
+			Assert.Equal(2, imported.ScheduleCount());
+			Assert.Equal("0 30 * * * ?", imported.GetSchedule(1).CronExpression);
+		}
+
 		[Fact]
 		public void AWorkspaceOfVersion16IsMigratedWhenTheProgramOpensIt()
 		{
