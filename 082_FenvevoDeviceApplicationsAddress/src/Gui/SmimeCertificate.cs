@@ -633,7 +633,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private void LoadData(object attemptNumber)
         {
-            isCanceled = false;
+            if ((int)attemptNumber == 0) isCanceled = false;
             if (log.IsDebugEnabled) log.Debug("SmimeCertificate->LoadData() Started ");
             try
             {
@@ -661,6 +661,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 if ((int)attemptNumber < 75)
                 {
                     Thread.Sleep(500);
+                    if (isCanceled) return;
                     this.LoadData(attemptNumber);
                 }
             }
