@@ -295,9 +295,9 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 		}
 
 		/// <summary>
-		/// Reads all keys for one row in a single request. Results follow the order of keys, but
-		/// values that are null or have no octets are skipped, so the array can be shorter than
-		/// keys and later positions shift. An error status yields an empty array. INTEGER values
+		/// Reads all keys for one row in a single request. Results follow the order of keys;
+		/// values that are null or have no octets are returned as empty strings, so positions
+		/// line up with keys. An error status yields an empty array. INTEGER values
 		/// come back as decimal text.
 		/// </summary>
 		protected string[] SendGetMessage(List<string> keys, int index)
@@ -338,7 +338,15 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 								}
 								result.Add(text);
 							}
+							else
+							{
+								result.Add(string.Empty);
+							}
 						}
+					}
+					else
+					{
+						result.Add(string.Empty);
 					}
 				}
 			}
