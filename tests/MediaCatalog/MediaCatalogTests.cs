@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Fenvevo.Device.Applications.DeviceMediaCatalog;
+using Fenvevo.Device.Controllers.MediaCatalogController;
 using Fenvevo.Tests.DeviceControl;
 using Xunit;
 
@@ -68,6 +70,19 @@ namespace Fenvevo.Tests.MediaCatalog
 				return Profiles(new UIController(c.DeviceId));
 			});
 			Assert.StartsWith("Thick 160;Plain 90;Glossy 120;", result);
+		}
+
+		/// <summary>A description with a comma, which the CSV writer quotes, reads back in its one column.</summary>
+		[Fact]
+		public void ACommaInAMediaProfilesDescriptionReadsBackFromCsv()
+		{
+			var group = new MediaGroupObj { MediaGroupId = "1", SizeProfileAttribute = new SizeProfileAttribute(), MediaAttribute = new MediaAttribute(),
+				GroupInformation = new GroupInformation { Id = "1", Name = "Plain", Description = "white, 80 g", Weight = 80, WeightSupported = true },
+				EngineAttribute = new EngineAttribute() };
+			List<MediaGroupObj> read;
+			Assert.True(CsvReaderWriter.MediaProfileStoreToFile(File_("comma.csv"), new List<MediaGroupObj> { group }));
+			Assert.True(CsvReaderWriter.DeserializeMediaGroupFile(File_("comma.csv"), out read));
+			Assert.Equal("white, 80 g 80", read[0].GroupInformation.Description + " " + read[0].GroupInformation.Weight);
 		}
 
 		/// <summary>A size of 2000 mm is refused by the device: the import throws the code's message and nothing changes.</summary>
