@@ -92,7 +92,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             }
             if (exponent != null)
             {
-                certContent.AppendFormat(@"              Exponent: {0}", @"655370x" + BitConverter.ToString(exponent).Replace("-", string.Empty)).AppendLine();
+                certContent.AppendFormat(@"              Exponent: {0}", @"0x" + BitConverter.ToString(exponent).Replace("-", string.Empty)).AppendLine();
             }
 
             if (certificate.Extensions != null)
@@ -100,25 +100,34 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 if (certificate.Extensions.Count > 0)
                 {
                     certContent.AppendLine(@"      X509v3 extensions:");
-                    certContent.AppendFormat(@"          X509v3 Basic Constraints: {0}", certificate.Extensions[0].Critical ? "critical" : string.Empty).AppendLine();
-                    certContent.AppendFormat(@"              CA:{0}", (certificate.Extensions[0] as System.Security.Cryptography.X509Certificates.X509BasicConstraintsExtension).CertificateAuthority.ToString().ToUpper()).AppendLine();
+                    if (certificate.Extensions[0] is System.Security.Cryptography.X509Certificates.X509BasicConstraintsExtension)
+                    {
+                        certContent.AppendFormat(@"          X509v3 Basic Constraints: {0}", certificate.Extensions[0].Critical ? "critical" : string.Empty).AppendLine();
+                        certContent.AppendFormat(@"              CA:{0}", (certificate.Extensions[0] as System.Security.Cryptography.X509Certificates.X509BasicConstraintsExtension).CertificateAuthority.ToString().ToUpper()).AppendLine();
+                    }
 
-                    if (certificate.Extensions.Count > 1)
+                    if (certificate.Extensions.Count > 1 && certificate.Extensions[1] is System.Security.Cryptography.X509Certificates.X509KeyUsageExtension)
                     {
                         certContent.AppendFormat(@"          X509v3 Key Usage: {0}", certificate.Extensions[1].Critical ? "critical" : string.Empty).AppendLine();
                         certContent.AppendFormat(@"              {0}", (certificate.Extensions[1] as System.Security.Cryptography.X509Certificates.X509KeyUsageExtension).KeyUsages.ToString()).AppendLine();
                     }
 
-                    if (certificate.Extensions.Count > 2)
+                    if (certificate.Extensions.Count > 2 && certificate.Extensions[2] is System.Security.Cryptography.X509Certificates.X509SubjectKeyIdentifierExtension)
                     {
                         certContent.AppendLine(@"          X509v3 Subject Key Identifier:");
                         certContent.AppendFormat(@"             {0}", (certificate.Extensions[2] as System.Security.Cryptography.X509Certificates.X509SubjectKeyIdentifierExtension).SubjectKeyIdentifier.ToUpperInvariant()).AppendLine();
                     }
 
-                    if (certificate.Extensions.Count > 3)
+                    if (certificate.Extensions.Count > 3 && certificate.Extensions[3] is System.Security.Cryptography.X509Certificates.X509EnhancedKeyUsageExtension)
                     {
                         certContent.AppendLine(@"          X509v3 Extended Key Usage:");
-                        certContent.AppendFormat(@"             {0}", (certificate.Extensions[3] as System.Security.Cryptography.X509Certificates.X509EnhancedKeyUsageExtension).EnhancedKeyUsages[0].FriendlyName + @"," + (certificate.Extensions[3] as System.Security.Cryptography.X509Certificates.X509EnhancedKeyUsageExtension).EnhancedKeyUsages[1].FriendlyName).AppendLine();
+                        System.Security.Cryptography.OidCollection usages = (certificate.Extensions[3] as System.Security.Cryptography.X509Certificates.X509EnhancedKeyUsageExtension).EnhancedKeyUsages;
+                        string[] usageNames = new string[usages.Count];
+                        for (int i = 0; i < usages.Count; i++)
+                        {
+                            usageNames[i] = usages[i].FriendlyName;
+                        }
+                        certContent.AppendFormat(@"             {0}", string.Join(@",", usageNames)).AppendLine();
                     }
                 }
             }
