@@ -200,7 +200,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             RequestResult hddOption = ((IDeviceController)accessHandle.Controller).GetProperty(5011) as RequestResult;
             // The first device property counts only when its string equals "YES" in any letter
             // case. The second counts whenever it is non-null and non-empty.
-            bool hardDisk = ((object)hddOption != null && hddOption.StringValue.ToUpper().Equals("YES"));
+            bool hardDisk = ((object)hddOption != null && hddOption.StringValue != null && hddOption.StringValue.ToUpper().Equals("YES"));
             hddOption = ((IDeviceController)accessHandle.Controller).GetProperty(5085) as RequestResult;
             bool optMemory = ((object)hddOption != null && ((hddOption.StringValue != null) && !hddOption.StringValue.Equals("")));
 
