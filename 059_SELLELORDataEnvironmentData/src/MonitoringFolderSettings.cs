@@ -76,10 +76,17 @@ namespace SELLELOR.Data.EnvironmentData
 
                     List<MonitoringFolderValue> monitorinfFolderSettingValueList = GetMonitoringFolderSettingsFromFile(sMonitoringFolderFile);
 
-                    // Null means the file was missing, empty or unreadable. Starting from an empty
-                    // list means an unreadable file gets overwritten with just this one entry.
+                    // Null means the file was missing, empty or unreadable. Only an empty file
+                    // starts an empty list; an unreadable one is left untouched and the add fails.
                     if (monitorinfFolderSettingValueList == null)
+                    {
+                        if (new System.IO.FileInfo(sMonitoringFolderFile).Length != 0)
+                        {
+                            logger.Error("EnvironmentData AddMonitoringFolder(): failed GetMonitoringFolderSettingsFromFile()");
+                            return false;
+                        }
                         monitorinfFolderSettingValueList = new List<MonitoringFolderValue>();
+                    }
 
                     foreach (MonitoringFolderValue monitoringFolderValue in monitorinfFolderSettingValueList)
                     {
