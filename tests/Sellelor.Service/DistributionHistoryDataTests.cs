@@ -32,5 +32,20 @@ namespace Fenvevo.Tests.Sellelor.Service
                 Assert.Equal(new DateTime(2026, 12, 13, 10, 0, 0), list[1499].DistributionDate);
             }
         }
+
+        [Fact]
+        public void AHistoryWithAMalformedValueIsKeptWhenAnEntryIsAdded()
+        {
+            using (new ServiceFolders())
+            {
+                string file = Path.Combine(ServiceFolders.DataDir, "DistributionHistoryData.xml");
+                string xml = "<distributionhistorysettings><data><result>Fail</result><monitoringfolderid>1</monitoringfolderid><filename>old</filename></data>"
+                    + "<data><result>Fail</result><monitoringfolderid>x</monitoringfolderid><filename>bad</filename></data></distributionhistorysettings>";
+                File.WriteAllText(file, xml);
+
+                Assert.False(new DistributionHistoryData().AddDistributionHistory(new DistributionHistoryDataValue { FileName = "new" }));
+                Assert.Equal(xml, File.ReadAllText(file));
+            }
+        }
     }
 }
