@@ -398,10 +398,11 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             catch (Exception ex)
             {
                 log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", ex);
-                // temporary file
+                // temporary file, deleted after the read
+                string tempFilePath = null;
                 try
                 {
-                    string tempFilePath = Path.GetTempFileName();
+                    tempFilePath = Path.GetTempFileName();
                     File.Copy(this.filePath, tempFilePath, true);
                     lines = File.ReadAllLines(tempFilePath, Encoding.Default);
                 }
@@ -409,6 +410,14 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 {
                     log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", e);
                     exception = true;
+                }
+                finally
+                {
+                    if (null != tempFilePath)
+                    {
+                        try { File.Delete(tempFilePath); }
+                        catch (Exception e) { log.Debug("CsvUsersReader->GetLinesFromFile() exception was caught: ", e); }
+                    }
                 }
             }
 
