@@ -160,9 +160,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             {
                                 string log = "Unable to clear address book, deviceID {0}, error{1}";
                                 log = string.Format(log, destinationDeviceId, ex.Message);
-                                // A thrown clear is only logged; it does not set hasError. Only a
-                                // failed result reported through the event does.
+                                // A thrown clear is logged and fails the copy, as a failed result
+                                // reported through the event does.
                                 CoperUtilites.WriteLog(log, ex);
+                                hasError = true;
                             }
                             dest.OperationResultEvent -= this.OperationResultFunctionClearAB;
                         }
@@ -182,17 +183,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         {
                             if (progSender.IsCanceled)
                             {
-                                // Only contact-loop cancellation is recorded in canceled. The
-                                // group and key loops break without setting it.
+                                // Cancellation in any of the three loops is recorded in canceled.
                                 canceled = true;
                                 break;
                             }
 
                             string resultTextKey = "msContactCopy";
                             resultTextKey = LocalizeManager.GetLocalized(resultTextKey);
+                            PersonalAddressValue val = null;
                             try
                             {
-                                PersonalAddressValue val = source.GetPersonalTOCRecord(i);
+                                val = source.GetPersonalTOCRecord(i);
                                 val = source.GetPersonalRecord(val.Id);
 
                                 resultTextKey = string.Format(resultTextKey, val.Id, val.DisplayName);
@@ -206,9 +207,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 int oldId = val.Id;
                                 if (string.IsNullOrEmpty(val.DisplayNameKana))
                                     val.DisplayNameKana = val.DisplayName;
-                                // Contacts whose add throws get no map entry. Groups keep such
-                                // member ids unchanged, and one-touch keys pointing at them get
-                                // -1.
+                                // Contacts whose add throws get no map entry; they are listed in
+                                // contactsThatWasnotSet, so groups drop them, and one-touch keys
+                                // pointing at them get -1.
                                 contactRemap[oldId] = dest.AddPersonalRecord(val);
                             }
                             catch (Exception ex)
@@ -216,6 +217,8 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 string log = "Unable to add address book contact, deviceID {0}, contact index {1}, error{2}";
                                 log = string.Format(log, destinationDeviceId, i, ex.Message);
                                 CoperUtilites.WriteLog(log, ex);
+                                hasError = true;
+                                if (val != null) this.contactsThatWasnotSet.Add(val.Id);
                             }
 
                             progSender.IncrementProgress();
@@ -233,12 +236,14 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             string log = "Unable to submit address book contacts, deviceID {0}, error {1}";
                             log = string.Format(log, destinationDeviceId, ex.Message);
                             CoperUtilites.WriteLog(log, ex);
+                            hasError = true;
                         }
 
                         for (int i = 1; i <= source.GetGroupRecordsCount(); i++)
                         {
                             if (progSender.IsCanceled)
                             {
+                                canceled = true;
                                 break;
                             }
 
@@ -274,6 +279,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 string log = "Unable to add address book group, deviceID {0}, contact index {1}, error{2}";
                                 log = string.Format(log, destinationDeviceId, i, ex.Message);
                                 CoperUtilites.WriteLog(log, ex);
+                                hasError = true;
                             }
 
                             progSender.IncrementProgress();
@@ -288,6 +294,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             string log = "Unable to submit address book groups, deviceID {0}, error {1}";
                             log = string.Format(log, destinationDeviceId, ex.Message);
                             CoperUtilites.WriteLog(log, ex);
+                            hasError = true;
                         }
 
                         // The add handler is detached before one-touch keys, which have their own
@@ -306,6 +313,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                             {
                                 if (progSender.IsCanceled)
                                 {
+                                    canceled = true;
                                     break;
                                 }
 
@@ -346,6 +354,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                                 string log = "Unable to submit one touch keys, deviceID {0}, error {1}";
                                 log = string.Format(log, destinationDeviceId, ex.Message);
                                 CoperUtilites.WriteLog(log, ex);
+                                hasError = true;
                             }
 
                             dest.OperationResultEvent -= OperationResultFunctionAddOneTouchKeyItem;
