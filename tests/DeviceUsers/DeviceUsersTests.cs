@@ -36,6 +36,16 @@ namespace Fenvevo.Tests.DeviceUsers
 			Assert.Contains(rows, r => r.Contains(login) && r.Contains("Test User"));
 		}
 
+		/// <summary>The window's column sort (042's comparator) puts a user without a name before the named ones
+		/// (a null counted as equal to every name left "b" before "a").</summary>
+		[Fact]
+		public void SortByNameTakesAUserWithoutANameFirst()
+		{
+			var users = new List<UserValue> { new UserValue("b", "u1", "", "", 0, "", ""), new UserValue(null, "u2", "", "", 0, "", ""), new UserValue("a", "u3", "", "", 0, "", "") };
+			users.Sort(new Fenvevo.Device.Applications.MultiSet.Gui.AlphaNumericComparator(System.Windows.Forms.SortOrder.Ascending, Fenvevo.Device.Applications.MultiSet.Gui.SortFields.UserName));
+			Assert.Equal(new[] { null, "a", "b" }, users.ConvertAll(u => u.UserName));
+		}
+
 		/// <summary>Device > Device Users: the user clicked (the list's second row, not the one the window
 		/// selects after loading) is the one Remove User takes off the device.</summary>
 		[Fact]
