@@ -117,6 +117,17 @@ namespace Fenvevo.Tests.Workspace
 			}
 		}
 
+		/// <summary>041's reader lets go of the .kv3 file it has read (Import File reads it to check it, then again to import it):
+		/// the file can be opened for writing after.</summary>
+		[Fact]
+		public void AKv3FileIsFreeOnceItIsRead()
+		{
+			string kv3 = Path.Combine(Database.WorkspaceProgram.NewWorkspaceFolder(), "free.kv3");
+			WriteKv3(kv3, new[] { "127.0.0.1" });
+			Assert.True(new Fenvevo.Device.Applications.Kv3Import.NV4_KV3Data().load(kv3));
+			using (File.Open(kv3, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+		}
+
 		/// <summary>A .kv3 file as 041's reader reads it: version 5.0, each device with one connection, no folders.</summary>
 		internal static void WriteKv3(string file, string[] addresses)
 		{
