@@ -530,21 +530,9 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     List<string> lstStr = new List<string>();
                     // A value that is missing or null adds a dash, so lstStr always has one
                     // entry for each of the three duplex rows.
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT1SIDED)
-                        && e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT1SIDED]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNT2SIDED)
-                        && e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNT2SIDED]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_DUPLEXCOUNTTOTAL)
-                        && e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_DUPLEXCOUNTTOTAL]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_DUPLEXCOUNT1SIDED));
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_DUPLEXCOUNT2SIDED));
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_DUPLEXCOUNTTOTAL));
 
                     ListViewGroup paperSizeHeader = new ListViewGroup("PaperSizeHeader", ResourceService.GetString("duplex_group_title"));
                     lvCounters.Groups.Add(paperSizeHeader);
@@ -575,26 +563,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                 if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTTOTAL))
                 {
                     List<string> lstStr = new List<string>();
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTNONE)
-                        && e[""+DeviceProperty.DEV_COMBINECOUNTNONE] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTNONE]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT2IN1)
-                        && e[""+DeviceProperty.DEV_COMBINECOUNT2IN1] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT2IN1]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNT4IN1)
-                        && e[""+DeviceProperty.DEV_COMBINECOUNT4IN1] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNT4IN1]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_COMBINECOUNTTOTAL)
-                        && e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL] != null)
-                        lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_COMBINECOUNTTOTAL]).ToString("N0", culture));
-                    else
-                        lstStr.Add("-");
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_COMBINECOUNTNONE));
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_COMBINECOUNT2IN1));
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_COMBINECOUNT4IN1));
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_COMBINECOUNTTOTAL));
 
                     ListViewGroup paperSizeHeader = new ListViewGroup("PaperSizeHeader", ResourceService.GetString("combine_group_title"));
                     lvCounters.Groups.Add(paperSizeHeader);
@@ -635,15 +607,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     }
                     else
                         lstStr.Add("-");
-                    if (e.GetProperties().Contains("" + DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT))
-                    {
-                        if (e[""+DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT] != null)
-                            lstStr.Add(Convert.ToDouble(e[""+DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT]).ToString("N0", culture));
-                        else
-                            lstStr.Add("-");
-                    }
-                    else
-                        lstStr.Add("-");
+                    lstStr.Add(CountOrDash(e, DeviceProperty.DEV_SCANNEDPAGEFAXCOUNT));
                     if (render_ht.Contains(PropScanOtherCount))
                     {
                         lstStr.Add(Convert.ToDouble(render_ht[PropScanOtherCount]).ToString("N0", culture));
@@ -1279,6 +1243,17 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             // single colour columns has 6 columns, so column_cnt is 5 and a duplex row gets label,
             // three blanks, then its count.
             column_cnt = lvCounters.Columns.Count - 1;
+        }
+
+        /// <summary>
+        /// The count of one property of e, formatted for a table cell, or a dash when e lacks the
+        /// property or its value is null.
+        /// </summary>
+        private string CountOrDash(GlobalEventArgs e, int propertyId)
+        {
+            if (e.GetProperties().Contains("" + propertyId) && e["" + propertyId] != null)
+                return Convert.ToDouble(e["" + propertyId]).ToString("N0", culture);
+            return "-";
         }
 
         /// <summary>
