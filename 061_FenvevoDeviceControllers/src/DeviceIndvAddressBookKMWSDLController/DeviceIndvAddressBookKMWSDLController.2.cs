@@ -54,14 +54,12 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheEditGroups, editGroups, maxEditGroupsAtATime);
 
-                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editGroups.Count);
                         foreach (IndvGroupAddressValue editGroup in editGroups)
                         {
                             OperationResultDescription r = new OperationResultDescription(editGroup.Id,
                                 OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            batchResults.Add(r);
                         }
 
                         List<GROUP_ADDRESS_ENTRY> groups = new List<GROUP_ADDRESS_ENTRY>();
@@ -73,7 +71,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                             // Dictionary.Add throws on a repeated Id. The inner catch then marks
                             // the whole batch as failed and nothing of it is sent.
-                            resID2Result.Add(editGroup.Id, batchResults[i]);
+                            resID2Result.Add(editGroup.Id, results.Results[i]);
                         }
 
                         // The session is refreshed before every batch and the token set on the
@@ -171,13 +169,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheEditPersons, editPersons, maxEditContactsAtATime);
 
-                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editPersons.Count);
                         foreach (IndvPersonalAddressValue editPerson in editPersons)
                         {
                             OperationResultDescription r = new OperationResultDescription(editPerson.Id, OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            batchResults.Add(r);
                         }
 
                         List<PERSONAL_ADDRESS_ENTRY> persons = new List<PERSONAL_ADDRESS_ENTRY>();
@@ -189,7 +185,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                             PERSONAL_ADDRESS_ENTRY p = GetPERSONAL_ADDRESS_ENTRYByPersonalAddressValue(editPerson, false);
                             persons.Add(p);
 
-                            resID2Result.Add(editPerson.Id, batchResults[i]);
+                            resID2Result.Add(editPerson.Id, results.Results[i]);
                         }
 
                         Relogin();
@@ -274,18 +270,16 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheRemoveGroups, editGroups, maxRemoveGroupsAtATime);
 
-                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editGroups.Count);
                         foreach (int editGroup in editGroups)
                         {
                             OperationResultDescription r = new OperationResultDescription(editGroup, OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            batchResults.Add(r);
                         }
 
                         for (int i = 0; i < editGroups.Count; i++)
                         {
-                            resID2Result.Add(editGroups[i], batchResults[i]);
+                            resID2Result.Add(editGroups[i], results.Results[i]);
                         }
 
                         Relogin();
@@ -370,18 +364,16 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
 
                         MoveFromListToListItemsWithLock(_casheRemovePersons, editPersons, maxRemoveContactsAtATime);
 
-                        List<OperationResultDescription> batchResults = new List<OperationResultDescription>(editPersons.Count);
                         foreach (int editPerson in editPersons)
                         {
                             OperationResultDescription r = new OperationResultDescription(editPerson, OperationResult.OK, "");
 
                             results.Results.Add(r);
-                            batchResults.Add(r);
                         }
 
                         for (int i = 0; i < editPersons.Count; i++)
                         {
-                            resID2Result.Add(editPersons[i], batchResults[i]);
+                            resID2Result.Add(editPersons[i], results.Results[i]);
                         }
 
                         Relogin();
