@@ -311,16 +311,8 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
 
                     // Skipped devices had already left the queue when the cancel handler counted
                     // the queued ones, so they are counted here as well.
-                    if (!cancelledBeforeProcessing)
-                    {
-                        processedNumber++;
-                        processingNumber--;
-                    }
-                    else
-                    {
-                        processedNumber++;
-                        processingNumber--;
-                    }
+                    processedNumber++;
+                    processingNumber--;
                 }
             }
 
