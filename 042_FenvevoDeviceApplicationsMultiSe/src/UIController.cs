@@ -257,9 +257,6 @@ namespace Fenvevo.Device.Applications.MultiSet
                         case (UserOperations.Remove):
                             this.userController.RemoveUser(user);
                             break;
-                        case (UserOperations.Refresh):
-                            usersList = this.userController.GetUserList();
-                            break;
                     }
                 }
             }
