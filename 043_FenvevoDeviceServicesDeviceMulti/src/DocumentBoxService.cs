@@ -553,18 +553,10 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 						if( !boxValue.BoxType.Equals( BoxKind.FAX_POLLING_BOX ) ) {
 							try
 							{
-								if (boxValue.BoxPasswordRequired == PasswordRequired.Yes)
-								{
-									// Boxes with a password are re-read with it, so the
-									// returned attributes carry that password into the copy.
-									BoxValue boxAttribute = controller.getBoxAttribute(boxValue.BoxType, boxValue.BoxNumber.ToString(), boxValue.BoxPassword);
-									boxList.Addbox( boxAttribute );
-								}
-								else
-								{
-									BoxValue boxAttribute = controller.getBoxAttribute(boxValue.BoxType, boxValue.BoxNumber.ToString(), boxValue.BoxPassword);
-									boxList.Addbox( boxAttribute );
-								}
+								// Every box is re-read, a box with a password with it, so the
+								// returned attributes carry that password into the copy.
+								BoxValue boxAttribute = controller.getBoxAttribute(boxValue.BoxType, boxValue.BoxNumber.ToString(), boxValue.BoxPassword);
+								boxList.Addbox( boxAttribute );
 							}
 							catch (SoapClientException exc)
 							{
