@@ -90,6 +90,20 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
         /// </summary>
         public void RefreshView(object o)
         {
+            if (InvokeRequired)
+            {
+                try
+                {
+                    BeginInvoke(new WaitCallback(RefreshView), o);
+                }
+                catch (InvalidOperationException ex)
+                {
+                    log.Debug("CloudAccessForm.RefreshView  Catch exception ", ex);
+                }
+                return;
+            }
+            if (_isClosed || IsDisposed)
+                return;
             try
             {
                 LoadValues();
@@ -280,7 +294,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
         {
             try
             {
-                if (dataGridViewCloudAccessConnections.SelectedRows.Count == 1)
+                if (dataGridViewCloudAccessConnections.SelectedRows.Count == 1 && e.RowIndex >= 0)
                 {
                     // The index is kept only for a single selection. Otherwise the previous value,
                     // or 0 after a delete, is what Edit opens.
@@ -446,6 +460,8 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
 
         private void toolStripButtonProperties_Click(object sender, EventArgs e)
         {
+            if (dataGridViewCloudAccessConnections.SelectedRows.Count == 1)
+                selectedIndex = dataGridViewCloudAccessConnections.SelectedRows[0].Index;
             Edit();
         }
 
@@ -555,7 +571,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess.Gui
                 items.Add(cloudAccessListObj[index]);
             }
             uicontroller._DeletedCloudAccessListObj = items;
-            // After a delete, Edit falls back to row 0 until a new single-row click.
+            // After a delete, Edit falls back to row 0 until a single row is selected.
             selectedIndex = 0;
         }
 
