@@ -395,8 +395,8 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles
                         // ImportICCData is true.
                         if (wizardParams.ExportICCData || wizardParams.ImportICCData)
                         {
-                            iccResult = false;
-                            auth_error = false;
+                            bool iccResult = false;
+                            bool auth_error = false;
                             if ((wizardParams._ICCDataFilenames != null || wizardParams.ImportICCData) 
                                 && IsSupportedImportExport && isSupportedICC)
                             {
