@@ -383,14 +383,16 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                             Thread threadMediaReceiving = new Thread(WriteToMediaXml);
                             Hashtable subThreadData = new Hashtable();
                             subThreadData["progress-sender"] = ((Hashtable)threadData)["progress-sender"];
-                            threadMediaReceiving.Start(subThreadData);                            
+                            threadMediaReceiving.Start(subThreadData);
+                            threadMediaReceiving.Join();
                         }
                         if (wizardParams.SizeToCopy != 0)
                         {
                             Thread threadSizeReceiving = new Thread(WriteToSizeXml);
                              Hashtable subThreadData = new Hashtable();
                             subThreadData["progress-sender"] = ((Hashtable)threadData)["progress-sender"];
-                            threadSizeReceiving.Start(subThreadData);                            
+                            threadSizeReceiving.Start(subThreadData);
+                            threadSizeReceiving.Join();
                         }
                     }
 
@@ -468,7 +470,18 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             if (wizardParams.Action == ActionType.BothProfile) // Zip option
             {
                     if (filesToZip != null)
-                        ZipFiles();
+                    {
+                        try
+                        {
+                            ZipFiles();
+                        }
+                        catch (Exception)
+                        {
+                            CoperUtilites.WriteErrorLog("ManageProfiles: ConfirmStep: " + LocalizeManager.GetLocalized("cantCreateFile"));
+                            CoperUtilites.AddExtendedMessage(progressSender, wizardParams.FilePath, LocalizeManager.GetLocalized("CreateFile"), 
+                                LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.error, true);
+                        }
+                    }
                     else
                     {
                         CoperUtilites.WriteErrorLog("ManageProfiles: ConfirmStep: " + LocalizeManager.GetLocalized("cantCreateFile"));
@@ -719,9 +732,10 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             }
             catch (Exception exception)
             {
-                // Failures while zipping are only logged at debug level. No progress message is
-                // added here.
+                // Failures while zipping are logged at debug level here and passed on to the
+                // caller, which adds the progress message.
                 log.Debug("ManageProfiles.ConfirmStep.MergeSavedTempFiles exception", exception);
+                throw;
             }
         }
 
