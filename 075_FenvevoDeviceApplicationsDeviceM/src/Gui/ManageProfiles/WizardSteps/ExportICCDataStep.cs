@@ -111,16 +111,17 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
       if (wizardParams.ExportICCData)
       {
 
-        // Both checks run before they are combined, so each checker raises its own alarm even when
-        // the other one fails.
+        // All checks run before they are combined, so each checker raises its own alarm even when
+        // another one fails.
+        bool passwordNotEmpty = _emptyChecker.CheckAllAndAlarm();
         bool passwordCharSetIsOk = _a1Checker.CheckAllAndAlarm();
         passwordIsOk = _passwordChecker.CheckAllAndAlarm();
 
-        if (passwordCharSetIsOk & passwordIsOk)
+        if (passwordNotEmpty & passwordCharSetIsOk & passwordIsOk)
         {
           ok = true;
-          // The password is stored only after both the character-set check and the match check
-          // pass.
+          // The password is stored only after the empty check, the character-set check and the
+          // match check pass.
           wizardParams.ZipPassword = txtPassword.Text;
         }
         else
