@@ -192,13 +192,18 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             try
             {
                 // The file is opened and closed at once, so a locked or unreadable file shows up
-                // as an IOException before any parsing is tried.
+                // as an IOException or UnauthorizedAccessException before any parsing is tried.
                 using (File.OpenRead(this.txbFile.Text))
                 {
                 }
             }
-            catch (IOException)
+            catch (Exception ex)
             {
+                if (!(ex is IOException) && !(ex is UnauthorizedAccessException))
+                {
+                    throw;
+                }
+
                 if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                 {
                     MessageBox.Show(this, LocalizeManager.GetLocalized("can_not_read_data_from_file"), this.ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -454,7 +459,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
                             {
                                 // ExtractXmls records the temp paths of "Media Profiles.xml" and
                                 // "Size Profiles.xml". If an archive lacks one of them, the
-                                // matching field keeps whatever it held before.
+                                // matching field stays null.
                                 this.ExtractXmls(this.txbFile.Text);
                                 flagMedia = this.DeserializeMediaProfiles(this.MediafileName);
                                 flagSize = this.DeserializeSizeProfiles(this.SizefileName);
@@ -617,7 +622,15 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
         {
             // The short-circuit order means only a non-empty .zip path is opened to check for
             // encryption.
-            this.pnlPassword.Visible = !string.IsNullOrEmpty(this.txbFile.Text) && this.IsZipFile(this.txbFile.Text) && IsPasswordProtectedZipFile(this.txbFile.Text);
+            try
+            {
+                this.pnlPassword.Visible = !string.IsNullOrEmpty(this.txbFile.Text) && this.IsZipFile(this.txbFile.Text) && IsPasswordProtectedZipFile(this.txbFile.Text);
+            }
+            catch (Exception)
+            {
+                // An archive that cannot be read is treated as not protected.
+                this.pnlPassword.Visible = false;
+            }
             
             // Clear the password textbox when the panel is hidden (to avoid carry-over content)
             if (!(this.pnlPassword.Visible))
@@ -672,6 +685,8 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
             // importICCpassword starts true and is cleared if reading the archive throws.
             this.wizardParams.ImportICCData = false;
             this.wizardParams.importICCpassword = true;
+            this.MediafileName = null;
+            this.SizefileName = null;
             // Entry names are compared exactly, so these names match only at the archive root and
             // with the same case.
             string[] fileSet = { "IEP_MED_S1", "IEP_MED_S2", "IEP_MED_S3" };
