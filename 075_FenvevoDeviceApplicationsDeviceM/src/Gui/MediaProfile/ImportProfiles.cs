@@ -115,6 +115,11 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
                             else
                                 MessageBox.Show(ResourceService.GetString("msg_file_invalid"), WorkspaceManager.Instance.ApplicationName,
 									MessageBoxButtons.OK, MessageBoxIcon.Error);                                                    
+                            if (_type.Equals("mediaprofile"))
+                                _uIController.ImportMediaProfilesResult = false;
+                            else
+                                _uIController.ImportSizeProfilesResult = false;
+                            return;
                         }
                         else
                         {
