@@ -193,6 +193,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
         /// </summary>
         private void FillMediaProfileList()
         {
+            _mediaProfileList.Clear();
             foreach (MediaGroupObj item in this.mediaProfileList)
             {
                 loadedCount++;
