@@ -199,7 +199,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                                     // The status enum's text is turned into a resource-style key,
                                     // for example "OK" becomes "backup_data_status_ok". Any other
                                     // text gives an empty string.
-                                    BackupListValue.Status = GetBackupDataStatus(item.backup_data_status.ToString());
+                                    BackupListValue.Status = GetBackupDataStatus(item.backup_data_status.ToString().Replace("BACKUP_DATA_STATUS_", string.Empty));
                                     BackupListValue.BackupList = backupTypeLists;
                                     BackupLists.Add(BackupListValue);
                                 
@@ -226,8 +226,10 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 // Every failure, including a failed login, a timeout or a reflection cast error,
                 // reaches the caller as a BackupRestoreControllerException with the generic
                 // message. The original exception is not attached.
+                Logout();
                 throw new BackupRestoreControllerException(ResourceService.GetString("UNEXPECTED_RESPONSE"));
             }
+            Logout();
             return BackupLists;
         }
 
@@ -307,8 +309,10 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
             {
                 // As in GetBackupList, any failure is reported as a
                 // BackupRestoreControllerException with the generic message.
+                Logout();
                 throw new BackupRestoreControllerException(ResourceService.GetString("UNEXPECTED_RESPONSE"));
             }
+            Logout();
             return RestoreLists;
         }
 
@@ -459,10 +463,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                     executeRestoreDataResponse.result);
                 //wait 5 seconds
                 Thread.Sleep(5000);
-               //wait until the process is completed
-               do
-               {                   
-               }while   (executeRestoreDataResponse.result == RESULT_CODE_TYPE.RESULT_BUSY);
+               // A busy answer goes back as the result below; the restore is not sent again.
                
                 //check the result
                 if (executeRestoreDataResponse.result == RESULT_CODE_TYPE.RESULT_OK)
@@ -626,7 +627,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
             {
                 //Login to the device
                 Login();
-                // This method does not call Logout on any path.
+                // Logout runs after the request and after any failure.
                 _service.UserToken = _userToken;
 
                 // Creating the request object
@@ -641,6 +642,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 {
                     Log.Info("BackupRestoreController.CancelBackupData() result OK: " + result.ToString());
                 }
+                Logout();
                
 
             }
@@ -648,6 +650,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
             {
                 Log.Error("BackupRestoreController.CancelBackupData(): Exception caught:", ex);
                 result = false;
+                Logout();
 
                 
             }
@@ -700,12 +703,14 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                     result = getRestoreLogHistoryResponse.result.ToString();
                     Log.Info("BackupRestoreController.CancelBackupData() result FAILED: " + result);
                 }
+                Logout();
                 return backupRestoreValue;
             }
             catch (Exception ex)
             {
                 Log.Error("BackupRestoreController.CancelBackupData(): Exception caught:", ex);
                 result = "EXCEPTION ERROR";
+                Logout();
                 return backupRestoreValue;
             }
 
@@ -766,12 +771,14 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                     result = getBackupLogHistoryResponse.result.ToString();
                     Log.Info("BackupRestoreController.CancelBackupData() result FAILED: " + result);
                 }
+                Logout();
                 return backupRestoreValue;
             }
             catch (Exception ex)
             {
                 Log.Error("BackupRestoreController.CancelBackupData(): Exception caught:", ex);
                 result = "EXCEPTION ERROR";
+                Logout();
                 return backupRestoreValue;
             }
 
@@ -1181,15 +1188,15 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
         /// <param name="parameters"></param>
         public BackupRestoreController(Hashtable parameters, string realModelName, string[] credentials, AdaptorParams adaptorParamss)
         {
-            // This constructor does not call StartService, so _service stays null and every device
-            // call fails in Login with the timeout key. The parameters table and credentials are
-            // not read.
+            // This constructor calls StartService once the SOAP parameters are set. The parameters
+            // table and credentials are not read.
             Log.Debug("BackupRestoreController.BackupRestoreController(): Started");
                 _adaptorParams = adaptorParamss;
                 _soapParams = adaptorParamss.AdaptorSoapParams;
                 _modelName = realModelName;
                 _loginController = LoginController.LoginController.GetLoginController(_adaptorParams, realModelName, string.Empty);
                 _deviceController = DeviceController.DeviceController.GetController(_modelName, adaptorParamss);
+                StartService();
             
             Log.Debug("BackupRestoreController.BackupRestoreController(): Finished");
         }
