@@ -39,9 +39,10 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 
 		#region Copying and resources
 		protected override IMultiSetService GetMultiSetService() {
-			// Every call replaces the service given to the constructor with a new one, and reading
-			// GetUserListService does the same.
-			this.userListService = new UserListService();
+			// Keeps the service given to the constructor or set later; a new one is made only when none exists.
+			if (this.userListService == null) {
+				this.userListService = new UserListService();
+			}
 			return this.userListService;
 		}
 
@@ -78,8 +79,8 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 
 		private const string sourceFileFilter = "MsXmlCsvULFileFilter";
 		public override string SourceFileFilter {
-			// Returns the resource key itself. The destination filter looks up its text through
-			// ResourceService.
+			// Returns the resource key itself, as every copier does; the wizard's source file step
+			// looks up its text through LocalizeManager.
 			get { return UserCopier.sourceFileFilter; }
 		}
 
@@ -198,6 +199,8 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 					new TextBoxValueCharSetChecker("N1"));
 
 				MappedFieldChecker keisyouChecker = new MappedFieldChecker("SendKeisyou", new KeisyouChecker());
+
+				checkerList.AddRange(new MappedFieldChecker[] { emailChecker, subnameChecker, loginChecker, userChecker, keisyouChecker });
 
 				return checkerList;
 			}
