@@ -101,6 +101,10 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
 
         public static string GetXmlElementValue(XmlNode node)
         {
+            if (node.Attributes == null)
+            {
+                return null;
+            }
             XmlAttribute attribute = node.Attributes[ATTRIBUTE_VALUE];
             if (attribute == null)
             {
