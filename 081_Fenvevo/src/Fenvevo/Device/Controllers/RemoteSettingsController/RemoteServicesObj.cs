@@ -309,9 +309,9 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
 
         public static string GetXmlElementValue(XmlNode node)
         {
-            // Node.Attributes is null for non-element nodes such as text or comments, so this
-            // indexer throws on them.
-            XmlAttribute attribute = node.Attributes[ATTRIBUTE_VALUE];
+            // Node.Attributes is null for non-element nodes such as text or comments, so those
+            // give null here.
+            XmlAttribute attribute = node.Attributes == null ? null : node.Attributes[ATTRIBUTE_VALUE];
             if (attribute == null)
             {
                 return null;
