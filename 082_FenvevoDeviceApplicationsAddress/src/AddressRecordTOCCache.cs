@@ -45,20 +45,16 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
 				// Valid indexes are 1..Count. Anything else returns null.
 				if (index > 0 && index <= Count)
 				{
-					// Double-checked so a record is fetched from the device at most once. The
-					// unlocked ContainsKey read can run while another thread writes to the
-					// dictionary.
-					if (!values.ContainsKey(index))
+					// Every dictionary read and write runs under the lock, so a record is fetched
+					// from the device at most once.
+					lock (lockObj)
 					{
-						lock (lockObj)
+						if (!values.ContainsKey(index))
 						{
-							if (!values.ContainsKey(index))
-							{
-                                values[index] = controller.GetIndvPersonalTOCRecord(index, INDV_ID);
-							}
+                            values[index] = controller.GetIndvPersonalTOCRecord(index, INDV_ID);
 						}
+						return values[index];
 					}
-					return values[index];
 				}
 
 				return null;
