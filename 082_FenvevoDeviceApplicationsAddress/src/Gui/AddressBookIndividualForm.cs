@@ -1179,6 +1179,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             {
                 LoadingWindow loadingWindow = CreateProgress(LocalizeManager.GetLocalized("StoreABToDevice"));
                 loadingWindow.IsCloseOnCancel(true);
+                loadingWindow.ProcessParamsDelegate =
+                                EditItem;
                 loadingWindow.AddParameter(item);
                 loadingWindow.AddParameter(row);
                 loadingWindow.DisableCancelButton = true;
@@ -2153,8 +2155,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
 
                     int retryCount = 0;
-                    // Loops until the export dialog was cancelled. A saved file shows the
-                    // completion message once and resets the flag for the next export.
+                    // Checks the export result once unless the export dialog was cancelled. A saved
+                    // file shows the completion message once and resets the flag for the next export.
                     while (result != DialogResult.Cancel)
                     {
 
@@ -2178,6 +2180,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                             break;
                         }
                         retryCount++;
+                        break;
 
                     }
 
