@@ -658,6 +658,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             catch (Exception exc)
             {
                 log.Debug("AddressBookForm->EditItem  Exception catch", exc);
+                resultEditItem = false;
+                progSender.SendMessage(exc.Message, ProgressSenderIconList.error);
             }
             finally
             {
