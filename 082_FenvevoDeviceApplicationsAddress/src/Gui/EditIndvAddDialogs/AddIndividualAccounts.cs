@@ -431,11 +431,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
           {
             if (_isSf)
             {
-              if (deviceAccountRows.Select("ACCOUNT_NAME='" + Convert.ToString(dataRow["ACCOUNT_NAME"]?.ToString().Replace("'", "''") + "'")).Length != 0)
+              if (deviceAccountRows.Select("ACCOUNT_NAME='" + Convert.ToString(dataRow["ACCOUNT_NAME"]?.ToString().Replace("'", "''") + "'")).Length > 1)
                 continue;
               if (LocaleChecker.IsSubnameAvailable)
               {
-                if (deviceAccountRows.Select("ACCOUNT_SUBNAME='" + Convert.ToString(dataRow["ACCOUNT_SUBNAME"]?.ToString().Replace("'", "''") + "'")).Length != 0)
+                if (deviceAccountRows.Select("ACCOUNT_SUBNAME='" + Convert.ToString(dataRow["ACCOUNT_SUBNAME"]?.ToString().Replace("'", "''") + "'")).Length > 1)
                   continue;
               }
             }
@@ -478,11 +478,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
         {
           if (this._isSf)
           {
-            if (deviceCounters.Select("ACCOUNT_NAME='" + Convert.ToString(dataRow["ACCOUNT_NAME"]?.ToString().Replace("'", "''") + "'")).Length != 0)
+            if (deviceCounters.Select("ACCOUNT_NAME='" + Convert.ToString(dataRow["ACCOUNT_NAME"]?.ToString().Replace("'", "''") + "'")).Length > 1)
               continue;
             if (LocaleChecker.IsSubnameAvailable)
             {
-              if (deviceCounters.Select("ACCOUNT_SUBNAME='" + Convert.ToString(dataRow["ACCOUNT_SUBNAME"]?.ToString().Replace("'", "''") + "'")).Length != 0)
+              if (deviceCounters.Select("ACCOUNT_SUBNAME='" + Convert.ToString(dataRow["ACCOUNT_SUBNAME"]?.ToString().Replace("'", "''") + "'")).Length > 1)
                 continue;
             }      
           }
