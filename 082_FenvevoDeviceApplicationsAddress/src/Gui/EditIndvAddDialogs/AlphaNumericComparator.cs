@@ -42,9 +42,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
                     break;
             }
 
-            // A null value on either side compares as equal to anything.
-            if (userA == null) return 0;
-            if (userB == null) return 0;
+            // A null value sorts before any non-null value; two nulls compare as equal.
+            if (userA == null) return userB == null ? 0 : -1 * sortOrderModifier;
+            if (userB == null) return 1 * sortOrderModifier;
 
             int lenA = userA.Length;
             int lenB = userB.Length;
