@@ -174,7 +174,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     PropertyPanelDescription paperDescr = GetPropertyPanelDescription(1797);
                     // On models whose A4Model flag is 1, B4, A3 and A4 are all locked. On other
                     // models only A4 is locked and B4 and A3 stay editable.
-                    if (ModelHandler.GetModelHandler().GetAddressBookModelGroupHandler().A4Model.Equals(1))
+                    if (paperDescr != null && ModelHandler.GetModelHandler().GetAddressBookModelGroupHandler().A4Model.Equals(1))
                     {
                         paperDescr.SetControlEnabled(this.chbB4, false);
                         paperDescr.SetControlEnabled(this.chbA3, false);
