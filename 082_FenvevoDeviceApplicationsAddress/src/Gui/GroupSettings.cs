@@ -318,6 +318,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // Filling the fields during load therefore does not mark the data as changed.
             cmbxNumber.SelectedIndexChanged += new EventHandler(cmbx_indexChanged);
             txtName.TextChanged += new EventHandler(cmbx_indexChanged);
+            textBoxSubname.TextChanged += new EventHandler(cmbx_indexChanged);
         }
 
 
