@@ -166,11 +166,25 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 				}
 			}
 	
-			if (email != null && rfc822Name4Certificate != null && rfc822Name4Certificate.ToLower().Contains(email.ToLower()))
+			if (email != null && rfc822Name4Certificate != null && HasExactAltNameEntry(rfc822Name4Certificate, email))
 			{
 				return true;
 			}
 
+			return false;
+		}
+
+		private static bool HasExactAltNameEntry(string formatted, string address)
+		{
+			foreach (string part in formatted.Split(new char[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int sep = part.IndexOfAny(new char[] { '=', ':' });
+				string value = (sep >= 0 ? part.Substring(sep + 1) : part).Trim();
+				if (string.Equals(value, address, StringComparison.OrdinalIgnoreCase))
+				{
+					return true;
+				}
+			}
 			return false;
 		}
 
