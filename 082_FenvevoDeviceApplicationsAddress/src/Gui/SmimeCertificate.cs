@@ -590,10 +590,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             {
                 this.uiController.SyncObject.Exit();
             }
-            if (!hasError)
-            {
-                RefreshList();
-            }
+            RefreshList();
         }
 
         private void toolStripButtonViewCertificate_Click(object sender, EventArgs e)
@@ -678,7 +675,12 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 try
                 {
                     SetEnableDisable(true);
-                    UpdateButtonsState();
+                    this.Invoke(new Action(UpdateButtonsState));
+                }
+                catch (Exception)
+                { }
+                try
+                {
                     this.uiController.SyncObject.Exit();
                 }
                 catch (Exception)
