@@ -725,7 +725,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if(!this.controllerInit(soapController)){
                     return false;
                 }
-                workflowSettingsValue = soapController.GetWorkflowDetailData(workflowNumber, password);
+                try{
+                    workflowSettingsValue = soapController.GetWorkflowDetailData(workflowNumber, password);
+                }catch(Exception){
+                    this.controllerLogout(soapController);
+                    throw;
+                }
 
                 this.tabControl_workflow.Enabled = this.button_ApplyToList.Enabled = true;
                 // Set after the request so the caller can show the password that actually worked.
