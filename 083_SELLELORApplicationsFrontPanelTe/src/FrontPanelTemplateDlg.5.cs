@@ -515,7 +515,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         private void textBox_ShareFolder_TextChanged(object sender, EventArgs e)
         {
             //文言変更コードでlengthが100ｵｰﾊﾞになるので無限ﾙｰﾌﾟ回避のためにｲﾍﾞﾝﾄを外す
-            this.TextChanged -= new EventHandler(textBox_ShareFolder_TextChanged);
+            ((TextBox)sender).TextChanged -= new EventHandler(textBox_ShareFolder_TextChanged);
 
             //文言に特殊文字が入る可能性を鑑み、sjisの80バイト以内で制御する。
             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("shift-jis");
@@ -534,7 +534,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 ((TextBox)sender).SelectionStart = frontIx;
             }
             //ｲﾍﾞﾝﾄを外した部分を元に戻す
-            this.TextChanged += new EventHandler(textBox_ShareFolder_TextChanged);
+            ((TextBox)sender).TextChanged += new EventHandler(textBox_ShareFolder_TextChanged);
         }
 
         private void textBox_LoginUserName_TextChanged(object sender, EventArgs e)
