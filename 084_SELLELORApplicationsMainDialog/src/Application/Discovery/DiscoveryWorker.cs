@@ -337,6 +337,14 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
                 if (snmpAdaptor == null)
                 {
                     logger.Debug("Some how adapter is null");
+                    lock (this)
+                    {
+                        bIsRunning = false;
+                    }
+                    if (Stopped != null)
+                    {
+                        Stopped(this, new DiscoveryEventArgs(""));
+                    }
                     return;
                 }
 
@@ -576,13 +584,38 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
 
                 if (snmpAdaptor == null)
                 {
+                    lock (this)
+                    {
+                        bIsRunning = false;
+                    }
+                    if (Stopped != null)
+                    {
+                        Stopped(this, new DiscoveryEventArgs(""));
+                    }
                     return;
                 }
 
                 Hashtable attributes = GetHashtable();
                 attributes["address"] = broadcastAddress;
 
-                target = (SnmpTarget)factory.GetTarget("Snmp", attributes);
+                try
+                {
+                    target = (SnmpTarget)factory.GetTarget("Snmp", attributes);
+                }
+                catch (Exception ex)
+                {
+                    logger.Debug("Broadcast: getting target...Exception caught " + ex.ToString());
+                    lock (this)
+                    {
+                        bIsRunning = false;
+                    }
+                    if (Stopped != null)
+                    {
+                        Stopped(this, new DiscoveryEventArgs(""));
+                    }
+                    factory.FreeAdaptor(snmpAdaptor);
+                    return;
+                }
 
                 SnmpListen snmpListene = new SnmpListen();
                 snmpListene.parameters = this.parameter;
