@@ -60,6 +60,8 @@ namespace SELLELOR.Applications.MainDialog
                 // if the flag is true.
                 if (bProtected)
                     data = ProtectionService.Instance.DataProtector.Unprotect(reader.ReadBytes((int)stream.Length));
+                else
+                    data = reader.ReadBytes((int)stream.Length);
 
                 // Closing the reader also closes the underlying stream.
                 reader.Close();
