@@ -66,10 +66,14 @@ namespace SELLELOR.Services.Monitoring
         private bool m_bPollingSetting = true;
 
         /// <summary>
-        /// Shared by timer_Elapsed and SearchDirectoryFiles. Folder scans therefore run one at a
-        /// time, and timer bookkeeping waits for any running scan.
+        /// Held by SearchDirectoryFiles, so folder scans run one at a time.
         /// </summary>
         private static object lockObj = new object();
+
+        /// <summary>
+        /// Guards the timer bookkeeping in timer_Elapsed, which does not wait for a running scan.
+        /// </summary>
+        private static object timerListLockObj = new object();
 
         private System.Diagnostics.EventLog m_eventLog = new System.Diagnostics.EventLog();
 
@@ -309,7 +313,7 @@ namespace SELLELOR.Services.Monitoring
             {
                 // TimerData is a struct, so the entry is replaced rather than edited. Remove finds
                 // it by field-wise equality, and the new entry goes to the end of the list.
-                lock(lockObj)
+                lock(timerListLockObj)
                 {
                     if (bFound == true)
                     {
