@@ -93,11 +93,12 @@ namespace MSTE.MultisetTemplateEditorUtilites
             }
             catch
             {
+                throw;
             }
             finally
             {
-                // Any extraction error is swallowed, so the list holds only the entries reached
-                // before the failure.
+                // Any extraction error is passed on to the caller, so a partial list is never
+                // returned.
                 zipInputStream.Close();
                 baseInputStream.Close();
             }
