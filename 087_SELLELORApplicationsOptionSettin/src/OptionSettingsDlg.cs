@@ -598,6 +598,13 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                     if (MessageBox.Show(this, resmgr.GetString("IDS_REMOVE_SURE_DELETEDFILE"), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                     {
 
+                        string binError = this.getBinFolderError();
+                        if (binError != null)
+                        {
+                            MessageBox.Show(this, resmgr.GetString(binError), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
+                        }
+
                         // DeleteRecyclebinFiles takes no folder, so the dialog's bin settings are
                         // saved first. They stay saved even if the dialog is then cancelled.
                         RecycleBinValue RecycleBinValue = this.recycleBinSettings.GetRecycleBinSettings();
@@ -630,6 +637,40 @@ namespace SELLELOR.Applications.OptionSettings.GUI
             {
                 logger.Error("OptionSettingsDlg : button_removeFile_Click() ex.Message = :" + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Returns the message key when the bin folder matches another folder or is on the network, or null.
+        /// </summary>
+        private string getBinFolderError()
+        {
+            string bin = this.textBox_BinFolder.Text.ToUpper();
+            List<MonitoringFolderValue> monitoringList = new Data.EnvironmentData.MonitoringFolderSettings().GetMonitoringFolderList();
+            if (monitoringList != null)
+            {
+                foreach (MonitoringFolderValue item in monitoringList)
+                {
+                    if (item.FolderPath.ToUpper() == bin) return "IDS_PathDuplication";
+                }
+            }
+            List<DistributionSettingsValue> distributionList = new Data.EnvironmentData.DistributionSettings().GetDistributionSettingsList();
+            if (distributionList != null)
+            {
+                foreach (DistributionSettingsValue item in distributionList)
+                {
+                    foreach (DistributionSettingsValue.OutputCondition cnd in item.OutputConditionList)
+                    {
+                        if (cnd.sDestination.ToUpper() == bin) return "IDS_PathDuplication";
+                    }
+                }
+            }
+            if (this.textBox_ErrorFolder.Text.ToUpper() == bin) return "IDS_PathDuplication";
+            SELLELOR.Controller.SendFileController.SendFileController sendController = new Controller.SendFileController.SendFileController();
+            if (sendController.IsMapFolder(this.textBox_BinFolder.Text) || this.textBox_BinFolder.Text.StartsWith(@"\\"))
+            {
+                return "exc_enter_network_address";
+            }
+            return null;
         }
 
         private void checkBox_maxSize_CheckedChanged(object sender, EventArgs e)
