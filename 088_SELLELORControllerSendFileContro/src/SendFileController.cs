@@ -462,15 +462,14 @@ namespace SELLELOR.Controller.SendFileController
 
                     // Each distribution setting is checked on its own. All of a setting's input
                     // conditions must match, because the first miss exits the condition loop. A
-                    // setting with no conditions leaves isTarget as it was after the previous
-                    // setting.
+                    // setting with no conditions is skipped.
                     foreach (DistributionSettingsValue distributionSetting in distributionSettingsList)
                     {
                         List<DistributionSettingsValue.InputCondition> inputConditionList = distributionSetting.InputConditionList;
                         
-                        if(distributionSettingsList == null || distributionSettingsList.Count == 0)
+                        if(inputConditionList == null || inputConditionList.Count == 0)
                         {
-                            break;
+                            continue;
                         }
                         
                         foreach (DistributionSettingsValue.InputCondition inputCondition in inputConditionList)
@@ -741,10 +740,10 @@ namespace SELLELOR.Controller.SendFileController
                 if (sUNC != "\\\\")
                 {
 
-                    // The StringBuilder starts with no capacity while len claims 1024. The lookup
+                    // The StringBuilder is given the same 1024 capacity that len claims. The lookup
                     // result is judged only by whether remoteName came back non-empty, and the
                     // return code is ignored.
-                    StringBuilder remoteName = new StringBuilder();
+                    StringBuilder remoteName = new StringBuilder(1024);
                     int len = 1024;
 
                     WNetGetConnection(sUNC, remoteName, ref len);
