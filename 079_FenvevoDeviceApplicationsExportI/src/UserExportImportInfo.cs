@@ -176,6 +176,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 			UpdateProgressParams updateProgressParams = new UpdateProgressParams();
 			try {
 				updateProgressParams.ProgresssSender = (IProgressSender)((Hashtable)threadData)["progress-sender"];
+				updateProgressParams.FinishEvent = new ManualResetEvent(false);
 				UserController usercontroller = (UserController)((Hashtable)threadData)["usercontroller"];
 				List<UserValue> UserList = (List<UserValue>)((Hashtable)threadData)["userList"];
 				// Chooses between the caller's list and the device list before the progress
@@ -185,7 +186,6 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 				else
 					this.IntializeUsercontroller(usercontroller);
 
-				updateProgressParams.FinishEvent = new ManualResetEvent(false);
 				updateProgressParams.OriginFilePath = this._filepath;
 				updateProgressParams.UpdateProgressSenderHeader = true;
 				// Must follow the snapshot fill; called earlier, it would count the previous or
@@ -241,7 +241,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 		/// <summary>
 		/// Copies users, model and optional lists from the device. Simple logins and account codes
 		/// are fetched only when the model supports them. Otherwise they keep their earlier values.
-		/// An exception stops the fill, and fields set so far keep their values.
+		/// An exception stops the fill and goes to the caller, which then writes no file.
 		/// </summary>
 		private void IntializeUsercontroller(UserController usercontroller) {
 			try {
@@ -260,6 +260,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 				_deviceID = usercontroller.DeviceID;
 			}
 			catch (Exception) {
+				throw;
 			}
 		}
 
@@ -284,6 +285,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 				_deviceID = usercontroller.DeviceID;
 			}
 			catch (Exception) {
+				throw;
 			}
 		}
 
