@@ -30,7 +30,6 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
         {
             get
             {
-                // Each read of this property replaces userListService with a new, empty service.
                 return GetMultiSetService();
             }
         }
@@ -66,8 +65,12 @@ namespace Fenvevo.Device.Applications.ExportImportUsers
 
         protected override Services.MultiSetService.IMultiSetService GetMultiSetService()
         {
-            // Overwrites the service given to the constructor, discarding anything it had loaded.
-            userListService = new UserListService();
+            // Keeps the service given to the constructor or set later; a new one is made only when
+            // none exists.
+            if (userListService == null)
+            {
+                userListService = new UserListService();
+            }
             return userListService;
         }
 
