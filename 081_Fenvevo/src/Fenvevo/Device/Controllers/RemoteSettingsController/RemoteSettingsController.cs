@@ -208,7 +208,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
     /// <param name="node">Target node</param>
     /// <returns>Value of target node</returns>
     public static string GetXmlElementValue (XmlNode node) {
-      XmlAttribute node_att = node.Attributes[ ProxySettingsObj.ATTRIBUTE_VALUE ];
+      XmlAttribute node_att = node.Attributes == null ? null : node.Attributes[ ProxySettingsObj.ATTRIBUTE_VALUE ];
       if( node_att == null ) {
         return null;
       }
@@ -307,7 +307,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
     /// <param name="node">Target node</param>
     /// <returns>Value of target node</returns>
     public static string GetXmlElementValue(XmlNode node) {
-      XmlAttribute node_att = node.Attributes[AIDiagnosticServicesObj.ATTRIBUTE_VALUE];
+      XmlAttribute node_att = node.Attributes == null ? null : node.Attributes[AIDiagnosticServicesObj.ATTRIBUTE_VALUE];
       if (node_att == null) {
         return null;
       }
@@ -405,7 +405,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
     /// <param name="node">Target node</param>
     /// <returns>Value of target node</returns>
     public static string GetXmlElementValue(XmlNode node) {
-      XmlAttribute node_att = node.Attributes[KFSCommunicationProtocolServicesObj.ATTRIBUTE_VALUE];
+      XmlAttribute node_att = node.Attributes == null ? null : node.Attributes[KFSCommunicationProtocolServicesObj.ATTRIBUTE_VALUE];
       if (node_att == null) {
         return null;
       }
