@@ -96,6 +96,7 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
             _modelName = realModelName;
             _loginController = LoginController.LoginController.GetLoginController(_adaptorParams, realModelName, string.Empty);
             _deviceController = DeviceController.DeviceController.GetController(_modelName, adaptorParamss);
+            StartService();
 
             Log.Debug("DeviceRemoteSettingsController.DeviceRemoteSettingsController(): Finished");
         }
