@@ -69,6 +69,18 @@ namespace Fenvevo.Tests.RemoteSettings
 			Assert.Contains("Monitor", File.ReadAllText(file));
 		}
 
+		/// <summary>A remote services settings node with a comment among its settings: the settings after the comment are read.</summary>
+		[Fact]
+		public void RemoteServicesSettingsAreReadPastAComment()
+		{
+			var doc = new System.Xml.XmlDocument();
+			doc.LoadXml("<RemoteServices><!-- office MFP --><ConnectionMode value=\"Monitor\" /><ExpirationTime value=\"5\" /></RemoteServices>");
+			var settings = new RemoteServicesObj();
+			settings.Deserialize(doc.DocumentElement);
+			Assert.Equal(RemoteServicesObj.ConnectionModeType.Monitor, settings.ConnectionMode);
+			Assert.Equal(5, settings.ExpirationTime);
+		}
+
 		/// <summary>In the program's domain: the device copied to the file, Manage and 7 set, the file copied back; the device's settings after.</summary>
 		public string Copy(string id, string file)
 		{
