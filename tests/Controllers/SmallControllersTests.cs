@@ -96,6 +96,17 @@ namespace Fenvevo.Tests.Controllers
         }
 
         [Fact]
+        public void BackupListGivesTheStatusOfABackupTheDeviceHolds()
+        {
+            const string PANEL_SERVICE = "http://127.0.0.1:9090/ws/km-wsdl/setting/panel_setting";
+            JobControllerTests.LogService("delete_all_restore_target", "", PANEL_SERVICE);
+            JobControllerTests.LogService("add_restore_target", "<information><serial_no>7</serial_no><backup_data_status>OK</backup_data_status>" +
+                "<backup_data><device>SETTING_ON</device></backup_data></information>", PANEL_SERVICE);
+            List<BackupListValue> backups = new BackupRestoreController(ControllersStandIn.Model, DeviceUser()).GetBackupList();
+            Assert.Equal("backup_data_status_ok", Assert.Single(backups).Status);
+        }
+
+        [Fact]
         public void StoredJobsCommandsReachPort9100AndADeletedJobIsGone()
         {
             IStoredJobsController controller = StoredJobsController.GetController(new SnmpParams(ControllersStandIn.Address), new TcpParams(ControllersStandIn.Address), ControllersStandIn.Model, ControllersStandIn.Model, new[] { "Admin", "Admin" });
