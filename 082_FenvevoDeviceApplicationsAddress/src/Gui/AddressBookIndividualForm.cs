@@ -549,6 +549,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             {
                 log.Debug("AddressBookIndividualForm->EditItem"
                     + "  Exception catch" , ex);
+                resultEditItem = false;
+                progSender.SendMessage(ex.Message, ProgressSenderIconList.error);
             }
             finally
             {
