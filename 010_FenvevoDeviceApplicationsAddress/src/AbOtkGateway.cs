@@ -191,17 +191,14 @@ namespace Fenvevo.Device.Applications.AddressBook
                 // returns null. Reading Count here also creates the dictionary before it is used.
                 if (index > 0 && index <= Count)
                 {
-                    if (!values.ContainsKey(index))
+                    lock (lockObj)
                     {
-                        lock (lockObj)
-                        {
-                            // This is checked again under the lock, so two callers asking for the
-                            // same index fetch it from the device only once.
-                            if (!values.ContainsKey(index))
-                                values[index] = controller.GetPersonalTOCRecord(index);
-                        }
+                        // Every dictionary read and write runs under the lock, so two callers
+                        // asking for the same index fetch it from the device only once.
+                        if (!values.ContainsKey(index))
+                            values[index] = controller.GetPersonalTOCRecord(index);
+                        return values[index];
                     }
-                    return values[index];
                 }
                 else
                     return null;
