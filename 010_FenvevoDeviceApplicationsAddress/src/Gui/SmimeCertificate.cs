@@ -613,10 +613,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             {
                 uiController.SyncObject.Exit();
             }
-            if (!isError)
-            {
-                RefreshList();
-            }
+            RefreshList();
         }
         private void toolStripButtonViewCertificate_Click(object sender, EventArgs e)
         {
@@ -701,7 +698,12 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
                 try
                 {
                     SetEnableDisable(true);
-                    UpdateButtonsState();
+                    Invoke(new Action(UpdateButtonsState));
+                }
+                catch (Exception)
+                { }
+                try
+                {
                     uiController.SyncObject.Exit();
                 }
                 catch (Exception)
