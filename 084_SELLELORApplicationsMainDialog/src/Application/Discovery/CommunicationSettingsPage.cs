@@ -386,7 +386,7 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
 
         private void textBoxListUsername_TextChanged(object sender, EventArgs e)
         {
-            this.TextChanged -= new EventHandler(textBoxListUsername_TextChanged);
+            ((TextBox)sender).TextChanged -= new EventHandler(textBoxListUsername_TextChanged);
             Encoding sjisEnc = Encoding.GetEncoding("shift-jis");
             // The limit is on Shift-JIS bytes, not characters. Double-byte characters count 2, so
             // 193 of them (386 bytes) are trimmed to 192.
@@ -402,6 +402,7 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
                 ((TextBox)sender).Text = ((TextBox)sender).Text.Remove(pos, 1);
                 ((TextBox)sender).SelectionStart = pos;
             }
+            ((TextBox)sender).TextChanged += new EventHandler(textBoxListUsername_TextChanged);
         }
 
         private void textBoxListPassword_TextChanged(object sender, EventArgs e)
