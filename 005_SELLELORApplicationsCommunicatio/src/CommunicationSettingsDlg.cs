@@ -299,7 +299,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 
 
 		private void textBox_UserName_TextChanged(object sender, System.EventArgs e) {
-			this.TextChanged -= new EventHandler(this.textBox_UserName_TextChanged);
+			((TextBox)sender).TextChanged -= new EventHandler(this.textBox_UserName_TextChanged);
 
 			Encoding encGet = Encoding.GetEncoding("shift-jis");
 			// The limit is counted in Shift-JIS bytes, so double-byte characters count twice: 193
@@ -313,7 +313,7 @@ namespace SELLELOR.Applications.CommunicationSettings.GUI {
 				((TextBox)sender).SelectionStart = inspoint;
 			}
 
-			this.TextChanged += new EventHandler(this.textBox_UserName_TextChanged);
+			((TextBox)sender).TextChanged += new EventHandler(this.textBox_UserName_TextChanged);
 		}
 
 		private void button_Help_Click(object sender, EventArgs e) {
