@@ -241,6 +241,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService
             }
             catch
             {
+                filePathList.Clear();
             }
             finally
             {
