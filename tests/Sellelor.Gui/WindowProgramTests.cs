@@ -236,6 +236,30 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
         }
 
+        [Fact]
+        public void TheRecycleBinIsNotEmptiedWhenItIsAMonitoredFolder()
+        {
+            using (ServiceFolders folders = new ServiceFolders())
+            {
+                string scans = Path.Combine(folders.Root, "scans");
+                Directory.CreateDirectory(scans);
+                File.WriteAllText(Path.Combine(scans, "invoice.pdf"), "%PDF");
+                using (MonitoringFolderDlg dialog = new MonitoringFolderDlg())
+                {
+                    Field<TextBox>(dialog, "textPath").Text = scans.Replace('/', '\\');
+                    Call(dialog, "buttonAdd_Click");
+                }
+                using (OptionSettingsDlg dialog = new OptionSettingsDlg())
+                {
+                    Field<TextBox>(dialog, "textBox_BinFolder").Text = scans.Replace('/', '\\');
+                    // the question, then "This folder is already used."
+                    Answer("OK", question => Answer("OK"));
+                    Call(dialog, "button_removeFile_Click");
+                }
+                Assert.True(File.Exists(Path.Combine(scans, "invoice.pdf")));
+            }
+        }
+
         /// <summary>
         /// Runs the window program's Main in a domain of its own (SELLELOR.exe its entry assembly); once
         /// the main window is idle, job (a method here) runs on its thread and tells what it saw, then

@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using SELLELOR.Applications.DistributionSettings.GUI;
 using SELLELOR.Controller.SendFileController;
 using SELLELOR.Data.DistributionHistoryData;
 using SELLELOR.Data.DistributionHistoryData.ValueObject;
 using Xunit;
+using static Fenvevo.Tests.Sellelor.Gui.WindowProgramTests;
 
 namespace Fenvevo.Tests.Sellelor.Service
 {
@@ -44,6 +47,26 @@ namespace Fenvevo.Tests.Sellelor.Service
                 Assert.Empty(Directory.GetFiles(folders.Out));
                 Assert.Equal(recycleBin ? DistributionHistoryDataValue.SendingResult.RecycleBin : DistributionHistoryDataValue.SendingResult.Fail,
                     new DistributionHistoryData().GetDistributionHistoryList()[0].Result);
+            }
+        }
+
+        [Fact]
+        public void ASettingWithoutConditionsAfterAMatchingOneGetsNoScan()
+        {
+            using (ServiceFolders folders = new ServiceFolders())
+            {
+                string other = Path.Combine(folders.Root, "other");
+                Directory.CreateDirectory(other);
+                using (DistributionSettingsDlg dialog = new DistributionSettingsDlg())
+                {
+                    Field<TextBox>(dialog, "textName").Text = "Everything else";
+                    Field<DataGridView>(dialog, "gridDestinations").Rows.Add(other, "", "", "");
+                    Call(dialog, "buttonAdd_Click");
+                }
+
+                Assert.Equal(SendFileController.SendResult.Success, new SendFileController().SendScanFile(folders.DropScan("invoice_9", "alice")));
+                Assert.True(File.Exists(Path.Combine(folders.Out, "invoice_9.pdf")));
+                Assert.Empty(Directory.GetFiles(other));
             }
         }
 
