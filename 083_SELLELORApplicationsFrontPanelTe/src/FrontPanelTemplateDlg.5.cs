@@ -334,7 +334,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                     // Column 0 holds the workflow number, the same value used as the key for
                     // Rows.Find below.
-                    controller.DeleteWorkflowData(Convert.ToInt32(row.Cells[0].Value), row.Cells[4].Value.ToString());
+                    try
+                    {
+                        controller.DeleteWorkflowData(Convert.ToInt32(row.Cells[0].Value), row.Cells[4].Value.ToString());
+                    }
+                    catch (Exception)
+                    {
+                        controllerLogout(controller);
+                        throw;
+                    }
 
                     if (!controllerLogout(controller))
                     {
