@@ -83,6 +83,21 @@ namespace Fenvevo.Tests.Controllers
             Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
         }
 
+        /// <summary>Device > Cloud Access with two connections: the second row selected without a mouse click, Properties renames it.</summary>
+        [Fact]
+        public void CloudAccessPropertiesEditTheSelectedConnection()
+        {
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, DeviceUser());
+            List<CloudAccessObj> two = new List<CloudAccessObj> {
+                new CloudAccessObj { CloudId = 1, CloudName = "first", CloudSubName = "", CloudHostName = "first.example", CloudPortNumber = 443 },
+                new CloudAccessObj { CloudId = 2, CloudName = "second", CloudSubName = "", CloudHostName = "second.example", CloudPortNumber = 443 } };
+            cloud.RemoveCloudAccessConnection(cloud.GetCloudAccessConnections());
+            cloud.AddCloudAccessConnection(two);
+            var grids = Fenvevo.Tests.DeviceControl.DeviceMenuProgram.Run("DeviceCloudAccess", new[] { "#1", "Properties", "=renamed", "OK" }, "CloudAccessForm", null, "renamed");
+            cloud.RemoveCloudAccessConnection(two);
+            Assert.StartsWith("1|first|;2|renamed|", grids[grids.Count - 2]);
+        }
+
         [Fact]
         public void BackupIsSupportedForTheModelAndAWrongPasswordEndsIt()
         {
