@@ -188,11 +188,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             }
             catch (Exception ex)
             {
-                if (!this.frmDeviceProp.IsDisposed)
-                    this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
-
-                if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                    SingleDevicePropDlg.logger.Debug("DeviceProp.AssetSection.GetPropsByPollingCallback()", ex);
+                this.frmDeviceProp.panelRefreshFailed("DeviceProp.AssetSection.GetPropsByPollingCallback()", ex);
                 return;
             }
             if (htData!=null)

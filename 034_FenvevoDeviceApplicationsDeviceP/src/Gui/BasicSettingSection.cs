@@ -1392,16 +1392,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 lstHasTable = dcControllerDelegate.EndInvoke(async);
             }
             catch (Exception e) {
-                if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                    SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback()", e);
-                try {
-                    if (!frmDeviceProp.IsDisposed)
-                        frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-                }
-                catch (Exception ex) {
-                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                        SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback() inner", ex);
-                }
+                frmDeviceProp.panelRefreshFailed("DeviceProp.BasicSettingSection.GetPropsByDCCallback()", e);
                 return;
             }
             if (lstHasTable != null) {
@@ -1451,17 +1442,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     frmDeviceProp.Invoke(new GlobalEventHandler(BasicSettingSection_UpdateByDC), new Object[] { this, ge });
                 }
                 catch (Exception e) {
-                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                        SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback()", e);
-
-                    try {
-                        if (!frmDeviceProp.IsDisposed)
-                            frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-                    }
-                    catch (Exception ex) {
-                        if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                            SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.GetPropsByDCCallback() inner", ex);
-                    }
+                    frmDeviceProp.panelRefreshFailed("DeviceProp.BasicSettingSection.GetPropsByDCCallback()", e);
                 }
             }
         }

@@ -289,17 +289,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             {
                 // If the poll fails, the refresh is still finished on the UI thread, unless the
                 // dialog is already disposed.
-                if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                    SingleDevicePropDlg.logger.Debug("DeviceProp.CapabilitySection.GetPropsByPollingCallback()", ex);
-                try
-                {
-                    if (!frmDeviceProp.IsDisposed) frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-                }
-                catch (Exception exFinish)
-                {
-                    if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                        SingleDevicePropDlg.logger.Debug("DeviceProp.CapabilitySection.GetPropsByPollingCallback()", exFinish);
-                }
+                frmDeviceProp.panelRefreshFailed("DeviceProp.CapabilitySection.GetPropsByPollingCallback()", ex);
                 return;
             }
 

@@ -1148,9 +1148,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             }
             catch (Exception err)
             {
-                if (!frmDeviceProp.IsDisposed)
-                    frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-                SingleDevicePropDlg.logger.Debug("DeviceProp.CounterSection.GetPropsByPolling()", err);
+                frmDeviceProp.panelRefreshFailed("DeviceProp.CounterSection.GetPropsByPolling()", err);
                 return;
             }
             if (null != htb)

@@ -412,14 +412,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			}
 			catch(Exception ex)
 			{
-				if(!frmDeviceProp.IsDisposed)
-				{
-					frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-				}
-				if(SingleDevicePropDlg.logger.IsDebugEnabled)
-				{
-					SingleDevicePropDlg.logger.Debug("DeviceProp.DeviceAlertSection.GetPropsByDCCallback()", ex);
-				}
+				frmDeviceProp.panelRefreshFailed("DeviceProp.DeviceAlertSection.GetPropsByDCCallback()", ex);
 			}
 			if(nResultTable != null)
 			{

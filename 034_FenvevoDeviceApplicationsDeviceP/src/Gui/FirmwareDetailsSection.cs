@@ -302,15 +302,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			}
 			catch(Exception ex)
 			{
-				if( !frmDeviceProp.IsDisposed )
-				{
-					frmDeviceProp.Invoke(new RefreshDelegate(frmDeviceProp.panelRefreshFinish));
-				}
-
-				if(SingleDevicePropDlg.logger.IsDebugEnabled)
-				{
-					SingleDevicePropDlg.logger.Debug("DeviceProp.FirmwareSection.GetPropsByPollingCallback()", ex);
-				}
+				frmDeviceProp.panelRefreshFailed("DeviceProp.FirmwareDetailsSection.GetPropsByPollingCallback()", ex);
 				return;
 			}
 			if(htData != null)

@@ -209,11 +209,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             }
             catch (Exception ex)
             {
-                if (!frmDeviceProp.IsDisposed)
-                    this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
-
-                if (SingleDevicePropDlg.logger.IsDebugEnabled)
-                    SingleDevicePropDlg.logger.Debug("DeviceProp.FirmwareSection.GetPropsByPollingCallback()", ex);
+                this.frmDeviceProp.panelRefreshFailed("DeviceProp.FirmwareSection.GetPropsByPollingCallback()", ex);
                 return;
             }
             if (htData!=null)

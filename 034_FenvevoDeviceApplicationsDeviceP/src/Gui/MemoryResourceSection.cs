@@ -767,9 +767,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			}
 			catch(Exception ex)
 			{
-				if( !this.frmDeviceProp.IsDisposed )
-					this.frmDeviceProp.Invoke(new RefreshDelegate(this.frmDeviceProp.panelRefreshFinish));
-				SingleDevicePropDlg.logger.Debug("DeviceProp.MemoryResourceSection.GetPropsByPollingCallback()", ex);
+				this.frmDeviceProp.panelRefreshFailed("DeviceProp.MemoryResourceSection.GetPropsByPollingCallback()", ex);
 				return;
 			}
 			if( returnValue != null )

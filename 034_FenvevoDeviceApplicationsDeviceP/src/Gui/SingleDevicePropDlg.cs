@@ -555,6 +555,26 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
             }
         }       
 
+        /// <summary>
+        /// For a section's read that failed on a pool thread: logs the failure under source and
+        /// finishes that section's refresh on the dialog's thread while the dialog still exists.
+        /// </summary>
+        public void panelRefreshFailed(string source, Exception ex)
+        {
+            if (logger.IsDebugEnabled)
+                logger.Debug(source, ex);
+            try
+            {
+                if (!IsDisposed)
+                    Invoke(new RefreshDelegate(panelRefreshFinish));
+            }
+            catch (Exception exFinish)
+            {
+                if (logger.IsDebugEnabled)
+                    logger.Debug(source, exFinish);
+            }
+        }
+
         public void panelRefreshStart()
         {
             refreshPanelCount++;
