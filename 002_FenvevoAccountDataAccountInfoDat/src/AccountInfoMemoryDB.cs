@@ -2053,7 +2053,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                 {
                     // warningLevel multiplies the limit directly, so 80 percent must be passed as
                     // 0.8. Passing 80 would put the threshold at eighty times the limit.
-                    decimal currentCounterLimitWarningLevel = (decimal)limit * warningLevel;
+                    decimal currentCounterLimitWarningLevel = limit * warningLevel;
                     if (counter >= currentCounterLimitWarningLevel)
                     {
                         // set warninglevel bit

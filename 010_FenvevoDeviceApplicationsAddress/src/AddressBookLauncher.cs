@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Applications.AddressBook
 	    	if (DeviceAddressBookController.CheckSupportedModel(baseModelName) 
 	    	    || DeviceAddressBookController.CheckSupportedModel(modelName))
 	    	{
-	    		string supported = (string) DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "SUPPORT_ADDRESS_BOOK");
+	    		string supported = DeviceInfo.DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "SUPPORT_ADDRESS_BOOK");
 	    		return (!string.IsNullOrEmpty(supported) && supported.Contains("Yes"))?true:false;
 	    	}
 	    	else

@@ -20,12 +20,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         public static int Set(int Value, byte Bit, bool On)
         {
-            return ((On == true) ? ((int)Value | (1 << Bit)) : Clear((int)Value, Bit));
+            return ((On == true) ? (Value | (1 << Bit)) : Clear(Value, Bit));
         }
 
         public static int Clear(int Value, byte Bit)
         {
-            return ((int)Value & ~(1 << Bit));
+            return (Value & ~(1 << Bit));
         }
 
         public static int OnCount(int Value)

@@ -181,7 +181,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 {
                     // A row whose Tag is true is skipped. A non-boolean Tag makes bool.Parse
                     // throw, and the catch then returns the partial count.
-                    if (bool.Parse((row.Tag ?? (object)false).ToString()))
+                    if (bool.Parse((row.Tag ?? false).ToString()))
                         { continue; }
                     DataRow data = this.GetCompleteDataRowByIndex(row.Index);
                     if (data == null)
@@ -240,7 +240,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                                 continue;
                             }
 
-                            if (bool.Parse((row.Tag ?? (object)false).ToString()))
+                            if (bool.Parse((row.Tag ?? false).ToString()))
                             {
                                 continue;
                             }

@@ -574,7 +574,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         private void RunOnGuiThread(MethodInvoker method)
         {
             // a section whose panel the dialog's properties panel holds has no window of its own: the panel's thread is asked
-            Control gui = IsHandleCreated || SectionPanel == null ? (Control)this : SectionPanel;
+            Control gui = IsHandleCreated || SectionPanel == null ? this : SectionPanel;
             if (gui.InvokeRequired && !gui.IsDisposed)
                 gui.Invoke(method);
             else

@@ -31,9 +31,9 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 		{
 			_userToken = userToken;
 			_soapParams = soapParams;
-			Log.Debug((object)"ElatecFirmwareController.ElatecFirmwareController(): Started");
+			Log.Debug("ElatecFirmwareController.ElatecFirmwareController(): Started");
 			StartService();
-			Log.Debug((object)"ElatecFirmwareController.ElatecFirmwareController(): Finished");
+			Log.Debug("ElatecFirmwareController.ElatecFirmwareController(): Finished");
 		}
 
 		public ElatecFirmwareController()
@@ -42,7 +42,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 
 		public OPTION_KIT_STATUS_TYPE GetICcardStatus()
 		{
-			Log.Debug((object)"ElatecFirmwareController.GetICcardStatus(): Started");
+			Log.Debug("ElatecFirmwareController.GetICcardStatus(): Started");
 			try
 			{
 				get_option_kit_informationRequest get_option_kit_informationRequest = new get_option_kit_informationRequest();
@@ -53,7 +53,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 			}
 			catch (Exception ex)
 			{
-				Log.Error((object)"ElatecFirmwareController.LoginToGetICcardInfo(): Exceprion caught:", ex);
+				Log.Error("ElatecFirmwareController.LoginToGetICcardInfo(): Exceprion caught:", ex);
 				return OPTION_KIT_STATUS_TYPE.OPTION_KIT_STATUS_NONE;
 			}
 			return _isICcardActivated;
@@ -78,14 +78,14 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 					val.Message = ex.Message;
 					return val;
 				}
-				Log.Error((object)((target?.ToString()) + " checkResult: Attempt:" + num.ToString()));
+				Log.Error((target?.ToString()) + " checkResult: Attempt:" + num.ToString());
 				if (text2 != null && ++num > 75)
 				{
 					break;
 				}
 			}
 			text = StringResources.NoResponse;
-			Log.Error((object)((target?.ToString()) + "checkResult failed." + StringResources.Reason + text));
+			Log.Error((target?.ToString()) + "checkResult failed." + StringResources.Reason + text);
 			val.Result = 1;
 			val.Message = text;
 			val.DeviceVersion = text2;
@@ -94,7 +94,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 
 		private void Logout()
 		{
-			Log.Debug((object)"ElatecFirmwareController.Logout(): Started");
+			Log.Debug("ElatecFirmwareController.Logout(): Started");
 			if (_deviceControlService == null)
 			{
 				return;
@@ -108,10 +108,10 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 			}
 			catch (Exception ex)
 			{
-				Log.Error((object)"ElatecFirmwareController.Logout(): Exception caught:", ex);
+				Log.Error("ElatecFirmwareController.Logout(): Exception caught:", ex);
 			}
 			_deviceControlService.UserToken = null;
-			Log.Debug((object)"ElatecFirmwareController.Logout(): Finished");
+			Log.Debug("ElatecFirmwareController.Logout(): Finished");
 		}
 
 		private void StartService()

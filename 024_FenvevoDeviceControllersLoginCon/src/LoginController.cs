@@ -277,7 +277,7 @@ namespace Fenvevo.Device.Controllers.LoginController
                 // Request XML_USERLIST_PARAM property
                 log.Debug("ValidateLogin(): Requesting XML_USERLIST_PARAM...");
                 var controller = DeviceController.DeviceController.GetController(this.modelName, null);
-                RequestResult reqResult = (RequestResult)controller.GetProperty(2104325, (Hashtable)null);
+                RequestResult reqResult = (RequestResult)controller.GetProperty(2104325, null);
                 log.Debug("ValidateLogin(): reqResult.ErrorString = " + reqResult.ErrorString);
                 if (!reqResult.isError())
                     supportUsers = reqResult.StringValue;
@@ -1341,7 +1341,7 @@ namespace Fenvevo.Device.Controllers.LoginController
         private string[] GetAllHttpUrls()
         {
             var controller = DeviceController.DeviceController.GetController(modelName, adaptorParams);
-            RequestResult reqResult = (RequestResult)controller.GetProperty(2104355, (Hashtable)null);
+            RequestResult reqResult = (RequestResult)controller.GetProperty(2104355, null);
             log.Debug("GetAllHttpUrls(): reqResult.ErrorString = " + reqResult.ErrorString);
             if (!reqResult.isError() && reqResult.VectorValue != null && reqResult.VectorValue.Count > 0)
             {
@@ -1362,7 +1362,7 @@ namespace Fenvevo.Device.Controllers.LoginController
         private string GetHttpUrl()
         {
             var controller = DeviceController.DeviceController.GetController(modelName, adaptorParams);
-            RequestResult reqResult = (RequestResult)controller.GetProperty(2104355, (Hashtable)null);
+            RequestResult reqResult = (RequestResult)controller.GetProperty(2104355, null);
             log.Debug("GetHttpUrl(): reqResult.ErrorString = " + reqResult.ErrorString);
             if (!reqResult.isError() && reqResult.VectorValue != null && reqResult.VectorValue.Count > 0)
             {
@@ -1372,7 +1372,7 @@ namespace Fenvevo.Device.Controllers.LoginController
 
                 int elemNumber = 0;
 
-                RequestResult reqNic = (RequestResult)controller.GetProperty(5127, (Hashtable)null);
+                RequestResult reqNic = (RequestResult)controller.GetProperty(5127, null);
 
                 if (reqNic.StringValue == null)
                 {

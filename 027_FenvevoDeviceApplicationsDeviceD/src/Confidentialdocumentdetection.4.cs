@@ -47,7 +47,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // The five registered-image pattern properties are enabled or disabled together, keyed
             // on whether the page-detect-position property 60528 has any access. When that access
             // is NotSupported, the image controls follow it.
-            RegisteredImages((bool)(pePageDetectPosition.Access != PropertyEntity.PropertyAccess.NotSupported),
+            RegisteredImages(pePageDetectPosition.Access != PropertyEntity.PropertyAccess.NotSupported,
                 new PropertyEntity[] { peConfidentialPatternImage01, peConfidentialPatternImage02, peConfidentialPatternImage03,
                 peConfidentialPatternImage04, peConfidentialPatternImage05 });
 

@@ -500,7 +500,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             try
             {
-                if (MultiSetStyle == false) { return ((PropertyEntity)GetPropertyById(60184)).Value.ToString(); }//60184 unnit
+                if (MultiSetStyle == false) { return GetPropertyById(60184).Value.ToString(); }//60184 unnit
                 else { return LocalizeManager.GetLocalized("mm"); }
             }
             catch (Exception exc)
@@ -521,7 +521,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             String CurrentPreferedUnitValue = "";
             try
             {
-                if (MultiSetStyle == false) { CurrentPreferedUnitValue = ((PropertyEntity)GetPropertyById(60184)).Value.ToString(); }//60184 unnit
+                if (MultiSetStyle == false) { CurrentPreferedUnitValue = GetPropertyById(60184).Value.ToString(); }//60184 unnit
                 else { CurrentPreferedUnitValue = LocalizeManager.GetLocalized("mm"); }
                 if (CurrentPreferedUnitValue.Equals(LocalizeManager.GetLocalized("mm")))
                 {

@@ -54,8 +54,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             this.cpnlSection.PanelExpanding += new EventHandler(this.cpnlSection_OnPanelExpanding);
 
             this.ValueChangeAutoEvent = false;
-            this.AddChangeEventHandler(this.cbxGroup, (int)PropertyEntity.In.INPUT_GROUP_MODE);
-            this.AddChangeEventHandler(this.cbxSize, (int)PropertyEntity.In.TORLELIN_PAPER_SELECTION_MODE);
+            this.AddChangeEventHandler(this.cbxGroup, PropertyEntity.In.INPUT_GROUP_MODE);
+            this.AddChangeEventHandler(this.cbxSize, PropertyEntity.In.TORLELIN_PAPER_SELECTION_MODE);
             this.AddChangeEventHandler(this.cbPaperSelection, SettingsStorage.TORLELIN_MEDIA_INPUT_PAPER_SELECTION);
             this.AddChangeEventHandler(this.rbCassetteChangeOn, SettingsStorage.TORLELIN_AUTO_CASSETTE_CHANGE);
             this.AddChangeEventHandler(this.rbCassetteChangeOff, SettingsStorage.TORLELIN_AUTO_CASSETTE_CHANGE);

@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Applications.DeviceInfo {
             // With no devices, no threads start and progress jumps straight to nEndProgress.
             if (syncdDeviceIDs.Count != 0)
             {
-                progressOverall = (float)nStartProgress;
+                progressOverall = nStartProgress;
                 // For example, start 20, end 80 and 30 devices give a step of 2.0, so the 30th
                 // report reaches 80. It is a float so fractional steps add up.
                 progressStep = (float)(nEndProgress - nStartProgress) / syncdDeviceIDs.Count;

@@ -32,8 +32,8 @@ namespace Fenvevo.Device.Applications.DeviceJobs
             string deviceID = WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds[0];
             ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(deviceID);
 
-            RequestResult jobControlSupportResult = ((IDeviceController)DeviceController.GetController(connInfo.ModelName,
-                                            connInfo.GetAdaptorParams())).GetProperty(1053740) as RequestResult;
+            RequestResult jobControlSupportResult = DeviceController.GetController(connInfo.ModelName,
+                                            connInfo.GetAdaptorParams()).GetProperty(1053740) as RequestResult;
             // Only the exact text "NotSupported" drops the login requirement; any other value asks
             // for a role login.
             login_level = jobControlSupportResult.StringValue.Equals(NA) ? GuiCheckLogin.LoginLevel.None : GuiCheckLogin.LoginLevel.User;

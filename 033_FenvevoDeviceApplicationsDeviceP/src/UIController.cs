@@ -28,8 +28,8 @@ namespace Fenvevo.Device.Applications.DevicePAC
         /// Group IDs span 1 to 4294967295, which is uint.MaxValue. So every uint except 0 is
         /// allowed.
         /// </summary>
-        public const uint MinGroupIDValue = (uint)1;
-        public const uint MaxGroupIDValue = (uint)4294967295; // 0xFFFFFFFFU
+        public const uint MinGroupIDValue = 1;
+        public const uint MaxGroupIDValue = 4294967295; // 0xFFFFFFFFU
 		DeviceGroups deviceGroups;
         AuthenticationSettingsDlg authenticationSettingsDlg;
 

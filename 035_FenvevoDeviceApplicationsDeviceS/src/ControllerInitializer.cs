@@ -119,9 +119,9 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
 				// The outer handler reports through the progress sender too, and swallows any
 				// error from that so nothing escapes the worker thread.
 				try {
-					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), (ex as Exception).Message), ProgressSenderIconList.error);
+					ps.SendMessage(String.Format(LocalizeManager.GetLocalized("AbErrorWithMessage"), ex.Message), ProgressSenderIconList.error);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
-					ps.Result = (ex as Exception);
+					ps.Result = ex;
 					ps.ThreadFinished();
 				} catch {
 				}

@@ -102,7 +102,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers
 	            
 				// Only the first value given for "a" is used.
 				if (args.ContainsKey("a")) {
-					string[] tmp = (string[])args["a"];
+					string[] tmp = args["a"];
 					ipaddress = tmp[0];
 				}
 

@@ -1255,8 +1255,8 @@ namespace Fenvevo.Device.Applications.DocumentBox
                                 docBoxForm.ModelName = modelName + " (" + ipAddress + ")" + "\u200E";
                                 docBoxForm.IPAddress = ipAddress;
 
-                                windowManager.SetDialogWindow(windowKey, (Form)docBoxForm);
-                                windowManager.CenterFormTo((Form)docBoxForm, WorkbenchForm.Instance);
+                                windowManager.SetDialogWindow(windowKey, docBoxForm);
+                                windowManager.CenterFormTo(docBoxForm, WorkbenchForm.Instance);
                                 docBoxForm.Show();
                                 return docBoxForm;
                             }
@@ -1378,7 +1378,7 @@ namespace Fenvevo.Device.Applications.DocumentBox
             }
 
             string doctype = string.Empty;
-            float dType = (float)data;
+            float dType = data;
             // The thresholds are powers of 1024. Below 1024 the whole number is shown with the KB
             // unit, so 800 gives "800". From 1024 up to 1,048,575 the value is divided by 1024 and
             // shown with one decimal, so 1536 gives "1.5" with the MB unit. From 1,048,576 up to

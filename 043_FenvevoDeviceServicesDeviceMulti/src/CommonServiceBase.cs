@@ -42,7 +42,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             sourceFile = null;
             sourceDeviceId = String.IsNullOrEmpty(deviceId) ? null : deviceId;
             // no source (the wizard's reset before a new one): nothing is read
-            Run(sourceDeviceId == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
+            Run(sourceDeviceId == null ? delegate { } : InitSourceController, updateParams);
         }
 
         public override void SetSourceFile(string fileName, UpdateProgressParams updateParams)
@@ -51,7 +51,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             sourceDeviceId = null;
             sourceFile = String.IsNullOrEmpty(fileName) ? null : fileName;
             // no source (the wizard's reset before a new one): nothing is read
-            Run(sourceFile == null ? delegate { } : (Action<UpdateProgressParams>)InitSourceController, updateParams);
+            Run(sourceFile == null ? delegate { } : InitSourceController, updateParams);
         }
 
         public override void SetDestinationType(string modelName)

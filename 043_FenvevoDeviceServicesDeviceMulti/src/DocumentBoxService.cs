@@ -868,7 +868,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					if ( removedList.RemoveInfo != null){
 						foreach ( REMOVE_INFO removeinfo in removedList.RemoveInfo ){
 							
-							if ((object)removeinfo == null){
+							if (removeinfo == null){
 								break;
 							}
 							

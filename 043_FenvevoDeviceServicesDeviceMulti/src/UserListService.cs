@@ -1582,7 +1582,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 				{
 					// The file path is logged when the file writer starts.
 					CoperUtilites.WriteDebugLog("MultiSet: UserListCopier: Start write to file " + targetFilePath);
-					writeToFileThread                 = new Thread(Path.GetExtension(targetFilePath).ToLower() == ".csv" ? (ParameterizedThreadStart)WriteToCSV : WriteToXml);
+					writeToFileThread                 = new Thread(Path.GetExtension(targetFilePath).ToLower() == ".csv" ? WriteToCSV : WriteToXml);
 					Hashtable hashtable				  = new Hashtable();
 					hashtable["progress-sender"]	      = updateParams.ProgresssSender;    
 					hashtable["updateHeader"]             = updateParams.UpdateProgressSenderHeader;

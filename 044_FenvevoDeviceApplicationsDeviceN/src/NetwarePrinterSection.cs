@@ -51,7 +51,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
             sectionEntityBuilder = new NetwarePrinterSectionEntBuilder();
 
             InitializeComponent();
-            ((CollapsiblePanel)cpnlSection).PanelExpanding += cpnlSection_OnPanelExpanding;
+            cpnlSection.PanelExpanding += cpnlSection_OnPanelExpanding;
 
             //Add error Checker for TextBoxes.
             TextBoxValueCharSetChecker textBoxValueChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);

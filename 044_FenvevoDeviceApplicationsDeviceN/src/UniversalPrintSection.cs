@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
             BeyondXByteStringEditBoxChecker universalPrintBeyondXByteCheker =
                 new BeyondXByteStringEditBoxChecker(CharSets.CharPatterns.BasicSet, 1536, 256);
-            universalPrintBeyondXByteCheker.RegisterTextBox((TextBox)txtboxUniversalPrintPW);
+            universalPrintBeyondXByteCheker.RegisterTextBox(txtboxUniversalPrintPW);
 
             AddValueChecker(authListenAddressChecker);
 
@@ -336,7 +336,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 p.IsChanged = true;
             if (Owner is SectionsDialog)
             {
-                SectionsDialog dialog = (SectionsDialog)(Owner as SectionsDialog);
+                SectionsDialog dialog = Owner as SectionsDialog;
                 dialog.NotifyAboutPropertyChanged(p);
             }
         }
@@ -360,7 +360,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 p.IsChanged = true;
             if (Owner is SectionsDialog)
             {
-                SectionsDialog dialog = (SectionsDialog)(Owner as SectionsDialog);
+                SectionsDialog dialog = Owner as SectionsDialog;
                 dialog.NotifyAboutPropertyChanged(p);
             }
         }
@@ -381,7 +381,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 p.IsChanged = true;
             if (Owner is SectionsDialog)
             {
-                SectionsDialog dialog = (SectionsDialog)(Owner as SectionsDialog);
+                SectionsDialog dialog = Owner as SectionsDialog;
                 dialog.NotifyAboutPropertyChanged(p);
             }
 
@@ -394,7 +394,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 p.IsChanged = true;
             if (Owner is SectionsDialog)
             {
-                SectionsDialog dialog = (SectionsDialog)(Owner as SectionsDialog);
+                SectionsDialog dialog = Owner as SectionsDialog;
                 dialog.NotifyAboutPropertyChanged(p);
             }
         }
@@ -692,7 +692,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 {
                     if (proxy != null)
                     {
-                        ProxyAccount proxyType = (ProxyAccount)((BaseDeviceControllerType)proxy).Clone();
+                        ProxyAccount proxyType = (ProxyAccount)proxy.Clone();
                         if (proxyType.ServiceType.Equals(DeviceSettings.SERVICE_TYPE.Universal_Print.ToString()))
                         {
                             tbUniversalPrintUN.Text = proxyType.UserName;

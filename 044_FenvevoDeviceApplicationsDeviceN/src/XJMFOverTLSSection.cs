@@ -134,7 +134,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 			}
 			// Initialize render values for all our properties.
 			ListPropertyEntity prop = property as ListPropertyEntity;
-			switch ((int)property.PropertyID)
+			switch (property.PropertyID)
 			{
 				case 60618:
 					RenderCertificateAutoVerifcation(prop);

@@ -856,7 +856,7 @@ namespace Fenvevo.Device.Applications.Notification
 		/// </summary>
 		private object GetSatusProperty( AccessHandle accessHandle, int propertyID, int vectorInd )
 		{
-			RequestResult result = (RequestResult)((IDeviceController)accessHandle.Controller).GetProperty( propertyID );
+			RequestResult result = (RequestResult)accessHandle.Controller.GetProperty( propertyID );
 
             if (result.VectorValue.Count == 0)
                 return null;

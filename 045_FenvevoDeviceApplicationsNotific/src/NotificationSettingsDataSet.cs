@@ -484,7 +484,7 @@ namespace Fenvevo.Device.Applications.Notification
 						// 0.
 						row["ENABLED_SUPPRESSING_TIME"] = settings[i].IsEnabledSuppressingAlert;
 						row["TONNER_LEVEL"] = settings[i].TonnerLevel == null ? DBNull.Value
-							: (object)((int)settings[i].TonnerLevel);
+							: (int)settings[i].TonnerLevel;
 						
 						if(insert)	
 							settingsTable.Rows.Add(row);

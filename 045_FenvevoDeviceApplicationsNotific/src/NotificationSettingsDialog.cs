@@ -175,12 +175,12 @@ namespace Fenvevo.Device.Applications.Notification
 					if (ts.TotalHours > 23)
 					{
 						rdbDays.Checked = true;
-						nudDays.Value = (decimal)(int)ts.TotalDays;
+						nudDays.Value = (int)ts.TotalDays;
 					}
 					else
 					{
 						rdbHours.Checked = true;
-						nudHours.Value = (decimal)(int)ts.TotalHours;
+						nudHours.Value = (int)ts.TotalHours;
 					}
 				}
 				if (!settings[0].IsEnabledSuppressingAlert)

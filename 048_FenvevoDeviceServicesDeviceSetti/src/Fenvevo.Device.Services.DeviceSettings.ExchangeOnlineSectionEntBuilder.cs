@@ -57,18 +57,18 @@ namespace Fenvevo.Device.Services.DeviceSettings
       // The array length of 12 must match the number of entries, or the build fails.
       sectionEntity.AddProperties(new PropertyEntity[12]
       {
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity2,
+         listPropertyEntity1,
+         listPropertyEntity2,
         propertyEntity,
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6,
-        (PropertyEntity) listPropertyEntity7,
-        (PropertyEntity) listPropertyEntity8,
-        (PropertyEntity) listPropertyEntity9,
-        (PropertyEntity) listPropertyEntity10,
-        (PropertyEntity) listPropertyEntity11
+         listPropertyEntity3,
+         listPropertyEntity4,
+         listPropertyEntity5,
+         listPropertyEntity6,
+         listPropertyEntity7,
+         listPropertyEntity8,
+         listPropertyEntity9,
+         listPropertyEntity10,
+         listPropertyEntity11
       });
       return sectionEntity;
     }

@@ -16,7 +16,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(31420);
       listPropertyEntity1.PropertyAccessID = 1079996;
       listPropertyEntity1.ValuesPropertyId = 2128572;
-      sectionEntity.Properties.Add((PropertyEntity) listPropertyEntity1);
+      sectionEntity.Properties.Add(listPropertyEntity1);
       PropertyEntity propertyEntity1 = new PropertyEntity(31421);
       propertyEntity1.PropertyAccessID = 1079997;
       sectionEntity.Properties.Add(propertyEntity1);
@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(31426);
       listPropertyEntity2.ValuesPropertyId = 2128578;
       listPropertyEntity2.PropertyAccessID = 1080002;
-      sectionEntity.Properties.Add((PropertyEntity) listPropertyEntity2);
+      sectionEntity.Properties.Add(listPropertyEntity2);
       // In single mode, 10420 and 10421 fall between 31426 and 31427. Multi-set omits them and
       // shows five properties.
       if (!multiSetStyle)
@@ -39,7 +39,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
         ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(10420);
         listPropertyEntity3.PropertyAccessID = 1058996;
         listPropertyEntity3.ValuesPropertyId = 2107572;
-        sectionEntity.AddProperty((PropertyEntity) listPropertyEntity3);
+        sectionEntity.AddProperty(listPropertyEntity3);
         PropertyEntity propertyEntity4 = new PropertyEntity(10421);
         propertyEntity4.PropertyAccessID = 1058997;
         sectionEntity.AddProperty(propertyEntity4);
@@ -47,7 +47,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity4 = new ListPropertyEntity(31427);
       listPropertyEntity4.PropertyAccessID = 1080003;
       listPropertyEntity4.ValuesPropertyId = 2128579;
-      sectionEntity.Properties.Add((PropertyEntity) listPropertyEntity4);
+      sectionEntity.Properties.Add(listPropertyEntity4);
       return sectionEntity;
     }
   }

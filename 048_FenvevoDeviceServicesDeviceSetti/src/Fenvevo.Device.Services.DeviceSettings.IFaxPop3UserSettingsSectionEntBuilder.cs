@@ -91,28 +91,28 @@ namespace Fenvevo.Device.Services.DeviceSettings
       // of entries.
       sectionEntity.AddProperties(new PropertyEntity[22]
       {
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6,
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity13,
-        (PropertyEntity) listPropertyEntity2,
+         listPropertyEntity5,
+         listPropertyEntity6,
+         listPropertyEntity1,
+         listPropertyEntity13,
+         listPropertyEntity2,
         propertyEntity1,
         propertyEntity2,
-        (PropertyEntity) listPropertyEntity7,
-        (PropertyEntity) listPropertyEntity8,
-        (PropertyEntity) listPropertyEntity9,
-        (PropertyEntity) listPropertyEntity10,
-        (PropertyEntity) listPropertyEntity11,
-        (PropertyEntity) listPropertyEntity12,
+         listPropertyEntity7,
+         listPropertyEntity8,
+         listPropertyEntity9,
+         listPropertyEntity10,
+         listPropertyEntity11,
+         listPropertyEntity12,
         propertyEntity3,
-        (PropertyEntity) trackBarPropertyEntity1,
-        (PropertyEntity) trackBarPropertyEntity2,
+         trackBarPropertyEntity1,
+         trackBarPropertyEntity2,
         propertyEntity4,
         propertyEntity5,
         propertyEntity6,
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) trackBarPropertyEntity3
+         listPropertyEntity3,
+         listPropertyEntity4,
+         trackBarPropertyEntity3
       });
       return sectionEntity;
     }

@@ -79,26 +79,26 @@ namespace Fenvevo.Device.Services.DeviceSettings
       // after 60518, even though they are created first.
       sectionEntity.AddProperties(new PropertyEntity[20]
       {
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity2,
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) listPropertyEntity10,
-        (PropertyEntity) trackBarPropertyEntity1,
+         listPropertyEntity1,
+         listPropertyEntity2,
+         listPropertyEntity3,
+         listPropertyEntity10,
+         trackBarPropertyEntity1,
         propertyEntity3,
-        (PropertyEntity) trackBarPropertyEntity2,
-        (PropertyEntity) listPropertyEntity8,
-        (PropertyEntity) listPropertyEntity9,
+         trackBarPropertyEntity2,
+         listPropertyEntity8,
+         listPropertyEntity9,
         propertyEntity4,
         propertyEntity5,
         propertyEntity1,
         propertyEntity2,
-        (PropertyEntity) trackBarPropertyEntity3,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6,
-        (PropertyEntity) listPropertyEntity7,
-        (PropertyEntity) listPropertyEntity12,
-        (PropertyEntity) listPropertyEntity11
+         trackBarPropertyEntity3,
+         listPropertyEntity4,
+         listPropertyEntity5,
+         listPropertyEntity6,
+         listPropertyEntity7,
+         listPropertyEntity12,
+         listPropertyEntity11
       });
       return sectionEntity;
     }

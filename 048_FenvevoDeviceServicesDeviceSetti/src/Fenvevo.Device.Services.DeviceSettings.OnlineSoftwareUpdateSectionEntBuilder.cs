@@ -50,18 +50,18 @@ namespace Fenvevo.Device.Services.DeviceSettings
         listPropertyEntity7.IsInvisible = true;
         // Adds through Properties.Add directly rather than AddProperty, as DataSanitization and
         // FaxServer also do.
-        sectionEntity.Properties.Add((PropertyEntity) listPropertyEntity7);
+        sectionEntity.Properties.Add(listPropertyEntity7);
       }
       sectionEntity.AddProperties(new PropertyEntity[8]
       {
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity2,
+         listPropertyEntity1,
+         listPropertyEntity2,
         propertyEntity1,
         propertyEntity2,
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6
+         listPropertyEntity3,
+         listPropertyEntity4,
+         listPropertyEntity5,
+         listPropertyEntity6
       });
       return sectionEntity;
     }

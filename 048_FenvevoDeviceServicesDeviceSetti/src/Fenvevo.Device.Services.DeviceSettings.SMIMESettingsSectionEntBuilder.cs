@@ -63,19 +63,19 @@ namespace Fenvevo.Device.Services.DeviceSettings
       // entity 7 (60270), and the two hidden entries created first come at the end.
       sectionEntity.AddProperties(new PropertyEntity[13]
       {
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6,
-        (PropertyEntity) listPropertyEntity8,
-        (PropertyEntity) listPropertyEntity7,
-        (PropertyEntity) listPropertyEntity9,
-        (PropertyEntity) listPropertyEntity10,
-        (PropertyEntity) listPropertyEntity11,
-        (PropertyEntity) listPropertyEntity12,
-        (PropertyEntity) listPropertyEntity13,
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity2
+         listPropertyEntity3,
+         listPropertyEntity4,
+         listPropertyEntity5,
+         listPropertyEntity6,
+         listPropertyEntity8,
+         listPropertyEntity7,
+         listPropertyEntity9,
+         listPropertyEntity10,
+         listPropertyEntity11,
+         listPropertyEntity12,
+         listPropertyEntity13,
+         listPropertyEntity1,
+         listPropertyEntity2
       });
       return sectionEntity;
     }

@@ -24,7 +24,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(10390);
       listPropertyEntity1.PropertyAccessID = 1058966;
       listPropertyEntity1.ValuesPropertyId = 2107542;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       // The section shows properties in the order they are added, so ids 10399 and 10400 appear
       // between 10390 and 10392 on purpose. Keep that order when inserting a property.
       PropertyEntity propertyEntity1 = new PropertyEntity(10399);
@@ -42,22 +42,22 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(10393);
       listPropertyEntity2.PropertyAccessID = 1058969;
       listPropertyEntity2.ValuesPropertyId = 2107545;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(10394);
       listPropertyEntity3.PropertyAccessID = 1058970;
       listPropertyEntity3.ValuesPropertyId = 2107546;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity3);
+      sectionEntity.AddProperty(listPropertyEntity3);
       PropertyEntity propertyEntity5 = new PropertyEntity(10395);
       propertyEntity5.PropertyAccessID = 1058971;
       sectionEntity.AddProperty(propertyEntity5);
       ListPropertyEntity listPropertyEntity4 = new ListPropertyEntity(10396);
       listPropertyEntity4.PropertyAccessID = 1058972;
       listPropertyEntity4.ValuesPropertyId = 2107548;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity4);
+      sectionEntity.AddProperty(listPropertyEntity4);
       ListPropertyEntity listPropertyEntity5 = new ListPropertyEntity(10397);
       listPropertyEntity5.PropertyAccessID = 1058973;
       listPropertyEntity5.ValuesPropertyId = 2107549;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity5);
+      sectionEntity.AddProperty(listPropertyEntity5);
       PropertyEntity propertyEntity6 = new PropertyEntity(10398);
       propertyEntity6.PropertyAccessID = 1058974;
       sectionEntity.AddProperty(propertyEntity6);
@@ -66,7 +66,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
       ListPropertyEntity listPropertyEntity6 = new ListPropertyEntity(60573);
       listPropertyEntity6.PropertyAccessID = 1109149;
       listPropertyEntity6.ValuesPropertyId = 2157725;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity6);
+      sectionEntity.AddProperty(listPropertyEntity6);
       return sectionEntity;
     }
   }

@@ -51,15 +51,15 @@ namespace Fenvevo.Device.Services.DeviceSettings
       listPropertyEntity8.IsInvisible = true;
       sectionEntity.AddProperties(new PropertyEntity[9]
       {
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) listPropertyEntity2,
-        (PropertyEntity) listPropertyEntity3,
-        (PropertyEntity) trackBarPropertyEntity,
-        (PropertyEntity) listPropertyEntity4,
-        (PropertyEntity) listPropertyEntity5,
-        (PropertyEntity) listPropertyEntity6,
-        (PropertyEntity) listPropertyEntity7,
-        (PropertyEntity) listPropertyEntity8
+         listPropertyEntity1,
+         listPropertyEntity2,
+         listPropertyEntity3,
+         trackBarPropertyEntity,
+         listPropertyEntity4,
+         listPropertyEntity5,
+         listPropertyEntity6,
+         listPropertyEntity7,
+         listPropertyEntity8
       });
       return sectionEntity;
     }

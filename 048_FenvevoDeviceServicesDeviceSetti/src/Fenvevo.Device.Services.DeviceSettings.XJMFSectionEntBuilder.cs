@@ -24,8 +24,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
       trackBarPropertyEntity.LimitPropertyId = 2157769;
       sectionEntity.AddProperties(new PropertyEntity[2]
       {
-        (PropertyEntity) listPropertyEntity1,
-        (PropertyEntity) trackBarPropertyEntity
+         listPropertyEntity1,
+         trackBarPropertyEntity
       });
       return sectionEntity;
     }

@@ -450,7 +450,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 			try{
 				logger.DebugFormat("DeviceSettings.LoadSinglePropertyBaseOnly({0})", property.PropertyID);
 
-				IDeviceController theController = controller as IDeviceController;
+				IDeviceController theController = controller;
 
 				RequestResult result;
 			        // AdditionalParams must not be null, because Count is read unconditionally.

@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
                     new AdaptorParams(target.ToHashtable()));
 
                 // Property 5100 is requested with no extra parameters; its result is discarded.
-                controller.GetProperty(5100, (Hashtable)null);
+                controller.GetProperty(5100, null);
 
                 // Touching Instance forces the adaptor factory to be created during start.
                 AdaptorFactory adaptor = AdaptorFactory.Instance;

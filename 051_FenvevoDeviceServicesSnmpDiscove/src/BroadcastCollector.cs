@@ -200,7 +200,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
 
 				SnmpTarget	target = null;
 				try {
-					target = (SnmpTarget) afinstance.GetTarget ("Snmp", (Hashtable) hashSnpVer);
+					target = (SnmpTarget) afinstance.GetTarget ("Snmp", hashSnpVer);
 				}catch(Exception exc){
 					log.Debug ("BroadcastCollector: DoCollection(): Exception caught while getting target", exc); 
 				}

@@ -247,22 +247,22 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
     /// </summary>
     public byte[] getNetMaskBytes() {
       byte[] netMask = new byte[] {
-        (byte)0xFF,  
-        (byte)0xFF,
-        (byte)0xFF,  
-        (byte)0xFF,
-        (byte)0xFF,  
-        (byte)0xFF,
-        (byte)0xFF,
-        (byte)0xFF,
-        (byte)0xFF, 
-        (byte)0xFF,
-        (byte)0xFF, 
-        (byte)0xFF,
-        (byte)0xFF,
-        (byte)0xFF, 
-        (byte)0xFF,
-        (byte)0xFF  
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF,
+        0xFF
       };
       // j is the first byte not fully inside the prefix; k is the host bit count. For /68: j=8,
       // k=60, byte 8 becomes 0xF0 and later bytes 0.

@@ -454,7 +454,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
                             {
                                 // The target is cloned before it is passed to listeners, because
                                 // this thread keeps reusing target for later addresses.
-                                SnmpTarget candidate = (SnmpTarget)target.Clone();
+                                SnmpTarget candidate = target.Clone();
                                 logger.Debug("UnicastThread: Candidate found: RemoteAddress: " + (retdata.RemoteAddress == null ? "<null>" : retdata.RemoteAddress.ToString()) + ", TargetAddress: " + (retdata.Target == null ? "<null>" : retdata.Target.GetAddress().GetInetAddress().ToString()));
                                 // The candidate is given the address from the reply's target, not
                                 // the probed string.

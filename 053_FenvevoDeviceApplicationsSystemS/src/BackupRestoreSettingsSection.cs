@@ -514,7 +514,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                                         tooltipTextJobAccountingInfo + Environment.NewLine;
                 // The custom box line is shown only when the device's target list contains the
                 // custom box checkbox's Tag string.
-                if(((IEnumerable<object>)BackupTargetList).Contains(chkIncludeCustomBoxDoc.Tag))
+                if(BackupTargetList.Contains(chkIncludeCustomBoxDoc.Tag))
                 {
                     userInfoAndBoxTipText = userInfoAndBoxTipText + tooltipTextCustomBox + Environment.NewLine;
                 }

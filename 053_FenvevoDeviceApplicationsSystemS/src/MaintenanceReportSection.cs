@@ -249,18 +249,18 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                 LocalizeManager.Instance.setComboBoxValues(cmbxScheduledReportInterval, property.Values[V_Maint_A_R_ANALYZE_MAIL_SEND_INTERVAL],
                     setting != null ? setting.ScheduledReportInterval : null);
 
-                SetMonthCheckboxState(checkBoxJanuary, setting != null ? setting.ScheduledMonths.January : (bool?)null);
-                SetMonthCheckboxState(checkBoxFebruary, setting != null ? setting.ScheduledMonths.February : (bool?)null);
-                SetMonthCheckboxState(checkBoxMarch, setting != null ? setting.ScheduledMonths.March : (bool?)null);
-                SetMonthCheckboxState(checkBoxApril, setting != null ? setting.ScheduledMonths.April : (bool?)null);
-                SetMonthCheckboxState(checkBoxMay, setting != null ? setting.ScheduledMonths.May : (bool?)null);
-                SetMonthCheckboxState(checkBoxJune, setting != null ? setting.ScheduledMonths.June : (bool?)null);
-                SetMonthCheckboxState(checkBoxJuly, setting != null ? setting.ScheduledMonths.July : (bool?)null);
-                SetMonthCheckboxState(checkBoxAugust, setting != null ? setting.ScheduledMonths.August : (bool?)null);
-                SetMonthCheckboxState(checkBoxSeptember, setting != null ? setting.ScheduledMonths.September : (bool?)null);
-                SetMonthCheckboxState(checkBoxOctober, setting != null ? setting.ScheduledMonths.October : (bool?)null);
-                SetMonthCheckboxState(checkBoxNovember, setting != null ? setting.ScheduledMonths.November : (bool?)null);
-                SetMonthCheckboxState(checkBoxDecember, setting != null ? setting.ScheduledMonths.December : (bool?)null);
+                SetMonthCheckboxState(checkBoxJanuary, setting != null ? setting.ScheduledMonths.January : null);
+                SetMonthCheckboxState(checkBoxFebruary, setting != null ? setting.ScheduledMonths.February : null);
+                SetMonthCheckboxState(checkBoxMarch, setting != null ? setting.ScheduledMonths.March : null);
+                SetMonthCheckboxState(checkBoxApril, setting != null ? setting.ScheduledMonths.April : null);
+                SetMonthCheckboxState(checkBoxMay, setting != null ? setting.ScheduledMonths.May : null);
+                SetMonthCheckboxState(checkBoxJune, setting != null ? setting.ScheduledMonths.June : null);
+                SetMonthCheckboxState(checkBoxJuly, setting != null ? setting.ScheduledMonths.July : null);
+                SetMonthCheckboxState(checkBoxAugust, setting != null ? setting.ScheduledMonths.August : null);
+                SetMonthCheckboxState(checkBoxSeptember, setting != null ? setting.ScheduledMonths.September : null);
+                SetMonthCheckboxState(checkBoxOctober, setting != null ? setting.ScheduledMonths.October : null);
+                SetMonthCheckboxState(checkBoxNovember, setting != null ? setting.ScheduledMonths.November : null);
+                SetMonthCheckboxState(checkBoxDecember, setting != null ? setting.ScheduledMonths.December : null);
 
                 List<string> numericInfo = property.Values[V_Maint_A_R_ANALYZE_MAIL_SEND_DAY];
                 // The allowed range comes from the property's value list. Entry 0 is the minimum

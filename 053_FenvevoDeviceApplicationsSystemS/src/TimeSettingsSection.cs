@@ -277,7 +277,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             this.cpnlSection.Controls.Add(this.flowPanel);
             this.cpnlSection.FocusedTitleColor = System.Drawing.Color.DeepSkyBlue;
             this.cpnlSection.Name = "cpnlSection";
-            this.cpnlSection.TitleBackColor = System.Drawing.Color.FromArgb(((int) (((byte) (185)))), ((int) (((byte) (210)))), ((int) (((byte) (240)))));
+            this.cpnlSection.TitleBackColor = System.Drawing.Color.FromArgb(((byte)(185)), ((byte)(210)), ((byte)(240)));
             this.cpnlSection.TitleForeColor = System.Drawing.SystemColors.ControlText;
             // 
             // flowPanel

@@ -24,11 +24,11 @@ namespace Fenvevo.Device.Applications.TcpSendData
 		{
 			ms.WriteByte((byte)tag);
 			byte[] work = Encoding.UTF8.GetBytes(name);
-			ms.WriteByte((byte)0);
+			ms.WriteByte(0);
 			ms.WriteByte((byte)work.Length);
 			ms.Write(work, 0, work.Length);
 			work = Encoding.UTF8.GetBytes(value);
-			ms.WriteByte((byte)0);
+			ms.WriteByte(0);
 			ms.WriteByte((byte)work.Length);
 			ms.Write(work, 0, work.Length);
 		}
@@ -62,17 +62,17 @@ namespace Fenvevo.Device.Applications.TcpSendData
 		{
 			str.WriteByte(majorVer);
 			str.WriteByte(minorVer);
-			str.WriteByte((byte)0x00);
+			str.WriteByte(0x00);
 			str.WriteByte((byte)operation);
-			str.WriteByte((byte)0x00);
-			str.WriteByte((byte)0x00);
-			str.WriteByte((byte)0x00);
-			str.WriteByte((byte)0x01);
-			str.WriteByte((byte)0x01);
+			str.WriteByte(0x00);
+			str.WriteByte(0x00);
+			str.WriteByte(0x00);
+			str.WriteByte(0x01);
+			str.WriteByte(0x01);
 			foreach (IppTagMsg tag in tags)
 				tag.WriteBytes(str);
-			str.WriteByte((byte)0x02);
-			str.WriteByte((byte)0x03);
+			str.WriteByte(0x02);
+			str.WriteByte(0x03);
 			str.Write(data, 0, data.Length);
 		}
 

@@ -308,7 +308,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
                             break;
                         } catch (Exception e) {
                             if (logger.IsDebugEnabled) {
-                                logger.Debug("PollingManager.PollProperties(" + deviceId + ", " + record.PollingName + "): Exception caught for " + DeviceProperty.GetPropertyName((int)propertyId) + ".", e);
+                                logger.Debug("PollingManager.PollProperties(" + deviceId + ", " + record.PollingName + "): Exception caught for " + DeviceProperty.GetPropertyName(propertyId) + ".", e);
                             }
                         }
                     } // foreach propertyId

@@ -25,10 +25,10 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
             ConnectionInfo ci = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
             // A null lp means use the credentials already stored on the primary connection;
             // callers that pass their own LoginParams skip that lookup.
-            if (lp == null) lp = (ci.getLoginParams() as LoginParams);
+            if (lp == null) lp = ci.getLoginParams();
             string[] credentials = new string[] { lp.UserAccessLogin, lp.UserAccessPassword };
             DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(model);
-            SnmpParams snmpParams = ci.getSnmpParams() as SnmpParams;
+            SnmpParams snmpParams = ci.getSnmpParams();
 
 			// Generation is a flag set, so any bit shared with Generations45 qualifies; the model
 			// must also pass CheckSupportedModel, otherwise the call throws with the model name in
@@ -222,10 +222,10 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 ConnectionInfo ci = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
-                LoginParams lp = ci.getLoginParams() as LoginParams;
+                LoginParams lp = ci.getLoginParams();
                 lp.UserAccessLogin = dlg.Login;
                 lp.UserAccessPassword = dlg.Password;
-                return lp as LoginParams;
+                return lp;
             }
             return null;
         }

@@ -218,7 +218,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
                     // With Cancel disabled, the progress window cannot be dismissed while the
                     // device call is running.
                     progress.DisableCancelButton = true;
-                    (progress as Form).ShowDialog();
+                    progress.ShowDialog();
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
             progress.ProcessParamsDelegate = EditItem;
             progress.AddParameter(this._newCloudAccessObj);
             progress.DisableCancelButton = true;
-            (progress as Form).ShowDialog();
+            progress.ShowDialog();
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace Fenvevo.Device.Applications.DeviceCloudAccess
                 // and nothing here clears it afterwards.
                 progress.AddParameter(this._deletedCloudAccessListObj);
                 progress.DisableCancelButton = true;
-                (progress as Form).ShowDialog();
+                progress.ShowDialog();
             }
         }
 

@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual
             string[] credentials = new string[] { lp.UserAccessLogin, lp.UserAccessPassword };
             if (!DeviceAddressBookIndividualController.CheckSupportedModel(model))
                 throw new Exception(string.Format(ResourceService.GetString("users_unsupported_model"), model));
-            return DeviceAddressBookIndividualController.GetNecessaryController(ci.getSnmpParams() as SnmpParams, ci.GetAdaptorParams(), model, credentials);
+            return DeviceAddressBookIndividualController.GetNecessaryController(ci.getSnmpParams(), ci.GetAdaptorParams(), model, credentials);
         }
 
         /// <summary>

@@ -111,7 +111,7 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                 this.checkBox_maxSize.Checked = RecycleBinValue.Capacity;
                 // The stored size must lie within the control's Minimum 1 and Maximum 1000.
                 // NumericUpDown throws on any other value, and this method has no catch.
-                this.numericUpDown_MaxSize.Value = (decimal)RecycleBinValue.CapacitySize;
+                this.numericUpDown_MaxSize.Value = RecycleBinValue.CapacitySize;
             }
 
         }

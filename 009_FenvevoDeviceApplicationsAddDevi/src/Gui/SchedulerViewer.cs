@@ -258,7 +258,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
             this.shedulersGrid.BorderStyle = BorderStyle.Fixed3D;
             columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             columnHeadersStyle.BackColor = Color.Gainsboro;
-            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             columnHeadersStyle.ForeColor = SystemColors.WindowText;
             columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
             columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -274,7 +274,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
             this.shedulersGrid.Name = "shedulersGrid";
             rowHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             rowHeadersStyle.BackColor = Color.FromArgb(225, 225, 225);
-            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             rowHeadersStyle.ForeColor = Color.Black;
             rowHeadersStyle.SelectionBackColor = Color.FromArgb(225, 225, 225);
             rowHeadersStyle.SelectionForeColor = Color.Black;

@@ -966,7 +966,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.dgvCert.BorderStyle = BorderStyle.Fixed3D;
             columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             columnHeadersStyle.BackColor = Color.Gainsboro;
-            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             columnHeadersStyle.ForeColor = SystemColors.WindowText;
             columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
             columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -975,7 +975,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.dgvCert.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             defaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
             defaultCellStyle.BackColor = SystemColors.Window;
-            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 204);
             defaultCellStyle.ForeColor = Color.Black;
             defaultCellStyle.SelectionBackColor = SystemColors.Highlight;
             defaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -988,7 +988,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             this.dgvCert.Name = "dgvCert";
             rowHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             rowHeadersStyle.BackColor = Color.FromArgb(225, 225, 225);
-            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             rowHeadersStyle.ForeColor = Color.Black;
             rowHeadersStyle.SelectionBackColor = Color.FromArgb(225, 225, 225);
             rowHeadersStyle.SelectionForeColor = Color.Black;

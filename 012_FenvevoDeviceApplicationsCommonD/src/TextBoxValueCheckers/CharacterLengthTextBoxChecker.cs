@@ -18,7 +18,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueChecker
         /// Both constructors overwrite these defaults, so they only hold until construction
         /// finishes.
         /// </summary>
-        private decimal maxLengthValue = new decimal((int)UInt16.MaxValue);
+        private decimal maxLengthValue = new decimal(ushort.MaxValue);
         private string minLengthStringValue=String.Empty;
         private string maxLengthStringValue=String.Empty;
         private string alternativeMessage = null;

@@ -338,7 +338,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
                 // A stored value outside the control's range is not shown, because assigning it to
                 // Value would throw. The control keeps its designer default instead.
                 if (nmrSnmpRetries.Minimum <= deviceSettingsList[0].SnmpRetries && nmrSnmpRetries.Maximum >= deviceSettingsList[0].SnmpRetries)
-                    nmrSnmpRetries.Value = (decimal)deviceSettingsList[0].SnmpRetries;
+                    nmrSnmpRetries.Value = deviceSettingsList[0].SnmpRetries;
             }
             else
             {
@@ -348,7 +348,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             if (isPropertyEquals("SnmpTimeout"))
             {
                 if (nmrSnmpTimeout.Minimum <= deviceSettingsList[0].SnmpTimeout && nmrSnmpTimeout.Maximum >= deviceSettingsList[0].SnmpTimeout)
-                    nmrSnmpTimeout.Value = (decimal)deviceSettingsList[0].SnmpTimeout;
+                    nmrSnmpTimeout.Value = deviceSettingsList[0].SnmpTimeout;
             }
             else
             {

@@ -25,7 +25,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public TcpParams GetTcpParams(string ip, CommunicationParams discoveryParams)
         {
-            TcpParams _Params = new TcpParams(ip) { Timeout = discoveryParams.CommunicationTimeout, Port = (int)discoveryParams.TcpIpPort };
+            TcpParams _Params = new TcpParams(ip) { Timeout = discoveryParams.CommunicationTimeout, Port = discoveryParams.TcpIpPort };
             return _Params;
         }
 

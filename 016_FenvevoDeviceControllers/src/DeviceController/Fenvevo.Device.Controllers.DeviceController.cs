@@ -24,13 +24,13 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 
         // Message type
 
-        public const sbyte GET = (sbyte)1;
+        public const sbyte GET = 1;
 
-        public const sbyte SET = (sbyte)2;
+        public const sbyte SET = 2;
 
-        public const sbyte INTERACTIVE = (sbyte)3;
+        public const sbyte INTERACTIVE = 3;
 
-        public const sbyte MAX_INDEX_LENGTH = (sbyte)5;
+        public const sbyte MAX_INDEX_LENGTH = 5;
 
         public const string USEADAPTOR_Snmp = "Snmp";
         public const sbyte MSGTYPE_GET = GET;

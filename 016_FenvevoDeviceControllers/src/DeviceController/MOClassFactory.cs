@@ -109,7 +109,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				// Both collections are synchronized because addController can be called many times
 				// in a row from other threads.
 				controllerTable = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable(1));  
-				accessorList = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList((System.Collections.ICollection) new System.Collections.ArrayList()));
+				accessorList = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(new System.Collections.ArrayList()));
 				
 				this.moid = moid;
 				this.motype = motype;
@@ -204,7 +204,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				if (blocked == null)
 				{
 					// UpdateSubscriberEverySecondsから当メソッドは連続で呼びださるため、同期化
-					blocked = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList((System.Collections.ICollection) new System.Collections.ArrayList()));
+					blocked = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(new System.Collections.ArrayList()));
 					controllerTable[classname] = blocked;
 				}
 				// Once three instances are held, further controllers are not cached and are simply

@@ -20,9 +20,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
 		protected const string MODEL_JALROVIK = "JALROVIK";
 		protected const string MODEL_GENERIC = "GENERIC";
 
-		protected const int MH_FILE_NOT_FOUND = (int)(0x01010001);
-		protected const int MH_INSTANCE_NOT_FOUND = (int)(0x01010002);
-		protected const int MH_INVALID_PARAMETER = (int)(0x02010003);
+		protected const int MH_FILE_NOT_FOUND = 0x01010001;
+		protected const int MH_INSTANCE_NOT_FOUND = 0x01010002;
+		protected const int MH_INVALID_PARAMETER = 0x02010003;
 
 		private static ModelHandler instance;
 
@@ -175,11 +175,11 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				{
 					return null;
 				}
-				if ((propId & (int)(0x00100000)) != 0)
+				if ((propId & 0x00100000) != 0)
 				{
 					opName = (String)operatorNameList[Convert.ToString(0x00100000)];
 				}
-				else if ((propId & (int)(0x00200000)) != 0)
+				else if ((propId & 0x00200000) != 0)
 				{
 					opName = (String)operatorNameList[Convert.ToString(0x00200000)];
 				}

@@ -154,7 +154,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 {
                     try
                     {
-                        relatedProps.Add(id, (RequestResult)((IDeviceController)DeviceController.GetController(ModelName, adaptorParams)).GetProperty(id));
+                        relatedProps.Add(id, (RequestResult)DeviceController.GetController(ModelName, adaptorParams).GetProperty(id));
                     }
                     catch
                     {
@@ -272,7 +272,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
                     {
                         // This is the same related-property gathering as in GetProperty, so a
                         // failed read becomes an error entry rather than an exception.
-                        relatedProps.Add(id, (RequestResult)((IDeviceController)DeviceController.GetController(ModelName, adaptorParams)).GetProperty(id));
+                        relatedProps.Add(id, (RequestResult)DeviceController.GetController(ModelName, adaptorParams).GetProperty(id));
                     }
                     catch
                     {

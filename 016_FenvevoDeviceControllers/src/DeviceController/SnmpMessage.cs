@@ -26,12 +26,12 @@ public class SnmpMessage : AdaptorMessage
         /// <summary>
         /// Integer value 0 as byte
         /// </summary>
-        private const byte ZERO_VAL_BYTE = ((byte) 0);
+        private const byte ZERO_VAL_BYTE = 0;
 
         /// <summary>
         /// Integer value 0xFF as byte
         /// </summary>
-        private const byte FF_VAL_BYTE = ((byte) 255);
+        private const byte FF_VAL_BYTE = 255;
 
 
         /// <summary> The Set operation parameter name for the index of the MIB property. </summary>
@@ -172,7 +172,7 @@ public class SnmpMessage : AdaptorMessage
             // A null value becomes an SNMP NULL value with no content.
             if (value_Renamed == null)
             {
-                snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.NULL);
+                snmpValue = new SnmpValue(SnmpType_Fields.NULL);
             }
             else
             {
@@ -189,7 +189,7 @@ public class SnmpMessage : AdaptorMessage
                 {
                     // Set encoded value and SNMP type
                     // INTEGER -> INTEGER
-                    snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.INTEGER, System.Convert.ToInt32(value_Renamed));
+                    snmpValue = new SnmpValue(SnmpType_Fields.INTEGER, System.Convert.ToInt32(value_Renamed));
                 }
                 else if (value_Renamed is System.String)
                 {
@@ -197,11 +197,11 @@ public class SnmpMessage : AdaptorMessage
                     // select DisplayString.
                     if ((((System.String) value_Renamed).IndexOf('\x0000') > 0) || (((System.String) value_Renamed).IndexOf('\x00FF') > 0))
                     {
-                        snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.DISPLAY_STRING);
+                        snmpValue = new SnmpValue(SnmpType_Fields.DISPLAY_STRING);
                     }
                     else
                     {
-                        snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.OCTET_STRING);
+                        snmpValue = new SnmpValue(SnmpType_Fields.OCTET_STRING);
                     }
                     snmpValue.SetValue((System.String) value_Renamed);
                 }
@@ -230,18 +230,18 @@ public class SnmpMessage : AdaptorMessage
                     // OCTET_STRING.
                     if (hasNull || hasFF)
                     {
-                        snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.DISPLAY_STRING);
+                        snmpValue = new SnmpValue(SnmpType_Fields.DISPLAY_STRING);
                     }
                     else
                     {
-                        snmpValue = new SnmpValue((sbyte) Fenvevo.Core.Adaptors.Snmp.SnmpType_Fields.OCTET_STRING);
+                        snmpValue = new SnmpValue(SnmpType_Fields.OCTET_STRING);
                     }
 
                     snmpValue.SetValue((byte[]) value_Renamed);
                 }
                 else if (value_Renamed is System.Net.IPAddress)
                 {
-                    snmpValue = new SnmpValue((sbyte)SnmpType_Fields.IP_ADDRESS);
+                    snmpValue = new SnmpValue(SnmpType_Fields.IP_ADDRESS);
                     // The address goes out as its text form under the IP_ADDRESS type.
                     snmpValue.SetValue(value_Renamed.ToString());
                 }

@@ -349,9 +349,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
         {
             // Without a configured address, the proxy's default URL is used unchanged.
             if (adaptorParams != null
-                && !string.IsNullOrEmpty(((BaseParams)adaptorParams.AdaptorTcpParams).Address))
+                && !string.IsNullOrEmpty(adaptorParams.AdaptorTcpParams.Address))
             {
-                string ip = ((BaseParams)adaptorParams.AdaptorTcpParams).Address;
+                string ip = adaptorParams.AdaptorTcpParams.Address;
 
                 // IpAddress.TryParse function dose not accept IP+Scope pairs so Scope is removed
                 IPAddress testAddress;

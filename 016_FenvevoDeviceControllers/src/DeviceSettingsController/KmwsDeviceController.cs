@@ -355,7 +355,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
 
                 TryToLogout( service );
 
-                return (result == RESULT_CODE_TYPE.SUCCESS) ? (object)new RequestResult() : (object)new ErrorResult( (int)result );
+                return (result == RESULT_CODE_TYPE.SUCCESS) ? new RequestResult() : (object)new ErrorResult( (int)result );
             }
             catch (Exception ex) {
                 log.Error("SetProperty(): Exception caught: ", ex);

@@ -186,7 +186,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController {
 			JOB_AUTHORIZATION_ENTRY job = guest.job_authorization;
 			if (job == null)
 				return;
-			Func<bool, PERMIT_PROHIBIT_TYPE, bool?> permit = (specified, type) => specified ? type == PERMIT_PROHIBIT_TYPE.PERMIT : (bool?)null;
+			Func<bool, PERMIT_PROHIBIT_TYPE, bool?> permit = (specified, type) => specified ? type == PERMIT_PROHIBIT_TYPE.PERMIT : null;
 			value.PrintRestriction = permit(job.print_black_and_whiteSpecified, job.print_black_and_white);
 			value.PrintRestrictionColor = permit(job.print_full_colorSpecified, job.print_full_color);
 			value.CopyRestriction = permit(job.copy_black_and_whiteSpecified, job.copy_black_and_white);

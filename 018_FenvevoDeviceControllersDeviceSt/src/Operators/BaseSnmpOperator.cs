@@ -121,7 +121,7 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
         {
             SnmpValue snmpValue = new SnmpValue();
             snmpValue.Type = SnmpDataType.BER_INTEGER;
-            snmpValue.SetValue((long)message);
+            snmpValue.SetValue(message);
 
             SnmpData snmpData = GetSnmpAdaptor().SendSet((SnmpTarget)target, oid, snmpValue);
             if (snmpData.OpStatus == SnmpWrapper.OperationStatus.TIMEOUT)
@@ -136,7 +136,7 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.Operators
         {
             SnmpValue snmpValue = new SnmpValue();
             snmpValue.Type = SnmpDataType.BER_INTEGER;
-            snmpValue.SetValue((long)message);
+            snmpValue.SetValue(message);
 
             oid = oid + "." + index;
 

@@ -142,7 +142,7 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.Operators
 	        SnmpValue val = new SnmpValue();
 	        val.Type = SnmpValue.Types.Numeric;
 	        // The int is widened to long and sent as a Numeric value, not an Octet string.
-	        val.SetValue((long)message);            	                        
+	        val.SetValue(message);            	                        
             SnmpData data = GetSnmpAdaptor().SendSet((SnmpTarget)target, oid, val);
             if (data.OpStatus == SnmpWrapper.OperationStatus.OPERATION_TIMEOUT)
 			{
@@ -162,7 +162,7 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.Operators
         {
             SnmpValue val = new SnmpValue();
             val.Type = SnmpValue.Types.Numeric;
-            val.SetValue((long)message);
+            val.SetValue(message);
             oid = oid + "." + index;
             SnmpData data = GetSnmpAdaptor().SendSet((SnmpTarget)target, oid, val);
             if (data.OpStatus == SnmpWrapper.OperationStatus.OPERATION_TIMEOUT)

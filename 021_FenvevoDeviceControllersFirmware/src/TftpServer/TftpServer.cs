@@ -411,7 +411,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
         public void ProcessDataTransmission(ClientContext client)
         {
             IPEndPoint remoteClientEndpoint = new IPEndPoint(client.clientEndpoint.Address, client.clientEndpoint.Port);
-            EndPoint from = (EndPoint)remoteClientEndpoint;
+            EndPoint from = remoteClientEndpoint;
             // Each transfer uses its own ephemeral socket in the bound address family, giving it a
             // separate transfer ID, as TFTP expects.
             Socket socket = new Socket(((IPEndPoint)udpServer.Client.LocalEndPoint).Address.AddressFamily, SocketType.Dgram, ProtocolType.Udp);

@@ -82,7 +82,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                     }
                     else
                     {
-                        httpServer.StartServer((IPAddress)deviceAddress);
+                        httpServer.StartServer(deviceAddress);
                     }
                     url = httpServer.GetServerUrl();
 

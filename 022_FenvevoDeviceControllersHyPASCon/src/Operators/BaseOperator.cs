@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.Operators
 
             value.Type = SnmpWrapper.ASN_TYPE_INTEGER;
 
-            value.SetValue((long)message);
+            value.SetValue(message);
 
             string oid = GetOid(key);
 
@@ -237,7 +237,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.Operators
 
             value.Type = SnmpWrapper.ASN_TYPE_INTEGER;
 
-            value.SetValue((long)message);
+            value.SetValue(message);
 
             string oid = GetOid(key);
 

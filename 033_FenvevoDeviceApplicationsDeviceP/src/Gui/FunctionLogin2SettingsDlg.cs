@@ -94,10 +94,10 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
                 }
 
                 // set account code
-                if ((decimal)System.Convert.ToInt32(securityValue.FunctionLogin2Value.AccountCode)
+                if (System.Convert.ToInt32(securityValue.FunctionLogin2Value.AccountCode)
                           > nudAccountCode.Maximum)
                     textAccountCode.Text = nudAccountCode.Maximum.ToString();
-                else if ((decimal)System.Convert.ToInt32(securityValue.FunctionLogin2Value.AccountCode)
+                else if (System.Convert.ToInt32(securityValue.FunctionLogin2Value.AccountCode)
                           < nudAccountCode.Minimum)
                     textAccountCode.Text = nudAccountCode.Minimum.ToString();
                 else
@@ -138,9 +138,9 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
             // set account code
             if (textAccountCode.Text == "")
                 securityValue.FunctionLogin2Value.AccountCode = "100000000";
-            else if ((decimal)System.Convert.ToInt32(textAccountCode.Text) > nudAccountCode.Maximum)
+            else if (System.Convert.ToInt32(textAccountCode.Text) > nudAccountCode.Maximum)
                 securityValue.FunctionLogin2Value.AccountCode = nudAccountCode.Maximum.ToString();
-            else if ((decimal)System.Convert.ToInt32(textAccountCode.Text) < nudAccountCode.Minimum)
+            else if (System.Convert.ToInt32(textAccountCode.Text) < nudAccountCode.Minimum)
                 securityValue.FunctionLogin2Value.AccountCode = nudAccountCode.Minimum.ToString();
             else
                 securityValue.FunctionLogin2Value.AccountCode = textAccountCode.Text;

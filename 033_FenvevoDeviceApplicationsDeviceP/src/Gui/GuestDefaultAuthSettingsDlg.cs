@@ -118,31 +118,31 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
                     switch (widget.GetType().ToString()) {
                         case "System.Windows.Forms.TextBox":
                             try {
-                                ((TextBox)widget as TextBox).TextChanged += new EventHandler(checkEventDataChanged);
+                                ((TextBox)widget).TextChanged += new EventHandler(checkEventDataChanged);
                             } catch (Exception) { }
                             break;
 
                         case "System.Windows.Forms.CheckBox":
                             try {
-                                ((CheckBox)widget as CheckBox).CheckStateChanged += new EventHandler(checkEventDataChanged);
+                                ((CheckBox)widget).CheckStateChanged += new EventHandler(checkEventDataChanged);
                             } catch (Exception) { }
                             break;
 
                         case "System.Windows.Forms.RadioButton":
                             try {
-                                ((RadioButton)widget as RadioButton).CheckedChanged += new EventHandler(checkEventDataChanged);
+                                ((RadioButton)widget).CheckedChanged += new EventHandler(checkEventDataChanged);
                             } catch (Exception) { }
                             break;
 
                         case "System.Windows.Forms.NumericUpDown":
                             try {
-                                ((NumericUpDown)widget as NumericUpDown).ValueChanged += new EventHandler(checkEventDataChanged);
+                                ((NumericUpDown)widget).ValueChanged += new EventHandler(checkEventDataChanged);
                             } catch (Exception) { }
                             break;
 
                         case "System.Windows.Forms.ComboBox":
                             try {
-                                ((ComboBox)widget as ComboBox).SelectedIndexChanged += new EventHandler(checkEventDataChanged);
+                                ((ComboBox)widget).SelectedIndexChanged += new EventHandler(checkEventDataChanged);
                             } catch (Exception) { }
                             break;
                     }

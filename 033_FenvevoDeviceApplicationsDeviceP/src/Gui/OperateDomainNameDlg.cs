@@ -215,7 +215,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
                 if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                 {
                     MessageBox.Show(StringResource.pacErrorDomainAlreadyExists, this.Text,
-                        MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
                 else
                 {

@@ -291,7 +291,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             resources.ApplyResources(this.lblYellowContainer, "lblYellowContainer");
             this.lblYellowContainer.AutoEllipsis = true;
             this.lblYellowContainer.BackColor = System.Drawing.Color.Transparent;
-            this.lblYellowContainer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblYellowContainer.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblYellowContainer.Name = "lblYellowContainer";
             // 
             // lblBlackLevel
@@ -308,7 +308,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             // lblCyan
             // 
             resources.ApplyResources(this.lblCyan, "lblCyan");
-            this.lblCyan.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblCyan.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblCyan.Name = "lblCyan";
             // 
             // lblMegentaContainer
@@ -316,7 +316,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             resources.ApplyResources(this.lblMegentaContainer, "lblMegentaContainer");
             this.lblMegentaContainer.AutoEllipsis = true;
             this.lblMegentaContainer.BackColor = System.Drawing.Color.Transparent;
-            this.lblMegentaContainer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblMegentaContainer.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblMegentaContainer.Name = "lblMegentaContainer";
             // 
             // lblMegentaLevel
@@ -333,7 +333,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             // 
             resources.ApplyResources(this.lblBlack, "lblBlack");
             this.lblBlack.BackColor = System.Drawing.Color.Transparent;
-            this.lblBlack.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblBlack.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblBlack.Name = "lblBlack";
             // 
             // lblCyanContainer
@@ -341,13 +341,13 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             resources.ApplyResources(this.lblCyanContainer, "lblCyanContainer");
             this.lblCyanContainer.AutoEllipsis = true;
             this.lblCyanContainer.BackColor = System.Drawing.Color.Transparent;
-            this.lblCyanContainer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblCyanContainer.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblCyanContainer.Name = "lblCyanContainer";
             // 
             // lblYellow
             // 
             resources.ApplyResources(this.lblYellow, "lblYellow");
-            this.lblYellow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblYellow.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblYellow.Name = "lblYellow";
             // 
             // tbxName
@@ -369,13 +369,13 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             resources.ApplyResources(this.lblBlackContainer, "lblBlackContainer");
             this.lblBlackContainer.AutoEllipsis = true;
             this.lblBlackContainer.BackColor = System.Drawing.Color.Transparent;
-            this.lblBlackContainer.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblBlackContainer.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblBlackContainer.Name = "lblBlackContainer";
             // 
             // lblMegenta
             // 
             resources.ApplyResources(this.lblMegenta, "lblMegenta");
-            this.lblMegenta.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(119)))), ((int)(((byte)(119)))));
+            this.lblMegenta.ForeColor = System.Drawing.Color.FromArgb(((byte)(119)), ((byte)(119)), ((byte)(119)));
             this.lblMegenta.Name = "lblMegenta";
             // 
             // lblIPAddress1
@@ -493,7 +493,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             dcControllerDelegate = new DeviceControllerDelegate(GetPropsByDC);
             dpPollingDelegate = new DevicePollingDelegate(GetPropsByPolling);
             txtPanelMessage.Text = string.Empty;
-            picDevice3D.Image = (Bitmap)ResourceService.GetBitmap("loading_device84_140");
+            picDevice3D.Image = ResourceService.GetBitmap("loading_device84_140");
             tbxName.Text = string.Empty;
             lblModelName.Text = string.Empty;
             lblStatus1.Text = string.Empty;
@@ -539,7 +539,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 dc = frmDeviceProp.DeviceController;
             }
             get {
-                return (object)frmDeviceProp;
+                return frmDeviceProp;
             }
         }
 
@@ -628,10 +628,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             #endregion
 
             List<int> pollingPropList = new List<int>();
-            pollingPropList.Add((int)DeviceProperty.DEV_STATUS);
+            pollingPropList.Add(DeviceProperty.DEV_STATUS);
             pollingPropList.Add(PROP_DEVICE_MODEL);
             pollingPropList.Add(PROP_HOST_NAME);
-            pollingPropList.Add((int)DeviceProperty.DEV_SYSLOCATION);
+            pollingPropList.Add(DeviceProperty.DEV_SYSLOCATION);
             pollingPropList.Add(PROP_LOCATION);
 
             #region Display proper messages if current acccess mode is OffLine
@@ -674,8 +674,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 #endregion
                 #region Calling of second thread for getting additional device information via DeviceController
                 List<int> dcPropList = new List<int>();
-                dcPropList.Add((int)DeviceProperty.DEV_PANELMESSAGE);
-                dcPropList.Add((int)DeviceProperty.DEV_TONERCONTAINERNAME);
+                dcPropList.Add(DeviceProperty.DEV_PANELMESSAGE);
+                dcPropList.Add(DeviceProperty.DEV_TONERCONTAINERNAME);
                 try {
                     // Same pairing for the controller query. The finish comes from the finally in
                     // BasicSettingSection_UpdateByDC or from the catch in GetPropsByDCCallback.
@@ -756,7 +756,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceController.SetProperty(" +
                         frmDeviceProp.DeviceId + ", DeviceProperty.DEV_SYSLOCATION, " +
                         tbxSysLocation.Text + ")...");
-                    ErrorResult error = dc.SetProperty((int)DeviceProperty.DEV_SYSLOCATION, tbxSysLocation.Text) as ErrorResult;
+                    ErrorResult error = dc.SetProperty(DeviceProperty.DEV_SYSLOCATION, tbxSysLocation.Text) as ErrorResult;
                     tbxSysLocation.Invoke(
                         new SetErrorMsgDelegate(SetErrorMsg),
                             new object[] { tbxSysLocation, String.Empty });
@@ -956,12 +956,12 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     // Keys in this table are property ids in string form, for example id 42 under
                     // "42". UpdateUI's tables use boxed int keys, so the two kinds of table cannot
                     // be swapped.
-                    if (e.GetProperties().Contains(((int)DeviceProperty.DEV_PANELMESSAGE).ToString()))
-                        txtPanelMessage.Text = e[((int)DeviceProperty.DEV_PANELMESSAGE).ToString()].ToString();
+                    if (e.GetProperties().Contains(DeviceProperty.DEV_PANELMESSAGE.ToString()))
+                        txtPanelMessage.Text = e[DeviceProperty.DEV_PANELMESSAGE.ToString()].ToString();
 
-                    if (e.GetProperties().Contains(((int)DeviceProperty.DEV_TONERCONTAINERNAME).ToString())) {
+                    if (e.GetProperties().Contains(DeviceProperty.DEV_TONERCONTAINERNAME.ToString())) {
 
-                        ArrayList containerNames = (ArrayList)e.GetProperties()[((int)DeviceProperty.DEV_TONERCONTAINERNAME).ToString()];
+                        ArrayList containerNames = (ArrayList)e.GetProperties()[DeviceProperty.DEV_TONERCONTAINERNAME.ToString()];
 
                         // With two names or fewer, only the first is used, as the black container,
                         // and the colour labels are cleared.
@@ -1091,7 +1091,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
             Console.WriteLine("DeviceProp.BasicSettingSection.bgwRefresh_DoWork() " + System.DateTime.Now.ToString("T"));
             List<int> lstPollingPropId = new List<int>();
-            lstPollingPropId.Add((int)DeviceProperty.DEV_STATUS);
+            lstPollingPropId.Add(DeviceProperty.DEV_STATUS);
             lstPollingPropId.Add(PROP_DEVICE_MODEL);
             try {
                 // Status and model go through the separate polling delegate, whose callback
@@ -1106,10 +1106,10 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
             Hashtable lstPollingPropList = new Hashtable();
             PollingRecord record = new PollingRecord(@"BasicSettingSectionRefresh");
-            record.AddProperty((int)DeviceProperty.DEV_PANELMESSAGE, null);
+            record.AddProperty(DeviceProperty.DEV_PANELMESSAGE, null);
 
-            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLENEW, null);
-            record.AddProperty((int)DeviceProperty.DEV_ALERTTABLEOLD, null);
+            record.AddProperty(DeviceProperty.DEV_ALERTTABLENEW, null);
+            record.AddProperty(DeviceProperty.DEV_ALERTTABLEOLD, null);
 
             try {
                 Hashtable lstHashtable = null;
@@ -1125,14 +1125,14 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     return;
                 }
 
-                if (!lstHashtable.Contains((int)DeviceProperty.DEV_STATUS)) {
+                if (!lstHashtable.Contains(DeviceProperty.DEV_STATUS)) {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() doesn't contain DeviceProperty.DEV_STATUS");
                 }
                 else {
-                    if (lstHashtable[(int)DeviceProperty.DEV_STATUS] == null) {
+                    if (lstHashtable[DeviceProperty.DEV_STATUS] == null) {
                         if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() DeviceProperty.DEV_STATUS == null");
                     }
-                    else lstPollingPropList[(int)DeviceProperty.DEV_STATUS] = (string)lstHashtable[(int)DeviceProperty.DEV_STATUS];
+                    else lstPollingPropList[DeviceProperty.DEV_STATUS] = (string)lstHashtable[DeviceProperty.DEV_STATUS];
                 }
 
                 if (bgwRefresh.CancellationPending) {
@@ -1140,19 +1140,19 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     return;
                 }
 
-                if (!lstHashtable.Contains((int)DeviceProperty.DEV_PANELMESSAGE)) {
+                if (!lstHashtable.Contains(DeviceProperty.DEV_PANELMESSAGE)) {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() doesn't contain DeviceProperty.DEV_PANELMESSAGE");
                 }
                 else {
-                    if (lstHashtable[(int)DeviceProperty.DEV_PANELMESSAGE] == null) {
+                    if (lstHashtable[DeviceProperty.DEV_PANELMESSAGE] == null) {
                         if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() DeviceProperty.DEV_PANELMESSAGE == null");
                     }
                     else {
-                        ArrayList lstMsgs = lstHashtable[(int)DeviceProperty.DEV_PANELMESSAGE] as ArrayList;
+                        ArrayList lstMsgs = lstHashtable[DeviceProperty.DEV_PANELMESSAGE] as ArrayList;
                         if (lstMsgs == null) {
                             if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() DeviceProperty.DEV_PANELMESSAGE is not an ArrayList");
                         }
-                        else lstPollingPropList[(int)DeviceProperty.DEV_PANELMESSAGE] = GeneratePanelMsg(lstMsgs);
+                        else lstPollingPropList[DeviceProperty.DEV_PANELMESSAGE] = GeneratePanelMsg(lstMsgs);
                     }
                 }
 
@@ -1161,16 +1161,16 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     return;
                 }
 
-                if (!lstHashtable.Contains((int)DeviceProperty.DEV_ALERTTABLENEW)) {
+                if (!lstHashtable.Contains(DeviceProperty.DEV_ALERTTABLENEW)) {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() doesn't contain DeviceProperty.DEV_ALERTTABLENEW");
                 }
                 else {
-                    if (lstHashtable[(int)DeviceProperty.DEV_ALERTTABLENEW] == null) {
+                    if (lstHashtable[DeviceProperty.DEV_ALERTTABLENEW] == null) {
                         if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() DeviceProperty.DEV_ALERTTABLENEW == null");
                     }
                     else {
-                        ArrayList lstAlerts = lstHashtable[(int)DeviceProperty.DEV_ALERTTABLENEW] as ArrayList;
-                        ArrayList lstStatusCode = lstHashtable[(int)DeviceProperty.DEV_ALERTTABLEOLD] as ArrayList;
+                        ArrayList lstAlerts = lstHashtable[DeviceProperty.DEV_ALERTTABLENEW] as ArrayList;
+                        ArrayList lstStatusCode = lstHashtable[DeviceProperty.DEV_ALERTTABLEOLD] as ArrayList;
                         if (lstAlerts == null) {
                             if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DevicePolling.PollProperties() DeviceProperty.DEV_ALERTTABLENEW is not an ArrayList");
                         }
@@ -1222,23 +1222,23 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 bool needToUpdateImage = false;
                 Hashtable lst = e.Result as Hashtable;
                 if (lst != null) {
-                    if (lst.Contains((int)DeviceProperty.DEV_STATUS)) {
+                    if (lst.Contains(DeviceProperty.DEV_STATUS)) {
                         //treeviewdevices should be refreshed again with the state updated, update UI by current workspace
-                        lblStatus1.Text = LocalizeManager.GetLocalized(lst[(int)DeviceProperty.DEV_STATUS].ToString());
+                        lblStatus1.Text = LocalizeManager.GetLocalized(lst[DeviceProperty.DEV_STATUS].ToString());
                         // The image is re-rendered only when the status differs from the last one
                         // seen. The label and the workbench refresh run on every tick that carries
                         // a status.
-                        if (!oldStatus.Equals(lst[(int)DeviceProperty.DEV_STATUS])) {
+                        if (!oldStatus.Equals(lst[DeviceProperty.DEV_STATUS])) {
 
                             RenderDeviceImage();
-                            oldStatus = lst[(int)DeviceProperty.DEV_STATUS].ToString();
+                            oldStatus = lst[DeviceProperty.DEV_STATUS].ToString();
                             needToUpdateImage = true;
                         }
                         
                         WorkbenchForm.Instance.UpdateUIByCurWorkspace();
                     }
-                    if (lst.Contains((int)DeviceProperty.DEV_PANELMESSAGE))
-                        txtPanelMessage.Text = lst[(int)DeviceProperty.DEV_PANELMESSAGE].ToString();
+                    if (lst.Contains(DeviceProperty.DEV_PANELMESSAGE))
+                        txtPanelMessage.Text = lst[DeviceProperty.DEV_PANELMESSAGE].ToString();
 
                     try {
                         if (lst.Contains("AlertOld") && picDevice3D.Handle != IntPtr.Zero) {
@@ -1398,8 +1398,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             if (lstHasTable != null) {
                 try {
                     GlobalEventArgs ge = new GlobalEventArgs(@"DevicePropBasicSetting");
-                    if (lstHasTable.Contains(((int)DeviceProperty.DEV_PANELMESSAGE).ToString())) {
-                        RequestResult messageResult = lstHasTable[((int)DeviceProperty.DEV_PANELMESSAGE).ToString()] as RequestResult;
+                    if (lstHasTable.Contains(DeviceProperty.DEV_PANELMESSAGE.ToString())) {
+                        RequestResult messageResult = lstHasTable[DeviceProperty.DEV_PANELMESSAGE.ToString()] as RequestResult;
                         if (messageResult == null) {
                             if (SingleDevicePropDlg.logger.IsDebugEnabled)
                                 SingleDevicePropDlg.logger.Debug("DeviceController RequestResult for DeviceProperty.DEV_PANELMESSAGE is null");
@@ -1412,15 +1412,15 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
                             }
                             else
-                                ge[((int)DeviceProperty.DEV_PANELMESSAGE).ToString()] = GeneratePanelMsg(messageResult.VectorValue);
+                                ge[DeviceProperty.DEV_PANELMESSAGE.ToString()] = GeneratePanelMsg(messageResult.VectorValue);
                         }
                     }
 
                     if (lstHasTable.Contains("Device3DData")) ge["Device3DData"] = lstHasTable["Device3DData"];
                     
-                    if (lstHasTable.Contains(((int)DeviceProperty.DEV_TONERCONTAINERNAME).ToString()))
+                    if (lstHasTable.Contains(DeviceProperty.DEV_TONERCONTAINERNAME.ToString()))
                     {
-                        RequestResult containerNameResult = lstHasTable[((int)DeviceProperty.DEV_TONERCONTAINERNAME).ToString()] as RequestResult;
+                        RequestResult containerNameResult = lstHasTable[DeviceProperty.DEV_TONERCONTAINERNAME.ToString()] as RequestResult;
                         if (containerNameResult == null) {
                             if (SingleDevicePropDlg.logger.IsDebugEnabled)
                                 SingleDevicePropDlg.logger.Debug("DeviceController RequestResult for DeviceProperty.DEV_TONERCONTAINERNAME is null");
@@ -1433,7 +1433,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
                             }
                             else
-                                ge[((int)DeviceProperty.DEV_TONERCONTAINERNAME).ToString()] = containerNameResult.VectorValue;
+                                ge[DeviceProperty.DEV_TONERCONTAINERNAME.ToString()] = containerNameResult.VectorValue;
                         }
                     }
                     
@@ -1570,13 +1570,13 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
             try {
                 if (htData.Contains(PROP_MODEL_NAME)) lblModelName.Text = htData[PROP_MODEL_NAME].ToString();
-                if (htData.Contains(((int)DeviceProperty.DEV_STATUS))) {
-                    lblStatus1.Text = LocalizeManager.GetLocalized(htData[(int)DeviceProperty.DEV_STATUS].ToString());
+                if (htData.Contains(DeviceProperty.DEV_STATUS)) {
+                    lblStatus1.Text = LocalizeManager.GetLocalized(htData[DeviceProperty.DEV_STATUS].ToString());
                     oldStatus = lblStatus1.Text;
                     // Compared in lower case against the raw status, not the localized label. For
                     // a disconnected device the alert table is emptied and the image re-rendered,
                     // so no old alerts stay on screen.
-                    if (htData[(int)DeviceProperty.DEV_STATUS].ToString().ToLower() == "not connected") {
+                    if (htData[DeviceProperty.DEV_STATUS].ToString().ToLower() == "not connected") {
                         txtPanelMessage.Text = frmDeviceProp.CommonResources.GetString("not_connected");
                         if (frmDeviceProp != null && frmDeviceProp.DeviceAlertSection != null) {
                             try {
@@ -1612,8 +1612,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     // Same rule as for the name: a refresh drops unsaved description edits.
                     bDescriptionChanged = false;
                 }
-                if (htData.Contains(((int)DeviceProperty.DEV_SYSLOCATION))) {
-                    tbxSysLocation.Text = htData[(int)DeviceProperty.DEV_SYSLOCATION].ToString();
+                if (htData.Contains(DeviceProperty.DEV_SYSLOCATION)) {
+                    tbxSysLocation.Text = htData[DeviceProperty.DEV_SYSLOCATION].ToString();
                     // Same rule for the location: values from a refresh are not treated as edits.
                     bSysLocationChanged = false;
                 }
@@ -1705,8 +1705,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
         private void RenderDeviceImage() {
 
             #region If 3DData is not loaded
-            int vendorId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nVenderId : (short)-1;
-            int printerId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nPrinterId : (short)-1;
+            int vendorId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nVenderId : -1;
+            int printerId = frmDeviceProp.Device3DData != null ? frmDeviceProp.Device3DData.nPrinterId : -1;
             // Fallback path. Without usable 3D data (null, or a negative vendor or printer id,
             // with -1 standing in for null), the image is generated from basic data instead of
             // rendered.
@@ -1750,7 +1750,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 }
 
                 // If nothing was produced above, the generic printer image is used.
-                if (deviceBitmap == null) deviceBitmap = (Bitmap)ResourceService.GetBitmap("genericPrinter84_140");
+                if (deviceBitmap == null) deviceBitmap = ResourceService.GetBitmap("genericPrinter84_140");
                 picDevice3D.Image = deviceBitmap;
 
             }
@@ -1825,7 +1825,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                         }
                     }
                     else {
-                        deviceBitmap = (Bitmap)ResourceService.GetBitmap("genericPrinter84_140");
+                        deviceBitmap = ResourceService.GetBitmap("genericPrinter84_140");
                         picDevice3D.Image = deviceBitmap;
                     }
                     

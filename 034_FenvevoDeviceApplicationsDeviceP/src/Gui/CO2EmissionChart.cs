@@ -1882,8 +1882,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 			string deviceId = active.SelectedItemIds[0];			// Id assigned to the device-item on that listview selected
 			string modelName = DeviceInfo.DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceId);  // model of selected device
 
-			IDeviceController devController = (IDeviceController)	// device controller type that depends on printer model
-				DeviceController.GetController(modelName);          // to obtain the current device-controller
+			IDeviceController devController =   // device controller type that depends on printer model
+                DeviceController.GetController(modelName);          // to obtain the current device-controller
 
 			// Query the devce to retrieve common device command data
 			RequestResult getSysCPReply = (RequestResult)devController.GetProperty(2157890);

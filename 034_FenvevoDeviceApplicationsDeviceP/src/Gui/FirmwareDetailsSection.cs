@@ -360,7 +360,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
                     strDevType = Convert.ToString(htData[5003]);
                 }
 
-                IDeviceController controller = (IDeviceController)DeviceController.GetController(strDevType, null);
+                IDeviceController controller = DeviceController.GetController(strDevType, null);
                 // The property id is passed as is; only the first element of the vector is read,
                 // and only an exact, case-sensitive "Yes" turns on the browser and panel rows.
                 String retFWVlsn = ((RequestResult)controller.GetProperty(2104757)).VectorValue[0].ToString();

@@ -1735,7 +1735,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			this.dataGridViewVMBs.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = System.Drawing.Color.Gainsboro;
-			dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
 			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2006,7 +2006,7 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 			public int Compare(VMBValue x, VMBValue y)
 			{
 				// Ascending by ID. For example, IDs 3 and 7 give -4, so ID 3 sorts first.
-				return (int)(x.ID - y.ID);
+				return x.ID - y.ID;
 			}
 		}
 	}

@@ -46,8 +46,8 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
 			 * The InitializeComponent() call is required for Windows Forms designer support.
 			 */
 			InitializeComponent();
-			
-			((TextBoxValueChecker)emptyChecker).RegisterTextBox(tbDigitalSignatureDPassword);
+
+            emptyChecker.RegisterTextBox(tbDigitalSignatureDPassword);
 			
 			RenderDigitalSignatureValue();
 			

@@ -371,7 +371,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
                 // Example: a 20 character name drawn 200 pixels wide in a 100 pixel cell gives a
                 // ratio of 0.5 and length 10, so the caption is the first 7 characters plus "...".
                 // The result can still be wider than the cell, since characters differ in width.
-                double ss = ((double)cellWidth / (double)b.Width);
+                double ss = (cellWidth / (double)b.Width);
                 int length = (int)(name.Length * ss);
 
                 // Below 4 characters there is no room for text before the ellipsis, so only "..."

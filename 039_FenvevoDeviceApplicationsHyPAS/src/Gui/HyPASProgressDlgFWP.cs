@@ -969,7 +969,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
       // while the state is still changing.
       if (this.processedNumber == this.totalNumber && wizardParams.PackageInfoFWP != null & resultItemsFWP != null)
       {
-        ((Form)UIController.CreateProgress(LocalizeManager.GetLocalized("hypas_sending_data_to_device"), true, true, HypasResultThreadMethod, resultItemsFWP)).ShowDialog();
+                UIController.CreateProgress(LocalizeManager.GetLocalized("hypas_sending_data_to_device"), true, true, HypasResultThreadMethod, resultItemsFWP).ShowDialog();
       }
     }
 
@@ -1137,7 +1137,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
       this.grdDevices.BorderStyle = BorderStyle.Fixed3D;
       columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
       columnHeadersStyle.BackColor = Color.Gainsboro;
-      columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+      columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
       columnHeadersStyle.ForeColor = SystemColors.WindowText;
       columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
       columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -1154,7 +1154,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
         this.clmReason});
       defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
       defaultCellStyle.BackColor = SystemColors.Window;
-      defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+      defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
       defaultCellStyle.ForeColor = Color.Black;
       defaultCellStyle.SelectionBackColor = SystemColors.Highlight;
       defaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -1166,7 +1166,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
       this.grdDevices.ReadOnly = true;
       rowHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
       rowHeadersStyle.BackColor = Color.FromArgb(225, 225, 225);
-      rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+      rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
       rowHeadersStyle.ForeColor = Color.Black;
       rowHeadersStyle.SelectionBackColor = Color.FromArgb(225, 225, 225);
       rowHeadersStyle.SelectionForeColor = Color.Black;

@@ -1824,7 +1824,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                                 // The tag name is used as the user property name, so
                                                 // these tags must match the names of the user
                                                 // properties.
-                                                user.GetType().GetProperty(l1).SetValue(user, (object)l2, null);
+                                                user.GetType().GetProperty(l1).SetValue(user, l2, null);
                                             }
                                         }
                                         break;

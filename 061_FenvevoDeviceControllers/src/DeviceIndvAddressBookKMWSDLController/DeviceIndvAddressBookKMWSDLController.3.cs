@@ -93,7 +93,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             
             lock (_casheEditGroups)
             {
-                _casheEditGroups.Add((IndvGroupAddressValue)group);
+                _casheEditGroups.Add(group);
             }
 
             Log.Debug("DeviceAddressBookKMWSDLController.EditGroupRecord(): Finished");

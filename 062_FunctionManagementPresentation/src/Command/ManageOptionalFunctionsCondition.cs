@@ -41,7 +41,7 @@ namespace FunctionManagement.Presentation.Command
 
                     // The command list comes from the controller for the device's model; a null,
                     // error or empty result skips the device.
-                    var controller = (RequestResult)((IDeviceController)DeviceController.GetController(deviceModelName, (AdaptorParams)null)).GetProperty(0x20C350);
+                    var controller = (RequestResult)DeviceController.GetController(deviceModelName, null).GetProperty(0x20C350);
                     if (controller is null || controller.isError()
                         || controller.VectorValue is null || controller.VectorValue.Count <= 0
                         || new JalrovikPrinterConditionEvaluator().IsJalrovik(selectedDeviceId) is false

@@ -304,7 +304,7 @@ namespace Fenvevo.Device.Applications.FirmwareUpgrade.Gui
                                     SupportedDevices.Add(accessHandle);
 
                                     SoapAuthenticationAuthorizationCommunicator communicator = null;
-                                    SoapParams soapParams = (SoapParams)accessHandle.Params.AdaptorSoapParams;
+                                    SoapParams soapParams = accessHandle.Params.AdaptorSoapParams;
 
                                     try
                                     {

@@ -197,12 +197,12 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
 
             AccessHandle accessHandle = DeviceConnection.Instance.RequestAccess(this.uiController.DeviceID, AccessMode.ReadOnly);
-            RequestResult hddOption = ((IDeviceController)accessHandle.Controller).GetProperty(5011) as RequestResult;
+            RequestResult hddOption = accessHandle.Controller.GetProperty(5011) as RequestResult;
             // The first device property counts only when its string equals "YES" in any letter
             // case. The second counts whenever it is non-null and non-empty.
-            bool hardDisk = ((object)hddOption != null && hddOption.StringValue != null && hddOption.StringValue.ToUpper().Equals("YES"));
-            hddOption = ((IDeviceController)accessHandle.Controller).GetProperty(5085) as RequestResult;
-            bool optMemory = ((object)hddOption != null && ((hddOption.StringValue != null) && !hddOption.StringValue.Equals("")));
+            bool hardDisk = (hddOption != null && hddOption.StringValue != null && hddOption.StringValue.ToUpper().Equals("YES"));
+            hddOption = accessHandle.Controller.GetProperty(5085) as RequestResult;
+            bool optMemory = (hddOption != null && ((hddOption.StringValue != null) && !hddOption.StringValue.Equals("")));
 
             // Either property passing is enough to allow choosing a revocation check type.
             this.hasHardDiskAndOptMemory = hardDisk || optMemory;
@@ -469,7 +469,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
         {
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("cert_please_wait"), true, false, RefreshThreadMethod, null);
 
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
 
             /* Refresh Thread Method has no indication on device result of failing, so it returns object type.
              * Geting the Enrollment Status to check in advance the state of device to confirm with user and warn about 
@@ -544,7 +544,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
 
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("sending_data_to_device"), true, false, DeleteThreadMethod, this.installationArea);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
 
             // The dialog closes only when DeleteThreadMethod reports SUCCEEDED; otherwise it stays
             // open with the old data.
@@ -564,7 +564,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             }
 
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("sending_data_to_device"), true, true, RestartMethod, this.installationArea);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
 
             // scepRestarted is set only for a SUCCEEDED result. RestartMethod starts from FAILED,
             // so an exception on the restart thread also leaves the flag unset.
@@ -602,7 +602,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("sending_data_to_device"), true, false, CancelThreadMethod, this.installationArea);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
 
             NotifyReload();
         }
@@ -613,7 +613,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
         private void ButtonRenew_Click(object sender, EventArgs e)
         {
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("sending_data_to_device"), true, false, RenewThreadMethod, this.installationArea);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
             NotifyReload();
         }
 
@@ -750,7 +750,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
         private void ButtonCheck_Click(object sender, EventArgs e)
         {
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("cert_please_wait"), true, true, CheckRevocThreadMethod, null);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
 
         }
 
@@ -1347,7 +1347,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
         private void btnApply_Click(object sender, EventArgs e)
         {
             LoadingWindow progress = UIController.CreateProgress(LocalizeManager.GetLocalized("cert_please_wait"), true, true, SetVerificationThreadMethod, null);
-            ((Form)progress).ShowDialog();
+            progress.ShowDialog();
             // The dialog closes after Apply whatever the outcome.
             this.Close();
         }

@@ -164,7 +164,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                     progress.ProcessTread = new Thread(StartAction);
                     progress.IsWaitAfterCancel(true);
                     progress.EnanleDetails = true;
-                    string progressColumns = (string)LocalizeManager.GetLocalized("MsProgressColumns");
+                    string progressColumns = LocalizeManager.GetLocalized("MsProgressColumns");
                     progress.SetColumns(progressColumns.Split(';'));
 
                     // The wizard is hidden while the progress window is open. The InitCurrentStep

@@ -430,11 +430,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
                 AccessHandle devCon = DeviceConnection.Instance.RequestAccess(this.uiController.DeviceID, AccessMode.ReadWrite);
 
-                RequestResult reqRes = ((IDeviceController)devCon.Controller).GetProperty(5011) as RequestResult;
+                RequestResult reqRes = devCon.Controller.GetProperty(5011) as RequestResult;
                 // The HDD check is case-insensitive, so "yes" or "Yes" also count.
                 bool foundHdd = reqRes != null && reqRes.StringValue != null && reqRes.StringValue.ToUpper().Equals("YES");
 
-                reqRes = ((IDeviceController)devCon.Controller).GetProperty(5085) as RequestResult;
+                reqRes = devCon.Controller.GetProperty(5085) as RequestResult;
                 // Any non-empty string counts as optional memory being present.
                 bool foundOptMem = reqRes != null && reqRes.StringValue != null && !reqRes.StringValue.Equals("");
 

@@ -205,7 +205,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 		{
 			SnmpValue value = new SnmpValue();
 			value.Type = AsnType.INTEGER;
-			value.SetValue((long)message);
+			value.SetValue(message);
 
 			string oid = GetOid(key);
 			SnmpData data = GetSnmpAdaptor().SendSet((SnmpTarget)target, oid, value);
@@ -223,7 +223,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 		{
 			SnmpValue value = new SnmpValue();
 			value.Type = AsnType.INTEGER;
-			value.SetValue((long)message);
+			value.SetValue(message);
 
 			string oid = GetOid(key);
 			SnmpData data = GetSnmpAdaptor().SendSet((SnmpTarget)target, oid + "." + index, value);

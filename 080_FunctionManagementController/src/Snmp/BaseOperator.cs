@@ -257,7 +257,7 @@ namespace FunctionManagement.Controller.Snmp
 		{
 			SnmpValue setValue = new SnmpValue { Type = ASN1.Tag.INTEGER };
 			// Widened to long for the INTEGER value; every int fits, so no value is lost.
-			setValue.SetValue((long)message);
+			setValue.SetValue(message);
 
 			string tag = GetOid(key);
 
@@ -282,7 +282,7 @@ namespace FunctionManagement.Controller.Snmp
 		{
 			SnmpValue setValue;
 			setValue = new SnmpValue { Type = ASN1.Tag.INTEGER };
-			setValue.SetValue((long)message);
+			setValue.SetValue(message);
 
 			string tag = GetOid(key);
 

@@ -331,7 +331,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 		private GroupTypes GetSelectedType()
 		{
             if (availableTypes.Count > 0)
-				return (GroupTypes)availableTypes[cmbType.SelectedIndex];
+				return availableTypes[cmbType.SelectedIndex];
 			else
 				return GroupTypes.Mail;
 		}

@@ -1846,7 +1846,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                     r.Cells[typeDataGridViewTextBoxColumn.Index].Value =
                         isGroup
-                            ? (Image)Properties.Resources.group_envelope_brown
+                            ? Properties.Resources.group_envelope_brown
                             : (Image)Properties.Resources.user_envelope_brown;
                 }
             }

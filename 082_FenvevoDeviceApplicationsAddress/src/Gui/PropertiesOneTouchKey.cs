@@ -492,7 +492,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.dgvDetails.BorderStyle = BorderStyle.Fixed3D;
             columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             columnHeadersStyle.BackColor = Color.Gainsboro;
-            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            columnHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             columnHeadersStyle.ForeColor = SystemColors.WindowText;
             columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
             columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -505,7 +505,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.cs});
             defaultCellStyle.Alignment = DataGridViewContentAlignment.TopLeft;
             defaultCellStyle.BackColor = SystemColors.Window;
-            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             defaultCellStyle.ForeColor = Color.Black;
             defaultCellStyle.SelectionBackColor = Color.White;
             defaultCellStyle.SelectionForeColor = Color.Black;
@@ -518,10 +518,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             this.dgvDetails.Name = "dgvDetails";
             this.dgvDetails.ReadOnly = true;
             rowHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            rowHeadersStyle.BackColor = Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
-            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            rowHeadersStyle.BackColor = Color.FromArgb(((byte)(225)), ((byte)(225)), ((byte)(225)));
+            rowHeadersStyle.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             rowHeadersStyle.ForeColor = Color.Black;
-            rowHeadersStyle.SelectionBackColor = Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
+            rowHeadersStyle.SelectionBackColor = Color.FromArgb(((byte)(225)), ((byte)(225)), ((byte)(225)));
             rowHeadersStyle.SelectionForeColor = Color.Black;
             rowHeadersStyle.WrapMode = DataGridViewTriState.False;
             this.dgvDetails.RowHeadersDefaultCellStyle = rowHeadersStyle;

@@ -1595,7 +1595,7 @@ namespace SELLELOR.Applications.MainDialog.GUI
                 }
 
                 this.loaderSyncObject.Enter();
-                SELLELOR.Applications.MainDialog.Application.model.DeviceInfoData tempData = (SELLELOR.Applications.MainDialog.Application.model.DeviceInfoData)hashDevices[(object)pData.PhysicalAddress];
+                SELLELOR.Applications.MainDialog.Application.model.DeviceInfoData tempData = (SELLELOR.Applications.MainDialog.Application.model.DeviceInfoData)hashDevices[pData.PhysicalAddress];
                 // A clone of the refreshed object replaces the hashDevices entry. Later changes to
                 // pData are not reflected in the table.
                 tempData = (SELLELOR.Applications.MainDialog.Application.model.DeviceInfoData)pData.Clone();

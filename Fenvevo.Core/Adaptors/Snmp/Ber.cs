@@ -55,7 +55,7 @@ namespace Fenvevo.Core.Adaptors.Snmp
 
         public static Ber Octets(string v) { return Octets(Encoding.UTF8.GetBytes(v ?? "")); }
 
-        public static Ber Null() { return new Ber((byte)SnmpWrapper.ASN_TYPE_NULL, new byte[0]); }
+        public static Ber Null() { return new Ber(SnmpWrapper.ASN_TYPE_NULL, new byte[0]); }
 
         public static Ber Oid(string oid)
         {

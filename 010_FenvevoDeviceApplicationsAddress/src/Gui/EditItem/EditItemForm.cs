@@ -25,7 +25,7 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui.EditItem
         /// Creates the dialog for the given property controller.
         /// </summary>
         public EditItemForm(IPropertyController controller, bool multiSet)
-            : base("/Fenvevo/AddressBook/Sections", (IEnumerable<string>)null, controller, multiSet)
+            : base("/Fenvevo/AddressBook/Sections", null, controller, multiSet)
         {
             InitializeComponent();
             ShowIcon = false;

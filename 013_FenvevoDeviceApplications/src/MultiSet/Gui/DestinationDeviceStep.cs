@@ -234,7 +234,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
 				MultiSetCompositeCopier copier = new MultiSetCompositeCopier();
 				copier.SetDevicesGroupsAndCopiers( parameters.GroupsTargetDeviceIDs, parameters.SelectedCopiers);
 				
-				parameters.Copier =(IMultiSetCopier) copier;
+				parameters.Copier = copier;
 				
 				// Destinations are always overwritten, and earlier settings are deleted before
 				// copying.

@@ -50,7 +50,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 v6Entry.IPAddress = entry.ip_address != null ? entry.ip_address.Value : null;
                 // The prefix is null unless the service marked it as specified, so a sent 0 is
                 // different from no value.
-                v6Entry.Prefix = entry.prefix_lengthSpecified ? (int?)entry.prefix_length : null;
+                v6Entry.Prefix = entry.prefix_lengthSpecified ? entry.prefix_length : null;
 
                 if (entry.protocol != null)
                 {

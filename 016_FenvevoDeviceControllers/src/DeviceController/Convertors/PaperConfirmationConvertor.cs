@@ -32,7 +32,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 if (data.setting_confirmationSpecified)
                     item.Paperconfirmation = (data.setting_confirmation == SOAP.DeviceSettingsSystem.ON_OFF_TYPE.ON ? "On" : "Off");
                 if (data.cassette_typeSpecified)
-                    item.Cassette = ((object)data.cassette_type).ToString();
+                    item.Cassette = data.cassette_type.ToString();
 
                 result.Add(item);
             }

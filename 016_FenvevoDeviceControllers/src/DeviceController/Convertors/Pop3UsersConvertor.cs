@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             {
                 if (pop3 == null)
                 {
-                    users.Add((POP3User)null);
+                    users.Add(null);
                     continue;
                 }
                 user = new POP3User();

@@ -40,7 +40,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		        // Takes the first identifier that contains the enterprises prefix; if none does,
 		        // pos stays -1 and id holds the last entry scanned.
 		        foreach(string s in cxDataArray[INDEX_BRANDNAME].StringList) {
-			        id = (string) s; //".1.3.6.1.4.1.1347.2.802.200.0"
+			        id = s; //".1.3.6.1.4.1.1347.2.802.200.0"
 			        pos = id.LastIndexOf(ENTERPRISES);
 			        if(pos < 0)
 				        continue;
@@ -60,7 +60,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		        }
 		        string enterprise = id.Substring(pos,tail - pos);
 		        ModelHandler handler = ModelHandler.getModelHandler();
-		        string brand = (string) handler.getTableData(propID, enterprise);
+		        string brand = handler.getTableData(propID, enterprise);
 		        brand = CheckAdditionalJalrovikDevices(brand);
 		        // A single space, not null, is returned when no brand is known, so toRequestResult
 		        // never sees null from this path.
@@ -79,10 +79,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 mop.init("GENERAL", (int) PropertyID.MODELNAME);
                 mop.SetAdaptor(adaptor);
                 mop.SetTarget(target);
-                RequestResult mopResult = (RequestResult) mop.GetProperty(null);
+                RequestResult mopResult = mop.GetProperty(null);
                 String modelName = null;
                 if (mopResult != null  && !mopResult.isError()) {
-                    modelName = (String) mopResult.StringValue;
+                    modelName = mopResult.StringValue;
                     String brandName = BrandNameHandler.Instance.GetOemBrandName(mopResult.StringValue);
                     if (brandName != null && brandName.Equals("JalrovikOEM")) {
                         return JALROVIK;
@@ -93,7 +93,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 bmop.init("GENERAL", (int) PropertyID.MODELNAME);
                 bmop.SetAdaptor(adaptor);
                 bmop.SetTarget(target);
-                RequestResult bmopResult = (RequestResult) bmop.GetProperty(null);
+                RequestResult bmopResult = bmop.GetProperty(null);
                 String basedmodelName = null;
                 if (bmopResult != null  && !bmopResult.isError()) {
                     basedmodelName = bmopResult.StringValue;
@@ -122,7 +122,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		    // holds and otherwise returns null.
 		    switch(logicType) {
 		    case (int) ServiceType.STATIC:
-			    return  new RequestResult((object) JALROVIK);
+			    return  new RequestResult(JALROVIK);
 		    case (int) ServiceType.SNMP:
 			    if(IsValid())
 				    break;
@@ -158,7 +158,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		    ArrayList indexes = cxDataArray[INDEX_BRANDNAME].SubList;
 	        String brand = BrandName;
 		    if(brand != null) {
-			    result = new RequestResult((object) brand);
+			    result = new RequestResult(brand);
 			    result.Index = indexes;
 		    }
 		    else {
@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	    {
 		    AdaptorMessage am = AdaptorMessage.create(adaptor);
 		    am.Key =  keyArray[index];
-		    am.setType((int) AdaptorMessage.MSGTYPE_GET);
+		    am.setType(AdaptorMessage.MSGTYPE_GET);
 		    // The index is added only after a timeout has set containsIndex.
 		    if(containsIndex) {
 			    am.addIndex(hrDeviceIndex);

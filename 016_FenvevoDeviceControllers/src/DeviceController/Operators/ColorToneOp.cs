@@ -153,7 +153,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             // WM-N713
             // For Type2 devices Normal is sent as the device value 2.  PCLoader-VM 45303
-            if (propertyValue == 1 && logicType == (int)LogicType.Type2)
+            if (propertyValue == 1 && logicType == LogicType.Type2)
                 propertyValue = 2;
 
             //MIB

@@ -35,9 +35,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // The installed-application list is fetched from the model's controller only to check
             // whether "None" is among them.
             RequestResult installedAppResult =
-                ((IDeviceController)DeviceController.GetController(
-                    modelName, null)).GetProperty(
-                        (int)DeviceProperty.AvailableAppInstalled) as RequestResult;
+                DeviceController.GetController(
+                    modelName, null).GetProperty(
+                        DeviceProperty.AvailableAppInstalled) as RequestResult;
 
             ArrayList applicationArray = new ArrayList();
             if (installedAppResult != null &&

@@ -60,7 +60,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             // The supported values come from the controller's property 2104340. If they are
             // missing, the list stays empty and "None" is never reported.
-            var logicSupport = ((IDeviceController) DeviceController.GetController(modelName, null)).GetProperty(2104340) as RequestResult;
+            var logicSupport = DeviceController.GetController(modelName, null).GetProperty(2104340) as RequestResult;
             //UiSupportedValueOp
             var values = new ArrayList();
             if (logicSupport != null && logicSupport.VectorValue != null)
@@ -302,7 +302,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             ContextData cxData = null;
             // Passes 8 for the default-agent key with no idparam. The result is not checked.
-            this.sendMessage(ref cxData, DefaultApplicationOp.defaultAgentKey, 1, null, (Hashtable)null, target, 8);
+            this.sendMessage(ref cxData, DefaultApplicationOp.defaultAgentKey, 1, null, null, target, 8);
         }
 
         #region ISubjection Members

@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 : bytes.Length >= 2 ? BitConverter.ToInt16(bytes, 0) : bytes.Length == 1 ? bytes[0] : -1;
             sbyte printerStatus = (sbyte)cxDataArray[INDEX_PRINTER_STATUS].getIntegerAt(0);
             int deviceStatus = cxDataArray[INDEX_DEVICE_STATUS].getIntegerAt(0);
-            return new RequestResult((object)GetStatusString(errorState, printerStatus, deviceStatus));
+            return new RequestResult(GetStatusString(errorState, printerStatus, deviceStatus));
         }
 
         private static string GetStatusString(int errorState, sbyte printerStatus, int deviceStatus)

@@ -27,7 +27,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public DuplexerModeOp()
         {
-            this.propID = (int)DeviceProperty.Duplexer;
+            this.propID = DeviceProperty.Duplexer;
             this.keys = new String[]{"prtMediaPathDefaultIndex", "prtMediaPathType"};
 
             duplexModes = new Dictionary<int, string>();

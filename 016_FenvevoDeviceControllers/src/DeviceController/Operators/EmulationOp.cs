@@ -124,7 +124,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 // Select unsupported channels that need not be enumerated
                 if (!(requestChannelNames[j].Equals(INVALID_VALUE)))
                 {
-                    result = sendMessage(INDEX_EMULATION_DESCRIPION, (Hashtable)idparam, target, (int)integerValue);
+                    result = sendMessage(INDEX_EMULATION_DESCRIPION, (Hashtable)idparam, target, integerValue);
 
                     if (result != null)
                     {
@@ -328,7 +328,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 msg.addIndex(indexOID);
             }
 
-            msg.setParameter((Hashtable)idparam);
+            msg.setParameter(idparam);
 
             cxDataArray[index] = context.sendMessage(adaptor, dt, msg);
 
@@ -350,7 +350,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             msg.addIndex(hrDeviceIndex);
             msg.addIndex(indexOID);
 
-            msg.setParameter((Hashtable)idparam);
+            msg.setParameter(idparam);
             msg.Value = value;
 
             cxDataArray[index] = context.sendMessage(adaptor, dt, msg);

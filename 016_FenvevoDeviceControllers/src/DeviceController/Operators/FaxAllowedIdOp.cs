@@ -27,7 +27,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         // From 0 to 9
         // Has to be 4 digits
 
-        while(strValue.Length<4) strValue=(char)('0')+strValue;
+        while(strValue.Length<4) strValue= '0' + strValue;
         isCorrect = isCorrect && (strValue.Length==4);
         for( int i = 0 ; isCorrect && i<strValue.Length; i++ )
         {

@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 // Info strings of 11 characters or fewer are not checked.
                 if (deviceInfo.Length > deviceInfoEyeIndex)
                 {
-                    int value = (int)deviceInfo[deviceInfoEyeIndex];
+                    int value = deviceInfo[deviceInfoEyeIndex];
                     if (value == 1)
                     {
                         this.AllowGet = false;

@@ -49,7 +49,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message.addIndex(this.hrDeviceIndex);
             message.setParameter((Hashtable)idparam);
 
-            cxData = (ContextData)context.sendMessage(adaptor, target, message);
+            cxData = context.sendMessage(adaptor, target, message);
             ErrorObject error = context.getError();
             RequestResult result;
             if (error.Error)
@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message.setParameter( (Hashtable)idparam );
             message.Value = setValue;
 
-            cxData = (ContextData)context.sendMessage(adaptor, target, message);
+            cxData = context.sendMessage(adaptor, target, message);
             ErrorObject error = context.getError();
             if (error.Error)
             {

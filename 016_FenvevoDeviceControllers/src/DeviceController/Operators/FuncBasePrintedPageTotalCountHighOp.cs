@@ -57,7 +57,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 count += at.getIntAt(0);
             }
 
-            return new RequestResult((object)count);
+            return new RequestResult(count);
         }
 
         /// <summary>

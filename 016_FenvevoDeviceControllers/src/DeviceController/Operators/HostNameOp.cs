@@ -166,8 +166,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             RequestResult result;
 
-            ArrayList al = cxDataArray[(int)index].SubList;
-            string hostName = cxDataArray[(int)index].getStringAt(0);
+            ArrayList al = cxDataArray[index].SubList;
+            string hostName = cxDataArray[index].getStringAt(0);
             if (hostName != null)
             {
                 result = new RequestResult(hostName);

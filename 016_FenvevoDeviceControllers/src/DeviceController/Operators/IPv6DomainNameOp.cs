@@ -102,7 +102,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage adaptorMessage = AdaptorMessage.create(this.adaptor);
             adaptorMessage.Key = key;
-            adaptorMessage.setParameter((idparam as Hashtable));
+            adaptorMessage.setParameter(idparam);
             // The index 0 is always appended to the key.
             adaptorMessage.addIndex(kmNetworkIndex);
 

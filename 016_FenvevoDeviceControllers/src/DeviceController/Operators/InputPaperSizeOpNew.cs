@@ -911,7 +911,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 // Any failure, including a missing controller or empty vector, gives "". Rotation
                 // checks then treat no dependency as a match.
-                dependency = ((RequestResult)((IDeviceController)DeviceController.GetController(modelName, null)).GetProperty(2157736)).VectorValue[0].ToString();
+                dependency = ((RequestResult)DeviceController.GetController(modelName, null).GetProperty(2157736)).VectorValue[0].ToString();
             }
             catch
             {

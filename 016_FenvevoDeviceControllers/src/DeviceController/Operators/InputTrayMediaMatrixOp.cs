@@ -70,16 +70,16 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                         
                         // This only builds the debug text. Bytes with no known media type are
                         // logged here and dropped below.
-                        try{ if (MediaNameOp.TypeValues.ContainsKey((Int32)theByte))  
-                               s.Append(((Int32)theByte).ToString()).Append(" gotFromDictionary: ").Append(MediaNameOp.TypeValues[(Int32)theByte]); 
+                        try{ if (MediaNameOp.TypeValues.ContainsKey(theByte))  
+                               s.Append(((Int32)theByte).ToString()).Append(" gotFromDictionary: ").Append(MediaNameOp.TypeValues[theByte]); 
                              else s.Append(((Int32)theByte).ToString()).Append(" dont have value from Dictionary"); 
                         } catch {}
                         
-                        if (MediaNameOp.TypeValues.ContainsKey((Int32)theByte))
+                        if (MediaNameOp.TypeValues.ContainsKey(theByte))
                         {
-                            L.Add(MediaNameOp.TypeValues[(Int32)theByte]); 
+                            L.Add(MediaNameOp.TypeValues[theByte]); 
                             // Dictionary.Add throws if the same byte appears twice in one row.
-                            D.Add((Int32)theByte, MediaNameOp.TypeValues[(Int32)theByte]);
+                            D.Add(theByte, MediaNameOp.TypeValues[theByte]);
                         }
                     }
                     log.Debug(s.ToString());

@@ -57,17 +57,17 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 ModelHandler mHandler = ModelHandler.getModelHandler();
                 // The country-code array may be left empty when logicType is not 2, so the size
                 // always comes from the language response.
-                int size = cxDataArray[(int)INDEX_LOCALIZATIONLANGUAGE].Count;
+                int size = cxDataArray[INDEX_LOCALIZATIONLANGUAGE].Count;
                 ArrayList langList = ArrayList.Synchronized(new ArrayList(size));
                 for (int i = 0; i < size; i++)
                 {
-                    keyString = cxDataArray[(int)INDEX_LOCALIZATIONLANGUAGE].getStringAt(i);
+                    keyString = cxDataArray[INDEX_LOCALIZATIONLANGUAGE].getStringAt(i);
                     // Under logicType 2, "zh" and "pt" are not unique, so the country code is
                     // appended, for example "zh" with "cn" becomes "zh-cn" for the table lookup.
                     if (logicType == 2)
                     {
                         if (keyString.Equals("zh") || keyString.Equals("pt"))//zh-cn,zh-tw,pt-br,pt-pt
-                            keyString += "-" + cxDataArray[(int)INDEX_LOCALIZATIONCOUNTRYCODE].getStringAt(i);
+                            keyString += "-" + cxDataArray[INDEX_LOCALIZATIONCOUNTRYCODE].getStringAt(i);
                     }
                     valueString = mHandler.getTableData(propID, keyString);
                     if (valueString == null)

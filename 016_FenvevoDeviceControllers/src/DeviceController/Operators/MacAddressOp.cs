@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     {
                         sb.Append(((byte)b).ToString("X2"));
                     }
-                    return new RequestResult((object)sb.ToString());
+                    return new RequestResult(sb.ToString());
                 }
             }
             return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);

@@ -55,8 +55,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 switch (logicType)
                 {
                     case OperatorConstants.NS_SNMP_LOGIC_HRPRINTER:
-                        totalValue = (int)cxDataArray[INDEX_TOTALSIZE].getIntegerAt(0);
-                        usedValue = (int)cxDataArray[INDEX_USEDSIZE].getIntegerAt(0);
+                        totalValue = cxDataArray[INDEX_TOTALSIZE].getIntegerAt(0);
+                        usedValue = cxDataArray[INDEX_USEDSIZE].getIntegerAt(0);
                         // HRPRINTER values are taken as already in kilobytes, so the difference is
                         // returned without scaling.
                         memAvailableData = totalValue - usedValue;
@@ -65,9 +65,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                         indexList = cxDataArray[INDEX_USEDSIZE].SubList;
                         break;
                     case OperatorConstants.NS_SNMP_LOGIC_HRSTORAGE:
-                        storageUnit = (int)cxDataArray[INDEX_UNIT].getIntegerAt(0);
-                        totalValue = (int)cxDataArray[INDEX_STORAGETOTALSIZE].getIntegerAt(0);
-                        usedValue = (int)cxDataArray[INDEX_STORAGEUSEDSIZE].getIntegerAt(0);
+                        storageUnit = cxDataArray[INDEX_UNIT].getIntegerAt(0);
+                        totalValue = cxDataArray[INDEX_STORAGETOTALSIZE].getIntegerAt(0);
+                        usedValue = cxDataArray[INDEX_STORAGEUSEDSIZE].getIntegerAt(0);
                         // -1 from any of the three readings is a failed read and makes the whole
                         // result -1.
                         if (storageUnit == -1 || usedValue == -1 || totalValue == -1)

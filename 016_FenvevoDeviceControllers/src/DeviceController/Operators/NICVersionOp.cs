@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// </summary>
 		public NICVersionOp()
 		{
-            propID	= (int)DeviceProperty.NicFirmwareVersion;
+            propID	= DeviceProperty.NicFirmwareVersion;
 
 			keyArray = new String[]{"sysDescr", "sehNicVersionMajor", "sehNicVersionRelease", "sehNicVersionSub"};
 		}

@@ -59,8 +59,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			RequestResult requestResult;
 			// The index list of the reply is handed back with the value so the caller sees which
 			// rows were read.
-			ArrayList indexList = (ArrayList) ((this.cxDataArray[0]).SubList
-	        );
+			ArrayList indexList = (cxDataArray[0]).SubList
+            ;
 			string value = this.GetAppleTalk();
 			if (value != null) {
 				requestResult = new RequestResult(value);
@@ -158,7 +158,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				request.setType(2);
 	            request.addIndex(this.kmNetworkIndex);
 				request.setParameter(idparam);
-            	request.Value = (object) value;
+            	request.Value = value;
 			}
 			// The reply is stored per key index so ToRequestResult can read it after the send.
 			this.cxDataArray[index] = this.context.sendMessage(this.adaptor, dt, request);

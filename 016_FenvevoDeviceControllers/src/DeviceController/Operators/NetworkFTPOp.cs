@@ -94,7 +94,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 // Se não foi possível converter a resposta em String, retorna mensagem de erro
                 result = new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
 
-            return (RequestResult)result;
+            return result;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     /// </summary>
     private String GetNetware()
     {
-      int netware = cxDataArray[ (int)INDEX_NETWARE ].getIntegerAt( 0 );
+      int netware = cxDataArray[INDEX_NETWARE].getIntegerAt( 0 );
       if( VALUE_ON.Equals( netware ) )
       {
         return ON_NETWARE;
@@ -141,7 +141,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     private RequestResult SendMessage( int index, Hashtable idparam, Target dt, object value )
     {
       AdaptorMessage am = AdaptorMessage.create(adaptor);
-      am.Key = keyArray[ (int)index ];
+      am.Key = keyArray[index];
       if( value == null )
       {
         am.setType(1);

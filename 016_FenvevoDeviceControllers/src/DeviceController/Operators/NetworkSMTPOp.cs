@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         private String GetSMTP()
         {
-            int value = (int)cxDataArray[INDEX_SMTP].getIntegerAt(0);
+            int value = cxDataArray[INDEX_SMTP].getIntegerAt(0);
             // Device value 3 means "On" and 4 means "Off"; anything else is reported as an
             // unexpected response.
             if (VALUE_ON.Equals(value))

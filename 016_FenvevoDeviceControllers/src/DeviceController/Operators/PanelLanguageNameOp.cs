@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             AdaptorMessage adaptorMessage = AdaptorMessage.create(this.adaptor);
 
             adaptorMessage.Key = keyArray[index];
-            adaptorMessage.setType((int)Operator_Fields.TYPE_GET);
+            adaptorMessage.setType(Operator_Fields.TYPE_GET);
 
             // setup context (for adaptor->devDB)
             if (prtLocalizationIndex != 0) // sub item param

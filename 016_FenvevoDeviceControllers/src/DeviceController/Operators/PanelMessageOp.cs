@@ -23,24 +23,24 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
         private const string CHARSET_LATIN2 = "ISO-8859-2";
         private const string CHARSET_CYRILLIC = "ISO-8859-5";
         private static readonly byte[] CHARS_LATIN1 = {
-				(byte) 160,(byte) 192,(byte) 194,(byte) 200,(byte) 202,(byte) 203,(byte) 206,(byte) 207,(byte) 180,(byte) 96,(byte) 136,(byte) 168,(byte) 152,(byte) 217,(byte) 219,
-				(byte) 163,(byte) 175,(byte) 221,(byte) 253,(byte) 176,(byte) 199,(byte) 231,(byte) 209,(byte) 241,(byte) 161,(byte) 191,(byte) 164,(byte) 163,(byte) 165,(byte) 167,
-				(byte) 131,(byte) 162,(byte) 226,(byte) 234,(byte) 244,(byte) 251,(byte) 225,(byte) 233,(byte) 243,(byte) 250,(byte) 224,(byte) 232,(byte) 242,(byte) 249,(byte) 228,
-				(byte) 235,(byte) 246,(byte) 252,(byte) 197,(byte) 238,(byte) 216,(byte) 198,(byte) 229,(byte) 237,(byte) 248,(byte) 230,(byte) 196,(byte) 236,(byte) 214,(byte) 220,
-				(byte) 201,(byte) 239,(byte) 223,(byte) 212,(byte) 193,(byte) 195,(byte) 227,(byte) 208,(byte) 240,(byte) 205,(byte) 204,(byte) 211,(byte) 210,(byte) 213,(byte) 245,
-				(byte) 138,(byte) 154,(byte) 218,(byte) 159,(byte) 255,(byte) 222,(byte) 254,(byte) 183,(byte) 181,(byte) 182,(byte) 190,(byte) 150,(byte) 188,(byte) 189,(byte) 170,
-				(byte) 186,(byte) 171,(byte) 46,(byte) 187,(byte) 177,(byte) 46};
-        private static readonly byte[] CHARS_LATIN2 = { (byte) 160,(byte) 165,(byte) 162,(byte) 163,(byte) 164,(byte) 188,(byte) 140,(byte) 167,
-				(byte) 168,(byte) 138,(byte) 170,(byte) 141,(byte) 143,(byte) 150,(byte) 142,(byte) 175,
-				(byte) 176,(byte) 185,(byte) 178,(byte) 179,(byte) 180,(byte) 190,(byte) 156,(byte) 161,
-				(byte) 184,(byte) 154,(byte) 186,(byte) 157,(byte) 159,(byte) 189,(byte) 158,(byte) 191};
-        private static readonly byte[] CHARS_CYRILLIC = { (byte)160,(byte)168,(byte)128,(byte)129,(byte)170,(byte)189,(byte)178,(byte)175,(byte)163,(byte)138,
-				(byte)140,(byte)142,(byte)141,(byte)150,(byte)161,(byte)143,(byte)192,(byte)193,(byte)194,(byte)195,(byte)196,(byte)197,(byte)198,(byte)199,(byte)200,(byte)201,(byte)202,(byte)203,(byte)204,(byte)205,(byte)206,(byte)207,
-				(byte)208,(byte)209,(byte)210,(byte)211,(byte)212,(byte)213,(byte)214,(byte)215,(byte)216,(byte)217,(byte)218,(byte)219,(byte)220,(byte)221,(byte)222,(byte)223,
-				(byte)224,(byte)225,(byte)226,(byte)227,(byte)228,(byte)229,(byte)230,(byte)231,(byte)232,(byte)233,(byte)234,(byte)235,(byte)236,(byte)237,(byte)238,(byte)239,
-				(byte)240,(byte)241,(byte)242,(byte)243,(byte)244,(byte)245,(byte)246,(byte)247,(byte)248,(byte)249,(byte)250,(byte)251,(byte)252,(byte)253,(byte)254,(byte)255,
-				(byte)185,(byte)184,(byte)144,(byte)131,(byte)186,(byte)190,(byte)179,(byte)191,(byte)188,(byte)154,
-				(byte)156,(byte)158,(byte)157,(byte)167,(byte)162,(byte)159 };
+                 160, 192, 194, 200, 202, 203, 206, 207, 180, 96, 136, 168, 152, 217, 219,
+                 163, 175, 221, 253, 176, 199, 231, 209, 241, 161, 191, 164, 163, 165, 167,
+                 131, 162, 226, 234, 244, 251, 225, 233, 243, 250, 224, 232, 242, 249, 228,
+                 235, 246, 252, 197, 238, 216, 198, 229, 237, 248, 230, 196, 236, 214, 220,
+                 201, 239, 223, 212, 193, 195, 227, 208, 240, 205, 204, 211, 210, 213, 245,
+                 138, 154, 218, 159, 255, 222, 254, 183, 181, 182, 190, 150, 188, 189, 170,
+                 186, 171, 46, 187, 177, 46};
+        private static readonly byte[] CHARS_LATIN2 = {  160, 165, 162, 163, 164, 188, 140, 167,
+                 168, 138, 170, 141, 143, 150, 142, 175,
+                 176, 185, 178, 179, 180, 190, 156, 161,
+                 184, 154, 186, 157, 159, 189, 158, 191};
+        private static readonly byte[] CHARS_CYRILLIC = { 160,168,128,129,170,189,178,175,163,138,
+                140,142,141,150,161,143,192,193,194,195,196,197,198,199,200,201,202,203,204,205,206,207,
+                208,209,210,211,212,213,214,215,216,217,218,219,220,221,222,223,
+                224,225,226,227,228,229,230,231,232,233,234,235,236,237,238,239,
+                240,241,242,243,244,245,246,247,248,249,250,251,252,253,254,255,
+                185,184,144,131,186,190,179,191,188,154,
+                156,158,157,167,162,159 };
         private const int CHAR_FLAG1 = 0xA0;
         private const int CHAR_FLAG2 = 0xBF;
 

@@ -164,7 +164,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             switch (logicType)
             {
 
-                case (int)LogicType.Type1:
+                case LogicType.Type1:
 
                     if (convertedResolution == 300)
                         requestResult = new RequestResult(resolutionValues[1]);
@@ -186,7 +186,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     }
                     break;
 
-                case (int)LogicType.Type2:
+                case LogicType.Type2:
 
                     // In Type2 every supported combination uses 2 bits per pixel; 600 with 1 bit
                     // per pixel is not recognised.
@@ -198,7 +198,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
                     break;
 
-                case (int)LogicType.Type3:
+                case LogicType.Type3:
 
                     if (convertedResolution == 600)
                     {
@@ -421,7 +421,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             switch (logicType)
             {
 
-                case (int)LogicType.Type1:
+                case LogicType.Type1:
 
                     switch (res)
                     {
@@ -444,7 +444,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     }
                     break;
 
-                case (int)LogicType.Type2:
+                case LogicType.Type2:
 
                     switch (res)
                     {
@@ -463,7 +463,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
                     break;
 
-                case (int)LogicType.Type3:
+                case LogicType.Type3:
 
                     switch (res)
                     {

@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ArrayList at_SubList;
             RequestResult rr;
 
-            at_SubList = at.SubList as ArrayList;
+            at_SubList = at.SubList;
             string temp = getStringValue(isSetOperation);
             if (temp != null)
             {

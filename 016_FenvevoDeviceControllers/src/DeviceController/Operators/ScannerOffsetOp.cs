@@ -91,14 +91,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Millimetre values are divided by 10 to match unit "C". For example, Platen, mm,
             // timing 2.5 and center -1 give: !R! UNIT C; KCFG "SRSV", 0,0,0.250; KCFG "SRSV",
             // 0,1,-0.100; EXIT;
-            var val = "!R! UNIT " + ((int)unit == 0 ? "C" : "I") + "; ";
+            var val = "!R! UNIT " + (unit == 0 ? "C" : "I") + "; ";
             // en-US formatting keeps a dot as the decimal separator on any machine culture. A
             // comma would collide with the argument separators. The second argument is 0 for
             // timing and 1 for center.
             val += string.Format(@"KCFG ""SRSV"", {0},{1},{2}; ", (int)original, 0,
-                                             ((int)unit == 0 ? timing / 10 : timing).ToString("0.000", CultureInfo.GetCultureInfo("en-US").NumberFormat));
+                                             (unit == 0 ? timing / 10 : timing).ToString("0.000", CultureInfo.GetCultureInfo("en-US").NumberFormat));
             val += string.Format(@"KCFG ""SRSV"", {0},{1},{2}; ", (int)original, 1,
-                                             ((int)unit == 0 ? center / 10 : center).ToString("0.000", CultureInfo.GetCultureInfo("en-US").NumberFormat));
+                                             (unit == 0 ? center / 10 : center).ToString("0.000", CultureInfo.GetCultureInfo("en-US").NumberFormat));
             return val + "EXIT;";
         }
     }

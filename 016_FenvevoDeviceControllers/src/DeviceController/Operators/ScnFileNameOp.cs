@@ -27,7 +27,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				ArrayList scanLocation = new ArrayList();
 				scanLocation.Add(reqRes.StringValue);
 
-				if (logicType == (int)LogicType.Type2)
+				if (logicType == LogicType.Type2)
 				{
 					// FENVEVO_SNMP1_1.mib: 6118 2 LEFT [1..8] 
 					// 2483--+-kmDestinationInfoSetting 

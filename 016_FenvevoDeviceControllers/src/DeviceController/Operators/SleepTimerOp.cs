@@ -176,7 +176,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             RequestResult result;
 
-            ArrayList index = (cxDataArray[INDEX_SLEEPTIMER] as ContextData).SubList;
+            ArrayList index = cxDataArray[INDEX_SLEEPTIMER].SubList;
             ArrayList minMaxValues = getMinMaxValueFromDevice();
             int value = getSleepTimer();
 
@@ -196,7 +196,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private int getSleepTimer()
         {
             int ret = 0;
-            int value = (cxDataArray[INDEX_SLEEPTIMER] as ContextData).getIntegerAt(0);
+            int value = cxDataArray[INDEX_SLEEPTIMER].getIntegerAt(0);
 
             switch (logicType)
             {
@@ -320,7 +320,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 message.Value = value;
             }
 
-            cxDataArray[index] = (ContextData)context.sendMessage(adaptor, dt, message);
+            cxDataArray[index] = context.sendMessage(adaptor, dt, message);
             ErrorObject error = context.getError();
             if (error.Error )
             {

@@ -162,7 +162,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
                         // Each entry must be an exact, case-sensitive enum name such as FAX or
                         // EMAIL, not a display string; anything else throws. A null or empty list
                         // writes 0.
-                        intValue += (int)Enum.Parse(typeof(StoringSentDocTargetJobTypeOp.TargetJobTypes), (string)target);
+                        intValue += (int)Enum.Parse(typeof(StoringSentDocTargetJobTypeOp.TargetJobTypes), target);
                     }
                 }
             }

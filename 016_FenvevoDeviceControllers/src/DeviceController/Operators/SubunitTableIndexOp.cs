@@ -82,7 +82,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             message.setParameter((Hashtable)idparam);
 
-            cxData = (ContextData)context.sendMessage(adaptor, target, message);
+            cxData = context.sendMessage(adaptor, target, message);
             ErrorObject error = context.getError();
             if (error.Error)
             {

@@ -37,7 +37,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message.setType(1);
             message.setParameter((Hashtable)idparam);
 
-            ContextData cxData = (ContextData)context.sendMessage(adaptor, target, message);
+            ContextData cxData = context.sendMessage(adaptor, target, message);
             ErrorObject error = context.getError();
             RequestResult result;
             if (error.Error)
@@ -47,7 +47,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             else
             {
                 // Only the first string of the response is returned.
-                result = new RequestResult((object)cxData.getStringAt(0));
+                result = new RequestResult(cxData.getStringAt(0));
             }
             return result;
         }

@@ -316,7 +316,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             IMultiSetStatefulDeviceController controller = DeviceController.GetController(this.modelName, null);
 
             // Send request
-            RequestResult reqResult = (RequestResult)((IDeviceController)controller).GetProperty(OPparams, (Hashtable)null);
+            RequestResult reqResult = (RequestResult)controller.GetProperty(OPparams, null);
             // Process result
             if ((reqResult != null) && (reqResult.VectorValue.Count > 0))
             {

@@ -168,7 +168,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 message.Value = value;
             }
             // message sending
-            contextData = (ContextData)context.sendMessage(adaptor, dt, message);
+            contextData = context.sendMessage(adaptor, dt, message);
             ErrorObject error = context.getError();
             if (error.Error ) 
             {

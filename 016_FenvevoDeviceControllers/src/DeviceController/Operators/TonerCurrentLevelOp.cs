@@ -88,10 +88,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
                 for (int i = 0; i < length; i++)
                 {
-                    maxCapacity = (int?)cxDataArray[INDEX_MAXCAPACITY].getIntegerAt(i);
-                    currentLevel = (int?)cxDataArray[INDEX_LEVEL].getIntegerAt(i);
+                    maxCapacity = cxDataArray[INDEX_MAXCAPACITY].getIntegerAt(i);
+                    currentLevel = cxDataArray[INDEX_LEVEL].getIntegerAt(i);
 
-                    type = (int?)cxDataArray[INDEX_TYPE].getIntegerAt(i);
+                    type = cxDataArray[INDEX_TYPE].getIntegerAt(i);
 
                     if (logger.IsDebugEnabled)
                     {
@@ -170,8 +170,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     result = sendMessage(TONER_INDEX, (Hashtable)idparam, target);
                     if (result != null) return result;
 
-                    ArrayList levels = (cxDataArray[TONER_LEVEL] as ContextData).IntegerList;
-                    ArrayList indices = (cxDataArray[TONER_INDEX] as ContextData).IntegerList;
+                    ArrayList levels = cxDataArray[TONER_LEVEL].IntegerList;
+                    ArrayList indices = cxDataArray[TONER_INDEX].IntegerList;
 
                     // Levels and indices are paired by position, so a count mismatch cannot be
                     // matched up and is rejected.
@@ -219,7 +219,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             RequestResult result;
 
-            ArrayList index = (cxDataArray[INDEX_MAXCAPACITY] as ContextData).SubList;
+            ArrayList index = cxDataArray[INDEX_MAXCAPACITY].SubList;
             ArrayList tonerLevelList = TonerCurrentLevel;
 
             // TonerCurrentLevel always returns a list, so this branch is always taken; an empty
@@ -344,7 +344,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             message.setParameter(idparam);
 
-            cxDataArray[index] = (ContextData)context.sendMessage(adaptor, dt, message);
+            cxDataArray[index] = context.sendMessage(adaptor, dt, message);
             ErrorObject error = context.getError();
             if (error.Error)
             {

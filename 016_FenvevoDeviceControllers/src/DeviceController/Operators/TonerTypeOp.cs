@@ -69,8 +69,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             RequestResult result;
 
-            ArrayList index = (cxDataArray[INDEX_TONERTYPE] as ContextData).SubList;
-            ArrayList stringList = (cxDataArray[INDEX_TONERTYPE] as ContextData).StringList;
+            ArrayList index = cxDataArray[INDEX_TONERTYPE].SubList;
+            ArrayList stringList = cxDataArray[INDEX_TONERTYPE].StringList;
             if (stringList != null)
             {
                 result = new RequestResult(stringList);
@@ -98,7 +98,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             message.setParameter(idparam);
 
-            cxDataArray[index] = (ContextData)context.sendMessage(adaptor, dt, message);
+            cxDataArray[index] = context.sendMessage(adaptor, dt, message);
             ErrorObject error = context.getError();
             if (error.Error)
             {

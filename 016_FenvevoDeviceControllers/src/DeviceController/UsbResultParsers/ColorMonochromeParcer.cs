@@ -24,12 +24,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.UsbResultParsers
             // White", and "Color" passes through unchanged.
             if (usbResult == COLOR)
             {
-                return new RequestResult((object)COLOR);
+                return new RequestResult(COLOR);
             }
 
             if (usbResult == "Monochrome")
             {
-                return new RequestResult((object)MONO);
+                return new RequestResult(MONO);
             }
 
             // Any other text, including null or empty, is an unexpected response rather than a

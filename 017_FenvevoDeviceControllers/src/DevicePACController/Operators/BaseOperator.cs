@@ -523,7 +523,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
                     // because these values do not fit in int.
                     if (value.Num < 0)
                     {
-                        retVal = (long)4294967295 + value.Num + 1;
+                        retVal = 4294967295 + value.Num + 1;
                     }
                     else
                     {
@@ -561,7 +561,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.Operators
                     // Same unsigned conversion as the single-OID overload: -1 becomes 4294967295.
                     if (value.Num<0)
                     {
-						retVal = (long) 4294967295 + value.Num+1;
+						retVal = 4294967295 + value.Num+1;
 					}
 					else
 					{

@@ -103,7 +103,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 		{
 			try
 			{
-				get_print_job_status_countResponse responce = (get_print_job_status_countResponse)service.get_print_job_status_count(new get_print_job_status_countRequest());
+				get_print_job_status_countResponse responce = service.get_print_job_status_count(new get_print_job_status_countRequest());
 				return responce.count;
 			}
 			catch (Exception exc)
@@ -119,7 +119,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 		{
 			try
 			{
-				get_print_job_status_countResponse responce = (get_print_job_status_countResponse)service.get_print_job_status_count(new get_print_job_status_countRequest());
+				get_print_job_status_countResponse responce = service.get_print_job_status_count(new get_print_job_status_countRequest());
 				return responce.count;
 			}
 			catch (Exception exc)
@@ -142,7 +142,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if (entry.common == null)
 					continue;
 				
-				JobValue job = new JobValue((int)entry.common.job_number, modelName, jobType);
+				JobValue job = new JobValue(entry.common.job_number, modelName, jobType);
 				// The device's "others-department" account is shown as "Other".
 				job.AccountName = (entry.common.account_name=="others-department")? "Other" : entry.common.account_name;
 				job.StartTimeString = GetDate(entry.common.start_time);

@@ -178,7 +178,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
                     continue;
                 }
 
-                JobValue job = new JobValue((int)jobEntry.common.job_number, modelName, jobType);
+                JobValue job = new JobValue(jobEntry.common.job_number, modelName, jobType);
 
                 // The account "others-department" is shown as "Other".
                 job.AccountName = jobEntry.common.account_name == "others-department" ? "Other" : jobEntry.common.account_name;

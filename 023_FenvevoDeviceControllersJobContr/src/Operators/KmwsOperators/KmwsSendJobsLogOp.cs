@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 		{
 			try
 			{
-				get_send_log_countResponse responce = (get_send_log_countResponse)service.get_send_log_count(new get_send_log_countRequest());
+				get_send_log_countResponse responce = service.get_send_log_count(new get_send_log_countRequest());
 				return responce.count;
 			}
 			catch (Exception exc)
@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 		{
 			try
 			{
-				get_send_log_countResponse responce = (get_send_log_countResponse)service.get_send_log_count(new get_send_log_countRequest());
+				get_send_log_countResponse responce = service.get_send_log_count(new get_send_log_countRequest());
 				return responce.count;
 			}
 			catch (Exception exc)
@@ -138,7 +138,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				if (entry.common == null)
 					continue;
 				
-				JobValue job = new JobValue((int)entry.common.job_number, modelName, jobType);
+				JobValue job = new JobValue(entry.common.job_number, modelName, jobType);
 				job.AccountName = (entry.common.account_name=="others-department")? "Other" : entry.common.account_name;
 				// Start and end times are epoch seconds, shown through JobValue's epoch
 				// conversion.
@@ -147,7 +147,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.KmwsOperators
 				
 				try
 				{
-					job.JobStatus = GetJobStatus((int)entry.common.result);
+					job.JobStatus = GetJobStatus(entry.common.result);
 				}
 				catch
 				{

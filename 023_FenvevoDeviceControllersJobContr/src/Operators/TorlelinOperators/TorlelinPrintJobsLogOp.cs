@@ -112,7 +112,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
 				// Entries without common data have no job number and are skipped.
 				if (entry.common == null) continue;
 
-				JobValue job = new JobValue((int)entry.common.job_number, modelName, jobType);
+				JobValue job = new JobValue(entry.common.job_number, modelName, jobType);
 
 				job.AccountName = (entry.common.account_name == "others-department") ? "Other" : entry.common.account_name;
 						job.EndTimeString = GetDate(entry.common.end_time);

@@ -115,7 +115,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                 if (job.common == null)
                     continue;
 
-                JobValue jv = new JobValue((int)job.common.job_number,
+                JobValue jv = new JobValue(job.common.job_number,
                    modelName, jobType);
 
                 jv.AccountName = job.common.account_name == "others-department" ? "Other" : job.common.account_name;

@@ -168,7 +168,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators.TorlelinOperators
                 if (job.common == null)
                     continue;
 
-                JobValue jv = new JobValue((int)job.common.job_number,
+                JobValue jv = new JobValue(job.common.job_number,
                    modelName, jobType);
 
                 // The device name "others-department" is shown as "Other".

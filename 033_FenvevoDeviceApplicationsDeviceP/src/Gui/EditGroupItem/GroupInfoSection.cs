@@ -121,7 +121,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui.EditGroupItem
 					List<decimal> list = new List<decimal>();
 					foreach (uint t in pEditGroup.listID)
 					{
-						list.Add((decimal)t);
+						list.Add(t);
 					}
 					checkerExceptionsID = new IntExceptionsTextBoxCheker(list);
 					checkerExceptionsID.RegisterTextBox(textBoxGroupID);

@@ -50,7 +50,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 			if (service == null || service.SourceController == null)
 				return;
 
-			IVMBController c = service.SourceController as IVMBController;
+			IVMBController c = service.SourceController;
 			UIController uic = new UIController(c, service.SourceController.GetHashCode().ToString(), true);
 			new DeviceVMB.Gui.DeviceVMB(uic)
 				{

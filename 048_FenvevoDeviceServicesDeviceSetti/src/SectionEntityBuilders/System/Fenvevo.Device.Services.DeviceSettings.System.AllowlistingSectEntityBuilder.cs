@@ -19,12 +19,12 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60360);
       listPropertyEntity1.PropertyAccessID = 1108936;
       listPropertyEntity1.ValuesPropertyId = 2157512;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       // 60360 is added before 60346, so it shows first despite the higher id.
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60346);
       listPropertyEntity2.PropertyAccessID = 1108922;
       listPropertyEntity2.ValuesPropertyId = 2157498;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
   }

@@ -25,11 +25,11 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60634);
       listPropertyEntity1.PropertyAccessID = 1109210;
       listPropertyEntity1.ValuesPropertyId = 2157786;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60635);
       listPropertyEntity2.PropertyAccessID = 1109211;
       listPropertyEntity2.ValuesPropertyId = 2157787;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       PropertyEntity propertyEntity1 = new PropertyEntity(60636);
       propertyEntity1.PropertyAccessID = 1109212;
       sectionEntity.AddProperty(propertyEntity1);
@@ -39,7 +39,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       // The track bars in this section set no LimitPropertyId.
       TrackBarPropertyEntity trackBarPropertyEntity1 = new TrackBarPropertyEntity(60638);
       trackBarPropertyEntity1.PropertyAccessID = 1109214;
-      sectionEntity.AddProperty((PropertyEntity) trackBarPropertyEntity1);
+      sectionEntity.AddProperty(trackBarPropertyEntity1);
       PropertyEntity propertyEntity3 = new PropertyEntity(60639);
       propertyEntity3.PropertyAccessID = 1109215;
       sectionEntity.AddProperty(propertyEntity3);
@@ -55,17 +55,17 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(60643);
       listPropertyEntity3.PropertyAccessID = 1109219;
       listPropertyEntity3.ValuesPropertyId = 2157795;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity3);
+      sectionEntity.AddProperty(listPropertyEntity3);
       ListPropertyEntity listPropertyEntity4 = new ListPropertyEntity(60644);
       listPropertyEntity4.PropertyAccessID = 1109220;
       listPropertyEntity4.ValuesPropertyId = 2157796;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity4);
+      sectionEntity.AddProperty(listPropertyEntity4);
       TrackBarPropertyEntity trackBarPropertyEntity2 = new TrackBarPropertyEntity(60645);
       trackBarPropertyEntity2.PropertyAccessID = 1109221;
-      sectionEntity.AddProperty((PropertyEntity) trackBarPropertyEntity2);
+      sectionEntity.AddProperty(trackBarPropertyEntity2);
       TrackBarPropertyEntity trackBarPropertyEntity3 = new TrackBarPropertyEntity(60646);
       trackBarPropertyEntity3.PropertyAccessID = 1109222;
-      sectionEntity.AddProperty((PropertyEntity) trackBarPropertyEntity3);
+      sectionEntity.AddProperty(trackBarPropertyEntity3);
       return sectionEntity;
     }
 
@@ -79,7 +79,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       listPropertyEntity.PropertyAccessID = 1053658;
       listPropertyEntity.IsInvisible = true;
       listPropertyEntity.ReadOnlyAvailableInMultiSet = true;
-      sectionEntity.Properties.Add((PropertyEntity) listPropertyEntity);
+      sectionEntity.Properties.Add(listPropertyEntity);
     }
   }
 }

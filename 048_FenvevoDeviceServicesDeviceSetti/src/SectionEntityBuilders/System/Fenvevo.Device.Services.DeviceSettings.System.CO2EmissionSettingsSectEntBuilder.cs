@@ -15,21 +15,21 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60691);
       listPropertyEntity1.PropertyAccessID = 1109267;
       listPropertyEntity1.ValuesPropertyId = 2157843;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60692);
       listPropertyEntity2.PropertyAccessID = 1109268;
       listPropertyEntity2.ValuesPropertyId = 2157844;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       // This track bar has no LimitPropertyId.
       TrackBarPropertyEntity trackBarPropertyEntity = new TrackBarPropertyEntity(60693);
       trackBarPropertyEntity.PropertyAccessID = 1109269;
-      sectionEntity.AddProperty((PropertyEntity) trackBarPropertyEntity);
+      sectionEntity.AddProperty(trackBarPropertyEntity);
       // The ids jump from 60693 to 60744. This is still a fixed offset from the access id: 1109320
       // and 2157896.
       ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(60744);
       listPropertyEntity3.PropertyAccessID = 1109320;
       listPropertyEntity3.ValuesPropertyId = 2157896;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity3);
+      sectionEntity.AddProperty(listPropertyEntity3);
       PropertyEntity propertyEntity1 = new PropertyEntity(60745);
       propertyEntity1.PropertyAccessID = 1109321;
       sectionEntity.AddProperty(propertyEntity1);

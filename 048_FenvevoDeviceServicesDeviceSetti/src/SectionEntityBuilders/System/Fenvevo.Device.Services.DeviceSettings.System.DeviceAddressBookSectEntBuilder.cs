@@ -15,7 +15,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity = new ListPropertyEntity(60649);
       listPropertyEntity.PropertyAccessID = 1109225;
       listPropertyEntity.ValuesPropertyId = 2157801;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity);
+      sectionEntity.AddProperty(listPropertyEntity);
       return sectionEntity;
     }
   }

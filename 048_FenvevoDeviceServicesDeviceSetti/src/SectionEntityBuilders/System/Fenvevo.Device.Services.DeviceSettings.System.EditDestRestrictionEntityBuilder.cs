@@ -16,11 +16,11 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(31311);
       listPropertyEntity1.PropertyAccessID = 1079887;
       listPropertyEntity1.ValuesPropertyId = 2128463;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(31312);
       listPropertyEntity2.PropertyAccessID = 1079888;
       listPropertyEntity2.ValuesPropertyId = 2128464;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
   }

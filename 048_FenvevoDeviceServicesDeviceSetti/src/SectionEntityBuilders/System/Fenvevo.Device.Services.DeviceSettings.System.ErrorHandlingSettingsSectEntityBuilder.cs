@@ -15,7 +15,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity = new ListPropertyEntity(60370);
       listPropertyEntity.PropertyAccessID = 1108946;
       listPropertyEntity.ValuesPropertyId = 2157522;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity);
+      sectionEntity.AddProperty(listPropertyEntity);
       return sectionEntity;
     }
   }

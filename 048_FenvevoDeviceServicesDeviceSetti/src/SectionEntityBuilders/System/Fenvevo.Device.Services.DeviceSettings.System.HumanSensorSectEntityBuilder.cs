@@ -19,11 +19,11 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60060);
       listPropertyEntity1.PropertyAccessID = 1108636;
       listPropertyEntity1.ValuesPropertyId = 2157212;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60061);
       listPropertyEntity2.PropertyAccessID = 1108637;
       listPropertyEntity2.ValuesPropertyId = 2157213;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
 

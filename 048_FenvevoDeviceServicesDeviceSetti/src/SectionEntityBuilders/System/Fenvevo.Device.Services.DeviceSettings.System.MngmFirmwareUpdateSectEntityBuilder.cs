@@ -16,11 +16,11 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60226);
       listPropertyEntity1.PropertyAccessID = 1108802;
       listPropertyEntity1.ValuesPropertyId = 2157378;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60594);
       listPropertyEntity2.PropertyAccessID = 1108802;
       listPropertyEntity2.ValuesPropertyId = 2157378;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
   }

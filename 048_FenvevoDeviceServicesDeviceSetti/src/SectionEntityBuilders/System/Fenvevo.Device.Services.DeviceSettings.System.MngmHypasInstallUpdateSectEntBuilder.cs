@@ -15,11 +15,11 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(60724);
       listPropertyEntity1.PropertyAccessID = 1109300;
       listPropertyEntity1.ValuesPropertyId = 2157876;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity1);
+      sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60725);
       listPropertyEntity2.PropertyAccessID = 1109301;
       listPropertyEntity2.ValuesPropertyId = 2157877;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity2);
+      sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
   }

@@ -22,7 +22,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity = new ListPropertyEntity(60759);
       listPropertyEntity.PropertyAccessID = 1109335;
       listPropertyEntity.ValuesPropertyId = 2157911;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity);
+      sectionEntity.AddProperty(listPropertyEntity);
       return sectionEntity;
     }
   }

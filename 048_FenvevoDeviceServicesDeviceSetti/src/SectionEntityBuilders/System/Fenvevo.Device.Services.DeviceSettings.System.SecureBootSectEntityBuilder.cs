@@ -19,7 +19,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       ListPropertyEntity listPropertyEntity = new ListPropertyEntity(60378);
       listPropertyEntity.PropertyAccessID = 1108954;
       listPropertyEntity.ValuesPropertyId = 2157530;
-      sectionEntity.AddProperty((PropertyEntity) listPropertyEntity);
+      sectionEntity.AddProperty(listPropertyEntity);
       return sectionEntity;
     }
   }

@@ -2044,7 +2044,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                                 }
                             }
                             // 0 is taken as the default speed and is not sent.
-                            if ((int)addr.FaxCommSpeed != 0)
+                            if (addr.FaxCommSpeed != 0)
                             {
                                 if (!SendSetMessage(OID_kmAddrFaxCommSpeed(index), (int)addr.FaxCommSpeed))
                                 {
@@ -2290,7 +2290,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                                     aErrorSettedProperties += "addr.FaxNumber, ";
                                 }
                             }
-                            if ((int)addr.FaxCommSpeed != 0)
+                            if (addr.FaxCommSpeed != 0)
                             {
                                 if (!SendSetMessage(OID_kmAddrFaxCommSpeed(index), (int)addr.FaxCommSpeed))
                                 {

@@ -135,7 +135,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this._maxSpecifiedUsers = maxSpecifiedUsers;
       this._multiSet = multiset;
       this.lVAddRemAccounts.ItemChecked += new ItemCheckedEventHandler(this.ListViewAddRemAccountsItemChecked);
-      this.lblHeader.Text = string.Format((IFormatProvider) null, LocalizeManager.GetLocalized(this.lblHeader.Text), (object) indvAddName) + "‎";
+      this.lblHeader.Text = string.Format(null, LocalizeManager.GetLocalized(this.lblHeader.Text), indvAddName) + "‎";
       this.tSBApplyFilter.Enabled = this.tSTBSearch.Text.Length > 0;
       AccountInfo.RefreshFromDevice = true;
       try
@@ -148,7 +148,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       }
       catch (Exception ex)
       {
-        AddIndividualAccounts.Logger.Debug((object) "AddAccounts.AddAccounts", ex);
+        AddIndividualAccounts.Logger.Debug("AddAccounts.AddAccounts", ex);
       }
     }
 
@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this._maxSpecifiedUsers = maxSpecifiedUsers;
       this._multiSet = multiset;
       this.lVAddRemAccounts.ItemChecked += new ItemCheckedEventHandler(this.ListViewAddRemAccountsItemChecked);
-      this.lblHeader.Text = string.Format((IFormatProvider) null, LocalizeManager.GetLocalized(this.lblHeader.Text), (object) indvAddName) + "‎";
+      this.lblHeader.Text = string.Format(null, LocalizeManager.GetLocalized(this.lblHeader.Text), indvAddName) + "‎";
       this.tSBApplyFilter.Enabled = this.tSTBSearch.Text.Length > 0;
       AccountInfo.RefreshFromDevice = true;
       try
@@ -182,7 +182,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       }
       catch (Exception ex)
       {
-        AddIndividualAccounts.Logger.Debug((object) "AddAccounts.AddAccounts", ex);
+        AddIndividualAccounts.Logger.Debug("AddAccounts.AddAccounts", ex);
       }
     }
 
@@ -257,7 +257,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this.btDeselectAll.Enabled = this.SelectedAccountsCount > 0;
       // Both counts refer to the rows currently listed, which the search filter may have narrowed.
       this.btSelectAll.Enabled = this.SelectedAccountsCount != this.AccountsCount;
-      this.lblCount.Text = string.Format((IFormatProvider) null, LocalizeManager.GetLocalized("sb_msg_accounts_count"), (object) this.SelectedAccountsCount.ToString("N0", (IFormatProvider) Thread.CurrentThread.CurrentUICulture), (object) this.AccountsCount.ToString("N0", (IFormatProvider) Thread.CurrentThread.CurrentUICulture));
+      this.lblCount.Text = string.Format(null, LocalizeManager.GetLocalized("sb_msg_accounts_count"), this.SelectedAccountsCount.ToString("N0", Thread.CurrentThread.CurrentUICulture), this.AccountsCount.ToString("N0", Thread.CurrentThread.CurrentUICulture));
       // The search box stays enabled while it holds text, even when nothing matches, so the filter
       // can still be cleared.
       this.tSTBSearch.Enabled = !string.IsNullOrEmpty(this.tSTBSearch.Text) || this.AccountsCount != 0;
@@ -323,7 +323,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
         for (int index1 = currentSelectedAccounts.Count - 1; index1 >= 0; --index1)
         {
           int index2 = index1;
-          if (!new B1Cheker(32, true, (string)null).CheckValue(currentSelectedAccounts[index2].AccountName) ||
+          if (!new B1Cheker(32, true, null).CheckValue(currentSelectedAccounts[index2].AccountName) ||
               !new SubnameChecker().CheckValue(currentSelectedAccounts[index2].AccountSubName))
           {
             accountContentList.Add(currentSelectedAccounts[index2]);
@@ -339,7 +339,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             {
               AccountContent current = enumerator.Current;
               // The subname appears in each line only when the locale supports subnames.
-              text1 = text1 + Environment.NewLine + (!LocaleChecker.IsSubnameAvailable ? string.Format((IFormatProvider) null, LocalizeManager.GetLocalized("accountInfo"), (object) current.AccountId, (object) current.AccountName) : string.Format((IFormatProvider) null, LocalizeManager.GetLocalized("accountInfoJapanese"), (object) current.AccountId, (object) current.AccountName, (object) current.AccountSubName));
+              text1 = text1 + Environment.NewLine + (!LocaleChecker.IsSubnameAvailable ? string.Format(null, LocalizeManager.GetLocalized("accountInfo"), current.AccountId, current.AccountName) : string.Format(null, LocalizeManager.GetLocalized("accountInfoJapanese"), current.AccountId, current.AccountName, current.AccountSubName));
             }
           }
           // Hand icon when nothing valid remains and the dialog stays open. Exclamation when the
@@ -450,7 +450,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       catch (Exception ex)
       {
         if (AddIndividualAccounts.Logger.IsDebugEnabled)
-          AddIndividualAccounts.Logger.Debug((object) "AddAccountIndividualAccounts.AddAccountsShown()", ex);
+          AddIndividualAccounts.Logger.Debug("AddAccountIndividualAccounts.AddAccountsShown()", ex);
       }
       this._isLoaded = true;
       this.lVAddRemAccounts.EndUpdate();
@@ -458,7 +458,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       int column = this.lVAddRemAccounts.Columns.IndexOfKey("ACCOUNT_ID");
       // _previousColumnName starts as ACCOUNT_ID with Descending order, so this call flips it to
       // Ascending. The first view is therefore sorted by ID ascending.
-      this.ListViewAddRemAccountsColumnClick((object) this.lVAddRemAccounts, new ColumnClickEventArgs(column));
+      this.ListViewAddRemAccountsColumnClick(lVAddRemAccounts, new ColumnClickEventArgs(column));
       Cursor.Current = Cursors.Default;
     }
 
@@ -507,7 +507,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       catch (Exception ex)
       {
         if (AddIndividualAccounts.Logger.IsDebugEnabled)
-          AddIndividualAccounts.Logger.Debug((object) "AddAccountIndividualAccounts.GetAccountsFromDevice()", ex);
+          AddIndividualAccounts.Logger.Debug("AddAccountIndividualAccounts.GetAccountsFromDevice()", ex);
         throw ex;
       }
     }
@@ -538,9 +538,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       }
       // The item's own text fills the checkbox column, so the ID and name land in the next two
       // columns.
-      listViewItem.SubItems.AddRange(new string[2] { accountContent.AccountId = strA, accountContent.AccountName= string.Format("{0}", (object)row["ACCOUNT_NAME"]) });
-      accountContent.AccountSubName = string.Format("{0}", (object)row["ACCOUNT_SUBNAME"]);
-      listViewItem.Tag = (object) accountContent;
+      listViewItem.SubItems.AddRange(new string[2] { accountContent.AccountId = strA, accountContent.AccountName= string.Format("{0}", row["ACCOUNT_NAME"]) });
+      accountContent.AccountSubName = string.Format("{0}", row["ACCOUNT_SUBNAME"]);
+      listViewItem.Tag = accountContent;
       this.lVAddRemAccounts.Items.Add(listViewItem);
       this.AccountContentList.Add(accountContent);
       this._initialStates[strA] = listViewItem.Checked;
@@ -564,7 +564,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
         }
       }
       listViewItem.SubItems.AddRange(new string[3] { accountContent.AccountId = accountContentFromDevice.AccountId, accountContent.AccountName = accountContentFromDevice.AccountName, accountContent.AccountSubName = accountContentFromDevice.AccountSubName });
-      listViewItem.Tag = (object)accountContent;
+      listViewItem.Tag = accountContent;
       this.lVAddRemAccounts.Items.Add(listViewItem);
       this.AccountContentList.Add(accountContent);
       this._initialStates[accountContentFromDevice.AccountId] = listViewItem.Checked;
@@ -584,7 +584,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
     /// </summary>
     private void ApplyFilter()
     {
-      string lower = string.Format("{0}", (object)this.tSTBSearch.Text).ToLower();
+      string lower = string.Format("{0}", tSTBSearch.Text).ToLower();
       this.lVAddRemAccounts.Items.Clear();
       this._isLoaded = false;
       foreach (AccountContent accountContent in this.AccountContentList)
@@ -603,7 +603,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             accountContent.AccountId,
             accountContent.AccountName
           });
-          listViewItem.Tag = (object) accountContent;
+          listViewItem.Tag = accountContent;
           this.lVAddRemAccounts.Items.Add(listViewItem);
         }
       }
@@ -621,13 +621,13 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
     {
       if (WorkbenchForm.Instance.IsHelpFileENorJA)
       {
-        Help.ShowHelp((Control) new Form(),
+        Help.ShowHelp(new Form(),
                       WorkbenchForm.Instance.HelpFilePath,
                       HelpNavigator.Topic,
-                      (object)HelpTopicTitles.GetNewTopicTitle(this.GetType().Name));
+                      HelpTopicTitles.GetNewTopicTitle(this.GetType().Name));
         return;
       }
-      Help.ShowHelp((Control) new Form(), WorkbenchForm.Instance.HelpFilePath, HelpNavigator.Topic, (object) HelpTopicTitles.GetOldTopicTitle(this.GetType().Name));
+      Help.ShowHelp(new Form(), WorkbenchForm.Instance.HelpFilePath, HelpNavigator.Topic, HelpTopicTitles.GetOldTopicTitle(this.GetType().Name));
     }
 
     /// <summary>
@@ -661,7 +661,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this._order = column.Name == this._previousColumnName ? (this._order == SortOrder.Descending ? SortOrder.Ascending : SortOrder.Descending) : SortOrder.Ascending;
       this._previousColumnName = column.Name;
       ((ListView) sender).SetSortIcon(e.Column, this._order);
-      this.lVAddRemAccounts.ListViewItemSorter = (System.Collections.IComparer) new AccountItemComparer(column, this._order);
+      this.lVAddRemAccounts.ListViewItemSorter = new AccountItemComparer(column, this._order);
     }
 
     /// <summary>
@@ -717,7 +717,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
 
     private void InitializeComponent()
     {
-      this.components = (System.ComponentModel.IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof (AddIndividualAccounts));
       this.tLPAddRemoveDevices = new TableLayoutPanel();
       this.pnlAccountInfo = new Panel();
@@ -743,14 +743,14 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this.pnlControl.SuspendLayout();
       this.SuspendLayout();
       this.tLPAddRemoveDevices.BackColor = Color.Transparent;
-      resources.ApplyResources((object) this.tLPAddRemoveDevices, "tLPAddRemoveDevices");
-      this.tLPAddRemoveDevices.Controls.Add((Control) this.pnlAccountInfo, 0, 1);
-      this.tLPAddRemoveDevices.Controls.Add((Control) this.pnlHeader, 0, 0);
-      this.tLPAddRemoveDevices.Controls.Add((Control) this.pnlControl, 0, 2);
+      resources.ApplyResources(tLPAddRemoveDevices, "tLPAddRemoveDevices");
+      this.tLPAddRemoveDevices.Controls.Add(pnlAccountInfo, 0, 1);
+      this.tLPAddRemoveDevices.Controls.Add(pnlHeader, 0, 0);
+      this.tLPAddRemoveDevices.Controls.Add(pnlControl, 0, 2);
       this.tLPAddRemoveDevices.Name = "tLPAddRemoveDevices";
-      this.pnlAccountInfo.Controls.Add((Control) this.lVAddRemAccounts);
-      this.pnlAccountInfo.Controls.Add((Control) this.tSAccountInfo);
-      resources.ApplyResources((object) this.pnlAccountInfo, "pnlAccountInfo");
+      this.pnlAccountInfo.Controls.Add(lVAddRemAccounts);
+      this.pnlAccountInfo.Controls.Add(tSAccountInfo);
+      resources.ApplyResources(pnlAccountInfo, "pnlAccountInfo");
       this.pnlAccountInfo.Name = "pnlAccountInfo";
       this.lVAddRemAccounts.Activation = ItemActivation.OneClick;
       this.lVAddRemAccounts.BorderStyle = BorderStyle.FixedSingle;
@@ -761,7 +761,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
         this.ACCOUNT_ID,
         this.ACCOUNT_NAME
       });
-      resources.ApplyResources((object) this.lVAddRemAccounts, "lVAddRemAccounts");
+      resources.ApplyResources(lVAddRemAccounts, "lVAddRemAccounts");
       this.lVAddRemAccounts.FullRowSelect = true;
       this.lVAddRemAccounts.GridLines = true;
       this.lVAddRemAccounts.HideSelection = false;
@@ -773,67 +773,67 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       this.lVAddRemAccounts.ColumnWidthChanging += new ColumnWidthChangingEventHandler(this.ListViewAddRemAccountsColumnWidthChanging);
       this.lVAddRemAccounts.ItemCheck += new ItemCheckEventHandler(this.ListViewAddRemAccountsItemCheck);
       this.lVAddRemAccounts.MouseClick += new MouseEventHandler(this.ListViewAddRemAccountsMouseClick);
-      resources.ApplyResources((object) this.cHChecking, "cHChecking");
+      resources.ApplyResources(cHChecking, "cHChecking");
       this.ACCOUNT_ID.Name = "ACCOUNT_ID";
-      resources.ApplyResources((object) this.ACCOUNT_ID, "ACCOUNT_ID");
+      resources.ApplyResources(ACCOUNT_ID, "ACCOUNT_ID");
       this.ACCOUNT_NAME.Name = "ACCOUNT_NAME";
-      resources.ApplyResources((object) this.ACCOUNT_NAME, "ACCOUNT_NAME");
+      resources.ApplyResources(ACCOUNT_NAME, "ACCOUNT_NAME");
       this.tSAccountInfo.ImageScalingSize = new Size(20, 20);
       this.tSAccountInfo.Items.AddRange(new ToolStripItem[2]
       {
-        (ToolStripItem) this.tSBApplyFilter,
-        (ToolStripItem) this.tSTBSearch
+         tSBApplyFilter,
+         tSTBSearch
       });
-      resources.ApplyResources((object) this.tSAccountInfo, "tSAccountInfo");
+      resources.ApplyResources(tSAccountInfo, "tSAccountInfo");
       this.tSAccountInfo.Name = "tSAccountInfo";
       this.tSBApplyFilter.Alignment = ToolStripItemAlignment.Right;
       this.tSBApplyFilter.DisplayStyle = ToolStripItemDisplayStyle.Image;
-      this.tSBApplyFilter.Image = (Image) Properties.Resources.Clear_Quick_Search;
-      resources.ApplyResources((object) this.tSBApplyFilter, "tSBApplyFilter");
+      this.tSBApplyFilter.Image = Properties.Resources.Clear_Quick_Search;
+      resources.ApplyResources(tSBApplyFilter, "tSBApplyFilter");
       this.tSBApplyFilter.Name = "tSBApplyFilter";
       this.tSBApplyFilter.Click += new EventHandler(this.TSbApplyFilterClick);
       this.tSTBSearch.Alignment = ToolStripItemAlignment.Right;
       this.tSTBSearch.BorderStyle = BorderStyle.FixedSingle;
-      resources.ApplyResources((object) this.tSTBSearch, "tSTBSearch");
+      resources.ApplyResources(tSTBSearch, "tSTBSearch");
       this.tSTBSearch.Name = "tSTBSearch";
       this.tSTBSearch.TextChanged += new EventHandler(this.TStbSearchTextChanged);
-      this.pnlHeader.Controls.Add((Control) this.lblHeader);
-      resources.ApplyResources((object) this.pnlHeader, "pnlHeader");
+      this.pnlHeader.Controls.Add(lblHeader);
+      resources.ApplyResources(pnlHeader, "pnlHeader");
       this.pnlHeader.Name = "pnlHeader";
-      resources.ApplyResources((object) this.lblHeader, "lblHeader");
+      resources.ApplyResources(lblHeader, "lblHeader");
       this.lblHeader.Name = "lblHeader";
       this.pnlControl.BackColor = Color.Transparent;
-      this.pnlControl.Controls.Add((Control) this.lblCount);
-      this.pnlControl.Controls.Add((Control) this.btCancel);
-      this.pnlControl.Controls.Add((Control) this.btOK);
-      this.pnlControl.Controls.Add((Control) this.btDeselectAll);
-      this.pnlControl.Controls.Add((Control) this.btSelectAll);
-      resources.ApplyResources((object) this.pnlControl, "pnlControl");
+      this.pnlControl.Controls.Add(lblCount);
+      this.pnlControl.Controls.Add(btCancel);
+      this.pnlControl.Controls.Add(btOK);
+      this.pnlControl.Controls.Add(btDeselectAll);
+      this.pnlControl.Controls.Add(btSelectAll);
+      resources.ApplyResources(pnlControl, "pnlControl");
       this.pnlControl.Name = "pnlControl";
-      resources.ApplyResources((object) this.lblCount, "lblCount");
+      resources.ApplyResources(lblCount, "lblCount");
       this.lblCount.Name = "lblCount";
-      resources.ApplyResources((object) this.btCancel, "btCancel");
+      resources.ApplyResources(btCancel, "btCancel");
       this.btCancel.DialogResult = DialogResult.Cancel;
       this.btCancel.Name = "btCancel";
       this.btCancel.UseVisualStyleBackColor = true;
       this.btCancel.Click += new EventHandler(this.ButtonCancelClick);
-      resources.ApplyResources((object) this.btOK, "btOK");
+      resources.ApplyResources(btOK, "btOK");
       this.btOK.Name = "btOK";
       this.btOK.UseVisualStyleBackColor = true;
       this.btOK.Click += new EventHandler(this.ButtonOkClick);
-      resources.ApplyResources((object) this.btDeselectAll, "btDeselectAll");
+      resources.ApplyResources(btDeselectAll, "btDeselectAll");
       this.btDeselectAll.Name = "btDeselectAll";
       this.btDeselectAll.UseVisualStyleBackColor = true;
       this.btDeselectAll.Click += new EventHandler(this.ButtonDeselectAllClick);
-      resources.ApplyResources((object) this.btSelectAll, "btSelectAll");
+      resources.ApplyResources(btSelectAll, "btSelectAll");
       this.btSelectAll.Name = "btSelectAll";
       this.btSelectAll.UseVisualStyleBackColor = true;
       this.btSelectAll.Click += new EventHandler(this.ButtonSelectAllClick);
-      this.AcceptButton = (IButtonControl) this.btOK;
+      this.AcceptButton = btOK;
       this.AutoScaleMode = AutoScaleMode.Inherit;
-      this.CancelButton = (IButtonControl) this.btCancel;
-      resources.ApplyResources((object) this, "$this");
-      this.Controls.Add((Control) this.tLPAddRemoveDevices);
+      this.CancelButton = btCancel;
+      resources.ApplyResources(this, "$this");
+      this.Controls.Add(tLPAddRemoveDevices);
       this.Name = nameof (AddIndividualAccounts);
       this.SizeGripStyle = SizeGripStyle.Show;
       this.Shown += new EventHandler(this.AddAccountsShown);

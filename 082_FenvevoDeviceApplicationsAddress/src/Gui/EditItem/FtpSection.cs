@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         {
             get
             {
-                return (Panel)this.cpnlSection;
+                return cpnlSection;
             }
         }
 
@@ -77,7 +77,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // The host box gets a checker with the default character set at once, so it is
             // validated before the device model is known. RenderPropertyValue drops this checker
             // after the host value is shown.
-            this.hostValidator = (TextBoxValueChecker)new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
+            this.hostValidator = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             this.hostValidator.RegisterTextBox(this.tbFtpHost);
             this.AddValueChecker(this.hostValidator);
         }
@@ -88,8 +88,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // Any missing link (no controller, no model, no personal model) skips all length and
             // character-set limits; the boxes then keep their designer defaults.
             IndvAddressBookPropertyController addBookFlowController = this.GetFlowController() as IndvAddressBookPropertyController;
-            AddressBookModel addressBookModel = addBookFlowController == null ? (AddressBookModel)null : addBookFlowController.Model;
-            PersonalModel personalModel = addressBookModel == null ? (PersonalModel)null : addressBookModel.PersonalModel;
+            AddressBookModel addressBookModel = addBookFlowController == null ? null : addBookFlowController.Model;
+            PersonalModel personalModel = addressBookModel == null ? null : addressBookModel.PersonalModel;
             FieldDescription fieldDescription;
             if (personalModel != null)
             {
@@ -103,24 +103,24 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                     // default checker from the constructor stays registered until the host value
                     // is rendered.
                     TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(fieldDescription.CharacterSet);
-                    ((TextBoxValueChecker)charSetChecker).RegisterTextBox(this.tbFtpHost);
-                    this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+                    charSetChecker.RegisterTextBox(this.tbFtpHost);
+                    this.AddValueChecker(charSetChecker);
                 }
                 fieldDescription = personalModel.FtpLogin;
                 if (fieldDescription != null)
                 {
                     this.tbFtpLogin.MaxLength = fieldDescription.Length;
                     TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(fieldDescription.CharacterSet);
-                    ((TextBoxValueChecker)charSetChecker).RegisterTextBox(this.tbFtpLogin);
-                    this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+                    charSetChecker.RegisterTextBox(this.tbFtpLogin);
+                    this.AddValueChecker(charSetChecker);
                 }
                 fieldDescription = personalModel.FtpPassword;
                 if (fieldDescription != null)
                 {
                     this.tbFtpPass.MaxLength = fieldDescription.Length;
                     TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(fieldDescription.CharacterSet);
-                    ((TextBoxValueChecker)charSetChecker).RegisterTextBox((TextBox)this.tbFtpPass);
-                    this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+                    charSetChecker.RegisterTextBox(tbFtpPass);
+                    this.AddValueChecker(charSetChecker);
                 }
                 fieldDescription = personalModel.FtpPath;
                 if (fieldDescription != null)
@@ -132,8 +132,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         fieldDescription.CharacterSet = "A5";
                     this.tbFtpPath.MaxLength = fieldDescription.Length;
                     TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(fieldDescription.CharacterSet);
-                    ((TextBoxValueChecker)charSetChecker).RegisterTextBox(this.tbFtpPath);
-                    this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+                    charSetChecker.RegisterTextBox(this.tbFtpPath);
+                    this.AddValueChecker(charSetChecker);
                 }
             }
             // Each panel's Tag holds the same property ID as its entity (1025 host, 1029 port,
@@ -141,15 +141,15 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // either changes.
             SectionEntity machineEntity = new SectionEntity();
             PropertyEntity propFtpHost = new PropertyEntity(1025);
-            this.pnlFtpHost.Tag = (object)1025;
+            this.pnlFtpHost.Tag = 1025;
             PropertyEntity propFtpPort = new PropertyEntity(1029);
-            this.pnlFtpPort.Tag = (object)1029;
+            this.pnlFtpPort.Tag = 1029;
             PropertyEntity propFtpPath = new PropertyEntity(1026);
-            this.pnlFtpPath.Tag = (object)1026;
+            this.pnlFtpPath.Tag = 1026;
             PropertyEntity propFtpUser = new PropertyEntity(1027);
-            this.pnlFtpUser.Tag = (object)1027;
+            this.pnlFtpUser.Tag = 1027;
             PropertyEntity propFtpPass = new PropertyEntity(1028);
-            this.pnlFtpPassword.Tag = (object)1028;
+            this.pnlFtpPassword.Tag = 1028;
             machineEntity.AddProperties((IEnumerable<PropertyEntity>)new PropertyEntity[5]
             {
         propFtpHost,
@@ -172,7 +172,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // The default-set host checker is removed once the device value has been rendered,
             // leaving only the device-specific checker.
             TextBoxValueChecker hostValidator = this.hostValidator;
-            ((TextBoxValueChecker)hostValidator).UnregisterTextBox(this.tbFtpHost);
+            hostValidator.UnregisterTextBox(this.tbFtpHost);
         }
 
         /// <inheritdoc />
@@ -188,7 +188,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = (IContainer)new Container();
+            this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FtpSection));
             this.cpnlSection = new AutoSizeCollapsible(this.components);
             this.flowPanel = new FlowLayoutPanel();
@@ -218,71 +218,71 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             this.SuspendLayout();
             this.cpnlSection.BackColor = Color.White;
             this.cpnlSection.Collapsed = false;
-            this.cpnlSection.Controls.Add((Control)this.flowPanel);
+            this.cpnlSection.Controls.Add(flowPanel);
             this.cpnlSection.FocusedTitleColor = Color.DeepSkyBlue;
-            resources.ApplyResources((object)this.cpnlSection, "cpnlSection");
+            resources.ApplyResources(cpnlSection, "cpnlSection");
             this.cpnlSection.Name = "cpnlSection";
             this.cpnlSection.TitleBackColor = Color.AliceBlue;
             this.cpnlSection.TitleForeColor = SystemColors.ControlText;
-            resources.ApplyResources((object)this.flowPanel, "flowPanel");
-            this.flowPanel.Controls.Add((Control)this.pnlFtpHost);
-            this.flowPanel.Controls.Add((Control)this.pnlFtpPort);
-            this.flowPanel.Controls.Add((Control)this.pnlFtpPath);
-            this.flowPanel.Controls.Add((Control)this.pnlFtpUser);
-            this.flowPanel.Controls.Add((Control)this.pnlFtpPassword);
+            resources.ApplyResources(flowPanel, "flowPanel");
+            this.flowPanel.Controls.Add(pnlFtpHost);
+            this.flowPanel.Controls.Add(pnlFtpPort);
+            this.flowPanel.Controls.Add(pnlFtpPath);
+            this.flowPanel.Controls.Add(pnlFtpUser);
+            this.flowPanel.Controls.Add(pnlFtpPassword);
             this.flowPanel.Name = "flowPanel";
-            this.pnlFtpHost.Controls.Add((Control)this.tbFtpHost);
-            this.pnlFtpHost.Controls.Add((Control)this.label6);
-            resources.ApplyResources((object)this.pnlFtpHost, "pnlFtpHost");
+            this.pnlFtpHost.Controls.Add(tbFtpHost);
+            this.pnlFtpHost.Controls.Add(label6);
+            resources.ApplyResources(pnlFtpHost, "pnlFtpHost");
             this.pnlFtpHost.Name = "pnlFtpHost";
             this.tbFtpHost.BorderStyle = BorderStyle.FixedSingle;
-            resources.ApplyResources((object)this.tbFtpHost, "tbFtpHost");
+            resources.ApplyResources(tbFtpHost, "tbFtpHost");
             this.tbFtpHost.Name = "tbFtpHost";
-            resources.ApplyResources((object)this.label6, "label6");
+            resources.ApplyResources(label6, "label6");
             this.label6.Name = "label6";
-            this.pnlFtpPort.Controls.Add((Control)this.nmrFtpPort);
-            this.pnlFtpPort.Controls.Add((Control)this.label1);
-            resources.ApplyResources((object)this.pnlFtpPort, "pnlFtpPort");
+            this.pnlFtpPort.Controls.Add(nmrFtpPort);
+            this.pnlFtpPort.Controls.Add(label1);
+            resources.ApplyResources(pnlFtpPort, "pnlFtpPort");
             this.pnlFtpPort.Name = "pnlFtpPort";
-            resources.ApplyResources((object)this.nmrFtpPort, "nmrFtpPort");
+            resources.ApplyResources(nmrFtpPort, "nmrFtpPort");
             this.nmrFtpPort.Maximum = new decimal(new int[4] { 65535, 0, 0, 0 });
             this.nmrFtpPort.Minimum = new decimal(new int[4] { 1, 0, 0, 0 });
             this.nmrFtpPort.Name = "nmrFtpPort";
             this.nmrFtpPort.Value = new decimal(new int[4] { 1, 0, 0, 0 });
-            resources.ApplyResources((object)this.label1, "label1");
+            resources.ApplyResources(label1, "label1");
             this.label1.Name = "label1";
-            this.pnlFtpPath.Controls.Add((Control)this.tbFtpPath);
-            this.pnlFtpPath.Controls.Add((Control)this.label7);
-            resources.ApplyResources((object)this.pnlFtpPath, "pnlFtpPath");
+            this.pnlFtpPath.Controls.Add(tbFtpPath);
+            this.pnlFtpPath.Controls.Add(label7);
+            resources.ApplyResources(pnlFtpPath, "pnlFtpPath");
             this.pnlFtpPath.Name = "pnlFtpPath";
             this.tbFtpPath.BorderStyle = BorderStyle.FixedSingle;
-            resources.ApplyResources((object)this.tbFtpPath, "tbFtpPath");
+            resources.ApplyResources(tbFtpPath, "tbFtpPath");
             this.tbFtpPath.Name = "tbFtpPath";
-            resources.ApplyResources((object)this.label7, "label7");
+            resources.ApplyResources(label7, "label7");
             this.label7.Name = "label7";
-            this.pnlFtpUser.Controls.Add((Control)this.tbFtpLogin);
-            this.pnlFtpUser.Controls.Add((Control)this.label8);
-            resources.ApplyResources((object)this.pnlFtpUser, "pnlFtpUser");
+            this.pnlFtpUser.Controls.Add(tbFtpLogin);
+            this.pnlFtpUser.Controls.Add(label8);
+            resources.ApplyResources(pnlFtpUser, "pnlFtpUser");
             this.pnlFtpUser.Name = "pnlFtpUser";
             this.tbFtpLogin.BorderStyle = BorderStyle.FixedSingle;
-            resources.ApplyResources((object)this.tbFtpLogin, "tbFtpLogin");
+            resources.ApplyResources(tbFtpLogin, "tbFtpLogin");
             this.tbFtpLogin.Name = "tbFtpLogin";
-            resources.ApplyResources((object)this.label8, "label8");
+            resources.ApplyResources(label8, "label8");
             this.label8.Name = "label8";
-            this.pnlFtpPassword.Controls.Add((Control)this.tbFtpPass);
-            this.pnlFtpPassword.Controls.Add((Control)this.label9);
-            resources.ApplyResources((object)this.pnlFtpPassword, "pnlFtpPassword");
+            this.pnlFtpPassword.Controls.Add(tbFtpPass);
+            this.pnlFtpPassword.Controls.Add(label9);
+            resources.ApplyResources(pnlFtpPassword, "pnlFtpPassword");
             this.pnlFtpPassword.Name = "pnlFtpPassword";
             this.tbFtpPass.BorderStyle = BorderStyle.FixedSingle;
-            resources.ApplyResources((object)this.tbFtpPass, "tbFtpPass");
+            resources.ApplyResources(tbFtpPass, "tbFtpPass");
             this.tbFtpPass.Name = "tbFtpPass";
             this.tbFtpPass.UseSystemPasswordChar = true;
-            resources.ApplyResources((object)this.label9, "label9");
+            resources.ApplyResources(label9, "label9");
             this.label9.Name = "label9";
             this.AutoScaleMode = AutoScaleMode.Inherit;
-            this.Controls.Add((Control)this.cpnlSection);
+            this.Controls.Add(cpnlSection);
             this.Name = "FtpSection";
-            resources.ApplyResources((object)this, "$this");
+            resources.ApplyResources(this, "$this");
             this.cpnlSection.ResumeLayout(false);
             this.cpnlSection.PerformLayout();
             this.flowPanel.ResumeLayout(false);

@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         {
             get
             {
-                return (Panel)this.cpnlSection;
+                return cpnlSection;
             }
         }
 
@@ -66,9 +66,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // held in.
             MailTextBoxCheker mailChecker = new MailTextBoxCheker();
             mailChecker.RegisterTextBox(this.textBoxMail);
-            this.AddValueChecker((TextBoxValueChecker)mailChecker);
+            this.AddValueChecker(mailChecker);
             charSetChecker.RegisterTextBox(this.textBoxMail);
-            this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+            this.AddValueChecker(charSetChecker);
         }
 
         /// <inheritdoc />
@@ -87,12 +87,12 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // A further default-set checker is registered on the mail box each time this runs, in
             // addition to the one from the constructor.
             TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
-            ((TextBoxValueChecker)charSetChecker).RegisterTextBox(this.textBoxMail);
-            this.AddValueChecker((TextBoxValueChecker)charSetChecker);
+            charSetChecker.RegisterTextBox(this.textBoxMail);
+            this.AddValueChecker(charSetChecker);
             PropertyEntity propertyE = new PropertyEntity(769);
             // The Tag must match the entity's property ID (769) so the panel and the property stay
             // linked.
-            this.pnlMail.Tag = (object)769;
+            this.pnlMail.Tag = 769;
             machineEntity.AddProperties((IEnumerable<PropertyEntity>)new PropertyEntity[1]
             {
         propertyE
@@ -110,7 +110,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new Container();
+            this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MailSection));
             this.cpnlSection = new AutoSizeCollapsible(this.components);
             this.flowPanel = new FlowLayoutPanel();
@@ -123,27 +123,27 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             this.SuspendLayout();
             this.cpnlSection.BackColor = Color.White;
             this.cpnlSection.Collapsed = false;
-            this.cpnlSection.Controls.Add((Control)this.flowPanel);
+            this.cpnlSection.Controls.Add(flowPanel);
             this.cpnlSection.FocusedTitleColor = Color.DeepSkyBlue;
-            resources.ApplyResources((object)this.cpnlSection, "cpnlSection");
+            resources.ApplyResources(cpnlSection, "cpnlSection");
             this.cpnlSection.Name = "cpnlSection";
             this.cpnlSection.TitleBackColor = Color.AliceBlue;
             this.cpnlSection.TitleForeColor = SystemColors.ControlText;
-            resources.ApplyResources((object)this.flowPanel, "flowPanel");
-            this.flowPanel.Controls.Add((Control)this.pnlMail);
+            resources.ApplyResources(flowPanel, "flowPanel");
+            this.flowPanel.Controls.Add(pnlMail);
             this.flowPanel.Name = "flowPanel";
-            this.pnlMail.Controls.Add((Control)this.textBoxMail);
-            this.pnlMail.Controls.Add((Control)this.label1);
-            resources.ApplyResources((object)this.pnlMail, "pnlMail");
+            this.pnlMail.Controls.Add(textBoxMail);
+            this.pnlMail.Controls.Add(label1);
+            resources.ApplyResources(pnlMail, "pnlMail");
             this.pnlMail.Name = "pnlMail";
-            resources.ApplyResources((object)this.textBoxMail, "textBoxMail");
+            resources.ApplyResources(textBoxMail, "textBoxMail");
             this.textBoxMail.Name = "textBoxMail";
-            resources.ApplyResources((object)this.label1, "label1");
+            resources.ApplyResources(label1, "label1");
             this.label1.Name = "label1";
             this.AutoScaleMode = AutoScaleMode.Inherit;
-            this.Controls.Add((Control)this.cpnlSection);
+            this.Controls.Add(cpnlSection);
             this.Name = "MailSection";
-            resources.ApplyResources((object)this, "$this");
+            resources.ApplyResources(this, "$this");
             this.cpnlSection.ResumeLayout(false);
             this.cpnlSection.PerformLayout();
             this.flowPanel.ResumeLayout(false);

@@ -70,13 +70,13 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                 if (abModel != null)
                 {
                     PersonalModel personalModel = abModel.PersonalModel;
-                    if ((object)personalModel != null)
+                    if (personalModel != null)
                     {
                         FieldDescription smbHostName;
 
                         // Each field is configured only when its description exists. A missing one
                         // leaves that text box at its designer defaults.
-                        if ((object)(smbHostName = personalModel.SmbHostname) != null)
+                        if ((smbHostName = personalModel.SmbHostname) != null)
                         {
                             tbSmbHost.MaxLength = smbHostName.Length;
                             TextBoxValueCharSetChecker valueChecker = new TextBoxValueCharSetChecker(smbHostName.CharacterSet);
@@ -86,7 +86,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
                         FieldDescription smbLogin;
 
-                        if ((object)(smbLogin = personalModel.SmbLogin) != null)
+                        if ((smbLogin = personalModel.SmbLogin) != null)
                         {
                             Model_smbloginCharset = smbLogin.CharacterSet;
                             Model_smbloginLength = smbLogin.Length;
@@ -98,7 +98,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
                         FieldDescription smbPass;
 
-                        if ((object)(smbPass = personalModel.SmbPassword) != null)
+                        if ((smbPass = personalModel.SmbPassword) != null)
                         {
                             tbSmbPass.MaxLength = smbPass.Length;
                             // Unlike the other fields, the password checker uses a fixed pattern
@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
                         FieldDescription smbPath;
 
-                        if ((object)(smbPath = personalModel.SmbPath) != null)
+                        if ((smbPath = personalModel.SmbPath) != null)
                         {
                             tbSmbPath.MaxLength = smbPath.Length;
                             TextBoxValueCharSetChecker valueChecker = new TextBoxValueCharSetChecker(smbPath.CharacterSet);

@@ -462,7 +462,7 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
 						attributes.Add("snmp-v3-encryption", parameters.EncryptionMode);
 
 						SnmpTarget target = null;
-						ISnmpAdaptor iSnmpAdaptor = (ISnmpAdaptor)snmpAdaptor;
+						ISnmpAdaptor iSnmpAdaptor = snmpAdaptor;
 						if (iSnmpAdaptor == null)
 							return;
 

@@ -286,7 +286,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
         {
             get
             {
-                return ((int)parameters.MultiSetDestinationType == (int)MultiSetDestinationType.Account) ?
+                return (parameters.MultiSetDestinationType == (int)MultiSetDestinationType.Account) ?
                     LocalizeManager.GetLocalized("mapp_step_title_account") : LocalizeManager.GetLocalized("mapp_step_title_device");
             }
         }

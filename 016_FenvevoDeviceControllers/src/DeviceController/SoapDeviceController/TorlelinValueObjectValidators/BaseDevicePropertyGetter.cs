@@ -29,12 +29,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         {
             uint capacity = 0;
             // get this device applicable tray integer ids
-            RequestResult deviceTrayIds = _deviceController.GetProperty((int)DeviceProperty.DEFAULT_TRAY_INTEGER_IDS) as RequestResult;
+            RequestResult deviceTrayIds = _deviceController.GetProperty(DeviceProperty.DEFAULT_TRAY_INTEGER_IDS) as RequestResult;
             if (deviceTrayIds != null && !deviceTrayIds.isError())
             {
                 // get UI displayed tray strings list that used in properties
                 // and the string value for default tray id 
-                RequestResult trayStringForDislplay = _deviceController.GetProperty((int)DeviceProperty.TRAY_STRING_LIST) as RequestResult;
+                RequestResult trayStringForDislplay = _deviceController.GetProperty(DeviceProperty.TRAY_STRING_LIST) as RequestResult;
                 if (trayStringForDislplay != null && !trayStringForDislplay.isError() &&
                     trayStringForDislplay.VectorValue != null)
                 {
@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
                     }
 
                     // use tray's index get tray's capacity integer id
-                    RequestResult rrtTrayCapacityVector = _deviceController.GetProperty((int)DeviceProperty.TRAY_CAPACITY_INTEGER_ID_LIST) as RequestResult;
+                    RequestResult rrtTrayCapacityVector = _deviceController.GetProperty(DeviceProperty.TRAY_CAPACITY_INTEGER_ID_LIST) as RequestResult;
                     // The found flag is required because after a miss the index equals the list
                     // count and would point at the wrong entry.
                     if (rrtTrayCapacityVector != null && !rrtTrayCapacityVector.isError() &&
@@ -72,7 +72,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         public bool IsFaxBoardInstalled()
         {
             bool faxInstalled = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.IS_FAX_INSTALLED) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty(DeviceProperty.IS_FAX_INSTALLED) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 // Only the exact string "Yes" counts as installed; "yes" or "YES" read as not
@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         public bool IsFinisherAttached()
         {
             bool finisherAttached = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.FINISHER_INSTALLED) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty(DeviceProperty.FINISHER_INSTALLED) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 finisherAttached = String.CompareOrdinal(rrobj.getValue().ToString(), "Yes") == 0;
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         {
             // Stays null when the property is unavailable or returns an error.
             string swVersion = null;
-            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.FAX_VERSION) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty(DeviceProperty.FAX_VERSION) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 swVersion = rrobj.StringValue;
@@ -107,7 +107,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         public bool HasHddOrSsd()
         {
             bool hdInstalled = false;
-            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.HARD_DISK_PRESENT) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty(DeviceProperty.HARD_DISK_PRESENT) as RequestResult;
             if (rrobj != null && !rrobj.isError())
             {
                 hdInstalled = String.CompareOrdinal(rrobj.getValue().ToString(), "Yes") == 0;
@@ -118,7 +118,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.SoapDeviceController.KmwsV
         public UInt32 GetMaximumNumberJobLog()
         {
             UInt32 maxJobEntries = 0;
-            RequestResult rrobj = _deviceController.GetProperty((int)DeviceProperty.LIMIT_JOB_LOG_ENTRIES) as RequestResult;
+            RequestResult rrobj = _deviceController.GetProperty(DeviceProperty.LIMIT_JOB_LOG_ENTRIES) as RequestResult;
             if (rrobj != null && !rrobj.isError() &&
                     rrobj.VectorValue != null)
             {

@@ -534,7 +534,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 			this.grdDevices.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			columnHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			columnHeadersStyle.BackColor = System.Drawing.Color.Gainsboro;
-			columnHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			columnHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			columnHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
 			columnHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			columnHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -548,7 +548,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 				this.modelNameColumn});
 			defaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
-			defaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			defaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			defaultCellStyle.ForeColor = System.Drawing.Color.Black;
 			defaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -559,10 +559,10 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.ManageProfiles.Wiza
 			this.grdDevices.Name = "grdDevices";
 			this.grdDevices.ReadOnly = true;
 			rowHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-			rowHeadersStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
-			rowHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			rowHeadersStyle.BackColor = System.Drawing.Color.FromArgb(((byte)(225)), ((byte)(225)), ((byte)(225)));
+			rowHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			rowHeadersStyle.ForeColor = System.Drawing.Color.Black;
-			rowHeadersStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
+			rowHeadersStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((byte)(225)), ((byte)(225)), ((byte)(225)));
 			rowHeadersStyle.SelectionForeColor = System.Drawing.Color.Black;
 			rowHeadersStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.grdDevices.RowHeadersDefaultCellStyle = rowHeadersStyle;

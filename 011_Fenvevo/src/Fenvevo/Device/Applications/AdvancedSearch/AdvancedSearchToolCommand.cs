@@ -8,7 +8,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
 		{
             // Device is kept when the view id matches none of the known kinds.
             ManageType manageType = ManageType.Device;
-            IManagerView managerView = (IManagerView)WorkbenchForm.Instance.ActiveManagerView;
+            IManagerView managerView = WorkbenchForm.Instance.ActiveManagerView;
             if (managerView != null) {
                 if (managerView.ViewId.Contains("DeviceInfo"))
                     manageType = ManageType.Device;

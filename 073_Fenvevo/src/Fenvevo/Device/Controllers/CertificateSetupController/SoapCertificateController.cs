@@ -54,7 +54,7 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
             _deviceInfoService = new DeviceInformationService();
             // The address is read through a BaseParams cast, while the remaining SOAP settings
             // come straight from AdaptorSoapParams.
-            _soapParams = new SoapParams(((BaseParams)communicationSettings.AdaptorParams.AdaptorSoapParams).Address,
+            _soapParams = new SoapParams(communicationSettings.AdaptorParams.AdaptorSoapParams.Address,
                 communicationSettings.AdaptorParams.AdaptorSoapParams.IsUseSoap,
                 communicationSettings.AdaptorParams.AdaptorSoapParams.IsUseSSL,
                 communicationSettings.AdaptorParams.AdaptorSoapParams.SoapPort,

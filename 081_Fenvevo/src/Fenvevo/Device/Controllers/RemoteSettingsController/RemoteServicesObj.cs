@@ -207,7 +207,7 @@ namespace Fenvevo.Device.Controllers.RemoteSettingsController
             // nothing.
             if (Hash != null)
             {
-                SetXmlElementWithValue(node, ATTRIBUTE_NAME_Hash, (object)Hash);
+                SetXmlElementWithValue(node, ATTRIBUTE_NAME_Hash, Hash);
             }
 
         }
