@@ -15,7 +15,7 @@ using Xunit;
 namespace Fenvevo.Tests.DeviceDefaults
 {
 	/// <summary>
-	/// The default settings window's custom paper and original sizes (027, issue 18), run from the
+	/// The default settings window's custom paper and original sizes (027), run from the
 	/// program's start (`-o DefaultSettings -a 127.0.0.1`) on the discovered stand-in: their sizes
 	/// and ranges go over the device_setting web service (property-map.xml, CustomSizeConvertor); so does
 	/// the Output section's offset documents per job (20300, MapEnumConvertor).

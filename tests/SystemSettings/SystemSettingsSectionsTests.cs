@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Fenvevo.Tests.SystemSettings
 {
-	/// <summary>The sections issue 18 joined to the system settings dialog (053), from the program's start on the discovered stand-in.</summary>
+	/// <summary>The sections of the system settings dialog (053), from the program's start on the discovered stand-in.</summary>
 	[Collection("controllers")]
 	public class SystemSettingsSectionsTests
 	{
