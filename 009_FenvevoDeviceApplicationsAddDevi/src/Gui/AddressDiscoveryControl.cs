@@ -579,9 +579,9 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui {
         /// Text made only of whitespace keeps Add disabled.
         /// </summary>
         private void TextBoxTextChanged(object sender, System.EventArgs e) {
-            TextBox obj = sender as TextBox;
-            if(obj != null) {
-                buttonAdd.Enabled = obj.Text.Trim().Length > 0;
+            TextBox textBox = sender as TextBox;
+            if(textBox != null) {
+                buttonAdd.Enabled = textBox.Text.Trim().Length > 0;
             }
         }
 
