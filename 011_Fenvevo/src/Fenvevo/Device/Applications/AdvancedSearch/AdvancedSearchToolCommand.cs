@@ -16,32 +16,32 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                     manageType = managerView.Data.Contains("ACCOUNT_ID") ? ManageType.Account : ManageType.AccountingDevice;
                 else if (managerView.ViewId.Contains("HostInfo"))
                     manageType = ManageType.Host;
-                string str = managerView.SearchCriteria;
+                string criteria = managerView.SearchCriteria;
                 if (manageType == ManageType.Host) {
                     // A host criteria joined by "(|AND|)" or "(|OR|)" is reduced to its last part,
                     // so "a(|AND|)b" gives "b". AND is checked first, so a mix is split only on
                     // AND.
                     if (managerView.SearchCriteria.Contains("(|AND|)")) {
-                        string[] temp = managerView.SearchCriteria.Split(new string[] {"(|AND|)"}, StringSplitOptions.RemoveEmptyEntries);
-                        str = temp[temp.Length-1];
+                        string[] parts = managerView.SearchCriteria.Split(new string[] {"(|AND|)"}, StringSplitOptions.RemoveEmptyEntries);
+                        criteria = parts[parts.Length-1];
                     }else if (managerView.SearchCriteria.Contains("(|OR|)")) {
-                        string[] temp = managerView.SearchCriteria.Split(new string[] {"(|OR|)"}, StringSplitOptions.RemoveEmptyEntries);
-                        str = temp[temp.Length - 1];
+                        string[] parts = managerView.SearchCriteria.Split(new string[] {"(|OR|)"}, StringSplitOptions.RemoveEmptyEntries);
+                        criteria = parts[parts.Length - 1];
                     }
                         
                 }
-                using (ViewFilter.FilterForm filterForm = new ViewFilter.FilterForm(str, manageType))
+                using (ViewFilter.FilterForm filterForm = new ViewFilter.FilterForm(criteria, manageType))
                 {
                     // Host views take the criterion string form and the others a row filter.
                     if (manageType == ManageType.Host) {
-                        str = filterForm.GetCriterionString();
+                        criteria = filterForm.GetCriterionString();
                     }
                     else {
-                        str = filterForm.GetRowFilterString();
+                        criteria = filterForm.GetRowFilterString();
                     }
                     // A null result leaves the current search unchanged.
-                    if (str != null)
-                        WorkbenchForm.Instance.ActiveManagerView.Search(str);
+                    if (criteria != null)
+                        WorkbenchForm.Instance.ActiveManagerView.Search(criteria);
                 }
             }
 
