@@ -737,9 +737,9 @@ namespace ViewFilter
 					int value;
 					return int.TryParse(Value, out value);
 				case "positive_number":
-					uint value2;
+					uint unsignedValue;
 					// Zero is accepted; negatives and non-numbers are not.
-					return uint.TryParse(Value, out value2);
+					return uint.TryParse(Value, out unsignedValue);
 				case "addressrange":
 					switch (Condition)
 					{
@@ -899,10 +899,10 @@ namespace ViewFilter
 				foreach (XmlNode node in list)
 					if (node is XmlElement && node.Name == "criteria")
 					{
-						XmlAttribute tmp;
-						try {tmp = node.Attributes["id"];	} 
-						catch {tmp = null;}
-						if (tmp != null && tmp.Value == identifier.ToString())
+						XmlAttribute idAttribute;
+						try {idAttribute = node.Attributes["id"];	} 
+						catch {idAttribute = null;}
+						if (idAttribute != null && idAttribute.Value == identifier.ToString())
 							return (XmlElement)node;
 					}
 			return null;
