@@ -95,10 +95,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                     return null;
                 for (int i = HeaderLinesCount + 1; i < lines.Length; i++)
                 {
-                    object obj = ParceLine(lines[i]);
-                    if (obj == null)
+                    object record = ParceLine(lines[i]);
+                    if (record == null)
                         return null;
-                    retVal.Add(obj);
+                    retVal.Add(record);
                 }
             }
             catch (Exception ex)
@@ -167,13 +167,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                 header.AppendLine("JALROVIK Net Viewer,");
             string ver = "Version ";
             Assembly assembly = Assembly.GetEntryAssembly();
-            object[] obj = assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false);
+            object[] attributes = assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false);
             // Falls back to the assembly version when no informational version attribute is
             // present.
-            if (obj.Length == 0)
+            if (attributes.Length == 0)
                 ver += assembly.GetName().Version.ToString() + ",";
             else
-                ver += ((AssemblyInformationalVersionAttribute)obj[0]).InformationalVersion + ",";
+                ver += ((AssemblyInformationalVersionAttribute)attributes[0]).InformationalVersion + ",";
             header.AppendLine(ver);
             header.AppendLine();
             header.AppendLine();
@@ -213,7 +213,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
         /// </summary>
         private object ParceLine(string columnsLine)
         {
-            object obj = Activator.CreateInstance(valueObjecType);
+            object valueObject = Activator.CreateInstance(valueObjecType);
             int i = 0;
             // An empty line yields an object with no properties set, because GetNextColumn turns
             // it into null before any field is read.
@@ -224,7 +224,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                     string columnValue = GetNextColumn(ref columnsLine);
                     string columnName = columnsNames[i];
                     string propertyName = columnsMapping[columnName];
-                    SetValueToObject(obj, columnValue, propertyName);
+                    SetValueToObject(valueObject, columnValue, propertyName);
                 }
                 catch (Exception ex)
                 {
@@ -237,7 +237,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.ExportImport
                 }
                 i++;
             }
-            return obj;
+            return valueObject;
         }
 
         /// <summary>
