@@ -203,8 +203,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         {
             // Runs on the calling thread with no marshalling. DynamicInvoke wraps exceptions from
             // the method in TargetInvocationException.
-            object temp = method.DynamicInvoke(args);
-            return temp;
+            return method.DynamicInvoke(args);
         }
 
         object _sender = null;
