@@ -17,17 +17,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     }
     public override bool CheckValue( String s )
     {
-      bool flag = false;
+      bool isValid = false;
       // Length is never negative, so every string is checked.
       if ( s.Length >= 0 )
       {
         //for debug
-        byte[] temp = System.Text.Encoding.Unicode.GetBytes( s );
+        byte[] unicodeBytes = System.Text.Encoding.Unicode.GetBytes( s );
         // Logs the UTF-16 bytes of the value as hex on every check.
-        log.Debug( "SubnameCheker: CheckValue: " + BitConverter.ToString( temp ).Replace( "-", "" ) );
-        flag = ValidateJapaneseString( s );
+        log.Debug( "SubnameCheker: CheckValue: " + BitConverter.ToString( unicodeBytes ).Replace( "-", "" ) );
+        isValid = ValidateJapaneseString( s );
       }
-      return flag;
+      return isValid;
     }
 
     private bool ValidateJapaneseString( string s)
