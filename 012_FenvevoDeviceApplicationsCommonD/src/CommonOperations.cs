@@ -92,11 +92,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         public static string GetDeviceProperty(string deviceId, string propertyname)
         {
-            object obj = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, propertyname);
+            object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, propertyname);
             // A missing value and DBNull both come back as null.
-            if (obj == null || obj is System.DBNull) return null;
+            if (value == null || value is System.DBNull) return null;
 
-            return obj.ToString();
+            return value.ToString();
         }
 
         public static void SetProgressStandardColumns(IProgressSender window)
