@@ -33,7 +33,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
 		public override bool CheckValue(String s)
 		{
-			bool bflag = false;
+			bool isValid = false;
 
 			if(isSpecify.Checked)
 			{
@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 							CheckBox chkBox = (CheckBox)control.Controls[0];
 							if(chkBox.Enabled && chkBox.Checked)
 							{
-								bflag = true;
+								isValid = true;
 							}
 						}
 					}
@@ -56,10 +56,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 			}
 			else
 			{
-				bflag = true;
+				isValid = true;
 			}
 
-			return bflag;
+			return isValid;
 		}
 	}
 }
