@@ -98,9 +98,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
 		/// </summary>
 		protected void BindDataToControls()
 		{
-			foreach (object obj in pnlScreen.Controls)
+			foreach (object control in pnlScreen.Controls)
 			{
-				RadioButton rb = obj as RadioButton;
+				RadioButton rb = control as RadioButton;
 				if (rb != null && rb.Tag != null && (MultiSetModeType)rb.Tag == parameters.MultiSetModeType)
 				{
 					rb.Checked = true;
