@@ -174,24 +174,24 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 		/// in numeric up-down controls.
 		/// </summary>
 		protected void NumericUpDownLostFocus(object sender, System.EventArgs e) {
-			bool flag = false;
+			bool isValueValid = false;
 			System.Windows.Forms.NumericUpDown nud = sender as System.Windows.Forms.NumericUpDown;
 			if (nud != null) {
 				// parse (get the value) of the current value in the control
 				try {
 					decimal value = decimal.Parse(nud.Text);
 					if ((value >= nud.Minimum) && (value <= nud.Maximum))
-						flag = true;
+						isValueValid = true;
 				}
 				catch {
 				}
 				// get the value back to the control
 				nud.Text = nud.Value.ToString();
 			}
-			else flag = true;
+			else isValueValid = true;
 			// The message is posted with BeginInvoke so it appears after the focus change has
 			// finished. Owner must already be set, because it is cast to Form here.
-			if (!flag) {
+			if (!isValueValid) {
 				// show message about incorrect value
 				this.frmProp.IsMessageBoxShowed = true;
 				PropSectionControl.MethodInvokerMaxMin invoker = new PropSectionControl.MethodInvokerMaxMin(PropSectionControl.ShowMessageNudInvalidValue);
@@ -253,15 +253,15 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 		/// </summary>
 		private bool ValidateControl() {
 			bool result = true;
-			int temp;
-			bool b = int.TryParse(this.tbxTcpIpPort.Text, out temp);
+			int port;
+			bool b = int.TryParse(this.tbxTcpIpPort.Text, out port);
 			if (!b) {
 				result = false;
 				errorProvider.SetError(this.tbxTcpIpPort, ResourceService.GetString("incorrectValue"));
 			}
 			else {
 				// Only ports from 1024 to 65535 are accepted.
-				b = (temp >= 1024) && (temp <= 65535);
+				b = (port >= 1024) && (port <= 65535);
 				if (!b) {
 					errorProvider.SetError(this.tbxTcpIpPort, ResourceService.GetString("incorrectPort"));
 					result = false;
