@@ -637,10 +637,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             bool hasv3SupportNIC = false;
             for (int index = 0; index < deviceIDs.Count; index++)
             {
-                object temp = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceIDs[index], "FIRMWARE_NIC");
-                if (temp is DBNull)
-                    temp = null;
-                string firmwareNIC = (string)temp;
+                object nic = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceIDs[index], "FIRMWARE_NIC");
+                if (nic is DBNull)
+                    nic = null;
+                string firmwareNIC = (string)nic;
                 if (string.IsNullOrEmpty(firmwareNIC))
                 {
                     try
@@ -702,10 +702,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             bool isEncryptionForceChecked = true;
             for (int index = 0; index < deviceIDs.Count; index++)
             {
-                object temp = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceIDs[index], "FIRMWARE_NIC");
-                if (temp is DBNull)
-                    temp = null;
-                string firmwareNIC = (string)temp;
+                object nic = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceIDs[index], "FIRMWARE_NIC");
+                if (nic is DBNull)
+                    nic = null;
+                string firmwareNIC = (string)nic;
                 if (string.IsNullOrEmpty(firmwareNIC))
                 {
                     isEncryptionForceChecked = false;
