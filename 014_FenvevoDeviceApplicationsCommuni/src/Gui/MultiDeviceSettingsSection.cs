@@ -757,13 +757,11 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 
         private string GetDeviceInformation(string deviceID)
         {
-            string wernningMessage = null;
-            wernningMessage = string.Format(ResourceService.GetString("deviceData"),
+            return string.Format(ResourceService.GetString("deviceData"),
                 DeviceInfoMemoryDB.GetPropertyByColumnName(deviceID, "DISPLAY_NAME"),
                 DeviceInfoMemoryDB.GetPropertyByColumnName(deviceID, "IP_ADDRESS"),
                 DeviceInfoMemoryDB.GetPropertyByColumnName(deviceID, "HOST_NAME"),
                 DeviceInfoMemoryDB.GetPropertyByColumnName(deviceID, "MODEL_NAME"));
-            return wernningMessage;
         }
 
         /// <summary>
