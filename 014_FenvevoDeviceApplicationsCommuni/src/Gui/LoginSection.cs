@@ -689,8 +689,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 				return false;
 			}
 			foreach (ConnectionInfo info in deviceInfo) {
-				object obj = info.Login.GetType().GetProperty(propertyName).GetValue(info.Login, null);
-				if (deviceInfo[0].Login.GetType().GetProperty(propertyName).GetValue(deviceInfo[0].Login, null).Equals(obj) == false) {
+				object propertyValue = info.Login.GetType().GetProperty(propertyName).GetValue(info.Login, null);
+				if (deviceInfo[0].Login.GetType().GetProperty(propertyName).GetValue(deviceInfo[0].Login, null).Equals(propertyValue) == false) {
 					return false;
 				}
 			}
