@@ -470,10 +470,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 					try {
 						DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(deviceInfoWC[i].ModelName);
 						var Controller = DeviceController.GetController(deviceInfoWC[i].ModelName, null);
-						var eitextinclud = "no";
+						var enableAuthentication = "no";
 						var result = Controller.GetProperty(2104325, null) as RequestResult;
 						if (!result.isError()) {
-							eitextinclud = result.StringValue;
+							enableAuthentication = result.StringValue;
 						}
 						bool islogin;
 						// This table differs from the one in BindDataFromControls: here a GD
@@ -484,7 +484,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 								islogin = false; break;
 							case DeviceGeneration.DeviceGenerationGE:
 							case DeviceGeneration.DeviceGenerationD:
-								islogin = !eitextinclud.ToLower().Equals("yes"); break;
+								islogin = !enableAuthentication.ToLower().Equals("yes"); break;
 							default:
 								islogin = true; break;
 						}
@@ -598,17 +598,17 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 					try {
 						DeviceGeneration generation = PropertyControllerBase.GetDeviceGeneration(deviceInfoWC[i].ModelName);
 						var Controller = DeviceController.GetController(deviceInfoWC[i].ModelName, null);
-						var eitextinclud = "no";
+						var enableAuthentication = "no";
 						var result = Controller.GetProperty(2104325, null) as RequestResult;
 						if (!result.isError()) {
-							eitextinclud = result.StringValue;
+							enableAuthentication = result.StringValue;
 						}
 						bool islogin;
 						switch (generation) {
 							case DeviceGeneration.DeviceGenerationGD:
 							case DeviceGeneration.DeviceGenerationGE:
 							case DeviceGeneration.DeviceGenerationD:
-								islogin = !eitextinclud.ToLower().Equals("yes"); break;
+								islogin = !enableAuthentication.ToLower().Equals("yes"); break;
 							default:
 								islogin = true; break;
 						}
@@ -719,15 +719,15 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 						case DeviceGeneration.DeviceGenerationD:
 							isWC = true; deviceInfoWC.Add(value);
 							var Controller = DeviceController.GetController(value.ModelName, null);
-							var eitextinclud = "no";
+							var enableAuthentication = "no";
 							var result = Controller.GetProperty(2104325, null) as RequestResult;
 							if (!result.isError()) {
-								eitextinclud = result.StringValue;
+								enableAuthentication = result.StringValue;
 							}
 							// Only GD and GE devices whose property reads "yes" turn on the mode
 							// panel; D devices, and GD or GE devices without "yes", set isGDI3
 							// instead.
-							if (eitextinclud.ToLower().Equals("yes") && generation != DeviceGeneration.DeviceGenerationD) {
+							if (enableAuthentication.ToLower().Equals("yes") && generation != DeviceGeneration.DeviceGenerationD) {
 								isWC23 = true;
 							} else {
 								isGDI3 = true;
@@ -773,12 +773,12 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 								isWC = true;
 								deviceInfoWC.Add(info);
 								var Controller = DeviceController.GetController(info.ModelName, null);
-								var eitextinclud = "no";
+								var enableAuthentication = "no";
 								var result = Controller.GetProperty(2104325, null) as RequestResult;
 								if (!result.isError()) {
-									eitextinclud = result.StringValue;
+									enableAuthentication = result.StringValue;
 								}
-								if (eitextinclud.ToLower().Equals("yes") && generation != DeviceGeneration.DeviceGenerationD) {
+								if (enableAuthentication.ToLower().Equals("yes") && generation != DeviceGeneration.DeviceGenerationD) {
 									isWC23 = true;
 								} else {
 									isGDI3 = true;
