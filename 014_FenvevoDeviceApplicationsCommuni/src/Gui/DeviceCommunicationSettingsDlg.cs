@@ -195,10 +195,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 						log.Debug("DeviceCommunicationSettingsDlg->UpdateConnectionInfoInDB (3) changed  ci.IpAddress " + ci.IpAddress);
 						// Suppresses the primary NIC changed event while this background refresh
 						// is stored, then restores the previous flag.
-						bool tmp = ci.FirePimaryNicChangedEvanent;
+						bool firePrimaryNicChanged = ci.FirePimaryNicChangedEvanent;
 						ci.FirePimaryNicChangedEvanent = false;
 						DeviceConnection.Instance.UpdateConnection(ci);
-						ci.FirePimaryNicChangedEvanent = tmp;
+						ci.FirePimaryNicChangedEvanent = firePrimaryNicChanged;
 					}
 				}
 			}
@@ -224,9 +224,9 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 					string enableAuthentication = "no";
 					// If the property request errors, authentication counts as "no", and
 					// visibility then depends on generation alone.
-					RequestResult result2104325 = (RequestResult)controller.GetProperty(2104325, null);
-					if (!result2104325.isError()) {
-						enableAuthentication = result2104325.StringValue;
+					RequestResult authenticationResult = (RequestResult)controller.GetProperty(2104325, null);
+					if (!authenticationResult.isError()) {
+						enableAuthentication = authenticationResult.StringValue;
 					}
 					// Visible when authentication is enabled, for SpecK7, or for Gen1 in
 					// accounting mode. It is always hidden for the three listed models.
@@ -243,8 +243,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 					// generation. If the generation cannot be determined, the section is hidden.
 					if (string.IsNullOrEmpty(firmwareNic)) {
 						try {
-							DeviceGeneration gen2 = PropertyControllerBase.GetDeviceGeneration(curInfo.ModelName);
-							uc.Visible = (gen2 == DeviceGeneration.Gen2 || gen2 == DeviceGeneration.SpecK7) && !modelName.Equals("FS-1060DN") && !modelName.Equals("FS-1025MFP") && !modelName.Equals("FS-1125MFP");
+							DeviceGeneration curGeneration = PropertyControllerBase.GetDeviceGeneration(curInfo.ModelName);
+							uc.Visible = (curGeneration == DeviceGeneration.Gen2 || curGeneration == DeviceGeneration.SpecK7) && !modelName.Equals("FS-1060DN") && !modelName.Equals("FS-1025MFP") && !modelName.Equals("FS-1125MFP");
 						}
 						catch (Exception) {
 							uc.Visible = false;
