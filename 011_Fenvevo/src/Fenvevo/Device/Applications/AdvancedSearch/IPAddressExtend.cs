@@ -75,7 +75,7 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                     }
 
                     //匹配三个冒号
-                    int sanjiemaohao = strAddr.IndexOf(":::");
+                    int tripleColonIndex = strAddr.IndexOf(":::");
 
                     //处理多余的冒号
                     //使用下述LOOP只用于消除 :::
@@ -83,15 +83,15 @@ namespace Fenvevo.Device.Applications.AdvancedSearch
                     //则 MATCH出的为最前边的一组::
                     //前边代码块已经加入的 :: 无需删除
                     //使用下述使最后剩余::
-                    while(sanjiemaohao >= 0 && strAddr.Length > sanjiemaohao + 2 && strAddr[sanjiemaohao + 2] == ':') 
-                        strAddr = strAddr.Remove(sanjiemaohao + 2,1);//删除最后一个:
+                    while(tripleColonIndex >= 0 && strAddr.Length > tripleColonIndex + 2 && strAddr[tripleColonIndex + 2] == ':') 
+                        strAddr = strAddr.Remove(tripleColonIndex + 2,1);//删除最后一个:
 
-                    int shuangmaohao = strAddr.IndexOf("::");
-                    if(shuangmaohao >= 0)
+                    int doubleColonIndex = strAddr.IndexOf("::");
+                    if(doubleColonIndex >= 0)
                     {
-                        string tail = strAddr.Substring(shuangmaohao + 2);
+                        string tail = strAddr.Substring(doubleColonIndex + 2);
                         while(tail.Contains("::")) tail = tail.Replace("::", ":0:");
-                        strAddr = strAddr.Substring(0, shuangmaohao + 2) + tail;
+                        strAddr = strAddr.Substring(0, doubleColonIndex + 2) + tail;
                     }
                     if(strAddr.StartsWith(":") && !strAddr.StartsWith("::")) strAddr = "0" + strAddr;
                     if(strAddr.EndsWith(":") && !strAddr.EndsWith("::")) strAddr += "0";
