@@ -129,8 +129,7 @@ namespace SELLELOR.Data.CreateInformationFile
             }
 
             // read input meta data.
-            MetaDataValue metadata = GetMetaDataFromFile(sFilePath);
-            return metadata;
+            return GetMetaDataFromFile(sFilePath);
         }
 
 
