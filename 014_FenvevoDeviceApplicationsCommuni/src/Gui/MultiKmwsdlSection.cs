@@ -183,8 +183,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
         private bool ValidateControl()
         {
             // Always true, since an empty number box means mixed values here and is allowed.
-            bool ret = true;
-            return ret;
+            return true;
         }
 
         private void setProperty(Control ctl)

@@ -193,8 +193,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 
     private Boolean ValidateControl()
     {
-      Boolean res = true;
-      return res;
+      return true;
     }
     #endregion
 
