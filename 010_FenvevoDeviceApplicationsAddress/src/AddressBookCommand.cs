@@ -465,39 +465,39 @@ namespace Fenvevo.Device.Applications.AddressBook
         /// </summary>
         public string Filter(string text)
         {
-            string str = string.Empty;
-            string res;
+            string filter = string.Empty;
+            string condition;
             foreach (var colunm in columns)
             {
-                res = null;
+                condition = null;
                 if (colunm.ValueType == typeof(string))
                 {
-                    res = "([" + colunm.DataPropertyName + "] like '%" + EscapeLikeValue(text) + "%')";
+                    condition = "([" + colunm.DataPropertyName + "] like '%" + EscapeLikeValue(text) + "%')";
                 }
                 else if (colunm.ValueType == typeof(int))
                 {
                     try
                     {
-                        res = "([" + colunm.DataPropertyName + "] = " + int.Parse(text) + ")";
+                        condition = "([" + colunm.DataPropertyName + "] = " + int.Parse(text) + ")";
                     }
                     catch
                     {
                         // Text that is not an integer gives "(false)", so this column matches no
                         // row while the others still can.
-                        res = "(false)";
+                        condition = "(false)";
                     }
                 }
 
                 // Columns of any other value type add nothing. If no column qualifies, the result
                 // is an empty string.
-                if (!string.IsNullOrEmpty(res))
+                if (!string.IsNullOrEmpty(condition))
                 {
-                    if (!string.IsNullOrEmpty(str))
-                        str += " or ";
-                    str += res;
+                    if (!string.IsNullOrEmpty(filter))
+                        filter += " or ";
+                    filter += condition;
                 }
             }
-            return str;
+            return filter;
         }
 
         // Escapes quotes and wildcard characters for use inside a like expression
