@@ -361,7 +361,7 @@ namespace SELLELOR.Data.CreateInformationFile
 
             XmlTextReader reader = null;
             MetaDataValue metaData = new MetaDataValue();
-            string sTmp;
+            string sDateTime;
             MetaDataValue.UserData userData = new MetaDataValue.UserData();
             List<MetaDataValue.UserData> userInputDataList = new List<MetaDataValue.UserData>();
             MetaDataValue.InputData userInput = new MetaDataValue.InputData();
@@ -425,12 +425,12 @@ namespace SELLELOR.Data.CreateInformationFile
 
                             case XML_TAG_DATETIME:
                                 userData = new MetaDataValue.UserData();
-                                sTmp = reader.ReadString();
+                                sDateTime = reader.ReadString();
                                 // An empty datetime element leaves dateTime at its default of
                                 // MinValue instead of failing to parse.
-                                if (sTmp.Length != 0)
+                                if (sDateTime.Length != 0)
                                 {
-                                    userData.dateTime = DateTime.ParseExact(sTmp, sDateTimeFormatForSave, null);
+                                    userData.dateTime = DateTime.ParseExact(sDateTime, sDateTimeFormatForSave, null);
                                 }
                                 userData.sData = null;
                                 userInputDataList.Add(userData);
