@@ -332,8 +332,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 				return;
 			this.cmbNetwordCard.Items.Clear();
 			foreach (ConnectionInfo conn in this.deviceSettings) {
-				string str = String.Concat(conn.IpAddress, " (", conn.MacAddressToString, ")");
-				this.cmbNetwordCard.Items.Add(str);
+				this.cmbNetwordCard.Items.Add(String.Concat(conn.IpAddress, " (", conn.MacAddressToString, ")"));
 				// If several cards have EnableNetwork set, the last one wins. Setting
 				// SelectedIndex raises SelectedIndexChanged, which rebinds the controls to that
 				// card.
