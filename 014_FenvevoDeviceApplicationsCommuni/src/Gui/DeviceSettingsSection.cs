@@ -419,10 +419,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui {
 			// exactly one "[MISSING]" entry. Any other non-empty answer means the password is
 			// supported.
 			if (!(rr.isError() || rr.VectorValue == null || rr.VectorValue.Count <= 0)) {
-				string[] str = (string[])rr.VectorValue.ToArray(System.Type.GetType("System.String"));
+				string[] values = (string[])rr.VectorValue.ToArray(System.Type.GetType("System.String"));
 
-				if (str != null && str.Length == 1)
-					if (str[0] == "[MISSING]")
+				if (values != null && values.Length == 1)
+					if (values[0] == "[MISSING]")
 						return true;
 
 				return false;
