@@ -519,8 +519,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
                 foreach (string str in lineStrings)
                 {
                     line = str;
-                    string s=line;
-                    var s2 = TryToSplitString(s);
+                    var s2 = TryToSplitString(line);
                     if ((s2 as List<string>).Count > i)
                     {
                         currentColumn.Add((s2 as List<string>)[i]);
