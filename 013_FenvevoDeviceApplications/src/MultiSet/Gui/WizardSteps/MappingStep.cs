@@ -519,10 +519,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps
                 foreach (string str in lineStrings)
                 {
                     line = str;
-                    var s2 = TryToSplitString(line);
-                    if ((s2 as List<string>).Count > i)
+                    var fields = TryToSplitString(line);
+                    if ((fields as List<string>).Count > i)
                     {
-                        currentColumn.Add((s2 as List<string>)[i]);
+                        currentColumn.Add((fields as List<string>)[i]);
                     }
                 }
                 // When the file has headers, the first value found for column i becomes its
