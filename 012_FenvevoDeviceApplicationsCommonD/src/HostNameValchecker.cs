@@ -76,9 +76,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 				// Surrounding spaces are dropped, so a blank-only value reaches the regex empty
 				// and fails.
 				s = s.Trim();
-				Match m19 = patternA19.Match(s);
-
-				return m19.Success;
+				return patternA19.Match(s).Success;
 			}
 			else
 			{

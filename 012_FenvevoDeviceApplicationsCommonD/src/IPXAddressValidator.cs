@@ -52,8 +52,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             if (s.Length > 0)
             {
                 ctrl_text = s;
-                Match match = addressRegEx.Match(s.ToLower());
-                return match.Success;
+                return addressRegEx.Match(s.ToLower()).Success;
             }
             else
                 return true;

@@ -27,8 +27,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.TextBoxValueChecker
 			// An empty value is accepted.
 			if (s.Length > 0)
 			{
-				Match m = patternUPNRegEx.Match(s.ToLower());
-				return m.Success;
+				return patternUPNRegEx.Match(s.ToLower()).Success;
 			}
 			else
 				return true;
