@@ -460,7 +460,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 			// The authentication mode radios are set only when every device that takes a mode
 			// reports the same value; with mixed values neither radio is checked, so
 			// BindDataFromControls leaves each device's mode untouched.
-			bool isHaveOther = true;
+			bool isTheSameAutSwt = true;
 			if (this.isWC23) {
 				bool isfirst = false;
 				var auto = ConnectionLoginInfo.AuthenticateModeValues.DeviceAuthentication;
@@ -493,7 +493,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 								auto = deviceInfoWC[i].Login.AuthenticateMode;
 								isfirst = true;
 							} else if (auto != deviceInfoWC[i].Login.AuthenticateMode) {
-								isHaveOther = false;
+								isTheSameAutSwt = false;
 								break;
 							}
 						}
@@ -505,7 +505,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 					}
 				}
 
-				if (isHaveOther) {
+				if (isTheSameAutSwt) {
 					// With any GD, GE or D device whose property does not read "yes" in the set,
 					// the radio always shows follow-device, whatever mode was found.
 					if (!isGDI3) {
