@@ -462,8 +462,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 			// BindDataFromControls leaves each device's mode untouched.
 			bool isTheSameAutSwt = true;
 			if (this.isWC23) {
-				bool isfirst = false;
-				var auto = ConnectionLoginInfo.AuthenticateModeValues.DeviceAuthentication;
+				bool isFirstLoginMode = false;
+				var mode = ConnectionLoginInfo.AuthenticateModeValues.DeviceAuthentication;
 				for (int i = 0; i < deviceInfoWC.Count; ++i) {
 					// A failure on one device is logged and skipped, so that device neither sets
 					// nor contradicts the common mode.
@@ -489,10 +489,10 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 								islogin = true; break;
 						}
 						if (!islogin) {
-							if (!isfirst) {
-								auto = deviceInfoWC[i].Login.AuthenticateMode;
-								isfirst = true;
-							} else if (auto != deviceInfoWC[i].Login.AuthenticateMode) {
+							if (!isFirstLoginMode) {
+								mode = deviceInfoWC[i].Login.AuthenticateMode;
+								isFirstLoginMode = true;
+							} else if (mode != deviceInfoWC[i].Login.AuthenticateMode) {
 								isTheSameAutSwt = false;
 								break;
 							}
@@ -509,7 +509,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 					// With any GD, GE or D device whose property does not read "yes" in the set,
 					// the radio always shows follow-device, whatever mode was found.
 					if (!isGDI3) {
-						if (auto == ConnectionLoginInfo.AuthenticateModeValues.DeviceAuthentication) {
+						if (mode == ConnectionLoginInfo.AuthenticateModeValues.DeviceAuthentication) {
 							rbnFollowDeviceSetting.Checked = true;
 						} else {
 							rbnUseLocalAuthentication.Checked = true;
