@@ -1331,7 +1331,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
         BOTTOM_LEFT,
     }
 
-    // The rest of DeviceSettings.2.cs's PROXY_ACCOUNT_ENTRY: ProxyAccountTypeConvertor marks its service type as given.
+    // The rest of DeviceSettings.NetworkEntries.cs's PROXY_ACCOUNT_ENTRY: ProxyAccountTypeConvertor marks its service type as given.
     public partial class PROXY_ACCOUNT_ENTRY {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool service_typeSpecified { get; set; }
