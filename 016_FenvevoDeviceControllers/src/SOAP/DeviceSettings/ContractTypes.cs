@@ -1235,7 +1235,7 @@ namespace Fenvevo.Device.Controllers.SOAP.DeviceSettings {
     public class WSD_SCAN_ENTRY {
     }
 
-    // Written for the convertors of the second round (016 DeviceController/Convertors), from their use.
+    // Written for the convertors (016 DeviceController/Convertors), from their use.
     [System.SerializableAttribute()]
     public class VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY {
         public int min_value { get; set; }
