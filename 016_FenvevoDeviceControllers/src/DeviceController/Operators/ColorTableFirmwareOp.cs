@@ -5,7 +5,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// <summary>
 		/// Binding 21 maps to firmware location 19 and property 5315.
 		/// </summary>
-		public ColorTableFirmwareOp():base(21) {
+		public ColorTableFirmwareOp():base(FWTYPE_COLORTABLE) {
 			propID = 5315;
 		}	
 	}

@@ -4,7 +4,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// <summary>
 		/// Binding 33 maps to firmware location 21 and property 5329.
 		/// </summary>
-		public CopyColorTable1FirmwareOp() : base(33){
+		public CopyColorTable1FirmwareOp() : base(FWTYPE_COPY_COLORTABLE1){
 			propID = 5329;
 		}
 	}

@@ -4,7 +4,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// <summary>
 		/// Binding 34 maps to firmware location 22 and property 5330.
 		/// </summary>
-		public CopyColorTable2FirmwareOp() : base(34) {
+		public CopyColorTable2FirmwareOp() : base(FWTYPE_COPY_COLORTABLE2) {
 			propID = 5330;
 		}
 	}

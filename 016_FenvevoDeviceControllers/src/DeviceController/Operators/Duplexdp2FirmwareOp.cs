@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// Constructor for dp2 firmware version.
         /// </summary>
         public Duplexdp2FirmwareOp()
-            : base(15)
+            : base(FWTYPE_DUPLEX_DP2)
         {    
             //Property Id is overridden for dp2 firmware.
             propID = 5310;

@@ -7,7 +7,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>
         /// Firmware information for slot 16, reported as property 5311.
         /// </summary>
-        public FaxPort1FirmwareOp() : base(16)
+        public FaxPort1FirmwareOp() : base(FWTYPE_FAX_PORT1)
         {
             propID = 5311;
         }

@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// Firmware type 13 is the 3000 feeder and is reported as property 5308.
 		/// </summary>
 		public Feeder3000FirmwareVersionOp()
-			: base(13)
+			: base(FWTYPE_FEEDER_3000)
 		{
 			this.propID = 5308;
 		}

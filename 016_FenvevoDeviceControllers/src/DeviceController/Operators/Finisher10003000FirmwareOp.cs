@@ -11,7 +11,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// This is a public constructor
         /// </summary> 
         public Finisher10003000FirmwareOp() :
-            base(52)
+            base(FWTYPE_FINISHER_1000_3000_MAIN)
         {
             // Set after the base constructor runs, so this value replaces whatever it assigned.
             propID = 60004;

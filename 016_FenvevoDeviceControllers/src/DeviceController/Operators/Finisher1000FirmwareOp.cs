@@ -8,7 +8,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public class Finisher1000FirmwareOp : FirmwareInfoOp
     {
         public Finisher1000FirmwareOp()
-            : base(8)
+            : base(FWTYPE_FINISHER_1000)
         {
             propID = 5303;
         }

@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// <summary>
 		/// Passes 20 to FirmwareInfoOp and sets propID 5316.
 		/// </summary>
-		public Finisher3000BookletFirmwareOp() : base(20)
+		public Finisher3000BookletFirmwareOp() : base(FWTYPE_FINISHER_3000_BOOKLET)
 		{
 			propID = 5316;
 		}

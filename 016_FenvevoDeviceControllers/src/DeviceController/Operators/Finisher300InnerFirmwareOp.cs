@@ -5,7 +5,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public class Finisher300InnerFirmwareOp : FirmwareInfoOp   
     {
         public Finisher300InnerFirmwareOp()
-            : base(50)
+            : base(FWTYPE_FINISHER_300_INNER)
         {
             // Set after the base constructor runs so that it replaces any propID that constructor
             // assigned.

@@ -17,7 +17,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>
         /// constructor
         /// </summary>
-        public FaxPort2FirmwareOp() : base(17)
+        public FaxPort2FirmwareOp() : base(FWTYPE_FAX_PORT2)
         {
             // The base constructor does not set propID, so it is set here.
             this.propID = 5312;
@@ -79,7 +79,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// Constructor
         /// </summary>
         public Feeder500FirmwareOp() :
-            base(12)
+            base(FWTYPE_FEEDER_500X2)
         {
             this.propID = 5307;
         }
@@ -91,7 +91,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// Constructor
         /// </summary>
         public Mailbox3000FirmwareOp() :
-            base(11)
+            base(FWTYPE_MAILBOX)
         {
             this.propID = 5306;
         }

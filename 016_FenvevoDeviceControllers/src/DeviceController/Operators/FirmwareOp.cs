@@ -3,7 +3,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public class Duplexdp1FirmwareOp : FirmwareInfoOp
     {
         public Duplexdp1FirmwareOp()
-            : base(14)
+            : base(FWTYPE_DUPLEX_DP1)
         {
             propID = 5309;
         }
@@ -26,7 +26,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 int attachmentId = (int)subList[i];
                 // Either id 14 or id 48 is accepted. The first one found wins.
-                if (attachmentId == 14 || attachmentId == 48)
+                if (attachmentId == FWTYPE_DUPLEX_DP1 || attachmentId == FWTYPE_DUPLEX_DP3)
                 {
                     ImageProcessorVersion = firmwareVersion[i] as string;
                     break;
@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public class Finisher3000FirmwareOp : FirmwareInfoOp
     {
         public Finisher3000FirmwareOp()
-            : base(9)
+            : base(FWTYPE_FINISHER_3000_MAIN)
         {
             propID = 5304;
         }
@@ -67,7 +67,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
     public class HighVoltFirmwareOp : FirmwareInfoOp
     {
         public HighVoltFirmwareOp()
-            : base(5)
+            : base(FWTYPE_HIGHVOLT)
         {
             propID = 5300;
         }

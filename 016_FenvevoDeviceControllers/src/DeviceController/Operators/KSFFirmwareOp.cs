@@ -5,7 +5,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// <summary>
 		/// Binding 23 maps to firmware location 20 and property 5318.
 		/// </summary>
-		public KSFFirmwareOp():base(23) {
+		public KSFFirmwareOp():base(FWTYPE_KSF) {
 			propID = 5318;
 		}	
 	}

@@ -5,7 +5,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// <summary>
 		/// Binding 6 maps to firmware location 18 and property 5301.
 		/// </summary>
-		public MotorFirmwareOp() : base(6) {
+		public MotorFirmwareOp() : base(FWTYPE_MOTOR) {
 			propID = 5301;
 		}	
 	}

@@ -10,7 +10,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// <summary>
 		/// Passes 22 to FirmwareInfoOp and sets propID 5317.
 		/// </summary>
-		public PanelBrowserFirmwareOp() : base(22)
+		public PanelBrowserFirmwareOp() : base(FWTYPE_PANEL_BROWSER)
 		{
 			this.propID = 5317;
 		}

@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// Firmware info entry 19, exposed as property 5314.
         /// </summary>
         public PanelDictFirmwareOp()
-            : base(19)
+            : base(FWTYPE_PANEL_DICTIONARY)
         {
             propID = 5314;
         }

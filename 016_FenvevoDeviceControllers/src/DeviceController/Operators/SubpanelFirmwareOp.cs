@@ -2,6 +2,6 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 {
     internal class SubpanelFirmwareOp : FirmwareInfoOp
     {
-        public SubpanelFirmwareOp() : base(47) { propID = 5336; }
+        public SubpanelFirmwareOp() : base(FWTYPE_SUB_PANEL) { propID = 5336; }
     }
 }
