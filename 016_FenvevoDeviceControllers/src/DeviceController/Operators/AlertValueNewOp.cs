@@ -148,9 +148,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			// The severity column's count sets the number of alerts; the other columns are assumed
 			// to hold at least that many rows.
-			int num = cxDataArray[INDEX_SEVERITYLEVEL].Count;
-			ArrayList list = ArrayList.Synchronized(new ArrayList(num));
-			for (int i = 0; i < num; i++) {
+			int alertCount = cxDataArray[INDEX_SEVERITYLEVEL].Count;
+			ArrayList list = ArrayList.Synchronized(new ArrayList(alertCount));
+			for (int i = 0; i < alertCount; i++) {
 				ArrayList alert = ArrayList.Synchronized(new ArrayList(OIDNUM));
 				for (int j = 0; j < OIDNUM; j++) {
 					// Without location data, the location column is filled with 0, keeping every

@@ -81,9 +81,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private int GetAutoErrorClearTimer()
         {
             int timer = 0;
-            int tmp = cxData.getIntegerAt((int)INDEX.INDEX_0);
+            int deviceValue = cxData.getIntegerAt((int)INDEX.INDEX_0);
             // Example: a raw 12 is returned as 60.
-            timer = tmp * 5;
+            timer = deviceValue * 5;
             return timer;
         }
         /// <summary>
@@ -153,12 +153,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 return -1;
             }
-            int tmp = val / 5;
-            if (tmp < MIN_TIMER || tmp > MAX_TIMER)
+            int deviceValue = val / 5;
+            if (deviceValue < MIN_TIMER || deviceValue > MAX_TIMER)
             {
                 return -1;
             }
-            return tmp;
+            return deviceValue;
         }
 
         #endregion

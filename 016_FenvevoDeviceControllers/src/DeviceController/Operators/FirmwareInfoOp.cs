@@ -126,9 +126,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			{
 				// The version text is cut at the first NUL character; for example, "V1.2\0\0"
 				// becomes "V1.2".
-				int num = version.IndexOf('\0');
-				if (num != -1)
-					version = version.Substring(0, num);
+				int nulIndex = version.IndexOf('\0');
+				if (nulIndex != -1)
+					version = version.Substring(0, nulIndex);
 			}
 			return version;
 		}

@@ -130,7 +130,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         public override int init(String modelName, int propID)
         {
             matrixOp.init(modelName, propID);
-            int flag = base.init(modelName, propID);
+            int result = base.init(modelName, propID);
 
             // logicType is set by base.init, so this check must come after that call.
             if (logicType == 1)
@@ -153,7 +153,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 dictStrToDeviceCurrect = dictStrToDeviceD;
             }
 
-            return flag;
+            return result;
         }
 
         public override void SetAdaptor(Adaptor adaptor)

@@ -18,17 +18,17 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             RequestResult rr;
 
             at_SubList = at.SubList;
-            string temp = getStringValue(isSetOperation);
-            if (temp != null)
+            string stringValue = getStringValue(isSetOperation);
+            if (stringValue != null)
             {
                 // the response contains a null terminated string. We cut off the remaining chars.
-                int stringEnd = temp.IndexOf('\0');
+                int stringEnd = stringValue.IndexOf('\0');
                 if (stringEnd != -1)
                 {
-                    temp = temp.Substring(0, stringEnd);
+                    stringValue = stringValue.Substring(0, stringEnd);
                 }
 
-                rr = new RequestResult(temp);
+                rr = new RequestResult(stringValue);
                 // The index sublist from the response is kept with the result.
                 rr.Index = at_SubList;
             }
