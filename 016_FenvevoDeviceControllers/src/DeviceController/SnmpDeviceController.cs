@@ -61,8 +61,8 @@ namespace Fenvevo.Device.Controllers.DeviceController
             Hashtable additionalParam = new Hashtable();
             if (string.IsNullOrEmpty(modelName))
             {
-                Hashtable temp = adaptorsParams == null ? additionalParam : adaptorsParams.ToHashtable(additionalParam);
-                controller = new SnmpDeviceController(string.Empty, temp);
+                Hashtable initParam = adaptorsParams == null ? additionalParam : adaptorsParams.ToHashtable(additionalParam);
+                controller = new SnmpDeviceController(string.Empty, initParam);
                 // The probe needs an operator that can be created without a model name.
                 object modelResult = controller.GetProperty(5003, null);
                 if (modelResult is ErrorResult)

@@ -11,9 +11,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			{
                 // A new ContextData replaces the previous one on each successful read, so callers
                 // never see data left over from an earlier message.
-                string tmp = value.Data;
+                string data = value.Data;
                 this.cxData = new ContextData();
-                this.cxData.addString(tmp);
+                this.cxData.addString(data);
 			}
 		}
 

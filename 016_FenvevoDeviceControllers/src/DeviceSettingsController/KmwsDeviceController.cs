@@ -1958,9 +1958,9 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                 // GetProperty returns null for a wrong path segment, so a bad setPath fails here
                 // with a NullReferenceException.
                 if( propInfo.GetValue( cursor , null ) == null ) {
-                    var obj = Activator.CreateInstance( propInfo.PropertyType );
-                    propInfo.SetValue( cursor , obj , null );
-                    cursor = obj;
+                    var newObject = Activator.CreateInstance( propInfo.PropertyType );
+                    propInfo.SetValue( cursor , newObject , null );
+                    cursor = newObject;
                 } else {
                     cursor = propInfo.GetValue( cursor , null );
                 }
@@ -2109,8 +2109,8 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                             var propertyFound = currObject.GetType().GetProperty( propSpecifiedName );
                             bool isSpecified = true;
                             if( propertyFound != null ) {
-                                var val1 = propertyFound.GetValue( toAddObject , null );
-                                if( val1 is bool ) isSpecified = (bool)val1;
+                                var specifiedValue = propertyFound.GetValue( toAddObject , null );
+                                if( specifiedValue is bool ) isSpecified = (bool)specifiedValue;
                             }
                             if( isSpecified ) {
                                 log.DebugFormat( "MergeValues(): Set value {0} to property {1} with type {2}" , LogProtector.Protect(value) , pi.Name , pi.PropertyType );
