@@ -206,7 +206,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
             var valueEntry = new ArrayList();
 
-            var flag = false;
+            var valueFound = false;
 
             foreach (var keyValuePair in properties)
             {
@@ -231,7 +231,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                                 // Only the first inner value of each element is kept, as a string.
                                 valueEntry.Add(arrList[0].ToString());
 
-                                flag = true;
+                                valueFound = true;
                             }
                         }
                     }
@@ -242,7 +242,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 }
             }
 
-            if (!flag)
+            if (!valueFound)
             {
                 log.Debug("ExtFaxSearchAddressBookConvertor.Vo2Ui No value was found. Returning error");
 

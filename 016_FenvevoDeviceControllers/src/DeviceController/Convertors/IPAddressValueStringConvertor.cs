@@ -81,18 +81,18 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 }
                 // The target type comes from kmwsProperty.PropertyTypeName, and an unresolvable
                 // name throws, which the catch turns into null.
-                object tmp = Activator.CreateInstance(Type.GetType(kmwsProperty.PropertyTypeName));
-                PropertyInfo pi = tmp.GetType().GetProperty(PROPERTY);
-                PropertyInfo pis = tmp.GetType().GetProperty(SPECIFIED);
+                object entry = Activator.CreateInstance(Type.GetType(kmwsProperty.PropertyTypeName));
+                PropertyInfo pi = entry.GetType().GetProperty(PROPERTY);
+                PropertyInfo pis = entry.GetType().GetProperty(SPECIFIED);
                 if (pi == null)
                     return null;
                 // The Specified flag is set to true before Value is assigned, so the serializer
                 // always emits the value.
                 if (pis != null)
-                    pis.SetValue(tmp, true, null);
-                pi.SetValue(tmp, value, null);
+                    pis.SetValue(entry, true, null);
+                pi.SetValue(entry, value, null);
 
-                return tmp;
+                return entry;
             }
             catch (Exception ex)
             {

@@ -61,10 +61,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                         hasValue = bool.Parse(attributeProperty.GetValue(value, null).ToString());
                         if (hasValue)
                         {
-                            string temp = property.GetValue(value, null).ToString();
+                            string onOffText = property.GetValue(value, null).ToString();
                             // Only the exact string "ON" maps to "On"; every other value, in any
                             // case, becomes "Off".
-                            ep.Des = temp == "ON" ? "On" : "Off";
+                            ep.Des = onOffText == "ON" ? "On" : "Off";
                         }
                     }
                     catch { }
@@ -80,8 +80,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                         hasValue = bool.Parse(attributeProperty.GetValue(value, null).ToString());                        
                         if (hasValue)
                         {
-                            string temp = property.GetValue(value, null).ToString();
-                            ep._3Des = temp == "ON" ? "On" : "Off";
+                            string onOffText = property.GetValue(value, null).ToString();
+                            ep._3Des = onOffText == "ON" ? "On" : "Off";
                         }
                     }
                     catch { }
@@ -97,8 +97,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                         hasValue = bool.Parse(attributeProperty.GetValue(value, null).ToString());                        
                         if (hasValue)
                         {
-                            string temp = property.GetValue(value, null).ToString();
-                            ep.Aes = temp == "ON" ? "On" : "Off";
+                            string onOffText = property.GetValue(value, null).ToString();
+                            ep.Aes = onOffText == "ON" ? "On" : "Off";
                         }
                     }
                     catch { }
@@ -136,7 +136,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
 
                 // Type.GetType with a name that cannot be resolved returns null, and the following
                 // CreateInstance then throws; the outer catch logs this and returns null.
-                object obj = Activator.CreateInstance(Type.GetType(torlelinProperty.PropertyTypeName));
+                object entry = Activator.CreateInstance(Type.GetType(torlelinProperty.PropertyTypeName));
 
                 string attribute = null;
                 PropertyInfo property = null;
@@ -145,19 +145,19 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                 if (ep.Des != null)
                 {
                     attribute = "desSpecified";
-                    property = obj.GetType().GetProperty(desProperty);
-                    attributeProperty = obj.GetType().GetProperty(attribute);
+                    property = entry.GetType().GetProperty(desProperty);
+                    attributeProperty = entry.GetType().GetProperty(attribute);
                     if (property != null && attributeProperty != null)
                     {
                         try
                         {
                             // Only the exact string "On" maps to "ON"; any other non-null text is
                             // sent as "OFF".
-                            string temp = ep.Des == "On" ? "ON" : "OFF";
-                            property.SetValue(obj, temp, null);
+                            string onOffText = ep.Des == "On" ? "ON" : "OFF";
+                            property.SetValue(entry, onOffText, null);
                             // The value is set before its Specified flag, so a SetValue failure on
                             // the value leaves the flag false and the protocol is not serialized.
-                            attributeProperty.SetValue(obj, true, null);
+                            attributeProperty.SetValue(entry, true, null);
                            
                         }
                         catch { }
@@ -167,15 +167,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                 if (ep._3Des != null)
                 {
                     attribute = "_3desSpecified";
-                    property = obj.GetType().GetProperty(_3desProperty);
-                    attributeProperty = obj.GetType().GetProperty(attribute);
+                    property = entry.GetType().GetProperty(_3desProperty);
+                    attributeProperty = entry.GetType().GetProperty(attribute);
                     if (property != null && attributeProperty != null)
                     {
                         try
                         {
-                            string temp = ep._3Des == "On" ? "ON" : "OFF";
-                            property.SetValue(obj, temp, null);
-                            attributeProperty.SetValue(obj, true, null);
+                            string onOffText = ep._3Des == "On" ? "ON" : "OFF";
+                            property.SetValue(entry, onOffText, null);
+                            attributeProperty.SetValue(entry, true, null);
                         }
                         catch { }
                     }
@@ -184,21 +184,21 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini
                 if (ep.Aes != null)
                 {
                     attribute = "aesSpecified";
-                    property = obj.GetType().GetProperty(aesProperty);
-                    attributeProperty = obj.GetType().GetProperty(attribute);
+                    property = entry.GetType().GetProperty(aesProperty);
+                    attributeProperty = entry.GetType().GetProperty(attribute);
                     if (property != null && attributeProperty != null)
                     {
                         try
                         {
-                            string temp = ep.Aes == "On" ? "ON" : "OFF";
-                            property.SetValue(obj, temp, null);
-                            attributeProperty.SetValue(obj, true, null);
+                            string onOffText = ep.Aes == "On" ? "ON" : "OFF";
+                            property.SetValue(entry, onOffText, null);
+                            attributeProperty.SetValue(entry, true, null);
                         }
                         catch { }
                     }
                 }
 
-                return obj;
+                return entry;
             }
             catch (Exception ex)
             {
