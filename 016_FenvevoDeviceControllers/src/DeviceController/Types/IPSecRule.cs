@@ -287,9 +287,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                 System.Console.WriteLine("IPSecRule.Equals() IPv6Address result value after splitting" + tr);
                 tr = tr.ToLower();
                 char[] separator = { ':' };
-                string[] array1 = dv_ipv6.Split(separator);
-                string[] array2 = tr.Split(separator);
-                if (array1.Length == 8 && dv_ipv6.ToLower() == tr)
+                string[] dvGroups = dv_ipv6.Split(separator);
+                string[] trGroups = tr.Split(separator);
+                if (dvGroups.Length == 8 && dv_ipv6.ToLower() == tr)
                 {
                     return true;
                 }
@@ -300,17 +300,17 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                     // empty or "0" groups in dv is counted against tr's run of empty groups. For
                     // example, dv "2001:db8::1" against the tr above gives runs of 1 and 5, after
                     // which the final groups "1" and "1" are compared, giving true.
-                    for (i = 0, j = 0; (i < array2.Length) && (j < array1.Length); i++)
+                    for (i = 0, j = 0; (i < trGroups.Length) && (j < dvGroups.Length); i++)
                     {
-                        if (array2[i] == "" && !firstEmpty)
+                        if (trGroups[i] == "" && !firstEmpty)
                         {
                             int array2EmptyCnt = 0, array1EmptyCnt = 0;
-                            while (j < array1.Length && (array1[j] == "" || array1[j] == "0"))
+                            while (j < dvGroups.Length && (dvGroups[j] == "" || dvGroups[j] == "0"))
                             {
                                 array1EmptyCnt++;
                                 j++;
                             }
-                            while (i < array2.Length && array2[i] == "")
+                            while (i < trGroups.Length && trGroups[i] == "")
                             {
                                 array2EmptyCnt++;
                                 i++;
@@ -335,12 +335,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                         else
                         {
                             // Groups outside the gap must match as exact strings.
-                            if (array2[i] != array1[j])
+                            if (trGroups[i] != dvGroups[j])
                                 return false;
                             j++;
                         }
                     }
-                    if (j < array1.Length)
+                    if (j < dvGroups.Length)
                         return false;
 
                 }

@@ -219,11 +219,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                 {
                     // Example: "fe80::1" splits into "fe80" and "1", and six "0000:" groups are
                     // padded between them to reach eight groups.
-                    string s1 = ipAddress.Substring(0, index);
-                    string s2 = ipAddress.Substring(index + 2);
+                    string beforeGap = ipAddress.Substring(0, index);
+                    string afterGap = ipAddress.Substring(index + 2);
 
-                    string[] subnets1 = s1.Split(charsToTrim);
-                    string[] subnets2 = s2.Split(charsToTrim);
+                    string[] subnets1 = beforeGap.Split(charsToTrim);
+                    string[] subnets2 = afterGap.Split(charsToTrim);
 
                     strb.Append("A");
                     for (int i = 0; i < subnets1.Length; i++)
