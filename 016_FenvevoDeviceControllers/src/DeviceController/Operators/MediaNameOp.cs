@@ -533,13 +533,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in names)
                 {
-                    object obj = nameObj;
-                    log.Append(Environment.NewLine).Append("names: ").Append(obj.ToString());
+                    log.Append(Environment.NewLine).Append("names: ").Append(nameObj.ToString());
                 }
                 foreach (object nameObj in xmlNames)
                 {
-                    object obj = nameObj;
-                    log.Append(Environment.NewLine).Append("xmlNames: ").Append(obj.ToString());
+                    log.Append(Environment.NewLine).Append("xmlNames: ").Append(nameObj.ToString());
                 }
             }
             catch { }
@@ -553,8 +551,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in sortedXMLnames)
                 {
-                    object obj = nameObj;
-                    log.Append(Environment.NewLine).Append("xmlNames to sorted: ").Append(obj.ToString());
+                    log.Append(Environment.NewLine).Append("xmlNames to sorted: ").Append(nameObj.ToString());
                 }
             }
             catch { }
@@ -567,8 +564,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in sortedXMLnames)
                 {
-                    object obj = nameObj;
-                    log.Append(Environment.NewLine).Append("sorted: ").Append(obj.ToString());
+                    log.Append(Environment.NewLine).Append("sorted: ").Append(nameObj.ToString());
                 }
             }
             catch { }
@@ -582,8 +578,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in xmlNames)
                 {
-                    object obj = nameObj;
-                    log.Append(Environment.NewLine).Append("sorted to xmlNames: ").Append(obj.ToString());
+                    log.Append(Environment.NewLine).Append("sorted to xmlNames: ").Append(nameObj.ToString());
                 }
             }
             catch { }
@@ -624,13 +619,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in names)
                 {
-                    object obj = nameObj;
-                    log.DebugFormat("MediaNameOp.MergeMediaTypes() names: {0}", obj.ToString());
+                    log.DebugFormat("MediaNameOp.MergeMediaTypes() names: {0}", nameObj.ToString());
                 }
                 foreach (object nameObj in xmlNames)
                 {
-                    object obj = nameObj;
-                    log.DebugFormat("MediaNameOp.MergeMediaTypes() xmlNames: {0}", obj.ToString());
+                    log.DebugFormat("MediaNameOp.MergeMediaTypes() xmlNames: {0}", nameObj.ToString());
                 }
             }
             catch {}
@@ -737,8 +730,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             {
                 foreach (object nameObj in result)
                 {
-                    object obj = nameObj;
-                    log.DebugFormat("MediaNameOp.MergeMediaTypes() result: {0}", obj.ToString());
+                    log.DebugFormat("MediaNameOp.MergeMediaTypes() result: {0}", nameObj.ToString());
                 }
             }
             catch { }

@@ -244,8 +244,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
                 // while keeping one part per group. A zero group that follows a non-zero group,
                 // after three or more zero groups have been seen, is written as "0" instead. For
                 // example, "2001:0db8:0000:0000:0000:0000:0000:0001" becomes "2001:db8::::::1".
-                string text = pv_ipv6;
-                string[] items = text.Split(':');
+                string[] items = pv_ipv6.Split(':');
                 System.Console.WriteLine("IPSecRule.Equals() IPv6Address device response value" + dv_ipv6);
 
                 string tr = string.Empty;
