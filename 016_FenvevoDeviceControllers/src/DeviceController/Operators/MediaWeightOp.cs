@@ -30,7 +30,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <summary>
         /// Only logicType 1 to 4 replace this in init; any other logicType keeps the TypeB table.
         /// </summary>
-        private Dictionary<string, int> dictStrToDeviceCurrect = dictStrToDeviceB;
+        private Dictionary<string, int> dictStrToDeviceCurrent = dictStrToDeviceB;
 
         static MediaWeightOp()
         {
@@ -135,22 +135,22 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // logicType is set by base.init, so this check must come after that call.
             if (logicType == 1)
             {
-                dictStrToDeviceCurrect = dictStrToDeviceA;
+                dictStrToDeviceCurrent = dictStrToDeviceA;
             }
             else if (logicType == 2)
             {
-                dictStrToDeviceCurrect = dictStrToDeviceB;
+                dictStrToDeviceCurrent = dictStrToDeviceB;
             }
             else if (logicType == 3)
             {
                 // logicType 3 reads and writes the detailed key instead of the base key.
                 SetKey(keyDetailed);
 
-                dictStrToDeviceCurrect = dictStrToDeviceC;
+                dictStrToDeviceCurrent = dictStrToDeviceC;
             }
             else if (logicType == 4)
             {
-                dictStrToDeviceCurrect = dictStrToDeviceD;
+                dictStrToDeviceCurrent = dictStrToDeviceD;
             }
 
             return result;
@@ -249,8 +249,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                                 if (dictFenvevoToStr.ContainsKey(type))
                                 {
                                     string deviceType = dictFenvevoToStr[type];
-                                    if (dictStrToDeviceCurrect.ContainsKey(deviceType))
-                                        trayValues[1] = dictStrToDeviceCurrect[deviceType];
+                                    if (dictStrToDeviceCurrent.ContainsKey(deviceType))
+                                        trayValues[1] = dictStrToDeviceCurrent[deviceType];
                                     else
                                         return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
                                 }
