@@ -167,77 +167,77 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY size3 = new DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY();
             DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY size4 = new DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY();
             IEnumerable settings = value as IEnumerable;
-            List<string> list1 = new List<string>();
+            List<string> settingTexts = new List<string>();
             // The value must be non-null and enumerable. Each element's text must parse as an
             // Int32, or Convert throws FormatException or OverflowException.
             foreach (var item in settings)
             {
-                list1.Add(item.ToString());
+                settingTexts.Add(item.ToString());
             }
             if (_torlelinProperty.ID == 60330)
             {
                 // Needs at least one item, or indexing throws ArgumentOutOfRangeException.
-                size.width = Convert.ToInt32(list1[custom1]);
+                size.width = Convert.ToInt32(settingTexts[custom1]);
                 size.widthSpecified = true;
                 // With more than one item all four slots are read, so a count of 2 or 3 throws
                 // ArgumentOutOfRangeException. For example, ["100","200"] fails when reading index
                 // 2.
-                if (list1.Count > 1)
+                if (settingTexts.Count > 1)
                 {
-                    size2.width = Convert.ToInt32(list1[custom2]);
+                    size2.width = Convert.ToInt32(settingTexts[custom2]);
                     size2.widthSpecified = true;
-                    size3.width = Convert.ToInt32(list1[custom3]);
+                    size3.width = Convert.ToInt32(settingTexts[custom3]);
                     size3.widthSpecified = true;
-                    size4.width = Convert.ToInt32(list1[custom4]);
+                    size4.width = Convert.ToInt32(settingTexts[custom4]);
                     size4.widthSpecified = true;
                 }
             }
             if (_torlelinProperty.ID == 60331)
             {
-                size.height = Convert.ToInt32(list1[custom1]);
+                size.height = Convert.ToInt32(settingTexts[custom1]);
                 size.heightSpecified = true;
-                if (list1.Count > 1)
+                if (settingTexts.Count > 1)
                 {
-                    size2.height = Convert.ToInt32(list1[custom2]);
+                    size2.height = Convert.ToInt32(settingTexts[custom2]);
                     size2.heightSpecified = true;
-                    size3.height = Convert.ToInt32(list1[custom3]);
+                    size3.height = Convert.ToInt32(settingTexts[custom3]);
                     size3.heightSpecified = true;
-                    size4.height = Convert.ToInt32(list1[custom4]);
+                    size4.height = Convert.ToInt32(settingTexts[custom4]);
                     size4.heightSpecified = true;
                 }
             }
             if (_torlelinProperty.ID == 60332)
             {
-                size.width = Convert.ToInt32(list1[custom1]);
+                size.width = Convert.ToInt32(settingTexts[custom1]);
                 size.widthSpecified = true;
-                if (list1.Count > 1)
+                if (settingTexts.Count > 1)
                 {
-                    size2.width = Convert.ToInt32(list1[custom2]);
+                    size2.width = Convert.ToInt32(settingTexts[custom2]);
                     size2.widthSpecified = true;
-                    size3.width = Convert.ToInt32(list1[custom3]);
+                    size3.width = Convert.ToInt32(settingTexts[custom3]);
                     size3.widthSpecified = true;
-                    size4.width = Convert.ToInt32(list1[custom4]);
+                    size4.width = Convert.ToInt32(settingTexts[custom4]);
                     size4.widthSpecified = true;
                 }
             }
             if (_torlelinProperty.ID == 60333)
             {
-                size.height = Convert.ToInt32(list1[custom1]);
+                size.height = Convert.ToInt32(settingTexts[custom1]);
                 size.heightSpecified = true;
-                if (list1.Count > 1)
+                if (settingTexts.Count > 1)
                 {
-                    size2.height = Convert.ToInt32(list1[custom2]);
+                    size2.height = Convert.ToInt32(settingTexts[custom2]);
                     size2.heightSpecified = true;
-                    size3.height = Convert.ToInt32(list1[custom3]);
+                    size3.height = Convert.ToInt32(settingTexts[custom3]);
                     size3.heightSpecified = true;
-                    size4.height = Convert.ToInt32(list1[custom4]);
+                    size4.height = Convert.ToInt32(settingTexts[custom4]);
                     size4.heightSpecified = true;
                 }
             }
             // One entry is sent for a single value and four entries for more. Only the dimension
             // selected by the ID is marked Specified, and the other field is left unspecified.
             list.Add(size);
-            if (list1.Count > 1)
+            if (settingTexts.Count > 1)
             {
                 list.Add(size2);
                 list.Add(size3);
