@@ -45,7 +45,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // The cast requires idparam to be a Hashtable or null; any other type throws.
             message.setParameter((System.Collections.Hashtable)idparam);
 
-            ar.DebugFormat("FaxPort2FirmwareOp: trying to read firmware port2 from {0} OID index {1}", key, 2);
+            ar.DebugFormat("FaxPort2FirmwareOp: trying to read firmware port2 from {0} OID index {1}", key, hrDeviceIndex);
 
             ContextData res = context.sendMessage(adaptor, target, message);
             ErrorObject errObj = context.getError();
