@@ -266,8 +266,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			cxDataArray[index] = context.sendMessage(adaptor, dt, msg);
 			ErrorObject error = context.getError();
 			if (error.Error) {
-				ErrorResult errorRst = new ErrorResult(error);
-				return errorRst;
+				return new ErrorResult(error);
 			}
 
 			return null;

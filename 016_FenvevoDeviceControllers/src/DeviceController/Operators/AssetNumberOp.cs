@@ -22,8 +22,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override String[] GetAdaptorType()
         {
-            String[] types = { "Snmp" };
-            return types;
+            return new String[] { "Snmp" };
         }
 
         // GetProperty

@@ -84,14 +84,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (!isWritable)
             {
-                RequestResult err = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-                return err;
+                return new ErrorResult(Operator_Fields.OP_READ_ONLY);
             }
 
             if (!(value is Int32))
             {
-                RequestResult err = new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
-                return err;
+                return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
             }
 
             // Returns -1 for any value that is rejected, and that value is turned into an invalid
@@ -99,8 +97,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             int newValue = SetAutoClearTimer(value);
             if (newValue == -1)
             {
-                RequestResult err = new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
-                return err;
+                return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
             }
 
             AdaptorMessage msg = AdaptorMessage.create(adaptor);

@@ -39,8 +39,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		/// ChannelTypeOpの持つアダプタの種類
 		/// </summary>
 		public override string[] GetAdaptorType() {
-			string[] tmp = { "Snmp" };
-			return tmp;
+			return new string[] { "Snmp" };
 		}
 
 		#region ChannelTypeプロパティ
@@ -181,8 +180,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 			cxDataArray[index] = context.sendMessage(adaptor, dt, msg);
 			ErrorObject errobj = context.getError();
 			if (errobj.Error) {
-				ErrorResult result = new ErrorResult(errobj);
-				return result;
+				return new ErrorResult(errobj);
 			}
 			return null;
 		}

@@ -335,8 +335,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult result = new ErrorResult(err);
-                return result;
+                return new ErrorResult(err);
             }
             return null;
         }
@@ -358,8 +357,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult result = new ErrorResult(err);
-                return result;
+                return new ErrorResult(err);
             }
             return null;
         }

@@ -82,8 +82,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 requestResult.IsExtendedResult = true;
                 requestResult.ExtendedErrorObject = new ArrayList(result);
             }
-            RequestResult reqResult = extendedError ? requestResult : new RequestResult(null);
-            return reqResult;
+            return extendedError ? requestResult : new RequestResult(null);
         }
     }
 }

@@ -48,8 +48,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         private RequestResult sendPortMessage(object idparam, object port)
         {
-            RequestResult reqResult = sendMessage(ref portData, portKey, null, (Hashtable)idparam, target, port);
-            return reqResult;
+            return sendMessage(ref portData, portKey, null, (Hashtable)idparam, target, port);
         }
 
         public override RequestResult GetProperty(object idparam)

@@ -20,8 +20,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		public override RequestResult SetProperty(object idparam, object value)
 		{
 			// Only passes the call to the base class.
-			RequestResult resultEx = base.SetProperty(idparam, value);
-			return resultEx;
+			return base.SetProperty(idparam, value);
 		}
 		#endregion
 	}

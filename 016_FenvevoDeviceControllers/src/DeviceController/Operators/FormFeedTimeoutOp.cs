@@ -35,8 +35,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private int hrDeviceIndex = 1;
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         public override RequestResult GetProperty(object idparam)

@@ -70,8 +70,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = this.context.getError();
             if (error.Error)
             {
-                ErrorResult ret = new ErrorResult(error);
-                return ret;
+                return new ErrorResult(error);
             }
 
             return null;

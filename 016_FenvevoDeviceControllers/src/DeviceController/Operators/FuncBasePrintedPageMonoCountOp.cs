@@ -93,8 +93,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = context.getError();
             if (error.Error)
             {
-                ErrorResult er = new ErrorResult(error);
-                return er;
+                return new ErrorResult(error);
             }
             return null;
         }

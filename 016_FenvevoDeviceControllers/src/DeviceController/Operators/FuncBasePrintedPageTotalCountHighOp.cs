@@ -82,8 +82,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (error.Error)
             {
-                ErrorResult result = new ErrorResult(error);
-                return result;
+                return new ErrorResult(error);
             }
             return null;
         }

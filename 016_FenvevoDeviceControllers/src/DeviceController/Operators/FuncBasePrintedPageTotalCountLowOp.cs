@@ -65,8 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult error = new ErrorResult(err);
-                return error;
+                return new ErrorResult(err);
             }
             return null;
         }

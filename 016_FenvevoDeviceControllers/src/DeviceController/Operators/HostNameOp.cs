@@ -217,8 +217,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = this.context.getError();
             if (error.Error)
             {
-                ErrorResult result = new ErrorResult(error);
-                return result;
+                return new ErrorResult(error);
             }
             return null;
         }

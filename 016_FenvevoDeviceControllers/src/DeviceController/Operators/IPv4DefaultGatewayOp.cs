@@ -143,8 +143,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = this.context.getError();
             if (err.Error)
             {
-                ErrorResult res = new ErrorResult(err);
-                return res;
+                return new ErrorResult(err);
             }
             else
             {

@@ -102,8 +102,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
  			ErrorObject error = context.getError();
 			if (error.Error)
 			{
-				ErrorResult errorResult = new ErrorResult(error);
-				return errorResult;
+				return new ErrorResult(error);
 			}
 			return null;
 		}

@@ -81,8 +81,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = context.getError();
             if (error.Error)
             {
-                ErrorResult errResult = new ErrorResult(error);
-                return errResult;
+                return new ErrorResult(error);
             }
 
             return null;

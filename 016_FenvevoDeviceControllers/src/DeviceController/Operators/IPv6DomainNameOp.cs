@@ -76,8 +76,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (!this.isWritable)
             {
-                RequestResult result = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-                return result;
+                return new ErrorResult(Operator_Fields.OP_READ_ONLY);
             }
 
             RequestResult requestResult;

@@ -44,8 +44,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (!isWritable)
             {
-                RequestResult requestResult = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-                return requestResult; 
+                return new ErrorResult(Operator_Fields.OP_READ_ONLY);
             }
 
             value = translateSetValue(value);

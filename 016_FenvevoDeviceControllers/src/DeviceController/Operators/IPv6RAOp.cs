@@ -45,8 +45,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				return new ErrorResult(Operator_Fields.OP_NOT_SUPPORTED);
 			if (!isWritable)
 			{
-				RequestResult nwAdrRes = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-				return nwAdrRes;
+				return new ErrorResult(Operator_Fields.OP_READ_ONLY);
 			}
 			// A value that cannot be translated is rejected before anything is sent to the device.
 			value = translateSetValue(value);

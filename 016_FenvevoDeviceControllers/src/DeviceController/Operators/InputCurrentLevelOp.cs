@@ -203,8 +203,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (EMPTY_LEVEL.CompareTo(currentLevel) < 0
                         && EMPTY_LEVEL.CompareTo(maxCapacity) < 0)
                 {//現在値、最大容量に正数が含まれていた場合の計算
-                    int value = currentLevel * 100 / maxCapacity;
-                    return value;
+                    return currentLevel * 100 / maxCapacity;
                 }
                 else if (InputCurrentLevelOp.OTHER_LEVEL.CompareTo(currentLevel) == 0)
                 {

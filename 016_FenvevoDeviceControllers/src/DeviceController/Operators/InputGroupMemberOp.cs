@@ -67,8 +67,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override RequestResult GetProperty(object idparam)
         {
-            RequestResult val = base.GetProperty(idparam);
-            return val;
+            return base.GetProperty(idparam);
         }
     }
 }

@@ -180,8 +180,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = context.getError();
             if (error.Error)
             {
-                ErrorResult result = new ErrorResult(error);
-                return result;
+                return new ErrorResult(error);
             }
             return null;
         }

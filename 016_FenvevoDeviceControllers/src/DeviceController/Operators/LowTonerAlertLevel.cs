@@ -15,8 +15,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// </summary>
         public override RequestResult GetProperty(object idparam)
         {
-            RequestResult res = base.GetProperty(idparam);
-            return res;
+            return base.GetProperty(idparam);
         }
     }
 }

@@ -289,8 +289,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (false == (err2.ErrorObject == null)
                     && ((ErrorObject)err2.ErrorObject).Value == 2)
                 {
-                    ErrorResult invalidParamError = new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
-                    return invalidParamError;
+                    return new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
                 }
             }
 

@@ -183,8 +183,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult noerr = new ErrorResult(err);
-                return noerr;
+                return new ErrorResult(err);
             }
             return null;
         }

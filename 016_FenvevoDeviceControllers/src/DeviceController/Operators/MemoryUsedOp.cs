@@ -142,8 +142,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject er = this.context.getError();
             if (er.Error)
             {
-                ErrorResult ret = new ErrorResult(er);
-                return ret;
+                return new ErrorResult(er);
             }
             return null;
         }

@@ -30,8 +30,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             string fileName = mh.getTableData(propID, modelName);
             if (fileName != null)
             {
-                RequestResult ret = new RequestResult(fileName + ".xml");
-                return ret;
+                return new RequestResult(fileName + ".xml");
             }
             return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
         }

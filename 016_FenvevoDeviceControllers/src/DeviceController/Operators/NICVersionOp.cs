@@ -153,8 +153,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject eo = this.context.getError();
             if (eo.Error)
             {
-                ErrorResult er = new ErrorResult(eo);
-                return er;
+                return new ErrorResult(eo);
             }
             return null;
         }

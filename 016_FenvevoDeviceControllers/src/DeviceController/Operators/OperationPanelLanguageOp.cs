@@ -317,8 +317,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	        //Common error handling
 	        ErrorObject err = context.getError();
 	        if( err.Error){
-		        ErrorResult result = new ErrorResult(err);
-		        return result;
+		        return new ErrorResult(err);
 	        }
 
             return null;

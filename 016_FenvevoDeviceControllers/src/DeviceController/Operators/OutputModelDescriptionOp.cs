@@ -166,8 +166,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // after the call.
             if (errObj.Error)
             {
-                ErrorResult result = new ErrorResult(errObj);
-                return result;
+                return new ErrorResult(errObj);
             }
 
             return null;

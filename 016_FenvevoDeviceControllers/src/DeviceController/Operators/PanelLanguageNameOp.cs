@@ -120,8 +120,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject ocError = this.context.getError();
             if (ocError.Error)
             {
-                ErrorResult errorBase = new ErrorResult(ocError);
-                return errorBase;
+                return new ErrorResult(ocError);
             }
             return null;
         }

@@ -122,8 +122,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult result = new ErrorResult(err);
-                return result;
+                return new ErrorResult(err);
             }
 
             return null;

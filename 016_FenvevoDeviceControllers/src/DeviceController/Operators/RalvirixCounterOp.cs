@@ -150,8 +150,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject eo = context.getError();
             if (eo.Error == true)
             {
-                ErrorResult er = new ErrorResult(eo);
-                return er;
+                return new ErrorResult(eo);
             }
             else
             {

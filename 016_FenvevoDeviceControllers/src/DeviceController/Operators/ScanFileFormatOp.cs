@@ -25,8 +25,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 	    /// @return a RequestResult containing the value BMP,JPEG,PDF,PDF Encrypted,PDF Compact,PDF Secure,TIFF,TIFF Encrypted
 	    public override RequestResult GetProperty(System.Object idparam)
 	    {
-            RequestResult std = base.GetProperty(idparam);
-            return std;
+            return base.GetProperty(idparam);
 	    }
         
         /// This method sets the File Format of the scan data from the name.

@@ -100,8 +100,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // message.
             if (eo.Error)
             {
-                ErrorResult er = new ErrorResult(eo);
-                return er;
+                return new ErrorResult(eo);
             }
             return null;
         }

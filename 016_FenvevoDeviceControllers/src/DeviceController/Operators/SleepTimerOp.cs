@@ -53,8 +53,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         public List<int> RelatedPropIDs
@@ -324,8 +323,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = context.getError();
             if (error.Error )
             {
-                RequestResult ret = new ErrorResult(error);
-                return ret;
+                return new ErrorResult(error);
             }
             return null;
         }

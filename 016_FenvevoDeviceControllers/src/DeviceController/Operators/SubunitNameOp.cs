@@ -104,8 +104,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (error.Code == Operator_Fields.OP_UNEXPECTED_RESPONSE)
                 {
                     ArrayList list = new ArrayList();
-                    RequestResult result = new RequestResult(list);
-                    return result;
+                    return new RequestResult(list);
                 }
                 return new ErrorResult(error);
             }

@@ -34,8 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private bool containsIndex = false;
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         private object SubunitTableIndex

@@ -24,8 +24,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private string key = null;
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         public override RequestResult GetProperty(object idparam)

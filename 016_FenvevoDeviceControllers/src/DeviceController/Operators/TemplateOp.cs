@@ -40,8 +40,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         protected void SetKey(string key)

@@ -71,8 +71,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         private bool containsIndex = false;
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         private ArrayList TonerCurrentLevel
@@ -262,8 +261,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     // and the cast of that infinite result is undefined.
                     double currentLevel2 = (double)(currentLevel * 100);
                     double maxCapacity2 = (double)maxCapacity;
-                    int result = (int)Math.Round((double)(currentLevel2 / maxCapacity2));
-                    return result;
+                    return (int)Math.Round((double)(currentLevel2 / maxCapacity2));
                 }
                 // Toner is empty
                 else if(TONER_EMPTY.CompareTo(currentLevel) == 0)

@@ -35,8 +35,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         public override string[] GetAdaptorType()
         {
-            string[] adaptors = { "Snmp" };
-            return adaptors;
+            return new string[] { "Snmp" };
         }
 
         public override RequestResult GetProperty(object idparam)
@@ -102,8 +101,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject error = context.getError();
             if (error.Error)
             {
-                ErrorResult ret = new ErrorResult(error);
-                return ret;
+                return new ErrorResult(error);
             }
             return null;
         }

@@ -22,8 +22,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             get
             {
-                System.Collections.ArrayList array = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(0));
-                return array;
+                return System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(0));
             }
         }
 

@@ -34,8 +34,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             venderID = uiHandler.getVenderID(modelName);
 
-            RequestResult result = new RequestResult(venderID);
-            return result;
+            return new RequestResult(venderID);
         }
     }
 }

@@ -172,8 +172,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             ErrorObject err = context.getError();
             if (err.Error)
             {
-                ErrorResult er = new ErrorResult(err);
-                return er;
+                return new ErrorResult(err);
             }
             return null;
         }

@@ -97,8 +97,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			ErrorObject err = context.getError();
 			if (err.Error)
 			{
-    			ErrorResult retval = new ErrorResult(err);
-    			return retval;
+    			return new ErrorResult(err);
 			}
 			return null;
 		}

@@ -163,8 +163,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             if (!isWritable)
             {
                 // Writes are refused before any message is built when the property is read only.
-                RequestResult ret1 = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-                return ret1;
+                return new ErrorResult(Operator_Fields.OP_READ_ONLY);
             }
 
             // Create message

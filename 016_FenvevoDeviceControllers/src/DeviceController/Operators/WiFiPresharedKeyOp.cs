@@ -90,8 +90,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Determine if this property is writable.
             if (!isWritable)
             {
-                RequestResult ret1 = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-                return ret1;
+                return new ErrorResult(Operator_Fields.OP_READ_ONLY);
             }
 
             // Create message

@@ -73,8 +73,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			// Determine if this property is writable.
 			if (!isWritable)
 			{
-				RequestResult ret1 = new ErrorResult(Operator_Fields.OP_READ_ONLY);
-				return ret1;
+				return new ErrorResult(Operator_Fields.OP_READ_ONLY);
 			}
 
 			// Non-string values are refused before any message is sent.
