@@ -138,8 +138,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 				}
 				if (isValueSpecified)
 				{
-					object propValue = valueProp.GetValue(value, null);
-					return propValue;
+					return valueProp.GetValue(value, null);
 				}
 			}
 			catch

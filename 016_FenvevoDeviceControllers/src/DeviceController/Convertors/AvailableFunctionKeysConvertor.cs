@@ -113,8 +113,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
                 if (isSpecified)
                 {
-                    var uiValue = property.GetValue(value, null);
-                    return uiValue;
+                    return property.GetValue(value, null);
                 }
             }
             catch
@@ -131,8 +130,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
         /// </summary>
         public object Ui2Vo(object value)
         {
-            object voValue = null;
-            return voValue;
+            return null;
         }
     }
 }

@@ -137,8 +137,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 				
 				if (specified)
 				{
-					object realData = Property.GetValue(value, null);
-					return realData;
+					return Property.GetValue(value, null);
 				}
 			}
 			catch

@@ -355,8 +355,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                 // property's default.
                 if (isSpecified)
                 {
-                    object result = property.GetValue(value, null);
-                    return result;
+                    return property.GetValue(value, null);
                 }
                     
             }
