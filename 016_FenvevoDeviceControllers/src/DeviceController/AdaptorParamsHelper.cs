@@ -25,14 +25,12 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public TcpParams GetTcpParams(string ip, CommunicationParams discoveryParams)
         {
-            TcpParams _Params = new TcpParams(ip) { Timeout = discoveryParams.CommunicationTimeout, Port = discoveryParams.TcpIpPort };
-            return _Params;
+            return new TcpParams(ip) { Timeout = discoveryParams.CommunicationTimeout, Port = discoveryParams.TcpIpPort };
         }
 
         public FtpParams GetFtpParams(string ip, CommunicationParams discoveryParams)
         {
-            FtpParams _FtpParams = new FtpParams(ip) { Pass = discoveryParams.CommandCenterPassword, Timeout = discoveryParams.CommunicationTimeout, User = "admin" };
-            return _FtpParams;
+            return new FtpParams(ip) { Pass = discoveryParams.CommandCenterPassword, Timeout = discoveryParams.CommunicationTimeout, User = "admin" };
         }
 
         public SoapParams GetSoapParams(DiscoveredDeviceModel model)

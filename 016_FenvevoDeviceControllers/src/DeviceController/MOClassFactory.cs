@@ -449,8 +449,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 				return null;
 			}
 			
-			SnmpDeviceController ctrlr = tmpMOCache.takeController();
-			return ctrlr;
+			return tmpMOCache.takeController();
 		}
 		
 		/// <summary>
@@ -570,8 +569,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			
 			// Caches are never created here, so the getController overloads return null for an
 			// MOID that has no registered cache.
-			MOClassCache tmpCache = (MOClassCache) moCacheTable[moid];
-			return tmpCache;
+			return (MOClassCache) moCacheTable[moid];
 		}
 		//===============================================================
 

@@ -371,8 +371,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			}
 			// Logic ids from the XML are matched as decimal strings. For example, propID 4097
 			// looks up "4097".
-			Logic logic = (Logic)logicTable[Convert.ToString(propID)];
-			return logic;
+			return (Logic)logicTable[Convert.ToString(propID)];
 		}
 
 		public virtual Model getModel(String modelName)

@@ -89,8 +89,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 			}
 			
 			// The table is keyed by the property ID as text. An ID that is not listed gives null.
-			String type = (String) table[Convert.ToString(propID)];
-			return type;
+			return (String) table[Convert.ToString(propID)];
 		}
 
 		/// <summary>

@@ -320,8 +320,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
 
         public List<Object> SetProperties(Dictionary<int, object> props, Dictionary<int, Hashtable> additionalParams)
         {
-            List<Object> ret = new List<Object>() ;
-            return ret;
+            return new List<Object>() ;
         }
 
         public void WakeUp()
@@ -443,8 +442,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 // is read.
                 return null;
             }
-            IUsbResultParser newInstance = Activator.CreateInstance(type) as IUsbResultParser;
-            return newInstance;
+            return Activator.CreateInstance(type) as IUsbResultParser;
         }
 	}
 

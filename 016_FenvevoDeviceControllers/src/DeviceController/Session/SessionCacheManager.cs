@@ -196,8 +196,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         public static bool IsSessionExpired(SessionRecord session)
         {
             var expPeriod = DateTime.Now - session.CreationTime;
-            var result = expPeriod >= TimeSpan.FromSeconds(SessionCacheLifeTimeSeconds);
-            return result;
+            return expPeriod >= TimeSpan.FromSeconds(SessionCacheLifeTimeSeconds);
         }
 
         /// <summary>

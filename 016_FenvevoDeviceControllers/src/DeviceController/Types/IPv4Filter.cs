@@ -170,8 +170,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Types
 
         public override object Clone()
         {
-            IPv4Filter filter = (IPv4Filter)base.Clone();
-            return filter;
+            return (IPv4Filter)base.Clone();
         }
     }
 
