@@ -85,12 +85,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             retval = base.GetProperty(idparam);
                             if (!retval.isError())
                             {
-                                var temp = retval.StringValue;
+                                var applicationId = retval.StringValue;
                                 // The stored ID is looked up in the map of installed applications
                                 // in state 1 or 2. An ID not in the map is reported like no ID.
                                 // An empty ID maps to "None".
                                 string name;
-                                if (temp != null && this.values.TryGetValue(temp, out name))
+                                if (applicationId != null && this.values.TryGetValue(applicationId, out name))
                                     retval = new RequestResult(name);
                                 else
                                 {
@@ -127,9 +127,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                             retval = base.GetProperty(idparam);
                             if (!retval.isError())
                             {
-                                var temp = retval.StringValue;
+                                var applicationId = retval.StringValue;
                                 string name;
-                                if (temp != null && this.values.TryGetValue(temp, out name))
+                                if (applicationId != null && this.values.TryGetValue(applicationId, out name))
                                     retval = new RequestResult(name);
                                 else
                                 {
@@ -276,9 +276,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 var rt = base.GetProperty(idparam);
                 if (!rt.isError())
                 {
-                    var temp = rt.StringValue;
-                    if (temp != null)
-                        this.values.TryGetValue(temp, out orgValue);
+                    var applicationId = rt.StringValue;
+                    if (applicationId != null)
+                        this.values.TryGetValue(applicationId, out orgValue);
                 }
             }
 

@@ -43,11 +43,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         protected override object convertGetValue(int val)
         {
             object res = null;
-            string str = valuesTable[val];
+            string valueName = valuesTable[val];
             
             foreach (KeyValuePair<int, string> p in values)
             {
-                if (str.StartsWith(p.Value))
+                if (valueName.StartsWith(p.Value))
                 {
                     res = valuesTable[p.Key];
                     break;

@@ -32,14 +32,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             get
             {
                 string hexString = null;
-                string str = null;
+                string languageName = null;
                 ModelHandler modelHandler = ModelHandler.getModelHandler();
 
                 // Takes the first value of the language reply and looks it up in table 5700; a
                 // null lookup becomes an unexpected-response error.
                 hexString = cxDataArray[1].getStringAt(0);
-                str = modelHandler.getTableData(5700, hexString);
-                return str;
+                languageName = modelHandler.getTableData(5700, hexString);
+                return languageName;
             }
         }
 

@@ -47,18 +47,18 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 value = value.ToString();
             if (value is string)
             {
-                string str = (string)value;
+                string valueText = (string)value;
 
-                switch (str.Length)
+                switch (valueText.Length)
                 {
                     case 0:
                     case 1:
-                        for (; str.Length < 2; str = "0" + str)
+                        for (; valueText.Length < 2; valueText = "0" + valueText)
                         { }
-                        value = str;
+                        value = valueText;
                         break;
                     case 2:
-                        value = str;
+                        value = valueText;
                         break;
                     default:
                         value = null;

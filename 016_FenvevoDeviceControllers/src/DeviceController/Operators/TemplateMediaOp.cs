@@ -36,20 +36,20 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
 		public override RequestResult LoadKeys(object idparam)
 		{
-			ArrayList array = null;
+			ArrayList keyList = null;
 			this.parametOp.SetPropertyID(2104168);
 			RequestResult rr = parametOp.GetProperty(idparam);
 			if (rr != null && rr.isError())
 				return rr;
 
 			// A null rr would fail here, because only the error case is checked above.
-			array = rr.getValue() as ArrayList;
-			if (array != null)
+			keyList = rr.getValue() as ArrayList;
+			if (keyList != null)
 			{
 				// Keys are placed by list position, and null entries leave a gap.
-				for (int i = 0; i < array.Count; i++)
+				for (int i = 0; i < keyList.Count; i++)
 				{
-					String key = array[i] != null ? array[i].ToString() : null;
+					String key = keyList[i] != null ? keyList[i].ToString() : null;
 					if (key != null)
 						this.AddKey(i, key);
 				}

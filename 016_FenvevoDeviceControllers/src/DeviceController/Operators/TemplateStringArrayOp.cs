@@ -67,22 +67,22 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
 		private object getStringArray()
 		{
-			ArrayList array = at.StringList;
+			ArrayList stringList = at.StringList;
 			if (this.UseIndexes)
 			{
 				ArrayList result = new ArrayList();
-				for (int i = 0; i < array.Count; i++)
+				for (int i = 0; i < stringList.Count; i++)
 				{
 					// Device indexes are 1-based; for example, rows at indexes 2 and 4 give [null,
 					// a, null, b].
 					int index = (int)at.SubList[i] - 1;
 					while (result.Count <= index)
 						result.Add(null);
-					result[index] = array[i];
+					result[index] = stringList[i];
 				}
-				array = result;
+				stringList = result;
 			}
-			return array;
+			return stringList;
 		}
 
 		protected object translateSetArray(object value)
