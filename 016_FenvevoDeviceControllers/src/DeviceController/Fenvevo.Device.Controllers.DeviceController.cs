@@ -87,11 +87,11 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         /// </summary>
         public virtual int[] IndexArray {
             get {
-                int[] array = new int[indexCount];
+                int[] indexes = new int[indexCount];
                 for (int i = 0; i < indexCount; ++i) {
-                    array[i] = indexArray[i];
+                    indexes[i] = indexArray[i];
                 }
-                return array;
+                return indexes;
             }
 
         }

@@ -194,17 +194,17 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
             return "none";
         }
 
-        private string GetValueFromPJLResponse(string str)
+        private string GetValueFromPJLResponse(string response)
         {
             try
             {
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(response))
                 {
                     // If CODE= is missing, IndexOf gives -1 and Start becomes 4; a missing DISPLAY
                     // makes End -1, so Substring throws and "" is returned.
-                    int Start = str.IndexOf("CODE=") + "CODE=".Length;
-                    int End = str.IndexOf("\r\nDISPLAY");
-                    return str.Substring(Start, End - Start);
+                    int Start = response.IndexOf("CODE=") + "CODE=".Length;
+                    int End = response.IndexOf("\r\nDISPLAY");
+                    return response.Substring(Start, End - Start);
                 }
             }
             catch (Exception e)

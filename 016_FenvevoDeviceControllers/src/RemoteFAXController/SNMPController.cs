@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
         }
         
 		public string SnmpGetBaseModelname(){
-			string str = "";
+			string baseModelName = "";
 			SnmpTarget target = this._target;
 			if (target == null)
 			{
@@ -117,9 +117,9 @@ namespace Fenvevo.Device.Controllers.RemoteFAXController
 			}
 			catch (Exception)
 			{
-				str = "";
+				baseModelName = "";
 			}
-			return str;
+			return baseModelName;
         }
 		
 		public string SnmpGetStatus()
