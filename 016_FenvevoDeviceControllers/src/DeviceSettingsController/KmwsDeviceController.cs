@@ -1573,7 +1573,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                                     errorDict[prop1.ID].ErrorString = "Skipped by constrain";
                                 } else if (unsupportedProperties != null && unsupportedProperties.Contains(prop1)) {
                                     log.DebugFormat("SetSection(): Set result is not succeeded: Property {0} skipped due to invalid parameter", prop1);
-                                    errorDict[prop1.ID] = new ErrorResult(33701893);
+                                    errorDict[prop1.ID] = new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
                                     errorDict[prop1.ID].ErrorString = "Invalid parameter";
                                 } else {
                                     if (supportedParameterProps.Keys.Any( setProp => setProp.ID== prop1.ID)) {
@@ -1629,7 +1629,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                         } 
 
                         if (unsupportedProperties != null && unsupportedProperties.Contains(prop1)) {
-                            dict[prop1.ID] = new ErrorResult(33701893);
+                            dict[prop1.ID] = new ErrorResult(Operator_Fields.OP_INVALID_PARAMETER);
                             dict[prop1.ID].ErrorString = "Invalid parameter";
                             continue;
                         }

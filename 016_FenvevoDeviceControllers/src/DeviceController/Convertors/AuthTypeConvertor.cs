@@ -89,7 +89,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 				return uiValue;
 			}
 			log.Debug("AuthTypeConvertor.Vo2Ui No value was found. Returning error");
-			return new ErrorResult(33685513);
+			return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
 		}
 		#endregion
 

@@ -90,7 +90,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 			if (!valueFound)
 			{
 				log.Debug("SumColorCoverageCounterConverter.Vo2Ui No value was found. Returning error");
-				return new ErrorResult(33685513);
+				return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
 			}
 			return counterValues;
 		}   

@@ -246,7 +246,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
             {
                 log.Debug("ExtFaxSearchAddressBookConvertor.Vo2Ui No value was found. Returning error");
 
-                return new ErrorResult(33685513);
+                return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
             }
 
             return valueEntry;

@@ -69,7 +69,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             if (res != null)
             {
                 // This error code is reported to the caller as an empty value instead of an error.
-                if ((res is ErrorResult) && ((ErrorResult)res).getError() == 33685513) return new RequestResult(""); else return res;
+                if ((res is ErrorResult) && ((ErrorResult)res).getError() == Operator_Fields.OP_UNEXPECTED_RESPONSE) return new RequestResult(""); else return res;
             }
             else
             {
@@ -78,7 +78,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 res = this.SendMessage(INDEX_DEEPSLEEPSETTINGSTATE, (Hashtable)idparam, target, null);
                 if (res != null)
                 {
-                    if ((res is ErrorResult) && ((ErrorResult)res).getError() == 33685513) return new RequestResult(""); else return res;
+                    if ((res is ErrorResult) && ((ErrorResult)res).getError() == Operator_Fields.OP_UNEXPECTED_RESPONSE) return new RequestResult(""); else return res;
                 }
                 else
                 {

@@ -57,7 +57,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 if (error != null)
                 {
                     // This device error code is reported to the caller as an unexpected response.
-                    if (error is ErrorResult && ((ErrorResult)error).getError() == 33685513)
+                    if (error is ErrorResult && ((ErrorResult)error).getError() == Operator_Fields.OP_UNEXPECTED_RESPONSE)
                         return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
                     return error;
                 }
@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 error = SendMessage(INDEX_POWEROFFRULESETTINGSTATE, (Hashtable)idparam, target, null);
                 if (error != null)
                 {
-                    if (error is ErrorResult && ((ErrorResult)error).getError() == 33685513)
+                    if (error is ErrorResult && ((ErrorResult)error).getError() == Operator_Fields.OP_UNEXPECTED_RESPONSE)
                         return new ErrorResult(Operator_Fields.OP_UNEXPECTED_RESPONSE);
                     return error;
                 }                                
