@@ -37,16 +37,16 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         /// <summary>
         /// Anything other than an ErrorObject is ignored, leaving the result unchanged.
         /// </summary>
-        public override void setValue(Object value_Renamed)
+        public override void setValue(Object value)
         {
-            if (value_Renamed is ErrorObject)
+            if (value is ErrorObject)
             {
-                this.value_Renamed = value_Renamed;
+                this.value_Renamed = value;
                 // Type -2 marks this result as an error.
                 type = - 2;
-                base.setError(((ErrorObject) value_Renamed).Code);
+                base.setError(((ErrorObject) value).Code);
                 // If the code has no OperatorResponce name, ErrorString becomes null.
-                this.ErrorString = System.Enum.GetName(typeof(OperatorResponce), ((ErrorObject)value_Renamed).Code);
+                this.ErrorString = System.Enum.GetName(typeof(OperatorResponce), ((ErrorObject)value).Code);
             }
         }
 

@@ -504,15 +504,15 @@ namespace Fenvevo.Device.Controllers.DeviceController
 					// no (String, Object) constructor, the error is caught and null is returned.
 					Type controllerClass = Type.GetType(controllerClassName);
 					Type[] paramTypes = new Type[]{typeof(String), typeof(Object)};
-					System.Object[] params_Renamed = new Object[]{moname, initparam};
+					System.Object[] constructorArgs = new Object[]{moname, initparam};
 					
 					System.Reflection.ConstructorInfo cons = controllerClass.GetConstructor(paramTypes);
-					ctrlr = (SnmpDeviceController) cons.Invoke(params_Renamed);
+					ctrlr = (SnmpDeviceController) cons.Invoke(constructorArgs);
 					
 					// クローン参照を削除
 					controllerClass = null;
 					paramTypes = null;
-					params_Renamed = null;
+					constructorArgs = null;
 				}
 				catch (System.Exception)
 				{

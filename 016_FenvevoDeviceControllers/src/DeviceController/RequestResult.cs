@@ -236,14 +236,14 @@ namespace Fenvevo.Device.Controllers.DeviceController
         {
         }
 
-        public RequestResult(object value_Renamed)
+        public RequestResult(object value)
         {
-            setValue(value_Renamed);
+            setValue(value);
         }
 
-        public RequestResult(object value_Renamed, ArrayList index)
+        public RequestResult(object value, ArrayList index)
         {
-            setValue(value_Renamed);
+            setValue(value);
             // Index is assigned after setValue. A null index throws in the Index setter.
             Index = index;
         }
@@ -307,21 +307,21 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// If specified value is not an integer, a string or an ArrayList,
         /// Type is set to VALUE_UNKNOWN.
         /// </summary>
-        /// <param name="value_Renamed">  value </param>
-        public virtual void setValue(object value_Renamed)
+        /// <param name="value">  value </param>
+        public virtual void setValue(object value)
         {
-            this.value_Renamed = value_Renamed;
+            this.value_Renamed = value;
             // Only int, string and ArrayList are recognised. A typed array or generic list is
             // stored but reported as VALUE_UNKNOWN.
-            if (value_Renamed is int)
+            if (value is int)
             {
                 Type = RequestResult.VALUE_INTEGER;
             }
-            else if (value_Renamed is string)
+            else if (value is string)
             {
                 Type = RequestResult.VALUE_STRING;
             }
-            else if (value_Renamed is ArrayList)
+            else if (value is ArrayList)
             {
                 Type = RequestResult.VALUE_LIST;
             }

@@ -20,10 +20,10 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 			return MSG_INVALID_PARAMETER;
 		}
 		
-		private void  setKeepSession(System.Collections.Hashtable param_Renamed) {
+		private void  setKeepSession(System.Collections.Hashtable parameters) {
 			// Unboxing throws if the key is missing or the value is not a boxed long; a boxed int
 			// fails too.
-			System.Int64 tmp = (System.Int64) param_Renamed[TCP_KEEPSESSION];
+			System.Int64 tmp = (System.Int64) parameters[TCP_KEEPSESSION];
 
 			keepSession = tmp;  
 		}

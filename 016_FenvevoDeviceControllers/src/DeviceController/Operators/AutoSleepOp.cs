@@ -91,13 +91,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
             
             sublist = cxDataArray[AutoSleepOp.INDEX_AUTOSLEEP].SubList;
-            System.String string_Renamed = getStringValue(AutoSleepOp.INDEX_AUTOSLEEP);
+            System.String autoSleepText = getStringValue(AutoSleepOp.INDEX_AUTOSLEEP);
             RequestResult result;
             // A device value other than 0 or 1 gives null here and turns into an
             // unexpected-response error rather than a value.
-            if (string_Renamed != null)
+            if (autoSleepText != null)
             {
-                result = new RequestResult(string_Renamed);
+                result = new RequestResult(autoSleepText);
                 result.Index = sublist;
             }
             else
@@ -117,19 +117,19 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         /// <returns> the string value from the oid value.</returns>
         private System.String getStringValue(int index)
         {
-            System.String string_Renamed = null;
+            System.String valueText = null;
             // Only the first integer of the reply is read; any further entries are ignored.
-            int value_Renamed = cxDataArray[index].getIntegerAt(0);
+            int deviceValue = cxDataArray[index].getIntegerAt(0);
             
-            if (AutoSleepOp.VALUE_OFF.Equals(value_Renamed))
+            if (AutoSleepOp.VALUE_OFF.Equals(deviceValue))
             {
-                string_Renamed = OFF_VALUE_STRING;
+                valueText = OFF_VALUE_STRING;
             }
-            else if (AutoSleepOp.VALUE_ON.Equals(value_Renamed))
+            else if (AutoSleepOp.VALUE_ON.Equals(deviceValue))
             {
-                string_Renamed = ON_VALUE_STRING;
+                valueText = ON_VALUE_STRING;
             }
-            return string_Renamed;
+            return valueText;
         }
 
         public override RequestResult SetProperty(System.Object idparam, System.Object value)
@@ -207,11 +207,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             }
         }
 
-        private RequestResult sendMessage(int index, System.Collections.Hashtable idparam, Fenvevo.Core.Adaptors.Target dt, System.Object value_Renamed)
+        private RequestResult sendMessage(int index, System.Collections.Hashtable idparam, Fenvevo.Core.Adaptors.Target dt, System.Object value)
         {
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keyArray[index];
-            if (value_Renamed == null) //then read the current value
+            if (value == null) //then read the current value
             {
                 message.setType(AdaptorMessage.GET);
                 message.setParameter(idparam);
@@ -223,7 +223,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 // returns.
                 message.addIndex(hrDeviceIndex);
                 message.setParameter(idparam);
-                message.Value = value_Renamed;
+                message.Value = value;
             }
             // Stores the reply by index so getStringValue and toRequestResult can read it later;
             // this overwrites the earlier reply for the same key.

@@ -54,9 +54,9 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 {
                     return reqResult;
                 }
-                int value_Renamed = cxDataArray[INDEX_DEVICESIZE].getIntegerAt(0);
+                int diskSize = cxDataArray[INDEX_DEVICESIZE].getIntegerAt(0);
                 // The sum is an int and is not checked for overflow.
-                devicesize += value_Renamed;
+                devicesize += diskSize;
             }
             return new RequestResult(devicesize);
         }
