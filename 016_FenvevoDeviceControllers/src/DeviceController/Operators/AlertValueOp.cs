@@ -286,7 +286,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage am = AdaptorMessage.create(adaptor);
             am.Key = keyArray[index];
-            am.setType(1);
+            am.setType(AdaptorMessage.GET);
             if (containsIndex)
             {
                 am.addIndex(hrDeviceIndex);

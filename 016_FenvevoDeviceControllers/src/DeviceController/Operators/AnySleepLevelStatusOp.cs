@@ -222,7 +222,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage make_key = AdaptorMessage.create(adaptor);
             make_key.Key = keys[index];
-            make_key.setType(1);
+            make_key.setType(AdaptorMessage.GET);
             make_key.setParameter(idparam);
 
             if (indexes != null && indexes.Length > 0)
@@ -253,14 +253,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             if (value != null)
             {
                 // Type 2 is a write and needs the row index; type 1 reads the whole column.
-                send_key.setType(2);
+                send_key.setType(AdaptorMessage.SET);
                 send_key.addIndex(hrDeviceIndex);
                 send_key.setParameter(idparam);
                 send_key.Value = value;
             }
             else
             {
-                send_key.setType(1);
+                send_key.setType(AdaptorMessage.GET);
                 send_key.setParameter(idparam);
             }
             this.cxDataArray[index] = context.sendMessage(this.adaptor, dt, send_key);

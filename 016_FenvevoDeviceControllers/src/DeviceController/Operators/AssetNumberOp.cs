@@ -33,7 +33,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             message.setParameter((Hashtable)idparam);
             cxData = context.sendMessage(adaptor, target, message);
 
@@ -83,7 +83,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(2);
+            message.setType(AdaptorMessage.SET);
             // Only writes add hrDeviceIndex. Reads send no index.
             message.addIndex(hrDeviceIndex);
             message.setParameter((Hashtable)idparam);

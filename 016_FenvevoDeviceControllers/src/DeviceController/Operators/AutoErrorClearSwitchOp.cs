@@ -44,7 +44,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Send a get message.
             AdaptorMessage message = AdaptorMessage.create(base.adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             message.addIndex(hrDeviceIndex);
 
             message.setParameter((Hashtable)idparam);
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Send a set command.
             AdaptorMessage message = AdaptorMessage.create(base.adaptor);
             message.Key = key;
-            message.setType(2);
+            message.setType(AdaptorMessage.SET);
             message.addIndex(hrDeviceIndex);
 
             message.setParameter((Hashtable)idparam);

@@ -128,12 +128,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			// Reads are sent with no index; writes address device 1, buzzer 1.
 			if(value == null)
 			{
-				msg.setType(1) ;
+				msg.setType(AdaptorMessage.GET) ;
 				msg.setParameter(idparam) ;
 			}
 			else
 			{
-				msg.setType(2) ;
+				msg.setType(AdaptorMessage.SET) ;
 				msg.addIndex(hrDeviceIndex) ;
 				msg.addIndex(kcprtBuzzerIndex) ;
 				msg.setParameter(idparam) ;

@@ -171,7 +171,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 		private ErrorResult sendMessage(int index, Hashtable idparam, Target dt) {
 			AdaptorMessage msg = AdaptorMessage.create(adaptor);
 			msg.Key = keyArray[index];
-			msg.setType(1);
+			msg.setType(AdaptorMessage.GET);
 			if (containsIndex) {
 				// Only device index 1 is requested when the caller passes an index.
 				msg.addIndex(hrDeviceIndex);

@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     //Mensagem para o adaptor
                     AdaptorMessage ac = AdaptorMessage.create(adaptor);
                     ac.Key = key;
-                    ac.setType(1);
+                    ac.setType(AdaptorMessage.GET);
                     ac.setParameter((Hashtable)idparam);
 
                     //Chamada para o adaptor

@@ -80,7 +80,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
 			msg.Key = keyArray[index] ;
-			msg.setType(1) ;
+			msg.setType(AdaptorMessage.GET) ;
 			// With a default index of 0 the name request is sent without an index.
 			if(prtInputIndex != 0 && index == INDEX_INPUTMODELNAME)
 			{

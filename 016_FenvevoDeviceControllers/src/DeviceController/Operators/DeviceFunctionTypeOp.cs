@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
 			AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
 			msg.Key = key ;
-			msg.setType(1) ;
+			msg.setType(AdaptorMessage.GET) ;
 			msg.addIndex(hrPrinterIndex) ;
 			msg.setParameter((Hashtable)idparam) ;
 
@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 					{
 						msg = AdaptorMessage.create(adaptor);
 						msg.Key = key;
-						msg.setType(1);
+						msg.setType(AdaptorMessage.GET);
 						msg.addIndex(hrCopierIndex);
 						msg.setParameter((Hashtable)idparam);
 						cxData = context.sendMessage(adaptor, target, msg);

@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		private RequestResult sendMessage(int index, Hashtable idparam, Fenvevo.Core.Adaptors.Target dt) {
 			AdaptorMessage request = AdaptorMessage.create(this.adaptor);
 			request.Key = this.keyArray[index];
-			request.setType(1);
+			request.setType(AdaptorMessage.GET);
 			if (index == INDEX_DOCPROCESSORMODEL) {
 				request.addIndex(this.hrDeviceIndex);
 				request.addIndex(this.kmMFPDocProcessorIndex);

@@ -262,11 +262,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (valueToSet == null)
             {
-                msg.setType(1);
+                msg.setType(AdaptorMessage.GET);
             }
             else
             {
-                msg.setType(2);
+                msg.setType(AdaptorMessage.SET);
                 if (idparam.ContainsKey("snmp-reset"))
                     idparam["snmp-reset"] = true;
                 else

@@ -31,7 +31,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             AdaptorMessage adaptorMsg = AdaptorMessage.create(this.adaptor);
 
             adaptorMsg.Key = key;
-            adaptorMsg.setType(1);
+            adaptorMsg.setType(AdaptorMessage.GET);
             adaptorMsg.addIndex(hrDeviceIndex);
             adaptorMsg.addIndex(kcprtCpuIndex);
             adaptorMsg.setParameter((Hashtable)idparam);

@@ -77,7 +77,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
 			msg.Key = keyArray[index] ;
-			msg.setType(2) ;
+			msg.setType(AdaptorMessage.SET) ;
 			msg.addIndex(hrDeviceIndex) ;
 			msg.setParameter(idparam) ;
 			msg.Value = (String)sValue ;

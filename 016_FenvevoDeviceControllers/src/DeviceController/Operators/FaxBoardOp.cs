@@ -76,7 +76,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage msg = AdaptorMessage.create(adaptor);
 			msg.Key = keyArray[index];
-			msg.setType(1);
+			msg.setType(AdaptorMessage.GET);
             // The firmware key is read at index 4 and the localization key at index 1.
             int i = 4;
 			if (index == INDEX_FAXLOCALIZATION) {

@@ -136,7 +136,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage request = AdaptorMessage.create(adaptor);
 			request.Key = keyArray[0];
-			request.setType(1);
+			request.setType(AdaptorMessage.GET);
 			// The type table is read before the version table, and an error on the first means the
 			// second is not requested.
 			cxDataArray[0] = context.sendMessage(adaptor, dt, request);		
@@ -148,7 +148,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			request = AdaptorMessage.create(adaptor);
 			request.Key = keyArray[1];
 
-			request.setType(1);
+			request.setType(AdaptorMessage.GET);
 			cxDataArray[1] = context.sendMessage(adaptor, dt, request);
 			error = context.getError();
 			if (error.Error)

@@ -44,7 +44,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             message.addIndex(this.hrDeviceIndex);
             message.setParameter((Hashtable)idparam);
 
@@ -101,7 +101,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(2);
+            message.setType(AdaptorMessage.SET);
             message.addIndex(this.hrDeviceIndex);
             message.setParameter( (Hashtable)idparam );
             message.Value = setValue;

@@ -146,7 +146,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
 	  	{
   			AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
   			msg.Key = keyArray[keyIndex] ;
-  			msg.setType(1) ;
+  			msg.setType(AdaptorMessage.GET) ;
 			// The device index must be added before the colour-mode index, as the message carries
 			// them in this order.
 			msg.addIndex(hrDeviceIndex);

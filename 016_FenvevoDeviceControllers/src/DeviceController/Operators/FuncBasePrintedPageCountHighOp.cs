@@ -58,7 +58,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             //generate key message
             AdaptorMessage make_key = AdaptorMessage.create(adaptor);
             make_key.Key = key;
-            make_key.setType(1);
+            make_key.setType(AdaptorMessage.GET);
             // The marker index is added first, then the device index, to form the two-part table
             // index.
             make_key.addIndex(kcprtMarkerIndex);

@@ -85,7 +85,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage am = AdaptorMessage.create(adaptor);
             am.Key = keyArray[keyIndex];
-            am.setType(1);
+            am.setType(AdaptorMessage.GET);
             am.addIndex(hrDeviceIndex);
             am.addIndex(kmColorModeIndex);
             am.setParameter(idparam);

@@ -68,7 +68,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage msg = AdaptorMessage.create(this.adaptor);
             msg.Key = key;
-            msg.setType(1);
+            msg.setType(AdaptorMessage.GET);
 
             // The marker index goes first, then the device index; the request index follows this
             // order.

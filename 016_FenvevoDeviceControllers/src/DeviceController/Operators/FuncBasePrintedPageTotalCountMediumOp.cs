@@ -54,7 +54,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage am = AdaptorMessage.create(adaptor);
             am.Key = key;
-            am.setType(1);
+            am.setType(AdaptorMessage.GET);
             am.addIndex(kcprtMarkerIndex);
             am.addIndex(hrDeviceIndex);
             am.setParameter(idparam);

@@ -29,7 +29,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         return null;
       AdaptorMessage am = AdaptorMessage.create(adaptor);
       am.Key = key;
-      am.setType(1);
+      am.setType(AdaptorMessage.GET);
       am.setParameter((Hashtable)idparam);
       // Stored in the field, then the context error is checked before the first integer of the
       // reply is read.

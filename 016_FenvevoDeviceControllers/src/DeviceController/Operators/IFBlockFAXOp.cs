@@ -215,11 +215,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // A null value means a read; any other value makes the message a write.
             if (value == null)
             {
-                message.setType(1);
+                message.setType(AdaptorMessage.GET);
             }
             else
             {
-                message.setType(2);
+                message.setType(AdaptorMessage.SET);
                 // A write adds this flag to the caller's own hashtable, so it is still there on
                 // later calls that reuse that table.
                 idparam["snmp-reset"] = true;

@@ -116,12 +116,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // No value means a read (type 1); a value means a write (type 2) to a fixed row.
             if (value == null)
             {
-                adaptorMessage.setType(1);
+                adaptorMessage.setType(AdaptorMessage.GET);
                 adaptorMessage.setParameter(idparam);
             }
             else
             {
-                adaptorMessage.setType(2);
+                adaptorMessage.setType(AdaptorMessage.SET);
                 if (this.logicType == 5)
                 {
                     // the default route row 0 value is IPAddress.Any.

@@ -116,10 +116,10 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             make_key.Key = keyArray[idx];
 			
 			if(value == null){
-				make_key.setType(1);
+				make_key.setType(AdaptorMessage.GET);
 				make_key.setParameter(idparam);
 			}else{
-				make_key.setType(2);
+				make_key.setType(AdaptorMessage.SET);
                 // Logic type 5 writes row 1; all other types write row 0.
                 if (this.logicType == 5)
                 {

@@ -66,12 +66,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (value == null)
             {
-                am.setType(1);
+                am.setType(AdaptorMessage.GET);
                 am.setParameter(idparam);
             }
             else
             {
-                am.setType(2);
+                am.setType(AdaptorMessage.SET);
                 am.setParameter(idparam);
                 am.Value = value;
             }

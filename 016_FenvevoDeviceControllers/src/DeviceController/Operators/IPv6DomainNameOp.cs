@@ -107,11 +107,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             if (value == null)
             {
-                adaptorMessage.setType(1);
+                adaptorMessage.setType(AdaptorMessage.GET);
             }
             else
             {
-                adaptorMessage.setType(2);
+                adaptorMessage.setType(AdaptorMessage.SET);
                 adaptorMessage.Value = value;
             }
                  

@@ -72,11 +72,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             if (value == null)
             {
                 // Type 1 reads the value and type 2 writes it.
-                am.setType(1);
+                am.setType(AdaptorMessage.GET);
             }
             else
             {
-                am.setType(2);
+                am.setType(AdaptorMessage.SET);
                 am.Value = value;
             }
 

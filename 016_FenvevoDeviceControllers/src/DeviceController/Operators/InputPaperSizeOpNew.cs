@@ -881,12 +881,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // before the parameters.
             if (value == null)
             {
-                message.setType(1);
+                message.setType(AdaptorMessage.GET);
                 message.setParameter(idparam);
             }
             else
             {
-                message.setType(2);
+                message.setType(AdaptorMessage.SET);
                 message.addIndex(hrDeviceIndex);
                 message.addIndex(kcprtInputIndex);
                 message.setParameter(idparam);

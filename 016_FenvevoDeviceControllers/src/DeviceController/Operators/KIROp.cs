@@ -48,7 +48,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Send a get message.
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
 
             message.setParameter((System.Collections.Hashtable)idparam);
             cxData = context.sendMessage(adaptor, target, message);
@@ -124,7 +124,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Send a set command.
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(2);
+            message.setType(AdaptorMessage.SET);
             // The set addresses device 1, marker 1.
             message.addIndex(hrDeviceIndex);
             message.addIndex(prtMarkerIndex);

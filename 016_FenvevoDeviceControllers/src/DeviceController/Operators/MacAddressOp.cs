@@ -29,7 +29,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             message.setParameter((Hashtable)idparam);
 
             ContextData cxData = context.sendMessage(adaptor, target, message);

@@ -135,7 +135,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage msg = AdaptorMessage.create(this.adaptor);
             msg.Key = keyArray[index];
-            msg.setType(1);
+            msg.setType(AdaptorMessage.GET);
             msg.setParameter(idparam);
             this.cxDataArray[index] = this.context.sendMessage(this.adaptor, dt, msg);
 

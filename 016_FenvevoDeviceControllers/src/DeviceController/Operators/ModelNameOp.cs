@@ -104,7 +104,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keyArray[index];
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             message.setParameter(idparam);
             cxDataArray[index] = context.sendMessage(adaptor, dt, message);
 

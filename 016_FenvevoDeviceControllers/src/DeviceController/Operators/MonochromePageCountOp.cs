@@ -108,7 +108,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage request = AdaptorMessage.create(this.adaptor);
 			request.Key = this.keyArray[keyIndex];
-			request.setType(1);
+			request.setType(AdaptorMessage.GET);
 			request.addIndex(hrDeviceIndex);
 			// Every request uses the device row as its first index and kmColorModeIndex as its
 			// second.

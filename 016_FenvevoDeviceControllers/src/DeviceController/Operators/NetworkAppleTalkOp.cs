@@ -151,11 +151,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			// A null value means a read (type 1); a value means a write (type 2) on row
 			// kmNetworkIndex.
 			if (value == null) {
-				request.setType(1);
+				request.setType(AdaptorMessage.GET);
 				request.setParameter(idparam);
 			}
 			else {
-				request.setType(2);
+				request.setType(AdaptorMessage.SET);
 	            request.addIndex(this.kmNetworkIndex);
 				request.setParameter(idparam);
             	request.Value = value;

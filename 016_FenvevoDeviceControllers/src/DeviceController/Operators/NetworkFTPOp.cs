@@ -194,12 +194,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // that value.
             if (value == null)
             {
-                ac.setType(1);
+                ac.setType(AdaptorMessage.GET);
                 ac.setParameter(idparam);
             }
             else
             {
-                ac.setType(2);
+                ac.setType(AdaptorMessage.SET);
                 // Writes always target row 1, while reads take whatever rows the parameters
                 // select.
                 ac.addIndex(kmNetworkIndex);

@@ -128,12 +128,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			// 2) addressed to index 1.
 			if(value == null)
 			{
-				msg.setType(1) ;
+				msg.setType(AdaptorMessage.GET) ;
 				msg.setParameter(idparam) ;
 			}
 			else
 			{
-				msg.setType(2) ;
+				msg.setType(AdaptorMessage.SET) ;
 				msg.addIndex(kmNetworkIndex) ;
 				msg.setParameter(idparam) ;
 				msg.Value = value ;

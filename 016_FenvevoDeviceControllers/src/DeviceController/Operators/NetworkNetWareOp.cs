@@ -144,12 +144,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
       am.Key = keyArray[index];
       if( value == null )
       {
-        am.setType(1);
+        am.setType(AdaptorMessage.GET);
         am.setParameter(idparam);
       }
       else
       {
-        am.setType(2);
+        am.setType(AdaptorMessage.SET);
         am.addIndex( kmNetworkIndex );
         am.setParameter(idparam);
         am.Value = value;

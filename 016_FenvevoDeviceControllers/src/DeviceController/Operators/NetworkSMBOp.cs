@@ -174,13 +174,13 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			if (value == null)
 			{
 				// Type 1 is a get and type 2 is a set; a null value always means a read.
-				message.setType(1);
+				message.setType(AdaptorMessage.GET);
 				message.setParameter(idparam);
 			}
 				// 設定: 設定値がある場合
 			else
 			{
-				message.setType(2);
+				message.setType(AdaptorMessage.SET);
 				// インデックス：ネットワーク設定はNetworkSettingsの1であるが、これは=iso(1).org(3).dod(6).internet(1).private(4).enterprises(1).jalrovik(1253).devices(1).kmNetwork(18).kmNetworkSettings(1)なので、スキームは.1.3.6.1.4.1.1253.1.1.18.1.1となる。よって、kmNetworkのインデックスを1にする
 				
 				message.addIndex(kmNetworkIndex);

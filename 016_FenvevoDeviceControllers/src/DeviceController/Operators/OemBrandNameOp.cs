@@ -123,7 +123,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 				
 				AdaptorMessage adMsg = AdaptorMessage.create(adaptor);
 				adMsg.Key = key;
-				adMsg.setType(1);
+				adMsg.setType(AdaptorMessage.GET);
 				adMsg.addIndex(hrDeviceIndex);
 				adMsg.addIndex(hrDeviceIndex);
 				adMsg.setParameter((Hashtable) idparam);

@@ -148,7 +148,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // Monta a mensagem
             AdaptorMessage ac = AdaptorMessage.create(adaptor);
             ac.Key = keyArray[index];
-            ac.setType(1);
+            ac.setType(AdaptorMessage.GET);
             if (containsIndex)
             {
                 // The row index is added only when the caller asked for it; otherwise the whole

@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
       private ErrorResult sendMessage(int index, Hashtable idparam, Target dt) {
 		AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
 		msg.Key = keyArray[index] ;
-		msg.setType(1) ;
+		msg.setType(AdaptorMessage.GET) ;
 		msg.setParameter(idparam) ;
 		
 		cxDataArray[index] = context.sendMessage(adaptor, dt, msg) ;

@@ -65,7 +65,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		{
 			AdaptorMessage msg = AdaptorMessage.create(adaptor) ;
 			msg.Key = keyArray[index] ;
-			msg.setType(1) ;
+			msg.setType(AdaptorMessage.GET) ;
 
 			// Index
 			int ctype = 3;

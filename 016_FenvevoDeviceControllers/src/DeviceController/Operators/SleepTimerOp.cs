@@ -308,12 +308,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             // index.
             if(value == null)
             {
-                message.setType(1);
+                message.setType(AdaptorMessage.GET);
                 message.setParameter(idparam);
             }
             else
             {
-                message.setType(2);
+                message.setType(AdaptorMessage.SET);
                 message.addIndex(this.hrDeviceIndex);
                 message.setParameter(idparam);
                 message.Value = value;

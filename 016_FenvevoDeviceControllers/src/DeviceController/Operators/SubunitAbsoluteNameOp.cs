@@ -125,7 +125,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message = AdaptorMessage.create(this.adaptor);
 
             message.Key = this.keyArray[index];
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             if (this.containsIndex)
             {
                 message.addIndex(this.hrDeviceIndex);

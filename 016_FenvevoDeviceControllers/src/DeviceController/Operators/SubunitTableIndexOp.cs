@@ -74,7 +74,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             //** Sending a message to the device
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = key;
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             if (containsIndex)
             {
                 message.addIndex(hrDeviceIndex);

@@ -47,7 +47,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             else { return null; }
             AdaptorMessage msg = AdaptorMessage.create(adaptor);
 			// set the command type to GET
-			msg.setType(1);
+			msg.setType(AdaptorMessage.GET);
 			// set the parameter hashtable so at the device adaptor level, it knows what to 
 			// query the device for.  The hashtable contains REGEXP sobstitution parameters
 			// the host IP address, and the OID number.  The only one that matters for

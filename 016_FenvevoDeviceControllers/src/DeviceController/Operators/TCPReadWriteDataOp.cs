@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 			if (IsValid()==false)
 				return null;
 			AdaptorMessage req = AdaptorMessage.create(adaptor);
-			req.setType(3);
+			req.setType(AdaptorMessage.INTERACTIVE);
 			// idparam must be a Hashtable or this cast throws InvalidCastException.
 			req.setParameter ((Hashtable)idparam);
 			req.Value = value;

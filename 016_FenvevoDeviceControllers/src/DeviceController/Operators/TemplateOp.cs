@@ -153,12 +153,12 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             message.Key = snmpKey;
             if (value == null)
             {
-                message.setType(1);
+                message.setType(AdaptorMessage.GET);
                 message.setParameter(idparam);
             }
             else
             {
-                message.setType(2);
+                message.setType(AdaptorMessage.SET);
                 // Indexes are added only for sets, device index first and then the SNMP index; a
                 // get uses only the idparam parameters.
                 if (deviceIndex >= 0) message.addIndex(deviceIndex);

@@ -333,7 +333,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keyArray[index];
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             if (containsIndex)
             {
                 // As in TonerTypeOp, the device index is added only after an earlier "index"

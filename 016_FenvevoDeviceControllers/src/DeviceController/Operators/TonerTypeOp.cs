@@ -88,7 +88,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage message = AdaptorMessage.create(adaptor);
             message.Key = keyArray[index];
-            message.setType(1);
+            message.setType(AdaptorMessage.GET);
             if (containsIndex)
             {
                 // The device index is added only when the caller asked for an index; otherwise the

@@ -138,7 +138,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
             adaptorMessage.Key = keyArray[INDEX_SIZE];
             // Type 2 is used here for the write, while sendMessage uses type 1 for reads. The two
             // indexes address a fixed mailbox entry.
-            adaptorMessage.setType(2);
+            adaptorMessage.setType(AdaptorMessage.SET);
             adaptorMessage.addIndex(hrDeviceIndex);
             adaptorMessage.addIndex(kcprtMailBoxIndex);
             adaptorMessage.setParameter((Hashtable)idparam);
@@ -166,7 +166,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
         {
             AdaptorMessage msg = AdaptorMessage.create(adaptor);
             msg.Key = keyArray[index];
-            msg.setType(1);
+            msg.setType(AdaptorMessage.GET);
             msg.setParameter(idparam);
             cxDataArray[index] = context.sendMessage(adaptor, dt, msg);
             ErrorObject err = context.getError();
