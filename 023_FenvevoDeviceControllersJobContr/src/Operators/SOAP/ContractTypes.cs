@@ -1,6 +1,6 @@
 // The log_information web service's message and entry types that the job log operators call and
 // nothing declares, written from their use (only the members called); the enumerations are in
-// JobLog.2.cs, the storing log's enumeration answers in JobLog.cs.
+// JobLog.Enumerations.cs, the storing log's enumeration answers in JobLog.cs.
 namespace Fenvevo.Device.Controllers.JobController.Operators.SOAP
 {
     using System.Xml.Serialization;
