@@ -47,8 +47,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 			{
 				get_option_kit_informationRequest get_option_kit_informationRequest = new get_option_kit_informationRequest();
 				get_option_kit_informationRequest.type = OPTION_KIT_TYPE.OPTION_KIT_IEEE802_1X;
-				get_option_kit_informationResponse val = _deviceControlService.get_option_kit_information(get_option_kit_informationRequest);
-				_isICcardActivated = val.information.status;
+				get_option_kit_informationResponse response = _deviceControlService.get_option_kit_information(get_option_kit_informationRequest);
+				_isICcardActivated = response.information.status;
 				Logout();
 			}
 			catch (Exception ex)
@@ -61,35 +61,35 @@ namespace Fenvevo.Device.Controllers.FirmwareController
 
 		public UpgradeResult upgradeResult(UpgradeTarget target)
 		{
-			int num = 0;
-			UpgradeResult val = new UpgradeResult();
-			string text = StringResources.Reason + StringResources.VersionCheckFailed;
-			int num2 = 1000;
-			string text2 = "test";
+			int attempt = 0;
+			UpgradeResult result = new UpgradeResult();
+			string reason = StringResources.Reason + StringResources.VersionCheckFailed;
+			int retryInterval = 1000;
+			string deviceVersion = "test";
 			while (true)
 			{
 				try
 				{
-					Thread.Sleep(num2);
+					Thread.Sleep(retryInterval);
 				}
 				catch (ThreadInterruptedException ex)
 				{
-					val.Result = 1;
-					val.Message = ex.Message;
-					return val;
+					result.Result = 1;
+					result.Message = ex.Message;
+					return result;
 				}
-				Log.Error((target?.ToString()) + " checkResult: Attempt:" + num.ToString());
-				if (text2 != null && ++num > 75)
+				Log.Error((target?.ToString()) + " checkResult: Attempt:" + attempt.ToString());
+				if (deviceVersion != null && ++attempt > 75)
 				{
 					break;
 				}
 			}
-			text = StringResources.NoResponse;
-			Log.Error((target?.ToString()) + "checkResult failed." + StringResources.Reason + text);
-			val.Result = 1;
-			val.Message = text;
-			val.DeviceVersion = text2;
-			return val;
+			reason = StringResources.NoResponse;
+			Log.Error((target?.ToString()) + "checkResult failed." + StringResources.Reason + reason);
+			result.Result = 1;
+			result.Message = reason;
+			result.DeviceVersion = deviceVersion;
+			return result;
 		}
 
 		private void Logout()
