@@ -196,7 +196,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		public string SnmpGetFaxSystemFirmware(SnmpParams parameters)
 		{
 
-			int num = 4;
+			int instance = 4;
 
 			Dictionary<string, string> dictionary = ModelHandler.Instance.OidsDictionary;
 
@@ -204,7 +204,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 
 			// Builds the full instance OID as the mapped base followed by ".4", for example
 			// "base.4".
-			string faxSystemFirmware = string.Concat(dictionary[FAX_SYSTEM_FIRMWARE], DOT, num);
+			string faxSystemFirmware = string.Concat(dictionary[FAX_SYSTEM_FIRMWARE], DOT, instance);
 
 			SnmpData data = GetSnmpAdaptor().SendGet(target, faxSystemFirmware);
 			if (data != null)
@@ -228,13 +228,13 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		public string SnmpGetScannerSystemFirmware(SnmpParams parameters)
 		{
 
-			int num = 3;
+			int instance = 3;
 
 			Dictionary<string, string> dictionary = ModelHandler.Instance.OidsDictionary;
 
 			SnmpTarget target = new SnmpTarget(parameters.ToHashtable());
 
-			string scannerSystemFirmware = string.Concat(dictionary[SCANNER_SYSTEM_FIRMWARE], DOT, num);
+			string scannerSystemFirmware = string.Concat(dictionary[SCANNER_SYSTEM_FIRMWARE], DOT, instance);
 
 			SnmpData data = GetSnmpAdaptor().SendGet(target, scannerSystemFirmware);
 			if (data != null)
@@ -255,7 +255,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		public string SnmpGetPanelSystemFirmware(SnmpParams parameters)
 		{
 
-			int num = 1;
+			int instance = 1;
 
 			Dictionary<string, string> dictionary = ModelHandler.Instance.OidsDictionary;
 
@@ -263,7 +263,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 
 			string panelFirmware = dictionary[PANEL_SYSTEM_FIRMWARE];
 			StringBuilder builder = new StringBuilder(panelFirmware);
-			builder.Append(DOT).Append(num);
+			builder.Append(DOT).Append(instance);
 
 			SnmpData data = GetSnmpAdaptor().SendGet(target, builder.ToString());
 			if (data != null)
