@@ -204,9 +204,9 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                 if (oldSysLocation == null)
                     return false;
                 accessor.SnmpSetSysLocation(snmpParams, "Testing write community...");
-                string temp = accessor.SnmpGetSysLocation(snmpParams);
+                string readBack = accessor.SnmpGetSysLocation(snmpParams);
                 accessor.SnmpSetSysLocation(snmpParams, oldSysLocation);
-                if (temp == null || !temp.Equals("Testing write community..."))
+                if (readBack == null || !readBack.Equals("Testing write community..."))
                     return false;
             }
             catch (Exception)
