@@ -271,7 +271,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         public void getCustomEnableValues(IEnumerable list)
         {
-            var list1 = new List<String>();
+            var values = new List<String>();
 
             try
             {
@@ -283,26 +283,26 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 foreach (string value in list)
                 {
-                    list1.Add(value);
+                    values.Add(value);
                 }
 
                 // The list must hold at least four entries. With fewer, indexing throws after the
                 // earlier slots are set, the exception is logged, and the later slots keep their
                 // previous state. A value other than On or Off clears both buttons.
-                if (list1[custom1] == PaperSizeEnableOn) { rbOrig1_On.Checked = true; }
-                else if (list1[custom1] == PaperSizeEnableOff) { rbOrig1_Off.Checked = true; }
+                if (values[custom1] == PaperSizeEnableOn) { rbOrig1_On.Checked = true; }
+                else if (values[custom1] == PaperSizeEnableOff) { rbOrig1_Off.Checked = true; }
                 else { rbOrig1_On.Checked = rbOrig1_Off.Checked = false; }
 
-                if (list1[custom2] == PaperSizeEnableOn) { rbOrig2_On.Checked = true; }
-                else if (list1[custom2] == PaperSizeEnableOff) { rbOrig2_Off.Checked = true; }
+                if (values[custom2] == PaperSizeEnableOn) { rbOrig2_On.Checked = true; }
+                else if (values[custom2] == PaperSizeEnableOff) { rbOrig2_Off.Checked = true; }
                 else { rbOrig2_On.Checked = rbOrig2_Off.Checked = false; }
 
-                if (list1[custom3] == PaperSizeEnableOn) { rbOrig3_On.Checked = true; }
-                else if (list1[custom3] == PaperSizeEnableOff) { rbOrig3_Off.Checked = true; }
+                if (values[custom3] == PaperSizeEnableOn) { rbOrig3_On.Checked = true; }
+                else if (values[custom3] == PaperSizeEnableOff) { rbOrig3_Off.Checked = true; }
                 else { rbOrig3_On.Checked = rbOrig3_Off.Checked = false; }
 
-                if (list1[custom4] == PaperSizeEnableOn) { rbOrig4_On.Checked = true; }
-                else if (list1[custom4] == PaperSizeEnableOff) { rbOrig4_Off.Checked = true; }
+                if (values[custom4] == PaperSizeEnableOn) { rbOrig4_On.Checked = true; }
+                else if (values[custom4] == PaperSizeEnableOff) { rbOrig4_Off.Checked = true; }
                 else { rbOrig4_On.Checked = rbOrig4_Off.Checked = false; }
             }
             catch (Exception exc)
@@ -314,7 +314,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         public void getCustomPaperXValues(IEnumerable list)
         {
-            var list1 = new List<String>();
+            var values = new List<String>();
             try
             {
                 if (list == null)
@@ -326,14 +326,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 foreach (string value in list)
                 {
-                    list1.Add(value);
+                    values.Add(value);
                 }                                        
                 // Setting Text raises TextChanged, which marks the X property changed and notifies
                 // the owner. The same holds for Y below.
-                numericOrigSizeEntryX1.Text = convertDisplayValues(list1[custom1]);
-                numericOrigSizeEntryX2.Text = convertDisplayValues(list1[custom2]);
-                numericOrigSizeEntryX3.Text = convertDisplayValues(list1[custom3]);
-                numericOrigSizeEntryX4.Text = convertDisplayValues(list1[custom4]);
+                numericOrigSizeEntryX1.Text = convertDisplayValues(values[custom1]);
+                numericOrigSizeEntryX2.Text = convertDisplayValues(values[custom2]);
+                numericOrigSizeEntryX3.Text = convertDisplayValues(values[custom3]);
+                numericOrigSizeEntryX4.Text = convertDisplayValues(values[custom4]);
             }
             catch (Exception ex)
             {
@@ -342,7 +342,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         }
         public void getCustomPaperYValues(IEnumerable list)
         {
-            var list1 = new List<String>();
+            var values = new List<String>();
             try
             {
                 if (list == null)
@@ -352,12 +352,12 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 foreach (string value in list)
                 {
-                    list1.Add(value);
+                    values.Add(value);
                 }                        
-                numericOrigSizeEntryY1.Text = convertDisplayValues(list1[custom1]);
-                numericOrigSizeEntryY2.Text = convertDisplayValues(list1[custom2]);
-                numericOrigSizeEntryY3.Text = convertDisplayValues(list1[custom3]);
-                numericOrigSizeEntryY4.Text = convertDisplayValues(list1[custom4]);
+                numericOrigSizeEntryY1.Text = convertDisplayValues(values[custom1]);
+                numericOrigSizeEntryY2.Text = convertDisplayValues(values[custom2]);
+                numericOrigSizeEntryY3.Text = convertDisplayValues(values[custom3]);
+                numericOrigSizeEntryY4.Text = convertDisplayValues(values[custom4]);
             }
             catch (Exception exc)
             {
