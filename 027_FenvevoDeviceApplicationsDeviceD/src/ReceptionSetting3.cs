@@ -122,13 +122,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     break;
                 case (int)DevicePropertyId.DialNumber:
                     // ロード時は桁数調整を行う
-                    int num1;
+                    int parsedDialNumber;
 
                     // Only values that parse as Int32 are padded; anything else is shown
                     // unchanged. For example "7" becomes "0007", "12345" stays as it is, and "-5"
                     // becomes "00-5" because the sign counts toward the length.
                     if (property.Value != null
-                        && Int32.TryParse(property.Value.ToString(), out num1))
+                        && Int32.TryParse(property.Value.ToString(), out parsedDialNumber))
                     {
                         // 数値の時は桁数合わせをする
                         string strValue = property.Value.ToString();
@@ -148,11 +148,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     break;
                 case (int)DevicePropertyId.DialInFaxNumber:
                     // ロード時は桁数調整を行う
-                    int num2;
+                    int parsedDialInFaxNumber;
 
                     // Same padding as DialNumber: "42" is shown as "0042".
                     if (property.Value != null
-                        && Int32.TryParse(property.Value.ToString(), out num2))
+                        && Int32.TryParse(property.Value.ToString(), out parsedDialInFaxNumber))
                     {
                         // 数値の時は桁数合わせをする
                         string strValue = property.Value.ToString();
