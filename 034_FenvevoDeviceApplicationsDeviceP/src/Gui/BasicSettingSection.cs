@@ -708,7 +708,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             // Until SetProperties has triggered the first RefreshPane, the fields hold no loaded
             // values, so nothing is written.
             if (!bInitExpanded) return true;
-            bool tmp = true;
+            bool succeeded = true;
 
             // A cancel request returns true rather than false, so it is not reported as a failure.
             // Steps already done stay written.
@@ -724,7 +724,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 try {
                     if (frmDeviceProp.IsUSASCIIString(tbxSysLocation.Text)) isSysLocationValid = true;
                     else {
-                        tmp = false;
+                        succeeded = false;
                         // Invoke runs SetErrorMsg on the text box's own thread, so the error icon
                         // can be set even when Save is called from a worker.
                         tbxSysLocation.Invoke(
@@ -739,7 +739,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     }
                 }
                 catch (Exception e) {
-                    tmp = false;
+                    succeeded = false;
                     SingleDevicePropDlg.logger.Error("DeviceProp.BasicSettingSection.Save()", e);
                     tbxSysLocation.Invoke(
                         new SetErrorMsgDelegate(SetErrorMsg),
@@ -749,7 +749,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                 }
                 // An invalid or unreadable location ends Save here. Name and description edits are
                 // not written in this call and keep their flags.
-                if (!isSysLocationValid) return tmp;
+                if (!isSysLocationValid) return succeeded;
 
                 if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug(@"DeviceProp.BasicSettingSection.Save() save sysLocation to device (" + tbxSysLocation.Text + ")...");
                 try {
@@ -764,7 +764,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     // A failed value is sent again only after another edit.
                     bSysLocationChanged = false;
                     if (error != null) {
-                        tmp = false;
+                        succeeded = false;
                         sErrorStringId += "sys_location_full:dev;";
                         if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save() save sysLocation to device error: "
                             + error.getError() + " - " + error.ErrorString);
@@ -774,7 +774,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     }
                 }
                 catch (Exception e) {
-                    tmp = false;
+                    succeeded = false;
                     sErrorStringId += "sys_location_full:dev;";
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save()", e);
                 }
@@ -793,7 +793,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
 
                     }
                     catch (Exception e) {
-                        tmp = false;
+                        succeeded = false;
                         sErrorStringId += "sys_location_full:db;";
                         if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save()", e);
                     }
@@ -826,7 +826,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save() Name saved");
                 }
                 catch (Exception e) {
-                    tmp = false;
+                    succeeded = false;
                     sErrorStringId += "display_name:db;";
                     SingleDevicePropDlg.logger.Error("DeviceProp.BasicSettingSection.Save()", e);
                     cpnlSection.Invoke(new MethodInvoker(ExpandSection));
@@ -858,7 +858,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
                     if (SingleDevicePropDlg.logger.IsDebugEnabled) SingleDevicePropDlg.logger.Debug("DeviceProp.BasicSettingSection.Save() Description saved");
                 }
                 catch (Exception e) {
-                    tmp = false;
+                    succeeded = false;
                     sErrorStringId += "description:db;";
                     SingleDevicePropDlg.logger.Error("DeviceProp.BasicSettingSection.Save()", e);
                     cpnlSection.Invoke(new MethodInvoker(ExpandSection));
@@ -868,7 +868,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui {
             }
             #endregion
 
-            return tmp;
+            return succeeded;
         }
 
         public string GetErrorMessage() {
