@@ -266,15 +266,15 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				// here whenever the controller returned an error or null for that property.
 				cpnlSection.Text = this.sDefTitle;
 				IFormatProvider  formatProvider = Thread.CurrentThread.CurrentUICulture;
-				object obj = null;
+				object rawValue = null;
 				String sCodeValue = null;
 				Double dCapacity, dAvailable, dKB;
 
 				// hdd 빈공간
-				obj = e[DeviceProperty.DEV_AVAILABLEHARDDISK.ToString()];
+				rawValue = e[DeviceProperty.DEV_AVAILABLEHARDDISK.ToString()];
 				// Each block below follows the same rule. Empty, "-1", or a value of zero or less
 				// after scaling clears the value label and greys out its caption.
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblHDFreeSize1.Text = String.Empty;
@@ -309,8 +309,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// hdd 사용가능공간
-				obj = e[DeviceProperty.DEV_HARDDISKCAPACITY.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_HARDDISKCAPACITY.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblHDCapacity1.Text = String.Empty;
@@ -341,8 +341,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// mc 빈공간
-				obj = e[DeviceProperty.DEV_AVAILABLEMEMORYCARD.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_AVAILABLEMEMORYCARD.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblMCFreeSize1.Text = String.Empty;
@@ -380,8 +380,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// mc 총용량
-				obj = e[DeviceProperty.DEV_MEMORYCARDCAPACITY.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_MEMORYCARDCAPACITY.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblMCCapacity1.Text = String.Empty;
@@ -412,8 +412,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// rom 총용량
-				obj = e[DeviceProperty.DEV_OPTIONROM.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_OPTIONROM.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblROMCapacity1.Text = String.Empty;
@@ -444,8 +444,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// ram-disk 설정값
-				obj = e[DeviceProperty.DEV_RAMDISKMODE.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_RAMDISKMODE.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				// The mode arrives already localized as On or Off from the callback, so only an
 				// empty value is checked here.
 				if( sCodeValue.Length <= 0 )
@@ -460,8 +460,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// ramdisksize
-				obj = e[DeviceProperty.DEV_RAMDISKSIZE.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_RAMDISKSIZE.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 )
 				{
 					this.lblRAMCapacity1.Text = String.Empty;
@@ -492,8 +492,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 				}
 
 				// SD card capacity
-				obj = e[DeviceProperty.DEV_SDCARDCAPACITY.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_SDCARDCAPACITY.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 || sCodeValue.Equals("-1") )
 				{
 					this.labelSDCardCapacityValue.Text = String.Empty;
@@ -521,8 +521,8 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
 
 				// SD card free space
-				obj = e[DeviceProperty.DEV_SDCARDFREESPACE.ToString()];
-				sCodeValue = (obj == null)? String.Empty : obj.ToString();
+				rawValue = e[DeviceProperty.DEV_SDCARDFREESPACE.ToString()];
+				sCodeValue = (rawValue == null)? String.Empty : rawValue.ToString();
 				if( sCodeValue.Length <= 0 || sCodeValue.Equals("-1") )
 				{
 					this.labelSDCardFreeSpaceValue.Text = String.Empty;
