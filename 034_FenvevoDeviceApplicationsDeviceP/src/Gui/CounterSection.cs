@@ -1262,21 +1262,21 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
         /// </summary>
         private string GetCounterItem(object array, int index)
         {
-            System.Collections.ArrayList arrays = array as System.Collections.ArrayList;
+            System.Collections.ArrayList arrayList = array as System.Collections.ArrayList;
             // A null entry is caught here because the ToString call below would throw on it.
-            if (null != arrays && arrays.Count > index)
+            if (null != arrayList && arrayList.Count > index)
             {
-                if (arrays[index] == null)
+                if (arrayList[index] == null)
                     return "-";
             }
-            if (null != arrays)
+            if (null != arrayList)
             {
-                if (index < arrays.Count)
+                if (index < arrayList.Count)
                 {
-                    string txt = arrays[index].ToString();
+                    string txt = arrayList[index].ToString();
                     if (!"-".Equals(txt) && !"-1".Equals(txt))
                     {
-                        return Convert.ToDouble(arrays[index]).ToString("N0", culture);
+                        return Convert.ToDouble(arrayList[index]).ToString("N0", culture);
                     }
                 }
                 return "-";
