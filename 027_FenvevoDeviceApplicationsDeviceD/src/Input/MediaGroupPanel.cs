@@ -160,13 +160,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Input
            ++i;
          }
 
-         var array = new int[1];
+         var packedBits = new int[1];
          
          // Packs the group's flags into one int. Index 0 becomes bit 0, so trays 0 and 2 checked
          // give 0b101 = 5. BitArray.CopyTo throws if the array is longer than 32 bits.
-         groupCassettesBitArr.CopyTo(array, 0);
+         groupCassettesBitArr.CopyTo(packedBits, 0);
 
-         allGroupsCheckedCassettes.Add(array[0]);//каждая группа имеет битовую настройку одним инт, {[0, 0, 0...], [0, 0...]....}
+         allGroupsCheckedCassettes.Add(packedBits[0]);//каждая группа имеет битовую настройку одним инт, {[0, 0, 0...], [0, 0...]....}
        }
          
        // Groups missing from data get 0 (nothing checked), so GroupId - 1 indexing stays valid for
