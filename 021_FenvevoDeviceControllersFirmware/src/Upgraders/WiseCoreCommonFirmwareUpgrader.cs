@@ -160,12 +160,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 
             while (true) {
                 WriteLog(target, "Waiting device reboot..." + rebootCounter + " iteration",false);
-                string tmpStr = da.SnmpGetSysUpTime(snmpParams);
+                string sysUpTimeText = da.SnmpGetSysUpTime(snmpParams);
 
-                if(tmpStr != null)
+                if(sysUpTimeText != null)
                 {
                     long sysUpTime;
-                    if (long.TryParse(tmpStr, out sysUpTime))
+                    if (long.TryParse(sysUpTimeText, out sysUpTime))
                     {
                         // A sysUpTime lower than the last reading means the counter restarted,
                         // which is taken as the reboot. The first reading is compared with -1, so
