@@ -517,7 +517,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         private string setValues(string val)
         {
-            String tempStr = "";
+            String deviceValue = "";
             String CurrentPreferedUnitValue = "";
             try
             {
@@ -525,18 +525,18 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 else { CurrentPreferedUnitValue = LocalizeManager.GetLocalized("mm"); }
                 if (CurrentPreferedUnitValue.Equals(LocalizeManager.GetLocalized("mm")))
                 {
-                    tempStr = Math.Round(Convert.ToDecimal(val), MidpointRounding.AwayFromZero).ToString();
+                    deviceValue = Math.Round(Convert.ToDecimal(val), MidpointRounding.AwayFromZero).ToString();
                 }
                 else
                 {
-                    tempStr = Math.Round((Convert.ToDecimal(val) * Convert.ToDecimal(25.4))).ToString();
+                    deviceValue = Math.Round((Convert.ToDecimal(val) * Convert.ToDecimal(25.4))).ToString();
                 }
             }
             catch (Exception exc)
             {
                 log.Debug("setValues method: " + exc.Message);
             }
-            return tempStr;
+            return deviceValue;
         }
         #endregion
 
