@@ -265,7 +265,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         public void getCustomEnableValues(IEnumerable list)
         {
-            List<string> tmpList = new List<string>();
+            List<string> values = new List<string>();
             try
             {
                 //To load all controls off condition(rbOFF) stored tag value will be OFF for all
@@ -280,15 +280,15 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 //getting the values into the list
                 foreach (string val in list)
                 {
-                    tmpList.Add(val);
+                    values.Add(val);
                 }
 
                 //Custom 1 radio button assigning
-                if (tmpList[this.custom1] == "On")
+                if (values[this.custom1] == "On")
                 {
                     rbCustom1_On.Checked = true;
                 }
-                else if (tmpList[this.custom1] == "Off")
+                else if (values[this.custom1] == "Off")
                 {
                     rbCustom1_Off.Checked = true;
                 }
@@ -298,11 +298,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
 
                 //Custom 2 radio button assigning
-                if (tmpList[this.custom2] == "On")
+                if (values[this.custom2] == "On")
                 {
                     rbCustom2_On.Checked = true;
                 }
-                else if (tmpList[this.custom2] == "Off")
+                else if (values[this.custom2] == "Off")
                 {
                     rbCustom2_Off.Checked = true;
                 }
@@ -312,11 +312,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
 
                 //Custom 3 radio button assigning
-                if (tmpList[this.custom3] == "On")
+                if (values[this.custom3] == "On")
                 {
                     rbCustom3_On.Checked = true;
                 }
-                else if (tmpList[this.custom3] == "Off")
+                else if (values[this.custom3] == "Off")
                 {
                     rbCustom3_Off.Checked = true;
                 }
@@ -326,11 +326,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
 
                 //Custom 4 radio button assigning
-                if (tmpList[this.custom4] == "On")
+                if (values[this.custom4] == "On")
                 {
                     rbCustom4_On.Checked = true;
                 }
-                else if (tmpList[this.custom4] == "Off")
+                else if (values[this.custom4] == "Off")
                 {
                     rbCustom4_Off.Checked = true;
                 }
@@ -348,7 +348,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         public void getCustomPaperXValues(IEnumerable list)
         {
-            List<string> tmpList = new List<string>();
+            List<string> values = new List<string>();
             try
             {
                 //To Disable the panel if no values came from serialized IEnumerable list
@@ -361,16 +361,16 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 //getting the values into the list
                 foreach (string val in list)
                 {
-                    tmpList.Add(val);
+                    values.Add(val);
                 }
 
                 //Assigning the values to the paper size controls 
-                numericPaperSizeEntryX1.Text = convertDisplayValues(tmpList[this.custom1]);
+                numericPaperSizeEntryX1.Text = convertDisplayValues(values[this.custom1]);
                 // With a one-entry list this lookup throws after entry 1 is set. The catch logs
                 // and entries 2 to 4 keep their values.
-                numericPaperSizeEntryX2.Text = convertDisplayValues(tmpList[this.custom2]);
-                numericPaperSizeEntryX3.Text = convertDisplayValues(tmpList[this.custom3]);
-                numericPaperSizeEntryX4.Text = convertDisplayValues(tmpList[this.custom4]);
+                numericPaperSizeEntryX2.Text = convertDisplayValues(values[this.custom2]);
+                numericPaperSizeEntryX3.Text = convertDisplayValues(values[this.custom3]);
+                numericPaperSizeEntryX4.Text = convertDisplayValues(values[this.custom4]);
             }
             catch (Exception e)
             {
@@ -380,7 +380,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         public void getCustomPaperYValues(IEnumerable list)
         {
-            List<string> tmpList = new List<string>();
+            List<string> values = new List<string>();
 
             try
             {
@@ -394,14 +394,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 //getting the values into the list
                 foreach (string val in list)
                 {
-                    tmpList.Add(val);
+                    values.Add(val);
                 }
 
                 //Assigning the values to the paper size controls 
-                numericPaperSizeEntryY1.Text = convertDisplayValues(tmpList[this.custom1]);
-                numericPaperSizeEntryY2.Text = convertDisplayValues(tmpList[this.custom2]);
-                numericPaperSizeEntryY3.Text = convertDisplayValues(tmpList[this.custom3]);
-                numericPaperSizeEntryY4.Text = convertDisplayValues(tmpList[this.custom4]);
+                numericPaperSizeEntryY1.Text = convertDisplayValues(values[this.custom1]);
+                numericPaperSizeEntryY2.Text = convertDisplayValues(values[this.custom2]);
+                numericPaperSizeEntryY3.Text = convertDisplayValues(values[this.custom3]);
+                numericPaperSizeEntryY4.Text = convertDisplayValues(values[this.custom4]);
             }
             catch (Exception e)
             {
