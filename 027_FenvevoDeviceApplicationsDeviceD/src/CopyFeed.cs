@@ -212,9 +212,9 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 					List<List<string>> mediaMatrix = new List<List<string>>();
 					if(property.Value is ArrayList listList) {
 						foreach(ArrayList list in listList.OfType<ArrayList>()) {
-							List<string> tmpString = new List<string>();
-							foreach(var l in list) tmpString.Add(l.ToString());
-							mediaMatrix.Add(tmpString);
+							List<string> row = new List<string>();
+							foreach(var l in list) row.Add(l.ToString());
+							mediaMatrix.Add(row);
 						}
 						// The matrix is reduced to one flag; when the value is not an ArrayList
 						// the previous flag stays unchanged.
