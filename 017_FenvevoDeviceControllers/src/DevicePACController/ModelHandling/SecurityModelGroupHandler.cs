@@ -115,8 +115,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 			{
 				modelDictionary[modelName] = LoadSecurityModel(modelName);
 			}
-			SecurityModel securityModel = modelDictionary[modelName];
-			return securityModel;
+			return modelDictionary[modelName];
 		}
 		
 		#endregion
