@@ -55,8 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.ModelHandling
         {
             // A null modelName makes ContainsKey throw ArgumentNullException.
             if (!modelDictionary.ContainsKey(modelName)) modelDictionary[modelName] = LoadStoredJobsModel(modelName);
-            StoredJobsModel value = modelDictionary[modelName];
-            return value;
+            return modelDictionary[modelName];
         }
         
         /// <summary>
