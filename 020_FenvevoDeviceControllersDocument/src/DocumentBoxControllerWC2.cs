@@ -40,8 +40,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("UserName", UserName);
             request.addParam("UserPassword", UserPassword);
             USER_INFO_LIST result = (USER_INFO_LIST)this.Invoke(request, typeof(USER_INFO_LIST));
-            UserListValue userList = new UserListValue(result);
-            return userList;
+            return new UserListValue(result);
         }
         
         public Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects.BoxListValue getBoxList(string UserName, string UserPassword, BoxKindWithAll BoxKind) {
@@ -102,8 +101,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("AutoDelete", AutoDelete);
             request.addParam("DiskQuota", DiskQuota);
             BOX_INFO result = (BOX_INFO)this.Invoke(request, typeof(BOX_INFO));
-            BoxValue box = new BoxValue(result);
-            return box;
+            return new BoxValue(result);
         }
         
         public BOX_FREE_MIN_NO getBoxMinNo(string UserName, string UserPassword, BoxKind BoxKind) {
@@ -146,8 +144,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("DiskQuota", DiskQuota);
 			
 			BOX_INFO result = (BOX_INFO)this.Invoke(request, typeof(BOX_INFO));
-            BoxValue box = new BoxValue(result);
-            return box;
+            return new BoxValue(result);
         }
         
         public ALL_TYPE_BOX_INFOFaxSendBoxDetails getFaxPollingBoxAttribute(string UserName, string UserPassword) {
@@ -158,8 +155,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("BoxNumber", "0001");
             request.addParam("BoxPassword", "");
             BOX_FAX_POLLING_INFO result = (BOX_FAX_POLLING_INFO)this.Invoke(request, typeof(BOX_FAX_POLLING_INFO));
-			ALL_TYPE_BOX_INFOFaxSendBoxDetails setting = result.Item;
-            return setting;
+            return result.Item;
         }
 		
 		public BoxValue modifyFaxSendBox(string UserName, string UserPassword, BoxKind BoxKind, FaxSendBoxDocDeleteFlg SendAutoDelete) {
@@ -169,8 +165,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("BoxKind", BoxKind);
             request.addParam("SendAutoDelete", SendAutoDelete);
             BOX_INFO result = (BOX_INFO)this.Invoke(request, typeof(BOX_INFO));
-            BoxValue box = new BoxValue(result);
-            return box;
+            return new BoxValue(result);
         }
 
         public Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects.DocumentListValue getDocList(string UserName, string UserPassword, BoxKind BoxKind, string BoxNumber, string BoxPassword) {
@@ -186,8 +181,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
 
             DOC_INFO_LIST result = (DOC_INFO_LIST)this.Invoke(request, typeof(DOC_INFO_LIST));
 
-            DocumentListValue docList = new DocumentListValue(result);
-            return docList;
+            return new DocumentListValue(result);
         }
         
 
@@ -345,8 +339,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             fs.Close();
 			
 			Debug.WriteLine(imgFile+"\r\n");
-            ThumbnailValue thumbnail = new ThumbnailValue(DocumentName, imgFile);
-            return thumbnail;
+            return new ThumbnailValue(DocumentName, imgFile);
         }
         
 

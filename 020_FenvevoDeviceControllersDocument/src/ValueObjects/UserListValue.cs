@@ -87,8 +87,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController.ValueObjects
 
         public int GetUserIndex(UserValue searchedUser)
         {
-            int index = GetUserIndex(searchedUser.UserLogin);
-            return index;
+            return GetUserIndex(searchedUser.UserLogin);
         }
 
         /// <summary>
