@@ -114,8 +114,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 		{
 			AdaptorFactory factory = AdaptorFactory.Instance;
 			IFtpAdaptor ftpAdaptor = factory.GetFtpAdaptor();
-			int ret = ftpAdaptor.Put(parameters, bytes, targetPath);
-			return ret;
+			return ftpAdaptor.Put(parameters, bytes, targetPath);
 		}
 
 
