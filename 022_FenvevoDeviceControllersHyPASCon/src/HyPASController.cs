@@ -17,8 +17,7 @@ namespace Fenvevo.Device.Controllers.HyPASController
     {
         public static IHyPasController GetController(UserValue adminValue, AdaptorParams adaptorParams, int nPollInterval, int nPollTimeout)
         {
-            IHyPasController controller = new HyPASController(adminValue, adaptorParams, nPollInterval, nPollTimeout);
-            return controller;
+            return new HyPASController(adminValue, adaptorParams, nPollInterval, nPollTimeout);
         }
 
         public static bool IsSupportKmWsdl(string modelName)
