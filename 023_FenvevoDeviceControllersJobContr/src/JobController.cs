@@ -145,8 +145,7 @@ namespace Fenvevo.Device.Controllers.JobController
                 throw new JobControllerException(
                     string.Format(ResourceService.GetString("exc_job_cannot_get_model"), adaptorParams.AdaptorSnmpParams.Address));
 
-            JobController controller = new JobController(adaptorParams, modelName);
-            return controller;
+            return new JobController(adaptorParams, modelName);
         }
 
         /// <summary>
@@ -220,8 +219,7 @@ namespace Fenvevo.Device.Controllers.JobController
                 throw new JobAccessException();
 
             ITypedJobOperator typedOperator = typedOperators[jobType];
-            JobViewValue job = typedOperator.GetJobView(index);
-            return job;
+            return typedOperator.GetJobView(index);
         }
 
         public JobValue GetJob(JobListTypes jobType, JobViewValue jobView)
@@ -231,8 +229,7 @@ namespace Fenvevo.Device.Controllers.JobController
                 throw new JobAccessException();
 
             ITypedJobOperator typedOperator = typedOperators[jobType];
-            JobValue jobValue = typedOperator.GetJob(jobView);
-            return jobValue;
+            return typedOperator.GetJob(jobView);
         }
 
         public JobValue GetJobLog(JobListTypes jobType, int index)

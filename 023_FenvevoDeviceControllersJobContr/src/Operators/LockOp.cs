@@ -35,14 +35,12 @@ namespace Fenvevo.Device.Controllers.JobController.Operators
 
 		public bool LockJobsList(JobController.JobListTypes jobsType)
 		{
-			bool isLock = SendSetJobMessage(jobsType, LOCK);
-			return isLock;
+			return SendSetJobMessage(jobsType, LOCK);
 		}
 
 		public bool UnLockJobsList(JobController.JobListTypes jobsType)
 		{
-			bool isUnLock = SendSetJobMessage(jobsType, UNLOCK);
-			return isUnLock;
+			return SendSetJobMessage(jobsType, UNLOCK);
 		}
 		
 		/// <summary>
