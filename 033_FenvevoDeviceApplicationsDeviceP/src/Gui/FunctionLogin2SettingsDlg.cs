@@ -51,8 +51,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui {
         }
 
         private bool ValidateControls() {
-            bool valid = true;
-            return valid;
+            return true;
         }
 
         private void EnableControls() {
