@@ -212,8 +212,7 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 		}
 		public bool Save()
 		{
-			bool returnValue = true;
-			return returnValue;
+			return true;
 		}
 		public String GetErrorMessage()
 		{
