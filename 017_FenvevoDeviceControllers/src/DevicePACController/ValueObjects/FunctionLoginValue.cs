@@ -252,7 +252,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ValueObjects
 			// field is a string, a nullable Boolean or an enum, so setting a property on either
 			// object never changes the other. A reference-type field added later would be shared
 			// between both copies.
-			return (FunctionLoginValue) MemberwiseClone();
+			return MemberwiseClone();
 		}
 
 	}
