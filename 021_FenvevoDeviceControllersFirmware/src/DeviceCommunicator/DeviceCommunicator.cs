@@ -669,11 +669,11 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 			Dictionary<string, string> dictionary = ModelHandler.Instance.OidsDictionary;
 
 			SnmpTarget target = new SnmpTarget(parameters.ToHashtable());
-			string version1 = dictionary[SYS_DESCR];
+			string oid = dictionary[SYS_DESCR];
 
 			ISnmpAdaptor adaptor = GetSnmpAdaptor();
 
-			SnmpData data = adaptor.SendGetNext(target, version1);
+			SnmpData data = adaptor.SendGetNext(target, oid);
 			SnmpValue value;
 			string version;
 			if (data != null)
@@ -701,8 +701,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 			// while a null reply just leaves that part out.
 			StringBuilder builder = new StringBuilder();
 
-			version1 = dictionary[SEH_NIC_VERSION_MAJOR];
-			data = adaptor.SendGetNext(target, version1);
+			oid = dictionary[SEH_NIC_VERSION_MAJOR];
+			data = adaptor.SendGetNext(target, oid);
 			if (data != null)
 			{
 				if (data.OpStatus == SnmpWrapper.OperationStatus.Success)
@@ -712,8 +712,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 				else { return null; }
 			}
 
-			version1 = dictionary[SEH_NIC_VERSION_RELEASE];
-			data = adaptor.SendGetNext(target, version1);
+			oid = dictionary[SEH_NIC_VERSION_RELEASE];
+			data = adaptor.SendGetNext(target, oid);
 			if (data != null)
 			{
 				if (data.OpStatus == SnmpWrapper.OperationStatus.Success)
@@ -723,8 +723,8 @@ namespace Fenvevo.Device.Controllers.FirmwareController.DeviceCommunicator
 				else { return null; }
 			}
 
-			version1 = dictionary[SEH_NIC_VERSION_SUB];
-			data = adaptor.SendGetNext(target, version1);
+			oid = dictionary[SEH_NIC_VERSION_SUB];
+			data = adaptor.SendGetNext(target, oid);
 			if (data != null)
 			{
 				if (data.OpStatus == SnmpWrapper.OperationStatus.Success)
