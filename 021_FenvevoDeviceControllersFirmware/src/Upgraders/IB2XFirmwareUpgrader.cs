@@ -62,7 +62,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 
             WriteLog(target, StringResources.UpgradeStarted);
             Boolean ok = false;
-            String error0;
+            String status;
             IDeviceCommunicator deviceCommunicator;
             Int32 ftpRes;
 
@@ -72,12 +72,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
 
                 // An unupgradable status aborts only when an error text comes back; a false result
                 // with a null error falls through and the upgrade goes ahead.
-                if (!IsStatusUpgradable(target.SnmpParams, out error0) &&
-                    (error0 != null))
+                if (!IsStatusUpgradable(target.SnmpParams, out status) &&
+                    (status != null))
                     return Finish(target,
                                        String.Format(
                                            StringResources.StatusError,
-                                           LocalizeManager.GetLocalized(error0)),
+                                           LocalizeManager.GetLocalized(status)),
                                        1);
                 WriteLog(target, StringResources.StatusOK, 20);
 
