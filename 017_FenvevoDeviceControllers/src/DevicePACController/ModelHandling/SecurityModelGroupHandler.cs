@@ -85,9 +85,9 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 		/// <summary>
 		/// Проверяет наличие модели в файле AuthSettingsGroup.xml по имени модели.
 		/// </summary>
-		/// <param name="modeName">Имя модели</param>
+		/// <param name="modelName">Имя модели</param>
 		/// <returns>true, если модель содержится в AuthSettingsGroup.xml</returns>
-		public bool CheckModel(string modeName)
+		public bool CheckModel(string modelName)
 		{
 			// This is reached only when the base handler has no document loaded.
 			if (document == null)
@@ -97,7 +97,7 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 		 	
 			// The name is inserted between single quotes without escaping, so a name containing a
 			// single quote produces an invalid XPath expression.
-			XmlNode model = document.SelectSingleNode( string.Format(SearchModelString, modeName) );
+			XmlNode model = document.SelectSingleNode( string.Format(SearchModelString, modelName) );
 			return ( model != null );
 		}
 
@@ -126,9 +126,9 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 		/// <summary>
 		/// Загружает модель
 		/// </summary>
-		/// <param name="modeName">Имя модели</param>
+		/// <param name="modelName">Имя модели</param>
 		/// <returns></returns>
-		private SecurityModel LoadSecurityModel(string modeName)
+		private SecurityModel LoadSecurityModel(string modelName)
 		{
 			// This stays null when no model element matches, and callers receive it as is.
 			SecurityModel securityModel = null;
@@ -138,12 +138,12 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 				ThrowNotInitedException(this);
 			}
 			
-			XmlNode node = document.SelectSingleNode( string.Format(SearchModelString, modeName) );
+			XmlNode node = document.SelectSingleNode( string.Format(SearchModelString, modelName) );
 			
 			if (node != null)
 			{
 				securityModel = new SecurityModel();
-				securityModel.ModelName = modeName;
+				securityModel.ModelName = modelName;
 				
 				// загрузка общих свойств (без вычитки массов <field-map>, они объектные)
 				XmlNode securityGroup = node.ParentNode.ParentNode;
@@ -291,8 +291,8 @@ namespace Fenvevo.Device.Controllers.DevicePACController.ModelHandling
 										// A new list is created each time, so a second
 										// server-types element replaces the first one's entries.
 										securityModel.AllowServerTypes = new List<string>();
-										XmlNodeList sericeTypeNodes = node1.SelectNodes(SecServerType);
-										foreach (XmlNode snode in sericeTypeNodes)
+										XmlNodeList serviceTypeNodes = node1.SelectNodes(SecServerType);
+										foreach (XmlNode snode in serviceTypeNodes)
 										{
 											// A server-type without a name attribute is skipped.
 											XmlAttribute nameAtr = snode.Attributes[FieldNameAttibute];
