@@ -34,16 +34,16 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.ModelHandling
         /// Checks for StoredJobsModel in configuration file and returns true
         /// if it is found.
         /// </summary>
-        /// <param name="modeName"></param>
+        /// <param name="modelName"></param>
         /// <returns></returns>
-        public bool CheckModel(string modeName)
+        public bool CheckModel(string modelName)
         {
             if(document == null) {
                 ThrowNotInitedException(this);
                 
             }
-            XmlNode modeNode = document.SelectSingleNode(String.Format(SearchModelString, modeName));
-            return modeNode != null;
+            XmlNode modelNode = document.SelectSingleNode(String.Format(SearchModelString, modelName));
+            return modelNode != null;
         }
         
         /// <summary>
@@ -61,20 +61,20 @@ namespace Fenvevo.Device.Controllers.DeviceStoredJobsController.ModelHandling
         /// <summary>
         /// Loads StoredJobsModel  from file. No memoryzation. For private use only.
         /// </summary>
-        /// <param name="modeName"></param>
+        /// <param name="modelName"></param>
         /// <returns></returns>
-        private StoredJobsModel LoadStoredJobsModel(string modeName)
+        private StoredJobsModel LoadStoredJobsModel(string modelName)
         {
             StoredJobsModel StoredJobsModel = null;
             
             if(document == null) {
                 ThrowNotInitedException(this);
             }
-            XmlNode modelSchemeNode = document.SelectSingleNode(String.Format(SearchModelString, modeName));
+            XmlNode modelSchemeNode = document.SelectSingleNode(String.Format(SearchModelString, modelName));
             if (modelSchemeNode != null)
             {
                 StoredJobsModel = new StoredJobsModel();
-                StoredJobsModel.ModelName = modeName;
+                StoredJobsModel.ModelName = modelName;
                 //"<xpath expression>"で、パスを指定すると、そのパスの先頭の場所から検索を開始する。		
                 //親のmodels から探索するとめんどくさいので一度セレクトした場所から models へパス指定する。		
                 XmlNode modelsNode = modelSchemeNode.ParentNode.ParentNode;
