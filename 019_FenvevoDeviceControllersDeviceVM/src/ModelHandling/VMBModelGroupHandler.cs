@@ -35,13 +35,13 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.ModelHandling
 			HANDLER_FILENAME = @"Conf\VMBModelGroup.xml";
 		}
 		
-		public bool CheckModel(string modeName)
+		public bool CheckModel(string modelName)
 		{
 			if (document == null)
 			{
           		ThrowNotInitedException(this);
 			}	
-			XmlNode modelNode = document.SelectSingleNode(String.Format(SearchModelString, modeName));
+			XmlNode modelNode = document.SelectSingleNode(String.Format(SearchModelString, modelName));
 			
 			return modelNode != null;
 		}
@@ -60,7 +60,7 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.ModelHandling
 			return vmbModel;
 		}
 		
-		private VMBModel LoadVMBModel(string modeName)
+		private VMBModel LoadVMBModel(string modelName)
 		{
 			VMBModel model = null;
 
@@ -70,11 +70,11 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.ModelHandling
          		ThrowNotInitedException(this);
 			}
 
-			XmlNode modelNode = document.SelectSingleNode(string.Format(SearchModelString, modeName));
+			XmlNode modelNode = document.SelectSingleNode(string.Format(SearchModelString, modelName));
 			if (modelNode != null)
 			{
 				model = new VMBModel();
-				model.ModelName = modeName;
+				model.ModelName = modelName;
 				// Type and max-emails come from the element two levels up, so every model under
 				// that element shares them. Either may be absent, which leaves null and 0.
 				XmlNode familyNode = modelNode.ParentNode.ParentNode;
