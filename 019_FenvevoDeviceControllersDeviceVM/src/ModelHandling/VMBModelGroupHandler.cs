@@ -55,9 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceVMBController.ModelHandling
 			if (!modelDictionary.ContainsKey(modelName))
 					modelDictionary[modelName] = LoadVMBModel(modelName);
 			
-			VMBModel vmbModel = modelDictionary[modelName];
-			
-			return vmbModel;
+			return modelDictionary[modelName];
 		}
 		
 		private VMBModel LoadVMBModel(string modelName)
