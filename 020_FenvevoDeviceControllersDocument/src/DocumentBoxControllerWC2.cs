@@ -51,9 +51,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("UserPassword", UserPassword);
             BOX_INFO_LIST result = (BOX_INFO_LIST)this.Invoke(request, typeof(BOX_INFO_LIST));
 
-            BoxListValue boxList = new BoxListValue(result);
-
-            return boxList;
+            return new BoxListValue(result);
         }
         
         public BoxValue getBoxAttribute(string UserName, string UserPassword, BoxKind BoxKind, string BoxNumber, string BoxPassword) {
@@ -65,9 +63,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
             request.addParam("BoxPassword", BoxPassword);
             BOX_INFO result = (BOX_INFO)this.Invoke(request, typeof(BOX_INFO));
 
-            BoxValue box = new BoxValue(result);
-
-            return box;
+            return new BoxValue(result);
         }
         
         // FAX送信ボックスの自動削除の設定状態
@@ -196,9 +192,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
 
             DOC_INFO result = (DOC_INFO)this.Invoke(request, typeof(DOC_INFO));
 
-            DocumentValue doc = new DocumentValue(result);
-
-            return doc;
+            return new DocumentValue(result);
         }
         
 
@@ -215,9 +209,7 @@ namespace Fenvevo.Device.Controllers.DocumentBoxController {
 
             DOC_INFO result = (DOC_INFO)this.Invoke(request, typeof(DOC_INFO));
 
-            DocumentValue doc = new DocumentValue(result);
-
-            return doc;
+            return new DocumentValue(result);
         }
         
 
