@@ -74,9 +74,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.Operators
                 throw new ArgumentException("key");
             }
 
-            string value = mibDictionary[key];
-
-            return value;
+            return mibDictionary[key];
         }
 
         #endregion

@@ -292,9 +292,7 @@ namespace Fenvevo.Device.Controllers.HyPASController.WSDL
 
         public static IHyPasController GetController(UserValue userValue, AdaptorParams adaptorParams, Int32 pollInterval, Int32 pollTimeout, bool useSSL)
         {
-            IHyPasController result = new SoapHyPASController(userValue, adaptorParams, pollInterval, pollTimeout, useSSL);
-
-            return result;
+            return new SoapHyPASController(userValue, adaptorParams, pollInterval, pollTimeout, useSSL);
         }
 
 
