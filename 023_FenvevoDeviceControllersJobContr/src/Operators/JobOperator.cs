@@ -322,9 +322,7 @@ namespace Fenvevo.Device.Controllers.JobController.Operators
                 throw new ArgumentException("key");
             }
 
-            string oid = mibDictionary[key];
-
-            return oid;
+            return mibDictionary[key];
         }
 
         /// <summary>
