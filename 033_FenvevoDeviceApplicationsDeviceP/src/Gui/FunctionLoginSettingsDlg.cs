@@ -105,9 +105,7 @@ namespace Fenvevo.Device.Applications.DevicePAC.Gui
 		/// <returns>真のとき、入力値OK</returns>
 		private bool ValidateControls()
 		{
-			bool returnValue = true;
-			
-			return returnValue;
+			return true;
 		}
 		
 		/// <summary>
