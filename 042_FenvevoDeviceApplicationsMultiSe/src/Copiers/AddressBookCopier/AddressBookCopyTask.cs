@@ -189,29 +189,29 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         respMsg = "msContactCopy";
                         respMsg = LocalizeManager.GetLocalized(respMsg);
 
-                        PersonalAddressValue temp = null;
+                        PersonalAddressValue contact = null;
                         try
                         {
-                            temp = this.source.GetPersonalTOCRecord(i);
+                            contact = this.source.GetPersonalTOCRecord(i);
                             // The TOC entry gives only the id; the full record is loaded for the
                             // copy.
-                            temp = this.source.GetPersonalRecord(temp.Id);
-                            respMsg = String.Format(respMsg, temp.Id, temp.DisplayName);
-                            this.namesContacts.Add(temp.Id, temp.DisplayName);
-                            temp.IdOld = temp.Id;
-                            int oldId = temp.Id;
+                            contact = this.source.GetPersonalRecord(contact.Id);
+                            respMsg = String.Format(respMsg, contact.Id, contact.DisplayName);
+                            this.namesContacts.Add(contact.Id, contact.DisplayName);
+                            contact.IdOld = contact.Id;
+                            int oldId = contact.Id;
                             // An empty kana name is filled from the display name, so the
                             // destination gets a non-empty value.
-                            if (String.IsNullOrEmpty(temp.DisplayNameKana)) temp.DisplayNameKana = temp.DisplayName;
+                            if (String.IsNullOrEmpty(contact.DisplayNameKana)) contact.DisplayNameKana = contact.DisplayName;
                             // The id the destination returns for this contact is recorded under
                             // the source id for the group and key remapping below.
-                            this.contactRemap[oldId] = destinationController.AddPersonalRecord(temp);
+                            this.contactRemap[oldId] = destinationController.AddPersonalRecord(contact);
                         }
                         catch (Exception exc)
                         {
                             ex = exc;
                             hasError = true;
-                            if (temp != null) this.contactsThatWasnotSet.Add(temp.Id);
+                            if (contact != null) this.contactsThatWasnotSet.Add(contact.Id);
                             CoperUtilites.AddExtendedMessage(progSender, this.destinationDeviceId,
                                 respMsg, "Failed", exc is AddressBookControllerException ? exc.Message : "UnknownError",
                                 ProgressSenderIconList.error, false);
@@ -249,21 +249,21 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
 
                         try
                         {
-                            GroupAddressValue temp = this.source.GetGroupTOCRecord(i);
-                            respMsg = String.Format(respMsg, temp.Id, temp.DisplayName);
-                            this.namesGroups.Add(temp.Id, temp.DisplayName);
-                            temp = this.source.GetGroupRecord(temp.Id);
-                            temp.IdOld = temp.Id;
-                            int oldId = temp.Id;
+                            GroupAddressValue group = this.source.GetGroupTOCRecord(i);
+                            respMsg = String.Format(respMsg, group.Id, group.DisplayName);
+                            this.namesGroups.Add(group.Id, group.DisplayName);
+                            group = this.source.GetGroupRecord(group.Id);
+                            group.IdOld = group.Id;
+                            int oldId = group.Id;
 
                             // Rejected contacts are removed first; remapping then turns the
                             // remaining source ids into destination ids.
-                            this.RemoveContactsThatNotSetFromGroup(temp);
-                            RemapGroup(temp, this.contactRemap);
-                            if (String.IsNullOrEmpty(temp.DisplayNameKana)) temp.DisplayNameKana = temp.DisplayName;
+                            this.RemoveContactsThatNotSetFromGroup(group);
+                            RemapGroup(group, this.contactRemap);
+                            if (String.IsNullOrEmpty(group.DisplayNameKana)) group.DisplayNameKana = group.DisplayName;
                             // Groups share the remap table with contacts, so one-touch keys can
                             // point at either kind.
-                            this.contactRemap[oldId] = destinationController.AddGroupRecord(temp);
+                            this.contactRemap[oldId] = destinationController.AddGroupRecord(group);
                         }
                         catch (Exception exc)
                         {
@@ -313,15 +313,15 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                             respMsg = LocalizeManager.GetLocalized(respMsg);
                             try
                             {
-                                OneTouchKeyValue temp = this.source.GetOneTouchKeyRecordByIndex(i);
-                                respMsg = String.Format(respMsg, temp.Id, temp.DisplayName);
-                                this.namesOneTouchKeys.Add(temp.Id, temp.DisplayName);
+                                OneTouchKeyValue oneTouchKey = this.source.GetOneTouchKeyRecordByIndex(i);
+                                respMsg = String.Format(respMsg, oneTouchKey.Id, oneTouchKey.DisplayName);
+                                this.namesOneTouchKeys.Add(oneTouchKey.Id, oneTouchKey.DisplayName);
 
-                                temp.OldId = temp.Id;
+                                oneTouchKey.OldId = oneTouchKey.Id;
 
-                                this.RemapOneTouchKey(temp, this.contactRemap);
+                                this.RemapOneTouchKey(oneTouchKey, this.contactRemap);
 
-                                destinationController.AddOneTouchKeyRecord(temp);
+                                destinationController.AddOneTouchKeyRecord(oneTouchKey);
                             }
                             catch (Exception exc)
                             {
@@ -380,9 +380,9 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
             if (this.progSender.IsCanceled)
                 sender.CancelSubmit();
 
-            string temp = result.OperationType == OperationType.LOAD_PERSONAL ?
+            string messageFormat = result.OperationType == OperationType.LOAD_PERSONAL ?
                 "msContactCopy" : "msGroupCopy";
-            temp = LocalizeManager.GetLocalized(temp);
+            messageFormat = LocalizeManager.GetLocalized(messageFormat);
 
             string objName;
             string text;
@@ -409,7 +409,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                         objName = results.Index.ToString();
                 }
 
-                text = String.Format(temp, results.Index, objName);
+                text = String.Format(messageFormat, results.Index, objName);
 
                 if (results.Result != OperationResult.SUCCESS)
                 {
@@ -522,14 +522,14 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
         {
             for (int i = 1; !(i > controller.GetGroupRecordsCount()); i++)
             {
-                GroupAddressValue temp = controller.GetGroupTOCRecord(i);
-                controller.RemoveGroupRecord(temp.Id);
+                GroupAddressValue group = controller.GetGroupTOCRecord(i);
+                controller.RemoveGroupRecord(group.Id);
             }
 
             for (int i = 1; !(i > controller.GetPersonalRecordsCount()); i++)
             {
-                PersonalAddressValue temp = controller.GetPersonalTOCRecord(i);
-                controller.RemovePersonalRecord(temp.Id);
+                PersonalAddressValue contact = controller.GetPersonalTOCRecord(i);
+                controller.RemovePersonalRecord(contact.Id);
             }
         }
 
@@ -542,8 +542,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                 sender.CancelSubmit();
             }
 
-            string temp = "msOneTouchKeyCopy";
-            temp = LocalizeManager.GetLocalized(temp);
+            string messageFormat = "msOneTouchKeyCopy";
+            messageFormat = LocalizeManager.GetLocalized(messageFormat);
 
             string objName;
             string text;
@@ -560,7 +560,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.AddressBookCopier
                     }
                 }
 
-                text = String.Format(temp, results.Index, objName);
+                text = String.Format(messageFormat, results.Index, objName);
 
                 if (results.Result != OperationResult.SUCCESS)
                 {
