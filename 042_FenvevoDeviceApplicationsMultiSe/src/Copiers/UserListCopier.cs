@@ -1633,7 +1633,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         private void ReadFromXml(object threadData)
         {
             CoperUtilites.WriteLog("MultiSet: UserListCopier: Read from file starts");
-            bool flag = false;
+            bool rootElementFound = false;
             if (threadData == null)
                 return;
             IProgressSender sender = (IProgressSender)((Hashtable)threadData)["progress-sender"];
@@ -1682,7 +1682,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 {
                     while (reader.Read())
                     {
-                        if (!flag)
+                        if (!rootElementFound)
                         {
                             // The first element whose name is one of the three root tags fixes the
                             // file format. Everything before it is skipped.
@@ -1694,7 +1694,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                 fakeUserController = new FakeUserController();
                                 users = new UserListValue();
                                 fakeUserController.Users = users;
-                                flag = true;
+                                rootElementFound = true;
                                 // Fix for task #2418: Import of users was not working in 5.2
                                 // In 5.2, AccountCode was used. But, While creating user it does not
                                 // create codes,  it creats account names and code is empty 
