@@ -315,13 +315,13 @@ namespace Fenvevo.Device.Applications.MultiSet.FileExportImport {
 
 
 			XmlElement propertyNode = GetPropertyNode(property);
-			object obj = property.Value;
+			object value = property.Value;
 			// The value is protected as text, so any protected property is written with type
 			// "string", whatever its original type.
-			if (obj != null && encryptedIdsList.Contains(property.PropertyID))
-				obj = protector.Protect(obj.ToString());
+			if (value != null && encryptedIdsList.Contains(property.PropertyID))
+				value = protector.Protect(value.ToString());
 
-			SavePropertyValue(propertyNode, obj);
+			SavePropertyValue(propertyNode, value);
 			needSave = true;
 			// No per-property result is produced, so SaveProperties returns a list of nulls, one
 			// per saved property.
@@ -598,10 +598,10 @@ namespace Fenvevo.Device.Applications.MultiSet.FileExportImport {
 							if (oldItem != null && oldItem.Name == ListItemElementName)
 								element.RemoveChild(oldItem);
 						}
-						foreach (object obj in value as IEnumerable) {
+						foreach (object item in value as IEnumerable) {
 							XmlElement childElement
 									= element.OwnerDocument.CreateElement(ListItemElementName);
-							SavePropertyValue(childElement, obj);
+							SavePropertyValue(childElement, item);
 							element.AppendChild(childElement);
 						}
 					} else if (value is BaseDeviceControllerType) {
