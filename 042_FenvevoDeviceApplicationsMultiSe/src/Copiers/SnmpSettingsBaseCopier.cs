@@ -246,8 +246,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 if (PropertylList.Contains(id))
                 {
                 	CoperUtilites.WriteDebugLog(string.Format("DeviceMultiset.SettingsBaseCopier.PreCopy.Property({0})",id));
-                	object obj = flowController.GetPropertyValue(id);
-                    if (obj == null) 
+                	object value = flowController.GetPropertyValue(id);
+                    if (value == null) 
                     {
                         continue;
                     }
@@ -683,23 +683,23 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
         /// </summary>
         public virtual bool GetRestartSupport(string modelname)
         {
-        	bool index = false;
+        	bool restartSupported = false;
         	List<int> PropertylList = flowController.WritePropertiesList;
-        	object obj;
+        	object value;
 	        foreach(int id in PropertylList)
 	        {
-	        	obj = flowController.GetPropertyValue(id);
-	            if (obj == null) 
+	        	value = flowController.GetPropertyValue(id);
+	            if (value == null) 
 	            {
 	                continue;
 	            }
 	            if(checkObjectRestart(id, modelname))
 	            {
-					index = true;
+					restartSupported = true;
 					break;
 	            }
 	        }
-	        return index;
+	        return restartSupported;
         }
     }
 }
