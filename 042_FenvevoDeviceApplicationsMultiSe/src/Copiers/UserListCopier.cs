@@ -1962,7 +1962,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                 }
                 // If no root tag was found, nothing was loaded, and the file is reported in the
                 // wrong format.
-                if (flag)
+                if (rootElementFound)
                 {
                     CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"),
                         LocalizeManager.GetLocalized("Success"),
