@@ -10,15 +10,15 @@ namespace Fenvevo.Device.Services.DeviceSettings
         {
             SectionEntity sectionEntity = new SectionEntity();
             sectionEntity.DeviceGeneration = DeviceGeneration.WC3;
-            SectionCondition condition = new SectionCondition(1059575);
+            SectionCondition condition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
             condition.Value = "On";
             sectionEntity.AddCondition(condition);
-            ListPropertyEntity prop5077 = new ListPropertyEntity(5077);
-            prop5077.PropertyAccessID = 1053653;
-            PropertyEntity prop10102=new PropertyEntity(10102);
-            prop10102.PropertyAccessID = 1058678;
-            PropertyEntity prop10103=new PropertyEntity(10103);
-            prop10103.PropertyAccessID = 1058679;
+            ListPropertyEntity prop5077 = new ListPropertyEntity(UIProperty.DEV_NETWORKAPPLETALK);
+            prop5077.PropertyAccessID = UIProperty.DEV_NETWORKAPPLETALK_ACCESS;
+            PropertyEntity prop10102=new PropertyEntity(UIProperty.KMWS_APPLETALK_PRINTER_NAME);
+            prop10102.PropertyAccessID = UIProperty.KMWS_APPLETALK_PRINTER_NAME_ACCESS;
+            PropertyEntity prop10103=new PropertyEntity(UIProperty.KMWS_APPLETALK_ZONE_NAME);
+            prop10103.PropertyAccessID = UIProperty.KMWS_APPLETALK_ZONE_NAME_ACCESS;
 
             sectionEntity.AddProperties(new PropertyEntity[] { prop5077, prop10102, prop10103 });
             return sectionEntity;

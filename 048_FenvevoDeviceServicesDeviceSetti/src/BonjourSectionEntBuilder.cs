@@ -11,10 +11,10 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 	public SectionEntity InitSectionEntity(bool MultiSetStyle) {
 	    SectionEntity section = new SectionEntity();
 	    section.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI3;
-	    ListPropertyEntity useBonjour = new ListPropertyEntity(10005);
-	    useBonjour.PropertyAccessID = 1058581;
-	    PropertyEntity bonjourName = new PropertyEntity(10006);
-	    bonjourName.PropertyAccessID = 1058582;
+	    ListPropertyEntity useBonjour = new ListPropertyEntity(UIProperty.KMWS_IPV4_BONJOUR);
+	    useBonjour.PropertyAccessID = UIProperty.KMWS_IPV4_BONJOUR_ACCESS;
+	    PropertyEntity bonjourName = new PropertyEntity(UIProperty.KMWS_IPV4_BONJOUR_NAME);
+	    bonjourName.PropertyAccessID = UIProperty.KMWS_IPV4_BONJOUR_NAME_ACCESS;
 	    section.AddProperties(new PropertyEntity[] { useBonjour, bonjourName });
 	    return section;
 	}

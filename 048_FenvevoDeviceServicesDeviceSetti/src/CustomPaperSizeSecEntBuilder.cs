@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
             SectionEntity secEnt = new SectionEntity();
             secEnt.DeviceGeneration = DeviceGeneration.WC3;
 
-            SectionCondition condition1 = new SectionCondition(1059575);
+            SectionCondition condition1 = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
             condition1.Value = "On";
             secEnt.AddCondition(condition1);
 

@@ -41,30 +41,30 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 		public SectionEntity InitSectionEntity(bool MultiSetStyle) {
 			SectionEntity section = new SectionEntity();
-			SectionCondition condition = new SectionCondition(5020);
+			SectionCondition condition = new SectionCondition(UIProperty.FAX_FIRMWARE);
 			condition.IsNotNull = true;
 			section.AddCondition(condition);
 			section.DeviceGeneration = DeviceGeneration.WC1 | DeviceGeneration.GDI2;
 			//char set
-			CharSetPropertyEntity property10 = new CharSetPropertyEntity(6154);
-			property10.PropertyAccessID =  1054730;
-			property10.CharSetPropertyID = 2104458;
+			CharSetPropertyEntity property10 = new CharSetPropertyEntity(UIProperty.FAX_LOCALNAME);
+			property10.PropertyAccessID =  UIProperty.FAX_LOCALNAME_ACCESS;
+			property10.CharSetPropertyID = UIProperty.FAX_LOCALNAME_CHARSET;
 
-			PropertyEntity property9 = new PropertyEntity(6153);
-			property9.PropertyAccessID = 1054729;
+			PropertyEntity property9 = new PropertyEntity(UIProperty.FAX_LOCALNUMBER);
+			property9.PropertyAccessID = UIProperty.FAX_LOCALNUMBER_ACCESS;
 
-			PropertyEntity property8 = new PropertyEntity(6152);
-			property8.PropertyAccessID = 1054728;
+			PropertyEntity property8 = new PropertyEntity(UIProperty.FAX_LOCALID);
+			property8.PropertyAccessID = UIProperty.FAX_LOCALID_ACCESS;
 
-			ListPropertyEntity property7 = new ListPropertyEntity(6151);
-			property7.PropertyAccessID = 1054727;
+			ListPropertyEntity property7 = new ListPropertyEntity(UIProperty.FAX_LINE);
+			property7.PropertyAccessID = UIProperty.FAX_LINE_ACCESS;
 		    // Multi-device editing uses value list 2104188; single-device editing reads its
 		    // choices from property 6221.
 		    if (MultiSetStyle) {
-		        property7.ValuesPropertyId = 2104188;
+		        property7.ValuesPropertyId = UIProperty.FAX_LINE_VALUES;
 		    }
 		    else {
-		        property7.ValuesPropertyId = 6221;
+		        property7.ValuesPropertyId = UIProperty.FAX_LINE_DEVICE_VALUES;
 		    }
 		    
 		    section.AddProperties(property10,property9, property8, property7);
@@ -72,9 +72,9 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 			// The second character set field is added last, and only for Japanese, Chinese or
 			// Korean UI cultures.
 			if(IsJapanChineseKorean) {
-				CharSetPropertyEntity property4 = new CharSetPropertyEntity(6219);
-				property4.PropertyAccessID = 1054795;
-				property4.CharSetPropertyID = 2104459;
+				CharSetPropertyEntity property4 = new CharSetPropertyEntity(UIProperty.FAX_LOCALSUBNAME);
+				property4.PropertyAccessID = UIProperty.FAX_LOCALSUBNAME_ACCESS;
+				property4.CharSetPropertyID = UIProperty.FAX_LOCALSUBNAME_CHARSET;
 				section.AddProperty(property4);
 			}
 			return section;

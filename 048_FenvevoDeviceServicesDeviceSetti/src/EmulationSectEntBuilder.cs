@@ -12,11 +12,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
         public SectionEntity InitSectionEntity(bool MultiSetStyle, bool restrictToUsbObly)
         {
             SectionEntity sectionEntity = new SectionEntity();
-            ListPropertyEntity prop5651 = new ListPropertyEntity(5651);
-            prop5651.PropertyAccessID = 1054227;
-            prop5651.ValuesPropertyId = 5600;
+            ListPropertyEntity prop5651 = new ListPropertyEntity(UIProperty.PRN_EMULATION);
+            prop5651.PropertyAccessID = UIProperty.PRN_EMULATION_ACCESS;
+            prop5651.ValuesPropertyId = UIProperty.PRN_EMULATION_VALUES;
             // The choices come from 5600, with a secondary values property of 2104655.
-            prop5651.SecondaryPropertyId = 2104655;
+            prop5651.SecondaryPropertyId = UIProperty.PRN_EMULATION_VALUES_XML;
             // The MFP is able to provide emulation modes for other services. 
             // These modes are not supported by the TBLs. For this the restriction to the USB 
             // based devices is added. (code 00002176)

@@ -15,16 +15,16 @@ namespace Fenvevo.Device.Services.DeviceSettings
             SectionEntity sectionEntity = new SectionEntity();
             // Even that the WSDL parameter exists for TBLs only the element is not issued for the 
             // OXD device for the reason of base 64 characters
-            SectionCondition condition = new SectionCondition(5020);
+            SectionCondition condition = new SectionCondition(UIProperty.FAX_FIRMWARE);
             condition.IsNotNull = true;
             sectionEntity.AddCondition(condition);
-            SectionCondition condition2 = new SectionCondition(6179);
+            SectionCondition condition2 = new SectionCondition(UIProperty.FAX_ENCRYPTIONKEY);
             condition2.IsNotNull = true;
             sectionEntity.AddCondition(condition2);
             // The condition and the shown property both use ID 6179, so the page appears only when
             // the key exists.
-            propKey = new PropertyEntity(6179);
-            propKey.PropertyAccessID = 1054755;
+            propKey = new PropertyEntity(UIProperty.FAX_ENCRYPTIONKEY);
+            propKey.PropertyAccessID = UIProperty.FAX_ENCRYPTIONKEY_ACCESS;
             sectionEntity.AddProperties(new PropertyEntity[] { propKey });
             return sectionEntity;
         }

@@ -15,13 +15,13 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			entity.DeviceGeneration = DeviceGeneration.WC3;
 			// The section carries a condition on setting 1059575 with the value "On".
 			SectionCondition condition;
-			condition = new SectionCondition(1059575);
+			condition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
 			condition.Value = "On";
 			entity.AddCondition(condition);
 			// The invisible 40003 entry is added only when editing a single device. In multi-set
 			// mode the list starts at 10420 instead.
 			if (!MultiSetStyle) {
-				props.Add(new ListPropertyEntity(40003) { PropertyAccessID = 1088579, ValuesPropertyId = 2137155, IsInvisible = true });
+				props.Add(new ListPropertyEntity(UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE) { PropertyAccessID = UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE_ACCESS, ValuesPropertyId = UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE_VALUES, IsInvisible = true });
 			}
 			props.Add(new ListPropertyEntity(10420) { PropertyAccessID = 1058996, ValuesPropertyId = 2107572 });
 			props.Add(new PropertyEntity(10421) { PropertyAccessID = 1058997 });

@@ -15,15 +15,15 @@ namespace Fenvevo.Device.Services.DeviceSettings {
             section.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI3;
 
             // Both items are lists whose choices come from their values objects.
-            section.AddProperties(new ListPropertyEntity(10236)
+            section.AddProperties(new ListPropertyEntity(UIProperty.KMWS_HTTP_ENABLED)
             {
-                PropertyAccessID = 1058812,
-                ValuesPropertyId = 2107388
+                PropertyAccessID = UIProperty.KMWS_HTTP_ENABLED_ACCESS,
+                ValuesPropertyId = UIProperty.KMWS_HTTP_ENABLED_VALUES
             },
-            new ListPropertyEntity(10237)
+            new ListPropertyEntity(UIProperty.KMWS_HTTPS_ENABLED)
             {
-                PropertyAccessID = 1058813,
-                ValuesPropertyId = 2107389
+                PropertyAccessID = UIProperty.KMWS_HTTPS_ENABLED_ACCESS,
+                ValuesPropertyId = UIProperty.KMWS_HTTPS_ENABLED_VALUES
             });
 
 

@@ -11,36 +11,36 @@ namespace Fenvevo.Device.Services.DeviceSettings
 
             sec.DeviceGeneration = DeviceGeneration.WC3;
 
-            SectionCondition usagetCondition =             new SectionCondition( 1059575);
+            SectionCondition usagetCondition =             new SectionCondition( UIProperty.XML_IS_KMWS_MODE);
 
             usagetCondition.Value = "On";
 
             sec.AddCondition(usagetCondition);
 
             ListPropertyEntity protocol =
-                new ListPropertyEntity( 10220);
+                new ListPropertyEntity( UIProperty.KMWS_IPSEC_ENABLED);
 
-            protocol.PropertyAccessID = 1058796;
+            protocol.PropertyAccessID = UIProperty.KMWS_IPSEC_ENABLED_ACCESS;
 
             ListPropertyEntity encapsulationMode =
-                new ListPropertyEntity( 10221);
-            encapsulationMode.PropertyAccessID = 1058797;
+                new ListPropertyEntity( UIProperty.KMWS_IPSEC_RESRICTION);
+            encapsulationMode.PropertyAccessID = UIProperty.KMWS_IPSEC_RESRICTION_ACCESS;
 
             ListPropertyEntity authenFallBack =
-                new ListPropertyEntity(  10222);
-            authenFallBack.PropertyAccessID = 1058798;
-            authenFallBack.ValuesPropertyId = 2107374;
+                new ListPropertyEntity(  UIProperty.KMWS_IPSEC_AUTH_TYPE);
+            authenFallBack.PropertyAccessID = UIProperty.KMWS_IPSEC_AUTH_TYPE_ACCESS;
+            authenFallBack.ValuesPropertyId = UIProperty.KMWS_IPSEC_AUTH_TYPE_VALUES;
 
-            PropertyEntity preSharedKey = new PropertyEntity( 10223);
-            preSharedKey.PropertyAccessID = 1058799;
+            PropertyEntity preSharedKey = new PropertyEntity( UIProperty.KMWS_IPSEC_PRESHARED_KEY);
+            preSharedKey.PropertyAccessID = UIProperty.KMWS_IPSEC_PRESHARED_KEY_ACCESS;
 
             // A multi-list takes choices from several properties at once, one per id in
             // ValuesPropertyIds.
             MultiListPropertyEntity securityAlgorithm =
 
-                new MultiListPropertyEntity( 10224);
+                new MultiListPropertyEntity( UIProperty.KMWS_IPSEC_RULES);
 
-            securityAlgorithm.PropertyAccessID = 1058800;
+            securityAlgorithm.PropertyAccessID = UIProperty.KMWS_IPSEC_RULES_ACCESS;
             securityAlgorithm.ValuesPropertyIds = new int[] { 2107377, 2107378, 2107485, 2107488 };
 
             // securityAlgorithm is placed before authenFallBack and preSharedKey even though it is

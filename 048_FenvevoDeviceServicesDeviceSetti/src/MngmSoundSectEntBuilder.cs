@@ -11,56 +11,56 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 			// No access ID or value list is set, and it is added through Properties.Add rather
 			// than AddProperty.
-			ListPropertyEntity property = new ListPropertyEntity(5020);
+			ListPropertyEntity property = new ListPropertyEntity(UIProperty.FAX_FIRMWARE);
 			section.Properties.Add(property);
 
-			ListPropertyEntity property1 = new ListPropertyEntity(5029);
-			property1.ValuesPropertyId = 2104157;
-			property1.PropertyAccessID = 1053605;
+			ListPropertyEntity property1 = new ListPropertyEntity(UIProperty.SYS_BUZZER);
+			property1.ValuesPropertyId = UIProperty.SYS_BUZZER_VALUES;
+			property1.PropertyAccessID = UIProperty.SYS_BUZZER_ACCESS;
 			section.AddProperty(property1);
 
-			TrackBarPropertyEntity property9 = new TrackBarPropertyEntity(5052);
-			property9.PropertyAccessID = 1053628;
-			property9.LimitPropertyId = 2104231;
+			TrackBarPropertyEntity property9 = new TrackBarPropertyEntity(UIProperty.SYS_BUZZER_VOLUME);
+			property9.PropertyAccessID = UIProperty.SYS_BUZZER_VOLUME_ACCESS;
+			property9.LimitPropertyId = UIProperty.SYS_BUZZER_VOLUME_LIMITS;
 			// A step property ID of -1 is given to every track bar in this section.
 			property9.StepPropertyId = -1;
 			section.AddProperty(property9);
 
-			ListPropertyEntity property2 = new ListPropertyEntity(5053);
-			property2.ValuesPropertyId = 2104232;
-			property2.PropertyAccessID = 1053629;
+			ListPropertyEntity property2 = new ListPropertyEntity(UIProperty.SYS_BUZZER_KEY_CONFIRM);
+			property2.ValuesPropertyId = UIProperty.SYS_BUZZER_KEY_VALUES;
+			property2.PropertyAccessID = UIProperty.SYS_BUZZER_KEY_ACCESS;
 			section.AddProperty(property2);
 
-			ListPropertyEntity property3 = new ListPropertyEntity(5054);
-			property3.ValuesPropertyId = 2104233;
-			property3.PropertyAccessID = 1053630;
+			ListPropertyEntity property3 = new ListPropertyEntity(UIProperty.SYS_BUZZER_JOB_FINISH);
+			property3.ValuesPropertyId = UIProperty.SYS_BUZZER_JOB_FINISH_VALUES;
+			property3.PropertyAccessID = UIProperty.SYS_BUZZER_JOB_FINISH_ACCESS;
 			section.AddProperty(property3);
 
-			ListPropertyEntity property4 = new ListPropertyEntity(5055);
-			property4.ValuesPropertyId = 2104234;
-			property4.PropertyAccessID = 1053631;
+			ListPropertyEntity property4 = new ListPropertyEntity(UIProperty.SYS_BUZZER_READY);
+			property4.ValuesPropertyId = UIProperty.SYS_BUZZER_READY_VALUES;
+			property4.PropertyAccessID = UIProperty.SYS_BUZZER_READY_ACCESS;
 			section.AddProperty(property4);
 
-			ListPropertyEntity property5 = new ListPropertyEntity(5056);
-			property5.ValuesPropertyId = 2104235;
-			property5.PropertyAccessID = 1053632;
+			ListPropertyEntity property5 = new ListPropertyEntity(UIProperty.SYS_BUZZER_WARNING);
+			property5.ValuesPropertyId = UIProperty.SYS_BUZZER_WARNING_VALUES;
+			property5.PropertyAccessID = UIProperty.SYS_BUZZER_WARNING_ACCESS;
 			section.AddProperty(property5);
 
 			// 5130 sits between 5056 and 5057 in the display order.
-			ListPropertyEntity property8 = new ListPropertyEntity(5130);
-			property8.ValuesPropertyId = 2104366;
-			property8.PropertyAccessID = 1053706;
+			ListPropertyEntity property8 = new ListPropertyEntity(UIProperty.SYS_BUZZER_KEYBOARDCONFIRM);
+			property8.ValuesPropertyId = UIProperty.SYS_BUZZER_KEYBOARDCONFIRM_VALUES;
+			property8.PropertyAccessID = UIProperty.SYS_BUZZER_KEYBOARDCONFIRM_ACCESS;
 			section.AddProperty(property8);
 
-			TrackBarPropertyEntity property10 = new TrackBarPropertyEntity(5057);
-			property10.PropertyAccessID = 1053633;
-			property10.LimitPropertyId = 2104236;
+			TrackBarPropertyEntity property10 = new TrackBarPropertyEntity(UIProperty.SYS_FAX_SPEAKER_VOLUME);
+			property10.PropertyAccessID = UIProperty.SYS_FAX_SPEAKER_VOLUME_ACCESS;
+			property10.LimitPropertyId = UIProperty.SYS_FAX_SPEAKER_VOLUME_LIMITS;
 			property10.StepPropertyId = -1;
 			section.AddProperty(property10);
 
-			TrackBarPropertyEntity property11 = new TrackBarPropertyEntity(5058);
-			property11.PropertyAccessID = 1053634;
-			property11.LimitPropertyId = 2104237;
+			TrackBarPropertyEntity property11 = new TrackBarPropertyEntity(UIProperty.SYS_FAX_MONITOR_VOLUME);
+			property11.PropertyAccessID = UIProperty.SYS_FAX_MONITOR_VOLUME_ACCESS;
+			property11.LimitPropertyId = UIProperty.SYS_FAX_MONITOR_VOLUME_LIMITS;
 			property11.StepPropertyId = -1;
 
 			section.AddProperty(property11);

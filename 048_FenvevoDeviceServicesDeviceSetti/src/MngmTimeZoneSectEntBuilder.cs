@@ -13,14 +13,14 @@ namespace Fenvevo.Device.Services.DeviceSettings
         {
             SectionEntity sectionEntity = new SectionEntity();
             //add offset hours
-            ListPropertyEntity timezone0 = new ListPropertyEntity(5064);
-            timezone0.ValuesPropertyId = 2104243;
-            timezone0.PropertyAccessID = 1053640;
+            ListPropertyEntity timezone0 = new ListPropertyEntity(UIProperty.SYS_TIMEZONE);
+            timezone0.ValuesPropertyId = UIProperty.SYS_TIMEZONE_VALUES;
+            timezone0.PropertyAccessID = UIProperty.SYS_TIMEZONE_ACCESS;
             sectionEntity.Properties.Add(timezone0);
             //add offset minutes
-            ListPropertyEntity timezone1 = new ListPropertyEntity(5065);
-            timezone1.ValuesPropertyId = 2104244;
-            timezone1.PropertyAccessID = 1053641;
+            ListPropertyEntity timezone1 = new ListPropertyEntity(UIProperty.SYS_SUMMERTIME);
+            timezone1.ValuesPropertyId = UIProperty.SYS_SUMMERTIME_VALUES;
+            timezone1.PropertyAccessID = UIProperty.SYS_SUMMERTIME_ACCESS;
             sectionEntity.Properties.Add(timezone1);
 
             // These two are filler entries with ID and access -1, and the variable names do not

@@ -16,12 +16,12 @@ namespace Fenvevo.Device.Services.DeviceSettings
             sectionEntity.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI3;
             // No ValuesPropertyId is set, so this list does not name a property to load its
             // choices from.
-            ListPropertyEntity prop = new ListPropertyEntity(5079);
-            prop.PropertyAccessID = 1053655;
-            PropertyEntity prop2=new PropertyEntity(10108);
-            prop2.PropertyAccessID = 1058684;            
-            PropertyEntity prop3 = new PropertyEntity(10109);
-            prop3.PropertyAccessID = 1058685;
+            ListPropertyEntity prop = new ListPropertyEntity(UIProperty.DEV_NETWORKNETBEUI);
+            prop.PropertyAccessID = UIProperty.DEV_NETWORKNETBEUI_ACCESS;
+            PropertyEntity prop2=new PropertyEntity(UIProperty.KMWS_NETBEUI_WORKGROUP);
+            prop2.PropertyAccessID = UIProperty.KMWS_NETBEUI_WORKGROUP_ACCESS;            
+            PropertyEntity prop3 = new PropertyEntity(UIProperty.KMWS_NETBEUI_COMMENT);
+            prop3.PropertyAccessID = UIProperty.KMWS_NETBEUI_COMMENT_ACCESS;
             sectionEntity.AddProperties(new PropertyEntity[] { prop, prop2, prop3 });
             return sectionEntity;
         }

@@ -11,48 +11,48 @@ namespace Fenvevo.Device.Services.DeviceSettings
             SectionEntity sec = new SectionEntity();
             sec.DeviceGeneration = DeviceGeneration.WC3 ;
 
-            SectionCondition usageCondition = new SectionCondition( 1059575);
+            SectionCondition usageCondition = new SectionCondition( UIProperty.XML_IS_KMWS_MODE);
 
             usageCondition.Value = "On";
 
             sec.AddCondition(usageCondition);
 
             ListPropertyEntity mode =
-                new ListPropertyEntity( 10081);
+                new ListPropertyEntity( UIProperty.KMWS_NETWARE_PRINT_SERVER_MODE);
 
-            mode.PropertyAccessID = 1058657;
+            mode.PropertyAccessID = UIProperty.KMWS_NETWARE_PRINT_SERVER_MODE_ACCESS;
 
-            PropertyEntity poll = new PropertyEntity( 10082);
-            poll.PropertyAccessID = 1058658;
+            PropertyEntity poll = new PropertyEntity( UIProperty.KMWS_NETWARE_PRINT_SERVER_NAME);
+            poll.PropertyAccessID = UIProperty.KMWS_NETWARE_PRINT_SERVER_NAME_ACCESS;
 
             TrackBarPropertyEntity delay =
-                new TrackBarPropertyEntity( 10083);
+                new TrackBarPropertyEntity( UIProperty.KMWS_NETWARE_PRINT_SERVER_INTERVAL);
 
-            delay.PropertyAccessID = 1058659;
+            delay.PropertyAccessID = UIProperty.KMWS_NETWARE_PRINT_SERVER_INTERVAL_ACCESS;
 
             PropertyEntity name =
-                new PropertyEntity( 10084);
+                new PropertyEntity( UIProperty.KMWS_NETWARE_PRINT_SERVER_PASSWORD);
 
             name.PropertyAccessID =
-                1058660;
+                UIProperty.KMWS_NETWARE_PRINT_SERVER_PASSWORD_ACCESS;
 
             ListPropertyEntity numberOfCons =
-                new ListPropertyEntity(10085);
+                new ListPropertyEntity(UIProperty.KMWS_NETWARE_REMOTE_PRINTER_ENABLED);
 
             numberOfCons.PropertyAccessID =
-                    1058661;
+                    UIProperty.KMWS_NETWARE_REMOTE_PRINTER_ENABLED_ACCESS;
 
             PropertyEntity operatorPassword =
-                new PropertyEntity( 10086);
+                new PropertyEntity( UIProperty.KMWS_NETWARE_REMOTE_PRINTER_NAME);
 
             operatorPassword.PropertyAccessID =
-                1058662;
+                UIProperty.KMWS_NETWARE_REMOTE_PRINTER_NAME_ACCESS;
 
             TrackBarPropertyEntity bufferSize =
-                new TrackBarPropertyEntity( 10087);
+                new TrackBarPropertyEntity( UIProperty.KMWS_NETWARE_REMOTE_PRINTER_JOB_TIMEOUT);
 
             bufferSize.PropertyAccessID =
-                1058663;
+                UIProperty.KMWS_NETWARE_REMOTE_PRINTER_JOB_TIMEOUT_ACCESS;
 
             // The array order fixes display order, which here matches id order.
             sec.AddProperties(new PropertyEntity[] {

@@ -11,17 +11,17 @@ namespace Fenvevo.Device.Services.DeviceSettings
             SectionEntity sec = new SectionEntity();
             sec.DeviceGeneration = DeviceGeneration.WC3;
 
-            SectionCondition usageCondition = new SectionCondition( 1059575);
+            SectionCondition usageCondition = new SectionCondition( UIProperty.XML_IS_KMWS_MODE);
 
             usageCondition.Value = "On";
 
             sec.AddCondition(usageCondition);
 
             ListPropertyEntity pop3Encry =
-                new ListPropertyEntity( 10134);
+                new ListPropertyEntity( UIProperty.KMWS_POP3_USERS);
 
-            pop3Encry.PropertyAccessID = 1058710;
-            pop3Encry.ValuesPropertyId = 2107462;
+            pop3Encry.PropertyAccessID = UIProperty.KMWS_POP3_USERS_ACCESS;
+            pop3Encry.ValuesPropertyId = UIProperty.KMWS_POP3_USER_POP_OVER_SSL_VALUES;
 
             sec.AddProperties(new PropertyEntity[] { pop3Encry });
 

@@ -9,24 +9,24 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 			SectionEntity section = new SectionEntity();
 			section.DeviceGeneration = DeviceGeneration.WC3;
 
-			SectionCondition condition = new SectionCondition(1059575);
+			SectionCondition condition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
 			condition.Value = "On";
 			section.AddCondition(condition);
 
-			ListPropertyEntity property2 = new ListPropertyEntity(10130);
-			property2.PropertyAccessID = 1058706;
+			ListPropertyEntity property2 = new ListPropertyEntity(UIProperty.KMWS_POP3_ENABLED);
+			property2.PropertyAccessID = UIProperty.KMWS_POP3_ENABLED_ACCESS;
 
 			// This track bar sets no limit property, unlike the track bars in the reception and
 			// sound sections.
-			TrackBarPropertyEntity property3 = new TrackBarPropertyEntity(10131);
-			property3.PropertyAccessID = 1058707;
+			TrackBarPropertyEntity property3 = new TrackBarPropertyEntity(UIProperty.KMWS_POP3_CHECK_INTERVAL);
+			property3.PropertyAccessID = UIProperty.KMWS_POP3_CHECK_INTERVAL_ACCESS;
 
-			ListPropertyEntity property5 = new ListPropertyEntity(10132);
-			property5.ValuesPropertyId = 2107275;
-			property5.PropertyAccessID = 1058708;
+			ListPropertyEntity property5 = new ListPropertyEntity(UIProperty.KMWS_POP3_DOMAIN_RESTRICTION);
+			property5.ValuesPropertyId = UIProperty.KMWS_SMTP_DOMAIN_RESTRICTION_VALUES;
+			property5.PropertyAccessID = UIProperty.KMWS_POP3_DOMAIN_RESTRICTION_ACCESS;
 
-			PropertyEntity property6 = new PropertyEntity(10133);
-			property6.PropertyAccessID = 1058709;
+			PropertyEntity property6 = new PropertyEntity(UIProperty.KMWS_POP3_DOMAIN_NAMES);
+			property6.PropertyAccessID = UIProperty.KMWS_POP3_DOMAIN_NAMES_ACCESS;
 
 			section.AddProperties(property2, property3, property5, property6);
 		  return section;

@@ -12,10 +12,10 @@ namespace Fenvevo.Device.Services.DeviceSettings
         public SectionEntity InitSectionEntity(bool MultiSetStyle)
         {
             SectionEntity sectionEntity = new SectionEntity();
-            PropertyEntity prop=new PropertyEntity(10132);
-            prop.PropertyAccessID = 1058708;
-            PropertyEntity prop2=new PropertyEntity(10133);
-            prop2.PropertyAccessID = 1058709;
+            PropertyEntity prop=new PropertyEntity(UIProperty.KMWS_POP3_DOMAIN_RESTRICTION);
+            prop.PropertyAccessID = UIProperty.KMWS_POP3_DOMAIN_RESTRICTION_ACCESS;
+            PropertyEntity prop2=new PropertyEntity(UIProperty.KMWS_POP3_DOMAIN_NAMES);
+            prop2.PropertyAccessID = UIProperty.KMWS_POP3_DOMAIN_NAMES_ACCESS;
 
             // Both properties are added in one call, so their order in the array is their order on
             // the page.

@@ -8,62 +8,62 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 	public class ReceptionSetting1SectEntBuilder : ISectionEntityBuilder {
 		public SectionEntity InitSectionEntity(bool MultiSetStyle) {
 			SectionEntity section = new SectionEntity();
-			SectionCondition condition = new SectionCondition(5020);
+			SectionCondition condition = new SectionCondition(UIProperty.FAX_FIRMWARE);
 			condition.IsNotNull = true;
 			section.AddCondition(condition);
 
-			ListPropertyEntity property = new ListPropertyEntity(6160);
-			property.PropertyAccessID = 1054736;
+			ListPropertyEntity property = new ListPropertyEntity(UIProperty.FAX_RECEIVE);
+			property.PropertyAccessID = UIProperty.FAX_RECEIVE_ACCESS;
 			// Multi-device editing takes its choices from value list 2104194; single-device
 			// editing reads them from property 6222 instead.
 			if(MultiSetStyle) {
-				property.ValuesPropertyId = 2104194;
+				property.ValuesPropertyId = UIProperty.FAX_RECEIVE_VALUES;
 			}
 			else {
-				property.ValuesPropertyId = 6222;
+				property.ValuesPropertyId = UIProperty.FAX_RECEIVELIST_VALUES;
 			}
 
-			ListPropertyEntity property2 = new ListPropertyEntity(6161);
-			property2.PropertyAccessID = 1054737;
-			property2.ValuesPropertyId = 2104195;
+			ListPropertyEntity property2 = new ListPropertyEntity(UIProperty.FAX_DDRPATTERN);
+			property2.PropertyAccessID = UIProperty.FAX_DDRPATTERN_ACCESS;
+			property2.ValuesPropertyId = UIProperty.FAX_DDRPATTERN_VALUES;
 
-			PropertyEntity property3 = new PropertyEntity(6164);
-			property3.PropertyAccessID = 1054740;
+			PropertyEntity property3 = new PropertyEntity(UIProperty.FAX_REMOTESWITCHINGDIALNUMBER);
+			property3.PropertyAccessID = UIProperty.FAX_REMOTESWITCHINGDIALNUMBER_ACCESS;
 
-			ListPropertyEntity property4 = new ListPropertyEntity(6162);
-			property4.PropertyAccessID = 1054738;
-			property4.ValuesPropertyId = 2104196;
+			ListPropertyEntity property4 = new ListPropertyEntity(UIProperty.FAX_RECEIVEDATETIME);
+			property4.PropertyAccessID = UIProperty.FAX_RECEIVEDATETIME_ACCESS;
+			property4.ValuesPropertyId = UIProperty.FAX_RECEIVEDATETIME_VALUES;
 
-			ListPropertyEntity property5 = new ListPropertyEntity(6163);
-			property5.PropertyAccessID = 1054739;
-			property5.ValuesPropertyId = 2104197;
+			ListPropertyEntity property5 = new ListPropertyEntity(UIProperty.FAX_2IN1PRINT);
+			property5.PropertyAccessID = UIProperty.FAX_2IN1PRINT_ACCESS;
+			property5.ValuesPropertyId = UIProperty.FAX_2IN1PRINT_VALUES;
 
-			ListPropertyEntity property6 = new ListPropertyEntity(6230);
-			property6.PropertyAccessID = 1054806;
-			property6.ValuesPropertyId = 2104348;
+			ListPropertyEntity property6 = new ListPropertyEntity(UIProperty.FAX_RECEIVEBULKPRINT);
+			property6.PropertyAccessID = UIProperty.FAX_RECEIVEBULKPRINT_ACCESS;
+			property6.ValuesPropertyId = UIProperty.FAX_RECEIVEBULKPRINT_VALUES;
 
-			TrackBarPropertyEntity property7 = new TrackBarPropertyEntity(6165);
-			property7.PropertyAccessID = 1054741;
-			property7.LimitPropertyId = 2104199;
+			TrackBarPropertyEntity property7 = new TrackBarPropertyEntity(UIProperty.FAX_NUMBEROFRINGSAUTONORMAL);
+			property7.PropertyAccessID = UIProperty.FAX_NUMBEROFRINGSAUTONORMAL_ACCESS;
+			property7.LimitPropertyId = UIProperty.FAX_NUMBEROFRINGSAUTONORMAL_RANGE;
 
-			TrackBarPropertyEntity property8 = new TrackBarPropertyEntity(6166);
-			property8.PropertyAccessID = 1054742;
-			property8.LimitPropertyId = 2104200;
+			TrackBarPropertyEntity property8 = new TrackBarPropertyEntity(UIProperty.FAX_NUMBEROFRINGSAUTOTAD);
+			property8.PropertyAccessID = UIProperty.FAX_NUMBEROFRINGSAUTOTAD_ACCESS;
+			property8.LimitPropertyId = UIProperty.FAX_NUMBEROFRINGSAUTOTAD_RANGE;
 
-			TrackBarPropertyEntity property9 = new TrackBarPropertyEntity(6167);
-			property9.PropertyAccessID = 1054743;
-			property9.LimitPropertyId = 2104201;
+			TrackBarPropertyEntity property9 = new TrackBarPropertyEntity(UIProperty.FAX_NUMBEROFRINGSAUTOFAXTEL);
+			property9.PropertyAccessID = UIProperty.FAX_NUMBEROFRINGSAUTOFAXTEL_ACCESS;
+			property9.LimitPropertyId = UIProperty.FAX_NUMBEROFRINGSAUTOFAXTEL_RANGE;
 
-			ListPropertyEntity property10 = new ListPropertyEntity(6168);
-			property10.PropertyAccessID = 1054744;
-			property10.ValuesPropertyId = 2104202;
+			ListPropertyEntity property10 = new ListPropertyEntity(UIProperty.FAX_RECEIVEENCRYPTION);
+			property10.PropertyAccessID = UIProperty.FAX_RECEIVEENCRYPTION_ACCESS;
+			property10.ValuesPropertyId = UIProperty.FAX_RECEIVEENCRYPTION_VALUES;
 
-			ListPropertyEntity property11 = new ListPropertyEntity(6169);
-			property11.PropertyAccessID = 1054745;
+			ListPropertyEntity property11 = new ListPropertyEntity(UIProperty.FAX_RECEIVEENCRYPTIONKEY);
+			property11.PropertyAccessID = UIProperty.FAX_RECEIVEENCRYPTIONKEY_ACCESS;
 			// Values of this list are one-based integers, so the first entry maps to 1, not 0; the
 			// choices come from property 6179.
 			property11.ValueType = ListPropertyEntity.ListPropertyValueType.OneBasedInt;
-			property11.ValuesPropertyId = 6179;
+			property11.ValuesPropertyId = UIProperty.FAX_ENCRYPTIONKEY;
 
 			// Property10 (6168) is placed first, ahead of the other reception fields; the add
 			// order sets the section order.

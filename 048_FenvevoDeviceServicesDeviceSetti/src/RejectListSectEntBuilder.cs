@@ -15,14 +15,14 @@ namespace Fenvevo.Device.Services.DeviceSettings
         {
             SectionEntity sectionEntity = new SectionEntity();
 
-            SectionCondition condition = new SectionCondition(5020);
+            SectionCondition condition = new SectionCondition(UIProperty.FAX_FIRMWARE);
             condition.IsNotNull = true;
             sectionEntity.AddCondition(condition);
             
-            propNumbers = new ListPropertyEntity(6209);
-            propNumbers.PropertyAccessID = 1054785;
+            propNumbers = new ListPropertyEntity(UIProperty.FAX_REJECTNUMBER);
+            propNumbers.PropertyAccessID = UIProperty.FAX_REJECTNUMBER_ACCESS;
             // The numbers list also reads the secondary property 2104342.
-            propNumbers.SecondaryPropertyId = 2104342;
+            propNumbers.SecondaryPropertyId = UIProperty.FAX_MAXREJECT;
             sectionEntity.AddProperties(new PropertyEntity[] { propNumbers });
             return sectionEntity;
         }

@@ -9,22 +9,22 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		public SectionEntity InitSectionEntity(bool MultiSetStyle) {
 			SectionEntity section = new SectionEntity();
 
-			SectionCondition condition = new SectionCondition(5020);
+			SectionCondition condition = new SectionCondition(UIProperty.FAX_FIRMWARE);
 			condition.IsNotNull = true;
 			section.AddCondition(condition);
 
-			ListPropertyEntity property = new ListPropertyEntity(6205);
-			property.PropertyAccessID = 1054781;
-			property.ValuesPropertyId = 2104222;
+			ListPropertyEntity property = new ListPropertyEntity(UIProperty.FAX_TRANSMITRESTRICTION);
+			property.PropertyAccessID = UIProperty.FAX_TRANSMITRESTRICTION_ACCESS;
+			property.ValuesPropertyId = UIProperty.FAX_TRANSMITRESTRICTION_VALUES;
 
-			ListPropertyEntity property2 = new ListPropertyEntity(6206);
-			property2.PropertyAccessID = 1054782;
-			property2.ValuesPropertyId = 2104223;
+			ListPropertyEntity property2 = new ListPropertyEntity(UIProperty.FAX_RECEIVERESTRICTION);
+			property2.PropertyAccessID = UIProperty.FAX_RECEIVERESTRICTION_ACCESS;
+			property2.ValuesPropertyId = UIProperty.FAX_RECEIVERESTRICTION_VALUES;
 
 			// Declared as PropertyEntity but built as ListPropertyEntity, so ValuesPropertyId
 			// cannot be set through this variable.
-			PropertyEntity property3 = new ListPropertyEntity(6231);
-			property3.PropertyAccessID = 1054807;
+			PropertyEntity property3 = new ListPropertyEntity(UIProperty.FAX_UNKNOWNNUMBERRECEPTION);
+			property3.PropertyAccessID = UIProperty.FAX_UNKNOWNNUMBERRECEPTION_ACCESS;
 
 			section.AddProperties(property, property2, property3);
 			return section;

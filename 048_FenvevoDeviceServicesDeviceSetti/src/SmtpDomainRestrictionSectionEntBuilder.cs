@@ -12,10 +12,10 @@ namespace Fenvevo.Device.Services.DeviceSettings
             public SectionEntity InitSectionEntity(bool MultiSetStyle)
             {
                 SectionEntity sectionEntity = new SectionEntity();
-                PropertyEntity prop = new PropertyEntity(10122);
-                prop.PropertyAccessID = 1058698;
-                PropertyEntity prop2=new PropertyEntity(10123);
-                prop2.PropertyAccessID = 1058699;
+                PropertyEntity prop = new PropertyEntity(UIProperty.KMWS_SMTP_DOMAIN_RESTRICTION);
+                prop.PropertyAccessID = UIProperty.KMWS_SMTP_DOMAIN_RESTRICTION_ACCESS;
+                PropertyEntity prop2=new PropertyEntity(UIProperty.KMWS_SMTP_DOMAIN_NAMES);
+                prop2.PropertyAccessID = UIProperty.KMWS_SMTP_DOMAIN_NAMES_ACCESS;
                 sectionEntity.AddProperties(new PropertyEntity[] { prop,prop2 });
                 return sectionEntity;
             }

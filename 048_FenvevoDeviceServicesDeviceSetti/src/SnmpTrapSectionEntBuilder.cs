@@ -15,8 +15,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
         {
             SectionEntity sectionEntity = new SectionEntity();
             sectionEntity.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI2 | DeviceGeneration.GDI3;
-            MultiListPropertyEntity prop10148 = new MultiListPropertyEntity(10148);
-            prop10148.PropertyAccessID = 1058724;
+            MultiListPropertyEntity prop10148 = new MultiListPropertyEntity(UIProperty.KMWS_TRAP_RECIPIENTS);
+            prop10148.PropertyAccessID = UIProperty.KMWS_TRAP_RECIPIENTS_ACCESS;
             // One setting takes its choices from five values properties, and Values stores them by
             // ID.
             prop10148.ValuesPropertyIds = new int[] { 2107379, 2107380, 2107381, 2107402, 2107401 };

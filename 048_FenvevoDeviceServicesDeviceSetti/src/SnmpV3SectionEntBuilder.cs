@@ -11,34 +11,34 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 										DeviceGeneration.GDI3;
 
 			// 10150 with access ID 1058726 is also added by NetworkSecuritySectionEntBuilder.
-			ListPropertyEntity peSnmpV31 = new ListPropertyEntity(10150);
-			peSnmpV31.PropertyAccessID = 1058726;
+			ListPropertyEntity peSnmpV31 = new ListPropertyEntity(UIProperty.KMWS_SNMPV3_ENABLED);
+			peSnmpV31.PropertyAccessID = UIProperty.KMWS_SNMPV3_ENABLED_ACCESS;
 
-			ListPropertyEntity peSnmpV32 = new ListPropertyEntity(10151);
-			peSnmpV32.PropertyAccessID = 1058727;
-			peSnmpV32.ValuesPropertyId = 2107303;
+			ListPropertyEntity peSnmpV32 = new ListPropertyEntity(UIProperty.KMWS_SNMPV3_ENCRYPTION);
+			peSnmpV32.PropertyAccessID = UIProperty.KMWS_SNMPV3_ENCRYPTION_ACCESS;
+			peSnmpV32.ValuesPropertyId = UIProperty.KMWS_SNMPV3_ENCRYPTION_VALUES;
 
-			ListPropertyEntity peSnmpV33 = new ListPropertyEntity(10152);
-			peSnmpV33.PropertyAccessID = 1058728;
-			peSnmpV33.ValuesPropertyId = 2107304;
+			ListPropertyEntity peSnmpV33 = new ListPropertyEntity(UIProperty.KMWS_SNMPV3_HASH);
+			peSnmpV33.PropertyAccessID = UIProperty.KMWS_SNMPV3_HASH_ACCESS;
+			peSnmpV33.ValuesPropertyId = UIProperty.KMWS_SNMPV3_HASH_VALUES;
 
-			ListPropertyEntity peSnmpV34 = new ListPropertyEntity(10153);
-			peSnmpV34.PropertyAccessID = 1058729;
+			ListPropertyEntity peSnmpV34 = new ListPropertyEntity(UIProperty.KMWS_SNMPV3_AUTHENTICATION);
+			peSnmpV34.PropertyAccessID = UIProperty.KMWS_SNMPV3_AUTHENTICATION_ACCESS;
 
-			ListPropertyEntity peSnmpV35 = new ListPropertyEntity(10154);
-			peSnmpV35.PropertyAccessID = 1058730;
+			ListPropertyEntity peSnmpV35 = new ListPropertyEntity(UIProperty.KMWS_SNMPV3_PRIVACY);
+			peSnmpV35.PropertyAccessID = UIProperty.KMWS_SNMPV3_PRIVACY_ACCESS;
 
-			PropertyEntity peSnmpV36 = new PropertyEntity(10155);
-			peSnmpV36.PropertyAccessID = 1058731;
+			PropertyEntity peSnmpV36 = new PropertyEntity(UIProperty.KMWS_SNMPV3_RO_USERNAME);
+			peSnmpV36.PropertyAccessID = UIProperty.KMWS_SNMPV3_RO_USERNAME_ACCESS;
 
-			PropertyEntity peSnmpV37 = new PropertyEntity(10156);
-			peSnmpV37.PropertyAccessID = 1058732;
+			PropertyEntity peSnmpV37 = new PropertyEntity(UIProperty.KMWS_SNMPV3_RO_PASSWORD);
+			peSnmpV37.PropertyAccessID = UIProperty.KMWS_SNMPV3_RO_PASSWORD_ACCESS;
 
-			PropertyEntity peSnmpV38 = new PropertyEntity(10157);
-			peSnmpV38.PropertyAccessID = 1058733;
+			PropertyEntity peSnmpV38 = new PropertyEntity(UIProperty.KMWS_SNMPV3_RW_USERNAME);
+			peSnmpV38.PropertyAccessID = UIProperty.KMWS_SNMPV3_RW_USERNAME_ACCESS;
 
-			PropertyEntity peSnmpV39 = new PropertyEntity(10158);
-			peSnmpV39.PropertyAccessID = 1058734;
+			PropertyEntity peSnmpV39 = new PropertyEntity(UIProperty.KMWS_SNMPV3_RW_PASSWORD);
+			peSnmpV39.PropertyAccessID = UIProperty.KMWS_SNMPV3_RW_PASSWORD_ACCESS;
 
 			// The nine fields are added in ID order, 10150 through 10158.
 			section.AddProperties(peSnmpV31, peSnmpV32, peSnmpV33, peSnmpV34,

@@ -16,21 +16,21 @@ namespace Fenvevo.Device.Services.DeviceSettings
             //attach generation condition to device
             sectionEntity.DeviceGeneration = DeviceGeneration.WC3;
 
-            SectionCondition condition = new SectionCondition(1059575);
+            SectionCondition condition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
             condition.Value = "On";
             sectionEntity.AddCondition(condition);
             // The variable is reused, but both conditions are already added.
-            condition = new SectionCondition(10230);
+            condition = new SectionCondition(UIProperty.KMWS_THINPRINT);
             condition.IsNotNull = true;
             sectionEntity.AddCondition(condition);
 
-            ListPropertyEntity prop10230 = new ListPropertyEntity(10230);
-            prop10230.PropertyAccessID = 1058806;
-            TrackBarPropertyEntity prop10231 = new TrackBarPropertyEntity(10231);
-            prop10231.PropertyAccessID = 1058807;
-            prop10231.LimitPropertyId = 2107383;
-            ListPropertyEntity prop10232 = new ListPropertyEntity(10232);
-            prop10232.PropertyAccessID = 1058808;            
+            ListPropertyEntity prop10230 = new ListPropertyEntity(UIProperty.KMWS_THINPRINT);
+            prop10230.PropertyAccessID = UIProperty.KMWS_THINPRINT_ACCESS;
+            TrackBarPropertyEntity prop10231 = new TrackBarPropertyEntity(UIProperty.KMWS_THINPRINT_PORT_NUMBER);
+            prop10231.PropertyAccessID = UIProperty.KMWS_THINPRINT_PORT_NUMBER_ACCESS;
+            prop10231.LimitPropertyId = UIProperty.KMWS_THINPRINT_PORT_NUMBER_VALUES;
+            ListPropertyEntity prop10232 = new ListPropertyEntity(UIProperty.KMWS_THINPRINT_OVER_SSL);
+            prop10232.PropertyAccessID = UIProperty.KMWS_THINPRINT_OVER_SSL_ACCESS;            
             sectionEntity.AddProperties(new PropertyEntity[] { prop10230, prop10231, prop10232 });
 
             return sectionEntity;

@@ -9,11 +9,11 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		public SectionEntity InitSectionEntity(bool MultiSetStyle) {
 			SectionEntity section = new SectionEntity();
 
-			PropertyEntity property = new PropertyEntity(10181);
-			property.PropertyAccessID = 1058757;
+			PropertyEntity property = new PropertyEntity(UIProperty.KMWS_WSD_SCAN_ENABLED);
+			property.PropertyAccessID = UIProperty.KMWS_WSD_SCAN_ENABLED_ACCESS;
 
-			PropertyEntity property2 = new PropertyEntity(10182);
-			property2.PropertyAccessID = 1058758;
+			PropertyEntity property2 = new PropertyEntity(UIProperty.KMWS_WSD_SCAN_TIMER);
+			property2.PropertyAccessID = UIProperty.KMWS_WSD_SCAN_TIMER_ACCESS;
 
 			section.AddProperties(property, property2);
 			return section;

@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
     public SectionEntity InitSectionEntity(bool multiSetStyle)
     {
       SectionEntity sectionEntity = new SectionEntity(){ DeviceGeneration = DeviceGeneration.WC3 };
-      SectionCondition sectionCondition = new SectionCondition(1059575);
+      SectionCondition sectionCondition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
       sectionCondition.Value = "On";
       sectionEntity.AddCondition(sectionCondition);
       ListPropertyEntity listPropertyEntity = new ListPropertyEntity(60378);
