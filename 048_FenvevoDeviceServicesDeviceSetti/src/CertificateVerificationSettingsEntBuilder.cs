@@ -12,7 +12,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
             SectionEntity sectionEntity = new SectionEntity();
             sectionEntity.DeviceGeneration = DeviceGeneration.WC3;
 
-            SectionCondition condition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
+            SectionCondition condition = new SectionCondition(1059575);
             condition.Value = "On";
             sectionEntity.AddCondition(condition);
 
@@ -136,8 +136,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
         /// </summary>
         public void InitDependencyProperties(SectionEntity sectionEntity, bool multiSet)
         {
-            ListPropertyEntity ent5011 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-            ent5011.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+            ListPropertyEntity ent5011 = new ListPropertyEntity(5011);
+            ent5011.PropertyAccessID = 1053658;
             ent5011.IsInvisible = true;
             ent5011.ReadOnlyAvailableInMultiSet = true;
             sectionEntity.Properties.Add(ent5011);

@@ -15,11 +15,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
     {
       SectionEntity sectionEntity = new SectionEntity();
       sectionEntity.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI2 | DeviceGeneration.GDI3;
-      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity1.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(5011);
+      listPropertyEntity1.PropertyAccessID = 1053658;
       listPropertyEntity1.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity2.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(5085);
+      listPropertyEntity2.PropertyAccessID = 1053661;
       listPropertyEntity2.IsInvisible = true;
       // This is the only plain property, and it comes before all the list properties.
       PropertyEntity propertyEntity = new PropertyEntity(60397);

@@ -55,11 +55,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
       listPropertyEntity4.ValuesPropertyId = 2157662;
       PropertyEntity propertyEntity6 = new PropertyEntity(60411);
       propertyEntity6.PropertyAccessID = 1108987;
-      ListPropertyEntity listPropertyEntity5 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity5.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity5 = new ListPropertyEntity(5011);
+      listPropertyEntity5.PropertyAccessID = 1053658;
       listPropertyEntity5.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity6 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity6.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity6 = new ListPropertyEntity(5085);
+      listPropertyEntity6.PropertyAccessID = 1053661;
       listPropertyEntity6.IsInvisible = true;
       ListPropertyEntity listPropertyEntity7 = new ListPropertyEntity(60413);
       listPropertyEntity7.PropertyAccessID = 1108989;
@@ -83,8 +83,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
       listPropertyEntity12.IsInvisible = true;
       // Hidden 10200 has no ValuesPropertyId. It is placed right after 60405 in display order, as
       // it is in the SMTP section.
-      ListPropertyEntity listPropertyEntity13 = new ListPropertyEntity(UIProperty.KMWS_SSL_ENABLED);
-      listPropertyEntity13.PropertyAccessID = UIProperty.KMWS_SSL_ENABLED_ACCESS;
+      ListPropertyEntity listPropertyEntity13 = new ListPropertyEntity(10200);
+      listPropertyEntity13.PropertyAccessID = 1058776;
       listPropertyEntity13.IsInvisible = true;
       // The display order differs from creation order. It groups 60438-60440 and 60413-60417 ahead
       // of 60406-60412, and puts 60509 and 60510 last. The array length, 22, must match the number

@@ -19,11 +19,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
       SectionCondition sectionCondition = new SectionCondition(60405);
       sectionCondition.IsNotNull = true;
       sectionEntity.AddCondition(sectionCondition);
-      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity1.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(5011);
+      listPropertyEntity1.PropertyAccessID = 1053658;
       listPropertyEntity1.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity2.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(5085);
+      listPropertyEntity2.PropertyAccessID = 1053661;
       listPropertyEntity2.IsInvisible = true;
       ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(60405);
       listPropertyEntity3.PropertyAccessID = -2;
@@ -63,8 +63,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
       propertyEntity5.PropertyAccessID = 1109094;
       TrackBarPropertyEntity trackBarPropertyEntity3 = new TrackBarPropertyEntity(60521);
       trackBarPropertyEntity3.PropertyAccessID = 1109097;
-      ListPropertyEntity listPropertyEntity10 = new ListPropertyEntity(UIProperty.KMWS_SSL_ENABLED);
-      listPropertyEntity10.PropertyAccessID = UIProperty.KMWS_SSL_ENABLED_ACCESS;
+      ListPropertyEntity listPropertyEntity10 = new ListPropertyEntity(10200);
+      listPropertyEntity10.PropertyAccessID = 1058776;
       listPropertyEntity10.IsInvisible = true;
       ListPropertyEntity listPropertyEntity11 = new ListPropertyEntity(60422);
       listPropertyEntity11.PropertyAccessID = 1108998;

@@ -15,11 +15,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
       SectionEntity sectionEntity = new SectionEntity();
       // Hidden entries 5011 and 5085 are repeated across many sections as the first properties.
       // Neither sets a ValuesPropertyId.
-      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity1.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(5011);
+      listPropertyEntity1.PropertyAccessID = 1053658;
       listPropertyEntity1.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity2.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(5085);
+      listPropertyEntity2.PropertyAccessID = 1053661;
       listPropertyEntity2.IsInvisible = true;
       PropertyEntity propertyEntity1 = new PropertyEntity(60751);
       propertyEntity1.PropertyAccessID = 1109327;

@@ -23,13 +23,13 @@ namespace Fenvevo.Device.Services.DeviceSettings
       listPropertyEntity2.PropertyAccessID = 1108854;
       listPropertyEntity2.ValuesPropertyId = 2157526;
       listPropertyEntity2.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity3.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity3 = new ListPropertyEntity(5011);
+      listPropertyEntity3.PropertyAccessID = 1053658;
       listPropertyEntity3.IsInvisible = true;
       // This is the only one of the hidden pair that is flagged read-only-available in multi-set.
       listPropertyEntity3.ReadOnlyAvailableInMultiSet = true;
-      ListPropertyEntity listPropertyEntity4 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity4.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity4 = new ListPropertyEntity(5085);
+      listPropertyEntity4.PropertyAccessID = 1053661;
       listPropertyEntity4.IsInvisible = true;
       ListPropertyEntity listPropertyEntity5 = new ListPropertyEntity(60268);
       // Access id -2 is used here like in the XJMF sections.

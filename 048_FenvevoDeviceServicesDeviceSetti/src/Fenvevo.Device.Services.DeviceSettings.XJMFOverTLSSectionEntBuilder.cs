@@ -14,11 +14,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
     {
       SectionEntity sectionEntity = new SectionEntity();
       sectionEntity.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI3;
-      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity1.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity1 = new ListPropertyEntity(5011);
+      listPropertyEntity1.PropertyAccessID = 1053658;
       listPropertyEntity1.IsInvisible = true;
-      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-      listPropertyEntity2.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+      ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(5085);
+      listPropertyEntity2.PropertyAccessID = 1053661;
       listPropertyEntity2.IsInvisible = true;
       // PropertyAccessID -2 stands in for a real access id here. The same value also appears on
       // 60612, 60268 and 60405.

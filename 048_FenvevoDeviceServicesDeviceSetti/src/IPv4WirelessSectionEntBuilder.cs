@@ -29,8 +29,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
 				new PropertyEntity(60071) { PropertyAccessID = 1108647 },
 				new PropertyEntity(60072) { PropertyAccessID = 1108648 },
 				new ListPropertyEntity(60229) { PropertyAccessID = 1108805, ValuesPropertyId = 2157381 },
-				new ListPropertyEntity(UIProperty.PRN_HARDDISK) { PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS, IsInvisible = true },
-				new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH) { PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS, IsInvisible = true },
+				new ListPropertyEntity(5011) { PropertyAccessID = 1053658, IsInvisible = true },
+				new ListPropertyEntity(5085) { PropertyAccessID = 1053661, IsInvisible = true },
 				new ListPropertyEntity( 60241 ) {
 					PropertyAccessID = 1108817,
 					ValuesPropertyId = 2157393

@@ -31,8 +31,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			props.Add(new PropertyEntity(60078){ PropertyAccessID = 1108654 });
 			props.Add(new ListPropertyEntity(60230){ PropertyAccessID = 1108806, ValuesPropertyId = 2157382 });
 			// These hidden entries match the SOAP and IPv4 sections.
-			props.Add(new ListPropertyEntity(UIProperty.PRN_HARDDISK) { PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS, IsInvisible = true });
-			props.Add(new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH) { PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS, IsInvisible = true });
+			props.Add(new ListPropertyEntity(5011) { PropertyAccessID = 1053658, IsInvisible = true });
+			props.Add(new ListPropertyEntity(5085) { PropertyAccessID = 1053661, IsInvisible = true });
 			props.Add(new ListPropertyEntity( 60244 ) {
 				PropertyAccessID = 1108820,
 				ValuesPropertyId = 2157396

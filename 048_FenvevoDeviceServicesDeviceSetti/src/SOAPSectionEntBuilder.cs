@@ -14,8 +14,8 @@ namespace Fenvevo.Device.Services.DeviceSettings
 			entity.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI2 | DeviceGeneration.GDI3;
 			// The hidden entries 5011 and 5085 also appear in both IP wireless sections, with the
 			// same access IDs and also invisible.
-			props.Add(new ListPropertyEntity(UIProperty.PRN_HARDDISK) { PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS, IsInvisible = true });
-			props.Add(new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH) { PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS, IsInvisible = true });
+			props.Add(new ListPropertyEntity(5011) { PropertyAccessID = 1053658, IsInvisible = true });
+			props.Add(new ListPropertyEntity(5085) { PropertyAccessID = 1053661, IsInvisible = true });
 			props.Add(new ListPropertyEntity(60279) { PropertyAccessID = 1108855, ValuesPropertyId = 2157431 });
 			props.Add(new ListPropertyEntity(60280) { PropertyAccessID = 1108856, ValuesPropertyId = 2157432 });
 			props.Add(new ListPropertyEntity(60281) { PropertyAccessID = 1108857, ValuesPropertyId = 2157433 });

@@ -12,12 +12,12 @@ namespace Fenvevo.Device.Services.DeviceSettings
           secEnt.DeviceGeneration = DeviceGeneration.WC3Cassiopeia | DeviceGeneration.WC3Saturn | DeviceGeneration.GDI2 | DeviceGeneration.GDI3;
 
 
-          ListPropertyEntity ent5011 = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-          ent5011.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+          ListPropertyEntity ent5011 = new ListPropertyEntity(5011);
+          ent5011.PropertyAccessID = 1053658;
           ent5011.IsInvisible = true;
 
-          ListPropertyEntity ent5085 = new ListPropertyEntity(UIProperty.PRN_RAMDISK_SWITCH);
-          ent5085.PropertyAccessID = UIProperty.PRN_RAMDISK_SWITCH_ACCESS;
+          ListPropertyEntity ent5085 = new ListPropertyEntity(5085);
+          ent5085.PropertyAccessID = 1053661;
           ent5085.IsInvisible = true;
 
           PropertyEntity ent60357 = new PropertyEntity(60357);
@@ -66,9 +66,9 @@ namespace Fenvevo.Device.Services.DeviceSettings
           // it comes first in the section.
           if (!MultiSetStyle)
           {
-              ListPropertyEntity dpent6700 = new ListPropertyEntity(UIProperty.DEV_AUTHENTICATIONMODE);
-              dpent6700.PropertyAccessID = UIProperty.DEV_AUTHENTICATIONMODE_ACCESS;
-              dpent6700.ValuesPropertyId = UIProperty.DEV_AUTHENTICATIONMODE_VALUES;
+              ListPropertyEntity dpent6700 = new ListPropertyEntity(6700);
+              dpent6700.PropertyAccessID = 1055276;
+              dpent6700.ValuesPropertyId = 2104361;
               dpent6700.ReadOnlyAvailableInMultiSet = true;
               dpent6700.IsInvisible = true;
               secEnt.Properties.Add(dpent6700);

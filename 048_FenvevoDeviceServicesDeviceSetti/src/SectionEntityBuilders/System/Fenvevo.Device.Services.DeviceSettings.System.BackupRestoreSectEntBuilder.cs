@@ -16,7 +16,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       sectionEntity.DeviceGeneration = DeviceGeneration.WC3;
       // The condition value is compared as the string "On". The same test gates SecureBoot,
       // Allowlisting and HumanSensor.
-      SectionCondition sectionCondition = new SectionCondition(UIProperty.XML_IS_KMWS_MODE);
+      SectionCondition sectionCondition = new SectionCondition(1059575);
       sectionCondition.Value = "On";
       sectionEntity.AddCondition(sectionCondition);
       // Dependency properties are added before any visible property, so hidden 5011 always comes
@@ -75,8 +75,8 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
     /// </summary>
     public void InitDependencyProperties(SectionEntity sectionEntity, bool multiSet)
     {
-      ListPropertyEntity listPropertyEntity = new ListPropertyEntity(UIProperty.PRN_HARDDISK);
-      listPropertyEntity.PropertyAccessID = UIProperty.PRN_HARDDISK_ACCESS;
+      ListPropertyEntity listPropertyEntity = new ListPropertyEntity(5011);
+      listPropertyEntity.PropertyAccessID = 1053658;
       listPropertyEntity.IsInvisible = true;
       listPropertyEntity.ReadOnlyAvailableInMultiSet = true;
       sectionEntity.Properties.Add(listPropertyEntity);
