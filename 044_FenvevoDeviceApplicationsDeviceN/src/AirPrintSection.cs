@@ -61,10 +61,10 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         protected override SectionEntity InitSectionEntity()
         {
             // Panel tags carry the property IDs that tie each panel to its setting.
-            pnlGeolocation.Tag = 10351;
-            pnlLatitude.Tag = 10352;
-            pnlLongitude.Tag = 10353;
-            pnlAltitude.Tag = 10354;
+            pnlGeolocation.Tag = UIProperty.KMWS_AIRPRINT_GEOLOCATION;
+            pnlLatitude.Tag = UIProperty.KMWS_AIRPRINT_LATITUDE;
+            pnlLongitude.Tag = UIProperty.KMWS_AIRPRINT_LONGITUDE;
+            pnlAltitude.Tag = UIProperty.KMWS_AIRPRINT_ALTITUDE;
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 
@@ -76,7 +76,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             switch (property.PropertyID)
             {
                 //Latitude numeric up down
-                case 10352:
+                case UIProperty.KMWS_AIRPRINT_LATITUDE:
                     // An empty field keeps whatever value the base class holds.
                     if (String.IsNullOrEmpty(numLatitude.Text))
                         return (base.GetPropertyValue(property));
@@ -90,7 +90,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                         return (property.Value);
                     }
                 //Longitude numeric up down
-                case 10353:
+                case UIProperty.KMWS_AIRPRINT_LONGITUDE:
                     if (String.IsNullOrEmpty(numLongitude.Text))
                         return (base.GetPropertyValue(property));
                     else
@@ -112,8 +112,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             switch (property.PropertyID)
             {
                 //AirPrint enabled radio control group
-                case 10350:
-                    if (GetPropertyById(10350).Available)
+                case UIProperty.KMWS_AIRPRINT_ENABLE:
+                    if (GetPropertyById(UIProperty.KMWS_AIRPRINT_ENABLE).Available)
                     {
                         bool isAvailable = false;
                         // A zero mask means no bits have been recorded yet, and only then are
@@ -154,18 +154,18 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                         }
                     }
                     break;
-                case 10351:
-                case 10352:
-                case 10353:
-                case 10354:
+                case UIProperty.KMWS_AIRPRINT_GEOLOCATION:
+                case UIProperty.KMWS_AIRPRINT_LATITUDE:
+                case UIProperty.KMWS_AIRPRINT_LONGITUDE:
+                case UIProperty.KMWS_AIRPRINT_ALTITUDE:
                     //Converting from millions
-                    if (property.PropertyID != 10354 && property.PropertyID != 10351)
+                    if (property.PropertyID != UIProperty.KMWS_AIRPRINT_ALTITUDE && property.PropertyID != UIProperty.KMWS_AIRPRINT_GEOLOCATION)
                     {
                         if (property.Value != null)
                             property.Value = Convert.ToDecimal(Convert.ToDouble(property.Value as int?) / 1000000);
                     }
                     base.RenderPropertyValue(property);
-                    PropertyEntity geoLocSetting = GetPropertyById(10351);
+                    PropertyEntity geoLocSetting = GetPropertyById(UIProperty.KMWS_AIRPRINT_GEOLOCATION);
                     bool isParentON = geoLocSetting.Available && geoLocSetting.Value != null && geoLocSetting.Value.ToString().ToUpper().Equals(ON)
                         || MultiSetStyle && geoLocSetting.Available && geoLocSetting.Value == null;
 
@@ -190,9 +190,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                     // This overrides whatever the branch above decided for 10352 to 10354.
                     if (!radioGeolocationOn.Checked || !radioAirPrintOn.Checked)
                     {
-                        SetPropertyEnabled(10352, false);
-                        SetPropertyEnabled(10353, false);
-                        SetPropertyEnabled(10354, false);
+                        SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LATITUDE, false);
+                        SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LONGITUDE, false);
+                        SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_ALTITUDE, false);
                     }
                     break;
                 default:
@@ -282,23 +282,23 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         {
             if (isGeolocationEnabledSetting == null)
             {
-                SetPropertyEnabled(10352, isEnabled);
-                SetPropertyEnabled(10353, isEnabled);
-                SetPropertyEnabled(10354, isEnabled);
+                SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LATITUDE, isEnabled);
+                SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LONGITUDE, isEnabled);
+                SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_ALTITUDE, isEnabled);
             }
             else
             {
                 if ((bool) isGeolocationEnabledSetting)
                 {
-                    SetPropertyEnabled(10351, isEnabled);
+                    SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_GEOLOCATION, isEnabled);
                     bool isLocationsSettingsOn = (isEnabled && radioGeolocationOn.Checked);
-                    SetPropertyEnabled(10352, isLocationsSettingsOn);
-                    SetPropertyEnabled(10353, isLocationsSettingsOn);
-                    SetPropertyEnabled(10354, isLocationsSettingsOn);
+                    SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LATITUDE, isLocationsSettingsOn);
+                    SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_LONGITUDE, isLocationsSettingsOn);
+                    SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_ALTITUDE, isLocationsSettingsOn);
                 }
                 else
                 {
-                    SetPropertyEnabled(10351, isEnabled);
+                    SetPropertyEnabled(UIProperty.KMWS_AIRPRINT_GEOLOCATION, isEnabled);
                 }
             }
             return isEnabled;
@@ -313,14 +313,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 // When 10200 is on, the mask bit follows 5076, otherwise it follows 10093. Every
                 // related property except 10200 is first set to true, then that one bit is
                 // rewritten.
-                bool isParentPropOn = InterSectionalDependence.IsPropertyOn(10200);
-                bool isMaskValueToSet = isParentPropOn ? InterSectionalDependence.IsPropertyOn(5076) : InterSectionalDependence.IsPropertyOn(10093);
+                bool isParentPropOn = InterSectionalDependence.IsPropertyOn(UIProperty.KMWS_SSL_ENABLED);
+                bool isMaskValueToSet = isParentPropOn ? InterSectionalDependence.IsPropertyOn(UIProperty.DEV_NETWORKIPP) : InterSectionalDependence.IsPropertyOn(UIProperty.KMWS_IPPS_ENABLED);
 
-                foreach (var prop in InterSectionalDependence.relatedProps.Where(prop => prop != 10200))
+                foreach (var prop in InterSectionalDependence.relatedProps.Where(prop => prop != UIProperty.KMWS_SSL_ENABLED))
                 {
                     InterSectionalDependence.setValueToBitMap(prop, true);
                 }
-                InterSectionalDependence.setValueToBitMap(isParentPropOn ? 5076 : 10093, isMaskValueToSet);
+                InterSectionalDependence.setValueToBitMap(isParentPropOn ? UIProperty.DEV_NETWORKIPP : UIProperty.KMWS_IPPS_ENABLED, isMaskValueToSet);
                 
             }
         }
@@ -368,7 +368,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         public void UpdateDependentProperties(bool isDepCalled)
         {
-            PropertyEntity qProp = GetPropertyById(10350);
+            PropertyEntity qProp = GetPropertyById(UIProperty.KMWS_AIRPRINT_ENABLE);
             if (qProp.Available)
             {
                 if (SetGeoilocationSettingsEnabled(InterSectionalDependence.IsDepPropertyOn(), true))

@@ -201,9 +201,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         {
             // The numeric tags are assigned here, not in the designer, so they are in place when
             // the section entity is built on the next line.
-            pnlAppleTalk.Tag = 5077;
-            pnlPrinterName.Tag = 10102;
-            panelZoneName.Tag = 10103;
+            pnlAppleTalk.Tag = UIProperty.DEV_NETWORKAPPLETALK;
+            pnlPrinterName.Tag = UIProperty.KMWS_APPLETALK_PRINTER_NAME;
+            panelZoneName.Tag = UIProperty.KMWS_APPLETALK_ZONE_NAME;
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 

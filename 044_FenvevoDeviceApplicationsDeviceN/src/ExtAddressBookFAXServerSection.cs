@@ -165,7 +165,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 				ArrayList authMethodValue = null;
 				if (!this.MultiSetStyle)
 				{
-					authMethodValue = base.GetPropertyById(40003).Value as ArrayList;
+					authMethodValue = base.GetPropertyById(UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE).Value as ArrayList;
 				}
 				ListViewItem item;
 
@@ -213,7 +213,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 			foreach (PropertyEntity p in sec.Properties)
 			{
 				int i = 0;
-				if (p.Value is IEnumerable && p.PropertyID != 40003)
+				if (p.Value is IEnumerable && p.PropertyID != UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE)
 				{
 					foreach (object val in (p.Value as IEnumerable))
 					{

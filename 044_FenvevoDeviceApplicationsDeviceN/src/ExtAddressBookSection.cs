@@ -196,18 +196,18 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             //Then we can map the property name from PropEntities to the property 
             // Entity key in ExtAddressBook (values by reflection)
             // and can pass the value from the entity to the ExtAddressBook in UpdateSectionView()
-            AddToPropDictionary(10321, "Enable");
-            AddToPropDictionary(10322, "AddressBookName");
-            AddToPropDictionary(10323, "ServerName");
-            AddToPropDictionary(10324, "PortNumber");
-            AddToPropDictionary(10325, "SearchTimeout");
-            AddToPropDictionary(10326, "AuthenticationMode");
-            AddToPropDictionary(10327, "UserName");
-            AddToPropDictionary(10328, "Password");
-            AddToPropDictionary(10329, "MaxSearchResult");
-            AddToPropDictionary(10330, "SearchBase");
-            AddToPropDictionary(10331, "DisplayMode");
-            AddToPropDictionary(10332, "LdapsProtocolMode");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK, "Enable");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_NAME, "AddressBookName");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LDAP_SERVER_NAME, "ServerName");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LDAP_PORT_NUMBER, "PortNumber");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_SEARCH_TIMEOUT, "SearchTimeout");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_AUTHENTICATION_TYPE, "AuthenticationMode");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LOGIN_USER_NAME, "UserName");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LOGIN_PASSWORD, "Password");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_MAX_SEARCH_RESULTS, "MaxSearchResult");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_SEARCH_BASE, "SearchBase");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_DISPLAY_MODE, "DisplayMode");
+            AddToPropDictionary(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LDA_SECURITY, "LdapsProtocolMode");
 
             cpnlSection.PanelExpanding += new EventHandler(this.cpnlSection_OnPanelExpanding);
 
@@ -260,9 +260,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                         continue;
                     // Each book gets the choice lists of the section entity, so the editor can
                     // offer the allowed authentication, display and LDAPS security values.
-                    item.ListAuthType = ((ListPropertyEntity)extAddressBook.GetProperty(10326)).Values;
-                    item.ListDisplayMode = ((ListPropertyEntity)extAddressBook.GetProperty(10331)).Values;
-                    item.ListLdapSecurity = ((ListPropertyEntity)extAddressBook.GetProperty(10332)).Values;
+                    item.ListAuthType = ((ListPropertyEntity)extAddressBook.GetProperty(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_AUTHENTICATION_TYPE)).Values;
+                    item.ListDisplayMode = ((ListPropertyEntity)extAddressBook.GetProperty(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_DISPLAY_MODE)).Values;
+                    item.ListLdapSecurity = ((ListPropertyEntity)extAddressBook.GetProperty(UIProperty.KMWS_EXTERNAL_ADDRESS_BOOK_LDA_SECURITY)).Values;
                 }
             }
 
@@ -311,7 +311,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             {
                 ArrayList auth = null;
                 if (!MultiSetStyle)
-                    auth = GetPropertyById(40003).Value as ArrayList;
+                    auth = GetPropertyById(UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE).Value as ArrayList;
                 ListViewItem listItem;
                 // The real authentication mode is only shown when property 40003 holds exactly
                 // KERBEROS followed by NETWORK_AUTHENTICATION. In every other case, including
@@ -361,7 +361,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 count = 0;
                 // Property 40003 is an enumerable value too, but it is not a per-book value. It
                 // has no prop_dict entry and would throw in the lookup below.
-                if (prop.Value is IEnumerable && (prop.PropertyID != 40003))
+                if (prop.Value is IEnumerable && (prop.PropertyID != UIProperty.KMWS_NETWORK_AUTHENTICATION_SERVER_TYPE))
                 {
                     foreach (object val in prop.Value as IEnumerable)
                     {

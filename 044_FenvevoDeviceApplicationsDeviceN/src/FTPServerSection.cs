@@ -43,7 +43,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         {
             // The panel's Tag is set before the entity is built, so whatever reads it while
             // building or afterwards sees this value.
-            pnlFtpServer.Tag = 10235;
+            pnlFtpServer.Tag = UIProperty.KMWS_FTP_SERVER_ENABLED;
             // Building depends on MultiSetStyle, so the entity differs when several devices are
             // configured at once.
             return sectionEntityBuilder.InitSectionEntity(this.MultiSetStyle);

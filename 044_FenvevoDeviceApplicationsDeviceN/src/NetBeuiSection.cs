@@ -69,11 +69,11 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 	        var secEntity = new SectionEntity();
 
             // Устанавливаем HostId:
-            pnlNetBEUI.Tag = 5079;
+            pnlNetBEUI.Tag = UIProperty.DEV_NETWORKNETBEUI;
             // These tags are set on every call, before the builder runs, so the panels always
             // carry their host ids while the entity is built.
-            pnlWorkgroup.Tag = 10108;
-            pnlComment.Tag = 10109;
+            pnlWorkgroup.Tag = UIProperty.KMWS_NETBEUI_WORKGROUP;
+            pnlComment.Tag = UIProperty.KMWS_NETBEUI_COMMENT;
 
 	        // The entity created above is discarded; only the builder's result, shaped by
 	        // MultiSetStyle, is returned.

@@ -99,15 +99,15 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
         protected override SectionEntity InitSectionEntity() {
 
             // Connecting controls (if needed) with property in 'sectionEntity' via 'propertyId'
-            pnlNetWarePrintServerMode.Tag           = 10081;
+            pnlNetWarePrintServerMode.Tag           = UIProperty.KMWS_NETWARE_PRINT_SERVER_MODE;
             // These Tag values link each panel to a property id in the entity built below. They
             // must match the ids the builder uses and the ids looked up in the radio handler.
-            pnlPrintServerName.Tag                  = 10082;
-            pnlQueuePollingInterval.Tag             = 10083;
-            panelPassword.Tag                       = 10084;
-            pnlRemotePrinterMode.Tag                = 10085;
-            pnlRemotePrinterName.Tag                = 10086;
-            pnlJobTimeout.Tag                       = 10087;            
+            pnlPrintServerName.Tag                  = UIProperty.KMWS_NETWARE_PRINT_SERVER_NAME;
+            pnlQueuePollingInterval.Tag             = UIProperty.KMWS_NETWARE_PRINT_SERVER_INTERVAL;
+            panelPassword.Tag                       = UIProperty.KMWS_NETWARE_PRINT_SERVER_PASSWORD;
+            pnlRemotePrinterMode.Tag                = UIProperty.KMWS_NETWARE_REMOTE_PRINTER_ENABLED;
+            pnlRemotePrinterName.Tag                = UIProperty.KMWS_NETWARE_REMOTE_PRINTER_NAME;
+            pnlJobTimeout.Tag                       = UIProperty.KMWS_NETWARE_REMOTE_PRINTER_JOB_TIMEOUT;            
 
             // Tags are assigned before the entity is built, so they are set whenever the base
             // class asks for the entity.
@@ -175,8 +175,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui {
             // changed, but only once they have been rendered. Switching one radio button raises
             // CheckedChanged on both buttons of the pair, so this runs twice per click; setting
             // IsChanged again does no harm.
-            PropertyEntity remotePrinterMode = GetPropertyById(10081);
-            PropertyEntity remotePrinterName = GetPropertyById(10085);
+            PropertyEntity remotePrinterMode = GetPropertyById(UIProperty.KMWS_NETWARE_PRINT_SERVER_MODE);
+            PropertyEntity remotePrinterName = GetPropertyById(UIProperty.KMWS_NETWARE_REMOTE_PRINTER_ENABLED);
 
             if( remotePrinterMode.IsPropertyRendered) {
                 remotePrinterMode.IsChanged = true;    

@@ -66,7 +66,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		protected override SectionEntity InitSectionEntity()
 		{
 			// The Tag ties this panel to property 10134.
-			pnlPop3Users.Tag = 10134;
+			pnlPop3Users.Tag = UIProperty.KMWS_POP3_USERS;
 			return sectionEntityBuilder.InitSectionEntity(this.MultiSetStyle);
 		}
 		
@@ -91,7 +91,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 			// Only the POP3 user list property gets the custom list view; every other property
 			// goes to the base renderer. 10134 must match the Tag set on pnlPop3Users in
 			// InitSectionEntity and the lookup in btnModify_Click.
-			if (property.PropertyID == 10134)
+			if (property.PropertyID == UIProperty.KMWS_POP3_USERS)
 			{
 				this.listViewNumbers.Items.Clear();
 				listPOP3User = new List<Fenvevo.Device.Controllers.DeviceController.Types.POP3User>();
@@ -184,7 +184,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 				item.SubItems[5].Text = Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized(user.ApopMode);
 				
 				ListPropertyEntity prop = 
-						GetSectionEntity().GetProperty(10134) as ListPropertyEntity;
+						GetSectionEntity().GetProperty(UIProperty.KMWS_POP3_USERS) as ListPropertyEntity;
 				// Marking the property changed and notifying the owning dialog only happens on OK;
 				// cancelling leaves the change flag as it was.
 				prop.IsChanged = true;

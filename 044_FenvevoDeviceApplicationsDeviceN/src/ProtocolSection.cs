@@ -66,13 +66,13 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         protected override SectionEntity InitSectionEntity()
         {
-            pnlFtp.Tag = 5073;
-            pnlSmb.Tag = 5074;
-            pnlNetWare.Tag = 5075;
-            pnlIpp.Tag = 5076;
-            pnlAppleTalk.Tag = 5077;
-            pnlSmtp.Tag = 5078;
-            pnlNetBeui.Tag = 5079;
+            pnlFtp.Tag = UIProperty.DEV_NETWORKFTP;
+            pnlSmb.Tag = UIProperty.DEV_NETWORKSMB;
+            pnlNetWare.Tag = UIProperty.DEV_NETWORKNETWARE;
+            pnlIpp.Tag = UIProperty.DEV_NETWORKIPP;
+            pnlAppleTalk.Tag = UIProperty.DEV_NETWORKAPPLETALK;
+            pnlSmtp.Tag = UIProperty.DEV_NETWORKSMTP;
+            pnlNetBeui.Tag = UIProperty.DEV_NETWORKNETBEUI;
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 

@@ -84,14 +84,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         protected override SectionEntity InitSectionEntity()
         {
-            pnlSNMPv1v2c.Tag = 10140;
-            pnlReadCommunity.Tag = 10141;
-            panelWriteCommunity.Tag = 10142;
-            panelSysContact.Tag = 10143;
-            panelSysName.Tag = 10144;
-            panelSysLocation.Tag = 10145;
-            panelHP.Tag = 10146;
-            panelTraps.Tag = 10147;
+            pnlSNMPv1v2c.Tag = UIProperty.KMWS_SNMP_ENABLED;
+            pnlReadCommunity.Tag = UIProperty.KMWS_SNMP_READ_COMMUNITY;
+            panelWriteCommunity.Tag = UIProperty.KMWS_SNMP_WRITE_COMMUNITY;
+            panelSysContact.Tag = UIProperty.KMWS_SNMP_SYS_CONTACT;
+            panelSysName.Tag = UIProperty.KMWS_SNMP_SYS_NAME;
+            panelSysLocation.Tag = UIProperty.KMWS_SNMP_SYS_LOCATION;
+            panelHP.Tag = UIProperty.KMWS_SNMP_HP_COMPATIBILITY;
+            panelTraps.Tag = UIProperty.KMWS_SNMP_AUTH_TRAPS;
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 

@@ -71,15 +71,15 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
       {
          // These numbers are the property IDs that EnableControls looks up; the tags and the IDs
          // there must stay in step.
-         pnlSNMPv3.Tag = 10150;
-         pnlEncryption.Tag = 10151;
-         panelHash.Tag = 10152;
-         panelAuthentication.Tag = 10153;
-         panelPrivacy.Tag = 10154;
-         pnlRoUserName.Tag = 10155;
-         panelRoPassword.Tag = 10156;
-         panelRwUserName.Tag = 10157;
-         panelRwPassword.Tag = 10158;
+         pnlSNMPv3.Tag = UIProperty.KMWS_SNMPV3_ENABLED;
+         pnlEncryption.Tag = UIProperty.KMWS_SNMPV3_ENCRYPTION;
+         panelHash.Tag = UIProperty.KMWS_SNMPV3_HASH;
+         panelAuthentication.Tag = UIProperty.KMWS_SNMPV3_AUTHENTICATION;
+         panelPrivacy.Tag = UIProperty.KMWS_SNMPV3_PRIVACY;
+         pnlRoUserName.Tag = UIProperty.KMWS_SNMPV3_RO_USERNAME;
+         panelRoPassword.Tag = UIProperty.KMWS_SNMPV3_RO_PASSWORD;
+         panelRwUserName.Tag = UIProperty.KMWS_SNMPV3_RW_USERNAME;
+         panelRwPassword.Tag = UIProperty.KMWS_SNMPV3_RW_PASSWORD;
          return sectionEntityBuilder.InitSectionEntity( MultiSetStyle );
       }
 
@@ -111,14 +111,14 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
       private void EnableControls ()
       {
-         PropertyEntity encryption = base.GetPropertyById( 10151 );
-         PropertyEntity authentication = base.GetPropertyById( 10153 );
-         PropertyEntity hash = base.GetPropertyById( 10152 );
-         PropertyEntity privacy = base.GetPropertyById( 10154 );
-         PropertyEntity roUserName = base.GetPropertyById( 10155 );
-         PropertyEntity roPassword = base.GetPropertyById( 10156 );
-         PropertyEntity rwUserName = base.GetPropertyById( 10157 );
-         PropertyEntity rwPassword = base.GetPropertyById( 10158 );
+         PropertyEntity encryption = base.GetPropertyById( UIProperty.KMWS_SNMPV3_ENCRYPTION );
+         PropertyEntity authentication = base.GetPropertyById( UIProperty.KMWS_SNMPV3_AUTHENTICATION );
+         PropertyEntity hash = base.GetPropertyById( UIProperty.KMWS_SNMPV3_HASH );
+         PropertyEntity privacy = base.GetPropertyById( UIProperty.KMWS_SNMPV3_PRIVACY );
+         PropertyEntity roUserName = base.GetPropertyById( UIProperty.KMWS_SNMPV3_RO_USERNAME );
+         PropertyEntity roPassword = base.GetPropertyById( UIProperty.KMWS_SNMPV3_RO_PASSWORD );
+         PropertyEntity rwUserName = base.GetPropertyById( UIProperty.KMWS_SNMPV3_RW_USERNAME );
+         PropertyEntity rwPassword = base.GetPropertyById( UIProperty.KMWS_SNMPV3_RW_PASSWORD );
          // Authentication stays enabled only while the base reports it enabled and SNMPv3 is not
          // switched off; both negations test the same Off button.
          base.SetPropertyEnabled( authentication.PropertyID, base.IsPropertyEnabled( authentication ) && !this.radioSnmpV3Off.Checked && !this.radioSnmpV3Off.Checked );

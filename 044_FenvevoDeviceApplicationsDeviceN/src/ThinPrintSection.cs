@@ -53,9 +53,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		{
             // The panel tags are set just before the entity is built, so each row carries its
             // number when the builder runs in MultiSetStyle.
-            pnlThinprint.Tag = 10230;
-            pnlPort.Tag = 10231;
-            pnlThinprint_ssl.Tag = 10232;
+            pnlThinprint.Tag = UIProperty.KMWS_THINPRINT;
+            pnlPort.Tag = UIProperty.KMWS_THINPRINT_PORT_NUMBER;
+            pnlThinprint_ssl.Tag = UIProperty.KMWS_THINPRINT_OVER_SSL;
 			return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
 		}
 	}

@@ -46,8 +46,8 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         {
             // Numeric tags on the two row panels; they are set before the entity is built so the
             // builder call that follows can see them.
-            pnlWsdsProtocol.Tag = 10181;
-            pnlTimer.Tag = 10182;
+            pnlWsdsProtocol.Tag = UIProperty.KMWS_WSD_SCAN_ENABLED;
+            pnlTimer.Tag = UIProperty.KMWS_WSD_SCAN_TIMER;
 
             // The entity is built for the current MultiSetStyle, so the section reflects single or
             // multi-device editing.
