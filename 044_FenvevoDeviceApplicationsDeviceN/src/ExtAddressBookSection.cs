@@ -252,10 +252,10 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             lvExtBooks.Items.Clear();
             if (listExtAddressBook != null)
             {
-                int num = 0;
+                int bookNumber = 0;
                 foreach (ExtAddressBook item in listExtAddressBook)
                 {
-                    num++;
+                    bookNumber++;
                     if (item == null)
                         continue;
                     // Each book gets the choice lists of the section entity, so the editor can

@@ -137,9 +137,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                     List<ColumnHeader> columnToRemove =
                         new List<ColumnHeader>(); 
 
-                    foreach (object obj in listViewFilters.Columns)
+                    foreach (object item in listViewFilters.Columns)
                     {
-                        ColumnHeader columnHeader = (ColumnHeader)obj;
+                        ColumnHeader columnHeader = (ColumnHeader)item;
                         if (columnHeader.Tag is string)
                             if (!lstGetColumnTag.Contains(
                                 columnHeader.Tag.ToString()))
@@ -153,15 +153,15 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
                 IEnumerable enumerable = property.Value as IEnumerable;
                 if (enumerable != null)
                 {
-                    foreach (object obj in enumerable)
+                    foreach (object item in enumerable)
                     {
-                        if (obj == null)
+                        if (item == null)
                             continue;
 
                         // Each filter is cloned, so edits made in this section change only the
                         // local copies until GetPropertyValue hands the list back.
                         IPv6Filter filter =
-                            (IPv6Filter)((IPv6Filter)obj).Clone();
+                            (IPv6Filter)((IPv6Filter)item).Clone();
 
                         ListViewItem lvi =
                             new ListViewItem(
@@ -196,9 +196,9 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 				{
 					thinPrintActivated = false;
 					// remove ThinPrint Column 
-					foreach (Object obj in listViewFilters.Columns)
+					foreach (Object item in listViewFilters.Columns)
 					{
-						ColumnHeader column = (ColumnHeader)obj;
+						ColumnHeader column = (ColumnHeader)item;
 						if (column.Tag != null &&
 							column.Tag.ToString().Equals("ThinPrint"))
 						{
