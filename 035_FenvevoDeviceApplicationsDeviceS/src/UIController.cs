@@ -88,20 +88,20 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
     		long printDataSize = size;
     		
 			// 1.048576E6 is 1024 × 1024 and 1.0737418240E9 is 1024³, so these are binary units.
-			double temp = printDataSize/1.048576E6;
-			if (temp <= 999)
+			double scaledSize = printDataSize/1.048576E6;
+			if (scaledSize <= 999)
 			{
-				return String.Format("{0:F0} MB", temp);
+				return String.Format("{0:F0} MB", scaledSize);
 			}
 			else
 			{
-				temp = printDataSize/1.0737418240E9;
-				if (temp <= 9)
-					return String.Format("{0:F2} GB",temp);
-				else if(temp <= 99)
-					return String.Format("{0:F1} GB", temp);
+				scaledSize = printDataSize/1.0737418240E9;
+				if (scaledSize <= 9)
+					return String.Format("{0:F2} GB",scaledSize);
+				else if(scaledSize <= 99)
+					return String.Format("{0:F1} GB", scaledSize);
 				else
-					return String.Format("{0:F0} GB", temp);
+					return String.Format("{0:F0} GB", scaledSize);
 			}
     	}
 		
@@ -114,25 +114,25 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
     		//KB, MB, GB
     		long printDataSize = size;
     		
-			double temp = printDataSize/1024.0;
-			if (temp <= 999)
-				return String.Format("{0:F0} KB", temp);
+			double scaledSize = printDataSize/1024.0;
+			if (scaledSize <= 999)
+				return String.Format("{0:F0} KB", scaledSize);
 			
-			temp = printDataSize/1.048576E6;
-			if (temp <= 9)
-				return String.Format("{0:F2} MB", temp);
-			else if(temp <= 99)
-				return String.Format("{0:F1} MB", temp);
-			else if(temp <= 999)
-				return String.Format("{0:F0} MB", temp);
+			scaledSize = printDataSize/1.048576E6;
+			if (scaledSize <= 9)
+				return String.Format("{0:F2} MB", scaledSize);
+			else if(scaledSize <= 99)
+				return String.Format("{0:F1} MB", scaledSize);
+			else if(scaledSize <= 999)
+				return String.Format("{0:F0} MB", scaledSize);
 			
-			temp = printDataSize/1.0737418240E9;
-			if (temp <= 9)
-				return String.Format("{0:F2} GB", temp);
-			else if(temp <= 99)
-				return String.Format("{0:F1} GB", temp);
+			scaledSize = printDataSize/1.0737418240E9;
+			if (scaledSize <= 9)
+				return String.Format("{0:F2} GB", scaledSize);
+			else if(scaledSize <= 99)
+				return String.Format("{0:F1} GB", scaledSize);
 			else
-				return String.Format("{0:F0} GB", temp);
+				return String.Format("{0:F0} GB", scaledSize);
     	}
 		
 		/// <summary>
