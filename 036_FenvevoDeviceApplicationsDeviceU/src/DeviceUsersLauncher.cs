@@ -102,8 +102,7 @@ namespace Fenvevo.Device.Applications.DeviceUsers
 	            
 				// Only the first value given for "a" is used.
 				if (args.ContainsKey("a")) {
-					string[] tmp = args["a"];
-					ipaddress = tmp[0];
+					ipaddress = args["a"][0];
 				}
 
 	            // The value must parse as an IP address. Unlike Supported, no host name conversion
