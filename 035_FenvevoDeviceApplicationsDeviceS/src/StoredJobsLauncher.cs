@@ -84,8 +84,7 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
 				string address = null;
 				if (args.ContainsKey("a"))
 				{
-					string[] m = args["a"];
-					address = m[0];
+					address = args["a"][0];
 				}
 
 				IPAddress ipAddress;
