@@ -85,9 +85,8 @@ namespace Fenvevo.Device.Applications.DocumentBox
 				string deviceIP = null;
 				if (args.ContainsKey("a"))
 				{
-					string[] strs = args["a"];
 					// Only the first value given for "a" is used.
-					deviceIP = strs[0];
+					deviceIP = args["a"][0];
 				}
 
 				IPAddress ipAddr;
