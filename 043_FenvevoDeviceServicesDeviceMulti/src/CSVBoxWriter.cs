@@ -373,16 +373,16 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 			else if (value.GetType() == typeof(int[]))
 			{
 				int[] ints = (int[])value;
-				string temp = String.Empty;
+				string commaSeparated = String.Empty;
 				for (int i = 0; i < ints.Length; i++)
 				{
 					if (i > 0)
 					{
-						temp += ",";
+						commaSeparated += ",";
 					}
-					temp += ints[i].ToString();
+					commaSeparated += ints[i].ToString();
 				}
-				return temp;
+				return commaSeparated;
 			}
 			else
 			{
