@@ -367,9 +367,9 @@ namespace Fenvevo.Device.Applications.Notification
 		/// Maps sentinel readings to localized words: 0 is empty, -1 is unknown, -2 is not empty,
 		/// -3 is low toner. Any other value is shown as a percentage, so 35 becomes "35%".
 		/// </summary>
-		string GetTranslatedTonerLevel(object obj) 
+		string GetTranslatedTonerLevel(object value) 
 		{
-            int tonerLevel = ParseInt(obj.ToString());
+            int tonerLevel = ParseInt(value.ToString());
 
             switch (tonerLevel)
             {
@@ -390,9 +390,9 @@ namespace Fenvevo.Device.Applications.Notification
 		/// int.Parse throws on non-numeric text. Callers on the settings path catch this per
 		/// device.
 		/// </summary>
-		int ParseInt(object obj)
+		int ParseInt(object value)
 		{
-			return int.Parse(obj.ToString());
+			return int.Parse(value.ToString());
 		}
 
 		bool IsTonerChangedLower(object newToner, int level, bool enabled)
