@@ -11,7 +11,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
         /// </summary>
         PropertyEntity.PropertyAccess access = PropertyEntity.PropertyAccess.Unknown;
         bool isRead;
-        object obj;
+        object cachedValue;
         int accessId;
         SectionEntity section;
         private bool readOnly;
@@ -32,11 +32,11 @@ namespace Fenvevo.Device.Services.DeviceSettings
 
         public object Value
         {
-            get { return this.obj; }
+            get { return this.cachedValue; }
             // Setting any value, null included, marks the entry as read.
             set
             {
-                this.obj = value;
+                this.cachedValue = value;
                 this.isRead = true;
             }
         }
