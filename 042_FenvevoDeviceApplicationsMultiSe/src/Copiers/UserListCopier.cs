@@ -1769,26 +1769,26 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                     case XML_USER_ACCOUNT_CODE:
                                         if (user != null && account != null && fakeUserController != null)
                                         {
-                                            string l1 = reader.LocalName;
-                                            string l2 = reader.GetAttribute(XML_VALUE);
-                                            if (l2 != null)
+                                            string elementName = reader.LocalName;
+                                            string attributeValue = reader.GetAttribute(XML_VALUE);
+                                            if (attributeValue != null)
                                             {
-                                                account.Name = l2;
+                                                account.Name = attributeValue;
                                                 // Here the account code element carries the account
                                                 // name. It is also kept on the user until the end
                                                 // tag replaces it with the code.
-                                                user.UserAccountCode = l2;
+                                                user.UserAccountCode = attributeValue;
                                             }
                                         }
                                         break;
                                     case XML_USER_ACCOUNT_ID:
                                         if (user != null && account != null && fakeUserController != null)
                                         {
-                                            string l1 = reader.LocalName;
-                                            string l2 = reader.GetAttribute(XML_VALUE);
-                                            if (l2 != null)
+                                            string elementName = reader.LocalName;
+                                            string attributeValue = reader.GetAttribute(XML_VALUE);
+                                            if (attributeValue != null)
                                             {
-                                                account.Code = l2;
+                                                account.Code = attributeValue;
                                             }
                                         }
                                         break;
@@ -1800,31 +1800,31 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                     case XML_USER_PASSWORD:
                                         if (user != null)
                                         {
-                                            string l1 = reader.LocalName;
-                                            string l2 = reader.GetAttribute(XML_VALUE);
-                                            if (l2 != null)
+                                            string elementName = reader.LocalName;
+                                            string attributeValue = reader.GetAttribute(XML_VALUE);
+                                            if (attributeValue != null)
                                             {
                                                 // Passwords in files are stored protected. An empty
                                                 // value stays empty, and a value that cannot be
                                                 // unprotected becomes empty; it is logged, not
                                                 // treated as a failed read.
-                                                if (l1 == XML_USER_PASSWORD)
+                                                if (elementName == XML_USER_PASSWORD)
                                                 {
                                                     try
                                                     {
-                                                        if (l2 != null && !l2.Equals(""))
-                                                            l2 = ProtectionService.Instance.PasswordProtector.Unprotect(l2);
+                                                        if (attributeValue != null && !attributeValue.Equals(""))
+                                                            attributeValue = ProtectionService.Instance.PasswordProtector.Unprotect(attributeValue);
                                                     }
                                                     catch (ProtectionException ex)
                                                     {
                                                         CoperUtilites.WriteErrorLog(String.Format("User {0} password cannot be protected. Reason: {1}", user.UserLogin, ex.Message));
-                                                        l2 = String.Empty;
+                                                        attributeValue = String.Empty;
                                                     }
                                                 }
                                                 // The tag name is used as the user property name, so
                                                 // these tags must match the names of the user
                                                 // properties.
-                                                user.GetType().GetProperty(l1).SetValue(user, l2, null);
+                                                user.GetType().GetProperty(elementName).SetValue(user, attributeValue, null);
                                             }
                                         }
                                         break;
@@ -1851,8 +1851,8 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                 // with attributes, told apart by the Type attribute.
                                 if (reader.LocalName == XML_ITEM && reader.IsStartElement())
                                 {
-                                    string l1 = reader.GetAttribute(XML_TYPE);
-                                    if (l1 == XML_USER)
+                                    string itemType = reader.GetAttribute(XML_TYPE);
+                                    if (itemType == XML_USER)
                                     {
                                         user = new UserValue();
                                         account = new AccountValue();
@@ -1915,7 +1915,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                         fakeUserController.AddUser(user);
                                         user = null;
                                     }
-                                    else if (l1 == XML_SIMPLELOGIN)
+                                    else if (itemType == XML_SIMPLELOGIN)
                                     {
                                         sl = new SimpleLoginValue();
                                         // The number, icon, mode and password-login attributes of
