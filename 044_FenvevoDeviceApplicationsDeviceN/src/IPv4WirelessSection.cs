@@ -753,20 +753,20 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         private Hash getHashValue(CheckBox sha1, CheckBox sha2)
         {
-            string shax = getChkBxState(sha1.CheckState);
-            string shay = getChkBxState(sha2.CheckState);
+            string sha1State = getChkBxState(sha1.CheckState);
+            string sha2State = getChkBxState(sha2.CheckState);
             Hash hashValue = null;
 
-            if (!String.IsNullOrEmpty(shax) || !String.IsNullOrEmpty(shay))
+            if (!String.IsNullOrEmpty(sha1State) || !String.IsNullOrEmpty(sha2State))
             {
                 hashValue = new Hash();
                 if (sha1.Enabled)
                 {
-                    hashValue.Sha1 = shax;
+                    hashValue.Sha1 = sha1State;
                 }
                 if (sha2.Enabled)
                 {
-                    hashValue.Sha2 = shay;
+                    hashValue.Sha2 = sha2State;
                 }
             }
             return hashValue;

@@ -730,17 +730,17 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         private Hash getHashValue(CheckBox sha1, CheckBox sha2)
         {
-            var hash1 = getChkBxState(sha1.CheckState);
-            var hash2 = getChkBxState(sha2.CheckState);
+            var sha1State = getChkBxState(sha1.CheckState);
+            var sha2State = getChkBxState(sha2.CheckState);
 
             Hash curHash = null;
-            if (!string.IsNullOrEmpty(hash1) || !string.IsNullOrEmpty(hash2))
+            if (!string.IsNullOrEmpty(sha1State) || !string.IsNullOrEmpty(sha2State))
             {
                 curHash = new Hash();
                 if (sha1.Enabled)
-                    curHash.Sha1 = hash1;
+                    curHash.Sha1 = sha1State;
                 if (sha2.Enabled)
-                    curHash.Sha2 = hash2;
+                    curHash.Sha2 = sha2State;
             }
 
             return curHash;

@@ -581,22 +581,22 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 		/// </summary>
 		private Hash getHashValue(System.Windows.Forms.CheckBox sha1, System.Windows.Forms.CheckBox sha2)
 		{
-			string s1 = this.getChkBxState(sha1.CheckState);
-			string s2 = this.getChkBxState(sha2.CheckState);
+			string sha1State = this.getChkBxState(sha1.CheckState);
+			string sha2State = this.getChkBxState(sha2.CheckState);
 			Hash h = null;
 
-			if (!string.IsNullOrEmpty(s1) || !string.IsNullOrEmpty(s2))
+			if (!string.IsNullOrEmpty(sha1State) || !string.IsNullOrEmpty(sha2State))
 			{
 				h = new Hash();
 
 				if (sha1.Enabled)
 				{
-					h.Sha1 = s1;
+					h.Sha1 = sha1State;
 				}
 
 				if (sha2.Enabled)
 				{
-					h.Sha2 = s2;
+					h.Sha2 = sha2State;
 				}
 			}
 

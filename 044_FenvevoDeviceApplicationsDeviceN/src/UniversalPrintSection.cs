@@ -561,19 +561,19 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
         /// </summary>
         private Hash getHashValue(CheckBox sha1, CheckBox sha2)
         {
-            string chk1 = getChkBxState(sha1.CheckState);
-            string chk2 = getChkBxState(sha2.CheckState);
+            string sha1State = getChkBxState(sha1.CheckState);
+            string sha2State = getChkBxState(sha2.CheckState);
             Hash hash = null;
-            if (!string.IsNullOrEmpty(chk1) || !string.IsNullOrEmpty(chk2))
+            if (!string.IsNullOrEmpty(sha1State) || !string.IsNullOrEmpty(sha2State))
             {
                 hash = new Hash();
                 if (sha1.Enabled)
                 {
-                    hash.Sha1 = chk1;
+                    hash.Sha1 = sha1State;
                 }
                 if (sha2.Enabled)
                 {
-                    hash.Sha2 = chk2;
+                    hash.Sha2 = sha2State;
                 }
 
             }

@@ -479,22 +479,22 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
 		private Hash getHashValue(CheckBox sha1, CheckBox sha2)
 		{
-			string s1 = getChkBxState(sha1.CheckState);
-			string s2 = getChkBxState(sha2.CheckState);
+			string sha1State = getChkBxState(sha1.CheckState);
+			string sha2State = getChkBxState(sha2.CheckState);
 
 			Hash retVal = null;
 			// Null is returned when neither box gives a value; a disabled box leaves its field
 			// unset even when a state was read.
-			if ((!string.IsNullOrEmpty(s1)) || (!string.IsNullOrEmpty(s2)))
+			if ((!string.IsNullOrEmpty(sha1State)) || (!string.IsNullOrEmpty(sha2State)))
 			{
 				retVal = new Hash();
 				if (sha1.Enabled)
 				{
-					retVal.Sha1 = s1;
+					retVal.Sha1 = sha1State;
 				}
 				if (sha2.Enabled)
 				{
-					retVal.Sha2 = s2;
+					retVal.Sha2 = sha2State;
 				}
 			}
 
