@@ -834,10 +834,10 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
             Hashtable hash = (Hashtable)threadData;
             IProgressSender progress = (IProgressSender)hash["progress-sender"];
             // The key must match the one set before the window was opened in RefreshWindow.
-            string str1 = (string)hash[DocumentBoxForm.ERROR_DIALOG_STRING];
+            string errorMessage = (string)hash[DocumentBoxForm.ERROR_DIALOG_STRING];
 
             progress.SetHeaderText(LocalizeManager.GetLocalized("mes_error_has_occurred"));
-            progress.SendMessage(str1, ProgressSenderIconList.error);
+            progress.SendMessage(errorMessage, ProgressSenderIconList.error);
             progress.ResetProgress();
             progress.OpenDetails();
             progress.ThreadFinished();
