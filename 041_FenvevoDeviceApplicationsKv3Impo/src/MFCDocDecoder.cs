@@ -52,9 +52,9 @@ namespace Fenvevo.Device.Applications.Kv3Import
 				nLen = MFCDocDecoder.readWord(fs);			
 			if (nLen < 0)
 				nLen = 0;
-			byte[] b1 = new byte[nLen];
-			fs.Read(b1,0,nLen);
-			strReturn = Encoding.GetEncoding(0).GetString(b1);
+			byte[] bytes = new byte[nLen];
+			fs.Read(bytes,0,nLen);
+			strReturn = Encoding.GetEncoding(0).GetString(bytes);
 			return strReturn;
 		}
 
