@@ -46,7 +46,6 @@ namespace Fenvevo.Device.Applications.Kv3Import
 		/// <returns>Decoded String from the file.</returns>
 		public static string readString(FileStream fs)
 		{
-			string strReturn = null;
 			int nLen = fs.ReadByte();
 			if (nLen == 255)
 				nLen = MFCDocDecoder.readWord(fs);			
@@ -54,8 +53,7 @@ namespace Fenvevo.Device.Applications.Kv3Import
 				nLen = 0;
 			byte[] bytes = new byte[nLen];
 			fs.Read(bytes,0,nLen);
-			strReturn = Encoding.GetEncoding(0).GetString(bytes);
-			return strReturn;
+			return Encoding.GetEncoding(0).GetString(bytes);
 		}
 
 		/// <summary>
