@@ -25,8 +25,7 @@ namespace Fenvevo.Device.Applications.DocumentBox.Gui
 		{
 			get
 			{
-				List<string> invisible_props = new List<string>{"BoxPasswordRequired","BoxDeleteAfterPrintSpecified"};
-				return invisible_props;
+				return new List<string>{"BoxPasswordRequired","BoxDeleteAfterPrintSpecified"};
 			}
 		}
 		private static List<string> encryptedFieldsList = new List<string>(new string[] {"BoxPassword"});
