@@ -71,8 +71,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<IndvAddressValue> result = new List<IndvAddressValue>(iab);
-                return result;
+                return new List<IndvAddressValue>(iab);
             }
         }
 
@@ -80,8 +79,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<IndvAddressValue.AccountContent> result = new List<IndvAddressValue.AccountContent>(accts);
-                return result;
+                return new List<IndvAddressValue.AccountContent>(accts);
             }
         }
 
@@ -89,8 +87,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<UsersValue> result = new List<UsersValue>(users);
-                return result;
+                return new List<UsersValue>(users);
             }
         }
 
@@ -98,8 +95,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<IndvPersonalAddressValue> result = new List<IndvPersonalAddressValue>(contacts);
-                return result;
+                return new List<IndvPersonalAddressValue>(contacts);
             }
         }
 
@@ -107,8 +103,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<IndvGroupAddressValue> result = new List<IndvGroupAddressValue>(groups);
-                return result;
+                return new List<IndvGroupAddressValue>(groups);
             }
         }
 
@@ -116,8 +111,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             get
             {
-                List<IndvOneTouchKeyValue> result = new List<IndvOneTouchKeyValue>(oneTouchKeys);
-                return result;
+                return new List<IndvOneTouchKeyValue>(oneTouchKeys);
             }
         }
         #endregion
