@@ -342,8 +342,7 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
         private ExtAddressBook[] initial_array()
         {
-            ExtAddressBook[] books = new ExtAddressBook[] { new ExtAddressBook(), new ExtAddressBook(), new ExtAddressBook(), new ExtAddressBook() };
-            return books;
+            return new ExtAddressBook[] { new ExtAddressBook(), new ExtAddressBook(), new ExtAddressBook(), new ExtAddressBook() };
         }
 
         private void lvExtBooks_SelectedIndexChanged(object sender, EventArgs e)
