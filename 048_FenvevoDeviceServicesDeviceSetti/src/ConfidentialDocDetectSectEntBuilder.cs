@@ -188,8 +188,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
         /// </summary>
         public SectionEntity InitSectionEntityNotSupported(bool multiSetStyle)
         {
-            SectionEntity sectionEntity = new SectionEntity();
-            return sectionEntity;
+            return new SectionEntity();
         }
    }
 }

@@ -163,8 +163,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 		#endregion
 
 		public override DeviceGeneration GetDeviceGeneration() {
-                        DeviceGeneration gen = PropertyControllerBase.GetDeviceGeneration(this.controller);
-                        return gen;
+                        return PropertyControllerBase.GetDeviceGeneration(this.controller);
                 }
 
 		public override void ClearCache() {
@@ -279,8 +278,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
 
 		private int GetPropertyLogicType(int propertyId) {
 			ModelHandler model = ModelHandler.getModelHandler();
-			int logicType = model.getLogicType(propertyId, modelName);
-			return logicType;
+			return model.getLogicType(propertyId, modelName);
 		}
 
 		/// <summary>

@@ -246,8 +246,7 @@ namespace Fenvevo.Device.Services.DeviceSettings {
         /// <returns>LogicType</returns>
         private int GetPropertyLogicType(int propertyId) {
             ModelHandler modelHandler = ModelHandler.getModelHandler();
-            int propertyLogicType = modelHandler.getLogicType(propertyId, this.modelName);
-            return propertyLogicType;
+            return modelHandler.getLogicType(propertyId, this.modelName);
         }
 
         /// <summary>
