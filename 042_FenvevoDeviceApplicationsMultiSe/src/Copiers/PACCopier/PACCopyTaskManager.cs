@@ -74,10 +74,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.PACCopier
                 result = "msCanceled";
                 messageExtended = "msCanceledOnTheWay";
             }
-            ProgressSenderIconList result1 = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
+            ProgressSenderIconList resultIcon = success ? ProgressSenderIconList.successfully : ProgressSenderIconList.error;
 
             string msgKey = isFile ? "CreateFile" : "msCopyAction";
-            CoperUtilites.AddExtendedMessage(progSender, deviceId, msgKey, result, messageExtended, result1, isFile);
+            CoperUtilites.AddExtendedMessage(progSender, deviceId, msgKey, result, messageExtended, resultIcon, isFile);
 
             if (!success)
                 progSender.OpenDetails();
