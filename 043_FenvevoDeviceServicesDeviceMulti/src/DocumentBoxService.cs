@@ -856,9 +856,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 					// This property decides whether a removed fax box is labelled as a sub-address
 					// box, using the first returned value "Yes".
 					RequestResult res = (RequestResult)BoxRemoval.GetProperty(2104343, null);
-					List<string> test1 = null;
+					List<string> subAddressBoxValues = null;
 					if( !res.isError() && res.VectorValue != null && res.VectorValue.Count > 0 ) {
-						test1 = new List<string>( (string[])res.VectorValue.ToArray(Type.GetType("System.String")));
+						subAddressBoxValues = new List<string>( (string[])res.VectorValue.ToArray(Type.GetType("System.String")));
 					}
 					
 					// The list is reread after removal so that boxes the device kept are used both
@@ -881,7 +881,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 									boxTypeName = LocalizeManager.GetLocalized("custom_box");
 									break;
 								case BoxKind.FAX_BOX:
-									if (test1 != null && test1[0] == "Yes"){
+									if (subAddressBoxValues != null && subAddressBoxValues[0] == "Yes"){
 										boxTypeName = LocalizeManager.GetLocalized("subaddress_box");
 									}
 									else{
