@@ -665,17 +665,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 		
 		public int GetMaximumNumberOfFaxBox( string modelName ) {
 			IDeviceController controller = DeviceController.GetController( modelName, null );
-			List<string> test = null;
+			List<string> maxFaxBoxValues = null;
 			// The maximum fax-box count is read as a device property through the model's
 			// controller. If the read fails or comes back empty, 100 is used.
 			RequestResult result = (RequestResult)controller.GetProperty(MAXIMUM_NUMBER_OF_FAX_BOX_VALUE, null);
 			if( !result.isError() && result.VectorValue != null && result.VectorValue.Count > 0 ) {
-				test = new List<string>( (string[])result.VectorValue.ToArray(Type.GetType("System.String")));
+				maxFaxBoxValues = new List<string>( (string[])result.VectorValue.ToArray(Type.GetType("System.String")));
 			}
-			if (test != null)
+			if (maxFaxBoxValues != null)
 			{
 				// int.Parse throws if the device returns a non-numeric first value.
-				maximumNumberOfFaxBox = int.Parse(test[0]);
+				maximumNumberOfFaxBox = int.Parse(maxFaxBoxValues[0]);
 			}
 			else
 			{
