@@ -485,8 +485,8 @@ namespace Fenvevo.Device.Services.DeviceSettings {
             ModelHandler mh = ModelHandler.getModelHandler();
             int logictype = mh.getLogicType(id, modelname);
             int restart_mask = (1 << (3 - 1));
-            int test = logictype & restart_mask;
-            if ((test) > 0) {
+            int restartBit = logictype & restart_mask;
+            if ((restartBit) > 0) {
                 getrestart = true;
             } else {
                 getrestart = false;
