@@ -428,8 +428,8 @@ namespace Fenvevo.Device.Applications.DeviceVMB.Gui
 				// value loaded from the device.
 				advanceParams.MaximumVMBSize = advDlg.MaximumVMBSize;
 
-				LoadingWindow lw1 = CreateProgress(LocalizeManager.GetLocalized("StoreVMBToDevice"), true, true, StoreAdvancedDataThreadMethod, advanceParams);
-				lw1.ShowDialog();
+				LoadingWindow storeWindow = CreateProgress(LocalizeManager.GetLocalized("StoreVMBToDevice"), true, true, StoreAdvancedDataThreadMethod, advanceParams);
+				storeWindow.ShowDialog();
 			}
 			else if (advDlg.NeedReloadData)
 				RefreshList();
