@@ -296,9 +296,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                         // skipped.
                         if (nd.Name == GROUP_ELEMENT_NAME)
                         {
-                            CloudAccessObj obj = new CloudAccessObj();
-                            obj.Deserialize(nd);
-                            cloudAccessList.Add(obj);
+                            CloudAccessObj cloudAccess = new CloudAccessObj();
+                            cloudAccess.Deserialize(nd);
+                            cloudAccessList.Add(cloudAccess);
                         }
                     }
                 }
