@@ -93,9 +93,9 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
                 {
                     // Takes the last '1', '2' or '3' in the text, so "v2c" gives 2 and "SNMPv3"
                     // gives 3. Text with none of these digits leaves the version unchanged.
-                    int tmp = strVersion.LastIndexOfAny(new char[] { '1', '2', '3' });
-                    if (tmp >= 0)
-                        snmpVersion = Int32.Parse(strVersion[tmp].ToString());
+                    int versionDigitIndex = strVersion.LastIndexOfAny(new char[] { '1', '2', '3' });
+                    if (versionDigitIndex >= 0)
+                        snmpVersion = Int32.Parse(strVersion[versionDigitIndex].ToString());
                 }
                 else
                     snmpVersion = (int)param["snmp-discovery:snmp-version"];
