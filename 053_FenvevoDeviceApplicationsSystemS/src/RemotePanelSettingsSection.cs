@@ -114,13 +114,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
         protected override void RenderPropertyValue(PropertyEntity property) {
             List<bool> isUnrenderedStatuses = new System.Collections.Generic.List<bool>();
             SectionEntity sectionEntity = this.GetSectionEntity();
-            int num = property.PropertyID;
+            int propertyId = property.PropertyID;
             
             // 60015 is the authentication mode and 60016 the password.
-            if (num == 60015) {
+            if (propertyId == 60015) {
                 this.RenderUseRestiction(property);
             }
-            else if ((num == 60016)) {
+            else if ((propertyId == 60016)) {
                 // Fills the confirmation box with the loaded password so the match checker passes
                 // before the user types.
                 passwordTextBox1.Text = (property.Value as string);
@@ -164,16 +164,16 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
             // Both the selected item and "Use password" are localized before the substring test,
             // so the match holds in any UI language.
             string str = LocalizeManager.GetLocalized("Use password");
-            bool flag = false;
+            bool usesPassword = false;
             if (this.comboBoxRemotePanelAuthentication.SelectedLSString != null && LocalizeManager.GetLocalized(this.comboBoxRemotePanelAuthentication.SelectedLSString).Contains(str)) {
-                flag = true;
+                usesPassword = true;
                 this.passwordBoxesCheckChanged();
             }
             if (remotePanelEntity.Access != PropertyEntity.PropertyAccess.NotSupported) {
                 // The authentication mode is editable only while the panel is on. The password
                 // also requires the "Use password" mode.
                 this.SetPropertyEnabled(60015, this.radioRemotePanelOn.Checked);
-                this.SetPropertyEnabled(60016, (this.radioRemotePanelOn.Checked && flag));
+                this.SetPropertyEnabled(60016, (this.radioRemotePanelOn.Checked && usesPassword));
                 // The confirmation panel always follows the password panel's enabled state.
                 this.pnlConfirmPassword.Enabled = this.pnlPassword.Enabled;
                 // The remote viewing status is display only. It is computed in
