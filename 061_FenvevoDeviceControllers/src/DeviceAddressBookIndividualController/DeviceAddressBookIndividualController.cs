@@ -320,7 +320,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
         {
             Log.Debug("DeviceAddressBookController.AddPersonalRecord(): Started");
             DateTime dtStart = DateTime.Now;
-            int num = -1;
+            int id = -1;
             // The result is keyed by IdOld so the listener can match it to the record the caller
             // submitted.
             OperationResultDescription result = new OperationResultDescription(person.IdOld, OperationResult.OK, "");
@@ -358,7 +358,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                                 Log.WarnFormat("DeviceAddressBookController.AddPersonalRecord(): Personal number is: '{0}', but maximum is '{1}'", person.Id, _model.MaxGroups + _model.MaxPersons);
                                 throw new IndvAddressBookControllerException(string.Format(ResourceService.GetString("AbMaxUsersReach"), _model.MaxPersons));
                             }
-                            num = _addressBookOp.AddPersonAddress(person);
+                            id = _addressBookOp.AddPersonAddress(person);
                         }
                         else
                             throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -379,7 +379,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
             DateTime sp1 = new DateTime(DateTime.Now.Ticks - dtStart.Ticks);
             Log.InfoFormat("DeviceAddressBookController.AddPersonalRecord(): Point #2: {0}:{1}", sp1.Second, sp1.Millisecond);
             OnResultCompleted(new GroupOperationResultDescription(OperationType.AddIndvContact, result));
-            return num;
+            return id;
         }
 
         // <summary>
@@ -460,7 +460,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
         public int AddGroupRecord(IndvGroupAddressValue group)
         {
             Log.Debug("DeviceAddressBookController.AddGroupRecord(): Started");
-            int num = -1;
+            int id = -1;
             OperationResultDescription result = new OperationResultDescription(group.IdOld, OperationResult.OK, "");
             try
             {
@@ -485,7 +485,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                                 Log.DebugFormat("DeviceAddressBookController.AddGroupRecord: Group number is: \"{0}\", but maximum is \"{1}\".", group.Id, _model.MaxGroups + _model.MaxPersons);
                                 throw new IndvAddressBookControllerException(string.Format(ResourceService.GetString("AbGroupNumberInvalid"), _model.MaxGroups + _model.MaxPersons));
                             }
-                            num = _addressBookOp.AddGroupAddress(group);
+                            id = _addressBookOp.AddGroupAddress(group);
                         }
                         else
                             throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -504,7 +504,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                 result.SetException(ex);
             }
             OnResultCompleted(new GroupOperationResultDescription(OperationType.AddIndvGroup, result));
-            return num;
+            return id;
         }
 
         // <summary>

@@ -694,34 +694,34 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
         {//WC2,WC3,GDI2,GDI3
             DateTime start = DateTime.Now;
             Log.Debug("AddrBookOp.AddPersonAddress(): Started");
-            int num = addr.Id;
-            if (num < 0)
+            int id = addr.Id;
+            if (id < 0)
             {//create new id for user if last is incorrect
-                num = GetNewID();
-                Log.InfoFormat("AddrBookOp.AddPersonAddress(): New id is generated: '{0}'", num);
+                id = GetNewID();
+                Log.InfoFormat("AddrBookOp.AddPersonAddress(): New id is generated: '{0}'", id);
             }
-            else if (IsNumberUsed(num))
+            else if (IsNumberUsed(id))
             {//id should be free, not busy
-                Log.WarnFormat("AddrBookOp.AddPersonAddress(): ID '{0}' is alredy used.", num);
-                throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"), num)); ;
+                Log.WarnFormat("AddrBookOp.AddPersonAddress(): ID '{0}' is alredy used.", id);
+                throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"), id)); ;
             }
             bool res = true;
             Log.Debug("AddrBookOp.AddPersonAddress(): Try to add new id to AB...");
             if (Parent.GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
             {
                 Log.Info("AddrBookOp.AddPersonAddress(): Device is WC1");
-                addr.Id = num;
+                addr.Id = id;
                 // WC1 creates the record by writing the user number into the lowest free physical
                 // slot the device reports.
                 int index = SendGetIntMessage(OID_kmAddrPersonalIDcheckMin);
-                res = SendSetMessage(OID_kmAddrPersonalUserID(index), num);
+                res = SendSetMessage(OID_kmAddrPersonalUserID(index), id);
                 if (!res)
                 {
                     Log.Info("AddrBookOp.AddPersonAddress(): Add new ID to AB is failed");
-                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"),num));
+                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"),id));
                 }
                 Log.InfoFormat("AddrBookOp.AddPersonAddress(): New index = {0}", index);
-                dictPersonalIndexes.Add(num, index);
+                dictPersonalIndexes.Add(id, index);
                 Log.Debug("AddrBookOp.AddPersonAddress(): Try to set other settings to newly created record...");
                 Log.InfoObject("AddrBookOp.AddPersonAddress(): Person record to set:", addr);
                 res = SetForcePersonAddress(addr);
@@ -739,19 +739,19 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 {
                     throw new IndvAddressBookControllerException(string.Format(ResourceService.GetString("AbMaxUsersReach"), this.ContactInnerMax));
                 }
-                res = SendSetMessage(OID_kmAddrPersonalCreateByUserID, num);
+                res = SendSetMessage(OID_kmAddrPersonalCreateByUserID, id);
                 if (!res)
                 {
-                    Log.WarnFormat("AddrBookOp.AddPersonAddress(): The contact '{0}' could not be added", num);
-                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"),num));
+                    Log.WarnFormat("AddrBookOp.AddPersonAddress(): The contact '{0}' could not be added", id);
+                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_person"),id));
                 }
                 // Request for the number→index lookup: a record type byte (1 here for a contact, 2
                 // in AddGroupAddress for a group) followed by the number in big-endian. Number 300
                 // is sent as {1, 1, 44}.
                 byte[] barr = new byte[3];
                 barr[0] = 1;
-                barr[1] = (byte)(num / 256);
-                barr[2] = (byte)(num % 256);
+                barr[1] = (byte)(id / 256);
+                barr[2] = (byte)(id % 256);
 
                 time = new DateTime(DateTime.Now.Ticks - start.Ticks);
                 Log.InfoFormat("AddrBookOp.AddPersonAddress(): Point #2: {0}:{1}", time.Second, time.Millisecond);
@@ -772,7 +772,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 Log.InfoFormat("AddrBookOp.AddPersonAddress(): New index = {0}", indexFree);
                 // The index must be in the map before SetForcePersonByIndex runs, because later
                 // calls look the contact up by number.
-                dictPersonalIndexes.Add(num, indexFree);
+                dictPersonalIndexes.Add(id, indexFree);
                 Log.Debug("AddrBookOp.AddPersonAddress(): Try to set other settings to newly created record...");
                 Log.InfoObject("AddrBookOp.AddPersonAddress(): Person record to set:", addr);
                 res = SetForcePersonByIndex(addr, indexFree);
@@ -785,7 +785,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 Log.Error("AddrBookOp.AddPersonAddress(): Add operation was failed");
                 throw new IndvAddressBookOperatorException(ResourceService.GetString("ab_cannot_add_person_unexpected")); ;
             }
-            return num;
+            return id;
         }
 
         public bool DeletePersonAddress(int id)
@@ -910,16 +910,16 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
         public int AddGroupAddress(IndvGroupAddressValue ag)
         {//WC2,WC3,GDI2,GDI3
             Log.Debug("AddrBookOp.AddGroupAddress(): Started");
-            int num = ag.Id;
-            if (num < 0)
+            int id = ag.Id;
+            if (id < 0)
             {
-                Log.InfoFormat("AddrBookOp.AddGroupAddress(): New id is generated: {0}", num);
-                num = GetNewID();
+                Log.InfoFormat("AddrBookOp.AddGroupAddress(): New id is generated: {0}", id);
+                id = GetNewID();
             }
-            else if (IsNumberUsed(num))
+            else if (IsNumberUsed(id))
             {
-                Log.WarnFormat("AddrBookOp.AddGroupAddress(): ID {0} is alredy used", num);
-                throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), num)); ;
+                Log.WarnFormat("AddrBookOp.AddGroupAddress(): ID {0} is alredy used", id);
+                throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), id)); ;
             }
 
             bool res = true;
@@ -927,16 +927,16 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
             if (Parent.GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
             {
                 Log.Info("AddrBookOp.AddGroupAddress(): Device is WC1");
-                ag.Id = num;
+                ag.Id = id;
                 int index = SendGetIntMessage(OID_kmAddrGrpIDcheckMin);
-                res = SendSetMessage(OID_kmAddrGrpUserID(index), num);
+                res = SendSetMessage(OID_kmAddrGrpUserID(index), id);
                 if (!res)
                 {
                     Log.Error("AddrBookOp.AddGroupAddress(): Add new ID to AB is failed");
-                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), num));
+                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), id));
                 }
                 Log.InfoFormat("AddrBookOp.AddGroupAddress(): New index = {0}", index);
-                dictGroupIndexes.Add(num, index);
+                dictGroupIndexes.Add(id, index);
                 Log.Debug("AddrBookOp.AddGroupAddress(): Try to set other settings to newly created record...");
                 Log.InfoObject("AddrBookOp.AddGroupAddress(): Group record to set:", ag);
                 res = SetGroupAddress(ag);
@@ -944,25 +944,25 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
             else
             {//WC2,WC3,GDI2,GDI3
                 Log.Info("AddrBookOp.AddGroupAddress(): Device is WC2/3");
-                res = SendSetMessage(OID_kmAddrGrpCreateByUserID, num);
+                res = SendSetMessage(OID_kmAddrGrpCreateByUserID, id);
                 if (!res)
                 {
                     Log.Error("AddrBookOp.AddGroupAddress(): The group could not be added");
-                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), num));
+                    throw new IndvAddressBookOperatorException(string.Format(ResourceService.GetString("ab_cannot_add_group"), id));
                 }
                 // Type byte 2 selects the group table in the number→index lookup. The layout
                 // matches the contact request in AddPersonAddress.
                 byte[] barr = new byte[3];
                 barr[0] = 2;
-                barr[1] = (byte)(num / 256);
-                barr[2] = (byte)(num % 256);
+                barr[1] = (byte)(id / 256);
+                barr[2] = (byte)(id % 256);
                 SendSetMessage(OID_kmAddrUserIDtoIndexSetUserID, barr);
                 byte[] arr_reqs = SendGetBytesMessage(OID_kmAddrGetUserIDtoIndexGetIndex);
                 int indexFree = arr_reqs[1] * 256 + arr_reqs[2];
 
                 int real_index = indexFree;
                 Log.InfoFormat("AddrBookOp.AddGroupAddress(): New index = {0}", indexFree);
-                dictGroupIndexes.Add(num, indexFree);
+                dictGroupIndexes.Add(id, indexFree);
                 Log.Debug("AddrBookOp.AddGroupAddress(): Try to set other settings to newly created record...");
                 Log.InfoObject("AddrBookOp.AddGroupAddress(): Group record to set:", ag);
                 res = SetGroupByIndex(real_index, ag);
@@ -972,7 +972,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 Log.Error("AddrBookOp.AddGroupAddress(): Add operation was failed");
                 throw new IndvAddressBookOperatorException(ResourceService.GetString("ab_cannot_add_group_unexpected")); ;
             }
-            return num;
+            return id;
         }
 
         public bool DeleteGroupAddress(int id)
@@ -2581,39 +2581,39 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                         byteArrayToIDs(bar, _mbrDataSize);
                     }
                 }
-                int[] temp1 = ag.IdMail;
+                int[] memberIds = ag.IdMail;
                 if (Parent.GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
                 {
-                    temp1 = GetPersonalIndexListByNumList(temp1);
+                    memberIds = GetPersonalIndexListByNumList(memberIds);
                 }
-                byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
-                result &= SendSetMessage(OID_kmAddrGrpMbrEmailId(index), temp2);           
+                byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
+                result &= SendSetMessage(OID_kmAddrGrpMbrEmailId(index), memberIdBytes);           
             }
 
             if (isFaxSupported)
             {
                 if (SendCheckGetMessage(OID_kmAddrGrpMbrFaxId(index)))
                 {
-                    int[] temp1 = ag.IdFAX;
+                    int[] memberIds = ag.IdFAX;
                     if (Parent.GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
                     {
-                        temp1 = GetPersonalIndexListByNumList(temp1);
+                        memberIds = GetPersonalIndexListByNumList(memberIds);
                     }
-                    byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
+                    byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
 
                     //WC-21G has 4 chunk blocks, 1 block for each OID_kmAddrGrpMbrFaxId
                     // need check in case byte array larger than one chunk 
-                    if (temp2.Length > m_ByteArrayLength && Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.WC1 && 
+                    if (memberIdBytes.Length > m_ByteArrayLength && Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.WC1 && 
                         Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.GDI2 &&
                         Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.GDI3)
                     {
                         int myBlock = 1;
-                        for (int temploop = 0; temploop < temp2.Length && myBlock <= 4; myBlock++)
+                        for (int temploop = 0; temploop < memberIdBytes.Length && myBlock <= 4; myBlock++)
                         {
                             byte[] tempbff = new byte[m_ByteArrayLength];
-                            for (int tempcopy = 0; tempcopy < m_ByteArrayLength && temploop < temp2.Length; tempcopy++, temploop++)
+                            for (int tempcopy = 0; tempcopy < m_ByteArrayLength && temploop < memberIdBytes.Length; tempcopy++, temploop++)
                             {
-                                tempbff[tempcopy] = temp2[temploop];
+                                tempbff[tempcopy] = memberIdBytes[temploop];
                             }
                             bool thisResult = SendSetMessage(OID_kmAddrGrpMbrFaxId(index, myBlock), tempbff);
                             result &= thisResult;
@@ -2621,7 +2621,7 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                     }
                     else
                     {
-                        result &= SendSetMessage(OID_kmAddrGrpMbrFaxId(index), temp2);
+                        result &= SendSetMessage(OID_kmAddrGrpMbrFaxId(index), memberIdBytes);
                     }                
                 }
             }
@@ -2630,13 +2630,13 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
             {
                 if (SendCheckGetMessage(OID_kmAddrGrpMbrIFaxId(index)))
                 {
-                    int[] temp1 = ag.IdIFax;
+                    int[] memberIds = ag.IdIFax;
                     if (GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
                     {
-                        temp1 = GetPersonalIndexListByNumList(temp1);
+                        memberIds = GetPersonalIndexListByNumList(memberIds);
                     }
-                    byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
-                    result &= SendSetMessage(OID_kmAddrGrpMbrIFaxId(index), temp2);
+                    byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
+                    result &= SendSetMessage(OID_kmAddrGrpMbrIFaxId(index), memberIdBytes);
                 }
             }
             if (Parent.GetDeviceGeneration() == AddressBookModel.DeviceGenerations.WC1)
@@ -2648,29 +2648,29 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                 result &= SendSetMessage(OID_kmAddrGrpMbrSMBid(index), IDsToByteArray(arrIds, _mbrDataSize));
                 if (ag.IdFTP.Length != 0)
                 {
-                    int[] temp1 = ag.IdFTP;
-                    temp1 = GetPersonalIndexListByNumList(temp1);
-                    byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
-                    result &= SendSetMessage(OID_kmAddrGrpMbrFTPid(index), temp2);
+                    int[] memberIds = ag.IdFTP;
+                    memberIds = GetPersonalIndexListByNumList(memberIds);
+                    byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
+                    result &= SendSetMessage(OID_kmAddrGrpMbrFTPid(index), memberIdBytes);
                 }
                 else if (ag.IdSMB.Length != 0)
                 {
-                    int[] temp1 = ag.IdSMB;
-                    temp1 = GetPersonalIndexListByNumList(temp1);
-                    byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
-                    result &= SendSetMessage(OID_kmAddrGrpMbrSMBid(index), temp2);
+                    int[] memberIds = ag.IdSMB;
+                    memberIds = GetPersonalIndexListByNumList(memberIds);
+                    byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
+                    result &= SendSetMessage(OID_kmAddrGrpMbrSMBid(index), memberIdBytes);
                 }
             }
             else if (Parent.GetDeviceGeneration() != AddressBookModel.DeviceGenerations.GDI2 &&
                 GetDeviceGeneration() != AddressBookModel.DeviceGenerations.GDI3)
             {
-                int[] temp1 = ag.IdFTP;
-                byte[] temp2 = IDsToByteArray(temp1, _mbrDataSize);
-                result &= SendSetMessage(OID_kmAddrGrpMbrFTPid(index), temp2);
+                int[] memberIds = ag.IdFTP;
+                byte[] memberIdBytes = IDsToByteArray(memberIds, _mbrDataSize);
+                result &= SendSetMessage(OID_kmAddrGrpMbrFTPid(index), memberIdBytes);
 
-                int[] temp3 = ag.IdSMB;
-                byte[] temp4 = IDsToByteArray(temp3, _mbrDataSize);
-                result &= SendSetMessage(OID_kmAddrGrpMbrSMBid(index), temp4);
+                int[] smbMemberIds = ag.IdSMB;
+                byte[] smbMemberIdBytes = IDsToByteArray(smbMemberIds, _mbrDataSize);
+                result &= SendSetMessage(OID_kmAddrGrpMbrSMBid(index), smbMemberIdBytes);
             }     
             restoreTimeoutSettings();
             if (!result)
