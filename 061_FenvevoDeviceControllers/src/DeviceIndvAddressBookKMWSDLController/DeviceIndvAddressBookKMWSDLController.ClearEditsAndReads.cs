@@ -211,11 +211,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                 }
             }
                         
-            foreach (GROUP_ADDRESS_ENTRY item2 in _addedGroups)
+            foreach (GROUP_ADDRESS_ENTRY addedEntry in _addedGroups)
             {
-                if (item2.name_information.id == id)
+                if (addedEntry.name_information.id == id)
                 {
-                    entry = item2;
+                    entry = addedEntry;
                     break;
                 }
             }
@@ -506,11 +506,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             }
 
             // search record in _addedIndvPersons list.
-            foreach (PERSONAL_ADDRESS_ENTRY item2 in _addedIndvPersons)
+            foreach (PERSONAL_ADDRESS_ENTRY addedEntry in _addedIndvPersons)
             {
-                if (item2.name_information.id == ConvertID(indvID, id))
+                if (addedEntry.name_information.id == ConvertID(indvID, id))
                 {
-                    entry = item2;
+                    entry = addedEntry;
                     break;
                 }
             }
@@ -538,11 +538,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                 }
             }
             
-            foreach (GROUP_ADDRESS_ENTRY item2 in _addedIndvGroups)
+            foreach (GROUP_ADDRESS_ENTRY addedEntry in _addedIndvGroups)
             {
-                if (item2.name_information.id == ConvertID(indvID, id))
+                if (addedEntry.name_information.id == ConvertID(indvID, id))
                 {
-                    entry = item2;
+                    entry = addedEntry;
                     break;
                 }
             }
@@ -572,11 +572,11 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             }
             
             // search record in _addedContacts list.
-            foreach (PERSONAL_ADDRESS_ENTRY item2 in _addedContacts)
+            foreach (PERSONAL_ADDRESS_ENTRY addedEntry in _addedContacts)
             {
-                if (item2.name_information.id == id)
+                if (addedEntry.name_information.id == id)
                 {
-                    entry = item2;
+                    entry = addedEntry;
                     break;
                 }
             }
