@@ -34,17 +34,17 @@ namespace FunctionManagement.Presentation.Utility.Export {
                 sw.WriteLine();
 
                 foreach (IInnerDevice device in this.WizardParams.DestinationDevices) {
-                    var temp = new String[5];
+                    var rowValues = new String[5];
 
-                    temp[0] = device.ModelName;
-                    temp[1] = device.IpAddress;
-                    temp[2] = device.HostName;
-                    temp[3] = ConverterHelper.OperationResultToStringConverter.GetString(device.OperationResult);
-                    temp[4] = ClassUtility.GetLocalizedStringReasonByCode(device.Reason, device.DeviceStatus);
+                    rowValues[0] = device.ModelName;
+                    rowValues[1] = device.IpAddress;
+                    rowValues[2] = device.HostName;
+                    rowValues[3] = ConverterHelper.OperationResultToStringConverter.GetString(device.OperationResult);
+                    rowValues[4] = ClassUtility.GetLocalizedStringReasonByCode(device.Reason, device.DeviceStatus);
 
                     // The string array binds to the params argument and fills the five
                     // placeholders.
-                    sw.WriteLine(template, temp);
+                    sw.WriteLine(template, rowValues);
                 }
 
                 sw.WriteLine();
