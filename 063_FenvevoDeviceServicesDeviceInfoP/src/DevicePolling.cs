@@ -91,27 +91,27 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling {
       // Get each polling record and save to table if any of
       // them is new.
       foreach (string subid in pollingPropertyXml.Properties.Elements) {
-        object obj = pollingPropertyXml.Properties.Get(subid);
+        object recordProperties = pollingPropertyXml.Properties.Get(subid);
         // Only nested property groups describe records; plain values under the root are skipped.
-        if (obj is ICSharpCode.Core.Properties) {
+        if (recordProperties is ICSharpCode.Core.Properties) {
           if (tbl.ContainsKey(subid)) continue; // existed record
           // A new record, save it
-          PollingRecord tjr = new PollingRecord(subid, ((ICSharpCode.Core.Properties)obj).Get<string>("Name", subid));
-          tjr.Enable = ((ICSharpCode.Core.Properties)obj).Get<bool>("Enable", true);
+          PollingRecord record = new PollingRecord(subid, ((ICSharpCode.Core.Properties)recordProperties).Get<string>("Name", subid));
+          record.Enable = ((ICSharpCode.Core.Properties)recordProperties).Get<bool>("Enable", true);
           // Defaults to 0 with unit "SECOND" when the config gives no cycle.
-          tjr.SetInterval(((ICSharpCode.Core.Properties)obj).Get<int>("CycleDuration", 0), ((ICSharpCode.Core.Properties)obj).Get<string>("CycleUnit", "SECOND"));
-          ArrayList al = ((ICSharpCode.Core.Properties)obj).Get<ArrayList>("DeviceProperties", null);
+          record.SetInterval(((ICSharpCode.Core.Properties)recordProperties).Get<int>("CycleDuration", 0), ((ICSharpCode.Core.Properties)recordProperties).Get<string>("CycleUnit", "SECOND"));
+          ArrayList al = ((ICSharpCode.Core.Properties)recordProperties).Get<ArrayList>("DeviceProperties", null);
           if (al != null) {
             foreach (string str in al) {
               // ID must exist,
-              tjr.AddProperty(DeviceProperty.GetPropertyId(str), null); 
+              record.AddProperty(DeviceProperty.GetPropertyId(str), null); 
             }
           }
           // Workspace values override the config-file values, and this is done before the record
           // is saved.
-          UpdateRecordFromWorkspaceXML(tjr);
-          tmm.SavePollingRecord(tjr);
-          tbl.Add(subid, tjr);
+          UpdateRecordFromWorkspaceXML(record);
+          tmm.SavePollingRecord(record);
+          tbl.Add(subid, record);
         }
       }
       return tbl;
