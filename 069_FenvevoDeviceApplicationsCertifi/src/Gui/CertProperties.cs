@@ -55,8 +55,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                     // For example, BEGIN at 10 and END at 900 gives length 900 - 10 + 25 = 915, so
                     // the 25-character END marker is kept. A missing marker makes IndexOf return
                     // -1, Substring throws, and the box stays empty.
-                    string temp = certificate.Content.Substring(certificate.Content.IndexOf(BEGIN_CERTIFICATE), certificate.Content.IndexOf(END_CERTIFICATE) - certificate.Content.IndexOf(BEGIN_CERTIFICATE) + END_CERTIFICATE.Length).Trim();
-                    tbContent.Text = temp;
+                    tbContent.Text = certificate.Content.Substring(certificate.Content.IndexOf(BEGIN_CERTIFICATE), certificate.Content.IndexOf(END_CERTIFICATE) - certificate.Content.IndexOf(BEGIN_CERTIFICATE) + END_CERTIFICATE.Length).Trim();
                 }
                 catch (Exception)
                 {
