@@ -935,7 +935,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 				progSender.SetProgressType(ProgressBarStyle.Blocks);
 
 				string templateOfDelete = LocalizeManager.GetLocalized("cert_action_deletion");
-				int num = 0;
+				int processedCount = 0;
 				
 				foreach (X509CertificateWrapper cert in deletes)
 				{
@@ -955,7 +955,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 						// two.
 						if (progSender is LoadingWindow)
 						{
-							((LoadingWindow)progSender).SetCancelButtonEnable(num + 1 < deletes.Count);
+							((LoadingWindow)progSender).SetCancelButtonEnable(processedCount + 1 < deletes.Count);
 						}
 
 						UIController.Log.Debug("CertificateSetupDlg->DeleteThreadMethod() certificate installation area" + cert.fType);
@@ -983,7 +983,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui {
 						resultString = LocalizeManager.GetLocalized("cert_result_failed");
 						reason = (ex is CertificateControllerException) ? LocalizeManager.GetLocalized(ex.Message) : LocalizeManager.GetLocalized("cert_reason_unknown_error");
 					}
-					num++;
+					processedCount++;
 
 					// add result to telegram file
 					CoperUtilites.AddExtendedDeviceMessage(progSender, uiController.DeviceID, title, resultString, reason,

@@ -360,11 +360,11 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
 
         private void disableSAN(ComboBox cb, TextBox tb)
         {
-            SANS_ENTRY obj = new SANS_ENTRY { type = (SANS_TYPE)cb.SelectedIndex };
+            SANS_ENTRY sanEntry = new SANS_ENTRY { type = (SANS_TYPE)cb.SelectedIndex };
 
             // Only the send-to type is typed by the user in batch mode. Every other type is filled
             // per device, so its box is disabled.
-            if (obj.type != SANS_TYPE.SENDTO)
+            if (sanEntry.type != SANS_TYPE.SENDTO)
             {
                 tb.Enabled = false;
                 tb.BackColor = SystemColors.Control;
@@ -823,19 +823,19 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
             if (val == null)
                 return;
 
-            foreach (Control obj in val)
+            foreach (Control control in val)
             {
-                if (obj != null)
+                if (control != null)
                 {
                     // The match is on the exact runtime type name. Derived controls, such as the
                     // PasswordTextBox fields, match none of the cases and get no change handler.
-                    string comparer = obj.GetType().ToString();
+                    string comparer = control.GetType().ToString();
                     switch (comparer)
                     {
                         case "System.Windows.Forms.TextBox":
                             try
                             {
-                                (obj as TextBox).TextChanged += new EventHandler(checkEventDataChanged);
+                                (control as TextBox).TextChanged += new EventHandler(checkEventDataChanged);
                             }
                             catch (Exception)
                             {
@@ -846,7 +846,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                         case "System.Windows.Forms.CheckBox":
                             try
                             {
-                                (obj as CheckBox).CheckStateChanged += new EventHandler(checkEventDataChanged);
+                                (control as CheckBox).CheckStateChanged += new EventHandler(checkEventDataChanged);
                             }
                             catch (Exception)
                             {
@@ -857,7 +857,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                         case "System.Windows.Forms.RadioButton":
                             try
                             {
-                                (obj as RadioButton).CheckedChanged += new EventHandler(checkEventDataChanged);
+                                (control as RadioButton).CheckedChanged += new EventHandler(checkEventDataChanged);
                             }
                             catch (Exception)
                             {
@@ -868,7 +868,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                         case "System.Windows.Forms.NumericUpDown":
                             try
                             {
-                                (obj as NumericUpDown).ValueChanged += new EventHandler(checkEventDataChanged);
+                                (control as NumericUpDown).ValueChanged += new EventHandler(checkEventDataChanged);
                             }
                             catch (Exception)
                             {
@@ -879,7 +879,7 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui
                         case "System.Windows.Forms.ComboBox":
                             try
                             {
-                                (obj as ComboBox).SelectedIndexChanged += new EventHandler(checkEventDataChanged);
+                                (control as ComboBox).SelectedIndexChanged += new EventHandler(checkEventDataChanged);
                             }
                             catch (Exception)
                             {

@@ -201,9 +201,9 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps
 									if (this.WizardParams.AssignCertAfterImport)
 									{
 										sb.AppendLine(LocalizeManager.GetLocalized("cert_confirm_info_protocols"));
-										foreach (BoundedObject obj in wizardParams.AssignedProtocols)
+										foreach (BoundedObject protocol in wizardParams.AssignedProtocols)
 										{
-											sb.AppendFormat("        {0}\n", obj.Name);
+											sb.AppendFormat("        {0}\n", protocol.Name);
 										}
 										sb.AppendFormat("\n");
 									}
@@ -230,9 +230,9 @@ namespace Fenvevo.Device.Applications.CertificateSetup.Gui.WizardSteps
 						if (this.WizardParams.Action.Equals(ActionType.Assign))
 						{
 							sb.AppendLine(LocalizeManager.GetLocalized("cert_confirm_info_protocols"));
-							foreach (BoundedObject obj in wizardParams.AssignedProtocols)
+							foreach (BoundedObject protocol in wizardParams.AssignedProtocols)
 							{
-								sb.AppendFormat("        {0}\n", obj.Name);
+								sb.AppendFormat("        {0}\n", protocol.Name);
 							}
 							sb.AppendFormat("\n");
 						}
