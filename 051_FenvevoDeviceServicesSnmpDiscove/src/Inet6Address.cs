@@ -99,8 +99,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
         }
       }
 
-      String ret_IP = new IPAddress(ret).ToString();
-      return ret_IP;
+      return new IPAddress(ret).ToString();
     }
 
     /// <summary>
@@ -141,8 +140,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
         }
       }
 
-      String ret_IP = new IPAddress(ret).ToString();
-      return ret_IP;
+      return new IPAddress(ret).ToString();
     }
 
     /// <summary>
