@@ -740,8 +740,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         private static ListViewItem MessageItemToListViewItem(MessageBoard digitalNote)
         {
             var itemStrings = new string[] { digitalNote.Priority.ToString(), digitalNote.Title, LocalizeManager.GetLocalized(digitalNote.Type), digitalNote.LastUpdate.DateTime.ToShortDateString() };
-            var item = new ListViewItem(itemStrings) { Tag = digitalNote };
-            return item;
+            return new ListViewItem(itemStrings) { Tag = digitalNote };
         }
 
         private void EnableToosStripButtons()
