@@ -70,8 +70,7 @@ namespace Fenvevo.Device.Applications.TcpSendData {
 		}
 
 		private static int GetEnvelopeLength() {
-			int byteCount = GetHeaderByteCount() + GetCloseTagByteCount();
-			return byteCount;
+			return GetHeaderByteCount() + GetCloseTagByteCount();
 		}
 
 		public static byte[] GetEnvelopedData(Stream stream) {
