@@ -137,8 +137,7 @@ namespace SELLELOR.Data.EnvironmentData
                 return null;
             }
 
-            List<DistributionSettingsValue> dataList = GetDistributionSettingsFromFile(sDistributionFile);
-            return dataList;
+            return GetDistributionSettingsFromFile(sDistributionFile);
         }
 
         /// <summary>

@@ -84,8 +84,7 @@ namespace SELLELOR.Data.EnvironmentData
                 return null;
             }
 
-            ErrorFolderSettingValue data = GetErrorFolderSettingFromFile(sErrorFolderFile);
-            return data;
+            return GetErrorFolderSettingFromFile(sErrorFolderFile);
         }
 
         /// <summary>
