@@ -273,8 +273,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                 // The TOC reads only the device copy. Groups that are added locally or queued are
                 // not reachable by index.
                 GROUP_ADDRESS_ENTRY entry = _groups[index - 1];
-                IndvGroupAddressValue group = GetGroupAddressValueByGROUP_ADDRESS_ENTRY(entry, true);
-                return group;
+                return GetGroupAddressValueByGROUP_ADDRESS_ENTRY(entry, true);
             }
             catch (Exception ex)
             {
@@ -637,8 +636,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             try
             {
                 PERSONAL_ADDRESS_ENTRY entry = _contacts[index - 1];
-                IndvPersonalAddressValue person = GetPersonalAddressValueByPERSONAL_ADDRESS_ENTRY(entry, true);
-                return person;
+                return GetPersonalAddressValueByPERSONAL_ADDRESS_ENTRY(entry, true);
             }
             catch (Exception ex)
             {
@@ -657,8 +655,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             try
             {
                 PERSONAL_ADDRESS_ENTRY entry = _indivPersonalAddBook[index - 1];
-                IndvPersonalAddressValue person = GetIndvPersonalAddressValueByPERSONAL_ADDRESS_ENTRY(entry, true, indvID);
-                return person;
+                return GetIndvPersonalAddressValueByPERSONAL_ADDRESS_ENTRY(entry, true, indvID);
             }
             catch (Exception ex)
             {
@@ -674,8 +671,7 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
             try
             {
                 GROUP_ADDRESS_ENTRY entry = _indivGroupAddBook[index - 1];
-                IndvGroupAddressValue group = GetIndvGroupAddressValueByGROUP_ADDRESS_ENTRY(entry, true, indvID);
-                return group;
+                return GetIndvGroupAddressValueByGROUP_ADDRESS_ENTRY(entry, true, indvID);
             }
             catch (Exception ex)
             {
