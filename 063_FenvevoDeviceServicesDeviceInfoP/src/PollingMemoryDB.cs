@@ -319,8 +319,7 @@ namespace Fenvevo.Device.Services.DeviceInfoPolling
 				DataRow dataRow = PollingDataSet.Tables["DEV_POLLING_DATA"].Rows.Find(pollingId);
 				if (dataRow == null) return null;
 
-				PollingDataValue val = new PollingDataValue(dataRow);
-				return val;
+				return new PollingDataValue(dataRow);
 			}
 		}
 
