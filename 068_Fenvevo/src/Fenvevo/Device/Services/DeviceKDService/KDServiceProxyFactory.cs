@@ -17,8 +17,7 @@ namespace Fenvevo.Device.Services.DeviceKDService
             kdServicebinding.Security.Mode = System.ServiceModel.SecurityMode.None;
             var contract = System.ServiceModel.Description.ContractDescription.GetContract(typeof(IKDService));
             var kdServiceEndPoint = new System.ServiceModel.Description.ServiceEndpoint(contract, kdServicebinding, new System.ServiceModel.EndpointAddress(_clientAddress));
-            var channelFactory = new System.ServiceModel.ChannelFactory<IKDService>(kdServiceEndPoint);
-            return channelFactory;
+            return new System.ServiceModel.ChannelFactory<IKDService>(kdServiceEndPoint);
         }
     }
 }
