@@ -337,13 +337,13 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                     try
                     {
-                        bool secESKST = IsSecurityUnlocked();
+                        bool isUnlocked = IsSecurityUnlocked();
                         // Elapsed time is held in a DateTime so its Second and Millisecond parts
                         // can be logged. This reads correctly only for runs shorter than one
                         // minute.
                         DateTime sp = new DateTime(DateTime.Now.Ticks - dtStart.Ticks);
                         Log.InfoFormat("DeviceAddressBookController.AddPersonalRecord(): Point #1: {0}:{1}", sp.Second, sp.Millisecond);
-                        if (secESKST)
+                        if (isUnlocked)
                         {
                             // A negative Id marks a new record that needs a free number, so the
                             // capacity limit applies only to it. Any positive Id is still bounded
@@ -397,8 +397,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                     throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                 try
                 {
-                    bool secKST = this.IsSecurityUnlocked();
-                    if (secKST == true)
+                    bool isUnlocked = this.IsSecurityUnlocked();
+                    if (isUnlocked == true)
                         _addressBookOp.SetPersonAddress(person);
                     else
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -431,8 +431,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                     throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                 try
                 {
-                    bool secKST = this.IsSecurityUnlocked();
-                    if (secKST == true)
+                    bool isUnlocked = this.IsSecurityUnlocked();
+                    if (isUnlocked == true)
                         _addressBookOp.DeletePersonAddress(id);
                     else
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -471,8 +471,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                     try
                     {
-                        bool secKST = this.IsSecurityUnlocked();
-                        if (secKST == true)
+                        bool isUnlocked = this.IsSecurityUnlocked();
+                        if (isUnlocked == true)
                         {
                             // Mirrors the person limit check. Only new groups (negative Id) are
                             // refused when the group count reaches MaxGroups.
@@ -522,8 +522,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                     throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                 try
                 {
-                    bool secKST = this.IsSecurityUnlocked();
-                    if (secKST == true)
+                    bool isUnlocked = this.IsSecurityUnlocked();
+                    if (isUnlocked == true)
                         _addressBookOp.SetGroupAddress(group);
                     else
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -556,8 +556,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                     throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                 try
                 {
-                    bool secKST = this.IsSecurityUnlocked();
-                    if (secKST == true)
+                    bool isUnlocked = this.IsSecurityUnlocked();
+                    if (isUnlocked == true)
                         _addressBookOp.DeleteGroupAddress(id);
                     else
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -601,8 +601,8 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
                     throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
                 try
                 {
-                    bool secKST = this.IsSecurityUnlocked();
-                    if (secKST == true)
+                    bool isUnlocked = this.IsSecurityUnlocked();
+                    if (isUnlocked == true)
                         result = _addressBookOp.ClearAll();                        
                     else
                         throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_auth_fail"));
@@ -1140,12 +1140,12 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController
         {
             //Check address book / security already in use
             Log.Debug("DeviceAddressBookController.IsBookAlreadyUsing(): Started");
-            bool secKST = IsSecurityUnlocked();
-            if (secKST == true)
+            bool isUnlocked = IsSecurityUnlocked();
+            if (isUnlocked == true)
                 throw new IndvAddressBookAuthenticationException(ResourceService.GetString("ab_locked_by_other"));
-            // Control reaches this line only when secKST is false, so the logged value is always
+            // Control reaches this line only when isUnlocked is false, so the logged value is always
             // false.
-            Log.InfoFormat("DeviceAddressBookController.IsBookAlreadyUsing(): Address book is already used: {0}", secKST);
+            Log.InfoFormat("DeviceAddressBookController.IsBookAlreadyUsing(): Address book is already used: {0}", isUnlocked);
         }
 
         private bool IsSecurityUnlocked()
