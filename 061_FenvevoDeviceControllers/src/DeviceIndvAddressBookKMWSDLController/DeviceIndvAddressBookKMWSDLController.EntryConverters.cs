@@ -556,10 +556,10 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
         /// Dictionary.Add throws on a duplicate key, so each size may be registered only once in
         /// each direction.
         /// </summary>
-        private static void AddDicSize(SENDING_SIZE_TYPE s1, IndvPersonalAddressValue.IFaxPaperSize s2)
+        private static void AddDicSize(SENDING_SIZE_TYPE sendingSize, IndvPersonalAddressValue.IFaxPaperSize paperSize)
         {
-            dicSize1.Add(s1, s2);
-            dicSize2.Add(s2, s1);
+            dicSize1.Add(sendingSize, paperSize);
+            dicSize2.Add(paperSize, sendingSize);
         }
 
 

@@ -1332,12 +1332,12 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                         }
                         if (isFaxSupported)
                         {
-                            int s1 = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxCommSpeed(index))]);
+                            int commSpeed = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxCommSpeed(index))]);
                             // Enum.Parse with a numeric string maps the device integer onto the
                             // enum value, even if that value has no named member.
-                            addr.FaxCommSpeed = (IndvPersonalAddressValue.FaxStartSpeed)Enum.Parse(typeof(IndvPersonalAddressValue.FaxStartSpeed), s1.ToString());
-                            int S2 = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxEcm(index))]);
-                            addr.FaxECM = (IndvPersonalAddressValue.FaxOnOff)Enum.Parse(typeof(IndvPersonalAddressValue.FaxOnOff), S2.ToString());
+                            addr.FaxCommSpeed = (IndvPersonalAddressValue.FaxStartSpeed)Enum.Parse(typeof(IndvPersonalAddressValue.FaxStartSpeed), commSpeed.ToString());
+                            int ecmSetting = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxEcm(index))]);
+                            addr.FaxECM = (IndvPersonalAddressValue.FaxOnOff)Enum.Parse(typeof(IndvPersonalAddressValue.FaxOnOff), ecmSetting.ToString());
                         }
                     }
                 }
@@ -1380,10 +1380,10 @@ namespace Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.Opera
                         {
                             addr.FaxSubaddress = result[lSendOids.IndexOf(OID_kmAddrFaxFcdSubAddr(index))];
                             addr.FaxPassword = result[lSendOids.IndexOf(OID_kmAddrFaxFcdPasswd(index))];
-                            int s1 = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxCommSpeed(index))]);
-                            addr.FaxCommSpeed = (IndvPersonalAddressValue.FaxStartSpeed)Enum.Parse(typeof(IndvPersonalAddressValue.FaxStartSpeed), s1.ToString());
-                            int S2 = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxEcm(index))]);
-                            addr.FaxECM = (IndvPersonalAddressValue.FaxOnOff)Enum.Parse(typeof(IndvPersonalAddressValue.FaxOnOff), S2.ToString());
+                            int commSpeed = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxCommSpeed(index))]);
+                            addr.FaxCommSpeed = (IndvPersonalAddressValue.FaxStartSpeed)Enum.Parse(typeof(IndvPersonalAddressValue.FaxStartSpeed), commSpeed.ToString());
+                            int ecmSetting = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxEcm(index))]);
+                            addr.FaxECM = (IndvPersonalAddressValue.FaxOnOff)Enum.Parse(typeof(IndvPersonalAddressValue.FaxOnOff), ecmSetting.ToString());
                             addr.FaxEncryptKeyNumber = int.Parse(result[lSendOids.IndexOf(OID_kmAddrFaxCodedKeyId(index))]);
                             // Key numbers outside 0..20 are treated as "no key". 20 is also the
                             // number of key slots probed in GetAvailableEnkryptionKeys. Encryption
