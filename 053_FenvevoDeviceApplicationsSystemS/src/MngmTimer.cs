@@ -1399,38 +1399,38 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         /// Expects "HH:MM"; anything that does not split into exactly two parts is shown as 00:00.
         /// A null value leaves the controls unchanged.
         /// </summary>
-        private static void SetText(NumericUpDown n1,
-            NumericUpDown n2, Object val)
+        private static void SetText(NumericUpDown hoursBox,
+            NumericUpDown minutesBox, Object val)
         {
             if (val != null)
             {
                 // Two-digit formatting is applied to the minutes box only, so 5 shows as 05.
-                if (n2 is NumericUpDownExt)
-                    ((NumericUpDownExt)n2).Format = "{0:d2}";
+                if (minutesBox is NumericUpDownExt)
+                    ((NumericUpDownExt)minutesBox).Format = "{0:d2}";
                 string[] time = val.ToString().Split(':');
                 if (time.Length != 2)
                     time = new string[] { "00", "00" };
-                n1.Text = time[0];
-                n2.Text = time[1];
+                hoursBox.Text = time[0];
+                minutesBox.Text = time[1];
             }
         }
 
         /// <summary>
         /// Pads each part to two digits, so hours 7 and minutes 5 become "07:05".
         /// </summary>
-        private string GetText(NumericUpDown n1, NumericUpDown n2)
+        private string GetText(NumericUpDown hoursBox, NumericUpDown minutesBox)
         {
             // If this is MultiSet we need to exclude submission of
             // time when both hours and minutes are cleared.
-            if (MultiSetStyle && string.Empty.Equals(n1.Text + n2.Text))
+            if (MultiSetStyle && string.Empty.Equals(hoursBox.Text + minutesBox.Text))
                 return null;
 
             // Padding required for the printer
-            string val1 = n1.Text;
-            while (val1.Length < 2) val1 = '0' + val1;
-            String val2 = n2.Text;
-            while (val2.Length < 2) val2 = '0' + val2;
-            return val1 + ':' + val2;
+            string hours = hoursBox.Text;
+            while (hours.Length < 2) hours = '0' + hours;
+            String minutes = minutesBox.Text;
+            while (minutes.Length < 2) minutes = '0' + minutes;
+            return hours + ':' + minutes;
         }
 
         private void ChkAutoSleepCheckStateChanged(object sender, EventArgs e)
