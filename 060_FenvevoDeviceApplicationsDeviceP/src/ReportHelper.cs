@@ -353,31 +353,31 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport
                 return -1;
             if (y == null)
                 return 1;
-            string[] x1, y1;
-            if (!table.TryGetValue(x, out x1))
+            string[] xParts, yParts;
+            if (!table.TryGetValue(x, out xParts))
             {
-                x1 = System.Text.RegularExpressions.Regex.Split(x.Replace(" ", ""), "([0-9]+)");
-                table.Add(x, x1);
+                xParts = System.Text.RegularExpressions.Regex.Split(x.Replace(" ", ""), "([0-9]+)");
+                table.Add(x, xParts);
             }
-            if (!table.TryGetValue(y, out y1))
+            if (!table.TryGetValue(y, out yParts))
             {
-                y1 = System.Text.RegularExpressions.Regex.Split(y.Replace(" ", ""), "([0-9]+)");
-                table.Add(y, y1);
+                yParts = System.Text.RegularExpressions.Regex.Split(y.Replace(" ", ""), "([0-9]+)");
+                table.Add(y, yParts);
             }
             // The first part that differs decides. When all shared parts are equal, the string
             // with more parts sorts first.
-            for (int i = 0; i < x1.Length && i < y1.Length; i++)
+            for (int i = 0; i < xParts.Length && i < yParts.Length; i++)
             {
-                if (x1[i] != y1[i])
+                if (xParts[i] != yParts[i])
                 {
-                    return PartCompare(x1[i], y1[i]);
+                    return PartCompare(xParts[i], yParts[i]);
                 }
             }
-            if (y1.Length > x1.Length)
+            if (yParts.Length > xParts.Length)
             {
                 return 1;
             }
-            else if (x1.Length > y1.Length)
+            else if (xParts.Length > yParts.Length)
             {
                 return -1;
             }
