@@ -57,19 +57,18 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 
 		/// <summary>
 		/// Writes the profile as attributes on the given node. SizeProfileAttribute must be set, or
-		/// reading its members throws. The attribute names match the ones Deserialize reads and the
-		/// SizeProfile* constants in MediaCatalogConstants, so renaming one means renaming all
-		/// three.
+		/// reading its members throws. The attribute names are the SizeProfile* constants in
+		/// MediaCatalogConstants, which Deserialize reads too.
 		/// </summary>
 		public void Serialize(XmlNode node)
 		{
-			SetXmlAttributeValue(node,"Size_list",sizeProfileAttribute.Size_list);
+			SetXmlAttributeValue(node,MediaCatalogConstants.SizeProfileName,sizeProfileAttribute.Size_list);
 			// The id comes from this object, not from SizeProfileAttribute.SizeProfileId, so the
 			// two ids can differ and only this one is saved.
-			SetXmlAttributeValue(node,"SizeProfileId",sizeProfileId);
-			SetXmlAttributeValue(node,"Dimension_x",sizeProfileAttribute.Dimension_x.ToString(CultureInfo.InvariantCulture));
-			SetXmlAttributeValue(node,"Dimension_y",sizeProfileAttribute.Dimension_y.ToString(CultureInfo.InvariantCulture));
-			SetXmlAttributeValue(node,"Dimension_unit",sizeProfileAttribute.Dimension_unit.ToString());
+			SetXmlAttributeValue(node,MediaCatalogConstants.SizeProfileId,sizeProfileId);
+			SetXmlAttributeValue(node,MediaCatalogConstants.SizeProfileDimensionX,sizeProfileAttribute.Dimension_x.ToString(CultureInfo.InvariantCulture));
+			SetXmlAttributeValue(node,MediaCatalogConstants.SizeProfileDimensionY,sizeProfileAttribute.Dimension_y.ToString(CultureInfo.InvariantCulture));
+			SetXmlAttributeValue(node,MediaCatalogConstants.SizeProfileDimensionUnit,sizeProfileAttribute.Dimension_unit.ToString());
 		}
 
 		/// <summary>
@@ -95,21 +94,21 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			// A fresh attribute object replaces any earlier one, so fields not read here fall back
 			// to their defaults.
 			this.sizeProfileAttribute = new SizeProfileAttribute();
-			this.sizeProfileAttribute.Size_list = node.Attributes["Size_list"].Value;
-			this.sizeProfileId = node.Attributes["SizeProfileId"].Value;
+			this.sizeProfileAttribute.Size_list = node.Attributes[MediaCatalogConstants.SizeProfileName].Value;
+			this.sizeProfileId = node.Attributes[MediaCatalogConstants.SizeProfileId].Value;
 			// Read with the invariant culture, as ToString in Serialize writes, so a saved value
 			// reads back the same whatever the current culture's decimal separator is; a file saved
 			// before under the current culture (for example "210,5") still reads.
-			this.sizeProfileAttribute.Dimension_x = ParseDimension(node.Attributes["Dimension_x"].Value);
+			this.sizeProfileAttribute.Dimension_x = ParseDimension(node.Attributes[MediaCatalogConstants.SizeProfileDimensionX].Value);
 			// A value read from XML is marked supported, so a deserialized profile reports all
 			// three dimensions as available.
 			this.sizeProfileAttribute.Dimension_xSupported = true;
-			this.sizeProfileAttribute.Dimension_y = ParseDimension(node.Attributes["Dimension_y"].Value);
+			this.sizeProfileAttribute.Dimension_y = ParseDimension(node.Attributes[MediaCatalogConstants.SizeProfileDimensionY].Value);
 			this.sizeProfileAttribute.Dimension_ySupported = true;
 			// The parse ignores case, so "MM" and "mm" give the same member; numeric text is also
 			// accepted by Enum.Parse.
 			this.sizeProfileAttribute.Dimension_unit = (MEDIA_PROFILE_DIMENSION_UNIT_TYPE)Enum.Parse(typeof(MEDIA_PROFILE_DIMENSION_UNIT_TYPE),
-																				node.Attributes["Dimension_unit"].Value,true);
+																				node.Attributes[MediaCatalogConstants.SizeProfileDimensionUnit].Value,true);
 			this.sizeProfileAttribute.Dimension_unitSupported = true;
 	
 		}
@@ -799,8 +798,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 		public const string EngineAttributeHotAirStr="EngineAttributeHotAir";
 		public const string EngineAttributePaperInversionStr="EngineAttributePaperInversion";
 		/// <summary>
-		/// These five must equal the attribute names used in SizeProfileObj.Serialize and
-		/// Deserialize.
+		/// These five are the attribute names SizeProfileObj.Serialize writes and Deserialize
+		/// reads.
 		/// </summary>
 		public const string SizeProfileName="Size_list";
 		public const string SizeProfileId="SizeProfileId";
