@@ -52,8 +52,8 @@ namespace Fenvevo.Device.Services.DeviceKDService
 
             // The handlers are registered before the host opens, so subscriptions can be requested
             // even if opening the endpoint fails.
-            EventManagerFactory.GetEventManager().AddHandler("SUBSCRIBE_DEVICE_EVENT", KDService.SubscribeDevices);
-            EventManagerFactory.GetEventManager().AddHandler("UNSUBSCRIBE_DEVICE_EVENT", KDService.UnSubscribeDevices);
+            EventManagerFactory.GetEventManager().AddHandler(KDService.SUBSCRIBE_DEVICE_EVENT, KDService.SubscribeDevices);
+            EventManagerFactory.GetEventManager().AddHandler(KDService.UNSUBSCRIBE_DEVICE_EVENT, KDService.UnSubscribeDevices);
 
             KDSClientManager.Instance.OpenKDServiceClient();
         }
