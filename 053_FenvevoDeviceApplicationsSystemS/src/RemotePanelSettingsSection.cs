@@ -210,9 +210,9 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                 PropertyEntity property1 = this.GetPropertyById(60010);
                 PropertyEntity propertyById2 = this.GetPropertyById(60015);
                 if (property1 != null && property1.Value.ToString().Equals("Off")) {
-                    listPropertyEntity.Values.Remove("Administrator only");
+                    listPropertyEntity.Values.Remove(administratorOnly);
                     // Assumes property 60015 exists whenever 60010 does.
-                    if (propertyById2.Value.ToString().Equals("Administrator only")) {
+                    if (propertyById2.Value.ToString().Equals(administratorOnly)) {
                         propertyById2.Value = "Off";
                     }
                 }
