@@ -144,7 +144,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 foreach (string readItem in readList)
                 {
                     //最大16件
-                    if (intMsgCount >= 16)
+                    if (intMsgCount >= nMAXMESSAGE)
                     {
                         return;
                     }

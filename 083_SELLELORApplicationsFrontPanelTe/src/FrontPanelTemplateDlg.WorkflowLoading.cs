@@ -354,12 +354,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     int ndp_instructionMessage = 0;
                     if(wfData.bMultipleSelected == WorkflowSettingsValue.OnOff.ON)
                     {
-                        ndp_instructionMessage |= 1;
+                        ndp_instructionMessage |= nMULTIPLE;
                     }
 
                     if(wfData.bMustSelect == WorkflowSettingsValue.OnOff.ON)
                     {
-                        ndp_instructionMessage |= 16;
+                        ndp_instructionMessage |= nUSERMUST;
                     }
 
                     if(wfData.bNewItem == WorkflowSettingsValue.OnOff.ON)

@@ -318,13 +318,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					// Property is a bit set: 1 means multiple selection, 16 means must select, and
 					// nNEWITEM means new item. For example, Property 17 turns on both multiple
 					// selection and must select.
-					if( ( m_strItems.Property & 1 ) != 0 ){
+					if( ( m_strItems.Property & nMULTIPLE ) != 0 ){
 						data.bMultipleSelected = WorkflowSettingsValue.OnOff.ON;
 					}else{
 						data.bMultipleSelected = WorkflowSettingsValue.OnOff.OFF;
 					}
 					
-					if( ( m_strItems.Property & 16 ) != 0 ){
+					if( ( m_strItems.Property & nUSERMUST ) != 0 ){
 						data.bMustSelect = WorkflowSettingsValue.OnOff.ON;
 					}else{
 						data.bMustSelect = WorkflowSettingsValue.OnOff.OFF;
@@ -752,7 +752,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				if(( comboBox_InstructionMessage.Text != "" ) && ( !comboBox_InstructionMessage.Items.Contains( comboBox_InstructionMessage.Text ) ) && ( !temps.Contains( comboBox_InstructionMessage.Text ) ) ) {
 					// At 16 entries the oldest is dropped before appending, so the count stays at
 					// 16.
-					if( temps.Count >= 16 ) {
+					if( temps.Count >= nMAXMESSAGE ) {
 						temps.RemoveAt( 0 );
 					}
 					temps.Add( comboBox_InstructionMessage.Text );
@@ -767,7 +767,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 				int count = 0;
 				foreach( string ins in temps ) {
-					if( count >= 16 ) {
+					if( count >= nMAXMESSAGE ) {
 						break;
 					}
 					xmlWriter.WriteElementString( XML_TAG_MESSAGE, ins );
