@@ -309,7 +309,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 {
                     return;
                 }
-                checkAuthentication();//21333:認証設定対応
+                checkAuthentication();//認証設定対応
                 getLoginUser();
                 if (!checkAccessCondition(false, true))
                 {
@@ -622,19 +622,19 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
         #region | Event Handlers (Help) |
         /// <summary>
-        /// 20287：ヘルプページ遷移対応
+        /// ヘルプページ遷移対応
         /// Handles the Click event of the button_Help control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void button_Help_Click(object sender, EventArgs e)
         {
-            showHELP();//20287：ヘルプページ遷移対応
+            showHELP();//ヘルプページ遷移対応
         }
 
         /// <summary>
         /// Handles the KeyDown event of the FrontPanelTemplateDlg control.
-        /// 20287：ヘルプページ遷移対応
+        /// ヘルプページ遷移対応
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.Windows.Forms.KeyEventArgs"/> instance containing the event data.</param>
@@ -648,7 +648,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         }
 
         /// <summary>
-        /// 20287：ヘルプページ遷移対応
+        /// ヘルプページ遷移対応
         /// </summary>
         private void showHELP()
         {
