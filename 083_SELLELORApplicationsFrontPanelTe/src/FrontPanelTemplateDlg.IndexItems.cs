@@ -412,7 +412,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             logger.Debug("FrontPanelTemplateDlg : button_DataListUP_Click() was called...");
             String itemName = null;
             int itemCategory = -1;
-            string itemMassage = null;
+            string itemMessage = null;
             int listnum = -1;
             int AttributeChange = -1;
             try
@@ -424,7 +424,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     listnum = this.dataGridView_WorkflowDataList.SelectedRows[0].Index;
                     itemName = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[0].Value.ToString();
                     itemCategory = Convert.ToInt32(this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[1].Value);
-                    itemMassage = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
+                    itemMessage = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
                     AttributeChange = Convert.ToInt32(this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value);
                 }
                 else
@@ -451,7 +451,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 this.dataGridView_WorkflowDataList.Rows[listnum].Cells[3].Value = this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[3].Value.ToString().Clone();
                 this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[0].Value = itemName;
                 this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[1].Value = itemCategory;
-                this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[2].Value = itemMassage;
+                this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[2].Value = itemMessage;
                 this.dataGridView_WorkflowDataList.Rows[listnum - 1].Cells[3].Value = AttributeChange;
                 // The moved entry is reselected so repeated clicks keep moving the same item. The
                 // selection handler is called directly to reload the editor from the new position.
@@ -475,7 +475,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             logger.Debug("FrontPanelTemplateDlg : button_DataListDown_Click() was called...");
             String itemName = null;
             int itemCategory = -1;
-            string itemMassage = null;
+            string itemMessage = null;
             int listnum = -1;
             int AttributeChange = -1;
             try
@@ -485,7 +485,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     listnum = this.dataGridView_WorkflowDataList.SelectedRows[0].Index;
                     itemName = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[0].Value.ToString();
                     itemCategory = Convert.ToInt32(this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[1].Value);
-                    itemMassage = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
+                    itemMessage = this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
                     AttributeChange = Convert.ToInt32(this.dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value);
                 }
                 else
@@ -507,7 +507,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 this.dataGridView_WorkflowDataList.Rows[listnum].Cells[3].Value = this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[3].Value.ToString().Clone();
                 this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[0].Value = itemName;
                 this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[1].Value = itemCategory;
-                this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[2].Value = itemMassage;
+                this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[2].Value = itemMessage;
                 this.dataGridView_WorkflowDataList.Rows[listnum + 1].Cells[3].Value = AttributeChange;
 
                 foreach (DataGridViewRow r in this.dataGridView_WorkflowDataList.SelectedRows)

@@ -328,45 +328,45 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 this.textBox_IndexItemName.Text = "";
                 foreach(WorkflowSettingsValue.WorkflowData wfData in wfValue.WorkFlowList){
                     // An unknown category is shown as index 0.
-                    int ndp_indexCategary = 0;
+                    int categoryIndex = 0;
                     switch(wfData.indexCategory)
                     {
                         case WorkflowSettingsValue.IndexCategory.ITEM_CATEGORY_PATIENTNAME:
-                            ndp_indexCategary = 0;
+                            categoryIndex = 0;
                             break;
                         case WorkflowSettingsValue.IndexCategory.ITMEM_CATEGORY_PATIENTID1:
-                            ndp_indexCategary = 1;
+                            categoryIndex = 1;
                             break;
                         case WorkflowSettingsValue.IndexCategory.ITEM_CATEGORY_ACCESSIONNO:
-                            ndp_indexCategary = 2;
+                            categoryIndex = 2;
                             break;
                         case WorkflowSettingsValue.IndexCategory.ITEM_CATEGORY_TEXT:
-                            ndp_indexCategary = 3;
+                            categoryIndex = 3;
                             break;
                         default:
-                            ndp_indexCategary = 0;
+                            categoryIndex = 0;
                             break;
                     }
 
                     // Instruction flags are bit-combined: 1 means multiple selection, 16 means
                     // must select, and nNEWITEM means new item. For example, multiple plus
                     // must-select gives 17.
-                    int ndp_instructionMessage = 0;
+                    int attributes = 0;
                     if(wfData.bMultipleSelected == WorkflowSettingsValue.OnOff.ON)
                     {
-                        ndp_instructionMessage |= nMULTIPLE;
+                        attributes |= nMULTIPLE;
                     }
 
                     if(wfData.bMustSelect == WorkflowSettingsValue.OnOff.ON)
                     {
-                        ndp_instructionMessage |= nUSERMUST;
+                        attributes |= nUSERMUST;
                     }
 
                     if(wfData.bNewItem == WorkflowSettingsValue.OnOff.ON)
                     {
-                        ndp_instructionMessage |= nNEWITEM;
+                        attributes |= nNEWITEM;
                     }
-                    this.workflowSettingsDataSet.DataTable2.AddDataTable2Row(wfData.sItemName, ndp_indexCategary, wfData.sInstructionMessage, ndp_instructionMessage);
+                    this.workflowSettingsDataSet.DataTable2.AddDataTable2Row(wfData.sItemName, categoryIndex, wfData.sInstructionMessage, attributes);
 
           			// Hashtable.Add throws on an existing key, so a repeated item name replaces
           			// the earlier entry. DataTable2 still gets one row for each occurrence.

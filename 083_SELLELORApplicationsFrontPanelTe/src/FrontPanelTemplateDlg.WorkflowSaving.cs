@@ -732,7 +732,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 		{
 			logger.Debug("FrontPanelTemplateDlg : saveComboListData() was called...");
 
-			List< string > temps = new List< string >();
+			List< string > userMessages = new List< string >();
 			XmlTextWriter xmlWriter = null;
 
 			try {
@@ -742,20 +742,20 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					fs.Close();
 				}else {
 					for( int i = 4; i < comboBox_InstructionMessage.Items.Count; i++ ) {
-						temps.Add( comboBox_InstructionMessage.Items[i].ToString() );
+						userMessages.Add( comboBox_InstructionMessage.Items[i].ToString() );
 					}
 				}
 
 				// Kept so the typed entry can be put back after updateComboMessage.
 				string text = comboBox_InstructionMessage.Text;
 
-				if(( comboBox_InstructionMessage.Text != "" ) && ( !comboBox_InstructionMessage.Items.Contains( comboBox_InstructionMessage.Text ) ) && ( !temps.Contains( comboBox_InstructionMessage.Text ) ) ) {
+				if(( comboBox_InstructionMessage.Text != "" ) && ( !comboBox_InstructionMessage.Items.Contains( comboBox_InstructionMessage.Text ) ) && ( !userMessages.Contains( comboBox_InstructionMessage.Text ) ) ) {
 					// At 16 entries the oldest is dropped before appending, so the count stays at
 					// 16.
-					if( temps.Count >= nMAXMESSAGE ) {
-						temps.RemoveAt( 0 );
+					if( userMessages.Count >= nMAXMESSAGE ) {
+						userMessages.RemoveAt( 0 );
 					}
-					temps.Add( comboBox_InstructionMessage.Text );
+					userMessages.Add( comboBox_InstructionMessage.Text );
 				}
 
 				xmlWriter = new XmlTextWriter( sFileName, Encoding.UTF8 );
@@ -766,7 +766,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				xmlWriter.WriteStartElement( XML_TAG_MESSAGEINFO );
 
 				int count = 0;
-				foreach( string ins in temps ) {
+				foreach( string ins in userMessages ) {
 					if( count >= nMAXMESSAGE ) {
 						break;
 					}

@@ -483,20 +483,20 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 		private void button_itemUP_Click(object sender, EventArgs e) {
 			logger.Debug("FrontPanelTemplateDlg : button_itemUP_Click() was called...");
 			try {
-				string sTemp_ = null;
-				int nIndex_ = -1;
+				string selectedItem = null;
+				int selectedIndex = -1;
 				// With fewer than two rows there is nothing to swap.
 				if (workflowSettingsDataSet.DataTable3.Rows.Count > 1) {
 
-					nIndex_ = this.dataGridView_ItemList.SelectedRows[0].Index;
-					sTemp_ = (string)dataGridView_ItemList.SelectedRows[0].Cells[0].Value;
+					selectedIndex = this.dataGridView_ItemList.SelectedRows[0].Index;
+					selectedItem = (string)dataGridView_ItemList.SelectedRows[0].Cells[0].Value;
 
 				} else {
 					return;
 				}
 
 				// top select
-				if (nIndex_ == 0) {
+				if (selectedIndex == 0) {
 					return;
 				}
 
@@ -504,11 +504,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 				dataGridView_ItemList.Columns[0].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
 				// The move swaps the cell values and leaves the rows in place. The selection
 				// therefore has to move to the neighbouring index to follow the moved item.
-				dataGridView_ItemList.Rows[nIndex_].Cells[0].Value = dataGridView_ItemList.Rows[nIndex_ - 1].Cells[0].Value.ToString().Clone();
-				dataGridView_ItemList.Rows[nIndex_ - 1].Cells[0].Value = sTemp_;
+				dataGridView_ItemList.Rows[selectedIndex].Cells[0].Value = dataGridView_ItemList.Rows[selectedIndex - 1].Cells[0].Value.ToString().Clone();
+				dataGridView_ItemList.Rows[selectedIndex - 1].Cells[0].Value = selectedItem;
 
 				dataGridView_ItemList.ClearSelection();
-				dataGridView_ItemList.Rows[nIndex_ - 1].Selected = true;
+				dataGridView_ItemList.Rows[selectedIndex - 1].Selected = true;
 				// Refreshes the text box from the newly selected row.
 				dataGridView_ItemList_Click(sender, e);
 
@@ -522,14 +522,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 		private void button_itemDown_Click(object sender, EventArgs e) {
 			logger.Debug("FrontPanelTemplateDlg : button_itemDown_Click() was called...");
 
-			string sTemp_ = null;
-			int nIndex_ = -1;
+			string selectedItem = null;
+			int selectedIndex = -1;
 
 			try {
 				if (workflowSettingsDataSet.DataTable3.Rows.Count > 1) {
 
-					nIndex_ = this.dataGridView_ItemList.SelectedRows[0].Index;
-					sTemp_ = (string)dataGridView_ItemList.SelectedRows[0].Cells[0].Value;
+					selectedIndex = this.dataGridView_ItemList.SelectedRows[0].Index;
+					selectedItem = (string)dataGridView_ItemList.SelectedRows[0].Cells[0].Value;
 
 				} else {
 					return;
@@ -537,19 +537,19 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 
 				// The last row has index Count - 1 and cannot move down; with 5 rows, index 4 is
 				// the bottom.
-				if (nIndex_ >= workflowSettingsDataSet.DataTable3.Rows.Count - 1) {
+				if (selectedIndex >= workflowSettingsDataSet.DataTable3.Rows.Count - 1) {
 					return;
 				}
 
 				dataGridView_ItemList.Columns[0].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
-				dataGridView_ItemList.Rows[nIndex_].Cells[0].Value = dataGridView_ItemList.Rows[nIndex_ + 1].Cells[0].Value.ToString().Clone();
-				dataGridView_ItemList.Rows[nIndex_ + 1].Cells[0].Value = sTemp_;
+				dataGridView_ItemList.Rows[selectedIndex].Cells[0].Value = dataGridView_ItemList.Rows[selectedIndex + 1].Cells[0].Value.ToString().Clone();
+				dataGridView_ItemList.Rows[selectedIndex + 1].Cells[0].Value = selectedItem;
 
 				foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in dataGridView_ItemList.SelectedRows) {
 					dataGridViewRow.Selected = false;
 				}
 
-				dataGridView_ItemList.Rows[nIndex_ + 1].Selected = true;
+				dataGridView_ItemList.Rows[selectedIndex + 1].Selected = true;
 				dataGridView_ItemList_Click(sender, e);
 
 			} catch (Exception ex) {
