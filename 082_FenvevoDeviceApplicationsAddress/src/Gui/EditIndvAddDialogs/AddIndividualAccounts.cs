@@ -320,34 +320,33 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
       {
         List<AccountContent> accountContentList = new List<AccountContent>();
         // Walks backwards so RemoveAt does not shift entries not yet visited.
-        for (int index1 = currentSelectedAccounts.Count - 1; index1 >= 0; --index1)
+        for (int index = currentSelectedAccounts.Count - 1; index >= 0; --index)
         {
-          int index2 = index1;
-          if (!new B1Cheker(32, true, null).CheckValue(currentSelectedAccounts[index2].AccountName) ||
-              !new SubnameChecker().CheckValue(currentSelectedAccounts[index2].AccountSubName))
+          if (!new B1Cheker(32, true, null).CheckValue(currentSelectedAccounts[index].AccountName) ||
+              !new SubnameChecker().CheckValue(currentSelectedAccounts[index].AccountSubName))
           {
-            accountContentList.Add(currentSelectedAccounts[index2]);
-            currentSelectedAccounts.RemoveAt(index2);
+            accountContentList.Add(currentSelectedAccounts[index]);
+            currentSelectedAccounts.RemoveAt(index);
           }
         }
         if (accountContentList.Count != 0)
         {
-          string text1 = LocalizeManager.GetLocalized("cannotAddAccountCharactersType");
+          string message = LocalizeManager.GetLocalized("cannotAddAccountCharactersType");
           using (List<AccountContent>.Enumerator enumerator = accountContentList.GetEnumerator())
           {
             while (enumerator.MoveNext())
             {
               AccountContent current = enumerator.Current;
               // The subname appears in each line only when the locale supports subnames.
-              text1 = text1 + Environment.NewLine + (!LocaleChecker.IsSubnameAvailable ? string.Format(null, LocalizeManager.GetLocalized("accountInfo"), current.AccountId, current.AccountName) : string.Format(null, LocalizeManager.GetLocalized("accountInfoJapanese"), current.AccountId, current.AccountName, current.AccountSubName));
+              message = message + Environment.NewLine + (!LocaleChecker.IsSubnameAvailable ? string.Format(null, LocalizeManager.GetLocalized("accountInfo"), current.AccountId, current.AccountName) : string.Format(null, LocalizeManager.GetLocalized("accountInfoJapanese"), current.AccountId, current.AccountName, current.AccountSubName));
             }
           }
           // Hand icon when nothing valid remains and the dialog stays open. Exclamation when the
           // rest is accepted and processing continues.
           if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
-            MessageBox.Show(text1, this.Text, MessageBoxButtons.OK, currentSelectedAccounts.Count == 0 ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            MessageBox.Show(message, this.Text, MessageBoxButtons.OK, currentSelectedAccounts.Count == 0 ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
           else
-            MessageBox.Show(text1, this.Text, MessageBoxButtons.OK, currentSelectedAccounts.Count == 0 ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, this.Text, MessageBoxButtons.OK, currentSelectedAccounts.Count == 0 ? MessageBoxIcon.Hand : MessageBoxIcon.Exclamation);
           if (currentSelectedAccounts.Count == 0)
             return;
         }
