@@ -88,7 +88,7 @@ namespace Fenvevo.Device.Applications.BackupRestore.Gui.WizardSteps
 
         private bool CheckedRestoreList()
         {
-            var flag = false;
+            var anyChecked = false;
 
             IEnumerable<Control> allCheckBoxControls = GetAllCheckBoxControls(this);
 
@@ -105,12 +105,12 @@ namespace Fenvevo.Device.Applications.BackupRestore.Gui.WizardSteps
 
 
                     backupTypeList.Add(backupTypeTemp);
-                    flag = true;
+                    anyChecked = true;
 
                 }
 
             }
-            return flag;
+            return anyChecked;
         }
 
         private bool isIABSupported()
