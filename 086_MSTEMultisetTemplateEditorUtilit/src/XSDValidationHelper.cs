@@ -23,18 +23,18 @@ namespace MSTE.MultisetTemplateEditorUtilites
             // yielding no entries returns true since 0 == 0.
             List<string> list = processFile(fileName);
             validationResults = new Dictionary<AllXSDSchems, List<string>>();
-            int num = 0;
+            int validCount = 0;
             foreach (string xmlFilename in list)
             {
-                Dictionary<AllXSDSchems, List<string>> validationResults2;
-                if (ValidateXml(xmlFilename, out validationResults2))
+                Dictionary<AllXSDSchems, List<string>> fileResults;
+                if (ValidateXml(xmlFilename, out fileResults))
                 {
-                    num++;
+                    validCount++;
                     continue;
                 }
-                validationResults = validationResults2;
+                validationResults = fileResults;
             }
-            return num == list.Count;
+            return validCount == list.Count;
         }
 
         private static List<string> processFile(string fileName)
@@ -71,23 +71,23 @@ namespace MSTE.MultisetTemplateEditorUtilites
                 {
                     // Entry names containing ".." or rooted paths can resolve outside the temp
                     // folder; those entries are skipped rather than written.
-                    string text = Path.GetFullPath(Path.GetTempPath() + nextEntry.Name);
-                    if (!text.StartsWith(tempPath, StringComparison.OrdinalIgnoreCase))
+                    string entryPath = Path.GetFullPath(Path.GetTempPath() + nextEntry.Name);
+                    if (!entryPath.StartsWith(tempPath, StringComparison.OrdinalIgnoreCase))
                     {
                         continue;
                     }
-                    list.Add(text);
-                    FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write);
+                    list.Add(entryPath);
+                    FileStream fileStream = new FileStream(entryPath, FileMode.Create, FileAccess.Write);
                     // Copies the current entry in 4 KB chunks until Read returns 0, the end of
                     // that entry.
-                    byte[] array = new byte[4096];
-                    int num;
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
                     do
                     {
-                        num = zipInputStream.Read(array, 0, array.Length);
-                        fileStream.Write(array, 0, num);
+                        bytesRead = zipInputStream.Read(buffer, 0, buffer.Length);
+                        fileStream.Write(buffer, 0, bytesRead);
                     }
-                    while (num > 0);
+                    while (bytesRead > 0);
                     fileStream.Close();
                 }
             }
@@ -143,13 +143,13 @@ namespace MSTE.MultisetTemplateEditorUtilites
                     {
                         // The document is reloaded for each schema so schemas added for one pass
                         // never mix into the next.
-                        using (FileStream input = new FileStream(xmlFilename, FileMode.Open, FileAccess.Read))
+                        using (FileStream xmlStream = new FileStream(xmlFilename, FileMode.Open, FileAccess.Read))
                         {
-                            xmlDocument.Load(input);
+                            xmlDocument.Load(xmlStream);
                         }
-                        using (FileStream input2 = new FileStream(xSDSchemaPath, FileMode.Open, FileAccess.Read))
+                        using (FileStream schemaStream = new FileStream(xSDSchemaPath, FileMode.Open, FileAccess.Read))
                         {
-                            xmlSchema = XmlSchema.Read(input2, validationEventHandler);
+                            xmlSchema = XmlSchema.Read(schemaStream, validationEventHandler);
                         }
                         xmlDocument.Schemas.Add(xmlSchema);
                         // Included schemas are resolved relative to the main schema's folder and
@@ -157,9 +157,9 @@ namespace MSTE.MultisetTemplateEditorUtilites
                         foreach (XmlSchemaInclude xmlSchemaInclude in xmlSchema.Includes)
                         {
                             xmlSchema = new XmlSchema();
-                            using (FileStream input3 = new FileStream(Path.GetDirectoryName(xSDSchemaPath) + "\\" + xmlSchemaInclude.SchemaLocation, FileMode.Open, FileAccess.Read))
+                            using (FileStream includeStream = new FileStream(Path.GetDirectoryName(xSDSchemaPath) + "\\" + xmlSchemaInclude.SchemaLocation, FileMode.Open, FileAccess.Read))
                             {
-                                xmlSchema = XmlSchema.Read(input3, validationEventHandler);
+                                xmlSchema = XmlSchema.Read(includeStream, validationEventHandler);
                             }
                             xmlDocument.Schemas.Add(xmlSchema);
                         }
