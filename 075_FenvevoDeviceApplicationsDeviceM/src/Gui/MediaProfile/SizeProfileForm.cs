@@ -228,13 +228,13 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Gui.MediaProfile
 
         private void FillSizeProfileList()
         {
-            foreach (var obj in sizeProfileList)
+            foreach (var sizeProfile in sizeProfileList)
             {
                 loadedCount++;
                 // Cells are added in column order: the name, then Dimension_x. The progress
                 // position advances after each row.
-                dataGridViewSizeProfile.Rows.Add(obj.SizeProfileAttribute.Size_list,obj.SizeProfileAttribute.Dimension_x);
-                _profileListName.Add(obj.SizeProfileAttribute.Size_list);
+                dataGridViewSizeProfile.Rows.Add(sizeProfile.SizeProfileAttribute.Size_list,sizeProfile.SizeProfileAttribute.Dimension_x);
+                _profileListName.Add(sizeProfile.SizeProfileAttribute.Size_list);
                 progress.SetProgressPosition(loadedCount);
             }
         }
