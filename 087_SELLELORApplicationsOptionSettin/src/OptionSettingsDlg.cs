@@ -383,8 +383,8 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                     if (OptionSettings.Regident == false)
                     {
                         //前回からチェックしてなければ設定する
-                        object obj = rKey.GetValue(Application.ProductName);
-                        if (obj == null)
+                        object runValue = rKey.GetValue(Application.ProductName);
+                        if (runValue == null)
                         {
                             rKey.SetValue(Application.ProductName, Application.ExecutablePath);
                         }
@@ -395,8 +395,8 @@ namespace SELLELOR.Applications.OptionSettings.GUI
                     if (OptionSettings.Regident == true)
                     {
                         //前回の設定にチェックが有ったなら解除する
-                        object obj = rKey.GetValue(Application.ProductName);
-                        if (obj != null)
+                        object runValue = rKey.GetValue(Application.ProductName);
+                        if (runValue != null)
                         {
                             rKey.DeleteValue(Application.ProductName);
                         }
