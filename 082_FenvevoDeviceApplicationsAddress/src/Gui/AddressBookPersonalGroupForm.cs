@@ -753,7 +753,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     {
                         break;
                     }
-                    int num = row.Number;
+                    int recordNumber = row.Number;
                     string messageTemplate = string.Empty;
                     try
                     {
@@ -765,11 +765,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                         if (!row.IsGroup)
                         {
-                            _controller.RemoveIndvPersonalRecord(num, _indvID);
+                            _controller.RemoveIndvPersonalRecord(recordNumber, _indvID);
                         }
                         else
                         {
-                            _controller.RemoveIndvGroupRecord(num, _indvID);
+                            _controller.RemoveIndvGroupRecord(recordNumber, _indvID);
                         }
 
                         // The local row is removed before Submit reports success. A failed device
