@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         private int _currentCellRowIndex = -1;
 
         private UILoaderSyncObject loaderSyncObject = new UILoaderSyncObject();
-        private int mm = 100;
+        private int loadSleepCounter = 100;
 
         private Dictionary<string, FilterItem> filterItems = new Dictionary<string, FilterItem>();
 
@@ -344,7 +344,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     progress.SetLoadingStyle(ProgressLoadingStyle.ProgressUndefined);
 
                     _indvAddCount = loadedCount = 0;
-                    mm = doApplicationEventsCounterMax;
+                    loadSleepCounter = doApplicationEventsCounterMax;
 
                     progress.SetLoadingStyle(ProgressLoadingStyle.ProgressDefined);
                     _controller.LoadIndividualDataViaCallBack(OperationResultDelegate);
@@ -424,14 +424,14 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     {
                         if (opResultDescription.Param is IndvAddressValue)
                         {
-                            // mm starts at doApplicationEventsCounterMax, so the first record
+                            // loadSleepCounter starts at doApplicationEventsCounterMax, so the first record
                             // pauses at once. After that the loader sleeps 50 ms once every 100
                             // records, which lets the UI thread drain the queued BeginInvoke
                             // updates.
-                            mm += 1;
-                            if (mm >= doApplicationEventsCounterMax)
+                            loadSleepCounter += 1;
+                            if (loadSleepCounter >= doApplicationEventsCounterMax)
                             {
-                                mm = 0;
+                                loadSleepCounter = 0;
                                 Thread.Sleep(50);
                             }
 

@@ -177,7 +177,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         /// Counter for throttling the loading callback. LoadAllViaEvents sets it to
         /// doApplicationEventsCounterMax, so the first loaded item already causes a sleep.
         /// </summary>
-        private int mm = 100;
+        private int loadSleepCounter = 100;
 
         #endregion
 
@@ -417,7 +417,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                     #endregion
 
-                    mm = doApplicationEventsCounterMax; // its to only do a sleep
+                    loadSleepCounter = doApplicationEventsCounterMax; // its to only do a sleep
 
 
                   
@@ -500,10 +500,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                             // Sleeps 50 ms every 100 items so BeginInvoke calls do not flood the
                             // UI thread. Example: 250 items give sleeps before items 1, 101 and
                             // 201.
-                            mm++;
-                            if (mm >= doApplicationEventsCounterMax)
+                            loadSleepCounter++;
+                            if (loadSleepCounter >= doApplicationEventsCounterMax)
                             {
-                                mm = 0;
+                                loadSleepCounter = 0;
                                 Thread.Sleep(50);
                             }
 

@@ -363,7 +363,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     progress.SetProgressMax(_totalCount);
                     progress.SetProgressPosition(loadedCount);
 
-                    mm = doApplicationEventsCounterMax;
+                    loadSleepCounter = doApplicationEventsCounterMax;
 
                     // Records arrive through OperationResultDelegate. Only GETADDRESSES results
                     // whose Param is a personal or group value are counted and added.
@@ -424,13 +424,13 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         if (subResult.Param is IndvPersonalAddressValue ||
                             subResult.Param is IndvGroupAddressValue)
                         {
-                            // Throttles the callback thread. mm starts at 100 (set before
+                            // Throttles the callback thread. loadSleepCounter starts at 100 (set before
                             // loading), so the first record triggers a 50 ms sleep and then every
                             // further 100th one does. That means records 1, 101, 201 and so on.
-                            mm ++;
-                            if (mm >= doApplicationEventsCounterMax)
+                            loadSleepCounter ++;
+                            if (loadSleepCounter >= doApplicationEventsCounterMax)
                             {
-                                mm = 0;
+                                loadSleepCounter = 0;
                                 Thread.Sleep(50);
                             }
 
@@ -622,7 +622,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 dataGridViewCopyAddressBook.Sort(dataGridViewCopyAddressBook.Columns["numberDataGridViewTextBoxColumn"], ListSortDirection.Ascending);
         }
 
-        private int mm = 100;
+        private int loadSleepCounter = 100;
         private void ProgressCanceled(object sender, EventArgs e)
         {
             CancelLoading();
