@@ -63,7 +63,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         private int _currentCellRowIndex = -1;
 
         private UILoaderSyncObject loaderSyncObject = new UILoaderSyncObject();
-        private int loadSleepCounter = 100;
+        private int loadSleepCounter = doApplicationEventsCounterMax;
 
         private Dictionary<string, FilterItem> filterItems = new Dictionary<string, FilterItem>();
 

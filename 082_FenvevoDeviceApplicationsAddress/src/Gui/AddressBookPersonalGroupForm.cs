@@ -177,7 +177,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
         /// Counter for throttling the loading callback. LoadAllViaEvents sets it to
         /// doApplicationEventsCounterMax, so the first loaded item already causes a sleep.
         /// </summary>
-        private int loadSleepCounter = 100;
+        private int loadSleepCounter = doApplicationEventsCounterMax;
 
         #endregion
 

@@ -622,7 +622,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 dataGridViewCopyAddressBook.Sort(dataGridViewCopyAddressBook.Columns["numberDataGridViewTextBoxColumn"], ListSortDirection.Ascending);
         }
 
-        private int loadSleepCounter = 100;
+        private int loadSleepCounter = doApplicationEventsCounterMax;
         private void ProgressCanceled(object sender, EventArgs e)
         {
             CancelLoading();
