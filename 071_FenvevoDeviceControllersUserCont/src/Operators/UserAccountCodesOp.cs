@@ -61,8 +61,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
         /// <returns>Кол-во счетчиков.</returns>
         private int GetAccountCount()
         {
-            var result = SendGetIntMessage(KEY_ACNT_NUMBER);
-            return result;
+            return SendGetIntMessage(KEY_ACNT_NUMBER);
         }
 
         /// <summary>
@@ -72,8 +71,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
         /// <returns>Код счетчика.</returns>
         private string GetAccountCode(int index)
         {
-            var result = SendGetMessage(KEY_ACNT_CODE, index);
-            return result;
+            return SendGetMessage(KEY_ACNT_CODE, index);
         }
 
         /// <summary>
@@ -83,8 +81,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
         /// <returns>Имя счетчика.</returns>
         private string GetAccountName(int index)
         {
-            var result = SendGetMessage(KEY_ACNT_NAME, index);
-            return result;
+            return SendGetMessage(KEY_ACNT_NAME, index);
         }
 
         #endregion

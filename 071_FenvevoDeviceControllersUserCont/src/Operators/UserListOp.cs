@@ -157,8 +157,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 			string additionalCode = userModel.IsAccountCodeSupported() ? SendGetMessage(USER_ACCOUNT_CODE, index) : "N/A";
 			string kana = userModel.IsNameKanaSupported() ? SendGetMessage(USER_NAME_KANA, index) : "N/A";
 
-			UserValue user = new UserValue(name, login, password, email, authority, additionalCode, kana);
-			return user;
+			return new UserValue(name, login, password, email, authority, additionalCode, kana);
 		}
 
 		private bool IsUserUsed(int index)

@@ -126,8 +126,7 @@ namespace Fenvevo.Device.Controllers.UserController.Operators
 			{
 				throw new ArgumentException("key");
 			}
-			string oid = mibDictionary[key];
-			return oid;
+			return mibDictionary[key];
 		}
 		#endregion
 
