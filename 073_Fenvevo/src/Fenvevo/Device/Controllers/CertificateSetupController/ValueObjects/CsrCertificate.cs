@@ -138,8 +138,7 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController.ValueObjects
             // Skip 29 the beginning, read modulus for 128 bytes (RSA 1024 key)
             string hexString = BitConverter.ToString(pDer).Replace("-", "");
             string hexTest = hexString.Substring(58, 256);
-            byte[] test = StringHexToByteArray(hexTest);
-            return test;
+            return StringHexToByteArray(hexTest);
 
         }
 
