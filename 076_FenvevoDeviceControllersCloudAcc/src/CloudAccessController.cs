@@ -416,8 +416,7 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 
 		private bool ValidateCloudAccessConnection(CloudAccessObj person)
 		{
-			bool retVal = true;
-			return retVal;
+			return true;
 		}
 
 
