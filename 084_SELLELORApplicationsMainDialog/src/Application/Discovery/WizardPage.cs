@@ -131,8 +131,7 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
 		protected WizardDialog GetWizard()
 		{
 			// The wizard will always be the parent
-			WizardDialog wizard = (WizardDialog)this.ParentForm;
-			return wizard;
+			return (WizardDialog)this.ParentForm;
 		}
 		protected void EnableCancelButton(bool enableCancelButton)
 		{

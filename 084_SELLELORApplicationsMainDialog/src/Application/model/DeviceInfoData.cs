@@ -102,8 +102,7 @@ namespace SELLELOR.Applications.MainDialog.Application.model
 
 		Object Clone()
 			{
-				Object copy = MemberwiseClone();
-				return copy;
+				return MemberwiseClone();
 			}
 
 	    public bool UseLocalSettings
