@@ -124,7 +124,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 				{
 					bool retry = (bool)prms[1];
 				}
-				string str = null;
+				string errorMessage = null;
 
 				// Login runs inside the progress thread so the connection status appears in the
 				// progress window before the controller is built.
@@ -138,7 +138,7 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 					}
 					catch (Exception ex)
 					{
-						str = ex.Message;
+						errorMessage = ex.Message;
 					}
 				}
 				else
@@ -147,21 +147,21 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 					// the text, Cancel gives no text so the window just closes, and anything else
 					// falls back to a generic authentication error.
 					if (ps.Result is Exception)
-						str = (ps.Result as Exception).Message;
+						errorMessage = (ps.Result as Exception).Message;
 					else if (ps.Result is string)
-						str = ps.Result as string;
+						errorMessage = ps.Result as string;
 					else if ((ps.Result is DialogResult) && (DialogResult)ps.Result == DialogResult.Cancel)
-						str = null;
+						errorMessage = null;
 					else
-						str = LocalizeManager.GetLocalized("authenticationError");
+						errorMessage = LocalizeManager.GetLocalized("authenticationError");
 				}
 				// A null message closes the progress window quietly; otherwise the window stays
 				// open showing the error and the thread is marked as failed.
-				if (str == null)
+				if (errorMessage == null)
 					ps.CloseProgress();
 				else
 				{
-					ps.SendMessage(str, ProgressSenderIconList.noIcon);
+					ps.SendMessage(errorMessage, ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
@@ -201,23 +201,23 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 				string deviceId = prms[0] as string;
 				// This delegate casts prms[1] without a length check, so it needs both parameters.
 				bool retry = (bool)prms[1];
-				string str = null;
+				string errorMessage = null;
 
 				try
 				{
-					// Without retry, str stays null and the progress window just closes.
+					// Without retry, errorMessage stays null and the progress window just closes.
 					if (retry)
 					{
 						if (!GuiCheckLogin.Login(ps, deviceId, GuiCheckLogin.LoginLevel.Admin, LocalizeManager.GetLocalized("loginUserWindowCaption")))
 						{
 							if (ps.Result is Exception)
-								str = (ps.Result as Exception).Message;
+								errorMessage = (ps.Result as Exception).Message;
 							else if (ps.Result is string)
-								str = ps.Result as string;
+								errorMessage = ps.Result as string;
 							else if ((ps.Result is DialogResult) && (DialogResult)ps.Result == DialogResult.Cancel)
-								str = "Canceled";
+								errorMessage = "Canceled";
 							else
-								str = LocalizeManager.GetLocalized("authenticationError");
+								errorMessage = LocalizeManager.GetLocalized("authenticationError");
 						}
 						else
 						{
@@ -227,23 +227,23 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
 							}
 							catch
 							{
-								str = LocalizeManager.GetLocalized("authenticationError");
+								errorMessage = LocalizeManager.GetLocalized("authenticationError");
 							}
 						}
 					}
 				}
 				catch (Exception ex)
 				{
-					str = ex.Message;
+					errorMessage = ex.Message;
 				}
 
 				// "Canceled" is an internal marker for a cancelled admin login and is treated like
 				// success so the window closes without an error row.
-				if (str == null || str == "Canceled")
+				if (errorMessage == null || errorMessage == "Canceled")
 					ps.CloseProgress();
 				else
 				{
-					AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), str, ProgressSenderIconList.noIcon);
+					AddExtendedMessage(ps, deviceId, LocalizeManager.GetLocalized("connectingToDevice"), LocalizeManager.GetLocalized("Failed"), errorMessage, ProgressSenderIconList.noIcon);
 					ps.SetHeaderText(LocalizeManager.GetLocalized("Error"));
 					ps.ThreadFinished(false);
 				}
