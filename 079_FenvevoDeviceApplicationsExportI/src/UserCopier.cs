@@ -157,7 +157,7 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 			List<string> userNameList = new List<string>(new string[] { username });
 			List<string> userLoginList = new List<string>(new string[] { userlogin });
 			bool userNameExist = false;
-			int x = 0;
+			int longestRowLength = 0;
 			bool userLoginExist = false;
 			foreach (List<string> list in mappedList) {
 				if (list[0].Equals(username)) {
@@ -165,11 +165,11 @@ namespace Fenvevo.Device.Applications.ExportImportUsers {
 				} if (list[0].Equals(userlogin)) {
 					userLoginExist = true;
 				}
-				if (list.Count > x) {
-					x = list.Count;
+				if (list.Count > longestRowLength) {
+					longestRowLength = list.Count;
 				}
 			}
-			for (int i = 0; i < x; i++) {
+			for (int i = 0; i < longestRowLength; i++) {
 				if (!userNameExist) {
 					userNameList.Add(string.Empty);
 				} if (!userLoginExist) {
