@@ -2326,16 +2326,16 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
                 foreach (DataGridViewColumn column in columns)
                 {
-                    string s = null;
+                    string columnFilter = null;
                     if (column.ValueType == typeof(string))
                     {
-                        s = "([" + column.DataPropertyName + "] like '%" + text + "%')";
+                        columnFilter = "([" + column.DataPropertyName + "] like '%" + text + "%')";
                     }
                     else if (column.ValueType == typeof(int))
                     {
                         try
                         {
-                            s = "([" + column.DataPropertyName + "] = " + int.Parse(text) + ")";
+                            columnFilter = "([" + column.DataPropertyName + "] = " + int.Parse(text) + ")";
                         }
                         catch (FormatException)
                         {
@@ -2343,13 +2343,13 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(s))
+                    if (!string.IsNullOrEmpty(columnFilter))
                     {
                         if (!string.IsNullOrEmpty(filterString))
                         {
                             filterString += " or ";
                         }
-                        filterString += s;
+                        filterString += columnFilter;
                     }
                 }
 
