@@ -236,17 +236,17 @@ namespace SELLELOR.Applications.MainDialog
 						// the list is not added twice.
 						if(xnTarget.Name == "target")
 						{
-							string s = xnTarget.FirstChild.Value;
-							if(!alTargets.Contains(s))
+							string targetAddress = xnTarget.FirstChild.Value;
+							if(!alTargets.Contains(targetAddress))
 							{
-								alTargets.Add(s);
+								alTargets.Add(targetAddress);
 							}
 						}
 
 						if(xnTarget.Name == "range")
 						{
-							string s = xnTarget.InnerText;
-							string[] strArr = s.Split( '-' );
+							string rangeText = xnTarget.InnerText;
+							string[] strArr = rangeText.Split( '-' );
 							if(strArr.Length > 1)
 							{
 								SELLELOR.Applications.MainDialog.Application.Discovery.IPRange range = new SELLELOR.Applications.MainDialog.Application.Discovery.IPRange();
