@@ -240,15 +240,15 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 				}
 				else if ((addressBookModel.MaxPersonsInGroup - idLists[1].Count - idLists[2].Count - idLists[3].Count - idLists[0].Count - idLists[4].Count) <= 0)
 				{
-					string tmp_Message = LocalizeManager.GetLocalized("AbTotalMaxUsersInGroupReach");
-					tmp_Message = string.Format(tmp_Message, addressBookModel.MaxPersonsInGroup);
+					string groupFullMessage = LocalizeManager.GetLocalized("AbTotalMaxUsersInGroupReach");
+					groupFullMessage = string.Format(groupFullMessage, addressBookModel.MaxPersonsInGroup);
 					if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
 					{
-						MessageBox.Show(tmp_Message, LocalizeManager.GetLocalized("iab_message"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+						MessageBox.Show(groupFullMessage, LocalizeManager.GetLocalized("iab_message"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					}
 					else
 					{
-						MessageBox.Show(tmp_Message, LocalizeManager.GetLocalized("iab_message"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(groupFullMessage, LocalizeManager.GetLocalized("iab_message"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 										
 					break;
