@@ -570,7 +570,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         #endregion
 
         /*-----Method-------------------------------*/
-        #region Methodisti
+        #region Methods
         //Check the same settings in the list
         private bool checkUpdateMainList()
         {
