@@ -522,8 +522,8 @@ namespace SELLELOR.Applications.OptionSettings.GUI
             try
             {
                 // The help file path is relative to the application folder.
-                string s = AppDomain.CurrentDomain.BaseDirectory + resmgr.GetString("help_path");
-                Help.ShowHelp(this, s, HelpNavigator.Topic, "72160.html");
+                string filePath = AppDomain.CurrentDomain.BaseDirectory + resmgr.GetString("help_path");
+                Help.ShowHelp(this, filePath, HelpNavigator.Topic, "72160.html");
             }
             catch (Exception exc)
             {
