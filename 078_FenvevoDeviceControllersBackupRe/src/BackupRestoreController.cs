@@ -180,17 +180,17 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                                     {
                                         if (!pInfo.Name.Contains("Specified"))
                                         {
-                                            BackupType backupList = new BackupType();
+                                            BackupType backupType = new BackupType();
 
                                             // The row stores the display name, not the SOAP field
                                             // name. GetBackupTypes later matches on these same
                                             // display strings, so the two mappings must stay in
                                             // step.
-                                            backupList.BackupTypeValue = convertTargetDataName(pInfo.Name);
+                                            backupType.BackupTypeValue = convertTargetDataName(pInfo.Name);
                                             // A flag that is neither SETTING_ON nor SETTING_OFF
                                             // reads as false.
-                                            backupList.BackupTypeSpecified = convertToBool((ON_OFF_TYPE)pInfo.GetValue(BackupInfo, null));
-                                            backupTypeLists.Add(backupList);
+                                            backupType.BackupTypeSpecified = convertToBool((ON_OFF_TYPE)pInfo.GetValue(BackupInfo, null));
+                                            backupTypeLists.Add(backupType);
                                         }
                                         i++;
                                     }
