@@ -97,14 +97,14 @@ namespace Fenvevo.Device.Applications.BackupRestore.Gui.WizardSteps
             {
                 if (chb.CheckState == CheckState.Checked)
                 {
-                    var backupTypeTemp = new BackupType();
+                    var backupType = new BackupType();
                     // The checkbox Tag is sent as the backup type value, so each Tag must match a
                     // backup type name. A checkbox without a Tag would throw here.
-                    backupTypeTemp.BackupTypeValue = chb.Tag.ToString();
-                    backupTypeTemp.BackupTypeSpecified = true;
+                    backupType.BackupTypeValue = chb.Tag.ToString();
+                    backupType.BackupTypeSpecified = true;
 
 
-                    backupTypeList.Add(backupTypeTemp);
+                    backupTypeList.Add(backupType);
                     anyChecked = true;
 
                 }
