@@ -280,22 +280,22 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
             // numbers keep their relative order because the test is strictly less-than.
             for (int i = 0; i < (result.Count - 1); i++)
             {
-                CopyAddressBookDataSet.CopyAddressBookDataTableRow temp = result[i];
-                int imen = i;
+                CopyAddressBookDataSet.CopyAddressBookDataTableRow lowestRow = result[i];
+                int lowestIndex = i;
 
                 for (int j = i+1; j < result.Count; j++)
                 {
-                    if (result[j].Number < temp.Number)
+                    if (result[j].Number < lowestRow.Number)
                     {
-                        temp = result[j];
-                        imen =j;
+                        lowestRow = result[j];
+                        lowestIndex =j;
                     }
                 }
 
-                if (imen != i)
+                if (lowestIndex != i)
                 {
-                    result[imen] = result[i];
-                    result[i] = temp;
+                    result[lowestIndex] = result[i];
+                    result[i] = lowestRow;
                 }
 
             }
