@@ -368,10 +368,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     // entries.
                     List<IndvX509SmimeCertificateWrapper> certificates = new List<IndvX509SmimeCertificateWrapper>();
                     certificates.Add(cert);
-                    foreach (IndvX509SmimeCertificateWrapper temp in bindingSource)
+                    foreach (IndvX509SmimeCertificateWrapper existingCertificate in bindingSource)
                     {
-                        if (temp.Certificate != null)
-                            certificates.Add(temp);
+                        if (existingCertificate.Certificate != null)
+                            certificates.Add(existingCertificate);
                     }
                     statusResource = LocalizeManager.GetLocalized(uiController.ImportCertificate(this.id, certificates));
 
