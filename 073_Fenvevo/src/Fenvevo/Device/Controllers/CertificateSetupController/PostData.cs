@@ -113,8 +113,8 @@ namespace Fenvevo.Device.Controllers.CertificateSetupController
                                 // gives "image/png". With no dot the whole name is used; a name
                                 // ending in a dot gives an empty extension and no Content-Type
                                 // line.
-                                string[] tmp = item.FileName.Split('.');
-                                string ext = tmp[tmp.Length - 1];
+                                string[] nameParts = item.FileName.Split('.');
+                                string ext = nameParts[nameParts.Length - 1];
                                 if (!ext.Equals(string.Empty))
                                 {
                                     stringData.AppendLine("Content-Type: image/" + ext);
