@@ -148,7 +148,7 @@ namespace FunctionManagement.Controller.Snmp
 			// existing timeout is kept as it is (e.g. 2000 stays 2000 when minTimeout is 1500,
 			// 1000 becomes 1500). The finally block restores the saved value even when the timeout
 			// exception is thrown, so later calls on the shared target see the old wait.
-			int tmpTimeout = ((SnmpTarget)this.target).Timeout;
+			int savedTimeout = ((SnmpTarget)this.target).Timeout;
 			((SnmpTarget)this.target).Timeout = ((SnmpTarget)this.target).Timeout < minTimeout ? minTimeout : ((SnmpTarget)this.target).Timeout;
 			try
 			{
@@ -163,7 +163,7 @@ namespace FunctionManagement.Controller.Snmp
 			}
 			finally
 			{
-				((SnmpTarget)this.target).Timeout = tmpTimeout;
+				((SnmpTarget)this.target).Timeout = savedTimeout;
 			}
 
 		}
