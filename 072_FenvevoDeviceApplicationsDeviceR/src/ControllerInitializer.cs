@@ -172,8 +172,8 @@ namespace Fenvevo.Device.Applications.DeviceRemoteSettings
                                 // Reading the login params only checks that the primary connection
                                 // can still be reached after login; any exception is reported as
                                 // an authentication error.
-                                ConnectionInfo temp = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
-                                LoginParams lp = temp.getLoginParams();
+                                ConnectionInfo primaryConnection = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+                                LoginParams lp = primaryConnection.getLoginParams();
                             }
                             catch (Exception)
                             {
