@@ -692,8 +692,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     catch (Exception exp)
                     {
                         errorsCount++;
-                        string messTemp = LocalizeManager.GetLocalized("AbCopyErrorTemplate");
-                        progSender.SendMessage(string.Format(messTemp, shortInfo, exp.Message),
+                        string messageTemplate = LocalizeManager.GetLocalized("AbCopyErrorTemplate");
+                        progSender.SendMessage(string.Format(messageTemplate, shortInfo, exp.Message),
                                                   ProgressSenderIconList.error);
                     }
                     progSender.IncrementProgress();
