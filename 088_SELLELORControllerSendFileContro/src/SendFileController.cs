@@ -800,7 +800,7 @@ namespace SELLELOR.Controller.SendFileController
             {
                 MetaDataValue.InputData inputData = new MetaDataValue.InputData();
                 List<MetaDataValue.UserData> userInputData = new List<MetaDataValue.UserData>();
-                MetaDataValue.UserData tempUserInputData = new MetaDataValue.UserData();
+                MetaDataValue.UserData userInputItem = new MetaDataValue.UserData();
 
 
                 metaData = new MetaDataValue();
@@ -841,24 +841,24 @@ namespace SELLELOR.Controller.SendFileController
                             // Date entries are the ones whose sData stays null, and the date-range
                             // filter depends on that.
                             case XML_TAG_META_STRINGVALUE:
-                                tempUserInputData = new MetaDataValue.UserData();
-                                tempUserInputData.sData = reader.ReadString();
-                                userInputData.Add(tempUserInputData);
+                                userInputItem = new MetaDataValue.UserData();
+                                userInputItem.sData = reader.ReadString();
+                                userInputData.Add(userInputItem);
                                 break;
                             case XML_TAG_META_DATEVALUE:
-                                tempUserInputData = new MetaDataValue.UserData();
+                                userInputItem = new MetaDataValue.UserData();
                                 string sDateTimeString = reader.ReadString();
                                 CultureInfo format = new CultureInfo(sJapaneseFormat);
                                 // The date is parsed exactly as "yyyy/MM/dd HH:mm" with ja-JP
                                 // culture, for example "2020/01/31 09:05". Any other layout
                                 // throws, and the whole meta file is rejected.
-                                tempUserInputData.dateTime = DateTime.ParseExact(sDateTimeString, sDateTimeFormat, format);
-                                userInputData.Add(tempUserInputData);
+                                userInputItem.dateTime = DateTime.ParseExact(sDateTimeString, sDateTimeFormat, format);
+                                userInputData.Add(userInputItem);
                                 break;
                             case XML_TAG_META_NUMBERVALUE:
-                                tempUserInputData = new MetaDataValue.UserData();
-                                tempUserInputData.sData = reader.ReadString();
-                                userInputData.Add(tempUserInputData);
+                                userInputItem = new MetaDataValue.UserData();
+                                userInputItem.sData = reader.ReadString();
+                                userInputData.Add(userInputItem);
                                 break;
 
                             default:
