@@ -1611,36 +1611,36 @@ namespace SELLELOR.Controller.SendFileController
             try
             {
                 string sDirPath, sFileExt;
-                MonitoringFolderValue currentMointoing;
+                MonitoringFolderValue currentMonitoring;
                 sDirPath = Path.GetDirectoryName(sFilePath);
                 sFileExt = Path.GetExtension(sFilePath);
 
-                currentMointoing = null;
+                currentMonitoring = null;
                 MonitoringFolderSettings monitoringFolderObj = new MonitoringFolderSettings();
                 List<MonitoringFolderValue> monitoringFolderList = monitoringFolderObj.GetMonitoringFolderList();
                 foreach (MonitoringFolderValue monitoringFolderListValue in monitoringFolderList)
                 {
                     if (monitoringFolderListValue.FolderPath == sDirPath)
                     {
-                        currentMointoing = monitoringFolderListValue;
+                        currentMonitoring = monitoringFolderListValue;
                         break;
                     }
                 }
 
-                if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.IndividualSetting)
+                if (currentMonitoring.FilterInfo.filterType == MonitoringFolderValue.FilterType.IndividualSetting)
                 {
-                    foreach (string sFilter in currentMointoing.FilterInfo.sFilterList)
+                    foreach (string sFilter in currentMonitoring.FilterInfo.sFilterList)
                     {
-                        string sTempExt;
-                        sTempExt = "." + sFilter;
-                        if (sFileExt.ToUpper() == sTempExt.ToUpper())
+                        string sFilterExt;
+                        sFilterExt = "." + sFilter;
+                        if (sFileExt.ToUpper() == sFilterExt.ToUpper())
                         {
                             return true;
                         }
                     }
 
                 }
-                else if (currentMointoing.FilterInfo.filterType == MonitoringFolderValue.FilterType.Permit)
+                else if (currentMonitoring.FilterInfo.filterType == MonitoringFolderValue.FilterType.Permit)
                 {
                     return true;
                 }
