@@ -937,10 +937,10 @@ namespace SELLELOR.Controller.SoapController
                     ex.ResultCode = response.result.ToString(); 
                     throw ex;
                 }
-                List<SENDING_WORKFLOW_COMMON_ENTRY> work = new List<SENDING_WORKFLOW_COMMON_ENTRY>();
-                work.Add(response.sending_workflow_information);
+                List<SENDING_WORKFLOW_COMMON_ENTRY> commonEntries = new List<SENDING_WORKFLOW_COMMON_ENTRY>();
+                commonEntries.Add(response.sending_workflow_information);
                 workflowList = new List<WorkflowSettingsValue>();
-                GetWorkflowCommonDataListfromSoapData(work.ToArray(), ref workflowList);
+                GetWorkflowCommonDataListfromSoapData(commonEntries.ToArray(), ref workflowList);
             }
             catch (System.ServiceModel.FaultException fe)
             {
