@@ -246,14 +246,14 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         //checking hostPath restrictions
 
                         string host = selected.Substring(2);
-                        string path2 = "";
+                        string sharePath = "";
 
                         int index = host.IndexOf(NetworkPathSeparator);
                         // index > 0 requires a host before the first separator. "\\srv" with no
                         // share gives host "srv" and an empty path.
                         if (index > 0)
                         {
-                            path2 = host.Substring(index + 1);
+                            sharePath = host.Substring(index + 1);
                             host = host.Substring(0, index);
                         }
 
@@ -274,7 +274,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                             continue;
                         }
 
-                        if (tbSmbPath.MaxLength < path2.Length)
+                        if (tbSmbPath.MaxLength < sharePath.Length)
                         {
                             if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft == true)
                             {
@@ -290,7 +290,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         }
 
                         tbSmbHost.Text = host;
-                        tbSmbPath.Text = path2;
+                        tbSmbPath.Text = sharePath;
                         isOk = true;
                     }
                 }
