@@ -2014,11 +2014,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                             // Trims the name, suffix included, to the device's name field length.
                             // For example, with a limit of 16 a 20-character candidate keeps only
                             // its first 16 characters.
-                            int max1 = _model.IndividualAddressModel.Name.Length;
+                            int maxNameLength = _model.IndividualAddressModel.Name.Length;
 
-                            if (address.DisplayName.Length > max1)
+                            if (address.DisplayName.Length > maxNameLength)
                             {
-                                address.DisplayName = address.DisplayName.Substring(0, max1);
+                                address.DisplayName = address.DisplayName.Substring(0, maxNameLength);
                             }
 
                             progressHeader = string.Format(progressHeader, address.DisplayName);
