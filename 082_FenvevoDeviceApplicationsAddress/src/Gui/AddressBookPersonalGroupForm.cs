@@ -2808,7 +2808,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
         private void TsbOneTouchKeysClick(object sender, EventArgs e)
         {
-            OneTouchKey tuchKey = new OneTouchKey(
+            OneTouchKey oneTouchKeyForm = new OneTouchKey(
                 _controller,
                 indvValue, 
                 _deviceId, 
@@ -2817,7 +2817,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 _controller.IsFaxInstalled())
             { StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false };
 
-            tuchKey.ShowDialog(this);
+            oneTouchKeyForm.ShowDialog(this);
         }
 
         /// <summary>
@@ -2930,7 +2930,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                 return;
             }
 
-            OneTouchKey tuchKey = new OneTouchKey(
+            OneTouchKey oneTouchKeyForm = new OneTouchKey(
                 _controller,
                 indvValue, 
                 _deviceId,
@@ -2940,7 +2940,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 
             Destination destination = (Destination)toolMenuItem.Tag;
 
-            tuchKey.AddOneTouchKey(destination, EnableToolBar);
+            oneTouchKeyForm.AddOneTouchKey(destination, EnableToolBar);
         }
 
         /// <summary>
