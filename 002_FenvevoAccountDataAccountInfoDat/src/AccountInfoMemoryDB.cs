@@ -494,7 +494,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         DataColumn col = table.Columns[i];
                         string colName = col.ColumnName;
 
-                        // Bug #1266 changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
+                        // Changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
                         FieldInfo fieldInfo = accountObject.GetType().GetField(colName.Replace("_", ""), 
                             BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
 
@@ -570,7 +570,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     {
                         DataColumn col = CacheDataSet.Tables["ACC_DEVICE"].Columns[i];
                         string colName = col.ColumnName;
-                        // Bug #1266 changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
+                        // Changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
                         FieldInfo fieldInfo = devAccObject.GetType().GetField(colName.Replace("_", ""), 
                             BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
 
@@ -793,7 +793,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         DataColumn col = CacheDataSet.Tables["ACC_DEVICE"].Columns[i];
                         string colName = col.ColumnName;
 
-                        // Bug #1266 changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
+                        // Changed from proprty to field (.e.g .PROPERTY_STATUS to .PROPERTYSTATUS)
                         FieldInfo fieldInfo = devAcc.GetType().GetField(colName.Replace("_", ""),
                                                                        BindingFlags.Instance | BindingFlags.Public |
                                                                        BindingFlags.IgnoreCase);

@@ -6,7 +6,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
   /// <summary>
   /// modified from CommonDeviceProperties.MailTextBoxChecker
-  /// suited to new mail address check scheme(VU#95)
+  /// suited to new mail address check scheme
   /// (i.e, mail address should not be empty and should not begin or end with a space)
   /// </summary>
   public class UpdatedMailTextBoxCheker : TextBoxValueChecker

@@ -645,7 +645,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                         sourceList.Remove("JPEG");
                                     if (cmbScanColor.SelectedIndex == MonochromeIndex || !HcpdfSupport || (cmbScanColor.SelectedIndex == GrayscaleIndex && this.deviceGeneration == DeviceGeneration.v5))
                                         sourceList.Remove("High Compression PDF");
-                                    // JIRA#4631: Remove XPS in case of MONOCHROME
+                                    // Remove XPS in case of MONOCHROME
                                     if (cmbScanColor.SelectedIndex == MonochromeIndex)
                                     {
                                         if (!IsDeviceSupportXpsWithMonochrome())
@@ -947,7 +947,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                         {
                                             if (faxResProp != null) faxResProp.IsChanged = true;
 
-                                            // JIRA#3675 : Pickup previously selected item as much as possible
+                                            // Pickup previously selected item as much as possible
                                             if (cmbFaxResolution.ContainsLSItem(r)) cmbFaxResolution.SelectedLSItem = r;
                                             else
                                             {
@@ -988,7 +988,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                         {
                                             if (faxResProp != null) faxResProp.IsChanged = true;
 
-                                            // JIRA#3675 : Pickup previously selected item as much as possible
+                                            // Pickup previously selected item as much as possible
                                             if (cmbFaxResolution.ContainsLSItem(r)) cmbFaxResolution.SelectedLSItem = r;
                                             else
                                             {
@@ -1593,7 +1593,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             if (ocrTextRecProp != null && ocrTextRecProp.Value != null && ocrTextRecProp.Value.ToString().Equals(on)) isOCROn = true;
 
             bool isPDF = false;
-            //JIRA#3779:If File format setting is PDF or High Compression PDF, Select Type = OCR Automatic is enabled
+            //If File format setting is PDF or High Compression PDF, Select Type = OCR Automatic is enabled
             if (cmbFormat.SelectedLSString != null && cmbFormat.SelectedLSString.Contains("PDF")) isPDF = true;
 
             if (MultiSetStyle)
@@ -1601,7 +1601,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 PropertyEntity prop = GetPropertyById(20101);
                 if (prop.Access != PropertyEntity.PropertyAccess.NotSupported) // 20101
                 {
-                    //JIRA#3074 - Always enable OCR text recognition on multiload
+                    //Always enable OCR text recognition on multiload
                     isOCROn = true;
                     SetPropertyEnabled(20101, isPDF && isOCROn);
                 }

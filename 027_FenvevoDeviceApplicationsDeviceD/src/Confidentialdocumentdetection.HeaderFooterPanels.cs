@@ -113,7 +113,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 this.pnlDetectSensitivity18.Enabled = false;
             }
         }
-        // #12467.Setting to Language Panel Detailed  Strat
+        // Setting to Language Panel Detailed  Strat
         void SetHFTexttoDetectpanel(string lang)
         {
             // This chooses which of the header/footer checkboxes HF9 to HF16 are shown for the
@@ -752,7 +752,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             this.checkBoxConfidentialHF16.Checked = false;
             this.checkBoxConfidentialHF16.Hide();
         }
-        // #12467.Setting to Language Panel Detailed  End
+        // Setting to Language Panel Detailed  End
 
         /// <summary>
         /// Disables the panels on the tab

@@ -80,7 +80,6 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// <param name="property">Property entity to show.</param>
         protected override void RenderPropertyValue(PropertyEntity property)
         {
-              //Bug59342
              if( property.PropertyID == 5081 && property.Value != null)
              {
                  // Device gloss values "Low" and "High" are rewritten to the display values "Off"

@@ -470,7 +470,7 @@ namespace Fenvevo.Device.Applications.DeviceInfoExport
 
             // One Column element per exported column, so the widths line up with the cells.
             for (int i = 0; i < drColumns.Count; ++i)
-                st.Append("<Column ss:autoFitWidth=\"1\" ss:Width=\"100\">" + //autoFitWidth and Width need to be in this order (Bug 873)
+                st.Append("<Column ss:autoFitWidth=\"1\" ss:Width=\"100\">" + //autoFitWidth and Width need to be in this order
                             "</Column>");
 
             // Header row: every cell is typed String.

@@ -185,7 +185,6 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
 
                 EnableButtons();
             }
-			//bug#24167
 			else if (property.PropertyID == 
 				(long)DeviceIpFiltersIPv6SectionPropertyID.PROP_ID_THINPRINT_PORT)
 			{

@@ -402,7 +402,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
        /// </summary>
        private void ScheduledIntervalValueChanged(object sender, EventArgs e)
         {
-            // Work around for bug 12472
+            // Work around:
             // enable application button.
             PropertyEntity propEntity = GetPropertyById(PN_Maint_A_R_ANALYZE_MAIL_SEND);
             if (propEntity != null)
@@ -489,7 +489,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             if ((Convert.ToInt32(e.KeyCode) >= 48 && Convert.ToInt32(e.KeyCode) <= 57) ||
                     (Convert.ToInt32(e.KeyCode) >= 96 && Convert.ToInt32(e.KeyCode) <= 105))
             {
-                // Work around for bug 12472
+                // Work around:
                 // enable application button.
                 PropertyEntity propEntity = GetPropertyById(PN_Maint_A_R_ANALYZE_MAIL_SEND);
                 if (propEntity != null)

@@ -423,7 +423,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.Upgraders
                                 break;
                             }
                         }
-                        // DiscoveryStarter.exe #1913: [Firmware update via Device Discovery] Sometimes
+                        // DiscoveryStarter.exe: [Firmware update via Device Discovery] Sometimes
                         // Firmware Update Failed is shown in the middle of the process
                         if (isDiscovery2(target) && xmlCheckAttemptCount > 54)
                         {

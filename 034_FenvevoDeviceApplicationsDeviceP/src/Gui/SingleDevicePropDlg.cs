@@ -377,13 +377,13 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 
                 // The workbench is activated first and the remaining dialogs after it, so the
                 // dialogs end up in front of the workbench.
-                if (htViewingDialogs.Values.Count > 0)  //for bug 19583
+                if (htViewingDialogs.Values.Count > 0)
                 {
                        ArrayList arrayObjKeys = new ArrayList(htViewingDialogs.Values);
                        WorkbenchForm.Instance.Activate();
                        for (int i = 0; i < arrayObjKeys.Count; i++)
                        {                    
-                           ((SingleDevicePropDlg)arrayObjKeys[i]).Activate();//for bug 19583
+                           ((SingleDevicePropDlg)arrayObjKeys[i]).Activate();
                        }
                 }
                 else

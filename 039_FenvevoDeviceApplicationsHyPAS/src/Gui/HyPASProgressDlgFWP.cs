@@ -163,7 +163,7 @@ namespace Fenvevo.Device.Applications.HyPAS.Gui
         {
           DirectoryInfo dir = new DirectoryInfo(this.wizardParams.FwpPackageFilePath);
 
-          // DELETE PLUG-IN CAB #5252
+          // DELETE PLUG-IN CAB
           if (dir.Exists)
           {
             // Everyone gets full control on the folder and each file's attributes are reset,

@@ -1695,7 +1695,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                 users = new UserListValue();
                                 fakeUserController.Users = users;
                                 rootElementFound = true;
-                                // Fix for task #2418: Import of users was not working in 5.2
+                                // Fix: Import of users was not working in 5.2
                                 // In 5.2, AccountCode was used. But, While creating user it does not
                                 // create codes,  it creats account names and code is empty 
                                 // so, if file does not have AccountCodes(exported through 5.2) 
@@ -1726,7 +1726,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                         {
                                             if (user != null && account != null)
                                             {
-                                                // Fix for task #2418: Import of users was not working in 5.2
+                                                // Fix: Import of users was not working in 5.2
                                                 // In 5.2, AccountCode was used. But, While creating user it does not
                                                 // create codes,  it creats account names and code is empty 
                                                 // so, if file does not have AccountCodes(exported through 5.2) 
@@ -1885,7 +1885,7 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                         user.RestrStoreInBox = Boolean.Parse(reader.GetAttribute(XML_USER_R_STORE_IN_BOX));
                                         user.RestrStoringInMemory = Boolean.Parse(reader.GetAttribute(XML_USER_R_STORING_IN_MEMORY));
 
-                                        // Fix for task #2418: Import of users was not working in 5.2
+                                        // Fix: Import of users was not working in 5.2
                                         // In 5.2, AccountCode was used. But, While creating user it does not
                                         // create codes,  it creats account names and code is empty 
                                         // so, if file does not have AccountCodes(exported through 5.2) 
