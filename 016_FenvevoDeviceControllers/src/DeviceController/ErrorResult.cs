@@ -41,7 +41,7 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         {
             if (value is ErrorObject)
             {
-                this.value_Renamed = value;
+                this.resultValue = value;
                 // Type -2 marks this result as an error.
                 type = - 2;
                 base.setError(((ErrorObject) value).Code);
@@ -55,7 +55,7 @@ namespace Fenvevo.Device.Controllers.DeviceController {
              base.setError(error);
              // Setting a bare code drops any earlier ErrorObject so the value cannot disagree with
              // the code.
-             value_Renamed = null;
+             resultValue = null;
              this.ErrorString = System.Enum.GetName(typeof(OperatorResponce), error);             
          }
 		

@@ -57,25 +57,25 @@ namespace Fenvevo.Device.Controllers.DeviceController {
         protected int indexCount = 0;
 
         // value
-        protected object value_Renamed = null;
+        protected object messageValue = null;
 
         protected sbyte type;
-        protected bool isValid_Renamed_Field = false;
+        protected bool valid = false;
 
         /// <summary>
-        /// False unless a subclass sets isValid_Renamed_Field.
+        /// False unless a subclass sets valid.
         /// </summary>
         public virtual bool isValid() {
-            return isValid_Renamed_Field;
+            return valid;
         }
 
         public virtual object Value {
             get {
-                return value_Renamed;
+                return messageValue;
             }
 
             set {
-                this.value_Renamed = value;
+                this.messageValue = value;
             }
 
         }

@@ -54,7 +54,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// <summary>
         /// Result object of get operation or set operation.
         /// </summary>
-        protected object value_Renamed = null;
+        protected object resultValue = null;
         /// <summary>
         /// Index for the result value of get operation or set operation.
         /// </summary>
@@ -144,7 +144,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
             {
                 if (type == VALUE_STRING)
                 {
-                    return (string)value_Renamed;
+                    return (string)resultValue;
                 }
                 else
                 {
@@ -165,7 +165,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 {
                     // The type code and the stored value are kept in step only by setValue. If
                     // Type is set by hand to VALUE_INTEGER over a non-int value, this cast throws.
-                    return (int)value_Renamed;
+                    return (int)resultValue;
                 }
                 else
                 {
@@ -185,7 +185,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
                 // Any list type (16, 17, 18) returns the stored value cast to ArrayList.
                 if (type >= VALUE_LIST)
                 {
-                    return (ArrayList)value_Renamed;
+                    return (ArrayList)resultValue;
                 }
                 else
                 {
@@ -208,7 +208,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
             {
                 if (type == VALUE_ERROR)
                 {
-                    return value_Renamed;
+                    return resultValue;
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
             }
             else
             {
-                return value_Renamed;
+                return resultValue;
             }
         }
 
@@ -310,7 +310,7 @@ namespace Fenvevo.Device.Controllers.DeviceController
         /// <param name="value">  value </param>
         public virtual void setValue(object value)
         {
-            this.value_Renamed = value;
+            this.resultValue = value;
             // Only int, string and ArrayList are recognised. A typed array or generic list is
             // stored but reported as VALUE_UNKNOWN.
             if (value is int)

@@ -145,7 +145,7 @@ public class SnmpMessage : AdaptorMessage
         {
             base.setType(t);
             // Any call to setType marks the message valid, whatever type is passed.
-            isValid_Renamed_Field = true;
+            valid = true;
         }
 
         /// <summary>  Checks.
@@ -170,7 +170,7 @@ public class SnmpMessage : AdaptorMessage
             SnmpValue snmpValue = null;
 			
             // A null value becomes an SNMP NULL value with no content.
-            if (value_Renamed == null)
+            if (messageValue == null)
             {
                 snmpValue = new SnmpValue(SnmpType_Fields.NULL);
             }
@@ -185,17 +185,17 @@ public class SnmpMessage : AdaptorMessage
                 // OCTET_STRING-> BYTE_STRING  , if bytes does not have null bytes
                 // -           -> DisplayString, if bytes has null bytes
 
-                if (value_Renamed is System.Int32)
+                if (messageValue is System.Int32)
                 {
                     // Set encoded value and SNMP type
                     // INTEGER -> INTEGER
-                    snmpValue = new SnmpValue(SnmpType_Fields.INTEGER, System.Convert.ToInt32(value_Renamed));
+                    snmpValue = new SnmpValue(SnmpType_Fields.INTEGER, System.Convert.ToInt32(messageValue));
                 }
-                else if (value_Renamed is System.String)
+                else if (messageValue is System.String)
                 {
                     // The test is "> 0", so a 0 or 0xFF character in the first position does not
                     // select DisplayString.
-                    if ((((System.String) value_Renamed).IndexOf('\x0000') > 0) || (((System.String) value_Renamed).IndexOf('\x00FF') > 0))
+                    if ((((System.String) messageValue).IndexOf('\x0000') > 0) || (((System.String) messageValue).IndexOf('\x00FF') > 0))
                     {
                         snmpValue = new SnmpValue(SnmpType_Fields.DISPLAY_STRING);
                     }
@@ -203,24 +203,24 @@ public class SnmpMessage : AdaptorMessage
                     {
                         snmpValue = new SnmpValue(SnmpType_Fields.OCTET_STRING);
                     }
-                    snmpValue.SetValue((System.String) value_Renamed);
+                    snmpValue.SetValue((System.String) messageValue);
                 }
                 //  or where value is an array of bytes with the encoding
                 //  being either: an enumeration, a MAC address, a byte string, or anything else.
-                else if (value_Renamed is byte[])
+                else if (messageValue is byte[])
                 {
                     // Unlike the string branch, every position is checked here, including the
                     // first byte.
                     bool hasNull = false, hasFF = false;
-                    for (int i = 0; i < ((byte[]) value_Renamed).Length; i++)
-                        if (((byte[]) value_Renamed)[i] == ZERO_VAL_BYTE)
+                    for (int i = 0; i < ((byte[]) messageValue).Length; i++)
+                        if (((byte[]) messageValue)[i] == ZERO_VAL_BYTE)
                         {
                             // found a byte with the value 0.. 
                             hasNull = true;
                             break;
                         }
-                    for (int i = 0; i < ((byte[]) value_Renamed).Length; i++)
-                        if (((byte[]) value_Renamed)[i] == FF_VAL_BYTE)
+                    for (int i = 0; i < ((byte[]) messageValue).Length; i++)
+                        if (((byte[]) messageValue)[i] == FF_VAL_BYTE)
                         {
                             // found a byte with the value 0xFF .. 
                             hasFF = true;
@@ -237,13 +237,13 @@ public class SnmpMessage : AdaptorMessage
                         snmpValue = new SnmpValue(SnmpType_Fields.OCTET_STRING);
                     }
 
-                    snmpValue.SetValue((byte[]) value_Renamed);
+                    snmpValue.SetValue((byte[]) messageValue);
                 }
-                else if (value_Renamed is System.Net.IPAddress)
+                else if (messageValue is System.Net.IPAddress)
                 {
                     snmpValue = new SnmpValue(SnmpType_Fields.IP_ADDRESS);
                     // The address goes out as its text form under the IP_ADDRESS type.
-                    snmpValue.SetValue(value_Renamed.ToString());
+                    snmpValue.SetValue(messageValue.ToString());
                 }
             }
 
