@@ -99,39 +99,39 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         protected override SectionEntity InitSectionEntity()
         {
-            pnlSize.Tag = 6100;
-            pnlZoom.Tag = 6101;
-            pnlExsposure.Tag = 6102;
-            pnlScanColor.Tag = 6103;
-            pnlColorSendStore.Tag = 6114;
-            pnlColorCopy.Tag = 6113;
-            pnlQuality.Tag = 6104;
-            pnlOriginalImageCopy.Tag = 6131;
-            pnlOriginalImageSendStore.Tag = 6132;
-            pnlResolution.Tag = 6105;
-            pnlFaxResolution.Tag = 6115;
-            pnlFormat.Tag = 6106;
-            pnlPdfA.Tag = 6138; // PdfA
-            pnlImageQuality.Tag = 6116;
-            pnlHcpdfImage.Tag = 6117;
-            panelFileSeparation.Tag = 6128;
-            pnlOrientation.Tag = 6112;
-            pnlPreventBleedThrough.Tag = 6129;
-            pnlPreventBleedCopy.Tag = 6135;
-            pnlPreventBleedSendStore.Tag = 6136;
-            pnlBackgroundDensityAdj.Tag = 6130;
-            pnlBackgroundDensityAdjCopy.Tag = 6133;
-            pnlBackgroundDensityAdjSendStore.Tag = 6134;
+            pnlSize.Tag = UIProperty.SCN_SIZE;
+            pnlZoom.Tag = UIProperty.SCN_ZOOM;
+            pnlExsposure.Tag = UIProperty.SCN_EXPOSURE;
+            pnlScanColor.Tag = UIProperty.SCN_COLOR;
+            pnlColorSendStore.Tag = UIProperty.SCN_COLORSENDSTORE;
+            pnlColorCopy.Tag = UIProperty.SCN_COLORCOPY;
+            pnlQuality.Tag = UIProperty.SCN_QUALITY;
+            pnlOriginalImageCopy.Tag = UIProperty.SCN_ORIGINALIMAGECOPY;
+            pnlOriginalImageSendStore.Tag = UIProperty.SCN_ORIGINALIMAGESENDSTORE;
+            pnlResolution.Tag = UIProperty.SCN_RESOLUTION;
+            pnlFaxResolution.Tag = UIProperty.SCN_FAXRESOLUTION;
+            pnlFormat.Tag = UIProperty.SCN_FORMAT;
+            pnlPdfA.Tag = UIProperty.SCN_PDFASETTING; // PdfA
+            pnlImageQuality.Tag = UIProperty.SCN_IMAGEQUALITY;
+            pnlHcpdfImage.Tag = UIProperty.SCN_HIGHCOMPPDFIMAGE;
+            panelFileSeparation.Tag = UIProperty.SCN_FILESEPARATION;
+            pnlOrientation.Tag = UIProperty.SCN_ORIGINALPLACEMENT;
+            pnlPreventBleedThrough.Tag = UIProperty.SCN_PREVENTBLEEDTHROUGH;
+            pnlPreventBleedCopy.Tag = UIProperty.SCN_PREVENTBLEEDTHROUGHCOPY;
+            pnlPreventBleedSendStore.Tag = UIProperty.SCN_PREVENTBLEEDTHROUGHCOPESENDSTORE;
+            pnlBackgroundDensityAdj.Tag = UIProperty.SCN_BACKGROUNDDENSITYADJUSTMENT;
+            pnlBackgroundDensityAdjCopy.Tag = UIProperty.SCN_BACKGROUNDDENSITYADJUSTMENTCOPY;
+            pnlBackgroundDensityAdjSendStore.Tag = UIProperty.SCN_BACKGROUNDDENSITYADJUSTMENTSENDSTORE;
 
-            pnlHcpdfMode.Tag = 20100;
-            pnlOCRTextRecognition.Tag = 20101;
-            pnlOcrLang.Tag = 20102;
-            pnlRecognitionAct.Tag = 20103;
-            pnlAutoImageRotation.Tag = 20104;
-            pnlAutoImageRotationCopy.Tag = 20105;
-            pnlContiniousScan.Tag = 20106;
-            pnlContiniousScanFax.Tag = 20107;
-            pnlSkipBlankOrg.Tag = 20108;
+            pnlHcpdfMode.Tag = UIProperty.KMWS_HIGH_COMPRESSION_PDF_MODE;
+            pnlOCRTextRecognition.Tag = UIProperty.KMWS_OCR_TEXT_RECOGNITION;
+            pnlOcrLang.Tag = UIProperty.KMWS_OCR_LANGUAGE;
+            pnlRecognitionAct.Tag = UIProperty.KMWS_OCR_TEXT_RECOGNITION_MODE;
+            pnlAutoImageRotation.Tag = UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR;
+            pnlAutoImageRotationCopy.Tag = UIProperty.KMWS_AUTO_IMAGE_ROTATION_COPY;
+            pnlContiniousScan.Tag = UIProperty.KMWS_CONTINUOUS_SCAN_COPY_SEND_STORE;
+            pnlContiniousScanFax.Tag = UIProperty.KMWS_CONTINUOUS_SCAN_FAX;
+            pnlSkipBlankOrg.Tag = UIProperty.KMWS_SKIP_BLANK_ORIGINAL;
 
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
@@ -139,7 +139,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         protected override void RenderPropertyValue(PropertyEntity property)
         {
             GetDeviceGeneration();
-            if (property.PropertyID.Equals(20102))
+            if (property.PropertyID.Equals(UIProperty.KMWS_OCR_LANGUAGE))
             {
                 logger.Debug("ScanBasic.RenderPropertyValue OCR language start rendering");
             }
@@ -164,7 +164,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // When no fax is installed, the fax resolution is cleared and marked unavailable
             // before the base render. This way the base render shows an empty, disabled list
             // instead of stale values.
-            if (property.PropertyID == 6115 && !IsFAXInstalled())
+            if (property.PropertyID == UIProperty.SCN_FAXRESOLUTION && !IsFAXInstalled())
             {
                 property.Value = null;
                 (property as ListPropertyEntity).Values?.Clear();
@@ -176,13 +176,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             property.IsPropertyRendered = false;
             switch (property.PropertyID)
             {
-                case 5020:
+                case UIProperty.FAX_FIRMWARE:
                     // Property 5020 records the fax option. A null value means not installed.
                     // IsFAXInstalled reads this flag later and always returns true in multi-set
                     // mode.
                     isFaxInstalled = property.Value != null;
                     break;
-                case 6115:
+                case UIProperty.SCN_FAXRESOLUTION:
                     // This caches the fax list as the combo holds it, as LocalizedString items.
                     // The fax filtering later selects from these instances by reference.
                     sourceFaxResolutionList.Clear();
@@ -195,12 +195,12 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         }
                     }
                     break;
-                case 6105:
+                case UIProperty.SCN_RESOLUTION:
                     // The scan resolution cache keeps the property's raw strings, not the combo
                     // items. This is why the resolution filter matches by localized text rather
                     // than by reference.
                     sourceResolutionList.Clear();
-                    ListPropertyEntity ple = base.GetPropertyById(6105) as ListPropertyEntity;
+                    ListPropertyEntity ple = base.GetPropertyById(UIProperty.SCN_RESOLUTION) as ListPropertyEntity;
                     if (ple != null && ple.Values != null)
                     {
                         foreach (string o in ple.Values)
@@ -211,27 +211,27 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     break;
                 // The colour indexes are positions in the current combo list. They must be looked
                 // up again whenever that list changes, and -1 means the option is not offered.
-                case 6103:
+                case UIProperty.SCN_COLOR:
                     MonochromeIndex = FindIndexEx(cmbScanColor, "Monochrome");
                     GrayscaleIndex = FindIndexEx(cmbScanColor, "Grayscale");
                     FullColorIndex = FindIndexEx(cmbScanColor, "Full Color");
                     break;
-                case 6106:
+                case UIProperty.SCN_FORMAT:
                     HcpdfIndex = FindIndexEx(cmbFormat, "High Compression PDF");
                     break;
-                case 6114:
+                case UIProperty.SCN_COLORSENDSTORE:
                     CSMonochromeIndex = FindIndexEx(cmbColorSelectionSendStore, "Monochrome");
                     CSGrayscaleIndex = FindIndexEx(cmbColorSelectionSendStore, "Grayscale");
                     CSFullColorIndex = FindIndexEx(cmbColorSelectionSendStore, "Full Color");
                     CSAutoColorCM = FindIndexEx(cmbColorSelectionSendStore, "Auto Color(Color/Mono)");
                     CSAutoColorCG = FindIndexEx(cmbColorSelectionSendStore, "Auto Color(Color/Gray)");
                     break;
-                case 6113:
+                case UIProperty.SCN_COLORCOPY:
                     CCMonochromeIndex = FindIndexEx(cmbColorSelectionCopy, "Monochrome");
                     CCGrayscaleIndex = FindIndexEx(cmbColorSelectionCopy, "Grayscale");
                     CCFullColorIndex = FindIndexEx(cmbColorSelectionCopy, "Full Color");
                     break;
-                case 6104:
+                case UIProperty.SCN_QUALITY:
                     OQTextIndex = FindIndexEx(cmbQuality, "Text");
                     OQPhotoIndex = FindIndexEx(cmbQuality, "Printed Photo");
                     OQAddPhotoIndex = FindIndexEx(cmbQuality, "Photo");
@@ -241,20 +241,20 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     OQPrintedDocumentIndex = FindIndexEx(cmbQuality, "Printed Document");
                     OQOCRIndex = FindIndexEx(cmbQuality, "OCR");
                     break;
-                case 6102:
+                case UIProperty.SCN_EXPOSURE:
                     // Exposure always starts disabled. UpdateResolution enables it once the colour
                     // and original-type selections allow it.
                     cmbExsposure.Enabled = false;
                     break;
-                case 6131:
+                case UIProperty.SCN_ORIGINALIMAGECOPY:
                     IList<LocalizedString> locValues = cmbOriginalImageCopy.DataSource as IList<LocalizedString>;
                     if (locValues != null) SetOriginalImageCopyCustomNames(locValues);
                     break;
-                case 20101:
-                case 20102:
-                case 20103:
-                case 20104:
-                    if(property.PropertyID.Equals(20102))
+                case UIProperty.KMWS_OCR_TEXT_RECOGNITION:
+                case UIProperty.KMWS_OCR_LANGUAGE:
+                case UIProperty.KMWS_OCR_TEXT_RECOGNITION_MODE:
+                case UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR:
+                    if(property.PropertyID.Equals(UIProperty.KMWS_OCR_LANGUAGE))
                     {
                         logger.Debug("ScanBasic.RenderPropertyValue OCR language is enabled "+IsPropertyEnabled(property));
                         try
@@ -282,7 +282,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     // has a value.
                     if (!MultiSetStyle && GetPropertyById(property.PropertyID).Value != null)
                     {
-                        PropertyEntity ocrTextRecProp = GetPropertyById(20109);
+                        PropertyEntity ocrTextRecProp = GetPropertyById(UIProperty.KMWS_CAPABILITY_SEARCHABLE_PDF_ON_OFF);
                         bool isOCROn = false;
                         if (ocrTextRecProp != null && ocrTextRecProp.Value != null && ocrTextRecProp.Value.ToString().Equals(on)) isOCROn = true;
                         if (property.Value != null) SetPropertyEnabled(property.PropertyID, isOCROn);
@@ -390,7 +390,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             get
             {
-                SectionCondition sc = GetSectionEntity().GetConditionById(6127);
+                SectionCondition sc = GetSectionEntity().GetConditionById(UIProperty.SCN_HCPDF_SUPPORT);
                 return MultiSetStyle || sc != null && sc.Value != null &&
                     String.Compare("Yes", sc.Value.ToString(), true) == 0;
             }
@@ -404,7 +404,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             get
             {
-                SectionCondition sc = GetSectionEntity().GetConditionById(2104359);
+                SectionCondition sc = GetSectionEntity().GetConditionById(UIProperty.SCN_FAX_RESOLUTION_CONSTRAINT);
                 if (sc == null || sc.Value == null) return false;
                 ArrayList value = sc.Value as ArrayList;
                 return value != null && value.Count > 0 && "2".Equals(value[0]);
@@ -429,7 +429,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 if (counter == 0)
                 {
                     counter++;
-                    PropertyPanelDescription ppd = GetPropertyPanelDescription(6102);
+                    PropertyPanelDescription ppd = GetPropertyPanelDescription(UIProperty.SCN_EXPOSURE);
                     bool enabledex = isExposureEnabled();
                     if (ppd != null)
                     {
@@ -438,7 +438,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
                         if (!enabledex && wa)
                         {
-                            PropertyEntity pople = GetPropertyById(6102);
+                            PropertyEntity pople = GetPropertyById(UIProperty.SCN_EXPOSURE);
                             if (pople != null && pople.IsPropertyRendered)
                             {
                                 pople.IsChanged = true;
@@ -453,7 +453,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     if (cmbQuality.DataSource != null)
                     {
                         List<string> sourceList = new List<string>();
-                        ListPropertyEntity ple = GetPropertyById(6104) as ListPropertyEntity;
+                        ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_QUALITY) as ListPropertyEntity;
                         if (ple != null) sourceList = new List<string>(ple.Values);
                         while (sourceList.Contains("[[STUB]]")) sourceList.Remove("[[STUB]]");
                         if (isOcrAvailable())
@@ -495,7 +495,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         if (!MultiSetStyle)
                         {
                             List<string> sourceList = new List<string>();
-                            ListPropertyEntity ple = GetPropertyById(6132) as ListPropertyEntity;
+                            ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_ORIGINALIMAGESENDSTORE) as ListPropertyEntity;
                             if (ple != null && ple.Values != null) sourceList = new List<string>(ple.Values);
                             while (sourceList.Contains("[[STUB]]")) sourceList.Remove("[[STUB]]");
                             if (isOcrAvailable())
@@ -532,7 +532,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         if (!MultiSetStyle)
                         {
                             List<string> sourceList = new List<string>();
-                            ListPropertyEntity ple = GetPropertyById(6131) as ListPropertyEntity;
+                            ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_ORIGINALIMAGECOPY) as ListPropertyEntity;
                             if (ple != null) sourceList = new List<string>(ple.Values);
                             try
                             {
@@ -596,7 +596,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                     if (cmbFormat.DataSource != null)
                     {
                         List<string> sourceList = new List<string>();
-                        ListPropertyEntity ple = GetPropertyById(6106) as ListPropertyEntity;
+                        ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_FORMAT) as ListPropertyEntity;
                         if (ple != null) sourceList = new List<string>(ple.Values);
                         ConstrainModelTypes cmt = ConstraintModelType();
                         // Formats are pruned from the property list according to the colour mode.
@@ -665,7 +665,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                         if(cmbFormat.SelectedItem == null && cmbFormat.ItemsCountExt > 0 && (!MultiSetStyle || stateSelectedItem != null)) cmbFormat.SelectedIndexExt = 0;
                     }
 
-                    PropertyPanelDescription prop = GetPropertyPanelDescription(6138);
+                    PropertyPanelDescription prop = GetPropertyPanelDescription(UIProperty.SCN_PDFASETTING);
                     if (prop != null)
                     {
                         // PDF/A is enabled only for the two PDF formats. An empty format leaves it
@@ -772,7 +772,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                             // rebuilt, since each call may compute a different list.
                             if(resolutionValuesType != resValueType || this.MultiSetStyle)
                             {
-                                PropertyEntity resolutionProperty = GetPropertyById(6105);
+                                PropertyEntity resolutionProperty = GetPropertyById(UIProperty.SCN_RESOLUTION);
                                 bool initialResolutionIsChanged = true;
                                 if(resolutionProperty != null) initialResolutionIsChanged = resolutionProperty.IsChanged;
                                 int[] copyArray = null;
@@ -812,7 +812,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                     // from the property itself.
                                     if(sourceResolutionList.Count == 0 && MultiSetStyle)
                                     {
-                                        ListPropertyEntity ple = GetPropertyById(6105) as ListPropertyEntity;
+                                        ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_RESOLUTION) as ListPropertyEntity;
                                         if(ple != null && ple.Values != null)
                                         {
                                             foreach (object o in ple.Values)
@@ -869,7 +869,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                             {
                                 if (faxResolutionValuesType != faxResValueType)
                                 {
-                                    PropertyEntity resolutionProperty = GetPropertyById(6115);
+                                    PropertyEntity resolutionProperty = GetPropertyById(UIProperty.SCN_FAXRESOLUTION);
                                     bool initialResolutionIsChanged = true;
                                     if (resolutionProperty != null) initialResolutionIsChanged = resolutionProperty.IsChanged;
                                     int[] copyArray = null;
@@ -934,8 +934,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
                                 if (fr != null && r != null && IsFirstResolutionGreaterThanSecond(fr, r))
                                 {
-                                    PropertyEntity scanResProp = GetPropertyById(6105);
-                                    PropertyEntity faxResProp = GetPropertyById(6115);
+                                    PropertyEntity scanResProp = GetPropertyById(UIProperty.SCN_RESOLUTION);
+                                    PropertyEntity faxResProp = GetPropertyById(UIProperty.SCN_FAXRESOLUTION);
                                     if (scanResProp != null)
                                     {
                                         // The scan side or another control changed, so the fax
@@ -980,8 +980,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                 }
                                 else if (fr == null && r != null)
                                 {
-                                    PropertyEntity scanResProp = GetPropertyById(6105);
-                                    PropertyEntity faxResProp = GetPropertyById(6115);
+                                    PropertyEntity scanResProp = GetPropertyById(UIProperty.SCN_RESOLUTION);
+                                    PropertyEntity faxResProp = GetPropertyById(UIProperty.SCN_FAXRESOLUTION);
                                     if (scanResProp != null)
                                     {
                                         if (sender != cmbFaxResolution)
@@ -1006,8 +1006,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                                 }
                                 else if (fr != null && r == null)
                                 {
-                                    PropertyEntity scanResProp = GetPropertyById(6105);
-                                    PropertyEntity faxResProp = GetPropertyById(6115);
+                                    PropertyEntity scanResProp = GetPropertyById(UIProperty.SCN_RESOLUTION);
+                                    PropertyEntity faxResProp = GetPropertyById(UIProperty.SCN_FAXRESOLUTION);
                                     if (scanResProp != null)
                                     {
                                         if (sender == cmbFaxResolution)
@@ -1259,7 +1259,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         private bool IsDeviceSupportXpsWithMonochrome()
         {
-            SectionCondition esc = base.GetSectionEntity().GetConditionById(2104418); //EmailStoreSaveRestriction
+            SectionCondition esc = base.GetSectionEntity().GetConditionById(UIProperty.SCN_XPSSUPPORTWITHBLACKANDWHITE); //EmailStoreSaveRestriction
             if ( esc.Value == null)
             {
                 return false;
@@ -1281,7 +1281,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         ConstrainModelTypes ConstraintModelType()
         {
-            PropertyEntity p = GetPropertyById(6135);
+            PropertyEntity p = GetPropertyById(UIProperty.SCN_PREVENTBLEEDTHROUGHCOPY);
             if (p != null && p.Available)
                 return ConstrainModelTypes.Alphard;
             return ConstrainModelTypes.Common;
@@ -1348,7 +1348,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             if (IsColorTableInstalled())
             {
                 logger.Debug("ScanBasicSection.SetOriginalImageCopyCustomNames Collor table installed");
-                PropertyEntity p = GetPropertyById(6137);
+                PropertyEntity p = GetPropertyById(UIProperty.SCN_ORIGINALIMAGESCUSTOMNAMECOPY);
                 IList customValues = p.Value as IList;
                 try
                 {
@@ -1428,7 +1428,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         private bool IsDeviceSupportCustomValue(int colorTableIndex)
         {
-            PropertyEntity p = base.GetPropertyById(5399);
+            PropertyEntity p = base.GetPropertyById(UIProperty.ALL_FIRMWARES);
             Dictionary<int, string> fwValues = p.Value as Dictionary<int, string>;
             if (fwValues != null && fwValues.ContainsKey(colorTableIndex) && !string.IsNullOrEmpty(fwValues[colorTableIndex]))
             {
@@ -1455,7 +1455,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             if (cmbQuality.DataSource != null && radioButton10.Checked)
             {
-                ListPropertyEntity ple = GetPropertyById(6104) as ListPropertyEntity;
+                ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_QUALITY) as ListPropertyEntity;
                 OQAddPhotoIndex = FindIndexEx(cmbQuality, "Photo");
                 OQTextAndPhotoIndex = FindIndexEx(cmbQuality, "Text + Photo");
                 OQOCRIndex = FindIndexEx(cmbQuality, "OCR");
@@ -1478,7 +1478,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             if (cmbOriginalImageCopy.DataSource != null && rdbBleedCopyOn.Checked)
             {
-                ListPropertyEntity ple = GetPropertyById(6131) as ListPropertyEntity;
+                ListPropertyEntity ple = GetPropertyById(UIProperty.SCN_ORIGINALIMAGECOPY) as ListPropertyEntity;
                 OIC_TextPhoto_PrinterOutputIndex = FindIndexEx(cmbOriginalImageCopy, "Text + Photo (Printer Output)");
                 OIC_TextPhoto_BookMagazineIndex = FindIndexEx(cmbOriginalImageCopy, "Text + Photo (Book/Magazine)");
                 OIC_Photo_PrinterOutputIndex = FindIndexEx(cmbOriginalImageCopy, "Photo (Printer Output)");
@@ -1565,7 +1565,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         private void ocrTextRecON_CheckedChanged(object sender, EventArgs e)
         {
-            SetPropertyEnabled(20104, ocrTextRecON.Checked);
+            SetPropertyEnabled(UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR, ocrTextRecON.Checked);
         }
 
         /// <summary>
@@ -1588,7 +1588,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             if (cb != null) UpdateResolution(cb);
             Resolutions_AddEvents();
 
-            PropertyEntity ocrTextRecProp = GetPropertyById(20109);
+            PropertyEntity ocrTextRecProp = GetPropertyById(UIProperty.KMWS_CAPABILITY_SEARCHABLE_PDF_ON_OFF);
             bool isOCROn = false;
             if (ocrTextRecProp != null && ocrTextRecProp.Value != null && ocrTextRecProp.Value.ToString().Equals(on)) isOCROn = true;
 
@@ -1598,34 +1598,34 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
             if (MultiSetStyle)
             {
-                PropertyEntity prop = GetPropertyById(20101);
+                PropertyEntity prop = GetPropertyById(UIProperty.KMWS_OCR_TEXT_RECOGNITION);
                 if (prop.Access != PropertyEntity.PropertyAccess.NotSupported) // 20101
                 {
                     //Always enable OCR text recognition on multiload
                     isOCROn = true;
-                    SetPropertyEnabled(20101, isPDF && isOCROn);
+                    SetPropertyEnabled(UIProperty.KMWS_OCR_TEXT_RECOGNITION, isPDF && isOCROn);
                 }
-                prop = GetPropertyById(20104); // fileNameOption + filename + recognitionAct
+                prop = GetPropertyById(UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR); // fileNameOption + filename + recognitionAct
                 if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
-                    SetPropertyEnabled(20104, isPDF && isOCROn == true && ocrTextRecON.Checked);
+                    SetPropertyEnabled(UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR, isPDF && isOCROn == true && ocrTextRecON.Checked);
                 }
             }
             else
             {
-                PropertyEntity prop = GetPropertyById(20101);
+                PropertyEntity prop = GetPropertyById(UIProperty.KMWS_OCR_TEXT_RECOGNITION);
                 if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
                     // With no format selected (-1) in single-set mode, OCR text recognition is
                     // left enabled.
-                    SetPropertyEnabled(20101, (isPDF && isOCROn == true) || cmbFormat.SelectedIndexExt == -1);
+                    SetPropertyEnabled(UIProperty.KMWS_OCR_TEXT_RECOGNITION, (isPDF && isOCROn == true) || cmbFormat.SelectedIndexExt == -1);
                 }
-                prop = GetPropertyById(20104); // fileNameOption + filename + recognitionAct
+                prop = GetPropertyById(UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR); // fileNameOption + filename + recognitionAct
                 if (prop.Access != PropertyEntity.PropertyAccess.NotSupported)
                 {
                     // Recognition actions also require the OCR text recognition radio to be set to
                     // On.
-                    SetPropertyEnabled(20104, (isPDF && isOCROn == true || cmbFormat.SelectedIndexExt == -1) && ocrTextRecON.Checked);
+                    SetPropertyEnabled(UIProperty.KMWS_AUTO_IMAGE_ROTATION_OCR, (isPDF && isOCROn == true || cmbFormat.SelectedIndexExt == -1) && ocrTextRecON.Checked);
                 }
             }
         }

@@ -32,10 +32,10 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
             foreach (PropertyEntity property in GetSectionEntity().Properties)
                 SetPropertyEnabled(property);
-            if (GetPropertyById(60550) != null && GetPropertyById(5700) != null && GetSectionEntity().GetProperty(5035) != null)
+            if (GetPropertyById(60550) != null && GetPropertyById(UIProperty.SYS_OPERATION_PANEL_LANG_VALUES) != null && GetSectionEntity().GetProperty(UIProperty.SYS_OPERATION_PANEL_LANG) != null)
                 LanguageList();
             PropertyEntity hfLanguage = GetPropertyById(60552);
-            if (hfLanguage is ListPropertyEntity && ((ListPropertyEntity)hfLanguage).Values != null && GetPropertyById(5700) != null)
+            if (hfLanguage is ListPropertyEntity && ((ListPropertyEntity)hfLanguage).Values != null && GetPropertyById(UIProperty.SYS_OPERATION_PANEL_LANG_VALUES) != null)
                 HFLanguageList(hfLanguage.Value);
             DetSensitivityControls();
         }

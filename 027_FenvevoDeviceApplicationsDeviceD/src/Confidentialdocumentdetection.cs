@@ -378,7 +378,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             // Property 5035 supplies the fallback selection when the current choice is not among
             // the offered languages.
-            string AIReaddoc_InfoLang = this.GetSectionEntity().GetProperty(5035).Value as string;
+            string AIReaddoc_InfoLang = this.GetSectionEntity().GetProperty(UIProperty.SYS_OPERATION_PANEL_LANG).Value as string;
 
             string SelectedInfoLang = (this.cmbConfidentialLanguageToDetect.SelectedValue as string);
 
@@ -392,7 +392,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // Only installed languages that the device also lists for 60550 are offered, in the
             // installed list's order. When the installed list is null, the combo box is left
             // unchanged.
-            IEnumerable langsWSList = this.GetPropertyById(5700).Value as IEnumerable;//OS_InstLang
+            IEnumerable langsWSList = this.GetPropertyById(UIProperty.SYS_OPERATION_PANEL_LANG_VALUES).Value as IEnumerable;//OS_InstLang
 
             List<string> languagesList = new List<string>();
             if (langsWSList != null)
@@ -430,7 +430,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             List<string> listPropValues = new List<string>();
             List<string> headerFooterLanguages = new List<string>((this.GetPropertyById(60552) as ListPropertyEntity).Values);
             List<string> languagesList = new List<string>();
-            IEnumerable langsWSList = this.GetPropertyById(5700).Value as IEnumerable;//OS_InstLang
+            IEnumerable langsWSList = this.GetPropertyById(UIProperty.SYS_OPERATION_PANEL_LANG_VALUES).Value as IEnumerable;//OS_InstLang
             // When the installed-language list is null, all header/footer languages from 60552 are
             // offered without filtering.
             if (headerFooterLanguages != null)

@@ -57,13 +57,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // Each Tag is the property ID that connects a panel to its setting. The subname panel
             // only gets an ID under Japanese, Chinese or Korean locales, which matches its
             // visibility set in the constructor.
-            pnlLocalFaxName.Tag      = 6154;
-            pnlLocalFaxNumber.Tag    = 6153;
-            pnlLocalFaxId.Tag        = 6152;
-            pnlFaxLine.Tag           = 6151;
+            pnlLocalFaxName.Tag      = UIProperty.FAX_LOCALNAME;
+            pnlLocalFaxNumber.Tag    = UIProperty.FAX_LOCALNUMBER;
+            pnlLocalFaxId.Tag        = UIProperty.FAX_LOCALID;
+            pnlFaxLine.Tag           = UIProperty.FAX_LINE;
             if (LocaleChecker.IsJapanChineseKorean)
             {
-                pnlLocalFaxSubname.Tag = 6219;
+                pnlLocalFaxSubname.Tag = UIProperty.FAX_LOCALSUBNAME;
             }
 
 			return sectionEntityBuilder.InitSectionEntity(this.MultiSetStyle);
@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
         protected override void RenderPropertyValue(PropertyEntity property)
         {
-            if (property.PropertyID == 6154)
+            if (property.PropertyID == UIProperty.FAX_LOCALNAME)
             {
                 // The name checker is built the first time the property renders, because its
                 // allowed characters come from the property's CharPattern. It is created only
@@ -89,7 +89,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 RenderNameValues(property, tbxLocalFaxName);
             }
-            else if (property.PropertyID == 6219)
+            else if (property.PropertyID == UIProperty.FAX_LOCALSUBNAME)
             {
                 if (_faxSubnameChecker == null)
                 {
@@ -103,7 +103,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                 }
                 RenderNameValues(property, tbxLocalFaxSubname);
             }
-            else if (property.PropertyID == 6153 || property.PropertyID == 6151)
+            else if (property.PropertyID == UIProperty.FAX_LOCALNUMBER || property.PropertyID == UIProperty.FAX_LINE)
             {
                 // Fax number (6153) and fax line (6151) arrive as a list, but the base renderer
                 // works on one value. Only the first element is kept. A string, a non-list value
@@ -172,7 +172,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // This mirrors the first-element unwrapping done in RenderPropertyValue. The single
             // value is put back into a one-item list, so the setting keeps the list shape it came
             // in. A null value becomes a list holding one null.
-            if (property.PropertyID == 6153 || property.PropertyID == 6151)
+            if (property.PropertyID == UIProperty.FAX_LOCALNUMBER || property.PropertyID == UIProperty.FAX_LINE)
                 retVal = new ArrayList() { retVal };
 
             return retVal;

@@ -82,12 +82,12 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // Each panel's Tag holds the property id it renders; these ids are the ones
             // RenderPropertyValue, GetPropertyValue and SetPropertyEnabled use, so the numbers
             // must stay in step.
-            this.pnlForward.Tag = 6180;
-            this.pnlFileFormat.Tag = 6181;
-            this.pnlTime.Tag = 6182;
-            this.pnlStartTime.Tag = 6183;
-            this.pnlEndTime.Tag = 6184;
-            this.pnlPrint.Tag = 6185;
+            this.pnlForward.Tag = UIProperty.FAX_FORWARD_ENABLE;
+            this.pnlFileFormat.Tag = UIProperty.FAX_FORWARD_FILE_FORMAT;
+            this.pnlTime.Tag = UIProperty.FAX_FORWARD_TIME;
+            this.pnlStartTime.Tag = UIProperty.FAX_FORWARD_TIME_START;
+            this.pnlEndTime.Tag = UIProperty.FAX_FORWARD_TIME_END;
+            this.pnlPrint.Tag = UIProperty.FAX_FORWARD_AND_PRINT;
 
             // Tags are set before the entity is built, since the panels must carry their ids from
             // this point on.
@@ -106,24 +106,24 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // other property uses the default rendering and then refreshes the enabled states.
             switch (property.PropertyID)
             {
-                case 6183:
+                case UIProperty.FAX_FORWARD_TIME_START:
                     // The time fields are enabled only while the timed option is checked; the
                     // flags are then reset so loading the value does not count as a user change.
                     setText(this.dtpickerForwardStartTime, property.Value);
                     bEnable = this.btnTimeSpecification.Checked;
-                    base.SetPropertyEnabled(6183, bEnable);
+                    base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_START, bEnable);
                     property.IsChanged = false;
                     property.IsPropertyRendered = true;
                     bEnable = this.btnTimeSpecification.Checked;
                     break;
-                case 6184:
+                case UIProperty.FAX_FORWARD_TIME_END:
                     setText(this.dtpickerForwardEndTime, property.Value);
                     bEnable = this.btnTimeSpecification.Checked;
-                    base.SetPropertyEnabled(6184, bEnable);
+                    base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_END, bEnable);
                     property.IsChanged = false;
                     property.IsPropertyRendered = true;
                     break;
-                case 6182:
+                case UIProperty.FAX_FORWARD_TIME:
                     base.DefaultRenderPropertyValue(property);
                     this.updateControlStates();
                     break;
@@ -144,11 +144,11 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             switch (property.PropertyID)
             {
-                case 6183:
+                case UIProperty.FAX_FORWARD_TIME_START:
                     // Times go back as 24-hour "HH:mm" strings whatever the display culture, e.g.
                     // 14:05 for 2:05 PM.
                     return this.getText(this.dtpickerForwardStartTime);
-                case 6184:
+                case UIProperty.FAX_FORWARD_TIME_END:
                     return this.getText(this.dtpickerForwardEndTime);
                 default:
                     return base.DefaultReturnPropertyValue(property);
@@ -477,14 +477,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // Forwarding off disables both time fields whatever time option is chosen.
             if (!this.isForwardEnabled())
             {
-                base.SetPropertyEnabled(6183, false);
-                base.SetPropertyEnabled(6184, false);
+                base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_START, false);
+                base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_END, false);
             }
             else
             {
                 bool bEnable = this.btnTimeSpecification.Checked;
-                base.SetPropertyEnabled(6183, bEnable);
-                base.SetPropertyEnabled(6184, bEnable);
+                base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_START, bEnable);
+                base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_END, bEnable);
             }
         }
         /// <summary>
@@ -506,10 +506,10 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         private void updateControlStates()
         {
             bool enabled = this.rbnForwardOn.Checked;
-            base.SetPropertyEnabled(6182, enabled);
-            base.SetPropertyEnabled(6183, enabled);
-            base.SetPropertyEnabled(6184, enabled);
-            base.SetPropertyEnabled(6185, enabled);
+            base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME, enabled);
+            base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_START, enabled);
+            base.SetPropertyEnabled(UIProperty.FAX_FORWARD_TIME_END, enabled);
+            base.SetPropertyEnabled(UIProperty.FAX_FORWARD_AND_PRINT, enabled);
             // This must run after the loop above, because the lines before it enable both time
             // fields whenever forwarding is on.
             this.updateTimesEnable();

@@ -1058,15 +1058,15 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             // normally finds no property and returns null.
             if (inputName.IndexOf("Cassette") == 0)
             {
-                propId = 2104337;
+                propId = UIProperty.INPUT_MEDIATYPE_CASETTE_VALUES;
             }
             else if (string.Compare(inputName, "Envelope Feeder", true) == 0)
             {
-                propId = 2104336;
+                propId = UIProperty.INPUT_MEDIATYPE_ENVFEEDER_VALUES;
             }
             else if (string.Compare(inputName, "Bulk Feeder", true) == 0)
             {
-                propId = 2104338;
+                propId = UIProperty.INPUT_MEDIATYPE_BULKFEEDER_VALUES;
             }
 
             PropertyEntity property = GetSectionEntity().GetProperty(propId);

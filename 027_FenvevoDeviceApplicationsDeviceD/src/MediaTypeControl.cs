@@ -363,7 +363,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 			if(ent != null){
 				// For this property ID the device must also support duplex, except in multi-set
 				// mode.
-				if(ent.PropertyID == 5503){
+				if(ent.PropertyID == UIProperty.MT_DUPLEX){
 					result = result && (hasDuplex || multiSet);
 				}
 			}

@@ -469,19 +469,19 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// </summary>
         protected override SectionEntity InitSectionEntity()
         {
-            pnlDefaultOutput.Tag = 5034;
+            pnlDefaultOutput.Tag = UIProperty.OUTPUT_DEFAULT;
 
             //Prop Output
-            pnlOutputName.Tag = 5450;
-            pnlOutputOrientation.Tag = 5451;
-            pnlStapleStatus.Tag = 5452;
-            pnlStaplePin.Tag = 5453;
-            pnlOffsetOnePageDocs.Tag = 5459;
+            pnlOutputName.Tag = UIProperty.OUTPUT_NAME;
+            pnlOutputOrientation.Tag = UIProperty.OUTPUT_ORIENTATION;
+            pnlStapleStatus.Tag = UIProperty.OUTPUT_STAPLESTATUS;
+            pnlStaplePin.Tag = UIProperty.OUTPUT_STAPLEPIN;
+            pnlOffsetOnePageDocs.Tag = UIProperty.OUTPUT_OFFSETONPAGEDOCUMENTS;
 
             //Prop Set
-            pnlCollate.Tag = 5454;
-            pnlOffset.Tag = 5455;
-            pnloffsetdocumentsperjob.Tag = 20300;
+            pnlCollate.Tag = UIProperty.OUTPUT_COLLATE;
+            pnlOffset.Tag = UIProperty.OUTPUT_OFFSET;
+            pnloffsetdocumentsperjob.Tag = UIProperty.KMWS_OFFSET_DOCUMENTS_PER_JOB;
            
             return _sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
@@ -499,14 +499,14 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
             {
                 // Offset is only editable when collate access is Set. Changing pnlOffset.Enabled
                 // fires EnabledChanged, which refreshes the offset button text.
-                case 5454:
+                case UIProperty.OUTPUT_COLLATE:
                         {
                             base.RenderPropertyValue(property);
                             ListPropertyEntity cl = (ListPropertyEntity)property;
                             pnlOffset.Enabled = (cl.Access == PropertyEntity.PropertyAccess.ReadWrite);
                             break;
                         }
-                case 5034:
+                case UIProperty.OUTPUT_DEFAULT:
                         // Tray names are only rewritten in multi-set style. Null entries are
                         // dropped, so the list can get shorter. For example, "Simple Face-down
                         // [A]" becomes "Face down (A)".
@@ -549,32 +549,32 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 
                 // The four per-tray properties are stored rather than shown directly.
                 // UpdateOutputInfo then displays the entry that matches the selected tray.
-                case 5450:
+                case UIProperty.OUTPUT_NAME:
                     _originalListProperties[ModelNameIndex] = property;
                     UpdateOutputInfo();
                     break;
 
-                case 5451:
+                case UIProperty.OUTPUT_ORIENTATION:
                     _originalListProperties[OrientationIndex] = property;
                     UpdateOutputInfo();
                     break;
 
-                case 5452:
+                case UIProperty.OUTPUT_STAPLESTATUS:
                     _originalListProperties[StapleIndex] = property;
                     UpdateOutputInfo();
                     break;
 
-                case 5453:
+                case UIProperty.OUTPUT_STAPLEPIN:
                     _originalListProperties[StaplePinIndex] = property;
                     UpdateOutputInfo();
                     break;
-                case 5459:
+                case UIProperty.OUTPUT_OFFSETONPAGEDOCUMENTS:
                     base.RenderPropertyValue(property);
                     break;
-                case 5455:
+                case UIProperty.OUTPUT_OFFSET:
                     base.RenderPropertyValue(property);
                     break;
-                case 20300:
+                case UIProperty.KMWS_OFFSET_DOCUMENTS_PER_JOB:
                     base.RenderPropertyValue(property);
                     break;
                 // These IDs are accepted but nothing is rendered for them. They still fall through

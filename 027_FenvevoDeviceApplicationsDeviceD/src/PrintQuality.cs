@@ -67,9 +67,9 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             // Each panel's Tag holds the property ID it displays; these IDs must match the ones
             // used in RenderPropertyValue and UpdateTonnerSaveLevel.
-            this.pnlEcoPrint.Tag = 5022;      this.pnlEcoPrintLevel.Tag = 5141; 
-            this.pnlResolution.Tag = 5080;    this.panelTone.Tag = 5023;        this.pnlKir.Tag = 5024;
-            this.panelGlossMode.Tag = 5081;   this.panelColorMode.Tag = 5116;
+            this.pnlEcoPrint.Tag = UIProperty.PRN_ECO_PRINT;      this.pnlEcoPrintLevel.Tag = UIProperty.PRN_ECO_PRINT_LEVEL; 
+            this.pnlResolution.Tag = UIProperty.PRN_RESOLUTION;    this.panelTone.Tag = UIProperty.PRN_TONE;        this.pnlKir.Tag = UIProperty.PRN_KIR;
+            this.panelGlossMode.Tag = UIProperty.PRN_GLOSS_MODE;   this.panelColorMode.Tag = UIProperty.PRN_COLOR_MODE;
 
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
@@ -80,7 +80,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// <param name="property">Property entity to show.</param>
         protected override void RenderPropertyValue(PropertyEntity property)
         {
-             if( property.PropertyID == 5081 && property.Value != null)
+             if( property.PropertyID == UIProperty.PRN_GLOSS_MODE && property.Value != null)
              {
                  // Device gloss values "Low" and "High" are rewritten to the display values "Off"
                  // and "On" before rendering; any other value passes through unchanged.
@@ -93,13 +93,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                      property.Value = "On";
                  }  
              }
-             else if( property.PropertyID == 5116 && property.Value != null && property.Value.ToString() == "Color")
+             else if( property.PropertyID == UIProperty.PRN_COLOR_MODE && property.Value != null && property.Value.ToString() == "Color")
              {
                  // Only the colour-mode value "Color" is renamed for display; other colour modes
                  // render as received.
                  property.Value = "Mode Color";
              }
-             else if (property.PropertyID == 5141)
+             else if (property.PropertyID == UIProperty.PRN_ECO_PRINT_LEVEL)
              {
                  // The level must be rendered before its enabled state is recomputed, otherwise
                  // the refresh would act on the previous value.
@@ -131,19 +131,19 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             // Nothing changes when the level property is missing or not available, so the level's
             // enabled state depends on economy printing only when the device offers that setting.
-            PropertyEntity levelProperty = GetPropertyById(5141);
+            PropertyEntity levelProperty = GetPropertyById(UIProperty.PRN_ECO_PRINT_LEVEL);
 
             // проверяем нужно вообще в таком раскладе редактировать этот параметр или нет
             if (levelProperty != null && levelProperty.Available)
             {
-                PropertyPanelDescription levelProeprtyPanelDescr = GetPropertyPanelDescription(5141);
+                PropertyPanelDescription levelProeprtyPanelDescr = GetPropertyPanelDescription(UIProperty.PRN_ECO_PRINT_LEVEL);
 
                 if (levelProeprtyPanelDescr != null)
                 {
                     // A null selection counts as "On", so the level stays editable until economy
                     // printing is explicitly set to something other than "On".
                     bool enableState = cmbEcoPrint.SelectedValue == null || cmbEcoPrint.SelectedValue.ToString().Equals("On");
-                    SetPropertyEnabled(5141, enableState);
+                    SetPropertyEnabled(UIProperty.PRN_ECO_PRINT_LEVEL, enableState);
                 }
             }
         }

@@ -48,13 +48,13 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
 		protected override SectionEntity InitSectionEntity()
 		{
 			// Tags the list panel with the property id that RenderPropertyValue looks up.
-			this.pnlNumbersList.Tag = 6209;
+			this.pnlNumbersList.Tag = UIProperty.FAX_REJECTNUMBER;
 			return this.sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
 		}
 
 		protected override void RenderPropertyValue(PropertyEntity property)
 		{
-			PropertyEntity property1 = GetPropertyById(6209);
+			PropertyEntity property1 = GetPropertyById(UIProperty.FAX_REJECTNUMBER);
 			if (property1 is ListPropertyEntity)
 			{
 				this.propNumbers = (ListPropertyEntity) property1;

@@ -7,6 +7,7 @@ using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Controllers.DeviceController.Operators;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using Fenvevo.Device.Services.DeviceSettings;
 
 namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Input
 {
@@ -96,7 +97,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Input
                     var feeder = (PrinterOffsetValue.Feeder)Enum.ToObject(typeof(PrinterOffsetValue.Feeder), comboBoxFeeder.SelectedIndex);
                     var unit = (PrinterOffsetValue.Unit)Enum.ToObject(typeof(PrinterOffsetValue.Unit), comboBoxUnitPrinter.SelectedIndex);
 
-                    controller.SetProperty(5421, new PrinterOffsetValue(feeder, (double)numericUpDownX.Value, (double)numericUpDownY.Value, unit));
+                    controller.SetProperty(UIProperty.OFFSET_PRINT, new PrinterOffsetValue(feeder, (double)numericUpDownX.Value, (double)numericUpDownY.Value, unit));
                 }
             }
         }
@@ -113,7 +114,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.Input
                     var original = (ScannerOffsetValue.Original)Enum.ToObject(typeof(ScannerOffsetValue.Original), radioButtonPlatten.Checked ? 0 : 1);
                     var unit = (ScannerOffsetValue.Unit)Enum.ToObject(typeof(ScannerOffsetValue.Unit), comboBoxUnitScanner.SelectedIndex);
 
-                    controller.SetProperty(6126, new ScannerOffsetValue(original, (double)numericUpDownTiming.Value, (double)numericUpDownCenter.Value, unit));
+                    controller.SetProperty(UIProperty.OFFSET_SCAN, new ScannerOffsetValue(original, (double)numericUpDownTiming.Value, (double)numericUpDownCenter.Value, unit));
                 }
             }
         }
