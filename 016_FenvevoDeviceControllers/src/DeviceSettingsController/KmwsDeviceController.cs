@@ -20,6 +20,7 @@ using Fenvevo.Device.Controllers.DeviceController.Types;
 using Fenvevo.Device.Controllers.DeviceController.Convertors;
 using Fenvevo.Device.Controllers.DeviceController.KmwsValueObjectValidators;
 using Fenvevo.Device.Controllers.DeviceController.Session;
+using UIProperty = Fenvevo.Device.Services.DeviceSettings.UIProperty;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Soap;
 using log4net;
@@ -1723,7 +1724,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController {
                                                     // items. This is a subset test, so a requested row
                                                     // with extra items still matches.
                                                     if ( ( !string.IsNullOrEmpty(prop1.CheckOrder) && bool.FalseString.ToLower().Equals(prop1.CheckOrder))
-                                                        || prop1.ID == 20202 ) {
+                                                        || prop1.ID == UIProperty.KMWS_TRAY_GROUP_MODE ) {
                                                         log.Debug("SetSection(): Skip check order");
                                                         // Do not check order
 

@@ -4,6 +4,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
+    using Fenvevo.Device.Services.DeviceSettings;
 
     /// <summary>
     /// Utility Button helper.
@@ -12,14 +13,14 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
     {
         private static readonly int[] AllUtilityButtonsId = new int[]
         {
-            30303,
-            30304,
-            30305,
-            30306,
-            30307,
-            30308,
-            30309,
-            30310,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_STATUS,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_HELP,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_LANGUAGE,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_UNIVERSAL_MODE,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_PROGRAM,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_DIGITAL_NOTE,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_SYSTEM_MENU,
+            UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_DEVICE_INFORMATION,
             30316
         };
 
@@ -76,7 +77,7 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
             var absentIds = AllUtilityButtonsId.Except(existedId).ToList();
             // "PROGRAM" is removed only when both 30307 and 30316 are absent, so either one alone
             // keeps it.
-            if (absentIds.Contains(30307)
+            if (absentIds.Contains(UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_PROGRAM)
                 && absentIds.Contains(30316))
             {
                 // Remove drops only the first occurrence, so a duplicated name would stay once.
@@ -88,43 +89,43 @@ namespace Fenvevo.Device.Controllers.DeviceSettingsController
                 // 30307 and 30316 have no single case because they are handled together above.
                 switch (absentId)
                 {
-                    case 30303:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_STATUS:
                         {
                             values.Remove("STATUS");
                             break;
                         }
 
-                    case 30304:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_HELP:
                         {
                             values.Remove("HELP");
                             break;
                         }
 
-                    case 30305:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_LANGUAGE:
                         {
                             values.Remove("LANGUAGE");
                             break;
                         }
 
-                    case 30306:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_UNIVERSAL_MODE:
                         {
                             values.Remove("ACCESSIBILITY");
                             break;
                         }
 
-                    case 30308:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_DIGITAL_NOTE:
                         {
                             values.Remove("DIGITAL_NOTE");
                             break;
                         }
 
-                    case 30309:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_SYSTEM_MENU:
                         {
                             values.Remove("SYSTEM");
                             break;
                         }
 
-                    case 30310:
+                    case UIProperty.KMWS_PANEL_CUSTOMIZE_UTILITY_BUTTON_DEVICE_INFORMATION:
                         {
                             values.Remove("REFERENCE");
                             break;

@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using static Fenvevo.Device.Controllers.DeviceSettingsController.KmwsDeviceController;
 using Fenvevo.Device.Controllers.SOAP.DeviceSettings.Gemini;
+using Fenvevo.Device.Services.DeviceSettings;
 using log4net;
 
 namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini {
@@ -25,20 +26,20 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini {
 			logger.Debug("DeviceController.ThinPrintConvertor.Vo2Ui: Value != null");
 			THIN_PRINT_ENTRY thinPrint = value as THIN_PRINT_ENTRY;
 
-			if(kmwsProperty.ID == 10230) {
+			if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT) {
 				logger.Debug("DeviceController.ThinPrintConvertor.Vo2Ui: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT");
 				if(thinPrint.protocol_mode == null) return null;
 				// Only exactly "ON" shows as "On"; any other value, lowercase included, shows as
 				// "Off".
 				return thinPrint.protocol_mode.Equals("ON") ? "On" : "Off";
 			}
-			else if(kmwsProperty.ID == 10231) {
+			else if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT_PORT_NUMBER) {
 				logger.Debug("DeviceController.ThinPrintConvertor.Vo2Ui: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT_PORT_NUMBER");
 				// The port is shown only when the entry marks it as specified.
 				if(thinPrint.port_numberSpecified == false) return null;
 				return thinPrint.port_number.ToString();
 			}
-			else if(kmwsProperty.ID == 10232) {
+			else if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT_OVER_SSL) {
 				logger.Debug("DeviceController.ThinPrintConvertor.Vo2Ui: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT_OVER_SSL");
 				if(thinPrint.ssl_mode == null) return null;
 				return thinPrint.ssl_mode.Equals("ON") ? "On" : "Off";
@@ -52,14 +53,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini {
 				logger.Debug("DeviceController.ThinPrintConvertor.Ui2Vo: Started");
 				// Each call returns a new entry with only the selected field set.
 				THIN_PRINT_ENTRY thinPrint = new THIN_PRINT_ENTRY();
-				if(kmwsProperty.ID == 10230) {
+				if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT) {
 					logger.Debug("DeviceController.ThinPrintConvertor.Ui2Vo: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT");
 					if(value == null || value is string == false) return null;
 					// Only exactly "On" becomes "ON"; any other string is sent as "OFF".
 					thinPrint.protocol_mode = value.Equals("On") ? "ON" : "OFF";
 					return thinPrint;
 				}
-				else if(kmwsProperty.ID == 10231) {
+				else if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT_PORT_NUMBER) {
 					logger.Debug("DeviceController.ThinPrintConvertor.Ui2Vo: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT_PORT_NUMBER");
 					if(value == null || value is string == false) return null;
 					// A non-numeric or out-of-range port makes int.Parse throw, and the catch
@@ -68,7 +69,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors.Gemini {
 					thinPrint.port_numberSpecified = true;
 					return thinPrint;
 				}
-				else if(kmwsProperty.ID == 10232) {
+				else if(kmwsProperty.ID == UIProperty.KMWS_THINPRINT_OVER_SSL) {
 					logger.Debug("DeviceController.ThinPrintConvertor.Ui2Vo: kmwsProperty.ID == DeviceProperty.KMWS_THINPRINT_OVER_SSL");
 					if(value == null || value is string == false) return null;
 					thinPrint.ssl_mode = value.Equals("On") ? "ON" : "OFF";
