@@ -59,7 +59,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // Initialize model with dd collection
             var inputValuePropertyEntity = new ListPropertyEntity(-1)
                                                {
-                                                   ValuesPropertyId = 2127467
+                                                   ValuesPropertyId = UIProperty.XML_KMWS_PANEL_CUSTOMIZE_FUNCTION_NAME_IS_FIERY_SUPPORT_PARAM
                                                };
             GetFlowController().LoadSingleProperty(inputValuePropertyEntity);
             _model.IsFieryAvailable = inputValuePropertyEntity.Values;

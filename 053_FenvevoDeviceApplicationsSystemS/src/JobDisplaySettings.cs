@@ -602,15 +602,15 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         protected override SectionEntity InitSectionEntity()
         {
-            panelJobName.Tag = 30400;
-            panelUserName.Tag = 30401;
-            panelPrintingJobsColumn1.Tag = 30402;
-            panelPrintingJobsColumn2.Tag = 30403;
-            panelSendingJobsColumn1.Tag = 30404;
-            panelSendingJobsColumn2.Tag = 30405;
-            panelStoringJobsColumn1.Tag = 30406;
-            panelStoringJobsColumn2.Tag = 30407;
-            panelJobDetailedStatusAccessLevel.Tag = 30408;
+            panelJobName.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_NAME;
+            panelUserName.Tag = UIProperty.KMWS_JOB_DISPLAY_USER_NAME;
+            panelPrintingJobsColumn1.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_1;
+            panelPrintingJobsColumn2.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_2;
+            panelSendingJobsColumn1.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_1;
+            panelSendingJobsColumn2.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_2;
+            panelStoringJobsColumn1.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_1;
+            panelStoringJobsColumn2.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_2;
+            panelJobDetailedStatusAccessLevel.Tag = UIProperty.KMWS_JOB_DISPLAY_JOB_DETAILED_STATUS_ACCESS_LEVEL;
             panelDisplayJobsLog.Tag = 5164;
             
             return _sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
@@ -620,37 +620,37 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             switch (property.PropertyID)
             {
-                case 30402:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_1:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxPrintingJobsColumn1,
                                                property,
                                                0);
                     break;
-                case 30403:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_2:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxPrintingJobsColumn2,
                                                property,
                                                1);
                     break;
-                case 30404:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_1:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxSendingJobsColumn1,
                                                property,
                                                0);
                     break;
-                case 30405:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_2:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxSendingJobsColumn2,
                                                property,
                                                1);
                     break;
-                case 30406:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_1:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxStoringJobsColumn1,
                                                property,
                                                0);
                     break;
-                case 30407:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_2:
                     base.RenderPropertyValue(property);
                     SetComboboxLocalizedString(comboBoxStoringJobsColumn2,
                                                property,
@@ -748,24 +748,24 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             object result;
             switch (property.PropertyID)
             {
-                case 30402:
-                case 30403:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_1:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_2:
                     result = new List<string>(new[]
                         {
                             GetSelectedOriginalString(comboBoxPrintingJobsColumn1), 
                             GetSelectedOriginalString(comboBoxPrintingJobsColumn2)
                         });
                     break;
-                case 30404:
-                case 30405:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_1:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_SENDING_JOBS_ITEM_2:
                     result = new List<string>(new[]
                         {
                             GetSelectedOriginalString(comboBoxSendingJobsColumn1), 
                             GetSelectedOriginalString(comboBoxSendingJobsColumn2)
                         });
                     break;
-                case 30406:
-                case 30407:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_1:
+                case UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_STORING_JOBS_ITEM_2:
                     result = new List<string>(new[]
                         {
                             GetSelectedOriginalString(comboBoxStoringJobsColumn1), 

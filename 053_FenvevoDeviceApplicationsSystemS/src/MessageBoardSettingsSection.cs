@@ -331,8 +331,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         protected override SectionEntity InitSectionEntity()
         {
-            panelMessageBoard.Tag = 30600;
-            panelMessageBoardList.Tag = 30601;
+            panelMessageBoard.Tag = UIProperty.KMWS_DIGITAL_NOTE;
+            panelMessageBoardList.Tag = UIProperty.KMWS_DIGITAL_NOTE_TITLE;
             return _sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 
@@ -352,13 +352,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             switch (property.PropertyID)
             {
-                case 30603:
+                case UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_SETTING:
                     FillListByPropertyValues(property, _displaySettings);
                     break;
-                case 30604:
+                case UIProperty.KMWS_DIGITAL_NOTE_TARGET_SCREEN:
                     FillListByPropertyValues(property, _targetScreens);
                     break;
-                case 30605:
+                case UIProperty.KMWS_DIGITAL_NOTE_TYPE:
                     FillListByPropertyValues(property, _types);
                     break;
             }
@@ -397,7 +397,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             switch (property.PropertyID)
             {
-                case 30601:
+                case UIProperty.KMWS_DIGITAL_NOTE_TITLE:
                     RenderMessageBoards(property);
                     break;
                 default:
@@ -481,13 +481,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             switch (property.PropertyID)
             {
-                case 30601:
-                case 30602:
-                case 30603:
-                case 30604:
-                case 30605:
-                case 30606:
-                case 30607:
+                case UIProperty.KMWS_DIGITAL_NOTE_TITLE:
+                case UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ORDER:
+                case UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_SETTING:
+                case UIProperty.KMWS_DIGITAL_NOTE_TARGET_SCREEN:
+                case UIProperty.KMWS_DIGITAL_NOTE_TYPE:
+                case UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ON_INFORMATION_BORAD:
+                case UIProperty.KMWS_DIGITAL_NOTE_BODY:
                     return GetMessageBoardDisplayOrderPropertyValue();
                 default:
                     return base.GetPropertyValue(property);
@@ -546,7 +546,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                         Exchange(index, index - 1);
                     }
                 }
-                NotifyAboutPropertyChanged(30602);
+                NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ORDER);
                 if (MultiSetStyle)
                 {
                     NotifyMessageBoardPropertyChanged();
@@ -570,7 +570,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                         Exchange(index, index + 1);
                     }
                 }
-                NotifyAboutPropertyChanged(30602);
+                NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ORDER);
                 if (MultiSetStyle)
                 {
                     NotifyMessageBoardPropertyChanged();
@@ -721,16 +721,16 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         /// </summary>
         private void NotifyMessageBoardPropertyChanged()
         {
-            NotifyAboutPropertyChanged(30601);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_TITLE);
             if (MultiSetStyle)
             {
-                NotifyAboutPropertyChanged(30602);
+                NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ORDER);
             }
-            NotifyAboutPropertyChanged(30603);
-            NotifyAboutPropertyChanged(30604);
-            NotifyAboutPropertyChanged(30605);
-            NotifyAboutPropertyChanged(30606);
-            NotifyAboutPropertyChanged(30607);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_SETTING);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_TARGET_SCREEN);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_TYPE);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_DISPLAY_ON_INFORMATION_BORAD);
+            NotifyAboutPropertyChanged(UIProperty.KMWS_DIGITAL_NOTE_BODY);
         }
 
         private static MessageBoard ListViewItemToMessage(ListViewItem listViewItem)

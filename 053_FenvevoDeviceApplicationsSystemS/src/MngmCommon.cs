@@ -126,27 +126,27 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             // The tags tie each panel to its property ID. These must match the IDs used by the
             // section entity builder.
-            pnlOperLang.Tag = 5035;
-            pnlDefScreen.Tag = 5151;
-            pnlDefScreenBox.Tag = 5162;
-            pnlDefOper.Tag = 5087;
-            pnlDefAppl.Tag = 5121;
-            panelOverrideA4Letter.Tag = 5059;
-            panelAssetNumber.Tag = 5013;
-            pnlFileName.Tag = 6118;
-            pnlAditionalInfo.Tag = 6119;
-            pnlMPTrayEmpty.Tag = 5128;
-            pnlColorTonerEmptyAction.Tag = 5140;
-            pnlUSBKeyboardType.Tag = 5142;
-            pnlLowTonerAlert.Tag = 5149;
-            pnlTonerLevel.Tag = 5150;
-            pnlPaperSizeForSmallOriginal.Tag = 5181;
-            pnlMessageBannerPrint.Tag = 5172;
+            pnlOperLang.Tag = UIProperty.SYS_OPERATION_PANEL_LANG;
+            pnlDefScreen.Tag = UIProperty.SYS_DEFAULTSCREENFORFAVORITESAPPLICATION;
+            pnlDefScreenBox.Tag = UIProperty.SYS_DEFAULTSCREENFORBOX;
+            pnlDefOper.Tag = UIProperty.SYS_DEFAULT_AGENT;
+            pnlDefAppl.Tag = UIProperty.SYS_DEFAULT_APPLICATION;
+            panelOverrideA4Letter.Tag = UIProperty.SYS_OVERRIDE_A4LETTER;
+            panelAssetNumber.Tag = UIProperty.SYS_ASSET_NUMBER;
+            pnlFileName.Tag = UIProperty.SCN_FILENAME;
+            pnlAditionalInfo.Tag = UIProperty.SCN_ADDITIONALINFO;
+            pnlMPTrayEmpty.Tag = UIProperty.SYS_MPTRAYEMPTY;
+            pnlColorTonerEmptyAction.Tag = UIProperty.SYS_COLORTONEREMPTYACTION;
+            pnlUSBKeyboardType.Tag = UIProperty.SYS_USBKEYBOARDTYPE;
+            pnlLowTonerAlert.Tag = UIProperty.SYS_LOWTONERALERTLEVEL;
+            pnlTonerLevel.Tag = UIProperty.SYS_TONERLEVEL;
+            pnlPaperSizeForSmallOriginal.Tag = UIProperty.SYS_PAPERSIZEFORSMALLORIGINAL;
+            pnlMessageBannerPrint.Tag = UIProperty.SYS_MESSAGEBANNERPRINT;
             //Auto Priority; Reserve Next Job Priority; Skewed Originals; Remote Printing;
-            panelCommonAutoPriority.Tag = 31000;
-            panelCommonReserveNextPriority.Tag = 31001;
-            panelCommonSkewedOriginals.Tag = 31002;
-            panelRemotePrinting.Tag = 31003;
+            panelCommonAutoPriority.Tag = UIProperty.KMWS_COMMON_AUTO_SCALE_PRIORITY;
+            panelCommonReserveNextPriority.Tag = UIProperty.KMWS_COMMON_RESERVE_NEXT_PRIORITY;
+            panelCommonSkewedOriginals.Tag = UIProperty.KMWS_COMMON_DP_ERROR_MODE;
+            panelRemotePrinting.Tag = UIProperty.KMWS_COMMON_REMOTE_PRINTING;
             // FIVEXM-28319
             pnlPresetLimit.Tag = 31004;
             return section;
@@ -154,7 +154,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         protected override void RenderPropertyValue(PropertyEntity property)
         {
-            if (property.PropertyID == 5162)
+            if (property.PropertyID == UIProperty.SYS_DEFAULTSCREENFORBOX)
             {
                 bool available = true;
 
@@ -218,22 +218,22 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             }
 
             //Handle Default Operation Type
-            if (property.PropertyID == 5087)
+            if (property.PropertyID == UIProperty.SYS_DEFAULT_AGENT)
             {
                RenderDefaultOperation(property);
             }
             // for favorites custom URL function
-            if (property.PropertyID == 5151)
+            if (property.PropertyID == UIProperty.SYS_DEFAULTSCREENFORFAVORITESAPPLICATION)
             {
                 RenderDefaultScreeForFavorites(property);
             }
 
-            if (property.PropertyID == 6118)
+            if (property.PropertyID == UIProperty.SCN_FILENAME)
             {
                 RenderFileName(property);
             }
 
-            if (property.PropertyID == 5150)
+            if (property.PropertyID == UIProperty.SYS_TONERLEVEL)
             {
                 UpdateControlState();
             }
@@ -245,7 +245,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // 5087. RenderDefaultOperation and RenderDefaultScreeForFavorites detach them, so the
             // render does not fire them early. IsChanged is then cleared, because this sync is not
             // a user edit.
-            if (property.PropertyID == 5087)
+            if (property.PropertyID == UIProperty.SYS_DEFAULT_AGENT)
             {
                 cmbDefOper.SelectedIndexChanged += new System.EventHandler(this.ComboBoxDefOperSelectedIndexChanged);
                 cmbDefScreen.SelectedIndexChanged += new System.EventHandler(this.ComboBoxDefScreenSelectedIndexChanged);
@@ -266,9 +266,9 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             {
                 //Init 
                 string currValue = dof.Value as string;
-                object propertyHomeUse = GetSectionEntity().GetProperty(5120).Value;
-                ListPropertyEntity dap = GetSectionEntity().GetProperty(5121) as ListPropertyEntity;
-                ArrayList appEnable = GetSectionEntity().GetProperty(2104340).Value as ArrayList;
+                object propertyHomeUse = GetSectionEntity().GetProperty(UIProperty.SYS_INTERNET_BROWSER).Value;
+                ListPropertyEntity dap = GetSectionEntity().GetProperty(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity;
+                ArrayList appEnable = GetSectionEntity().GetProperty(UIProperty.SYS_DEFAULT_APPLICATION_NAME_XML).Value as ArrayList;
 
                 #region rewrite Default Operation Type and Default Operation  Application
                 //When user have none application enable,none other app enable,and appication is removed,change as None.
@@ -276,15 +276,15 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     (dap.Values == null || (dap.Values != null && dap.Values.Count == 0)))
                 {
                     dof.Values.Remove(applExt);
-                    SetPropertyEnabled(5121, false);
+                    SetPropertyEnabled(UIProperty.SYS_DEFAULT_APPLICATION, false);
                     cmbDefAppl.SelectedIndex = -1;
                 }
                 #endregion
 
                 //Check if Document box is none
                 object documentBox = GetSectionEntity().GetProperty(5020).Value;
-                object removableMemory = GetSectionEntity().GetProperty(5066).Value;
-                object removableMemory4 = GetSectionEntity().GetProperty(5160).Value;
+                object removableMemory = GetSectionEntity().GetProperty(UIProperty.SYS_IFBLOCK_USBHOST).Value;
+                object removableMemory4 = GetSectionEntity().GetProperty(UIProperty.SYS_IFBLOCK_USBSTORAGE).Value;
                 if (generation == DeviceGeneration.EU2 && documentBox == null)
                 {
                     dof.Values.Remove(OriginalStringConstant.DocumentBox);
@@ -404,11 +404,11 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             ComboBoxDefOperSelectedIndexChanged(null, null);
             ComboBoxDefScreenSelectedIndexChanged(null, null);
-            ListPropertyEntity ops1 = GetPropertyById(5087) as ListPropertyEntity;
+            ListPropertyEntity ops1 = GetPropertyById(UIProperty.SYS_DEFAULT_AGENT) as ListPropertyEntity;
             ops1.IsChanged = false;
-            ops1 = GetPropertyById(5151) as ListPropertyEntity;
+            ops1 = GetPropertyById(UIProperty.SYS_DEFAULTSCREENFORFAVORITESAPPLICATION) as ListPropertyEntity;
             ops1.IsChanged = false;
-            ops1 = GetPropertyById(5121) as ListPropertyEntity;
+            ops1 = GetPropertyById(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity;
             ops1.IsChanged = false;
         }
 
@@ -446,7 +446,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             }
 
             PropertyPanelDescription propertyPanelDescription
-               = GetPropertyPanelDescription(5150);
+               = GetPropertyPanelDescription(UIProperty.SYS_TONERLEVEL);
 
             propertyPanelDescription.SetControlEnabled(numTonerLevel, rdbLowTonerAlertOn.Checked);
             propertyPanelDescription.SetControlEnabled(lblTonerLevel, rdbLowTonerAlertOn.Checked);
@@ -480,7 +480,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // This handler then leaves it alone, so the two do not fight over cmbDefAppl.
             if (this.cmbDefOper.DataSource != null && this.cmbDefOper.SelectedValue != null && !this.isApplicationFavoritesListEnabled)
             {
-                ArrayList appEnable = GetSectionEntity().GetProperty(2104340).Value as ArrayList;
+                ArrayList appEnable = GetSectionEntity().GetProperty(UIProperty.SYS_DEFAULT_APPLICATION_NAME_XML).Value as ArrayList;
 
                 if ((cmbDefOper.SelectedValue.Equals(appl) || cmbDefOper.SelectedValue.Equals(applExt)) && this.cmbDefAppl.DataSource != null)
                 {
@@ -489,14 +489,14 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     lblDefAppl.Enabled = true;
                     // When nothing is selected, the stored 5121 value is shown. When there is no
                     // stored value, the first item is picked so the enabled box is not left empty.
-                    if (cmbDefAppl.SelectedIndex == -1 && (GetPropertyById(5121) as ListPropertyEntity).Value != null)
+                    if (cmbDefAppl.SelectedIndex == -1 && (GetPropertyById(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity).Value != null)
                     {
-                        if ((GetPropertyById(5121) as ListPropertyEntity).Value != null)
-                            this.cmbDefAppl.SelectedValue = (GetPropertyById(5121) as ListPropertyEntity).Value as string;
+                        if ((GetPropertyById(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity).Value != null)
+                            this.cmbDefAppl.SelectedValue = (GetPropertyById(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity).Value as string;
                     }
                     else
                     {
-                        if ((GetPropertyById(5121) as ListPropertyEntity).Value == null)
+                        if ((GetPropertyById(UIProperty.SYS_DEFAULT_APPLICATION) as ListPropertyEntity).Value == null)
                             if (this.cmbDefAppl.Items.Count > 0 && this.cmbDefAppl.SelectedIndex == -1)
                                 this.cmbDefAppl.SelectedIndex = 0;
                     }
@@ -552,7 +552,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         //for favorites custom URL fuction
         private void SetDefScreenValueProperty(string selValue, bool isChanged)
         {
-            ListPropertyEntity propRequest = GetPropertyById(5151) as ListPropertyEntity;
+            ListPropertyEntity propRequest = GetPropertyById(UIProperty.SYS_DEFAULTSCREENFORFAVORITESAPPLICATION) as ListPropertyEntity;
             if (propRequest != null && propRequest.Values != null)
             {
                 propRequest.IsPropertyRendered = false;
@@ -595,7 +595,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         //for combox changed
         private void SetDefOperValueProperty(string selValue, bool isChanged)
         {
-            ListPropertyEntity propRequest = GetPropertyById(5087) as ListPropertyEntity;
+            ListPropertyEntity propRequest = GetPropertyById(UIProperty.SYS_DEFAULT_AGENT) as ListPropertyEntity;
             if (propRequest != null)
             {
                 propRequest.IsPropertyRendered = false;
@@ -646,7 +646,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             if (this.cmbDefOper.DataSource != null)
             {
-                ListPropertyEntity propRequest = GetPropertyById(5087) as ListPropertyEntity;
+                ListPropertyEntity propRequest = GetPropertyById(UIProperty.SYS_DEFAULT_AGENT) as ListPropertyEntity;
                 // Choosing "None" maps the screen or operation back to "Application", falling back
                 // to "Application Extend" when only that exists. Any real application maps to
                 // "Application Extend".

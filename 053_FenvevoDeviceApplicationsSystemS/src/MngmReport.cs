@@ -1,6 +1,7 @@
 using log4net;
 using System;
 using System.Windows.Forms;
+using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System;
 
 namespace Fenvevo.Device.Applications.SystemSettings.Gui
@@ -62,8 +63,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // Each row panel is tagged with its setting item number, which lets the shared section
             // logic know which item to load and save through that panel. The tags are set before
             // the entity is built.
-            pnlOutgoingReport.Tag = 6210;
-            pnlIncommingReport.Tag = 6211;
+            pnlOutgoingReport.Tag = UIProperty.FAX_OUTGOINGREPORT;
+            pnlIncommingReport.Tag = UIProperty.FAX_INCOMINGREPORT;
             return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
 

@@ -131,13 +131,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             InitializeComponent();
             cpnlSection.PanelExpanding += new EventHandler(cpnlSection_OnPanelExpanding);
 
-            AddBinding(0x13E1, chkAutoResetTimer, trackAutoReset, numAutoResetTimer);
-            AddBinding(0x13E2, chkFeedTimeout, trackFeedTimeout, numFeedTimeout);
-            AddBinding(0x13A6, chkAutoSleep, trackAutoSleep, numAutoSleep);
-            AddBinding(0x13E4, null, trackLowPowerTimer, numLowPowerTimer);
-            AddBinding(0x13E6, chkAutoErrorClear, trackErrorClear, numErrorClearTimer);
-            AddBinding(0x13C4, null, trackInterruptCopyTimer, numInterruptCopyTimer);
-            AddBinding(0x141C, chkErrorJobSkip, trackSkipTimer, numSkipTimer);
+            AddBinding(UIProperty.SYS_AUTOCLEAR_PANEL_TIME, chkAutoResetTimer, trackAutoReset, numAutoResetTimer);
+            AddBinding(UIProperty.SYS_FORM_FEED_TIMEOUT, chkFeedTimeout, trackFeedTimeout, numFeedTimeout);
+            AddBinding(UIProperty.SYS_SLEEP_TIMER, chkAutoSleep, trackAutoSleep, numAutoSleep);
+            AddBinding(UIProperty.SYS_LOW_POWER_TIMER, null, trackLowPowerTimer, numLowPowerTimer);
+            AddBinding(UIProperty.SYS_AUTO_ERROR_CLEAR_TIMEOUT, chkAutoErrorClear, trackErrorClear, numErrorClearTimer);
+            AddBinding(UIProperty.SYS_INTERRUPT_TIMER, null, trackInterruptCopyTimer, numInterruptCopyTimer);
+            AddBinding(UIProperty.SYS_SKIPTIMER, chkErrorJobSkip, trackSkipTimer, numSkipTimer);
 
             TextBoxValueCharSetChecker unlockCodeChecker =
                 new TextBoxValueCharSetChecker(CharPatterns.N1);
@@ -969,24 +969,24 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // Panel tags link each panel to its property ID; the panels for recovery timer, start,
             // end and unlock code get tags only when a fax board is present, and are disabled
             // otherwise.
-            pnlAutoResetEnable.Tag = 0x13E0;
-            pnlAutoResetValue.Tag = 0x13E1;
-            pnlFormFeed.Tag = 0x13E2;
+            pnlAutoResetEnable.Tag = UIProperty.SYS_AUTOCLEAR_PANEL_SWITCH;
+            pnlAutoResetValue.Tag = UIProperty.SYS_AUTOCLEAR_PANEL_TIME;
+            pnlFormFeed.Tag = UIProperty.SYS_FORM_FEED_TIMEOUT;
             pnlAutoSleepEnabled.Tag = 0x13A7;
-            pnlAutoSleepValue.Tag = 0x13A6;
-            pnlLowPowerTimerValue.Tag = 0x13E4;
-            pnlAutoClearEnable.Tag = 0x13E5;
-            pnlAutoClearValue.Tag = 0x13E6;
-            pnlInterruptTimer.Tag = 0x13C4;
-            pnlErrorJobSkip.Tag = 0x141B;
-            pnlSkipTimer.Tag = 0x141C;
+            pnlAutoSleepValue.Tag = UIProperty.SYS_SLEEP_TIMER;
+            pnlLowPowerTimerValue.Tag = UIProperty.SYS_LOW_POWER_TIMER;
+            pnlAutoClearEnable.Tag = UIProperty.SYS_AUTO_ERROR_CLEAR_SWITCH;
+            pnlAutoClearValue.Tag = UIProperty.SYS_AUTO_ERROR_CLEAR_TIMEOUT;
+            pnlInterruptTimer.Tag = UIProperty.SYS_INTERRUPT_TIMER;
+            pnlErrorJobSkip.Tag = UIProperty.SYS_ERRORJOBSKIP;
+            pnlSkipTimer.Tag = UIProperty.SYS_SKIPTIMER;
 
             if (is_FAXBOARD)
             {
-                panelJobRecTimer.Tag = 0x13C5;
-                panelJobRecTimerStart.Tag = 0x13C6;
-                panelJobRecTimerEnd.Tag = 0x13C7;
-                pnlUnlockCode.Tag = 0x13FF;
+                panelJobRecTimer.Tag = UIProperty.SYS_JOB_RECEPTION_TIMER;
+                panelJobRecTimerStart.Tag = UIProperty.SYS_JOB_RECEPTION_START;
+                panelJobRecTimerEnd.Tag = UIProperty.SYS_JOB_RECEPTION_END;
+                pnlUnlockCode.Tag = UIProperty.SYS_UNLOCK_CODE;
             }
             else // N/A on models without fax board
             {
@@ -1013,13 +1013,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         public RequestResult SetLowPowerRange()
         {
             IDeviceController controller = GetConnection();
-            return (RequestResult)controller.GetProperty(0x13E4);
+            return (RequestResult)controller.GetProperty(UIProperty.SYS_LOW_POWER_TIMER);
         }
 
         public RequestResult SetSLeepTimerRange()
         {
             IDeviceController controller = GetConnection();
-            return (RequestResult)controller.GetProperty(0x13A6);
+            return (RequestResult)controller.GetProperty(UIProperty.SYS_SLEEP_TIMER);
         }
 
         /// <summary>
@@ -1047,7 +1047,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
             switch (property.PropertyID)
             {
-                case 0x13A6:
+                case UIProperty.SYS_SLEEP_TIMER:
                     autoSleepAccess = property.Access;
                     base.DefaultRenderPropertyValue(property);
                     UpdateButtonState();
@@ -1127,21 +1127,21 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     }
                     UpdateButtonState();
                     break;
-                case 0x13C6:
+                case UIProperty.SYS_JOB_RECEPTION_START:
                     SetText(nmrStartHours, nmrStartMinutes, property.Value);
                     property.IsChanged = false;
                     base.SetPropertyEnabled(property);
                     break;
-                case 0x13C7:
+                case UIProperty.SYS_JOB_RECEPTION_END:
                     SetText(nmrEndHours, nmrEndMinutes, property.Value);
                     property.IsChanged = false;
                     base.SetPropertyEnabled(property);
                     break;
                 // This property only controls whether the feed timeout checkbox can be edited; it
                 // has no control of its own.
-                case 0x13FB:
+                case UIProperty.SYS_FORM_FEED_TIMEOUT_MODE:
                     {
-                        PropertyPanelDescription feedPanelDescription = GetPropertyPanelDescription(0x13E2);
+                        PropertyPanelDescription feedPanelDescription = GetPropertyPanelDescription(UIProperty.SYS_FORM_FEED_TIMEOUT);
                         if (feedPanelDescription != null)
                         {
                             feedPanelDescription.SetControlEnabled(chkFeedTimeout,
@@ -1149,7 +1149,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                         }
                     }
                     break;
-                case 0x13E2:
+                case UIProperty.SYS_FORM_FEED_TIMEOUT:
                     if (property.Value != null)
                     {
                         // A feed timeout of zero means the timeout is off; any positive value
@@ -1167,7 +1167,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                     property.IsPropertyRendered = true;
                     property.IsChanged = false;
                     break;
-                case 0x13E4:
+                case UIProperty.SYS_LOW_POWER_TIMER:
                     base.DefaultRenderPropertyValue(property);
                     // Any failure while reading or applying the device range is swallowed, so the
                     // designer defaults (1 to 240) stay in effect.
@@ -1253,7 +1253,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             switch (property.PropertyID)
             {
-                case 0x13E2:
+                case UIProperty.SYS_FORM_FEED_TIMEOUT:
                     // An unticked checkbox submits 0, matching the rule in rendering that 0 means
                     // off.
                     if (chkFeedTimeout.Checked)
@@ -1261,13 +1261,13 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                         return DefaultReturnPropertyValue(property);
                     }
                     return 0;
-                case 0x13A6: return DefaultReturnPropertyValue(property);
+                case UIProperty.SYS_SLEEP_TIMER: return DefaultReturnPropertyValue(property);
                 case 0x13A7:
                     // Returns null when the checkbox is disabled, so no value is submitted for it.
                     if (chkAutoSleep.Enabled) return chkAutoSleep.Checked;
                     else return null;
-                case 0x13C6: return GetText(nmrStartHours, nmrStartMinutes);
-                case 0x13C7: return GetText(nmrEndHours, nmrEndMinutes);
+                case UIProperty.SYS_JOB_RECEPTION_START: return GetText(nmrStartHours, nmrStartMinutes);
+                case UIProperty.SYS_JOB_RECEPTION_END: return GetText(nmrEndHours, nmrEndMinutes);
             }
             return DefaultReturnPropertyValue(property);
         }
@@ -1294,7 +1294,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             foreach (TrackNumericPair pair in trackNumericPairs.Values)
                 pair.UpdateState();
-            PropertyEntity pr = GetPropertyById(0x13A6);
+            PropertyEntity pr = GetPropertyById(UIProperty.SYS_SLEEP_TIMER);
             // When the Set button is visible, the slider and spinner follow the auto sleep
             // checkbox; when it is hidden, only write access decides.
             bool preenable = buttonSetAutosleepTimer.Visible;
@@ -1308,7 +1308,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
         private void UpdateButtonState()
         {
-            PropertyEntity pr = GetPropertyById(0x13A6);
+            PropertyEntity pr = GetPropertyById(UIProperty.SYS_SLEEP_TIMER);
             bool prop_avil = pr != null &&
                  (pr.Access == PropertyEntity.PropertyAccess.ReadWrite ||
                   pr.Access == PropertyEntity.PropertyAccess.ReadOnly);
@@ -1378,19 +1378,19 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
                 bool enable = rbnPrintOn.Checked;
 
                 PropertyPanelDescription panelDescription =
-                    GetPropertyPanelDescription(0x13C6);
+                    GetPropertyPanelDescription(UIProperty.SYS_JOB_RECEPTION_START);
 
                 panelDescription.SetControlEnabled(nmrStartMinutes, enable);
                 panelDescription.SetControlEnabled(nmrStartHours, enable);
 
                 PropertyPanelDescription panelDescription2 =
-                    GetPropertyPanelDescription(0x13C7);
+                    GetPropertyPanelDescription(UIProperty.SYS_JOB_RECEPTION_END);
 
                 panelDescription2.SetControlEnabled(nmrEndMinutes, enable);
                 panelDescription2.SetControlEnabled(nmrEndHours, enable);
 
                 PropertyPanelDescription panelDescription3 =
-                    GetPropertyPanelDescription(0x13FF);
+                    GetPropertyPanelDescription(UIProperty.SYS_UNLOCK_CODE);
                 panelDescription3.SetControlEnabled(tbUnlockCode, enable);
             }
         }
@@ -1445,8 +1445,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             // values set while loading would tick it.
             if (MultiSetStyle && chkFeedTimeout.CheckState == CheckState.Indeterminate)
             {
-                PropertyEntity prop = GetPropertyById(0x13E2);
-                PropertyEntity propDef = GetPropertyById(0x13FB);
+                PropertyEntity prop = GetPropertyById(UIProperty.SYS_FORM_FEED_TIMEOUT);
+                PropertyEntity propDef = GetPropertyById(UIProperty.SYS_FORM_FEED_TIMEOUT_MODE);
 
                 if(prop != null && prop.IsPropertyRendered &&
                     propDef != null && propDef.IsPropertyRendered)

@@ -79,14 +79,14 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
             // These tags match the property IDs the base class uses to find each property's panel;
             // 30101 and 30102 must stay equal to the cases in RenderPropertyValue and
             // GetPropertyValue.
-            panelPasswordPolicy.Tag = 30100;
-            panelMaximumPasswordAge.Tag = 30101;
-            panelMinimumPasswordLength.Tag = 30102;
-            panelRejectContinuousStringOf3CharactersOrMore.Tag = 30103;
-            panelUseUpperCaseCharacters.Tag = 30104;
-            panelUseLowerCaseCharacters.Tag = 30105;
-            panelUseNumericCharacters.Tag = 30106;
-            panelUseSymbolicCharacters.Tag = 30107;
+            panelPasswordPolicy.Tag = UIProperty.KMWS_PASSWORD_POLICY;
+            panelMaximumPasswordAge.Tag = UIProperty.KMWS_PASSWORD_POLICY_VALIDITY_PERIOD;
+            panelMinimumPasswordLength.Tag = UIProperty.KMWS_PASSWORD_POLICY_PASSWORD_LENGTH;
+            panelRejectContinuousStringOf3CharactersOrMore.Tag = UIProperty.KMWS_PASSWORD_POLICY_COMPLEXITY_REJECT_CONTINUOUS_STRING_OF_3_CHARACTERS_OR_MORE;
+            panelUseUpperCaseCharacters.Tag = UIProperty.KMWS_PASSWORD_POLICY_COMPLEXITY_USE_UPPER_CASE;
+            panelUseLowerCaseCharacters.Tag = UIProperty.KMWS_PASSWORD_POLICY_COMPLEXITY_USE_LOWER_CASE;
+            panelUseNumericCharacters.Tag = UIProperty.KMWS_PASSWORD_POLICY_COMPLEXITY_USE_NUMERIC;
+            panelUseSymbolicCharacters.Tag = UIProperty.KMWS_PASSWORD_POLICY_COMPLEXITY_USE_SYMBORIC;
 
             return _sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }
@@ -165,11 +165,11 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
             _isRendering = true;
             try {
                 switch (property.PropertyID) {
-                    case 30101: {
+                    case UIProperty.KMWS_PASSWORD_POLICY_VALIDITY_PERIOD: {
                         RenderValidityPeriod(property);
                         break;
                     }
-                    case 30102: {
+                    case UIProperty.KMWS_PASSWORD_POLICY_PASSWORD_LENGTH: {
                         RenderPasswordLength(property);
                         break;
                     }
@@ -197,7 +197,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                 radioButtonMinimumPasswordLengthOff.Checked = (value == OffState);
 
                 PropertyPanelDescription propertyPanelDescription = GetPropertyPanelDescription(
-                    30102);
+                    UIProperty.KMWS_PASSWORD_POLICY_PASSWORD_LENGTH);
                 propertyPanelDescription.SetControlEnabled(numericUpDownMinimumPasswordLength,
                                                            radioButtonMinimumPasswordLengthLengthLimit.Checked);
             }
@@ -217,7 +217,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                 numericUpDownMaximumPasswordAge.Enabled = radioButtonMaximumPasswordAgeStateOn.Checked;
 
                 PropertyPanelDescription propertyPanelDescription = GetPropertyPanelDescription(
-                    30101);
+                    UIProperty.KMWS_PASSWORD_POLICY_VALIDITY_PERIOD);
                 propertyPanelDescription.SetControlEnabled(numericUpDownMaximumPasswordAge,
                                                            radioButtonMaximumPasswordAgeStateOn.Checked);
             }
@@ -226,7 +226,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
         protected override object GetPropertyValue(PropertyEntity property) {
             object result;
             switch (property.PropertyID) {
-                case 30101: {
+                case UIProperty.KMWS_PASSWORD_POLICY_VALIDITY_PERIOD: {
                     // A disabled limit is saved as OffState (0); an enabled one saves the spinner
                     // value truncated to int. For example On with 90 saves 90, Off saves 0
                     // whatever the spinner shows.
@@ -235,7 +235,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                                  : OffState;
                     break;
                 }
-                case 30102: {
+                case UIProperty.KMWS_PASSWORD_POLICY_PASSWORD_LENGTH: {
                     result = radioButtonMinimumPasswordLengthLengthLimit.Checked
                                  ? (int) numericUpDownMinimumPasswordLength.Value
                                  : OffState;
@@ -258,7 +258,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
                 // since GetPropertyValue returns OffState.
                 numericUpDownMaximumPasswordAge.Value = 1;
             }
-            PropertyEntity propertyEntity = GetSectionEntity().GetProperty(30101);
+            PropertyEntity propertyEntity = GetSectionEntity().GetProperty(UIProperty.KMWS_PASSWORD_POLICY_VALIDITY_PERIOD);
             // An emptied spinner text is refilled with Minimum so the shown text and Value agree
             // before the change is reported.
             if (numericUpDownMaximumPasswordAge.Text.Equals(string.Empty))
@@ -273,7 +273,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui {
             if (radioButtonMinimumPasswordLengthLengthLimit.Checked) {
                 numericUpDownMinimumPasswordLength.Value = 1;
             }
-            PropertyEntity propertyEntity = GetSectionEntity().GetProperty(30102);
+            PropertyEntity propertyEntity = GetSectionEntity().GetProperty(UIProperty.KMWS_PASSWORD_POLICY_PASSWORD_LENGTH);
             if (numericUpDownMinimumPasswordLength.Text.Equals(string.Empty))
                 numericUpDownMinimumPasswordLength.Text = numericUpDownMinimumPasswordLength.Minimum.ToString();
             NotifyAboutPropertyChanged(propertyEntity);

@@ -356,26 +356,26 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			// Each property panel gets a unique Tag running from 30500 to 30519, in the same order
 			// the panels are added to flowPanel. The tags are assigned before the entity is built.
 			// A new panel needs its own unused number here.
-			this.panelJobLogHistoryRecipient.Tag = 30500;
-			this.panelJobLogHistorySubject.Tag = 30501;
-			this.panelJobLogHistoryAutoSending.Tag = 30502;
-			this.panelJobLogHistoryNumberOfRecords.Tag = 30503;
-			this.panelJobLogHistoryContents.Tag = 30504;
-			this.panelLoginHistory.Tag = 30505;
-			this.panelLoginHistorySettingsRecipient.Tag = 30506;
-			this.panelLoginHistorySettingsSubject.Tag = 30507;
-			this.panelLoginHistorySettingsAutoSending.Tag = 30508;
-			this.panelLoginHistorySettingsNumberOfRecords.Tag = 30509;
-			this.panelDeviceLogHistorySettingsDeviceLogHistory.Tag = 30510;
-			this.panelDeviceLogHistorySettingsRecipient.Tag = 30511;
-			this.panelDeviceLogHistorySettingsSubject.Tag = 30512;
-			this.panelDeviceLogHistorySettingsAutoSending.Tag = 30513;
-			this.panelDeviceLogHistorySettingsNumberOfRecords.Tag = 30514;
-			this.panelSecureCommunicationErrorLogHistorySettingsSecurityCommunicationLog.Tag = 30515;
-			this.panelSecureCommunicationErrorLogHistorySettingsRecipient.Tag = 30516;
-			this.panelSecureCommunicationErrorLogHistorySettingsSubject.Tag = 30517;
-			this.panelSecureCommunicationErrorLogHistorySettingsAutoSending.Tag = 30518;
-			this.panelSecureCommunicationErrorLogHistorySettingsNumberOfRecords.Tag = 30519;
+			this.panelJobLogHistoryRecipient.Tag = UIProperty.KMWS_AUDIT_LOG_JOB_LOG_HISTORY_RECIPIENT_E_MAIL_ADDRESS;
+			this.panelJobLogHistorySubject.Tag = UIProperty.KMWS_AUDIT_LOG_JOB_LOG_HISTORY_SUBJECT;
+			this.panelJobLogHistoryAutoSending.Tag = UIProperty.KMWS_AUDIT_LOG_JOB_LOG_HISTORY_AUTO_SENDING;
+			this.panelJobLogHistoryNumberOfRecords.Tag = UIProperty.KMWS_AUDIT_LOG_JOB_LOG_HISTORY_JOBS;
+			this.panelJobLogHistoryContents.Tag = UIProperty.KMWS_AUDIT_LOG_JOB_LOG_HISTORY_CONTENTS;
+			this.panelLoginHistory.Tag = UIProperty.KMWS_AUDIT_LOG_ACCESS_LOG;
+			this.panelLoginHistorySettingsRecipient.Tag = UIProperty.KMWS_AUDIT_LOG_ACCESS_LOG_RECIPIENT_E_MAIL_ADDRESS;
+			this.panelLoginHistorySettingsSubject.Tag = UIProperty.KMWS_AUDIT_LOG_ACCESS_LOG_SUBJECT;
+			this.panelLoginHistorySettingsAutoSending.Tag = UIProperty.KMWS_AUDIT_LOG_ACCESS_LOG_AUTO_SENDING;
+			this.panelLoginHistorySettingsNumberOfRecords.Tag = UIProperty.KMWS_AUDIT_LOG_ACCESS_LOG_LOGS;
+			this.panelDeviceLogHistorySettingsDeviceLogHistory.Tag = UIProperty.KMWS_AUDIT_LOG_DEVICE_OPERATION_LOG;
+			this.panelDeviceLogHistorySettingsRecipient.Tag = UIProperty.KMWS_AUDIT_LOG_DEVICE_OPERATION_LOG_RECIPIENT_E_MAIL_ADDRESS;
+			this.panelDeviceLogHistorySettingsSubject.Tag = UIProperty.KMWS_AUDIT_LOG_DEVICE_OPERATION_LOG_SUBJECT;
+			this.panelDeviceLogHistorySettingsAutoSending.Tag = UIProperty.KMWS_AUDIT_LOG_DEVICE_OPERATION_LOG_AUTO_SENDING;
+			this.panelDeviceLogHistorySettingsNumberOfRecords.Tag = UIProperty.KMWS_AUDIT_LOG_DEVICE_OPERATION_LOG_LOGS;
+			this.panelSecureCommunicationErrorLogHistorySettingsSecurityCommunicationLog.Tag = UIProperty.KMWS_AUDIT_LOG_SECURITY_COMMUNICATION_LOG;
+			this.panelSecureCommunicationErrorLogHistorySettingsRecipient.Tag = UIProperty.KMWS_AUDIT_LOG_SECURITY_COMMUNICATION_LOG_RECIPIENT_E_MAIL_ADDRESS;
+			this.panelSecureCommunicationErrorLogHistorySettingsSubject.Tag = UIProperty.KMWS_AUDIT_LOG_SECURITY_COMMUNICATION_LOG_SUBJECT;
+			this.panelSecureCommunicationErrorLogHistorySettingsAutoSending.Tag = UIProperty.KMWS_AUDIT_LOG_SECURITY_COMMUNICATION_LOG_AUTO_SENDING;
+			this.panelSecureCommunicationErrorLogHistorySettingsNumberOfRecords.Tag = UIProperty.KMWS_AUDIT_LOG_SECURITY_COMMUNICATION_LOG_LOGS;
 
 
 			// The builder receives the multi-set flag, so the entity it produces depends on the

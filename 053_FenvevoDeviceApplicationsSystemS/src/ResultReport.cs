@@ -112,14 +112,14 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			// Each tag is the property ID its panel edits. These must match the IDs used in
 			// RenderPropertyValue, UpdateControlsState and the SetPropertyEnabled calls.
 			pnlEmailFolder.Tag = 31500;
-			pnlSendResult.Tag = 6212;
-			pnlAttachSendImage.Tag = 6213;
+			pnlSendResult.Tag = UIProperty.FAX_SENDRESULTREPORT;
+			pnlAttachSendImage.Tag = UIProperty.FAX_ATTACHSENDIMAGE;
 			pnlCanceledBeforeSending.Tag = 31501;
-			pnlDestinationInformation.Tag = 20000;
-			pnlReceptionResultReport.Tag = 6214;
-			pnlReceptionResultReportType.Tag = 6215;
-			pnlDestination.Tag = 6216;
-			pnlDestAddrId.Tag = 6223;
+			pnlDestinationInformation.Tag = UIProperty.KMWS_DESTINATION_INFORMATION;
+			pnlReceptionResultReport.Tag = UIProperty.FAX_RECEPTIONRESULTREPORT;
+			pnlReceptionResultReportType.Tag = UIProperty.FAX_RECEPTIONRESULTREPORTTYPE;
+			pnlDestination.Tag = UIProperty.FAX_REPORTDESTINATION;
+			pnlDestAddrId.Tag = UIProperty.FAX_REPORTDESTINATIONID;
 			pnlAttachJobImage.Tag = 31502;
 			pnlAttachPageNWFax.Tag = 20002;
 
@@ -150,7 +150,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			Boolean flowPanelChanged = false;
 
 			//  Panel enabling ckecking 
-			if (property.PropertyID == 6216)
+			if (property.PropertyID == UIProperty.FAX_REPORTDESTINATION)
 			{
 				GetPropertyPanelDescription(property.PropertyID).SetControlEnabled(tbMail, true);
 
@@ -161,7 +161,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 					flowPanelChanged = true;
 				}
 			}
-			if (property.PropertyID == 6223)
+			if (property.PropertyID == UIProperty.FAX_REPORTDESTINATIONID)
 			{
 				GetPropertyPanelDescription(property.PropertyID).SetControlEnabled(nmrAddrId, true);
 
@@ -178,27 +178,27 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			
 			switch (property.PropertyID)
 			{
-				case 6212:
-				case 6213:
-				case 6214:
-				case 6215:
-				case 6216:
+				case UIProperty.FAX_SENDRESULTREPORT:
+				case UIProperty.FAX_ATTACHSENDIMAGE:
+				case UIProperty.FAX_RECEPTIONRESULTREPORT:
+				case UIProperty.FAX_RECEPTIONRESULTREPORTTYPE:
+				case UIProperty.FAX_REPORTDESTINATION:
 					// In single-device mode, properties 6212–6216 stay enabled only while property
 					// 5020 has a value. This can switch off a property the base render has just
 					// enabled.
 					if(!MultiSetStyle && IsPropertyEnabled(property)){
-						bool propValue = GetSectionEntity().GetProperty(5020).Value != null;
+						bool propValue = GetSectionEntity().GetProperty(UIProperty.FAX_FIRMWARE).Value != null;
 						base.SetPropertyEnabled(property.PropertyID, propValue);
 					}
 					break;
 			}
 			
 			// removing panel from the panel list if it is invisible after updating.
-			if ((flowPanelChanged) && (property.PropertyID == 6216))
+			if ((flowPanelChanged) && (property.PropertyID == UIProperty.FAX_REPORTDESTINATION))
 			{
 				flowPanel.Controls.Remove(pnlDestination);
 			}
-			if ((flowPanelChanged) && (property.PropertyID == 6223))
+			if ((flowPanelChanged) && (property.PropertyID == UIProperty.FAX_REPORTDESTINATIONID))
 			{
 				flowPanel.Controls.Remove(pnlDestAddrId);
 			}
@@ -209,7 +209,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			if (MultiSetStyle) {
 				// In multi-set mode an empty address returns null, so that field is left unset
 				// instead of writing an empty string to every device.
-				if ((property.PropertyID == 6216) && (tbMail.Text == String.Empty))
+				if ((property.PropertyID == UIProperty.FAX_REPORTDESTINATION) && (tbMail.Text == String.Empty))
 					return null;
 			}
 			
@@ -281,10 +281,10 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 		
 		private void UpdateControlsState()
 		{
-			PropertyPanelDescription emailPanelDescription = GetPropertyPanelDescription(6216);
+			PropertyPanelDescription emailPanelDescription = GetPropertyPanelDescription(UIProperty.FAX_REPORTDESTINATION);
 			PropertyPanelDescription receptionResultReportTypePanelDescription = GetPropertyPanelDescription(6223);
 			
-			PropertyEntity emailProp = GetSectionEntity().GetProperty(6216);
+			PropertyEntity emailProp = GetSectionEntity().GetProperty(UIProperty.FAX_REPORTDESTINATION);
 			PropertyEntity receptionResultReportTypeProp = GetSectionEntity().GetProperty(6223);
 			
 			bool destEnabled;
@@ -367,14 +367,14 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			// On BD8360L the job image setting keeps whatever state the base gave it.
 			if (GetFlowController().GetDeviceGeneration() != DeviceGeneration.BD8360L && !MultiSetStyle)
 			{
-				bool isEnabled = GetSectionEntity().GetProperty(5020).Value != null;
+				bool isEnabled = GetSectionEntity().GetProperty(UIProperty.FAX_FIRMWARE).Value != null;
 				base.SetPropertyEnabled(31502, isEnabled);
 			}
 			
 			bool emailFolderEnabled = false;
 			// When 5020 has a value, either the e-mail folder or send results being on enables
 			// 31501 and 20000. Without it, only the e-mail folder counts.
-			if (MultiSetStyle || GetSectionEntity().GetProperty(5020).Value != null)
+			if (MultiSetStyle || GetSectionEntity().GetProperty(UIProperty.FAX_FIRMWARE).Value != null)
 				emailFolderEnabled = ((cmbxEmailFolder.SelectedItem != null &&
 				                   			(((LocalizedString)cmbxEmailFolder.SelectedItem).Original != "Off")) ||
 				                  			(cmbxSendResultReport.SelectedItem != null &&
@@ -389,8 +389,8 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			if (MultiSetStyle || GetSectionEntity().GetProperty(31501).Value != null) {
 				SetPropertyEnabled(31501, emailFolderEnabled);
 			}
-			if (MultiSetStyle || GetSectionEntity().GetProperty(20000).Value != null) {
-				SetPropertyEnabled(20000, emailFolderEnabled);
+			if (MultiSetStyle || GetSectionEntity().GetProperty(UIProperty.KMWS_DESTINATION_INFORMATION).Value != null) {
+				SetPropertyEnabled(UIProperty.KMWS_DESTINATION_INFORMATION, emailFolderEnabled);
 			}
 		}
 		
@@ -406,7 +406,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 
 		private void tbMail_TextChanged(object sender, EventArgs e)
 		{
-			PropertyEntity propertyMail = GetPropertyById(6216);
+			PropertyEntity propertyMail = GetPropertyById(UIProperty.FAX_REPORTDESTINATION);
 			// This registers once per render cycle. ResetSection clears the flag, so the next
 			// reset and edit registers it again, and never twice.
 			if( MultiSetStyle && !isEmptyCheckerAddedToMail && propertyMail.IsPropertyRendered )
@@ -441,7 +441,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
 			if(!comboBoxReportType.Enabled)
 				destEnabled = false;
 			
-			SetPropertyEnabled(6216, destEnabled);
+			SetPropertyEnabled(UIProperty.FAX_REPORTDESTINATION, destEnabled);
 			
 			return destEnabled;
 		}

@@ -88,10 +88,10 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             // Each row panel is tagged with a numeric ID before the entity is built. Changing a
             // tag changes which setting that row maps to.
-            panelLockout.Tag = 30200;
-            panelNumberOfRetriesUntilLocked.Tag = 30201;
-            panelLockoutDuration.Tag = 30202;
-            panelLockoutTarget.Tag = 30203;
+            panelLockout.Tag = UIProperty.KMWS_ACCESS_LOCK;
+            panelNumberOfRetriesUntilLocked.Tag = UIProperty.KMWS_ACCESS_LOCK_TIMES;
+            panelLockoutDuration.Tag = UIProperty.KMWS_ACCESS_LOCK_LOCKTIME;
+            panelLockoutTarget.Tag = UIProperty.KMWS_ACCESS_LOCK_LOCK_TARGET;
 
             return _sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
         }

@@ -88,10 +88,10 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             // Each panel's Tag carries the ID of the property it shows. The IDs are assigned
             // before the entity is built.
-            this.panelWeeklyTimer.Tag = 30008; //0x7538
-            this.panelRetryTimes.Tag = 30005; //0x7535
-            this.panelRetryTimesValue.Tag = 30006; //0x7536
-            this.panelRetryInterval.Tag = 30007; //0x7537
+            this.panelWeeklyTimer.Tag = UIProperty.KMWS_WEEKLYTIMER; //0x7538
+            this.panelRetryTimes.Tag = UIProperty.KMWS_WEEKLYTIMER_CONTINUE_TO_RETRY; //0x7535
+            this.panelRetryTimesValue.Tag = UIProperty.KMWS_WEEKLYTIMER_RETRY_TIMES; //0x7536
+            this.panelRetryInterval.Tag = UIProperty.KMWS_WEEKLYTIMER_RETRY_INTERVAL; //0x7537
             return this._sectionEntityBuilder.InitSectionEntity(this.MultiSetStyle);
         }
 
@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             switch (property.PropertyID)
             {
                     //Weekly timer day of the week
-                case 30000: //0x7530:
+                case UIProperty.KMWS_WEEKLYTIMER_DAY_OF_THE_WEEK: //0x7530:
                     this.RenderPropertyWeeklyTimerDayOfTheWeek(property);
                     break;
                 default:
@@ -171,11 +171,11 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             {
                 // All five IDs return the same array of every day, built from the controls'
                 // current state.
-                case 30000: //0x7530:
-                case 30001: //0x7531:
-                case 30002: //0x7532:
-                case 30003: //0x7533:
-                case 30004: //0x7534:
+                case UIProperty.KMWS_WEEKLYTIMER_DAY_OF_THE_WEEK: //0x7530:
+                case UIProperty.KMWS_WEEKLYTIMER_ON_TIMER: //0x7531:
+                case UIProperty.KMWS_WEEKLYTIMER_ON_TIMER_TIME: //0x7532:
+                case UIProperty.KMWS_WEEKLYTIMER_OFF_TIMER: //0x7533:
+                case UIProperty.KMWS_WEEKLYTIMER_OFF_TIMER_TIME: //0x7534:
                     var timerSettings = new List<EnergySavingTimer>();
                     foreach (string key in this._weeklyTimerControls.Keys)
                     {
@@ -225,7 +225,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
         {
             // A change to any day's control marks only property 30000 as changed, because all
             // seven days travel in that one property.
-            PropertyEntity property = this.GetPropertyById(30000);
+            PropertyEntity property = this.GetPropertyById(UIProperty.KMWS_WEEKLYTIMER_DAY_OF_THE_WEEK);
             if (property != null)
             {
                 property.IsChanged = true;
@@ -267,7 +267,7 @@ namespace Fenvevo.Device.Applications.SystemSettings.Gui
             }
             // The retry count box is enabled only for the limited-retries mode, and only if its
             // property is enabled anyway. Other modes, or no selection, disable it.
-            this.SetPropertyEnabled(30006, enableValueUpDown && this.IsPropertyEnabled(this.GetPropertyById(30006)));
+            this.SetPropertyEnabled(UIProperty.KMWS_WEEKLYTIMER_RETRY_TIMES, enableValueUpDown && this.IsPropertyEnabled(this.GetPropertyById(UIProperty.KMWS_WEEKLYTIMER_RETRY_TIMES)));
         }
 
         public override void FinishLoading()
