@@ -140,16 +140,16 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             // 1026 path, 1027 user, 1028 password). The two numbers must be kept in step when
             // either changes.
             SectionEntity machineEntity = new SectionEntity();
-            PropertyEntity propFtpHost = new PropertyEntity(1025);
-            this.pnlFtpHost.Tag = 1025;
-            PropertyEntity propFtpPort = new PropertyEntity(1029);
-            this.pnlFtpPort.Tag = 1029;
-            PropertyEntity propFtpPath = new PropertyEntity(1026);
-            this.pnlFtpPath.Tag = 1026;
-            PropertyEntity propFtpUser = new PropertyEntity(1027);
-            this.pnlFtpUser.Tag = 1027;
-            PropertyEntity propFtpPass = new PropertyEntity(1028);
-            this.pnlFtpPassword.Tag = 1028;
+            PropertyEntity propFtpHost = new PropertyEntity(IndvAddressBookPropertyController.FTP_HOST_ID);
+            this.pnlFtpHost.Tag = IndvAddressBookPropertyController.FTP_HOST_ID;
+            PropertyEntity propFtpPort = new PropertyEntity(IndvAddressBookPropertyController.FTP_PORT_ID);
+            this.pnlFtpPort.Tag = IndvAddressBookPropertyController.FTP_PORT_ID;
+            PropertyEntity propFtpPath = new PropertyEntity(IndvAddressBookPropertyController.FTP_PATH_ID);
+            this.pnlFtpPath.Tag = IndvAddressBookPropertyController.FTP_PATH_ID;
+            PropertyEntity propFtpUser = new PropertyEntity(IndvAddressBookPropertyController.FTP_LOGIN_ID);
+            this.pnlFtpUser.Tag = IndvAddressBookPropertyController.FTP_LOGIN_ID;
+            PropertyEntity propFtpPass = new PropertyEntity(IndvAddressBookPropertyController.FTP_PSW_ID);
+            this.pnlFtpPassword.Tag = IndvAddressBookPropertyController.FTP_PSW_ID;
             machineEntity.AddProperties((IEnumerable<PropertyEntity>)new PropertyEntity[5]
             {
         propFtpHost,
@@ -167,7 +167,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             base.RenderPropertyValue(property);
             // Only the host property has the extra constructor checker to remove; the other
             // properties need nothing after rendering.
-            if (property.PropertyID != 1025)
+            if (property.PropertyID != IndvAddressBookPropertyController.FTP_HOST_ID)
                 return;
             // The default-set host checker is removed once the device value has been rendered,
             // leaving only the device-specific checker.

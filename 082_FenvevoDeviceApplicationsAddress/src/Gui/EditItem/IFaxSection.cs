@@ -92,20 +92,20 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             AddValueChecker(eBoxFaxNumber);
             // Each panel's Tag equals its property ID (1793 to 1798), which ties a panel to its
             // property. The IDs follow the same order as the panels in flowPanel.
-            PropertyEntity property0 = new PropertyEntity(1793);
-            pnlFaxAddress.Tag = 1793;
-            ListPropertyEntity property1 = new ListPropertyEntity(1794);
-            pnlMode.Tag = 1794;
+            PropertyEntity property0 = new PropertyEntity(IndvAddressBookPropertyController.IFAX_ADRESS_ID);
+            pnlFaxAddress.Tag = IndvAddressBookPropertyController.IFAX_ADRESS_ID;
+            ListPropertyEntity property1 = new ListPropertyEntity(IndvAddressBookPropertyController.IFAX_MODE_ID);
+            pnlMode.Tag = IndvAddressBookPropertyController.IFAX_MODE_ID;
             // File format is kept as a string list value. Mode and send type use the default value
             // type.
-            ListPropertyEntity property2 = new ListPropertyEntity(1795) { ValueType = ListPropertyEntity.ListPropertyValueType.String };
-            pnlFileFormat.Tag = 1795;
-            PropertyEntity property3 = new PropertyEntity(1796);
-            pnlResolution.Tag = 1796;
-            PropertyEntity property4 = new PropertyEntity(1797);
-            pnlPaperSize.Tag = 1797;
-            ListPropertyEntity property5 = new ListPropertyEntity(1798);
-            pnlSendType.Tag = 1798;
+            ListPropertyEntity property2 = new ListPropertyEntity(IndvAddressBookPropertyController.IFAX_FILE_FORMAT_ID) { ValueType = ListPropertyEntity.ListPropertyValueType.String };
+            pnlFileFormat.Tag = IndvAddressBookPropertyController.IFAX_FILE_FORMAT_ID;
+            PropertyEntity property3 = new PropertyEntity(IndvAddressBookPropertyController.IFAX_SEND_RESOLUTION_ID);
+            pnlResolution.Tag = IndvAddressBookPropertyController.IFAX_SEND_RESOLUTION_ID;
+            PropertyEntity property4 = new PropertyEntity(IndvAddressBookPropertyController.IFAX_PAPER_SIZE_ID);
+            pnlPaperSize.Tag = IndvAddressBookPropertyController.IFAX_PAPER_SIZE_ID;
+            ListPropertyEntity property5 = new ListPropertyEntity(IndvAddressBookPropertyController.IFAX_SEND_TYPE_ID);
+            pnlSendType.Tag = IndvAddressBookPropertyController.IFAX_SEND_TYPE_ID;
             // The order of this array is the order in which the properties are registered with the
             // section.
             section.AddProperties(new PropertyEntity[] { property0, property1, property2, property3, property4, property5 });
@@ -137,8 +137,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 		{
 			switch (property.PropertyID)
 			{
-				case 1796:
-                    PropertyPanelDescription resolutionDescr = GetPropertyPanelDescription(1796);
+				case IndvAddressBookPropertyController.IFAX_SEND_RESOLUTION_ID:
+                    PropertyPanelDescription resolutionDescr = GetPropertyPanelDescription(IndvAddressBookPropertyController.IFAX_SEND_RESOLUTION_ID);
 
                     if (resolutionDescr != null)
                     {
@@ -170,8 +170,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 					// locks above are combined with the property's own state.
 					SetPropertyEnabled(property);
 					break;
-				case 1797:
-                    PropertyPanelDescription paperDescr = GetPropertyPanelDescription(1797);
+				case IndvAddressBookPropertyController.IFAX_PAPER_SIZE_ID:
+                    PropertyPanelDescription paperDescr = GetPropertyPanelDescription(IndvAddressBookPropertyController.IFAX_PAPER_SIZE_ID);
                     // On models whose A4Model flag is 1, B4, A3 and A4 are all locked. On other
                     // models only A4 is locked and B4 and A3 stay editable.
                     if (paperDescr != null && ModelHandler.GetModelHandler().GetAddressBookModelGroupHandler().A4Model.Equals(1))
@@ -226,7 +226,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 		{
 			switch (property.PropertyID)
 			{
-				case 1796:
+				case IndvAddressBookPropertyController.IFAX_SEND_RESOLUTION_ID:
                     // The result always starts from 200x100 | 200x200, matching the locked boxes.
                     // For example, with only 400x400 ticked, the value returned is Res200_100 |
                     // Res200_200 | Res400_400.
@@ -254,7 +254,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                         resolution |= Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvPersonalAddressValue.IFaxResolution.Res_600x600;
 					}
 					return resolution;
-				case 1797:
+				case IndvAddressBookPropertyController.IFAX_PAPER_SIZE_ID:
                     // A4 is always part of the saved paper sizes, matching the locked and forced
                     // A4 box on render. For example, with only A3 ticked, the value returned is A4
                     // | A3.

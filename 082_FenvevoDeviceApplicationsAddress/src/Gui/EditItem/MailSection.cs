@@ -89,10 +89,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             TextBoxValueCharSetChecker charSetChecker = new TextBoxValueCharSetChecker(CharSets.CharPatterns.A1);
             charSetChecker.RegisterTextBox(this.textBoxMail);
             this.AddValueChecker(charSetChecker);
-            PropertyEntity propertyE = new PropertyEntity(769);
+            PropertyEntity propertyE = new PropertyEntity(IndvAddressBookPropertyController.MAIL_ID);
             // The Tag must match the entity's property ID (769) so the panel and the property stay
             // linked.
-            this.pnlMail.Tag = 769;
+            this.pnlMail.Tag = IndvAddressBookPropertyController.MAIL_ID;
             machineEntity.AddProperties((IEnumerable<PropertyEntity>)new PropertyEntity[1]
             {
         propertyE

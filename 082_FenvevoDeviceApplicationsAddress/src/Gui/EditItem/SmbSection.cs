@@ -128,20 +128,20 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
 
             // Each property ID must match the Tag of the panel that shows it. Change both
             // together.
-            PropertyEntity smbHostEntity = new PropertyEntity(1281);
-            pnlSmbHost.Tag = 1281;
+            PropertyEntity smbHostEntity = new PropertyEntity(IndvAddressBookPropertyController.SMB_HOST_ID);
+            pnlSmbHost.Tag = IndvAddressBookPropertyController.SMB_HOST_ID;
 
-            PropertyEntity smbPortEntity = new PropertyEntity(1285);
-            pnlSmbPort.Tag = 1285;
+            PropertyEntity smbPortEntity = new PropertyEntity(IndvAddressBookPropertyController.SMB_PORT_ID);
+            pnlSmbPort.Tag = IndvAddressBookPropertyController.SMB_PORT_ID;
 
-            PropertyEntity smbPathEntity = new PropertyEntity(1282);
-            pnlSmbPath.Tag = 1282;
+            PropertyEntity smbPathEntity = new PropertyEntity(IndvAddressBookPropertyController.SMB_PATH_ID);
+            pnlSmbPath.Tag = IndvAddressBookPropertyController.SMB_PATH_ID;
 
-            PropertyEntity smbLoginEntity = new PropertyEntity(1283);
-            pnlSmbUser.Tag = 1283;
+            PropertyEntity smbLoginEntity = new PropertyEntity(IndvAddressBookPropertyController.SMB_LOGIN_ID);
+            pnlSmbUser.Tag = IndvAddressBookPropertyController.SMB_LOGIN_ID;
 
-            PropertyEntity smbPassEntity = new PropertyEntity(1284);
-            pnlSmbPassword.Tag = 1284;
+            PropertyEntity smbPassEntity = new PropertyEntity(IndvAddressBookPropertyController.SMB_PSW_ID);
+            pnlSmbPassword.Tag = IndvAddressBookPropertyController.SMB_PSW_ID;
 
             // The entities are added in display order: host, port, path, login, password.
             sectionEntryty.AddProperties(new PropertyEntity[] { smbHostEntity, smbPortEntity, smbPathEntity, smbLoginEntity, smbPassEntity });

@@ -142,15 +142,15 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
             }
 
             List<PropertyEntity> properties = new List<PropertyEntity>();
-            ListPropertyEntity propertyNumber = new ListPropertyEntity(259);
+            ListPropertyEntity propertyNumber = new ListPropertyEntity(IndvAddressBookPropertyController.NUMBER_ID);
             propertyNumber.ValueType = ListPropertyEntity.ListPropertyValueType.String;
             // Each panel's Tag must equal its property ID. The 259 checks in RenderPropertyValue
             // and GetPropertyValue depend on this same ID.
-            pnlNumber.Tag = 259;
+            pnlNumber.Tag = IndvAddressBookPropertyController.NUMBER_ID;
             properties.Add(propertyNumber);
 
-            PropertyEntity propertyName = new PropertyEntity(257);
-            pnlName.Tag = 257;
+            PropertyEntity propertyName = new PropertyEntity(IndvAddressBookPropertyController.NAME_ID);
+            pnlName.Tag = IndvAddressBookPropertyController.NAME_ID;
             properties.Add(propertyName);
             
             //subname property is not available for 0.1 api, so we remove the subname row.
@@ -161,8 +161,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                 // Same test as the one that picks the checkers above. Keep the two in step, or
                 // subname checkers would act on a removed box, or the row would show with no
                 // checks.
-                PropertyEntity propertySubname = new PropertyEntity(258);
-                pnlSubName.Tag = 258;
+                PropertyEntity propertySubname = new PropertyEntity(IndvAddressBookPropertyController.SUBNAME_ID);
+                pnlSubName.Tag = IndvAddressBookPropertyController.SUBNAME_ID;
                 properties.Add(propertySubname);
             }
             else
@@ -179,7 +179,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         
         protected override void RenderPropertyValue(PropertyEntity property)
         {
-            if (property.PropertyID == 259)
+            if (property.PropertyID == IndvAddressBookPropertyController.NUMBER_ID)
             {
                 // Clear first so that rendering again does not add the list values twice.
                 cmbxNumber.Items.Clear();
@@ -193,9 +193,9 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
                 // Filling and selecting here is not a user edit, so the property must not count as
                 // changed afterwards; a number the user picks then does (the default renderer's
                 // rendered mark and change watch, which this branch bypasses: the number was dropped)
-                GetPropertyById(259).IsChanged = false;
+                GetPropertyById(IndvAddressBookPropertyController.NUMBER_ID).IsChanged = false;
                 property.IsPropertyRendered = true;
-                AddChangeEventHandler(cmbxNumber, 259);
+                AddChangeEventHandler(cmbxNumber, IndvAddressBookPropertyController.NUMBER_ID);
             }
             else
                 base.RenderPropertyValue(property);
@@ -204,7 +204,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditItem
         protected override object GetPropertyValue(PropertyEntity property)
         {
             object value = base.GetPropertyValue(property);
-            if (property.PropertyID == 259)
+            if (property.PropertyID == IndvAddressBookPropertyController.NUMBER_ID)
             {
                 // With no selection, for example when the stored value is not in the list, the
                 // base value is kept.
