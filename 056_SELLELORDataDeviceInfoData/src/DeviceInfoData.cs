@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml;
 using System.Text;
+using Fenvevo.Core.Security.Protection;
 
 namespace SELLELOR.Data.DeviceInfoData
 {
@@ -383,6 +384,14 @@ namespace SELLELOR.Data.DeviceInfoData
 
                             case XML_TAG_PASSWORD:
                                 commu.strPassword = reader.ReadString();
+                                try
+                                {
+                                    commu.strPassword = ProtectionService.Instance.PasswordProtector.Unprotect(commu.strPassword);
+                                }
+                                catch (ProtectionException)
+                                {
+                                    // a password kept as plain text reads as it is
+                                }
                                 break;
 
                             case XML_TAG_AUTHTYPE:
@@ -475,7 +484,7 @@ namespace SELLELOR.Data.DeviceInfoData
                     writer.WriteElementString(XML_TAG_SUPPORTTYPE, data.SupportType.ToString());
                     writer.WriteStartElement(XML_TAG_COMMUNICATION);
                     writer.WriteElementString(XML_TAG_USERNAME, data.CommunicationData.strUserName);
-                    writer.WriteElementString(XML_TAG_PASSWORD, data.CommunicationData.strPassword);
+                    writer.WriteElementString(XML_TAG_PASSWORD, ProtectionService.Instance.PasswordProtector.Protect(data.CommunicationData.strPassword));
                     writer.WriteElementString(XML_TAG_AUTHTYPE, data.CommunicationData.authtype.ToString());
                     writer.WriteEndElement();
                     writer.WriteEndElement();

@@ -146,6 +146,20 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
         }
 
+        /// <summary>A device's password read from a file that holds it as text is saved again not as its text, and reads back.</summary>
+        [Fact]
+        public void ADevicesPasswordIsNotSavedAsItsTextAndReadsBack()
+        {
+            string file = Path.Combine(DataDir, "DeviceInfoData.xml");
+            File.WriteAllText(file, "<deviceinfo><data><ipaddress>127.0.0.1</ipaddress><macpaddress>00C0EE000001</macpaddress><serialnumber>STANDIN0000001</serialnumber>"
+                + "<communication><username>scan</username><text>Scan-pw1</text><authtype>Local</authtype></communication></data></deviceinfo>");
+            DeviceSettingsValue value = new DeviceInfoData().GetDeviceInfoList()[0];
+            Assert.Equal("Scan-pw1", value.CommunicationData.strPassword);
+            Assert.True(new DeviceInfoData().UpdateDeviceInfoData(value));
+            Assert.DoesNotContain("Scan-pw1", File.ReadAllText(file));
+            Assert.Equal("Scan-pw1", new DeviceInfoData().GetDeviceInfoList()[0].CommunicationData.strPassword);
+        }
+
         [Fact]
         public void MonitoringFoldersAndDistributionSettingsAreSavedWhereTheServiceReadsThem()
         {
