@@ -1969,9 +1969,13 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                             //Take ICC Profiles from SFCC and copy to a temporary folder
                             try
                             {
-                                // The data may hold the path of the received file
+                                // The data may hold the path of the received file, in the temporary folder
                                 var receivedFilePath = System.Text.Encoding.UTF8.GetString(file.data.Value);// Name of SFCC
 
+                                if (!IsInsideFolder(receivedFilePath, System.IO.Path.GetTempPath()))
+                                {
+                                    throw new System.IO.FileNotFoundException(null, receivedFilePath);
+                                }
                                 var destinationFile = new System.IO.FileInfo(receivedFilePath);
                                 destinationFile.CopyTo(curDestinationFilePath);
                                 System.IO.File.Delete(receivedFilePath);
