@@ -565,6 +565,11 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			get { return paper_inversion_matchSupported; }
 			set { paper_inversion_matchSupported = value; }
 		}
+
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 
 	/// <summary>
@@ -634,6 +639,10 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			set { feed_directionSupported = value; }
 		}
 
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 
 	/// <summary>
@@ -704,6 +713,10 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 			set{ sizeProfileId= value;}
 		}
 		
+		public object Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 
 	/// <summary>

@@ -256,5 +256,6 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
         public MEDIA_PROFILE_MEDIA_UNIT_TYPE Media_unit { get => media_unit; set => media_unit = value; }
         public bool Media_unitSupported { get => media_unitSupported; set => media_unitSupported = value; }
 
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -1003,13 +1003,15 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController {
         /// </summary>
         /// <returns>½éÖÊ×ÓÀà½øÐÐ¿½±´</returns>
         public object Clone() {
-            // MemberwiseClone makes a shallow copy. The string fields are shared, which is
-            // harmless because strings are immutable. SizeProfileAttribute, GroupInformation,
-            // MediaAttribute and EngineAttribute are reference fields, so the copy and the
-            // original point at the same four objects. Changing a setting through one of them
-            // shows up in the other. Only replacing a whole sub-object through its property setter
-            // separates the two.
-            return this.MemberwiseClone();
+            // The string fields are shared, which is harmless because strings are immutable. The
+            // four sub-objects are copied as well, so a setting changed on the copy leaves the
+            // original as it was.
+            MediaGroupObj copy = (MediaGroupObj)this.MemberwiseClone();
+            copy.sizeProfileAttribute = (SizeProfileAttribute)sizeProfileAttribute.Clone();
+            copy.groupInformation = (GroupInformation)groupInformation.Clone();
+            copy.mediaAttribute = (MediaAttribute)mediaAttribute.Clone();
+            copy.engineAttribute = (EngineAttribute)engineAttribute.Clone();
+            return copy;
         }
         
         /// <summary>

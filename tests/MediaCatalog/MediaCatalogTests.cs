@@ -85,6 +85,20 @@ namespace Fenvevo.Tests.MediaCatalog
 			Assert.Equal("white, 80 g 80", read[0].GroupInformation.Description + " " + read[0].GroupInformation.Weight);
 		}
 
+		/// <summary>Settings changed on a media group's copy leave the group as it was.</summary>
+		[Fact]
+		public void AMediaGroupsCopyIsChangedApartFromTheGroup()
+		{
+			var group = new MediaGroupObj { MediaGroupId = "1" };
+			group.GroupInformation.Weight = 80;
+			var copy = (MediaGroupObj)group.Clone();
+			copy.GroupInformation.Weight = 90;
+			copy.SizeProfileAttribute.Dimension_x = 300;
+			copy.MediaAttribute.Name = "Glossy";
+			copy.EngineAttribute.Deck_adjust = 2;
+			Assert.Equal("80 0  0", group.GroupInformation.Weight + " " + group.SizeProfileAttribute.Dimension_x + " " + group.MediaAttribute.Name + " " + group.EngineAttribute.Deck_adjust);
+		}
+
 		/// <summary>A size of 2000 mm is refused by the device: the import throws the code's message and nothing changes.</summary>
 		[Fact]
 		public void ASizeOutsideTheDevicesRangeIsRefused()
