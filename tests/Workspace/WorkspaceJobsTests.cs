@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Fenvevo.Core.Services.DbController;
@@ -63,20 +64,22 @@ namespace Fenvevo.Tests.Workspace
 			Assert.Equal("0 30 * * * ?", imported.GetSchedule(1).CronExpression);
 		}
 
-		[Fact]
-		public void AWorkspaceOfVersion16IsMigratedWhenTheProgramOpensIt()
+		[Theory]
+		[InlineData("1.6")]
+		[InlineData("1.4", "ALTER TABLE DEV_DEVICE_INFO DROP HYPAS_EMB_API", "ALTER TABLE DEV_DEVICE_INFO DROP FIRMWARE_PANEL_BROWSER")]
+		public void AWorkspaceOfAnOlderVersionIsMigratedWhenTheProgramOpensIt(string version, params string[] older)
 		{
-			// Version 1.6 had no serial sub-unit table and no AVAILABLE_BOX column (055's migration adds them).
+			// Version 1.6 had no serial sub-unit table and no AVAILABLE_BOX column, 1.4 nor the HyPAS and panel browser columns (055's migration adds them).
 			string workspace = WorkspaceJobsProgram.CopyOfDiscoveredWorkspace();
 			// not enlisted: a test before may leave the test thread's ambient transaction scope completed
 			var database = new FbConnectionStringBuilder(FirebirdDbController.GetConnectionString(Path.Combine(workspace, WorkspaceManager.DatabaseFileName))) { Enlist = false };
 			using (var connection = new FbConnection(database.ConnectionString)) {
 				connection.Open();
-				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" })
+				foreach (string sql in new[] { "DROP TABLE DEV_SERIAL_SUBUNIT", "ALTER TABLE DEV_DEVICE_INFO DROP AVAILABLE_BOX" }.Concat(older))
 					new FbCommand(sql, connection).ExecuteNonQuery();
 			}
 			var properties = new WorkspaceProperty(Path.Combine(workspace, "workspace.xml"));
-			properties.Set(WorkspaceManager.VersionProperty, "1.6");
+			properties.Set(WorkspaceManager.VersionProperty, version);
 			properties.Save();
 			DeviceInfo.DeviceListProgram.Run("-o RefreshProperties -a 127.0.0.1 -w \"" + workspace + "\"");
 			Assert.Equal(WorkspaceManager.CurrentVersion, new WorkspaceProperty(Path.Combine(workspace, "workspace.xml")).Get(WorkspaceManager.VersionProperty, ""));

@@ -14,8 +14,8 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 
 		public void PrepareMigrationSQL( UpdateDatabase migrateDatabase, string oldVersion )
 		{
-			// These cases are separate, not cumulative: a "1.0" workspace gets only the first
-			// group of columns.
+			// Each case goes on to the next version's steps, so a "1.0" workspace gets every group
+			// of columns and tables below.
 			switch ( oldVersion )
 			{
 				case "1.0":
@@ -27,7 +27,8 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 					migrateDatabase.PrepareSQL( @"alter table DEV_DEVICE_INFO add SUPPORT_STORED_JOB varchar(32)" );
 					migrateDatabase.PrepareSQL( @"alter table DEV_DEVICE_INFO add SUPPORT_HARD_DISK varchar(16)" );
 					migrateDatabase.PrepareSQL( @"alter table DEV_DEVICE_INFO add FIRMWARE_FAX_2 varchar(32)" );
-					break;
+					goto case "1.1";
+				case "1.1":
 				case "1.2":
 				case "1.3":
 					migrateDatabase.PrepareSQL( @"CREATE TABLE DEV_NOTIFICATION_ALERT (
@@ -41,8 +42,9 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD SUPPRESSING_TIME_TICKS BIGINT DEFAULT 0 NOT NULL;" );
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD ENABLED_SUPPRESSING_TIME SMALLINT DEFAULT 1 NOT NULL;" );
 					migrateDatabase.PrepareSQL( @"ALTER TABLE DEV_NOTIFICATION_SETTINGS ADD TONNER_LEVEL SMALLINT;" );
-					break;
+					goto case "1.4";
 
+				case "1.4":
 				case "1.5":
 					migrateDatabase.PrepareSQL( @"alter table DEV_DEVICE_INFO add HYPAS_EMB_API varchar(32)" );
 					migrateDatabase.PrepareSQL( @"alter table DEV_DEVICE_INFO add FIRMWARE_PANEL_BROWSER varchar(32)" );
@@ -50,10 +52,15 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 					break;
 			}
 
-			// Second switch, so "1.5" gets both its columns above and the subunit table; "1.6"
-			// gets only the subunit table.
+			// Second switch, so every older version gets its steps above and the subunit table;
+			// "1.6" gets only the subunit table.
 			switch ( oldVersion )
 			{
+				case "1.0":
+				case "1.1":
+				case "1.2":
+				case "1.3":
+				case "1.4":
 				case "1.5":
 				case "1.6":
 					migrateDatabase.PrepareSQL(

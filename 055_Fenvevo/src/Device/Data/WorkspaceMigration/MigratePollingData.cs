@@ -7,9 +7,9 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 		#region IWSModuleMigration Members
 
 		/// <summary>
-		/// Each switch below is independent, so one old version can run several blocks in sequence.
-		/// "1.0" runs the first two blocks, and "1.5" runs the last two. A version that no case
-		/// names, or a null version, queues nothing here. "1.2" matches no case in any switch.
+		/// Each switch below is independent, so one old version runs the blocks of every version
+		/// after it in sequence: "1.0" runs all four, and "1.5" runs the last two. A version that no
+		/// case names, or a null version, queues nothing here.
 		/// </summary>
 		public void PrepareMigrationSQL(UpdateDatabase migrateDatabase, string oldVersion)
 		{
@@ -81,8 +81,10 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 			// exist in the workspace being upgraded, since they are only referenced here.
 			switch (oldVersion)
 			{
-				// Only "1.3" and "1.4" reach this case. A workspace from "1.0" or "1.1" gets none
-				// of these 8005 links.
+				// Every version up to "1.4" reaches this case, and goes on to the "1.5" links.
+				case "1.0":
+				case "1.1":
+				case "1.2":
 				case "1.3":
 				case "1.4":
 					migrateDatabase.PrepareSQL(@"INSERT INTO DEV_POLLING_PROPERTY(POLLING_ID, PROPERTY_ID, IDPARAM)VALUES     ('PID_INIT', 8005, NULL)");
@@ -90,9 +92,9 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 					migrateDatabase.PrepareSQL(@"INSERT INTO DEV_POLLING_PROPERTY(POLLING_ID, PROPERTY_ID, IDPARAM)VALUES     ('PID_TRAPREFRESH', 8005, NULL)");
 					migrateDatabase.PrepareSQL(@"INSERT INTO DEV_POLLING_PROPERTY(POLLING_ID, PROPERTY_ID, IDPARAM)VALUES     ('PID_ACCOUNT', 8005, NULL)");
 					migrateDatabase.PrepareSQL(@"INSERT INTO DEV_POLLING_PROPERTY(POLLING_ID, PROPERTY_ID, IDPARAM)VALUES     ('PID_STATUS', 8005, NULL)");
-					break;
-				// "1.5" also matches the next switch, so it receives both these links and the
-				// 60005 and 6331 links below.
+					goto case "1.5";
+				// "1.5" and every version before it also match the next switch, so they receive
+				// both these links and the 60005 and 6331 links below.
 				case "1.5":
 					// add new version 1.6 for CUC
 					migrateDatabase.PrepareSQL(@"INSERT INTO DEV_POLLING_PROPERTY(POLLING_ID, PROPERTY_ID, IDPARAM)VALUES ('PID_INIT', 60000, NULL)");
@@ -103,9 +105,14 @@ namespace Fenvevo.Device.Data.WorkspaceMigration
 					break;
 			}
 
-			// "1.6" runs only this block. "1.5" runs it right after the block above.
+			// "1.6" runs only this block. Older versions run it right after the block above.
 			switch (oldVersion)
 			{
+				case "1.0":
+				case "1.1":
+				case "1.2":
+				case "1.3":
+				case "1.4":
 				case "1.5":
 				case "1.6":
 					// add new version 1.7 for MG
