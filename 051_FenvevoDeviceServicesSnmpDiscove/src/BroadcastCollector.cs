@@ -50,9 +50,8 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
 			
 			this.broadcastRetry = BasicUtil.IntValue (param["snmp-discovery:snmp-retry"], broadcastRetry);
 			// The configured timeout is in seconds and is stored in milliseconds, so a setting of
-			// 5 becomes 5000. The field default of 5000 is multiplied too when the key is absent,
-			// giving 5000000.
-			this.requestTimeout = BasicUtil.IntValue (param["snmp-discovery:snmp-timeout"], requestTimeout) * 1000;
+			// 5 becomes 5000. An absent key keeps the current value.
+			this.requestTimeout = BasicUtil.IntValue (param["snmp-discovery:snmp-timeout"], requestTimeout / 1000) * 1000;
 			// Unlike the timeout, the interval is used as given, in milliseconds, as the pause
 			// between broadcast sends.
 			this.requestInterval = BasicUtil.IntValue (param["snmp-discovery:collector:broadcast:request-interval"], requestInterval);
