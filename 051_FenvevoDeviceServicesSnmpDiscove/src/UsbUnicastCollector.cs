@@ -38,8 +38,8 @@ namespace Fenvevo.Device.Services.SnmpDiscovery {
         return;
       threadCount = BasicUtil.IntValue(param[XMLDefine.SNMP_DISCOVERY + ":" + XMLDefine.COLLECTOR + ":" + XMLDefine.UNICAST + ":" + XMLDefine.THREAD_COUNT], threadCount);
       // The configured value is in seconds; it is scaled to milliseconds here, so 5 becomes 5000
-      // ms. An absent key keeps the current value, which is then multiplied again.
-      requestTimeout = BasicUtil.IntValue(param[XMLDefine.SNMP_DISCOVERY + ":" + "snmp-timeout"], requestTimeout) * 1000;
+      // ms. An absent key keeps the current value.
+      requestTimeout = BasicUtil.IntValue(param[XMLDefine.SNMP_DISCOVERY + ":" + "snmp-timeout"], requestTimeout / 1000) * 1000;
       rangeStart = (string)param[XMLDefine.SNMP_DISCOVERY + ":" + XMLDefine.RANGE_START];
       rangeEnd = (string)param[XMLDefine.SNMP_DISCOVERY + ":" + XMLDefine.RANGE_END];
       string netAddr = (string)param[XMLDefine.SNMP_DISCOVERY + ":" + XMLDefine.NETWORK_ADDRESS];
