@@ -28,11 +28,9 @@ namespace Fenvevo.Device.Services.DeviceSettings
             ent60330.PropertyAccessID = 1108906;
             ent60330.LimitPropertyId = 2157482;
 
-            // Both track bars take their limit from the same id, 2157482, unlike the original size
-            // builder, which uses a separate limit for each.
             TrackBarPropertyEntity ent60331 = new TrackBarPropertyEntity(60331);
             ent60331.PropertyAccessID = 1108907;
-            ent60331.LimitPropertyId = 2157482;
+            ent60331.LimitPropertyId = 2157483;
 
             secEnt.AddProperties(new PropertyEntity[] { ent60328,ent60330, ent60331 });
 
