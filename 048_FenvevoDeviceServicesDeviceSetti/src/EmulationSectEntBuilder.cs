@@ -31,9 +31,7 @@ namespace Fenvevo.Device.Services.DeviceSettings
 
         public SectionEntity InitSectionEntity(bool MultiSetStyle)
         {
-            // The flag is passed as restrictToUsbObly and MultiSetStyle is always false, so the
-            // USB restriction follows the caller's flag.
-            return InitSectionEntity(false,MultiSetStyle);
+            return InitSectionEntity(MultiSetStyle,false);
         }
 
         #endregion
