@@ -5,8 +5,7 @@ using Device.Services.DeviceSettings;
 namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
 {
   /// <summary>
-  /// Builds the firmware update section. 60226 and 60594 share the same access id and the same
-  /// values id.
+  /// Builds the firmware update section.
   /// </summary>
   public class MngmFirmwareUpdateSectEntityBuilder : ISectionEntityBuilder
   {
@@ -18,8 +17,8 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System
       listPropertyEntity1.ValuesPropertyId = 2157378;
       sectionEntity.AddProperty(listPropertyEntity1);
       ListPropertyEntity listPropertyEntity2 = new ListPropertyEntity(60594);
-      listPropertyEntity2.PropertyAccessID = 1108802;
-      listPropertyEntity2.ValuesPropertyId = 2157378;
+      listPropertyEntity2.PropertyAccessID = 1109170;
+      listPropertyEntity2.ValuesPropertyId = 2157746;
       sectionEntity.AddProperty(listPropertyEntity2);
       return sectionEntity;
     }
