@@ -23,7 +23,7 @@ namespace Fenvevo.Device.Services.DeviceSettings.SectionEntityBuilders.System {
 
 			ListPropertyEntity property30401 = new ListPropertyEntity(UIProperty.KMWS_JOB_DISPLAY_USER_NAME);
 			property30401.PropertyAccessID = UIProperty.XML_KMWS_JOB_DISPLAY_USER_NAME_ATTRIB;
-			// 30401 is the only 304xx field without a value list.
+			property30401.ValuesPropertyId = UIProperty.XML_KMWS_JOB_DISPLAY_USER_NAME_PARAM;
 			section.AddProperty(property30401);
 
 			ListPropertyEntity property30402 = new ListPropertyEntity(UIProperty.KMWS_JOB_DISPLAY_JOB_STATUS_PRINTING_JOBS_ITEM_1);
