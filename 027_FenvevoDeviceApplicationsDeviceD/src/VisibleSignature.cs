@@ -311,7 +311,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                             {
                                 return base.GetPropertyValue(property);
                             }
-                            return SetNumericValue(this.numericUpDownCustomSizeWidth);
+                            return SetNumericValue(this.numericUpDownCustomSizeWidth, this.comboBoxCustomSIzeUnit.SelectedIndex == 1);
                         }
                     case 0xEC43:
                         {
@@ -319,7 +319,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                             {
                                 return base.GetPropertyValue(property);
                             }
-                            return SetNumericValue(this.numericUpDownCustomSizeHeight);
+                            return SetNumericValue(this.numericUpDownCustomSizeHeight, this.comboBoxCustomSIzeUnit.SelectedIndex == 1);
                         }
                     case 0xEC4A:
                         {
@@ -327,7 +327,7 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
                             {
                                 return base.GetPropertyValue(property);
                             }
-                            return SetNumericValue(this.numericUpDownExtSignatureImageSize);
+                            return SetNumericValue(this.numericUpDownExtSignatureImageSize, this.comboBoxSignatureImageSizeUnit.SelectedIndex == 1);
                         }
                     default:
                         {
@@ -343,20 +343,16 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         }
 
         /// <summary>
-        /// Converts the value kept in the control's Tag to the whole number that is stored. A whole
-        /// Tag is returned as is and taken as millimetres. A fractional Tag is taken as inches and
-        /// scaled back, for example 1.5 * 25.4 = 38.1, rounded to 38. A whole inch value such as
-        /// 2.0 also passes the first test and is returned as 2 without scaling. Any failure returns
-        /// 0.
+        /// Converts the value kept in the control's Tag to the whole number of millimetres that is
+        /// stored. In millimetres the Tag is returned as is; in inches it is scaled back, for
+        /// example 1.5 * 25.4 = 38.1, rounded to 38, and 5 * 25.4 = 127. Any failure returns 0.
         /// </summary>
-        private int SetNumericValue(NumericUpDown ctrl)
+        private int SetNumericValue(NumericUpDown ctrl, bool isUnitMM)
         {
             try
             {
                 double value = Convert.ToDouble(ctrl.Tag);
-                // A value with no fractional part is returned unchanged; only fractional values go
-                // through the inch-to-millimetre scaling below.
-                if ((value % 1) == 0)
+                if (isUnitMM)
                     return Convert.ToInt32(value);
                 value = Math.Round(value * MmToInch, MidpointRounding.AwayFromZero);
                 return Convert.ToInt32(value);
