@@ -48,6 +48,20 @@ namespace Fenvevo.Tests.DeviceDefaults
 			}
 		}
 
+		/// <summary>Custom paper widths with an empty (0 mm) slot read and written back: each keeps its slot; put back after.</summary>
+		[Fact]
+		public void CustomPaperWidthsWithAnEmptySlotAreWrittenBack()
+		{
+			ArrayList paper = Widths(60330);
+			try {
+				Controller().SetProperty(60330, new ArrayList { "200", "0", "210", "210" });
+				Controller().SetProperty(60330, Widths(60330));
+				Assert.Equal(new object[] { "200", "0", "210", "210" }, Widths(60330).ToArray());
+			} finally {
+				Controller().SetProperty(60330, paper);
+			}
+		}
+
 		/// <summary>Offset documents per job switched in the window and applied: the stand-in holds it; put back after.</summary>
 		[Fact]
 		public void OffsetDocumentsPerJobIsSaved()

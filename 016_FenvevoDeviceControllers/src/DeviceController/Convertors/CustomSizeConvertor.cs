@@ -47,10 +47,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
                 foreach (DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY item in customXVO)
                 {
-                    // Zero or negative sizes are skipped, so the UI list can have fewer than four
-                    // items. When that happens, positions no longer line up with the custom slots.
-                    if (item.width > 0)
-                         list.Add(item.width.ToString());
+                    // Every slot is listed, a zero size too, so positions line up with the custom slots.
+                    list.Add(item.width.ToString());
                 }
             }
 
@@ -61,8 +59,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                     return null;
                 foreach (DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY item in customXVO)
                 {
-                    if (item.height > 0)
-                         list.Add(item.height.ToString());
+                    list.Add(item.height.ToString());
                 }
             }
             if (_torlelinProperty.ID == 60332)
@@ -72,8 +69,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                     return null;
                 foreach (DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY item in customXVO)
                 {
-                    if (item.width > 0)
-                         list.Add(item.width.ToString());
+                    list.Add(item.width.ToString());
 
                 }
             }
@@ -84,8 +80,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
                     return null;
                 foreach (DeviceSettings.CUSTOM_MEDIA_SIZE_ENTRY item in customXVO)
                 {
-                    if (item.height > 0)
-                         list.Add(item.height.ToString());
+                    list.Add(item.height.ToString());
                 }
             }
             if (_torlelinProperty.ID == 60334)
