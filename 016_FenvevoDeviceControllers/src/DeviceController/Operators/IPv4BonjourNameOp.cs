@@ -13,7 +13,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 		/// <summary>
 		/// The Bonjour name is read as a string at network index 1.
 		/// </summary>
-		public IPv4BonjourNameOp() : base(10005, "kmnetBonjourName", kmNetworkIndex)
+		public IPv4BonjourNameOp() : base(10006, "kmnetBonjourName", kmNetworkIndex)
 		{}
 		
 	}
