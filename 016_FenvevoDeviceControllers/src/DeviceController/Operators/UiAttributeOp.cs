@@ -32,15 +32,14 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
             System.String result;
 
             UiModelHandler uiModelHandler = UiModelHandler.getUiModelHandler();
-            // The offset is taken off the stored ID itself, so each further call on the same
-            // instance lowers it again.
-            propID = propID - 0x100000;
+            // The attribute is looked up under the property ID, the stored ID less the access offset.
+            int attributeID = propID - 0x100000;
             // With "multiset", the WSDL and registry attributes merge into one answer, defaulting
             // to "NotSupported".
             if (prop != null && prop.ContainsKey("multiset"))
             {
-                System.String wsdlAttr = uiModelHandler.getUiWsdlAttribute(propID, modelName);
-                System.String regAttr = uiModelHandler.getUiAttribute(propID, modelName);
+                System.String wsdlAttr = uiModelHandler.getUiWsdlAttribute(attributeID, modelName);
+                System.String regAttr = uiModelHandler.getUiAttribute(attributeID, modelName);
                 result = "NotSupported";
 
                 if ((wsdlAttr != null && wsdlAttr.Equals("ReadOnly")) || (regAttr != null && regAttr.Equals("ReadOnly")))
@@ -53,11 +52,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators {
             }
             else if (prop != null && prop.ContainsKey("wsdl"))
             {
-                result = uiModelHandler.getUiWsdlAttribute(propID, modelName);
+                result = uiModelHandler.getUiWsdlAttribute(attributeID, modelName);
             }
             else
             {
-                result = uiModelHandler.getUiAttribute(propID, modelName);
+                result = uiModelHandler.getUiAttribute(attributeID, modelName);
             }
 
             // A null attribute from the handler becomes OP_INVALID_PARAMETER instead of a null
