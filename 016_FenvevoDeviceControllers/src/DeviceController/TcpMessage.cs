@@ -21,8 +21,10 @@ namespace Fenvevo.Device.Controllers.DeviceController {
 		}
 		
 		private void  setKeepSession(System.Collections.Hashtable parameters) {
-			// Unboxing throws if the key is missing or the value is not a boxed long; a boxed int
-			// fails too.
+			// Without the key the flag keeps its value. Unboxing throws if the value is not a
+			// boxed long; a boxed int fails too.
+			if (!parameters.ContainsKey(TCP_KEEPSESSION))
+				return;
 			System.Int64 tmp = (System.Int64) parameters[TCP_KEEPSESSION];
 
 			keepSession = tmp;  
