@@ -14,10 +14,14 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
     /// Creating the static instance subscribes both handlers; Init is empty and only makes sure the
-    /// class is initialised.
+    /// class is initialised (the static constructor makes the type initialise on that call).
     /// </summary>
     internal class UnhandledExceptionHandler
     {
+        static UnhandledExceptionHandler()
+        {
+        }
+
         internal static void Init()
         {
         }
