@@ -147,11 +147,11 @@ namespace Fenvevo.Device.Applications.DeviceStoredJobs
 					if (controller != null)
 					{
 						var uicontroller = new UIController(controller, deviceId);
-						appContext.FormCount++;
 						Form form = uicontroller.Start(windowKey);
 						if (form != null)
 						{
-							// The handlers are attached only when Start returns a form.
+							// The form is counted and its handlers attached only when Start returns one.
+							appContext.FormCount++;
 							form.Closed += appContext.OnFormClosed;
 							form.Shown += appContext.OnFormShown;
 						}
