@@ -135,12 +135,11 @@ namespace Fenvevo.Device.Applications.DocumentBox
 
 			UIController UI = new UIController();
 			UI.fController = fController;
-			appContext.FormCount++;
 			System.Windows.Forms.Form dlg = UI.Start();
 			if (dlg != null)
 			{
-				// The handlers are attached only when Start returns a form; with no form,
-				// FormCount stays incremented.
+				// The form is counted and its handlers attached only when Start returns one.
+				appContext.FormCount++;
 				dlg.Closed += new EventHandler(appContext.OnFormClosed);
 				dlg.Shown += new EventHandler(appContext.OnFormShown);
 			}
