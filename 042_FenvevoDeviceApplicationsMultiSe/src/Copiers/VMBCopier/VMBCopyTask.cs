@@ -152,9 +152,10 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 							break;
 						}
 						string template = LocalizeManager.GetLocalized("msVMBmailboxCopy");
+						VMBValue vmb = null;
 						try
 						{
-							VMBValue vmb = source.GetVMBByIndex(i);
+							vmb = source.GetVMBByIndex(i);
 							template = String.Format(template, vmb.ID, vmb.Name);
 
 							destController.AddVMB(vmb);
@@ -169,7 +170,12 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers.VMBCopier
 							string debug = "Unable to add VMB mailbox, deviceID {0}, group index {1}, error{2}";
 							debug = String.Format(debug, destinationDeviceId, i, ex.Message);
 							CoperUtilites.WriteLog(debug);
-							writeError = true;
+							// A mailbox that was read is retried under another ID below, which reports
+							// its own failure.
+							if (vmb != null)
+								occupiedIDs.Add(vmb);
+							else
+								writeError = true;
 						}
 						ps.IncrementProgress();
 					}
