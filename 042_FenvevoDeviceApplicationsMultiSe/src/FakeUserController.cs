@@ -148,9 +148,7 @@ namespace Fenvevo.Device.Applications.MultiSet
 			// The old entry is removed before the rename so its slot index can be reused by the
 			// Insert below, which keeps the list order unchanged.
 			users.RemoveUser(users.GetUser(userIndex));
-			// A non-null but empty UserNewLogin passes the duplicate check above and still renames
-			// the user to the empty string.
-			if (user.UserNewLogin != null) {
+			if (!string.IsNullOrEmpty(user.UserNewLogin)) {
 				user.UserLogin = user.UserNewLogin;
 				user.UserNewLogin = null;
 			}

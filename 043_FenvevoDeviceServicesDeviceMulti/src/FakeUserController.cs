@@ -175,9 +175,7 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
             }
 
             users.RemoveUser(users.GetUser(editUserIndex));
-            // An empty UserNewLogin passes the check above but still replaces the login here,
-            // because this test is only for null.
-            if (user.UserNewLogin != null)
+            if (!string.IsNullOrEmpty(user.UserNewLogin))
             {
                 user.UserLogin = user.UserNewLogin;
                 user.UserNewLogin = null;
