@@ -274,6 +274,19 @@ namespace Fenvevo.Tests.Sellelor.Gui
             }
         }
 
+        [Fact]
+        public void TryStopOperationWaitsTillTheHolderLetsGo()
+        {
+            // compiled into both programs: take the window program's
+            Type type = typeof(SELLELOR.NoticeServer).Assembly.GetType("SELLELOR.UILoaderSyncObject");
+            object sync = Activator.CreateInstance(type);
+            type.GetMethod("Enter").Invoke(sync, null);
+            System.Threading.Tasks.Task stop = System.Threading.Tasks.Task.Run(() => type.GetMethod("TryStopOperation").Invoke(sync, new object[] { true }));
+            Assert.False(stop.Wait(300));
+            type.GetMethod("Exit").Invoke(sync, null);
+            Assert.True(stop.Wait(5000));
+        }
+
         /// <summary>
         /// Runs the window program's Main in a domain of its own (SELLELOR.exe its entry assembly); once
         /// the main window is idle, job (a method here) runs on its thread and tells what it saw, then

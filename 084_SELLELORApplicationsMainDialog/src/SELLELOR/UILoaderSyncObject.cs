@@ -40,7 +40,7 @@ namespace SELLELOR
 		{
 			if ( wait )
 			{
-				stopWaitEvent.Set();
+				stopWaitEvent.Reset();
 			}
 
 			ThreadPool.QueueUserWorkItem( new WaitCallback( TryStopOperation ) );
@@ -60,7 +60,7 @@ namespace SELLELOR
 			finally
 			{
 				Exit();
-				stopWaitEvent.Reset();
+				stopWaitEvent.Set();
 			}
 		}
 	}
