@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SELLELOR.Applications.CommunicationSettings.GUI;
 using SELLELOR.Applications.DistributionHistory.GUI;
 using SELLELOR.Applications.DistributionSettings.GUI;
+using SELLELOR.Applications.MainDialog.Application.Discovery;
 using SELLELOR.Applications.MainDialog.GUI;
 using SELLELOR.Applications.MonitoringFolder.GUI;
 using SELLELOR.Applications.OptionSettings.GUI;
@@ -272,6 +273,19 @@ namespace Fenvevo.Tests.Sellelor.Gui
                 }
                 Assert.True(File.Exists(Path.Combine(scans, "invoice.pdf")));
             }
+        }
+
+        [Fact]
+        public void CancelInTheRangeDialogKeepsTheRangesItWasGiven()
+        {
+            DiscoveryParameters parameters = new DiscoveryParameters();
+            parameters.Ranges.Add(new IPRange("127.0.0.1", "127.0.0.2"));
+            using (RangeDiscoveryDlg dialog = new RangeDiscoveryDlg { parameters = parameters })
+            {
+                Field<ListView>(dialog, "listViewRanges").Items.Add(new ListViewItem(new[] { "127.0.0.5", "127.0.0.9" }));
+                Call(dialog, "btnCancel_Click");
+            }
+            Assert.Equal("127.0.0.2", Assert.Single(parameters.Ranges).LastIP);
         }
 
         [Fact]

@@ -437,12 +437,11 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
         #endregion
 
         /// <summary>
-        /// Cancel also saves history and writes the current list into parameters.
+        /// Cancel also saves history; parameters keep the ranges they held.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
             SavePreviousIPs();
-            FillParameters ();
 			DialogResult = DialogResult.Cancel;
         }
     }
