@@ -289,6 +289,14 @@ namespace Fenvevo.Tests.Sellelor.Gui
         }
 
         [Fact]
+        public void TheAddressPageOffersTheSavedHostNames()
+        {
+            DiscoveryHelper.SavePreviousHosts(new System.Collections.ArrayList { "printer1" });
+            using (AddressDiscoveryPage page = new AddressDiscoveryPage())
+                Assert.Contains("printer1", Field<TextBox>(page, "textBoxHostname").AutoCompleteCustomSource.Cast<string>());
+        }
+
+        [Fact]
         public void TryStopOperationWaitsTillTheHolderLetsGo()
         {
             // compiled into both programs: take the window program's

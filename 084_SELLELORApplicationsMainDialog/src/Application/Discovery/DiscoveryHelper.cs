@@ -77,6 +77,11 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
             return Read(ipHistoryFile);
         }
 
+        public static ArrayList GetPreviousHosts()
+        {
+            return Read(hostHistoryFile);
+        }
+
         public static void SavePreviousIPs(ArrayList list)
         {
             Write(ipHistoryFile, list);

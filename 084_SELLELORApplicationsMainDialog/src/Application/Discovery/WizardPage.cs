@@ -160,12 +160,12 @@ namespace SELLELOR.Applications.MainDialog.Application.Discovery
 				// Unable to load
 			}
 		}
-		// Load the users previous IPs from the Core
+		// Load the users previous hosts from the Core
 		protected void LoadPreviousHosts()
 		{
 			try
 			{
-				var list = DiscoveryHelper.GetPreviousIPs();
+				var list = DiscoveryHelper.GetPreviousHosts();
 
 				for (int i = 0; i < list.Count; i++)
 				{
