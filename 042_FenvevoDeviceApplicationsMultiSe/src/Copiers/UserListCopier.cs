@@ -1137,6 +1137,11 @@ namespace Fenvevo.Device.Applications.MultiSet.Copiers
                                                           LocalizeManager.GetLocalized("Failed"),
                                                           ex.Message, ProgressSenderIconList.error, false);
                     sender.Result = false;
+                    if (accessHandle != null)
+                    {
+                        accessHandle.AccessLevel.StatusMsg = String.Empty;
+                        DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
+                    }
                     return;
                 }
                 UserListValue users = localFakeUserController.GetUserList();
