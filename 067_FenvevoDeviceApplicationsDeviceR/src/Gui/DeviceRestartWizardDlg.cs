@@ -289,8 +289,11 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                                            reason,
                                                                            ProgressSenderIconList.error);
                                 }
+                                finally
+                                {
+                                    uiController.SyncObject.Exit();
+                                }
 
-                                uiController.SyncObject.Exit();
                                 log.DebugFormat("restartTask finished for {0}", syncDevice.DisplayName);
                                 return deviceHasErr;
                             });
