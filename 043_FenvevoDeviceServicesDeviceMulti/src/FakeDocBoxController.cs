@@ -225,12 +225,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services {
             }
 
             // Appends at the end when no earlier rule placed the box, except a fax receive box
-            // once the limit is reached; that box is dropped, yet true is still returned.
+            // once the limit is reached; that box is dropped and false is returned.
             if (!((box.BoxType == BoxKind.FAX_RX) && GetMaxFaxBox != 0 && (boxes.FaxRxBoxCount >= GetMaxFaxBox))) {
                 boxes.Addbox(box);
+                return true;
             }
 
-            return true;
+            return false;
         }
 
         public void DeleteBox(BoxValue box) {

@@ -102,6 +102,16 @@ namespace Fenvevo.Tests.DocumentBox
 			Controller().removeBox(remove);
 		}
 
+		/// <summary>The multi-set's box store (043) refuses a fax box past the model's fax box limit, and says so.</summary>
+		[Fact]
+		public void MultiSetBoxStoreSaysAFaxBoxPastTheLimitIsNotAdded()
+		{
+			var store = new Fenvevo.Device.Services.DeviceMultiSetService.Services.FakeDocBoxController { GetMaxFaxBox = 1 };
+			Assert.True(store.AddBox(new BoxValue { BoxType = BoxKind.fax_box, BoxNumber = 1 }));
+			Assert.False(store.AddBox(new BoxValue { BoxType = BoxKind.fax_box, BoxNumber = 2 }));
+			Assert.Single(store.Boxes.Boxes);
+		}
+
 		/// <summary>The multi-set box copier (source the device, destination a file) writes the stand-in's
 		/// public box without a password and its fax polling box, as the file's reader reads them.</summary>
 		[Fact]
