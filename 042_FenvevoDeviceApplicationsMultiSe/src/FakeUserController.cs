@@ -491,11 +491,12 @@ namespace Fenvevo.Device.Applications.MultiSet
 
 		/// <summary>
 		/// Deep copy of the users, account codes and quick logins, so copying into the clone cannot
-		/// change this store. UserModel itself is not copied.
+		/// change this store. UserModel itself is shared, not copied.
 		/// </summary>
 		public object Clone()
 		{
 			FakeUserController clone = new FakeUserController();
+			clone.userModel = this.userModel;
 			
 			// clone users
 			clone.users = new UserListValue();

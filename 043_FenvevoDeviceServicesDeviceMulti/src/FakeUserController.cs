@@ -613,12 +613,13 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
 
         /// <summary>
         /// Deep copy: users and quick-login entries are cloned, and account codes are rebuilt field
-        /// by field. The user model is not assigned, so the copy's AllLanguages, AllOperations and
-        /// MaxSipleLogins reads throw until UserModel is set.
+        /// by field. The user model is shared with the copy, which reads AllLanguages,
+        /// AllOperations and MaxSipleLogins from it.
         /// </summary>
         public object Clone()
         {
             FakeUserController resultController = new FakeUserController();
+            resultController.userModel = userModel;
 
             //users
             resultController.users = new UserListValue();

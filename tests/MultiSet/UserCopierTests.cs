@@ -69,6 +69,19 @@ namespace Fenvevo.Tests.MultiSet
 			Assert.Contains(controller.GetUserList().Users, u => u.UserLogin == login && u.UserName == "Multi Set");
 		}
 
+		/// <summary>A copy of the multi-set's user store (043's FakeUserController, as each device's worker takes one) keeps the model: its languages read and a quick login goes in.</summary>
+		[Fact]
+		public void ACopyOfTheUserStoreKeepsTheModel()
+		{
+			var store = new Fenvevo.Device.Services.DeviceMultiSetService.Services.FakeUserController {
+				UserModel = new Fenvevo.Device.Controllers.UserController.ModelHandling.UserModel { AllLanguages = new List<string> { "en" }, MaxSipleLogins = 2 },
+				AccountCodes = new List<AccountValue>() };
+			var copy = (Fenvevo.Device.Services.DeviceMultiSetService.Services.FakeUserController)store.Clone();
+			Assert.Equal(new[] { "en" }, copy.AllLanguages);
+			copy.AddSimpleLogins(new[] { new SimpleLoginValue { ID = -1 } }, null);
+			Assert.Equal(1, copy.SimpleLogins.Single().ID);
+		}
+
 		/// <summary>Runs the steps on this class in a program domain on the discovered workspace.</summary>
 		private static void InProgram(Action<UserCopierTests> steps)
 		{
