@@ -287,8 +287,8 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                 }
                 Log.Debug("DeviceIndvAddressBookKMWSDLController.GetUserList(): Get getListResponse");
                 // Pages are read from the open enumeration until the device answers
-                // OK_ABNORMAL_ENTRY_EXISTS. That code is treated as the last page, while OK means
-                // more pages follow.
+                // OK_ABNORMAL_ENTRY_EXISTS or NO_DATA. OK_ABNORMAL_ENTRY_EXISTS is treated as the
+                // last page, while OK means more pages follow.
                 do
                 {
                     if (stopped)
@@ -296,9 +296,9 @@ namespace Fenvevo.Device.Controllers.DeviceIndvAddressBookKMWSDLController
                     get_user_information_listRequest getListRequest = new get_user_information_listRequest();
                     getListRequest.enumeration = enumerationResponse.enumeration;
                     get_user_information_listResponse getListResponse = _UserService.get_user_information_list(getListRequest);
-                    // NO_DATA adds nothing and asks for the next page.
+                    // NO_DATA adds nothing and ends the list (the enumeration holds no more users).
                     if (getListResponse.result == Core.Services.Soap.DeviceSettingManagement.UserList.RESULT_CODE_TYPE.NO_DATA)
-                        continue;
+                        break;
 
                     if (getListResponse.result != Core.Services.Soap.DeviceSettingManagement.UserList.RESULT_CODE_TYPE.OK &&
                         getListResponse.result !=
