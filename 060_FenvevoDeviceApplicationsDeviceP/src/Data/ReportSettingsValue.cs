@@ -210,8 +210,9 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport.Data
 		}
 
 		/// <summary>
-		/// A null row leaves every field at its default; a failing read of any column is swallowed,
-		/// leaving the rest of the fields unset.
+		/// A null row leaves every field at its default; a null name, addresses or subject column
+		/// reads as null. A failing read of any other column is swallowed, leaving the rest of the
+		/// fields unset.
 		/// </summary>
 		public ReportSettingsValue(ReportDataSet.DEV_REPORT_SETTINGSRow value)
 		{
@@ -220,16 +221,16 @@ namespace Fenvevo.Device.Applications.DevicePropertiesReport.Data
 				try
 				{
 					ReportId = value.REPORT_ID;
-					ReportName = value.REPORT_NAME;
+					ReportName = value.IsREPORT_NAMENull() ? null : value.REPORT_NAME;
 					LastReport = value.LAST_REPORT;
 					ReportMode = (CounterReportMode)value.REPORT_MODE;
 					WeekDay = (DayOfWeek)value.WEEK_DAY;
 					MonthDay = value.MONTH_DAY;
 					Time = value.TIME;
 
-					EmailAddresses = value.EMAIL_ADDRESSES;
+					EmailAddresses = value.IsEMAIL_ADDRESSESNull() ? null : value.EMAIL_ADDRESSES;
 					FileFormat = (FileFormat)value.FILE_FORMAT;
-					EmailSubject = value.EMAIL_SUBJECT;
+					EmailSubject = value.IsEMAIL_SUBJECTNull() ? null : value.EMAIL_SUBJECT;
 					RealMonthDay = value.REAL_MONTH_DAY;
 				}
 				catch (Exception )
