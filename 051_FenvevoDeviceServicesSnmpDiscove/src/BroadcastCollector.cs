@@ -78,11 +78,10 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
 				string	sVersion = param [CI_VERSION] as string;
 				if (null != sVersion)
 				{
-					// Takes the last digit 1, 2 or 3 in the text, so "v2c" gives 2 and "SNMPv3"
-					// gives 3. A digit at index 0 is skipped by the check below, so a plain "2"
-					// leaves the version unchanged.
+					// Takes the last digit 1, 2 or 3 in the text, so "v2c" gives 2, "SNMPv3"
+					// gives 3 and a plain "2" gives 2.
 					int	ind = sVersion.LastIndexOfAny (new char [] {'1', '2', '3'});
-					if (0 < ind)
+					if (0 <= ind)
 						this.snmpVersion = int.Parse (sVersion [ind].ToString ());
 				}
 				else
