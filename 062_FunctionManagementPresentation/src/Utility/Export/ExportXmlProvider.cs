@@ -55,8 +55,8 @@ namespace FunctionManagement.Presentation.Utility.Export
                 sb.Append("</Column>");
             }
         
-            // Title block: a heading row, then the selected kit type, then a blank spacer row,
-            // each padded with empty cells.
+            // Title block: a heading row, then the selected kit's localized name, then a blank
+            // spacer row, each padded with empty cells.
             sb.Append("<Row ss:AutoFitHeight=\"1\" >\n");
             sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", LocalizeManager.GetLocalized("SAVE_LOG_OPTIONAL_FUNCTION_NAME"));
             for (int i = 0; i < 5; i++)
@@ -66,7 +66,7 @@ namespace FunctionManagement.Presentation.Utility.Export
             sb.Append("</Row>\n");
 
             sb.Append("<Row ss:AutoFitHeight=\"1\" >\n");
-            sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", WizardParams.SelectedOptionalKit.Type);
+            sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", ConverterHelper.OptionKitTypeToLocalizedStringConverter.GetString(WizardParams.SelectedOptionalKit.Type));
             for (int i = 0; i < 5; i++)
             {
                 sb.AppendFormat("<Cell><Data ss:Type=\"String\">{0}</Data></Cell>\n", string.Empty);
