@@ -376,9 +376,8 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 
 				var addRespounse = _service.update_cloud_access_account_information(updateValue);
 
-				// When the device returns a failure with error details, they are logged and the
-				// method returns normally without throwing. It only throws when no error details
-				// come back.
+				// When the device returns a failure, its first error detail (if any) is logged and
+				// the method throws either way.
 				if(addRespounse.result != RESULT_CODE_TYPE.SUCCESS)
 				{
 					Log.ErrorFormat("CloudAccessController.UpdateCloudAccessConnection(): addRespounse.result = {0}", addRespounse.result);
@@ -388,6 +387,7 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 					{
 						var errorEntry = addRespounse.error_information[0];
 						Log.ErrorFormat("CloudAccessController.UpdateCloudAccessConnection(): errorEntry.result = {0}", errorEntry.result);
+						throw new DeviceControllerException(ResourceService.GetString("UNEXPECTED_RESPONSE"));
 					}
 					else
 					{
