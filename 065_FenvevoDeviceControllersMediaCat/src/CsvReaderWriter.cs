@@ -2,6 +2,7 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Reflection;
@@ -1053,11 +1054,11 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                                     {
                                         // Unlike the media group reader, no Supported flag is set
                                         // when a dimension is read here.
-                                        recoardSizeProfileObj.SizeProfileAttribute.Dimension_x = double.Parse(readField);
+                                        recoardSizeProfileObj.SizeProfileAttribute.Dimension_x = double.Parse(readField, CultureInfo.InvariantCulture);
                                     }
                                     else if (headers[i].Equals("Dimension_y"))
                                     {
-                                        recoardSizeProfileObj.SizeProfileAttribute.Dimension_y = double.Parse(readField);
+                                        recoardSizeProfileObj.SizeProfileAttribute.Dimension_y = double.Parse(readField, CultureInfo.InvariantCulture);
                                     }
                                     else if (headers[i].Equals("Dimension_unit"))
                                     {
@@ -1273,8 +1274,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
                         if (sizeProfileAttributeObj.Dimension_xSupported)
                         {
                             // ToString uses the current culture. For example 210.5 may be written
-                            // as "210,5", which the comma split in the reader then breaks into two
-                            // fields.
+                            // as "210,5", which stays one quoted field and is parsed back in the
+                            // same culture.
                             value_arr.Add(sizeProfileAttributeObj.Dimension_x.ToString());
                         }
                         else
@@ -1947,7 +1948,8 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
         /// <summary>
         /// Converts a property value to CSV text. Null becomes empty, and an int array is joined
         /// with commas, e.g. {1, 2, 3} gives "1,2,3". In this unquoted size profile output, such a
-        /// joined array takes up several columns on the line.
+        /// joined array takes up several columns on the line. Other values are written in the
+        /// invariant culture (210.5, never "210,5"), as the size reader parses them.
         /// </summary>
         static private string TypedValueToString(object value)
         {
@@ -1975,7 +1977,7 @@ namespace Fenvevo.Device.Controllers.MediaCatalogController
             }
             else
             {
-                return value.ToString();
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
         }
 

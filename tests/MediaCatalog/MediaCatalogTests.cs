@@ -85,6 +85,23 @@ namespace Fenvevo.Tests.MediaCatalog
 			Assert.Equal("white, 80 g 80", read[0].GroupInformation.Description + " " + read[0].GroupInformation.Weight);
 		}
 
+		/// <summary>A size of 215.9 x 279.4 saved to CSV and read back in a culture whose decimal separator is a comma.</summary>
+		[Fact]
+		public void AFractionalSizeReadsBackFromCsvInACommaCulture()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try {
+				var size = new SizeProfileObj { SizeProfileId = "2", SizeProfileAttribute = new SizeProfileAttribute { Size_list = "Letter", Dimension_x = 215.9, Dimension_y = 279.4 } };
+				List<SizeProfileObj> read;
+				Assert.True(CsvReaderWriter.SizeProfileStoreToFile(File_("fraction.csv"), new List<SizeProfileObj> { size }));
+				Assert.True(CsvReaderWriter.DeserializeSizeProfileFile(File_("fraction.csv"), out read));
+				Assert.Equal(new[] { 215.9, 279.4 }, new[] { read[0].SizeProfileAttribute.Dimension_x, read[0].SizeProfileAttribute.Dimension_y });
+			} finally {
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
 		/// <summary>Settings changed on a media group's copy leave the group as it was.</summary>
 		[Fact]
 		public void AMediaGroupsCopyIsChangedApartFromTheGroup()
