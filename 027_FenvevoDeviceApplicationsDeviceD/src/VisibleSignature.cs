@@ -677,14 +677,15 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         }
 
         /// <summary>
-        /// Stores the typed text as both Tag and the cached width. Text that is not a number fails
-        /// to convert and is only logged, so the previous value is kept.
+        /// Stores the typed text as Tag and its millimetres as the cached width. Text that is not a
+        /// number fails to convert and is only logged, so the previous value is kept.
         /// </summary>
         private void numericUpDownCustomSizeWidth_Leave(object sender, EventArgs e)
         {
             try
             {
-                this.numericUpDownCustomSizeWidth.Tag = this.WidthProperty = Convert.ToDouble(this.numericUpDownCustomSizeWidth.Text);
+                this.numericUpDownCustomSizeWidth.Tag = Convert.ToDouble(this.numericUpDownCustomSizeWidth.Text);
+                this.WidthProperty = SetNumericValue(this.numericUpDownCustomSizeWidth, this.comboBoxCustomSIzeUnit.SelectedIndex == 1);
                 this.numericUpDownCustomSizeWidth.LostFocus += new EventHandler(this.NumericUpDownLostFocus);
             }
             catch (Exception ex)
@@ -697,7 +698,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             try
             {
-                this.numericUpDownCustomSizeHeight.Tag = this.LengthProperty = Convert.ToDouble(this.numericUpDownCustomSizeHeight.Text);
+                this.numericUpDownCustomSizeHeight.Tag = Convert.ToDouble(this.numericUpDownCustomSizeHeight.Text);
+                this.LengthProperty = SetNumericValue(this.numericUpDownCustomSizeHeight, this.comboBoxCustomSIzeUnit.SelectedIndex == 1);
                 this.numericUpDownCustomSizeHeight.LostFocus += new EventHandler(this.NumericUpDownLostFocus);
             }
             catch (Exception ex)
@@ -710,7 +712,8 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         {
             try
             {
-                this.numericUpDownExtSignatureImageSize.Tag = this.ImageProperty = Convert.ToDouble(this.numericUpDownExtSignatureImageSize.Text);
+                this.numericUpDownExtSignatureImageSize.Tag = Convert.ToDouble(this.numericUpDownExtSignatureImageSize.Text);
+                this.ImageProperty = SetNumericValue(this.numericUpDownExtSignatureImageSize, this.comboBoxSignatureImageSizeUnit.SelectedIndex == 1);
                 this.numericUpDownExtSignatureImageSize.LostFocus += new EventHandler(this.NumericUpDownLostFocus);
             }
             catch (Exception ex)

@@ -44,5 +44,20 @@ namespace Fenvevo.Tests.DeviceDefaults
 				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			}
 		}
+
+		/// <summary>The visible signature's width typed in inches (2) shows in millimetres (51) when the unit goes back to millimetres.</summary>
+		[Fact]
+		public void AVisibleSignatureWidthTypedInInchesShowsInMillimetres()
+		{
+			var section = new Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.VisibleSignature();
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var unit = (System.Windows.Forms.ComboBox)section.GetType().GetField("comboBoxCustomSIzeUnit", flags).GetValue(section);
+			var width = (System.Windows.Forms.NumericUpDown)section.GetType().GetField("numericUpDownCustomSizeWidth", flags).GetValue(section);
+			unit.SelectedIndex = 0;
+			width.Text = "2";
+			section.GetType().GetMethod("numericUpDownCustomSizeWidth_Leave", flags).Invoke(section, new object[] { width, System.EventArgs.Empty });
+			unit.SelectedIndex = 1;
+			Assert.Equal("51", width.Text);
+		}
 	}
 }
