@@ -165,9 +165,8 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                 case ActionType.Delete: action = LocalizeManager.GetLocalized("cert_confirm_info_action_deletion"); break;
                 case ActionType.Import: action = LocalizeManager.GetLocalized("cert_confirm_info_action_import"); break;
                 case ActionType.Assign: action = LocalizeManager.GetLocalized("cert_confirm_info_action_assign"); break;
-                // Import_Assign looks up an empty key, so its label depends on what the localizer
-                // returns for that key.
-                case ActionType.Import_Assign: action = LocalizeManager.GetLocalized(""); break;
+                // Import_Assign is shown as the plain Import choice, so it takes the import label.
+                case ActionType.Import_Assign: action = LocalizeManager.GetLocalized("cert_confirm_info_action_import"); break;
                 // This key is a plain English phrase rather than a cert_ style key, so a
                 // translation must be stored under that exact text.
                 case ActionType.SetScep: action = LocalizeManager.GetLocalized("Retrieve certificate via SCEP"); break;

@@ -49,6 +49,12 @@ namespace Fenvevo.Tests.Certificates
 			ui = new UIController(DeviceConnection.Instance.GetDeviceIDByIP(DiscoveredDevice.Address), true);
 		}
 
+		/// <summary>The Setup Certificate wizard's label of that action.</summary>
+		public string ActionLabel(ActionType action)
+		{
+			return new WizardParams { Action = action }.GetActionLocalized();
+		}
+
 		private ICertificateController Controller
 		{
 			get { return ui.CertificateController; }

@@ -64,6 +64,13 @@ namespace Fenvevo.Tests.Certificates
 			}
 		}
 
+		/// <summary>The wizard's import-then-assign action is labelled as an import.</summary>
+		[Fact]
+		public void TheImportThenAssignActionHasTheImportLabel()
+		{
+			Assert.StartsWith("Import the certification file", CertificatesProgram.Run(p => p.ActionLabel(Fenvevo.Device.Applications.CertificateSetup.ActionType.Import_Assign)));
+		}
+
 		[Fact]
 		public void ADeletedCertificateLeavesTheList()
 		{
