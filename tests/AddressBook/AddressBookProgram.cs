@@ -124,6 +124,17 @@ namespace Fenvevo.Tests.AddressBook
 					return Edit(book);
 				case "keys":
 					return Keys(book);
+				case "filter":
+					if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
+					Form keys = Open("OneTouchKey"), add = Open("PropertiesOneTouchKey");
+					DataGridView offered = add == null ? null : Controls(add).OfType<DataGridView>().First();
+					if (step == 0) { step++; Click(book, "buttonOneTouchKeys"); }
+					else if (step == 1 && keys != null && Controls(keys).OfType<DataGridView>().First().Rows.Count > 0) { step++; Click(keys, "toolStripButtonAddOneTouchKey"); }
+					else if (offered != null && offered.Rows.Count > 1) {
+						Controls(add).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripComboBox>()).First(c => c.Name == "toolStripComboBoxContactGroupFilter").SelectedIndex = 2;
+						Rows(offered); return true;
+					}
+					return false;
 			}
 			return true;
 		}

@@ -116,6 +116,22 @@ namespace Fenvevo.Tests.AddressBook
 			Assert.Contains(Enumerable.Range(1, book.GetOneTouchKeysCount()).Select(book.GetOneTouchKeyRecordByIndex), k => k.AddressId == dave && k.DisplayName == "Front office");
 		}
 
+		/// <summary>In the key dialog the groups-only filter entry leaves only the groups offered.</summary>
+		[Fact]
+		public void KeyDialogGroupsFilterOffersOnlyGroups()
+		{
+			IDeviceAddressBookController book = Book();
+			string name = Seed();
+			book.LoadAll();
+			book.ReInitializeOneTouchKey();
+			for (int i = 1; i <= book.GetOneTouchKeysCount(); i++) book.RemoveOneTouchKeyRecord(book.GetOneTouchKeyRecordByIndex(i).Id);
+			book.AddOneTouchKeyRecord(new OneTouchKeyValue { Id = -1, DisplayName = "Dave fax", AddressId = book.GetPersonalTOCRecord(1).Id, AddressType = OneTouchAddressType.FAX });
+			book.SubmitOneTouchKeys();
+			var seen = AddressBookProgram.Run(new[] { "-o", "AddressBook", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace }, "filter");
+			string rows = seen.FirstOrDefault(s => s.StartsWith("rows: "));
+			Assert.True(rows != null && rows.Contains("|Group of " + name + "|") && !rows.Contains("dave@example.com"), string.Join("\n", seen));
+		}
+
 		/// <summary>A group with no name is refused with the code's message, and nothing reaches the stand-in.</summary>
 		[Fact]
 		public void GroupWithoutNameIsRefused()

@@ -184,8 +184,8 @@ namespace Fenvevo.Device.Applications.AddressBook.Gui
             }
 
             filterHandler.RebuildFilterItems();
-            filterHandler.ApplyFilter();    
             filterHandler.SetAddCondition(condition, AdditionalConditionOperator.And);
+            filterHandler.ApplyFilter();
         }
 
         private void btnOk_Click(object sender, EventArgs e)

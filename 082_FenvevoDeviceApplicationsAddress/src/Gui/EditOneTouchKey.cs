@@ -167,8 +167,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     break;
             }
             filterHandler.RebuildFilterItems();
-            filterHandler.ApplyFilter();
             filterHandler.SetAddCondition(additionalString, AdditionalConditionOperator.And);
+            filterHandler.ApplyFilter();
         }
 
         private void btnOk_Click(object sender, EventArgs e)
