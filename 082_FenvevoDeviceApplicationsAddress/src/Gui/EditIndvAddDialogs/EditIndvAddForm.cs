@@ -78,8 +78,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             nameChecker = new TextBoxValueCharSetChecker(nameCharSet);
             nameChecker.RegisterTextBox(tbIndvAddName);
             nameChecker.RegisterTextBox(tbIndvAddName);
-            FillParameters(_model, indvValue);
             this._deviceID = deviceID;
+            FillParameters(_model, indvValue);
             modelMaxIndvAddBook = _model.MaxIndivAddress;
         }
 
