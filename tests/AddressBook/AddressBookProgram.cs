@@ -35,6 +35,7 @@ namespace Fenvevo.Tests.AddressBook
 
 		private readonly List<string> seen = new List<string>();
 		private int step, waits;
+		private readonly ManualResetEvent release = new ManualResetEvent(false);
 		private bool busy;
 
 		public List<string> RunInside(string[] args, string scenario, int timeoutMs)
@@ -124,6 +125,25 @@ namespace Fenvevo.Tests.AddressBook
 					return Edit(book);
 				case "keys":
 					return Keys(book);
+				case "closeload":
+					Form list = Open("AddressBookIndividualForm"), books = Open("AddressBookPersonalGroupForm"), settings = Open("GroupSettings");
+					if (list == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
+					object loader = books == null ? null : books.GetType().GetField("loaderSyncObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(books);
+					object lockObject = loader == null ? null : loader.GetType().BaseType.GetField("lockObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loader);
+					bool free = lockObject != null && Monitor.TryEnter(lockObject);
+					if (free) Monitor.Exit(lockObject);
+					if (step == 0) {
+						DataGridView rows = Controls(list).OfType<DataGridView>().First();
+						if (rows.Rows.Count == 0) return false;
+						rows.Rows[0].Selected = true;
+						step++; Click(list, "toolStripView");
+					} else if (step == 1 && free && ++waits > 2) {
+						// a slow device: the group dialog's load waits for the loader until the dialog is closed
+						new Thread(() => { loader.GetType().GetMethod("Enter").Invoke(loader, null); release.WaitOne(); loader.GetType().GetMethod("Exit").Invoke(loader, null); }).Start();
+						step++; waits = 0; Click(books, "toolStripButtonAddGroup");
+					} else if (step == 2 && settings != null) { step++; settings.Close(); release.Set(); }
+					else if (step == 3 && settings == null && (free || ++waits >= 10)) { seen.Add("loader free: " + free); return true; }
+					return false;
 				case "filter":
 					if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
 					Form keys = Open("OneTouchKey"), add = Open("PropertiesOneTouchKey");

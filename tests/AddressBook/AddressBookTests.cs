@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
 using Fenvevo.Core.Adaptors;
+using Fenvevo.Core.Adaptors.Soap;
+using Fenvevo.Device.Controllers.DeviceAddressBookIndividualController;
+using IndvAddressValue = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.IndvAddressValue;
 using Fenvevo.Device.Controllers.DeviceAddressBookController;
 using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using OneTouchAddressType = Fenvevo.Device.Controllers.DeviceAddressBookIndividualController.ValueObjects.OneTouchAddressType;
@@ -114,6 +117,31 @@ namespace Fenvevo.Tests.AddressBook
 			Assert.Contains("|Erin|" + erin + "|", rows[3]);
 			book.ReInitializeOneTouchKey();
 			Assert.Contains(Enumerable.Range(1, book.GetOneTouchKeysCount()).Select(book.GetOneTouchKeyRecordByIndex), k => k.AddressId == dave && k.DisplayName == "Front office");
+		}
+
+		/// <summary>
+		/// Device > Individual Address Book, a book opened, Add Group: the group dialog closed while its
+		/// load still waits for the device; the load ends and frees the book window's loader.
+		/// </summary>
+		[Fact]
+		public void IndividualGroupDialogClosedDuringItsLoadFreesTheLoader()
+		{
+			AdaptorParams adaptorParams = new AdaptorParams("127.0.0.1");
+			adaptorParams.AdaptorSoapParams.User = adaptorParams.AdaptorSoapParams.Password = "Admin";
+			adaptorParams.AdaptorSoapParams.SetRequestVersion(SoapParams.FeatureList.AO_KMWSDL, "1.0");
+			IDeviceIndvAddressBookController books = DeviceAddressBookIndividualController.GetNecessaryController(adaptorParams.AdaptorSnmpParams, adaptorParams, "Stand-in MFP 1000", new[] { "Admin", "Admin" });
+			books.LoadIndividualDataViaCallBack(null);
+			int id = books.GetUnusedIndvIndexes(true).Last();
+			books.AddIndividualRecord(new IndvAddressValue(id) { DisplayName = "Crew book", Sharing = "Off" });
+			books.Submit();
+			try {
+				var seen = AddressBookProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace }, "closeload");
+				Assert.True(seen.Contains("loader free: True"), string.Join("\n", seen));
+			} finally {
+				books.LoadIndividualDataViaCallBack(null);
+				books.RemoveIndividualRecord(id);
+				books.Submit();
+			}
 		}
 
 		/// <summary>In the key dialog the groups-only filter entry leaves only the groups offered.</summary>

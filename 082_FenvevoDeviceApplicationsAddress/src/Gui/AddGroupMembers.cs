@@ -483,7 +483,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
 					}
 				}
 
-				progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
+				// The progress is disposed when the dialog closes during a load: a failure here
+				// must not skip the Exit.
+				try { progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress); }
+				catch (Exception) { }
 				loaderSyncObject.Exit();
 			}
 		}

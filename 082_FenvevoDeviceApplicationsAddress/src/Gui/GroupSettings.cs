@@ -567,7 +567,10 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui
                     }
                 }
 
-                progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress);
+                // The progress is disposed when the dialog closes during a load: a failure here
+                // must not skip the Exit.
+                try { progress.SetLoadingStyle(ProgressLoadingStyle.NoProgress); }
+                catch (Exception) { }
 
                 // Exit is in finally, so the loader lock is released even when loading throws.
                 loaderSyncObject.Exit();
