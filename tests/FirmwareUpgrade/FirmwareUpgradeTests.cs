@@ -106,6 +106,22 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			}
 		}
 
+		/// <summary>021's HTTP server lets go of a file it served: the file can be written again at once.</summary>
+		[Fact]
+		public void AServedFirmwareFileCanBeReplaced()
+		{
+			string file = FirmwareFile("served", "2V4_S000.001.200");
+			var server = Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerAgentFactory.GetHttpServerAgent();
+			server.StartServer(new Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerBindingParams {
+				Address = "127.0.0.1", Port = 18089, RepositoryPath = Path.GetDirectoryName(file) }, System.Net.IPAddress.Loopback);
+			try {
+				Assert.Equal(1024, new System.Net.WebClient().DownloadData("http://127.0.0.1:18089/served.bin").Length);
+			} finally {
+				server.StopServer();
+			}
+			File.WriteAllBytes(file, new byte[1024]);
+		}
+
 		[Fact]
 		public void AFileForAnotherModelIsRefused()
 		{

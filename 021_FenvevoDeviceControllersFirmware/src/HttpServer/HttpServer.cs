@@ -475,6 +475,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
                         FileStream stream = requested.OpenRead();
                         Byte[] buffer = new Byte[stream.Length];
                         stream.Read(buffer, 0, buffer.Length);
+                        stream.Close();
 
                         byte[] header = Encoding.ASCII.GetBytes(string.Format
                             ("HTTP/1.1 200 OK\r\nContent-Transfer-Encoding: base64\r\nConnection: close\r\nAccept-Ranges: bytes\r\nContent-Type: application/octet-stream\r\n" +
