@@ -313,7 +313,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
                                 foreach (UnicastIPAddressInformation info in
                                     ipInterfaceProperties.UnicastAddresses)
                                 {
-                                    if (info.Address.AddressFamily == AddressFamily.InterNetwork)
+                                    if (info.Address.AddressFamily == AddressFamily.InterNetworkV6)
                                         return info.Address;
                                 }
                             }
