@@ -20,7 +20,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
         /// <summary>
         /// A label beginning with "Off", "On" or "Error" becomes its key; anything else is passed
-        /// through unchanged. A non-string value gives a null here, and StartsWith then throws.
+        /// through unchanged, as is a value that is no string (a key).
         /// </summary>
         protected override void parseSetValue(ref object o)
         {
@@ -28,7 +28,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
 
             foreach (KeyValuePair<int, string> p in values)
             {
-                if (value.StartsWith(p.Value))
+                if (value != null && value.StartsWith(p.Value))
                 {
                     o = p.Key;
                     break;
