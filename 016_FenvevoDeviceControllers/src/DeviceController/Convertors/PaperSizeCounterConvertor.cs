@@ -33,71 +33,98 @@ namespace Fenvevo.Device.Controllers.DeviceController.Convertors
 
             if (entries == null) return null;
 
-            // Each present size contributes one element, so positions are not fixed: a missing
-            // size shifts every later one left. With the A3 and B4 counters absent, the A4 sum
-            // lands at index 0.
+            // Each size has its fixed position, A3 first: a size the device does not report is
+            // null there, so with the A3 and B4 counters absent the A4 sum stays at index 2.
             ArrayList result = new ArrayList();
 
-            // Each element is the black and white, color and single color sum, for example 120 +
-            // 30 + 5 = 155. The cast to int comes after the addition, so a total past the int
-            // range is not kept exactly.
+            // A reported size's element is the black and white, color and single color sum, for
+            // example 120 + 30 + 5 = 155. The cast to int comes after the addition, so a total past
+            // the int range is not kept exactly.
             if (entries.accounting_print_a3_counter != null)
                 result.Add((int)(entries.accounting_print_a3_counter.black_and_white +
                     entries.accounting_print_a3_counter.color + entries.accounting_print_a3_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_b4_counter != null)
                 result.Add((int)(entries.accounting_print_b4_counter.black_and_white +
                     entries.accounting_print_b4_counter.color + entries.accounting_print_b4_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_a4_counter != null)
                 result.Add((int)(entries.accounting_print_a4_counter.black_and_white +
                     entries.accounting_print_a4_counter.color + entries.accounting_print_a4_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_b5_counter != null)
                 result.Add((int)(entries.accounting_print_b5_counter.black_and_white +
                     entries.accounting_print_b5_counter.color + entries.accounting_print_b5_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_a5_counter != null)
                 result.Add((int)(entries.accounting_print_a5_counter.black_and_white +
                     entries.accounting_print_a5_counter.color + entries.accounting_print_a5_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_banner1_counter != null)
                 result.Add((int)(entries.accounting_print_banner1_counter.black_and_white +
                     entries.accounting_print_banner1_counter.color + entries.accounting_print_banner1_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_banner2_counter != null)
                 result.Add((int)(entries.accounting_print_banner2_counter.black_and_white +
                     entries.accounting_print_banner2_counter.color + entries.accounting_print_banner2_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_folio_counter != null)
                 result.Add((int)(entries.accounting_print_folio_counter.black_and_white +
                     entries.accounting_print_folio_counter.color + entries.accounting_print_folio_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_ledger_counter != null)
                 result.Add((int)(entries.accounting_print_ledger_counter.black_and_white +
                     entries.accounting_print_ledger_counter.color + entries.accounting_print_ledger_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_legal_counter != null)
                 result.Add((int)(entries.accounting_print_legal_counter.black_and_white +
                     entries.accounting_print_legal_counter.color + entries.accounting_print_legal_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_letter_counter != null)
                 result.Add((int)(entries.accounting_print_letter_counter.black_and_white +
                     entries.accounting_print_letter_counter.color + entries.accounting_print_letter_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_statement_counter != null)
                 result.Add((int)(entries.accounting_print_statement_counter.black_and_white +
                     entries.accounting_print_statement_counter.color + entries.accounting_print_statement_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_other1_counter != null)
                 result.Add((int)(entries.accounting_print_other1_counter.black_and_white +
                     entries.accounting_print_other1_counter.color + entries.accounting_print_other1_counter.single_color));
+            else
+                result.Add(null);
 
             if (entries.accounting_print_other2_counter != null)
                 result.Add((int)(entries.accounting_print_other2_counter.black_and_white +
                     entries.accounting_print_other2_counter.color + entries.accounting_print_other2_counter.single_color));
+            else
+                result.Add(null);
 
-            // An entry with no counters set gives an empty list, not null.
+            // An entry with no counters set gives a list of nulls, not null.
             return result;
         }
 
