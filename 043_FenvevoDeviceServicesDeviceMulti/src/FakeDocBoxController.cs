@@ -254,10 +254,9 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services {
             }
 
             // The box is removed and added again rather than edited in place, so AddBox puts it
-            // back in numbered order.
+            // back in numbered order; false when AddBox refuses the edited box.
             DeleteBox(boxSrc);
-            AddBox(boxDest);
-            return true;
+            return AddBox(boxDest);
         }
 
         #endregion
