@@ -114,6 +114,30 @@ namespace Fenvevo.Tests.Sellelor.Gui
         }
 
         [Fact]
+        public void ARightClickBelowTheRowsWithNoRowSelectedOffersDeleteButNoEdit()
+        {
+            new Fenvevo.Tests.Adaptors.DeviceStandIn();
+            Assert.Equal("False False True", RunProgram("RightClickBelowTheRows"));
+        }
+
+        /// <summary>The device added and refreshed, no row selected, a right-click below the rows: the menu's edit, edit and delete items.</summary>
+        private static string RightClickBelowTheRows()
+        {
+            AddDeviceByAddress();
+            for (int i = 0; i < 400 && Field<System.Collections.ArrayList>(MainList.Instance, "listBusyModels").Count > 0; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Field<DataGridView>(MainList.Instance, "deviceList").ClearSelection();
+            typeof(MainList).GetMethod("dataGridView1_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainList.Instance, new object[] { null, new MouseEventArgs(MouseButtons.Right, 1, 100, 200, 0) });
+            ContextMenuStrip menu = Field<ContextMenuStrip>(MainList.Instance, "contextMenu");
+            string seen = menu.Items[0].Enabled + " " + menu.Items[1].Enabled + " " + menu.Items[3].Enabled;
+            menu.Close();
+            return seen;
+        }
+
+        [Fact]
         public void CommunicationSettingsAreSavedAndAnInvalidUserNameIsRefused()
         {
             // the device as the program adds it (Add Device, its address)

@@ -767,6 +767,11 @@ namespace SELLELOR.Applications.MainDialog.GUI
                         {
                             this.contextMenu.Items[n].Enabled = bEnable;
                         }
+                        // The edit items keep buttonEnable's rule: exactly one selected row.
+                        if (bEnable)
+                        {
+                            this.buttonEnable();
+                        }
                     }
                                         
                 }
