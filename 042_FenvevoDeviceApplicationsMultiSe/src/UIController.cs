@@ -171,11 +171,11 @@ namespace Fenvevo.Device.Applications.MultiSet
             }
         }
 
-        public void RemoveUser(UserListValue users)
+        public string RemoveUser(UserListValue users)
         {
-            // Any error message from the removal is discarded here. The caller gets no result
-            // back.
-            this.DoOperation(UserOperations.Remove, ref users);
+            // An empty string means every user was removed. Otherwise it holds the controller's
+            // error message for the caller to show.
+            return this.DoOperation(UserOperations.Remove, ref users);
         }
 
         public void AdvancedSecurity()

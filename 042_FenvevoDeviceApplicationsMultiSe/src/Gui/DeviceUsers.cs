@@ -576,7 +576,15 @@ namespace Fenvevo.Device.Applications.MultiSet.Gui
             if (result == DialogResult.Yes)
             {
                 // If at least one has remained selected, the operation is performed for them alone
-                this.uiController.RemoveUser(list);
+                string error = this.uiController.RemoveUser(list);
+                if (!string.IsNullOrEmpty(error))
+                {
+                    // The removal stopped at the user the device refused: the message is shown and
+                    // the grid reloaded from the device, which still holds the users not removed.
+                    MessageBox.Show(error, LocalizeManager.GetLocalized("device_users"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.GetUsers();
+                    return;
+                }
 
                 // Remove all of the user values from all users
                 foreach (UserValue userValue in list.Users)
