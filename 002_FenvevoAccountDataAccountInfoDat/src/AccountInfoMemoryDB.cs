@@ -155,6 +155,14 @@ namespace Fenvevo.Account.Data.AccountInfoData
                 eArgs["DeviceAccountingDataNewValue"] = account;
                 EventManagerFactory.GetEventManager().FireAsynchronizedEvent(eArgs.EventType, null, eArgs);
             }
+            else
+            {
+                // Otherwise the per-table insert and update events are sent, also outside the lock.
+                foreach (GlobalEventArgs gea in globalEventList)
+                {
+                    EventManagerFactory.GetEventManager().FireAsynchronizedEvent(gea.EventType, null, gea);
+                }
+            }
         }
 
         /// <summary>
@@ -316,10 +324,11 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         update["DeviceAccountingDataNewValue"] = parentObj;
                     }
 
-                    // The device-update event is built even when useGlobalEvent is set. It goes
-                    // into the list last, after the inner objects' events, and it is the only kind
-                    // FireEventForNotification acts on.
-                    if (eventName == "EVENT_ACCOUNTING_SETTINGS_DATA_UPDATE_DEVICE")
+                    // With useGlobalEvent set, the device-update event is built here all the same
+                    // (without it, update above is that event). It goes into the list last, after
+                    // the inner objects' events, and it is the only kind FireEventForNotification
+                    // acts on.
+                    if (useGlobalEvent && eventName == "EVENT_ACCOUNTING_SETTINGS_DATA_UPDATE_DEVICE")
                     {
                         gea = new GlobalEventArgs(AccountInfoDBConstant.GetEventName(fromAccTable.TableName, EventType.Update));
                         gea["DeviceAccountingDataOldValue"] = oldObj;

@@ -51,6 +51,14 @@ namespace Fenvevo.Tests.Database
 			}
 		}
 
+		/// <summary>A save without the summary event sends the per-table insert event (none was sent).</summary>
+		[Fact]
+		public void SavingANewAccountSendsItsInsertEvent()
+		{
+			using (WorkspaceProgram.Run run = WorkspaceProgram.Start(WorkspaceProgram.NewWorkspaceFolder()))
+				Assert.True(run.Program.SaveAccountSendsNewAccountEvent("dev-ev", "0001"));
+		}
+
 		[Fact]
 		public void AStoredPasswordThatCannotBeReadLoadsAsEmpty()
 		{

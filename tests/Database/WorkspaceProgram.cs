@@ -150,6 +150,15 @@ namespace Fenvevo.Tests.Database
 			AccountInfoMemoryDB.InsertUpdateAccountingEntry(deviceId, device, false);
 		}
 
+		/// <summary>Whether a save of a new account sends its insert event (within five seconds).</summary>
+		public bool SaveAccountSendsNewAccountEvent(string deviceId, string accountId)
+		{
+			var done = new System.Threading.ManualResetEvent(false);
+			Fenvevo.Core.Services.Messaging.EventManagerFactory.GetEventManager().AddHandler("EVENT_ACCOUNTING_SETTINGS_DATA_NEW_ACCOUNT", (s, e) => done.Set());
+			SaveAccount(deviceId, accountId, "Sales", 1);
+			return done.WaitOne(5000);
+		}
+
 		public string GetAccount(string deviceId, string accountId)
 		{
 			Fenvevo.Account.Data.AccountInfoData.Account account = AccountInfoMemoryDB.GetAccountObject(deviceId, accountId);
