@@ -31,5 +31,16 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(1000, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGEPRINTERCOUNT)).IntegerValue);
             Assert.Equal(25, ((RequestResult)controller.GetProperty(DeviceProperty.DEV_PRINTEDPAGEFAXCOUNT)).IntegerValue);
         }
+
+        /// <summary>The default application's names (5122) keep their indexes when no "None" is installed
+        /// (a leading 0 was put before the indexes without a name).</summary>
+        [Fact]
+        public void DefaultApplicationNamesKeepTheirIndexesWithoutNone()
+        {
+            IDeviceController controller = DeviceController.GetController(ControllersStandIn.Model, new AdaptorParams(ControllersStandIn.Address));
+            RequestResult names = (RequestResult)controller.GetProperty(5122);
+            Assert.Equal(new object[] { "Stand-in App", "Stand-in Viewer" }, names.VectorValue.ToArray());
+            Assert.Equal(names.VectorValue.Count, names.Index.Count);
+        }
     }
 }

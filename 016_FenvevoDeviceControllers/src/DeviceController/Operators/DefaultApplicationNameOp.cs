@@ -88,12 +88,11 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                     // Normal mode must be on the head.
                     if (applicationArray.Contains("None"))
                     {
+                        // "None" takes index 0, so each index stays beside its name.
                         result.VectorValue.Insert(0, "None");
+                        result.Index.Insert(0, 0);
                     }
                 }
-                // The leading index 0 is added even when "None" was not inserted, so Index can be
-                // one longer than VectorValue.
-                result.Index.Insert(0, 0);
 
             }
             else if (result != null
@@ -101,7 +100,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 && result.getError() == Operator_Fields.OP_UNEXPECTED_RESPONSE)
             {
                 // When the device returns no names, the result falls back to a list holding only
-                // "None", or to an empty list, with index 0.
+                // "None" with index 0, or to an empty list with no index.
                 ArrayList valueArray = new ArrayList();
                 if (applicationArray != null)
                 {
@@ -112,7 +111,8 @@ namespace Fenvevo.Device.Controllers.DeviceController.Operators
                 }
                 result = new RequestResult(valueArray);
                 result.Index = new ArrayList();
-                result.Index.Insert(0, 0);
+                if (valueArray.Count > 0)
+                    result.Index.Insert(0, 0);
             }
 
             return result;
