@@ -41,5 +41,19 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(8003, ((RequestResult)controller.GetProperty(424242)).getError());
             Assert.Throws<DeviceControllerTimeoutException>(() => Controller("127.0.0.2", 300).GetProperty(5042));
         }
+
+        /// <summary>A new token on a cached session older than its lifetime is usable (it was stored on the expired record).</summary>
+        [Fact]
+        public void ANewTokenOnAnOldCachedSessionIsUsable()
+        {
+            var cache = Fenvevo.Device.Controllers.DeviceController.Session.SessionCacheManager.Instance;
+            cache.CreateNewSession("127.0.0.99", "", Fenvevo.Device.Controllers.DeviceController.Session.EncodingType.Plain, null);
+            typeof(Fenvevo.Device.Controllers.DeviceController.Session.SessionRecord).GetProperty("CreationTime")
+                .SetValue(cache.GetSession("127.0.0.99"), System.DateTime.Now.AddMinutes(-1));
+            var session = cache.CreateSession("127.0.0.99", "token", Fenvevo.Device.Controllers.DeviceController.Session.EncodingType.Plain);
+            bool usable = cache.CanUseSession(session);
+            cache.DestroySession("127.0.0.99");
+            Assert.True(usable);
+        }
     }
 }

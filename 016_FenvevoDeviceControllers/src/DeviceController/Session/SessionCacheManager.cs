@@ -53,7 +53,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
     
         /// <summary>
         /// Reuses the cached record for an address if one exists, so only a first session for an
-        /// address gets a fresh record and creation time.
+        /// address gets a fresh record; either way the new token gets a fresh creation time.
         /// </summary>
         public SessionRecord CreateSession(string address, string token, EncodingType encode, uint retries = 2)
         {            
@@ -67,14 +67,15 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
         }
 
         /// <summary>
-        /// Replaces the token and encoding on the existing record in place; CreationTime is not
-        /// touched, so the 30 second lifetime keeps counting from the first creation.
+        /// Replaces the token and encoding on the existing record in place and restarts its
+        /// CreationTime, so the 30 second lifetime counts from the new token.
         /// </summary>
         private SessionRecord AssignNewSessionValue(string address, string accessToken, EncodingType encodingType, uint retries = 2)
         {
             SessionRecord session = GetSession(address);
             session.UserToken.Access = accessToken;
             session.UserToken.EncodingType = encodingType;
+            session.CreationTime = DateTime.Now;
             lock (_sync)
                 _sessions[address] = session;
 

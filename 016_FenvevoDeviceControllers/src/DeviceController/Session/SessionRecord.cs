@@ -37,7 +37,7 @@ namespace Fenvevo.Device.Controllers.DeviceController.Session
 
         public TokenRecord UserToken { get; private set; }
 
-        public DateTime CreationTime { get; private set; }
+        public DateTime CreationTime { get; internal set; }
 
         public uint RetriesCount { get; private set; }
 
