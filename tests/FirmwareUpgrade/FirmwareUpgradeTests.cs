@@ -123,6 +123,19 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 		}
 
 		[Fact]
+		public void AListeningServerAnswersItsPing()
+		{
+			var server = Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerAgentFactory.GetHttpServerAgent();
+			server.StartServer(new Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerBindingParams {
+				Address = "127.0.0.1", Port = 18090 }, System.Net.IPAddress.Loopback);
+			try {
+				Assert.True(server.PingServer());
+			} finally {
+				server.StopServer();
+			}
+		}
+
+		[Fact]
 		public void AFileForAnotherModelIsRefused()
 		{
 			string deviceLog = Path.Combine(DeviceMenuProgram.StandInDir, "firmware.log");

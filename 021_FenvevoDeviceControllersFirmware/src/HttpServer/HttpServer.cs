@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
         /// <returns>true if server is running and accepts client connections, otherwise false.</returns>
         public bool Ping()
         {
-            return (listener == null ? false : listener.Connected);
+            return (listener == null ? false : listener.IsBound && !shutdown);
         }
 
         /// <summary>
