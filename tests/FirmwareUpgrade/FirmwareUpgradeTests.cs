@@ -122,6 +122,21 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			File.WriteAllBytes(file, new byte[1024]);
 		}
 
+		/// <summary>With the address setting localhost and no target, the server binds this machine's own address.</summary>
+		[Fact]
+		public void AServerForNoTargetServesFromTheHostsAddress()
+		{
+			string file = FirmwareFile("untargeted", "2V4_S000.001.200");
+			var server = Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerAgentFactory.GetHttpServerAgent();
+			server.StartServer(new Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerBindingParams {
+				Address = "localhost", Port = 18091, RepositoryPath = Path.GetDirectoryName(file) }, null);
+			try {
+				Assert.Equal(1024, new System.Net.WebClient().DownloadData("http://" + server.GetServerUrl() + "/untargeted.bin").Length);
+			} finally {
+				server.StopServer();
+			}
+		}
+
 		[Fact]
 		public void AListeningServerAnswersItsPing()
 		{

@@ -129,7 +129,7 @@ namespace Fenvevo.Device.Controllers.FirmwareController.HttpServer
                 {
                     // IP Address retrieving.
                     IPAddress best = null;
-                    if (!target.Equals(IPAddress.Loopback))
+                    if (target != null && !target.Equals(IPAddress.Loopback))
                         try
                         {
                             Log("Requesting best server address for " + target);
