@@ -189,8 +189,8 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
             }
         }
         /// <summary>
-        /// Runs on workerThread. Every exception is logged and swallowed, and if one escapes the
-        /// join loop, Finished is not raised.
+        /// Runs on workerThread. Every exception is logged and swallowed, and Finished is raised
+        /// also when one escapes the join loop.
         /// </summary>
         internal override void DoCollection()
         {
@@ -276,6 +276,7 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
             } catch (Exception e)
             {
                 logger.Debug("UnicastCollector: DoCollection(): Exception: " + e.Message, e);
+                fireFinished();
             }
         }
 

@@ -17,5 +17,19 @@ namespace Fenvevo.Tests.Discovery
 				DiscoveredDevice.Columns("FIRMWARE_SYSTEM", "FIRMWARE_ENGINE", "FIRMWARE_PANEL", "FIRMWARE_SCANNER", "FIRMWARE_FAX", "COLOR_MONO", "FUNCTION_TYPE", "PRINTED_PAGE_MONOCHROME", "TONER_LEVEL_BLACK", "KM_WSDL_VERSION"));
 			Assert.Equal("Stand-in MFP|Admin", DiscoveredDevice.Connection(c => c.ModelName + "|" + c.Login.UserAccessLogin));
 		}
+
+		/// <summary>A discovery of a network whose netmask lacks its last part ends, having found nothing.</summary>
+		[Fact]
+		public void ADiscoveryWithAnIncompleteNetmaskEnds()
+		{
+			var discovery = new Fenvevo.Device.Services.SnmpDiscovery.SnmpDiscovery();
+			string handle = discovery.StartNetworkDiscovery(new System.Collections.Hashtable {
+				{ "snmp-discovery:network-address", "127.0.0.1" }, { "snmp-discovery:netmask", "255.255.255" } });
+			for (int i = 0; i < 100 && discovery.IsDiscoveryActive(handle); i++)
+				System.Threading.Thread.Sleep(100);
+			bool active = discovery.IsDiscoveryActive(handle);
+			discovery.StopNetworkDiscovery(handle);
+			Assert.False(active);
+		}
 	}
 }
