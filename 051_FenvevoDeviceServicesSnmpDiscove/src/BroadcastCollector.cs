@@ -193,7 +193,8 @@ namespace Fenvevo.Device.Services.SnmpDiscovery
 					log.Debug ("BroadcastCollector: DoCollection(): before fireFinished();"); 
 					fireFinished ();
 
-					throw new DiscoveryException ("BroadcastCollector.doCollection(): Unable to get SNMP adaptor instance");
+					log.Error ("BroadcastCollector.doCollection(): Unable to get SNMP adaptor instance");
+					return;
 				}
 
 				SnmpTarget	target = null;
