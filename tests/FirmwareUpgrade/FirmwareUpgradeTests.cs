@@ -137,16 +137,22 @@ namespace Fenvevo.Tests.FirmwareUpgrade
 			}
 		}
 
+		/// <summary>The HTTP and the TFTP server answer their ping while they listen.</summary>
 		[Fact]
-		public void AListeningServerAnswersItsPing()
+		public void ListeningServersAnswerTheirPing()
 		{
 			var server = Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerAgentFactory.GetHttpServerAgent();
 			server.StartServer(new Fenvevo.Device.Controllers.FirmwareController.HttpServer.HttpServerBindingParams {
 				Address = "127.0.0.1", Port = 18090 }, System.Net.IPAddress.Loopback);
+			var tftp = Fenvevo.Device.Controllers.FirmwareController.TftpServer.TftpServerAgent.Instance;
+			tftp.StartServer(new Fenvevo.Device.Controllers.FirmwareController.TftpServer.TftpServerBindingParams {
+				Address = "127.0.0.1", Port = 18069 }, System.Net.IPAddress.Loopback);
 			try {
 				Assert.True(server.PingServer());
+				Assert.True(tftp.PingServer());
 			} finally {
 				server.StopServer();
+				tftp.StopServer();
 			}
 		}
 

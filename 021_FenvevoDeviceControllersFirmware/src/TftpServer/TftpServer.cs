@@ -255,12 +255,12 @@ namespace Fenvevo.Device.Controllers.FirmwareController.TftpServer
         }
 
         /// <summary>
-        /// Reports the UDP socket's Connected state; this is false for an unconnected socket that
-        /// is only bound.
+        /// Reports whether the UDP socket is bound and the server not shut down (a bound UDP
+        /// server's socket is never Connected).
         /// </summary>
         public Boolean Ping()
         {
-            return udpServer != null ? udpServer.Client.Connected : false;
+            return udpServer != null ? udpServer.Client.IsBound && !shutDown : false;
         }
 
         private void Listener()
