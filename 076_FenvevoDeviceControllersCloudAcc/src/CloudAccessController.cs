@@ -18,8 +18,8 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 	using ICSharpCode.Core;
 	/// <summary>
 	/// Connects to one device over SOAP and lists, adds, updates, removes and clears its cloud
-	/// access entries. Every public device operation logs in first and, except the count query,
-	/// logs out in a finally block, so no session outlives a call.
+	/// access entries. Every public device operation logs in first and logs out in a finally
+	/// block, so no session outlives a call.
 	/// </summary>
 	public class CloudAccessController : ICloudAccessController
 	{
@@ -507,26 +507,31 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 		}
 
 		/// <summary>
-		/// Not wrapped in try/finally, so this session is never logged out, and exceptions escape
-		/// unwrapped. A non-success result reads as a count of 0.
+		/// The session is logged out in a finally block; exceptions escape unwrapped. A
+		/// non-success result reads as a count of 0.
 		/// </summary>
 		public int GetCloudAccessCount()
 		{
-
-			Login();
-			
-			Log.Debug("CloudAccessController.GetCloudAccessCount(): Try to get count");
-
-			get_cloud_access_account_information_countRequest getCountRequest = new get_cloud_access_account_information_countRequest();
-			get_cloud_access_account_information_countResponse getCountResponse = _service.get_cloud_access_account_information_count(getCountRequest);
-			
-			if(getCountResponse.result != RESULT_CODE_TYPE.SUCCESS)
+			try
 			{
-				return 0;
+				Login();
+				
+				Log.Debug("CloudAccessController.GetCloudAccessCount(): Try to get count");
+
+				get_cloud_access_account_information_countRequest getCountRequest = new get_cloud_access_account_information_countRequest();
+				get_cloud_access_account_information_countResponse getCountResponse = _service.get_cloud_access_account_information_count(getCountRequest);
+				
+				if(getCountResponse.result != RESULT_CODE_TYPE.SUCCESS)
+				{
+					return 0;
+				}
+				
+				return getCountResponse.count;
 			}
-			
-			return getCountResponse.count;
-		
+			finally
+			{
+				Logout();
+			}
 		}
 
 		/// <summary>

@@ -83,6 +83,24 @@ namespace Fenvevo.Tests.Controllers
             Assert.DoesNotContain(cloud.GetCloudAccessConnections(), c => c.CloudId == id);
         }
 
+        /// <summary>The count logs its device session out: the stand-in refuses the token it logged in with.</summary>
+        [Fact]
+        public void CloudAccessCountLogsItsSessionOut()
+        {
+            CloudAccessController cloud = new CloudAccessController(ControllersStandIn.Model, DeviceUser());
+            cloud.GetCloudAccessCount();
+            Assert.Equal("invalid token", Assert.Throws<Fenvevo.Core.Adaptors.Soap.SoapClientException>(() => CountWithTokenOf(cloud)).Message);
+        }
+
+        /// <summary>The cloud access count asked with the token of the controller's last login.</summary>
+        private static int CountWithTokenOf(CloudAccessController cloud)
+        {
+            var service = new Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl.DeviceControlService();
+            service.UserToken = (Fenvevo.Core.Services.Soap.AuthenticationAuthorization.USERTOKEN_ENTRY)typeof(CloudAccessController)
+                .GetField("_userToken", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(cloud);
+            return service.get_cloud_access_account_information_count(new Fenvevo.Core.Services.Soap.DeviceInformationManagement.DeviceControl.get_cloud_access_account_information_countRequest()).count;
+        }
+
         /// <summary>Device > Cloud Access with two connections: the second row selected without a mouse click, Properties renames it.</summary>
         [Fact]
         public void CloudAccessPropertiesEditTheSelectedConnection()
