@@ -62,8 +62,8 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 
 
 		/// <summary>
-		/// Unlike the other constructor, this one logs in right away, and that session is not
-		/// logged out here.
+		/// Unlike the other constructor, this one logs in right away, so a wrong login throws
+		/// here, and logs that session out again.
 		/// </summary>
 		public CloudAccessController(Hashtable parameters, string realModelName, string[] credentials, AdaptorParams adaptorParamss)
 		{
@@ -77,6 +77,7 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 
 			Login();
 			InitialLoad();
+			Logout();
 			Log.Debug("CloudAccessController.CloudAccessController(): Finished");
 		}
 
@@ -689,7 +690,7 @@ namespace Fenvevo.Device.Controllers.CloudAccessController
 
 		/// <summary>
 		/// Credentials must be exactly two strings, and the model name must be non-empty. The
-		/// controller is returned already logged in through its constructor, and the SNMP
+		/// controller's constructor has checked the login (and logged out again), and the SNMP
 		/// parameters only serve for validation and the error message.
 		/// </summary>
 		public static ICloudAccessController GetController(SnmpParams snmpParams, string realModelName, string[] credentials, AdaptorParams adaptorParamss)

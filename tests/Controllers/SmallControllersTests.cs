@@ -92,6 +92,14 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal("invalid token", Assert.Throws<Fenvevo.Core.Adaptors.Soap.SoapClientException>(() => CountWithTokenOf(cloud)).Message);
         }
 
+        /// <summary>A controller from GetController (Multi-Set's) logs the session its constructor opened out.</summary>
+        [Fact]
+        public void CloudAccessControllerFromGetControllerLogsItsSessionOut()
+        {
+            ICloudAccessController cloud = CloudAccessController.GetController(new SnmpParams(ControllersStandIn.Address), ControllersStandIn.Model, new[] { "Admin", "Admin" }, DeviceUser());
+            Assert.Equal("invalid token", Assert.Throws<Fenvevo.Core.Adaptors.Soap.SoapClientException>(() => CountWithTokenOf((CloudAccessController)cloud)).Message);
+        }
+
         /// <summary>The cloud access count asked with the token of the controller's last login.</summary>
         private static int CountWithTokenOf(CloudAccessController cloud)
         {
