@@ -112,10 +112,11 @@ namespace Fenvevo.Device.Applications.DeviceNetworkSettings.Gui
             GetFlowController().LoadSingleProperty(property);
             deviceGeneration = property.Values[0].ToString();
 
-            // GDI2 devices and devices with no matching wireless option interface get an empty
-            // section, so none of the wireless fields are loaded.
+            // GDI2 devices get the wireless fields (GetSaveSection sends their mode, auth type and
+            // encryption together); other devices with no matching wireless option interface get an
+            // empty section, so none of the wireless fields are loaded.
             if (deviceGeneration != null && deviceGeneration.Equals("GDI2")) {
-                return new SectionEntity();
+                return sectionEntityBuilder.InitSectionEntity(MultiSetStyle);
             } else {
                 if (IsOptNICInstalled())
                 {
