@@ -131,6 +131,20 @@ namespace Fenvevo.Tests.MediaCatalog
 			Assert.Equal("Plain 80;Thick 160;A4 210 297;Letter 215.9 279.4", result);
 		}
 
+		/// <summary>With the stand-in's model listed for size profiles only, Device > Manage Media Profiles opens its wizard (Cancel pressed).</summary>
+		[Fact]
+		public void TheProfilesWizardOpensForAModelWithSizeProfilesOnly()
+		{
+			string conf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conf", "MediaCatalogModelGroup.xml");
+			string was = File.ReadAllText(conf);
+			File.WriteAllText(conf, System.Text.RegularExpressions.Regex.Replace(was, @"<media-profile>[\s\S]*?</media-profile>", ""));
+			try {
+				Assert.Equal("pressed: 1", DeviceMenuProgram.Run("DeviceManageProfiles", new[] { "Cancel" }, "ManageProfilesWizardDlg", null, null).Last());
+			} finally {
+				File.WriteAllText(conf, was);
+			}
+		}
+
 		/// <summary>
 		/// A custom size imported, then changed with a second one added. Then Device > Manage Media Profiles
 		/// on the device selected in the list: both kinds from the device, saved to a ZIP file with the

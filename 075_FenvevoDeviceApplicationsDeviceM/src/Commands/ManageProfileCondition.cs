@@ -38,7 +38,7 @@ namespace Fenvevo.Device.Applications.DeviceMediaCatalog.Commands
                     {
                         string modelName = DeviceInfo.DeviceInfo.Instance.GetDeviceRealModelNameByDeviceId(deviceID);
                         bool isSupportedModel = false;
-                        if (MediaCatalogController.CheckSupportedModelMediaProfile(modelName))
+                        if (MediaCatalogController.CheckSupportedModelMediaProfile(modelName) || MediaCatalogController.CheckSupportedModelSizeProfile(modelName))
                         {
                             isSupportedModel = true;
                         }
