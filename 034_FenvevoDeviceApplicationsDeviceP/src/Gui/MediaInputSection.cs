@@ -341,22 +341,22 @@ namespace Fenvevo.Device.Applications.DeviceProperties.Gui
 							string			tmp;
 							
 							string			strLvThreshold;
-							if(rCapacity == null || (rCapacity as ErrorResult) != null || i >= rCapacity.VectorValue.Count)				tmp = string.Empty;
+							if(rCapacity == null || (rCapacity as ErrorResult) != null || rCapacity.VectorValue == null || i >= rCapacity.VectorValue.Count)				tmp = string.Empty;
 							else																								tmp = rCapacity.VectorValue[i].ToString();
 							strLvThreshold = tmp;
 							
 							string			strMediaLvSizeNames;
-							if(rMediaSize == null	|| (rMediaSize as ErrorResult) != null	|| i >= rMediaSize.VectorValue.Count)						tmp = string.Empty;
+							if(rMediaSize == null	|| (rMediaSize as ErrorResult) != null	|| rMediaSize.VectorValue == null || i >= rMediaSize.VectorValue.Count)						tmp = string.Empty;
 							else																								tmp = rMediaSize.VectorValue[i].ToString();
 							strMediaLvSizeNames = tmp;
 							
 							string			strMediaLvNames;
-							if(rMediaName == null	|| (rMediaName as ErrorResult) != null	|| i >= rMediaName.VectorValue.Count)						tmp = string.Empty;
+							if(rMediaName == null	|| (rMediaName as ErrorResult) != null	|| rMediaName.VectorValue == null || i >= rMediaName.VectorValue.Count)						tmp = string.Empty;
 							else																								tmp = rMediaName.VectorValue[i].ToString();
 							strMediaLvNames = tmp;
 							
 							string			strMediaLvNameCusts;
-							if(rMediaCust == null	|| (rMediaCust as ErrorResult) != null	|| i >= rMediaCust.VectorValue.Count)						tmp = string.Empty;
+							if(rMediaCust == null	|| (rMediaCust as ErrorResult) != null	|| rMediaCust.VectorValue == null || i >= rMediaCust.VectorValue.Count)						tmp = string.Empty;
 							else																								tmp = rMediaCust.VectorValue[i].ToString();
 							strMediaLvNameCusts = tmp;
 							
