@@ -505,12 +505,15 @@ namespace Fenvevo.Device.Applications.DeviceDefaultProperties.Gui
         /// <summary>
         /// Converts the shown value when the unit combo changes. index is the unit in use before
         /// the change, and isUnitMM is the new choice. Only a real switch, from 0 to mm or from 1
-        /// to inches, changes anything. Reselecting the same unit falls through both branches.
+        /// to inches, changes anything. Reselecting the same unit falls through both branches. A box
+        /// blanked in multiset mode (no Tag) is left as it is.
         /// </summary>
         private void UpdateNumericUpDownValue(NumericUpDown ctrl, bool isUnitMM, double Entity, int index)
         {
             try
             {
+                if (this.MultiSetStyle && ctrl.Tag == null)
+                    return;
                 double dbl = Convert.ToDouble(ctrl.Tag);
                 // When switching back to millimetres, the stored millimetre value is restored
                 // instead of converting the inch text. This avoids the loss from truncation.

@@ -59,5 +59,18 @@ namespace Fenvevo.Tests.DeviceDefaults
 			unit.SelectedIndex = 1;
 			Assert.Equal("51", width.Text);
 		}
+
+		/// <summary>In multi-set style a blank visible signature width (the devices differ, no value kept) keeps no value when the unit goes to inches.</summary>
+		[Fact]
+		public void ABlankMultiSetVisibleSignatureWidthKeepsNoValueInInches()
+		{
+			var section = new Fenvevo.Device.Applications.DeviceDefaultProperties.Gui.VisibleSignature { MultiSetStyle = true };
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var unit = (System.Windows.Forms.ComboBox)section.GetType().GetField("comboBoxCustomSIzeUnit", flags).GetValue(section);
+			var width = (System.Windows.Forms.NumericUpDown)section.GetType().GetField("numericUpDownCustomSizeWidth", flags).GetValue(section);
+			section.GetType().GetMethod("RenderNumericUpDownValue", flags).Invoke(section, new object[] { width, true, 100.0 });
+			unit.SelectedIndex = 0;
+			Assert.Null(width.Tag);
+		}
 	}
 }
