@@ -60,8 +60,8 @@ namespace Fenvevo.Tests.DeviceControl
 		/// <summary>
 		/// The connection's administrator password is not the stand-in's: the restart's login is refused,
 		/// the administrator check that follows refuses it too and asks for a login (012's LoginDialog),
-		/// which the user declines; the restart ends failed (067's rst_result_failed) and nothing reaches
-		/// the device.
+		/// which the user declines; the restart ends failed (067's rst_result_failed), its header says so
+		/// (complete_with_errors) and nothing reaches the device.
 		/// </summary>
 		[Fact]
 		public void RestartRefusesAWrongAdministratorPassword()
@@ -71,8 +71,9 @@ namespace Fenvevo.Tests.DeviceControl
 			DiscoveredDevice.Connection(c => { c.Login.UserAccessPassword = "not-the-device's"; return Convert.ToString(Fenvevo.Device.Services.DeviceConnection.DeviceConnection.Instance.UpdateConnection(c)); });
 			try {
 				string failed = "|" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("rst_result_failed") + "|";
-				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish", "Cancel" }, "*", null, failed);
-				Assert.Equal("pressed: 3", grids.Last());
+				string header = "^" + Fenvevo.Device.Applications.CommonDeviceProperties.LocalizeManager.GetLocalized("complete_with_errors");
+				var grids = DeviceMenuProgram.Run("DeviceRestart", new[] { "Next", "Finish", "Cancel", header }, "*", null, failed);
+				Assert.Equal("pressed: 4", grids.Last());
 				Assert.Contains(grids, g => g.Contains(failed));
 				Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("restart_device"));
 			} finally {

@@ -119,6 +119,9 @@ namespace Fenvevo.Tests.DeviceControl
 							var click = new MouseEventArgs(MouseButtons.Left, 1, at.X + 5, at.Y + 5, 0);
 							foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
 								typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+						} else if (step.StartsWith("^") && forms.SelectMany(f => Controls(f).OfType<Label>()).Any(l => l.Visible && l.Text == step.Substring(1))) {
+							// "^text" waits until a label shows that text (a progress window's header)
+							pressed++;
 						} else if (step.StartsWith("?") && messageBox) {
 							// "?button" notes the message box's text (Mono draws it: field msgbox_text), then presses its button
 							Form message = forms.Last(f => f.GetType().Name == "MessageBoxForm");

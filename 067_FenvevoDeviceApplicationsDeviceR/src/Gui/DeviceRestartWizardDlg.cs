@@ -269,9 +269,9 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                 {
                                     // An authentication failure is retried through an
                                     // administrator login prompt, and that path reports its own
-                                    // result.
+                                    // result; a retry that fails counts as this device's error.
                                     log.DebugFormat("GUIRestart called for {0}", syncDevice.DisplayName);
-                                    GUIRestart(progSender, syncDevice, uiController, restartType);
+                                    deviceHasErr = !GUIRestart(progSender, syncDevice, uiController, restartType);
                                 }
                                 catch (Exception e)
                                 {
@@ -340,9 +340,9 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
         /// <summary>
         /// Asks for an administrator login, then issues the chosen restart once more. This path
         /// does not run the ping check. The lock on progSender makes parallel tasks show their
-        /// login prompts one at a time.
+        /// login prompts one at a time. Returns false when the login or the retry failed.
         /// </summary>
-        private static void GUIRestart(IProgressSender progSender, InnerDevice device, UiController UIController, ActionType restartType)
+        private static bool GUIRestart(IProgressSender progSender, InnerDevice device, UiController UIController, ActionType restartType)
         {
             string action = string.Format(LocalizeManager.GetLocalized("rst_info_action_" +
                                                                        restartType.ToString().ToLower()));
@@ -360,7 +360,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                         LocalizeManager.GetLocalized("rst_result_failed"),
                         LocalizeManager.GetLocalized("auth_fail"),
                         ProgressSenderIconList.error);
-                    return;
+                    return false;
                 }
             }
 
@@ -382,7 +382,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                        LocalizeManager.GetLocalized("rst_result_failed"),
                                                        LocalizeManager.GetLocalized(ex.Message),
                                                        ProgressSenderIconList.error);
-                return;
+                return false;
             }
 
             CoperUtilites.AddExtendedDeviceMessage(progSender,
@@ -391,6 +391,7 @@ namespace Fenvevo.Device.Applications.DeviceRestart.Gui
                                                    LocalizeManager.GetLocalized("rst_result_success"),
                                                    string.Empty,
                                                    ProgressSenderIconList.successfully);
+            return true;
         }
 
         private void RestartDeviceWizardDlgHelpRequested(object sender, HelpEventArgs hlpevent)
