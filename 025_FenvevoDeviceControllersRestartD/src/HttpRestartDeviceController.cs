@@ -175,16 +175,20 @@ namespace Fenvevo.Device.Controllers.RestartDeviceController
                       {
                       throw new DeviceControllerTimeoutException("Timeout was expired.");
                       }
+                      if (((WebException)ex).Response is HttpWebResponse && ((HttpWebResponse)((WebException)ex).Response).StatusCode == HttpStatusCode.Unauthorized)
+                      {
+                      throw new DeviceControllerAuthenticationException("auth_fail");
+                      }
                    }
                
-                   return;
+                   throw ex is DeviceControllerException ? ex : new DeviceControllerException("UNEXPECTED_RESPONSE");
                }
             }
             catch (Exception e)
             {
 			    log.Debug("HttpRestartDeviceController(): ex.Message" + e.Message);
                //when return exception
-               if (e is DeviceControllerTimeoutException) 
+               if (e is DeviceControllerException) 
                {
                   throw e;
                }

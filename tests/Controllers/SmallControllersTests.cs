@@ -35,6 +35,17 @@ namespace Fenvevo.Tests.Controllers
             Assert.Equal(2, ControllersStandIn.SnmpInteger(KM_RESET));
         }
 
+        /// <summary>The HTTP restart on a device that does not answer SNMP (127.0.0.2) gives the timeout, not a silent return.</summary>
+        [Fact]
+        public void HttpRestartGivesTheTimeoutOfACredentialLookupThatGetsNoAnswer()
+        {
+            AdaptorParams adaptorParams = new AdaptorParams("127.0.0.2");
+            adaptorParams.AdaptorSnmpParams.Timeout = 300;
+            var controller = (IRestartDeviceController)typeof(RestartDeviceController).Assembly.GetType("Fenvevo.Device.Controllers.RestartDeviceController.HttpRestartDeviceController")
+                .GetMethod("GetController", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { ControllersStandIn.Model, adaptorParams });
+            Assert.Throws<DeviceControllerTimeoutException>(() => controller.RestartDevice());
+        }
+
         [Fact]
         public void ShutdownOverSnmpSetsTheResetObject()
         {
