@@ -72,9 +72,10 @@ namespace Fenvevo.Device.Applications.CertificateSetup
                 switch (_action)
                 {
                     case ActionType.Import: processType = LocalizeManager.GetLocalized("hypas_process_type_install"); break;
-                    case ActionType.Delete: processType = LocalizeManager.GetLocalized("hypas_process_type_activate"); break;
-                    case ActionType.Assign: processType = LocalizeManager.GetLocalized("hypas_process_type_deactivate"); break;
-                    case ActionType.Import_Assign: processType = LocalizeManager.GetLocalized("hypas_process_type_uninstall"); break;
+                    case ActionType.Delete: processType = LocalizeManager.GetLocalized("cert_action_deletion"); break;
+                    case ActionType.Assign: processType = Resources.StringResource.cert_action_assign; break;
+                    // Import_Assign is shown as the plain Import choice, so it takes the import label.
+                    case ActionType.Import_Assign: processType = LocalizeManager.GetLocalized("hypas_process_type_install"); break;
                 }
                 return processType;
             }

@@ -71,6 +71,14 @@ namespace Fenvevo.Tests.Certificates
 			Assert.StartsWith("Import the certification file", CertificatesProgram.Run(p => p.ActionLabel(Fenvevo.Device.Applications.CertificateSetup.ActionType.Import_Assign)));
 		}
 
+		/// <summary>A target device's process label names its certificate action.</summary>
+		[Fact]
+		public void ADevicesProcessLabelNamesItsAction()
+		{
+			Assert.Equal("Delete", new Fenvevo.Device.Applications.CertificateSetup.InnerDevice { Action = Fenvevo.Device.Applications.CertificateSetup.ActionType.Delete }.ProcessType);
+			Assert.Equal("Assign", new Fenvevo.Device.Applications.CertificateSetup.InnerDevice { Action = Fenvevo.Device.Applications.CertificateSetup.ActionType.Assign }.ProcessType);
+		}
+
 		[Fact]
 		public void ADeletedCertificateLeavesTheList()
 		{
