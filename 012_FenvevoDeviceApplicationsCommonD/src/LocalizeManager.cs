@@ -60,14 +60,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
 
         /// <summary>
-        /// Fills the combo box with the localized values and selects the one whose original text
-        /// is selected; nothing is selected when no value matches.
+        /// Fills the combo box with the localized values, shown by their localized text, and selects
+        /// the one whose original text is selected; nothing is selected when no value matches. The
+        /// box's SelectedValue is the original text of the selected value.
         /// </summary>
         public void setComboBoxValues(ComboBox comboBox, IEnumerable values, object selected)
         {
             List<LocalizedString> list = (List<LocalizedString>)getLocalizedObjectsList(values);
             // the selection goes straight from the list's first entry to the value's (a section's handler reads the selected item)
             int index = selected == null ? -1 : list.FindIndex(item => item != null && item.Original == selected.ToString());
+            comboBox.DisplayMember = "Localized";
+            comboBox.ValueMember = "Original";
             comboBox.DataSource = list;
             comboBox.SelectedIndex = index;
         }

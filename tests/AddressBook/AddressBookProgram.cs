@@ -144,6 +144,15 @@ namespace Fenvevo.Tests.AddressBook
 					} else if (step == 2 && settings != null) { step++; settings.Close(); release.Set(); }
 					else if (step == 3 && settings == null && (free || ++waits >= 10)) { seen.Add("loader free: " + free); return true; }
 					return false;
+				case "sharing":
+					Form indv = Open("AddressBookIndividualForm"), edit = Open("EditIndvAddForm");
+					if (indv == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
+					if (step == 0) { step++; Click(indv, "toolStripButtonAddAddressBook"); }
+					if (edit == null) return false;
+					ComboBox sharing = (ComboBox)Find(edit, "cmbIndvAddSharing");
+					sharing.SelectedIndex = sharing.Items.Cast<object>().ToList().FindIndex(i => sharing.GetItemText(i) == "On (by specified users)");
+					seen.Add("user list enabled: " + Find(edit, "btnIndvAddLocalUserList").Enabled);
+					return true;
 				case "filter":
 					if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
 					Form keys = Open("OneTouchKey"), add = Open("PropertiesOneTouchKey");

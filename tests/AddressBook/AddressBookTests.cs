@@ -144,6 +144,14 @@ namespace Fenvevo.Tests.AddressBook
 			}
 		}
 
+		/// <summary>Individual address books, Add Address Book: sharing On (by specified users) enables the local user list.</summary>
+		[Fact]
+		public void SpecifiedUsersSharingEnablesTheUserList()
+		{
+			var seen = AddressBookProgram.Run(new[] { "-o", "IndividualAddressBook", "-a", "127.0.0.1", "-w", DiscoveredDevice.Workspace }, "sharing");
+			Assert.True(seen.Contains("user list enabled: True"), string.Join("\n", seen));
+		}
+
 		/// <summary>In the key dialog the groups-only filter entry leaves only the groups offered.</summary>
 		[Fact]
 		public void KeyDialogGroupsFilterOffersOnlyGroups()
