@@ -517,7 +517,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
             }
 
             indvAddressValue.DisplayName = trimEditBoxValues ? tbIndvAddName.Text.Trim() : tbIndvAddName.Text;
-            indvAddressValue.Sharing = cmbIndvAddSharing.SelectedValue.ToString();
+            // An unbound sharing combo (no sharing setting or no sharing types) keeps the value's own.
+            if (cmbIndvAddSharing.SelectedValue != null)
+            {
+                indvAddressValue.Sharing = cmbIndvAddSharing.SelectedValue.ToString();
+            }
 
             // Rebuilt by AddOnlyAccountsThatExistsInDevice. If the account assemblies are not
             // loaded, it stays empty, and the dialog then stays open anyway.
