@@ -159,11 +159,11 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
                     {
                         foreach (string sharingSpec in _model.IndividualAddressModel.AllSharingTypes)
                         {
-                            sharingList.Add(LocalizeManager.GetLocalized(sharingSpec));
+                            sharingList.Add(sharingSpec);
                         }
-                        // The localized "by all users" entry is the default for a new address
-                        // book.
-                        LocalizeManager.Instance.setComboBoxValues(cmbIndvAddSharing, sharingList, onByIndvUsers);
+                        // The sharing type key shown as the localized "by all users" text is the
+                        // default for a new address book.
+                        LocalizeManager.Instance.setComboBoxValues(cmbIndvAddSharing, sharingList, sharingList.Find(sharingType => LocalizeManager.GetLocalized(sharingType) == onByIndvUsers));
                     }
                     SelectUsers();
                 }
@@ -199,9 +199,8 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
 
                 if (indvValue.Sharing != null)
                 {
-                    // Here the raw sharing type keys are bound, unlike the localized entries used
-                    // for a new address book. SelectUsers passes the selected value through
-                    // GetLocalized before comparing.
+                    // Here, as for a new address book, the raw sharing type keys are bound.
+                    // SelectUsers passes the selected value through GetLocalized before comparing.
                     LocalizeManager.Instance.setComboBoxValues(cmbIndvAddSharing, _model.IndividualAddressModel.AllSharingTypes, indvValue.Sharing);
                     SelectUsers();
                 }
