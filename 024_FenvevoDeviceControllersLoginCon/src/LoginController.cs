@@ -1182,9 +1182,12 @@ namespace Fenvevo.Device.Controllers.LoginController
             else
                 isLocalAuth = authenticateType == AuthenticateModeValues.LocalAuthentication;
 
+            int timeout = this.adaptorParams.AdaptorSnmpParams.Timeout;
             while (IsSecurityUnlocked(target))
             {
                 this.log.DebugFormat("LoginController: LoginBySNMP: isOtherUserLoggedIn is '{0}'.", true);
+                if ((timeout -= 1000) < 0)
+                    throw new DeviceControllerTimeoutException("Timeout was expired.");
                 Thread.Sleep(1000);
             }
 

@@ -45,6 +45,36 @@ namespace Fenvevo.Tests.MultiSet
 			}
 		}
 
+		/// <summary>
+		/// The copy's network-administrator login over SNMP (024's LoginController, Level2) while another
+		/// user keeps the stand-in's security lock unlocked: the login ends with the timeout, within the
+		/// login's SNMP timeout (30 s), and leaves the other user's session unlocked.
+		/// </summary>
+		[Fact]
+		public void SnmpLoginEndsWhileAnotherUserKeepsTheDeviceUnlocked()
+		{
+			const string LOCK = "1.3.6.1.4.1.1347.42.1.2.1.1.1.2.1";
+			var target = new SnmpTarget(new SnmpParams(DiscoveredDevice.Address).ToHashtable());
+			// another user's login (Admin/Admin, local authentication), as the stand-in takes it
+			byte[] admin = { 5, (byte)'A', (byte)'d', (byte)'m', (byte)'i', (byte)'n', 5, (byte)'A', (byte)'d', (byte)'m', (byte)'i', (byte)'n', 1 };
+			AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, LOCK, new SnmpValue(SnmpWrapper.ASN_TYPE_OCTET_STRING, admin));
+			try {
+				Exception ended = null;
+				var login = new System.Threading.Thread(() => {
+					try { Fenvevo.Device.Controllers.LoginController.LoginController.GetLoginController(new AdaptorParams(DiscoveredDevice.Address), DeviceListProgram.Model, string.Empty)
+						.Login(Fenvevo.Device.Controllers.LoginController.LoginController.LoginLevel.Level2, "Admin", "Admin", true); }
+					catch (Exception ex) { ended = ex; }
+				}) { IsBackground = true };
+				login.Start();
+				Assert.True(login.Join(TimeSpan.FromSeconds(90)), "the login still waits for the device's lock");
+				Assert.IsType<DeviceControllerTimeoutException>(ended);
+				Assert.Equal("F", AdaptorFactory.Instance.GetSnmpAdaptor().SendGet(target, LOCK).ToValue(0).ToString());
+			} finally {
+				// a set that is no login locks it again
+				AdaptorFactory.Instance.GetSnmpAdaptor().SendSet(target, LOCK, new SnmpValue(SnmpWrapper.ASN_TYPE_OCTET_STRING, new byte[] { (byte)'F' }));
+			}
+		}
+
 		/// <summary>The wizard's source step offers a device for the copier before a source device is chosen.</summary>
 		[Fact]
 		public void SourceStepOffersTheDevice()
