@@ -153,6 +153,43 @@ namespace Fenvevo.Tests.AddressBook
 					sharing.SelectedIndex = sharing.Items.Cast<object>().ToList().FindIndex(i => sharing.GetItemText(i) == "On (by specified users)");
 					seen.Add("user list enabled: " + Find(edit, "btnIndvAddLocalUserList").Enabled);
 					return true;
+				case "accountsread":
+					Form bookList = Open("AddressBookIndividualForm"), added = Open("EditIndvAddForm");
+					Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+					if (step == 0) {
+						DataGridView devices = Workbench();
+						if (devices == null || devices.Rows.Count == 0) return false;
+						devices.Rows[0].Selected = true;
+						KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == "IndividualAddressBook");
+						((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
+						((ToolStripMenuItem)item.OwnerItem).HideDropDown();
+						step++; item.PerformClick();
+					} else if (step == 1 && bookList != null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) {
+						step++; Click(bookList, "toolStripButtonAddAddressBook");
+					} else if (step == 2 && added != null && added.Visible) {
+						// the account database opened once while its server answers, then it
+						// stops answering (its server's port closed) when OK reads the accounts
+						System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Fenvevo.Account.Data.AccountInfoData.AccountInfoMemoryDB).TypeHandle);
+						step++; Find(added, "tbIndvAddName").Text = "Crew book"; MouseClick((Button)Find(added, "buttonOK"));
+						var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+						closed.Start();
+						databasePort = Environment.GetEnvironmentVariable("Firebird_Port");
+						Environment.SetEnvironmentVariable("Firebird_Port", ((System.Net.IPEndPoint)closed.LocalEndpoint).Port.ToString());
+						closed.Stop();
+					} else if (step == 3 && (shown != null || ++waits > 20)) {
+						Environment.SetEnvironmentVariable("Firebird_Port", databasePort);
+						if (shown == null) return true;
+						seen.Add("message: " + shown.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shown));
+						step++; shown.Close();
+					} else if (step == 4 && shown == null) {
+						seen.Add("dialog open: " + (added != null && added.Visible));
+						if (added == null) return true;
+						step++; Press((Button)Find(added, "buttonCancel"));
+					} else if (step == 5 && added == null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) {
+						step++; bookList.Close();
+					} else if (step == 6 && bookList == null)
+						return true;
+					return false;
 				case "filter":
 					if (book == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) return false;
 					Form keys = Open("OneTouchKey"), add = Open("PropertiesOneTouchKey");
@@ -195,6 +232,8 @@ namespace Fenvevo.Tests.AddressBook
 			}
 			return false;
 		}
+
+		private string databasePort;
 
 		private int keyRows;
 
@@ -261,6 +300,14 @@ namespace Fenvevo.Tests.AddressBook
 		private static void Press(Button button)
 		{
 			button.BeginInvoke((Action)button.PerformClick);
+		}
+
+		/// <summary>As a mouse click: what the click handler throws reaches the program's thread-exception handler.</summary>
+		private static void MouseClick(Button button)
+		{
+			button.BeginInvoke((Action)delegate {
+				try { button.PerformClick(); } catch (Exception e) { Application.OnThreadException(e); }
+			});
 		}
 
 		private static void Click(Form form, string name)

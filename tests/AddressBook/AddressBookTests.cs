@@ -152,6 +152,23 @@ namespace Fenvevo.Tests.AddressBook
 			Assert.True(seen.Contains("user list enabled: True"), string.Join("\n", seen));
 		}
 
+		/// <summary>
+		/// Device > Individual Address Book, Add Address Book, OK while the account database does not answer:
+		/// the failure of the account read is shown and the dialog stays open.
+		/// </summary>
+		[Fact]
+		public void FailedAccountReadOnOkIsShownAndKeepsTheDialogOpen()
+		{
+			string port = Environment.GetEnvironmentVariable("Firebird_Port");
+			try {
+				var seen = AddressBookProgram.Run(new[] { "-w", DiscoveredDevice.Workspace }, "accountsread");
+				string shown = seen.FirstOrDefault(s => s.StartsWith("message: "));
+				Assert.True(shown != null && shown.Contains("Unable to complete network request") && seen.Contains("dialog open: True"), string.Join("\n", seen));
+			} finally {
+				Environment.SetEnvironmentVariable("Firebird_Port", port);
+			}
+		}
+
 		/// <summary>In the key dialog the groups-only filter entry leaves only the groups offered.</summary>
 		[Fact]
 		public void KeyDialogGroupsFilterOffersOnlyGroups()

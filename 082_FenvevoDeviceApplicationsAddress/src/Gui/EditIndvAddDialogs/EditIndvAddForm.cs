@@ -533,7 +533,18 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
 
             if (CheckRequiredAssemblies())
             {
-                AddOnlyAccountsThatExistsInDevice();
+                try
+                {
+                    AddOnlyAccountsThatExistsInDevice();
+                }
+                catch (Exception ex)
+                {
+                    // The accounts could not be read: the failure is shown, as the accounting list
+                    // button shows it, and the dialog stays open.
+                    DialogResult = DialogResult.None;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
             }
 
             // All three checks must pass for the dialog to close. On failure, each failing check
@@ -580,7 +591,7 @@ namespace Fenvevo.Device.Applications.AddressBookIndividual.Gui.EditIndvAddDialo
         private void AddOnlyAccountsThatExistsInDevice()
         {
             // The device account list is read on every call. Any exception from it reaches the
-            // caller, and buttonOK_Click does not catch it.
+            // caller; buttonOK_Click shows it and keeps the dialog open.
             AddIndividualAccounts accountingForm = new AddIndividualAccounts(this._deviceID);
             List<AccountContent> accountingListInDevice;
             try
