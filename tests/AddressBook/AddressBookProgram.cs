@@ -86,12 +86,8 @@ namespace Fenvevo.Tests.AddressBook
 			switch (scenario) {
 				case "menu":
 					if (step == 0) {
-						DataGridView devices = Workbench();
-						if (devices == null || devices.Rows.Count == 0) return false;
-						devices.Rows[0].Selected = true;
-						KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == "AddressBook");
-						((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
-						((ToolStripMenuItem)item.OwnerItem).HideDropDown();
+						KMMenuItem item = DeviceMenuItem("AddressBook");
+						if (item == null) return false;
 						seen.Add("enabled: " + item.Enabled);
 						step = 1;
 						item.PerformClick();
@@ -157,12 +153,8 @@ namespace Fenvevo.Tests.AddressBook
 					Form bookList = Open("AddressBookIndividualForm"), added = Open("EditIndvAddForm");
 					Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
 					if (step == 0) {
-						DataGridView devices = Workbench();
-						if (devices == null || devices.Rows.Count == 0) return false;
-						devices.Rows[0].Selected = true;
-						KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == "IndividualAddressBook");
-						((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
-						((ToolStripMenuItem)item.OwnerItem).HideDropDown();
+						KMMenuItem item = DeviceMenuItem("IndividualAddressBook");
+						if (item == null) return false;
 						step++; item.PerformClick();
 					} else if (step == 1 && bookList != null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "LoadingWindow")) {
 						step++; Click(bookList, "toolStripButtonAddAddressBook");
@@ -317,6 +309,21 @@ namespace Fenvevo.Tests.AddressBook
 		}
 
 		private int lastCount = -1, steady;
+
+		/// <summary>
+		/// The workbench menu's item of this id, once the device list shows a device: the first row selected and
+		/// the item's menu opened and closed, so its enabled state is the one a user sees; null before.
+		/// </summary>
+		private static KMMenuItem DeviceMenuItem(string id)
+		{
+			DataGridView devices = Workbench();
+			if (devices == null || devices.Rows.Count == 0) return null;
+			devices.Rows[0].Selected = true;
+			KMMenuItem item = Items(WorkbenchForm.Instance.MainMenuStrip.Items).OfType<KMMenuItem>().First(i => i.ID == id);
+			((ToolStripMenuItem)item.OwnerItem).ShowDropDown();
+			((ToolStripMenuItem)item.OwnerItem).HideDropDown();
+			return item;
+		}
 
 		/// <summary>The window's rows once they have stayed the same for a second.</summary>
 		private bool ReadRows(Form book)
